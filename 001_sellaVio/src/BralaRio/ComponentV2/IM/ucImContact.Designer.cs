@@ -1,0 +1,57 @@
+namespace BralaRio.ComponentV2.IM
+{
+    partial class ucImContact
+    {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+
+        /// <summary> 
+        /// 设计器支持所需的方法 - 不要修改
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.wbContact = new System.Windows.Forms.WebBrowser();
+            this.SuspendLayout();
+            // 
+            // wbContact
+            // 
+            this.wbContact.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.wbContact.Location = new System.Drawing.Point(0, 0);
+            this.wbContact.MinimumSize = new System.Drawing.Size(20, 20);
+            this.wbContact.Name = "wbContact";
+            this.wbContact.Size = new System.Drawing.Size(621, 410);
+            this.wbContact.TabIndex = 0;
+            // 
+            // ucImContact
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.wbContact);
+            this.Name = "ucImContact";
+            this.Size = new System.Drawing.Size(621, 410);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+        private System.Windows.Forms.WebBrowser wbContact;
+    }
+}

@@ -1,0 +1,8 @@
+namespace BralaRio.GarsaTo
+{
+    public class MessageToken
+    {
+        private string _token;
+        public string token { get => _token; set => _token = value; }
+    }
+}

@@ -1,0 +1,19 @@
+using System.Drawing;
+
+namespace BralaRio.View.ClassRoom_new
+{
+    class ChartMode
+    {
+        
+    }
+
+    public class ChartButtonPoint
+    {
+        public ChartButtonPointType pointType;
+        public PointF pointVal;
+        /// <summary>
+        /// Only points with this flag draw a handle icon and are hit-tested in GetOpType.
+        /// </summary>
+        public bool isNeedToDrawOpImg = false;
+    }
+}

@@ -1,0 +1,17 @@
+using System.Drawing;
+
+namespace BralaRio.View.ClassRoom_old
+{
+    /// <summary>
+    /// 图表操作点
+    /// </summary>
+    public class ChartButtonPoint
+    {
+        public ChartButtonPointType pointType;
+        public PointF pointVal;
+        /// <summary>
+        /// Only handles with this set are drawn and hit-tested as operations.
+        /// </summary>
+        public bool isNeedToDrawOpImg = false;
+    }
+}

@@ -1,0 +1,7 @@
+using System.Windows.Threading;
+using System.Windows;
+using YxFudao_PC.Component;
+using System.Drawing.Imaging;
+namespace WinMathML
+{
+}

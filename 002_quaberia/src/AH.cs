@@ -1,0 +1,20 @@
+using QuabeRia;
+
+namespace quaberia {
+public class AH : EH {
+
+	public override string qD(TJ format){
+		// With no operands only the nabla symbol is produced.
+		if (us().Eba() == 0) {
+			return WJ.rL(format) + "<mo>&#x2207;</mo" + WJ.sL(">", format);
+		}
+		AQ sb=new AQ("");
+		sb.append( WJ.rL(format) + "<mrow" + WJ.sL(">", format));
+		sb.append( WJ.rL(format.pK( 1)) + "<mo>&#x2207;</mo" + WJ.sL(">", format));
+		sb.append( WJ.rL(format.pK( 1)) + "<mo>&#xd7;</mo" + WJ.sL(">", format));
+		nE( sb, format, true);
+		sb.append( WJ.rL(format) + "</mrow" + WJ.sL(">", format));
+		return sb.ex();
+	}
+}
+}

@@ -1,0 +1,13 @@
+namespace quaberia
+{
+    public class AO : HO
+    {
+        /// <summary>
+        /// Adds no state; context and parent pass unchanged to HO's constructor.
+        /// </summary>
+        public AO(Z context, HO parent)
+            : base(context, parent)
+        {
+        }
+    }
+}

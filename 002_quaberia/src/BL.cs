@@ -1,0 +1,43 @@
+namespace quaberia
+{
+
+	public class BL : RK
+	{
+
+		public BL(XK child) : base("mphantom")
+		{
+		us().@add(child);
+		}
+
+		public override void oN()
+		{
+		simplify();
+		}
+
+		private void simplify()
+		{
+		XP en = us();
+		if (en.Eba() == 1)
+		{
+			XK child = (XK) en.@get(0);
+			// A lone RK child without kq is absorbed through aO, then removed from the list.
+			if (child is RK && child.kq() == null)
+			{
+				aO(child);
+				en.@remove(0);
+			}
+		}
+		}
+
+		public override string kN(int level)
+		{
+		AQ buf = new AQ("");
+		buf.append(fw(level) + "<mphantom" + rN() + ">\n");
+		bO(buf, level);
+		buf.append(fw(level) + "</mphantom>\n");
+		return buf.ex();
+		}
+
+	}
+
+}

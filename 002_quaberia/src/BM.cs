@@ -1,0 +1,11 @@
+namespace quaberia
+{
+
+	/// <summary>
+	/// Adds nothing of its own; all behaviour comes from KL.
+	/// </summary>
+	public class BM : KL
+	{
+	}
+
+}

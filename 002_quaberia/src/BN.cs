@@ -1,0 +1,1256 @@
+using System;
+namespace quaberia
+{
+    public class BN
+    {
+        private static string[] operators;
+
+        /**
+         * OMMLからMathMLへ変換して文字列を返します。
+         * @param ommls OMMLのテキスト配列
+         * @return MathML
+         */
+        public static string CQ(XP ommls)
+        {
+            AQ sb = new AQ("");
+            sb.append("<math>\n");
+            for (int i = 0; i < ommls.Eba(); i++)
+            {
+                try
+                {
+                    string OMML = (string)ommls.@get(i);
+                    string MML = DQ(OMML);
+                    MML = WJ.fL(MML, "<math mathvariant='italic'>", "<mrow>");
+                    MML = WJ.fL(MML, "</math>", "</mrow>");
+                    sb.append(MML);
+                }
+                catch (Exception)
+                {
+                    sb.append("<merror>Error</merror>");
+                }
+                if (i < ommls.Eba() - 1)
+                {
+                    sb.append("<mspace linebreak='newline'/>\n");
+                }
+            }
+            sb.append("</math>\n");
+            return sb.ex();
+        }
+
+        /**
+         * OMMLからMathMLへ変換して文字列を返します。
+         * @param OMML OMMLのテキスト
+         * @return MathML
+         */
+        public static string DQ(string OMML)
+        {
+            HN.paa = false;
+            HN.qaa = false;
+            OMML = WJ.nL(OMML, "<w:rPr>", "</w:rPr>");
+            OMML = K.Au(OMML);
+            OMML = I.qu(OMML, "");
+            return ConvertWithDefaults(OMML);
+        }
+
+        private static string EscapeNonAscii(string text)
+        {
+            for (int i = 0; i < text.Length; i++)
+            {
+                int code = text[i];
+                if (code > 127)
+                {
+                    string unicode = I.du(code);
+                    if (unicode != null)
+                    {
+                        unicode = WJ.eL(unicode);
+                        if (unicode.Length > 0)
+                        {
+                            text = StringEx.JavaSubstring(text, 0, i) + "&" + unicode + ";" + StringEx.JavaSubstring(text, i + 1, text.Length);
+                        }
+                    }
+                }
+            }
+            return text;
+        }
+
+        private static string ConvertWithDefaults(string OMML)
+        {
+            return BN.ConvertOmml(OMML, BN.CreateDefaultParam());
+        }
+
+        private static RJ CreateDefaultParam()
+        {
+            RJ param = new RJ();
+            param.uI("italic");
+            param.sI(24d);
+            param.tJ("#000000");
+            return param;
+        }
+
+        private static string ConvertOmml(string OMML, RJ param)
+        {
+            OMML = VJ.yK(OMML);
+            return BN.ConvertXml(JN.jS(OMML), param);
+        }
+
+        private static string ConvertXml(HN xml, RJ param)
+        {
+            AQ mml = new AQ("");
+            VJ.wK(xml);
+            BN.ProcessNode(xml, mml, 0, param, null);
+            return I.bu(mml.ex());
+        }
+
+        private static void ProcessNode(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        {
+            if (node == null || node.localName() == null)
+            {
+                return;
+            }
+            string localName = node.localName().ToLower();
+            if (StringEx.JavaIndexOf(localName, ":") > -1)
+            {
+                localName = StringEx.JavaSubstring(localName, StringEx.JavaIndexOf(localName, ":") + 1, localName.Length);
+            }
+            if (localName.Equals("omath"))
+            {
+                BN.ProcessOMath(node, sb, level, style, baseStyle);
+            }
+            else if (localName.Equals("r"))
+            {
+                BN.ProcessRun(node, sb, level, style, baseStyle);
+            }
+            else if (localName.Equals("t"))
+            {
+                BN.ProcessText(node, sb, level, style, baseStyle);
+            }
+            else if (localName.Equals("f"))
+            {
+                BN.ProcessFraction(node, sb, level, style, baseStyle);
+            }
+            else if (localName.Equals("rad"))
+            {
+                BN.ProcessRadical(node, sb, level, style, baseStyle);
+            }
+            else if (localName.Equals("ssup"))
+            {
+                BN.ProcessSuperscript(node, sb, level, style, baseStyle);
+            }
+            else if (localName.Equals("ssub"))
+            {
+                BN.ProcessSubscript(node, sb, level, style, baseStyle);
+            }
+            else if (localName.Equals("ssubsup"))
+            {
+                BN.ProcessSubSuperscript(node, sb, level, style, baseStyle);
+            }
+            else if (localName.Equals("spre"))
+            {
+                BN.ProcessPreScripts(node, sb, level, style, baseStyle);
+            }
+            else if (localName.Equals("num") || localName.Equals("den") || localName.Equals("e") || localName.Equals("sup") || localName.Equals("sub"))
+            {
+                BN.ProcessArgument(node, sb, level, style, baseStyle);
+            }
+            else if (localName.Equals("d"))
+            {
+                BN.ProcessDelimiter(node, sb, level, style, baseStyle);
+            }
+            else if (localName.Equals("func"))
+            {
+                BN.ProcessFunction(node, sb, level, style, baseStyle);
+            }
+            else if (localName.Equals("nary"))
+            {
+                BN.ProcessNary(node, sb, level, style, baseStyle);
+            }
+            else if (localName.Equals("bar"))
+            {
+                BN.ProcessBar(node, sb, level, style, baseStyle);
+            }
+            else if (localName.Equals("limlow"))
+            {
+                BN.ProcessLimLow(node, sb, level, style, baseStyle);
+            }
+            else if (localName.Equals("limupp"))
+            {
+                BN.ProcessLimUpp(node, sb, level, style, baseStyle);
+            }
+            else if (localName.Equals("acc"))
+            {
+                BN.ProcessAccent(node, sb, level, style, baseStyle);
+            }
+            else if (localName.Equals("lim"))
+            {
+                BN.ProcessLim(node, sb, level, style, baseStyle);
+            }
+            else if (localName.Equals("m"))
+            {
+                BN.ProcessMatrix(node, sb, level, style, baseStyle);
+            }
+            else if (localName.Equals("eqarr"))
+            {
+                BN.ProcessEquationArray(node, sb, level, style, baseStyle);
+            }
+            else if (localName.Equals("mpr"))
+            {
+            }
+            else if (localName.Equals("mr"))
+            {
+                BN.ProcessMatrixRow(node, sb, level, style, baseStyle);
+            }
+            else if (localName.Equals("groupchr"))
+            {
+                BN.ProcessGroupChar(node, sb, level, style, baseStyle);
+            }
+        }
+
+        private static void ProcessNodeOrDefault(HN node, AQ sb, int level, RJ style, RJ baseStyle, string def)
+        {
+            AQ inner = new AQ("");
+            BN.ProcessNode(node, inner, level, null, baseStyle);
+            string result = inner.ex();
+            if (result.Length == 0)
+            {
+                sb.append(BN.Indent(level) + def + "\n");
+                return;
+            }
+            sb.append(inner.ex());
+        }
+
+        private static void ProcessOMath(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        {
+            sb.append(BN.Indent(level) + "<math mathvariant='italic'>\n");
+            BN.ProcessChildren(node, sb, level + 1, null, style);
+            sb.append(BN.Indent(level) + "</math>\n");
+        }
+
+        private static void ProcessChildren(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        {
+            HN[] children = node.mZ();
+            for (int i = 0; i < children.Length; i++)
+            {
+                if (children[i].localName() != null)
+                {
+                    BN.ProcessNode(children[i], sb, level, style, baseStyle);
+                }
+            }
+        }
+
+        private static void ProcessLim(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        {
+            RJ styleCopy = baseStyle.Rz();
+            if (node.mZ().Length > 1)
+            {
+                sb.append(BN.Indent(level) + "<mrow>\n");
+                BN.ProcessChildren(node, sb, level + 1, null, styleCopy);
+                sb.append(BN.Indent(level) + "</mrow>\n");
+                return;
+            }
+            if (node.mZ().Length == 1)
+            {
+                HN child = node.mZ()[0];
+                BN.ProcessNode(child, sb, level, style, baseStyle);
+            }
+        }
+
+        private static void ProcessMatrix(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        {
+            RJ styleCopy = baseStyle.Rz();
+            XP columnAligns = new WP();
+            string baseAlign = "center";
+            HN matrixProps = BN.FindChild(node, "mPr");
+            if (matrixProps != null)
+            {
+                HN baseJc = BN.FindChild(node, "baseJc");
+                if (baseJc != null)
+                {
+                    baseAlign = baseJc.JX("val");
+                }
+                HN columns = BN.FindChild(matrixProps, "mcs");
+                if (columns != null)
+                {
+                    XP columnList = BN.FindChildren(columns, "mc");
+                    for (int i = 0; i < columnList.Eba(); i++)
+                    {
+                        HN column = (HN)columnList.@get(i);
+                        HN columnProps = BN.FindChild(column, "mcPr");
+                        if (columnProps != null)
+                        {
+                            HN columnJc = BN.FindChild(columnProps, "mcJc");
+                            columnAligns.@add((object)columnJc.JX("val"));
+                        }
+                    }
+                }
+            }
+            sb.append(BN.Indent(level) + "<mtable" + BN.GetColumnAlignAttribute(baseAlign, columnAligns) + ">\n");
+            BN.ProcessChildren(node, sb, level + 1, null, styleCopy);
+            sb.append(BN.Indent(level) + "</mtable>\n");
+        }
+
+        private static void ProcessEquationArray(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        {
+            RJ styleCopy = baseStyle.Rz();
+            int columnCount = BN.GetColumnCount(node);
+            sb.append(BN.Indent(level) + "<mtable>\n");
+            HN[] children = node.mZ();
+            for (int i = 0; i < children.Length; i++)
+            {
+                HN row = children[i];
+                if (row.localName() != null && row.localName().Equals("e"))
+                {
+                    sb.append(BN.Indent(level + 1) + "<mtr>\n");
+                    if (columnCount > 1)
+                    {
+                        for (int j = 0; j < columnCount; j++)
+                        {
+                            sb.append(BN.Indent(level + 2) + "<mtd" + BN.GetColumnAlign(j) + ">\n");
+                            string cellText = BN.GetColumnText(j, row);
+                            BN.AppendToken(cellText, sb, level + 3, style, styleCopy);
+                            sb.append(BN.Indent(level + 2) + "</mtd>\n");
+                        }
+                    }
+                    else
+                    {
+                        sb.append(BN.Indent(level + 2) + "<mtd>\n");
+                        HN[] rowChildren = row.mZ();
+                        for (int k = 0; k < rowChildren.Length; k++)
+                        {
+                            HN rowChild = rowChildren[k];
+                            BN.ProcessNode(rowChild, sb, level + 3, style, styleCopy);
+                        }
+                        sb.append(BN.Indent(level + 2) + "</mtd>\n");
+                    }
+                    sb.append(BN.Indent(level + 1) + "</mtr>\n");
+                }
+            }
+            sb.append(BN.Indent(level) + "</mtable>\n");
+        }
+
+        private static string GetColumnAlign(int k)
+        {
+            if (k == 0)
+            {
+                return " columnalign='right'";
+            }
+            return " columnalign='left'";
+        }
+
+        private static string GetColumnText(int k, HN row)
+        {
+            string result = "";
+            HN run = BN.FindChild(row, "r");
+            if (run != null)
+            {
+                HN textNode = BN.FindChild(run, "t");
+                if (textNode != null)
+                {
+                    string text = textNode.mZ()[0].ex();
+                    int column = 0;
+                    int index = -1;
+                    int start = 0;
+                    int from = 0;
+                    string cell = "";
+                    bool opening = true;
+                    while ((index = StringEx.JavaIndexOf(text, "&", from)) > -1)
+                    {
+                        if (BN.IsAlignmentMark(text, index))
+                        {
+                            text = StringEx.JavaSubstring(text, 0, index) + StringEx.JavaSubstring(text, index + 1, text.Length);
+                            cell = StringEx.JavaSubstring(text, start, index);
+                            if (column == k)
+                            {
+                                return cell;
+                            }
+                            if (opening)
+                            {
+                                start = index;
+                                column++;
+                                opening = false;
+                            }
+                            else
+                            {
+                                opening = true;
+                            }
+                            from = index;
+                        }
+                        else
+                        {
+                            from = index + 1;
+                        }
+                    }
+                    if (column == k)
+                    {
+                        cell = StringEx.JavaSubstring(text, start, text.Length);
+                        return cell;
+                    }
+                }
+            }
+            return result;
+        }
+
+        private static int GetColumnCount(HN node)
+        {
+            int count = 1;
+            HN[] children = node.mZ();
+            for (int i = 0; i < children.Length; i++)
+            {
+                HN row = children[i];
+                if (row.localName() != null && row.localName().Equals("e"))
+                {
+                    HN run = BN.FindChild(row, "r");
+                    if (run != null)
+                    {
+                        HN textNode = BN.FindChild(run, "t");
+                        if (textNode != null)
+                        {
+                            string text = textNode.mZ()[0].ex();
+                            int rowCount = BN.CountColumns(text);
+                            count = Math.Max(count, rowCount);
+                        }
+                    }
+                }
+            }
+            return count;
+        }
+
+        private static int CountColumns(string text)
+        {
+            int count = 1;
+            int index = -1;
+            bool opening = true;
+            while ((index = StringEx.JavaIndexOf(text, "&", index)) > -1)
+            {
+                if (BN.IsAlignmentMark(text, index))
+                {
+                    if (opening)
+                    {
+                        count++;
+                        opening = false;
+                    }
+                    else
+                    {
+                        opening = true;
+                    }
+                }
+                index++;
+            }
+            return count;
+        }
+
+        private static bool IsAlignmentMark(string text, int index)
+        {
+            if (StringEx.JavaIndexOf(text, "&lt;", index) == index)
+            {
+                return false;
+            }
+            if (StringEx.JavaIndexOf(text, "&le;", index) == index)
+            {
+                return false;
+            }
+            if (StringEx.JavaIndexOf(text, "&gt;", index) == index)
+            {
+                return false;
+            }
+            if (StringEx.JavaIndexOf(text, "&ge;", index) == index)
+            {
+                return false;
+            }
+            return true;
+        }
+
+        private static void ProcessMatrixRow(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        {
+            RJ styleCopy = baseStyle.Rz();
+            sb.append(BN.Indent(level) + "<mtr>\n");
+            HN[] children = node.mZ();
+            for (int i = 0; i < children.Length; i++)
+            {
+                HN cell = children[i];
+                if (cell.localName() != null)
+                {
+                    sb.append(BN.Indent(level + 1) + "<mtd>\n");
+                    HN[] cellChildren = cell.mZ();
+                    for (int j = 0; j < cellChildren.Length; j++)
+                    {
+                        HN cellChild = cellChildren[j];
+                        BN.ProcessNode(cellChild, sb, level + 2, style, styleCopy);
+                    }
+                    sb.append(BN.Indent(level + 1) + "</mtd>\n");
+                }
+            }
+            sb.append(BN.Indent(level) + "</mtr>\n");
+        }
+
+        private static string GetColumnAlignAttribute(string baseAlign, XP columnAligns)
+        {
+            if (baseAlign == null)
+            {
+                baseAlign = "center";
+            }
+            bool needed = false;
+            if (baseAlign.Equals("left") || baseAlign.Equals("right"))
+            {
+                needed = true;
+            }
+            AQ aligns = new AQ("");
+            int i;
+            for (i = 0; i < columnAligns.Eba(); i++)
+            {
+                string align = (string)columnAligns.@get(i);
+                align = align.ToLower();
+                if (align.Equals("left") || align.Equals("right"))
+                {
+                    needed = true;
+                }
+                aligns.append(" " + align);
+            }
+            if (!needed)
+            {
+                return "";
+            }
+            string str = aligns.ex();
+            str = str.Trim();
+            if ("".Equals(str))
+            {
+                return " columnalign='" + baseAlign + "'";
+            }
+            return " columnalign='" + str + "'";
+        }
+
+        private static void ProcessGroupChar(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        {
+            RJ styleCopy = baseStyle.Rz();
+            string character = "&UnderBrace;";
+            string position = "under";
+            HN groupProps = BN.FindChild(node, "groupChrPr");
+            if (groupProps != null)
+            {
+                HN chr = BN.FindChild(groupProps, "chr");
+                if (chr != null)
+                {
+                    character = chr.JX("val");
+                }
+                HN pos = BN.FindChild(groupProps, "pos");
+                if (pos != null)
+                {
+                    position = pos.JX("val");
+                }
+            }
+            HN element = BN.FindChild(node, "e");
+            if (position.Equals("top"))
+            {
+                sb.append(BN.Indent(level) + "<mover>\n");
+                BN.ProcessNode(element, sb, level + 1, null, styleCopy);
+                sb.append(BN.Indent(level + 1) + "<mo>" + character + "</mo>\n");
+                sb.append(BN.Indent(level) + "</mover>\n");
+                return;
+            }
+            sb.append(BN.Indent(level) + "<munder>\n");
+            BN.ProcessNode(element, sb, level + 1, null, styleCopy);
+            sb.append(BN.Indent(level + 1) + "<mo>" + character + "</mo>\n");
+            sb.append(BN.Indent(level) + "</munder>\n");
+        }
+
+        private static void ProcessLimLow(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        {
+            RJ styleCopy = baseStyle.Rz();
+            HN element = BN.FindChild(node, "e");
+            HN limit = BN.FindChild(node, "lim");
+            sb.append(BN.Indent(level) + "<munder>\n");
+            BN.ProcessNode(element, sb, level + 1, null, styleCopy);
+            BN.ProcessNode(limit, sb, level + 1, null, styleCopy);
+            sb.append(BN.Indent(level) + "</munder>\n");
+        }
+
+        private static void ProcessLimUpp(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        {
+            RJ styleCopy = baseStyle.Rz();
+            HN element = BN.FindChild(node, "e");
+            HN limit = BN.FindChild(node, "lim");
+            sb.append(BN.Indent(level) + "<mover>\n");
+            BN.ProcessNode(element, sb, level + 1, null, styleCopy);
+            BN.ProcessNode(limit, sb, level + 1, null, styleCopy);
+            sb.append(BN.Indent(level) + "</mover>\n");
+        }
+
+        private static void ProcessAccent(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        {
+            RJ styleCopy = baseStyle.Rz();
+            HN element = BN.FindChild(node, "e");
+            HN accentProps = BN.FindChild(node, "accPr");
+            string character = "&Hat;";
+            if (accentProps != null)
+            {
+                HN chr = BN.FindChild(accentProps, "chr");
+                if (chr != null)
+                {
+                    character = chr.JX("val");
+                }
+            }
+            sb.append(BN.Indent(level) + "<mover>\n");
+            BN.ProcessNode(element, sb, level + 1, null, styleCopy);
+            sb.append(BN.Indent(level + 1) + "<mo accent='true'>" + character + "</mo>\n");
+            sb.append(BN.Indent(level) + "</mover>\n");
+        }
+
+        private static void ProcessBar(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        {
+            RJ styleCopy = baseStyle.Rz();
+            bool top = true;
+            HN barProps = BN.FindChild(node, "barPr");
+            HN pos = BN.FindChild(barProps, "pos");
+            if (pos != null)
+            {
+                string value = pos.JX("val");
+                top = "top".Equals(value);
+            }
+            HN element = BN.FindChild(node, "e");
+            if (top)
+            {
+                sb.append(BN.Indent(level) + "<mover>\n");
+            }
+            else
+            {
+                sb.append(BN.Indent(level) + "<munder>\n");
+            }
+            BN.ProcessNode(element, sb, level + 1, null, styleCopy);
+            sb.append(BN.Indent(level + 1) + "<mo accent='true'>&macr;</mo>\n");
+            if (top)
+            {
+                sb.append(BN.Indent(level) + "</mover>\n");
+                return;
+            }
+            sb.append(BN.Indent(level) + "</munder>\n");
+        }
+
+        private static void ProcessNary(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        {
+            RJ styleCopy = baseStyle.Rz();
+            bool subSup = false;
+            bool subHidden = false;
+            bool supHidden = false;
+            HN naryProps = BN.FindChild(node, "naryPr");
+            HN chr = BN.FindChild(naryProps, "chr");
+            string character = "&int;";
+            if (chr != null)
+            {
+                character = chr.JX("val");
+            }
+            HN limLoc = BN.FindChild(naryProps, "limLoc");
+            if (limLoc != null)
+            {
+                subSup = limLoc.JX("val").Equals("subSup");
+            }
+            HN supHide = BN.FindChild(naryProps, "supHide");
+            if (supHide != null)
+            {
+                string supHideValue = supHide.JX("val");
+                if (supHideValue != null)
+                {
+                    supHidden = supHideValue.Equals("on");
+                }
+            }
+            HN subHide = BN.FindChild(naryProps, "subHide");
+            if (subHide != null)
+            {
+                string subHideValue = subHide.JX("val");
+                if (subHideValue != null)
+                {
+                    subHidden = subHideValue.Equals("on");
+                }
+            }
+            HN element = BN.FindChild(node, "e");
+            HN sub = BN.FindChild(node, "sub");
+            HN sup = BN.FindChild(node, "sup");
+            AQ elementBuffer = new AQ("");
+            BN.ProcessNode(element, elementBuffer, level + 1, null, styleCopy);
+            bool wrapInRow = false;
+            string elementText = elementBuffer.ex();
+            elementText = WJ.eL(elementText);
+            wrapInRow = !elementText.Equals("");
+            if (wrapInRow)
+            {
+                HN parent = node.BX();
+                if (parent != null)
+                {
+                    string parentName = parent.localName().ToLower();
+                    if ("omath".Equals(parentName))
+                    {
+                        wrapInRow = false;
+                    }
+                }
+            }
+            int offset = 0;
+            if (wrapInRow)
+            {
+                sb.append(BN.Indent(level) + "<mrow>\n");
+                offset = 1;
+            }
+            if (subHidden && supHidden)
+            {
+                sb.append(BN.Indent(level + offset) + "<mo>" + character + "</mo>\n");
+            }
+            else
+            {
+                sb.append(BN.Indent(level + offset) + "<" + BN.GetNaryTag(subSup, subHidden, supHidden) + ">\n");
+                sb.append(BN.Indent(level + offset + 1) + "<mo>" + character + "</mo>\n");
+                if (!subHidden)
+                {
+                    BN.ProcessNode(sub, sb, level + offset + 1, null, styleCopy);
+                }
+                if (!supHidden)
+                {
+                    BN.ProcessNode(sup, sb, level + offset + 1, null, styleCopy);
+                }
+                sb.append(BN.Indent(level + offset) + "</" + BN.GetNaryTag(subSup, subHidden, supHidden) + ">\n");
+            }
+            BN.ProcessNode(element, sb, level + offset, null, styleCopy);
+            if (wrapInRow)
+            {
+                sb.append(BN.Indent(level) + "</mrow>\n");
+            }
+        }
+
+        private static string GetNaryTag(bool subSup, bool subHidden, bool supHidden)
+        {
+            if (subSup)
+            {
+                if (!subHidden && !supHidden)
+                {
+                    return "msubsup";
+                }
+                if (subHidden)
+                {
+                    return "msup";
+                }
+                if (supHidden)
+                {
+                    return "msub";
+                }
+            }
+            else
+            {
+                if (!subHidden && !supHidden)
+                {
+                    return "munderover";
+                }
+                if (subHidden)
+                {
+                    return "mover";
+                }
+                if (supHidden)
+                {
+                    return "munder";
+                }
+            }
+            return "";
+        }
+
+        private static void ProcessRun(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        {
+            RJ styleCopy = baseStyle.Rz();
+            HN runProps = BN.FindChild(node, "rPr");
+            if (runProps != null)
+            {
+                BN.ApplyRunProperties(runProps, styleCopy);
+            }
+            HN content = BN.FindOtherChild(node, "rPr");
+            BN.ProcessNode(content, sb, level, styleCopy, baseStyle);
+        }
+
+        private static void ApplyRunProperties(HN runProps, RJ style)
+        {
+            HN sty = BN.FindChild(runProps, "sty");
+            HN scr = BN.FindChild(runProps, "scr");
+            if (scr != null)
+            {
+                string script = scr.JX("val");
+                if (script.Equals("monospace"))
+                {
+                    style.uI("monospace");
+                }
+                else if (script.Equals("sans-serif"))
+                {
+                    style.uI("sans-serif");
+                }
+                else if (script.Equals("double-struck"))
+                {
+                    style.uI("double-struck");
+                }
+                else if (script.Equals("script"))
+                {
+                    style.uI("script");
+                }
+                else if (script.Equals("fraktur"))
+                {
+                    style.uI("fraktur");
+                }
+                else if (script.Equals("roman"))
+                {
+                    style.uI("normal");
+                }
+            }
+            if (sty != null)
+            {
+                string value = sty.JX("val");
+                if (value.Equals("p"))
+                {
+                    style.pJ(false);
+                    style.oJ(false);
+                    return;
+                }
+                if (value.Equals("i"))
+                {
+                    style.pJ(true);
+                    style.oJ(false);
+                    return;
+                }
+                if (value.Equals("b"))
+                {
+                    style.pJ(false);
+                    style.oJ(true);
+                    return;
+                }
+                if (value.Equals("bi"))
+                {
+                    style.pJ(true);
+                    style.oJ(true);
+                }
+            }
+        }
+
+        private static void ProcessArgument(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        {
+            RJ styleCopy = baseStyle.Rz();
+            if (node.mZ().Length > 1)
+            {
+                sb.append(BN.Indent(level) + "<mrow>\n");
+                BN.ProcessChildren(node, sb, level + 1, null, styleCopy);
+                sb.append(BN.Indent(level) + "</mrow>\n");
+                return;
+            }
+            if (node.mZ().Length == 1)
+            {
+                BN.ProcessChildren(node, sb, level, null, styleCopy);
+                return;
+            }
+            HN parent = node.BX();
+            if (parent != null && ("sSub".Equals(parent.localName()) || "sSup".Equals(parent.localName())))
+            {
+                sb.append(BN.Indent(level) + "<mrow />\n");
+            }
+        }
+
+        private static void ProcessFraction(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        {
+            RJ styleCopy = baseStyle.Rz();
+            HN fractionProps = BN.FindChild(node, "fPr");
+            string type = "bar";
+            if (fractionProps != null)
+            {
+                HN typeNode = BN.FindChild(fractionProps, "type");
+                if (typeNode != null)
+                {
+                    type = typeNode.JX("val");
+                }
+            }
+            HN numerator = BN.FindChild(node, "num");
+            HN denominator = BN.FindChild(node, "den");
+            sb.append(BN.Indent(level) + "<mfrac" + BN.GetFractionAttributes(type) + ">\n");
+            BN.ProcessNode(numerator, sb, level + 1, null, styleCopy);
+            BN.ProcessNode(denominator, sb, level + 1, null, styleCopy);
+            sb.append(BN.Indent(level) + "</mfrac>\n");
+        }
+
+        private static string GetFractionAttributes(string type)
+        {
+            if (type == null)
+            {
+                return "";
+            }
+            if ("lin".Equals(type) || "skw".Equals(type))
+            {
+                return " bevelled='true'";
+            }
+            if ("noBar".Equals(type))
+            {
+                return " linethickness='0'";
+            }
+            return "";
+        }
+
+        private static void ProcessRadical(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        {
+            RJ styleCopy = baseStyle.Rz();
+            HN element = BN.FindChild(node, "e");
+            HN degree = BN.FindChild(node, "deg");
+            HN degreeRun = null;
+            if (degree != null)
+            {
+                degreeRun = BN.FindChild(degree, "r");
+            }
+            if (degreeRun != null)
+            {
+                sb.append(BN.Indent(level) + "<mroot>\n");
+                BN.ProcessChildren(element, sb, level + 1, null, styleCopy);
+                BN.ProcessNodeOrDefault(degreeRun, sb, level + 1, null, styleCopy, "<mrow />");
+                sb.append(BN.Indent(level) + "</mroot>\n");
+                return;
+            }
+            sb.append(BN.Indent(level) + "<msqrt>\n");
+            BN.ProcessChildren(element, sb, level + 1, null, styleCopy);
+            sb.append(BN.Indent(level) + "</msqrt>\n");
+        }
+
+        private static void ProcessSuperscript(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        {
+            RJ styleCopy = baseStyle.Rz();
+            HN element = BN.FindChild(node, "e");
+            HN sup = BN.FindChild(node, "sup");
+            sb.append(BN.Indent(level) + "<msup>\n");
+            BN.ProcessNodeOrDefault(element, sb, level + 1, null, styleCopy, "<mrow />");
+            BN.ProcessNodeOrDefault(sup, sb, level + 1, null, styleCopy, "<mrow />");
+            sb.append(BN.Indent(level) + "</msup>\n");
+        }
+
+        private static void ProcessSubscript(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        {
+            RJ styleCopy = baseStyle.Rz();
+            HN element = BN.FindChild(node, "e");
+            HN sub = BN.FindChild(node, "sub");
+            sb.append(BN.Indent(level) + "<msub>\n");
+            BN.ProcessNodeOrDefault(element, sb, level + 1, null, styleCopy, "<mrow />");
+            BN.ProcessNodeOrDefault(sub, sb, level + 1, null, styleCopy, "<mrow />");
+            sb.append(BN.Indent(level) + "</msub>\n");
+        }
+
+        private static void ProcessSubSuperscript(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        {
+            RJ styleCopy = baseStyle.Rz();
+            sb.append(BN.Indent(level) + "<msubsup>\n");
+            HN element = BN.FindChild(node, "e");
+            HN sub = BN.FindChild(node, "sub");
+            HN sup = BN.FindChild(node, "sup");
+            BN.ProcessNodeOrDefault(element, sb, level + 1, null, styleCopy, "<mrow />");
+            BN.ProcessNodeOrDefault(sub, sb, level + 1, null, styleCopy, "<mrow />");
+            BN.ProcessNodeOrDefault(sup, sb, level + 1, null, styleCopy, "<mrow />");
+            sb.append(BN.Indent(level) + "</msubsup>\n");
+        }
+
+        private static void ProcessPreScripts(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        {
+            RJ styleCopy = baseStyle.Rz();
+            sb.append(BN.Indent(level) + "<mmultiscripts>\n");
+            HN element = BN.FindChild(node, "e");
+            HN sub = BN.FindChild(node, "sub");
+            HN sup = BN.FindChild(node, "sup");
+            BN.ProcessNodeOrDefault(element, sb, level + 1, null, styleCopy, "<mrow />");
+            sb.append(BN.Indent(level + 1) + "<mprescripts/>\n");
+            BN.ProcessNodeOrDefault(sub, sb, level + 1, null, styleCopy, "<mrow />");
+            BN.ProcessNodeOrDefault(sup, sb, level + 1, null, styleCopy, "<mrow />");
+            sb.append(BN.Indent(level) + "</mmultiscripts>\n");
+        }
+
+        private static void ProcessDelimiter(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        {
+            RJ styleCopy = baseStyle.Rz();
+            string openChar = "(";
+            string closeChar = ")";
+            string separatorChar = "|";
+            HN delimiterProps = BN.FindChild(node, "dPr");
+            if (delimiterProps != null)
+            {
+                HN begChr = BN.FindChild(delimiterProps, "begChr");
+                HN endChr = BN.FindChild(delimiterProps, "endChr");
+                HN sepChr = BN.FindChild(delimiterProps, "sepChr");
+                if (begChr != null)
+                {
+                    openChar = begChr.JX("val");
+                }
+                if (endChr != null)
+                {
+                    closeChar = endChr.JX("val");
+                }
+                if (sepChr != null)
+                {
+                    separatorChar = sepChr.JX("val");
+                }
+                openChar = WJ.eL(openChar);
+                closeChar = WJ.eL(closeChar);
+            }
+            XP elements = BN.FindChildren(node, "e");
+            if (elements != null && elements.Eba() > 0)
+            {
+                string separators = "";
+                if (elements.Eba() > 1)
+                {
+                    separators = " separators='" + separatorChar + "'";
+                }
+                sb.append(BN.Indent(level) + "<mfenced open='" + openChar + "' close='" + closeChar + "'" + separators + ">\n");
+                for (int i = 0; i < elements.Eba(); i++)
+                {
+                    HN element = (HN)elements.@get(i);
+                    BN.ProcessNode(element, sb, level + 1, null, styleCopy);
+                }
+                sb.append(BN.Indent(level) + "</mfenced>\n");
+            }
+        }
+
+        private static void ProcessFunction(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        {
+            RJ styleCopy = baseStyle.Rz();
+            HN functionName = BN.FindChild(node, "fName");
+            HN element = BN.FindChild(node, "e");
+            sb.append(BN.Indent(level) + "<mrow>\n");
+            BN.ProcessChildren(functionName, sb, level + 1, null, styleCopy);
+            if (element != null)
+            {
+                BN.ProcessChildren(element, sb, level + 1, null, styleCopy);
+            }
+            sb.append(BN.Indent(level) + "</mrow>\n");
+        }
+
+        private static HN FindChild(HN parent, string name)
+        {
+            HN[] children = parent.mZ();
+            for (int i = 0; i < children.Length; i++)
+            {
+                HN child = children[i];
+                if (child.localName() != null && child.localName().Equals(name))
+                {
+                    return child;
+                }
+            }
+            return null;
+        }
+
+        private static HN FindOtherChild(HN parent, string name)
+        {
+            HN[] children = parent.mZ();
+            for (int i = 0; i < children.Length; i++)
+            {
+                HN child = children[i];
+                if (child.localName() != null && !child.localName().Equals(name))
+                {
+                    return child;
+                }
+            }
+            return null;
+        }
+
+        private static XP FindChildren(HN parent, string name)
+        {
+            XP list = new WP();
+            HN[] children = parent.mZ();
+            for (int i = 0; i < children.Length; i++)
+            {
+                HN child = children[i];
+                if (child.localName() != null && child.localName().Equals(name))
+                {
+                    list.@add((object)child);
+                }
+            }
+            return list;
+        }
+
+        private static void ProcessText(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        {
+            bool preserve = false;
+            string space = node.JX("space");
+            if (space != null && "preserve".Equals(space))
+            {
+                preserve = true;
+            }
+            if (node.mZ().Length == 0)
+            {
+                return;
+            }
+            string text = node.mZ()[0].ex();
+            if (text == null || text.Length == 0)
+            {
+                return;
+            }
+            if (preserve)
+            {
+                text = WJ.oL(text);
+                text = WJ.qL(text);
+                sb.append(BN.Indent(level) + "<mtext" + BN.GetVariantAttribute(style, baseStyle) + ">" + text + "</mtext>\n");
+                return;
+            }
+            XP parts = BN.SplitByOperators(text);
+            if (parts.Eba() == 1)
+            {
+                string str = (string)parts.@get(0);
+                BN.AppendToken(str, sb, level, style, baseStyle);
+                return;
+            }
+            sb.append(BN.Indent(level) + "<mrow>\n");
+            for (int i = 0; i < parts.Eba(); i++)
+            {
+                string str2 = (string)parts.@get(i);
+                BN.AppendToken(str2, sb, level + 1, style, baseStyle);
+            }
+            sb.append(BN.Indent(level) + "</mrow>\n");
+        }
+
+        private static XP SplitByOperators(string text)
+        {
+            if (BN.operators == null)
+            {
+                string operatorList = L.Eu();
+                BN.operators = operatorList.Split(';');
+            }
+            XP list = new WP();
+            list.@add((object)text);
+            for (int i = 0; i < BN.operators.Length; i++)
+            {
+                if (!".".Equals(BN.operators[i]))
+                {
+                    BN.SplitByOperator(list, BN.operators[i]);
+                }
+            }
+            return list;
+        }
+
+        private static void SplitByOperator(XP parts, string op)
+        {
+            if (op.Length == 0)
+            {
+                return;
+            }
+            for (int i = 0; i < parts.Eba(); i++)
+            {
+                string text = (string)parts.@get(i);
+                if (!"&".Equals(op) || StringEx.JavaIndexOf(text, "&") != 0 || StringEx.JavaIndexOf(text, ";") != text.Length - 1)
+                {
+                    parts.@remove(i);
+                    int index = StringEx.JavaIndexOf(text, op);
+                    while (index > -1)
+                    {
+                        string before = StringEx.JavaSubstring(text, 0, index);
+                        if (before.Length > 0)
+                        {
+                            parts.@add(i, (object)before);
+                            i++;
+                        }
+                        parts.@add(i, (object)op);
+                        i++;
+                        text = StringEx.JavaSubstring(text, index + op.Length, text.Length);
+                        index = StringEx.JavaIndexOf(text, op);
+                    }
+                    if (text.Length > 0)
+                    {
+                        parts.@add(i, (object)text);
+                    }
+                }
+            }
+        }
+
+        private static void AppendToken(string text, AQ sb, int level, RJ style, RJ baseStyle)
+        {
+            text = WJ.oL(text);
+            text = text.Trim();
+            if (text.Length == 0)
+            {
+                return;
+            }
+            text = BN.EscapeNonAscii(text);
+            string variant = BN.GetVariantAttribute(style, baseStyle);
+            if (text.Equals("&thinsp;"))
+            {
+                return;
+            }
+            if (FN.NR(text))
+            {
+                sb.append(BN.Indent(level) + "<mn" + BN.GetVariantAttribute(style, baseStyle) + ">" + text + "</mn>\n");
+                return;
+            }
+            if (BN.IsOperator(text))
+            {
+                if (L.Fu(text).pH())
+                {
+                    sb.append(BN.Indent(level) + "<mo" + BN.GetVariantAttribute(style, baseStyle) + BN.GetAccentAttribute(text) + " w2='false'>" + text + "</mo>\n");
+                    return;
+                }
+                sb.append(BN.Indent(level) + "<mo" + BN.GetVariantAttribute(style, baseStyle) + ">" + text + "</mo>\n");
+                return;
+            }
+            else if (text.Length == 1 && text[0] > '\u007f')
+            {
+                sb.append(BN.Indent(level) + "<mo" + BN.GetVariantAttribute(style, baseStyle) + BN.GetAccentAttribute(text) + ">" + text + "</mo>\n");
+                return;
+            }
+            if ("".Equals(variant))
+            {
+                sb.append(BN.Indent(level) + "<mi" + BN.GetVariantAttribute(style, baseStyle) + ">" + text + "</mi>\n");
+                return;
+            }
+            sb.append(BN.Indent(level) + "<mtext" + BN.GetVariantAttribute(style, baseStyle) + ">" + text + "</mtext>\n");
+        }
+
+        private static string GetVariantAttribute(RJ style, RJ baseStyle)
+        {
+            if (style == null || style.tI() == null)
+            {
+                return "";
+            }
+            if (style.tI().Equals(baseStyle.tI()))
+            {
+                return "";
+            }
+            return " mathvariant='" + style.tI() + "'";
+        }
+
+        private static string GetAccentAttribute(string c)
+        {
+            if (c.Length > 1)
+            {
+                c = I.fu(c);
+            }
+            return "";
+        }
+
+        private static string Indent(int level)
+        {
+            AQ indent = new AQ("");
+            for (int i = 0; i < level; i++)
+            {
+                indent.append("    ");
+            }
+            return indent.ex();
+        }
+
+        private static bool IsOperator(string text)
+        {
+            if (text.Length == 0)
+            {
+                return false;
+            }
+            if (StringEx.JavaSubstring(text, 0, 1).Equals("&") && StringEx.JavaSubstring(text, text.Length - 1, text.Length).Equals(";"))
+            {
+                return true;
+            }
+            if (text.Equals(","))
+            {
+                return true;
+            }
+            if (text.Equals("/"))
+            {
+                return true;
+            }
+            if (BN.operators == null)
+            {
+                BN.operators = L.Eu().Split(';');
+            }
+            for (int i = 0; i < BN.operators.Length; i++)
+            {
+                if (BN.operators[i].Equals(text))
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+    }
+}

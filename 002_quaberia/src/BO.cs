@@ -1,0 +1,12 @@
+namespace quaberia
+{
+	public class BO : HO
+	{
+		/// <summary>
+		/// All behaviour comes from HO. Only the constructor is added.
+		/// </summary>
+		public BO(Z E1, HO raa) : base(E1, raa)
+		{
+		}
+	}
+}

@@ -1,0 +1,69 @@
+namespace quaberia
+{
+
+	public class CL : RK
+	{
+
+		private bool hasIndex;
+
+		/// <summary>
+		/// The radicand is always child 0 and the optional index is child 1, and kN reads them in
+		/// that order.
+		/// </summary>
+		public CL(XK P5, string W8) : base("mroot")
+		{
+			us().@add(P5);
+			if (W8 != null)
+			{
+				RK index = new RK("block");
+				index.cD(W8);
+				us().@add(index);
+				hasIndex = true;
+			}
+		}
+
+		public override void oN()
+		{
+			unwrapSingleChild();
+		}
+
+		/// <summary>
+		/// A lone RK child without text is merged into this node through aO and then removed.
+		/// </summary>
+		private void unwrapSingleChild()
+		{
+			XP children = us();
+			if (children.Eba() == 1)
+			{
+				XK child = (XK) children.@get(0);
+				if (child is RK && child.kq() == null)
+				{
+					aO(child);
+					children.@remove(0);
+				}
+			}
+		}
+
+		public override string kN(int s8)
+		{
+			AQ sb = new AQ("");
+			XP children = us();
+			if (hasIndex)
+			{
+				sb.append(fw(s8) + "<mroot" + rN() + ">\n");
+				XK radicand = (XK) children.@get(0);
+				sb.append(radicand.kN(s8 + 1));
+				XK index = (XK) children.@get(1);
+				sb.append(index.kN(s8 + 1));
+				sb.append(fw(s8) + "</mroot>\n");
+			}
+			else
+			{
+				sb.append(fw(s8) + "<msqrt" + rN() + ">\n");
+				bO(sb, s8);
+				sb.append(fw(s8) + "</msqrt>\n");
+			}
+			return sb.ex();
+		}
+	}
+}

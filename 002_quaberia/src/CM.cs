@@ -1,0 +1,42 @@
+namespace quaberia
+{
+
+	public class CM : KL
+	{
+
+		public override string jP(Z element, DN options)
+		{
+		LA vl = (LA) element;
+		// bz() is the root degree and Bx() the radicand, as in the deg and e elements below.
+		string s = EN.zG(vl.bz(), options);
+		s = WJ.eL(s);
+		string s1 = EN.zG(vl.Bx(), options);
+		s1 = WJ.eL(s1);
+		return "\\sqrt[" + s + "]{" + s1 + "}";
+		}
+
+		public override string kP(Z element, int level, CN context)
+		{
+		LA vl = (LA) element;
+		AQ buf = new AQ("");
+		// Every element name carries the prefix from context.mR().
+		buf.append(rL(level) + "<" + context.mR() + "rad>\n");
+		buf.append(rL(level + 1) + "<" + context.mR() + "radPr>\n");
+		buf.append(rL(level + 2) + "<" + context.mR() + "ctrlPr>\n");
+		buf.append(rL(level + 2) + "</" + context.mR() + "ctrlPr>\n");
+		buf.append(rL(level + 1) + "</" + context.mR() + "radPr>\n");
+		buf.append(rL(level + 1) + "<" + context.mR() + "deg>\n");
+		buf.append(AN.pr(vl.bz(), level + 2, rP(context)));
+		buf.append(rL(level + 1) + "</" + context.mR() + "deg>\n");
+		buf.append(rL(level + 1) + "<" + context.mR() + "e>\n");
+		buf.append(AN.pr(vl.Bx(), level + 2, rP(context)));
+		buf.append(rL(level + 1) + "</" + context.mR() + "e>\n");
+		buf.append(rL(level) + "</" + context.mR() + "rad>\n");
+		// tR(false) is set on the context once the rad markup is built.
+		context.tR(false);
+		return buf.ex();
+		}
+
+	}
+
+}

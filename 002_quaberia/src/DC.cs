@@ -1,0 +1,245 @@
+using System;
+namespace quaberia
+{
+	/// <summary>
+	/// Renders a derivative, either as a partial fraction or as a D with a subscript list,
+	/// depending on whether the first argument is a TD or a VC.
+	/// </summary>
+	public class DC:LC
+	{
+		
+		public override System.String qD(TJ HX)
+		{
+			XP args = us();
+			AQ buf = new AQ("");
+			// With no arguments, or a first argument that is neither TD nor VC, the result is an
+			// empty string.
+			if (args.Eba() > 0)
+			{
+				LC arg0 = (LC) args.get(0);
+				if (arg0 is TD)
+				{
+					TD fset = (TD) arg0;
+					if (args.Eba() == 2)
+					{
+						LC expression = (LC) args.get(1);
+						if (expression is VC)
+						{
+							VC fn = (VC) expression;
+							int n = fn.us().Eba();
+							// The last child of the function is the expression being
+							// differentiated; the children before it are the variables.
+							LC exr = (LC) fn.us().get(n - 1);
+							buf.append(WJ.rL(HX) + "<mfrac" + WJ.sL(">", HX));
+							buf.append(WJ.rL(HX.pK(1)) + "<mrow" + WJ.sL(">", HX));
+							// The total order appears as a superscript only when there are two or
+							// more variables, so n = 3 gives the exponent 2.
+							if (n > 2)
+							{
+								buf.append(WJ.rL(HX.pK(2)) + "<msup" + WJ.sL(">", HX));
+								buf.append(WJ.rL(HX.pK(3)) + "<mo>&#x2202;</mo" + WJ.sL(">", HX));
+								buf.append(WJ.rL(HX.pK(3)) + "<mi>" + (n - 1) + "</mi" + WJ.sL(">", HX));
+								buf.append(WJ.rL(HX.pK(2)) + "</msup" + WJ.sL(">", HX));
+							}
+							else
+							{
+								buf.append(WJ.rL(HX.pK(2)) + "<mo>&#x2202;</mo" + WJ.sL(">", HX));
+							}
+							buf.append(exr.qD(HX.pK(2)));
+							buf.append(WJ.rL(HX.pK(1)) + "</mrow" + WJ.sL(">", HX));
+							buf.append(WJ.rL(HX.pK(1)) + "<mrow" + WJ.sL(">", HX));
+							// For each variable, sD counts how often its 1-based position occurs
+							// in fset; that count is the variable's order, and a count of 0 leaves
+							// the variable out.
+							for (int i = 0; i < n - 1; i++)
+							{
+								
+								int ri = sD(i + 1, fset);
+								LC ei = (LC) fn.us().get(i);
+								if (ri > 1)
+								{
+									buf.append(WJ.rL(HX.pK(3)) + "<mo>&#x2202;</mo" + WJ.sL(">", HX));
+									buf.append(WJ.rL(HX.pK(2)) + "<msup" + WJ.sL(">", HX));
+									buf.append(ei.qD(HX.pK(2)));
+									buf.append(WJ.rL(HX.pK(3)) + "<mi>" + (ri) + "</mi" + WJ.sL(">", HX));
+									buf.append(WJ.rL(HX.pK(2)) + "</msup" + WJ.sL(">", HX));
+								}
+								else if (ri > 0)
+								{
+									buf.append(WJ.rL(HX.pK(2)) + "<mo>&#x2202;</mo" + WJ.sL(">", HX));
+									buf.append(ei.qD(HX.pK(2)));
+								}
+							}
+							buf.append(WJ.rL(HX.pK(1)) + "</mrow" + WJ.sL(">", HX));
+							buf.append(WJ.rL(HX) + "</mfrac" + WJ.sL(">", HX));
+						}
+						else
+						{
+							// A non-VC expression is written as D with the comma-separated items
+							// of fset in the subscript, followed by the expression.
+							buf.append(WJ.rL(HX) + "<mrow" + WJ.sL(">", HX));
+							buf.append(WJ.rL(HX.pK(1)) + "<msub" + WJ.sL(">", HX));
+							buf.append(WJ.rL(HX.pK(2)) + "<mi>D</mi" + WJ.sL(">", HX));
+							buf.append(WJ.rL(HX.pK(2)) + "<mrow" + WJ.sL(">", HX));
+							for (int j = 0; j < fset.us().Eba(); j++)
+							{
+								if (j > 0)
+								{
+									buf.append(WJ.rL(HX.pK(3)) + "<mo>,</mo" + WJ.sL(">", HX));
+								}
+								LC item = (LC) fset.us().get(j);
+								buf.append(item.qD(HX.pK(3)));
+							}
+							buf.append(WJ.rL(HX.pK(2)) + "</mrow" + WJ.sL(">", HX));
+							buf.append(WJ.rL(HX.pK(1)) + "</msub" + WJ.sL(">", HX));
+							buf.append(expression.qD(HX.pK(1)));
+							buf.append(WJ.rL(HX) + "</mrow" + WJ.sL(">", HX));
+						}
+					}
+				}
+				else if (arg0 is VC)
+				{
+					VC fset = (VC) arg0;
+					int n = fset.us().Eba();
+					XP indices = new WP();
+					// Only NC children with a non-null tD() value add to the list of indices used
+					// to build the total order.
+					for (int i = 0; i < n - 1; i++)
+					{
+						LC index = (LC) fset.us().get(i);
+						if (index is NC)
+						{
+							NC idx = (NC) index;
+							System.String sIdx = idx.tD();
+							if (sIdx != null)
+							{
+								indices.add(sIdx);
+							}
+						}
+					}
+					System.String name = getName(indices);
+					// With no usable index, the order falls back to the variable count, so n = 4
+					// gives 3; when n <= 2 no superscript is drawn.
+					if (name == null && n > 2)
+					{
+						name = "<mi>" + (n - 1) + "</mi";
+					}
+					// An ME among the variables replaces every computed order with its own xD()
+					// text; the first one found wins.
+					for (int i = 0; i < n - 1; i++)
+					{
+						LC lc = (LC) fset.us().get(i);
+						if (lc is ME)
+						{
+							name = "<mi>" + lc.xD() + "</mi";
+							break;
+						}
+					}
+					// This assumes fset has at least one child; an empty fset makes n - 1 equal -1
+					// here.
+					LC exr = (LC) fset.us().get(n - 1);
+					buf.append(WJ.rL(HX) + "<mfrac" + WJ.sL(">", HX));
+					buf.append(WJ.rL(HX.pK(1)) + "<mrow" + WJ.sL(">", HX));
+					if (name != null)
+					{
+						buf.append(WJ.rL(HX.pK(2)) + "<msup" + WJ.sL(">", HX));
+						buf.append(WJ.rL(HX.pK(3)) + "<mo>&#x2202;</mo" + WJ.sL(">", HX));
+						buf.append(WJ.rL(HX.pK(3)) + name + WJ.sL(">", HX));
+						buf.append(WJ.rL(HX.pK(2)) + "</msup" + WJ.sL(">", HX));
+					}
+					else
+					{
+						buf.append(WJ.rL(HX.pK(2)) + "<mo>&#x2202;</mo" + WJ.sL(">", HX));
+					}
+					buf.append(exr.qD(HX.pK(2)));
+					buf.append(WJ.rL(HX.pK(1)) + "</mrow" + WJ.sL(">", HX));
+					buf.append(WJ.rL(HX.pK(1)) + "<mrow" + WJ.sL(">", HX));
+					for (int i = 0; i < n - 1; i++)
+					{
+						LC lc = (LC) fset.us().get(i);
+						if (lc is NC)
+						{
+							buf.append(WJ.rL(HX.pK(2)) + "<mo>&#x2202;</mo" + WJ.sL(">", HX));
+							buf.append(lc.qD(HX.pK(2)));
+						}
+					}
+					buf.append(WJ.rL(HX.pK(1)) + "</mrow" + WJ.sL(">", HX));
+					buf.append(WJ.rL(HX) + "</mfrac" + WJ.sL(">", HX));
+				}
+			}
+			return buf.ex();
+		}
+		
+		/// <summary>
+		/// Returns the order markup without its final "&gt;", which callers add through WJ.sL; null
+		/// means no order.
+		/// </summary>
+		private System.String getName(XP indices)
+		{
+			if (indices.Eba() == 0)
+			{
+				return null;
+			}
+			else if (indices.Eba() == 1)
+			{
+				return "<mi>" + indices.get(0) + "</mi";
+			}
+			else
+			{
+				int si = 0;
+				System.String name = "";
+				bool containsName = false;
+				// Numeric indices are added together, and a non-numeric one switches to a symbolic
+				// sum: "1","2" gives 3, while "n","2" gives n alone, because numbers are dropped
+				// once a name is present.
+				for (int i = 0; i < indices.Eba(); i++)
+				{
+					System.String ssi = (System.String) indices.get(i);
+					int isi = FN.QR(ssi, - 1);
+					if (isi == - 1)
+					{
+						containsName = true;
+						if (name.Length > 0)
+						{
+							name += "<mo>+</mo>";
+						}
+						name += "<mi>" + ssi + "</mi>";
+					}
+					else
+					{
+						si += isi;
+					}
+				}
+				if (containsName)
+				{
+					return "<mrow>" + name + "</mrow";
+				}
+				else
+				{
+					return "<mi>" + si + "</mi";
+				}
+			}
+		}
+		
+		/// <summary>
+		/// Counts the children of CY whose xD() parses to tY; text that fails to parse becomes -1
+		/// and so never matches a position of 1 or more.
+		/// </summary>
+		public static int sD(int tY, TD CY)
+		{
+			int positionNum = 0;
+			for (int i = 0; i < CY.us().Eba(); i++)
+			{
+				
+				LC ari = (LC) CY.us().get(i);
+				System.String si = ari.xD();
+				int ii = FN.QR(si, - 1);
+				if (ii == tY)
+				{
+					positionNum++;
+				}
+			}
+			return positionNum;
+		}
+	}
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Windows.Forms;
+
+namespace quaberia {
+	/// <summary>
+	/// Maps an interval key to its bracket pair, open ends giving parentheses and closed ends
+	/// giving square brackets.
+	/// </summary>
+	public class DD {
+
+		public static LC pD( String key ) {
+			if (key.Equals("integer_interval")) {
+				return new CD( "[", "]" );
+			}else if (key.Equals("interval")
+			|| key.Equals("oriented_interval")
+			 || key.Equals("interval_oo")
+			 ) {
+				return new CD( "(", ")" );
+			}else if (key.Equals("interval_cc")) {
+				return new CD( "[", "]" );
+			}else if (key.Equals("interval_oc")) {
+				return new CD( "(", "]" );
+			}else if (key.Equals("interval_co")) {
+				return new CD( "[", ")" );
+			}
+			// An unknown key gets a plain LC rather than null.
+			return new LC();
+		}
+	}
+}

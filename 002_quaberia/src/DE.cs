@@ -1,0 +1,14 @@
+namespace quaberia
+{
+	public class DE : LC
+	{
+		public override string qD(TJ options)
+		{
+			AQ builder = new AQ("");
+			// Indented one level deeper than options; no wrapping element is written.
+			builder.append(WJ.rL(options.pK(1)) + "<mo>true</mo" + WJ.sL(">", options));
+			return builder.ex();
+		}
+	}
+
+}

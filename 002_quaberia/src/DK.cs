@@ -1,0 +1,131 @@
+using System;
+using QuabeRia;
+
+namespace quaberia {
+
+
+public class DK  {
+		public static string j8="\\fencedLatex";
+
+	/// <summary>
+	/// For each configured LaTeX fence f, rewrites \leftf and \rightf into brace groups tagged with
+	/// j8 so the parser keeps them as separate nodes that hM rejoins.
+	/// </summary>
+	public static  string fM( string latex){
+		string fences=N.RY;
+		char[] separators= { ','};
+		string[] parts = fences.Split(separators);
+		for (int i=0; i < parts.Length; i++) {
+			string fence=parts[i];
+			if (fence.Length > 0) {
+				latex=markFence(latex, "left" + fence, fence, true);
+				latex=markFence(latex, "right" + fence, fence, false);
+			}
+		}
+		return latex;
+	}
+
+
+	private static  string markFence( string text,
+	 string key, string op, bool isLeft) {
+		int position=-1;
+		do {
+			position=StringEx.JavaIndexOf( text, "\\" + key, position);
+			if (position == -1) {
+				break;
+			}
+			// Braces become F1 and F2, and other backslashes become ?, so the tag holds no LaTeX
+			// escapes. fenceSymbol reverses both.
+			if (op.Equals( "\\{")) {
+				op="F1";
+			} else if (op.Equals( "\\}")) {
+				op="F2";
+			} else {
+				op=WJ.fL(op, "\\", "?");
+			}
+			if (isLeft) {
+				string replaced=text.Substring( 0,  position) 
+					+ "{" + j8 + op + "}{" + text.Substring( position + 1 + key.Length);
+				text=replaced;
+			} else {
+				string replaced=text.Substring( 0,  position) 
+					+ "}{" + j8 + op + "}" + text.Substring( position + 1 + key.Length);
+				text=replaced;
+			}
+			// Skips past the inserted tag so the same occurrence is not matched again.
+			position=position + j8.Length + op.Length + 3;
+		} while (true);
+		return text;
+	}
+
+
+	/// <summary>
+	/// Replaces each marker, its content and the following closing marker with one TK, then
+	/// recurses. A marker is taken only when at least two siblings follow it.
+	/// </summary>
+	public static  void hM( XK node){
+		XP children=node.us();
+		for (int i=0; i < children.Eba(); i++) {
+			XK child=(XK) children.get(i);
+			if (child  is  RK && i < children.Eba() - 2) {
+				string text=child.kq();
+				if (text != null && StringEx.JavaIndexOf( text, j8) == 0) {
+					XK content=null;
+					if (i + 1 < children.Eba()) {
+						content=(XK) children.get(i + 1);
+					}
+					XK closing=null;
+					if (i + 2 < children.Eba()) {
+						closing=(XK) children.get(i + 2);
+					}
+					string open=fenceSymbol(child);
+					string close=fenceSymbol(closing);
+					TK fenced=new TK(open, close);
+					fenced.us().@add(content);
+					children.@remove(i);
+					if (content != null) {
+						children.@remove(i);
+					}
+					if (closing != null) {
+						children.@remove(i);
+					}
+					children.@add(i, fenced);
+				}
+			}
+			// Re-read after splicing, so recursion enters the new TK.
+			child=(XK) children.get(i);
+			hM(child);
+		}
+	}
+
+
+	private static  string fenceSymbol( XK node){
+		if (node == null) {
+			return "";
+		}
+		string text=node.kq();
+		// The part after j8 is mapped from the LaTeX fence list to the MathML list at the same
+		// index; no match gives an empty string.
+		string symbol=text.Substring( j8.Length);
+		if (symbol.Equals( "F1")) {
+			symbol="\\{";
+		} else if (symbol.Equals( "F2")) {
+			symbol="\\}";
+		}
+		symbol=WJ.fL(symbol, "?", "\\");
+		string latexFences=N.RY;
+		char[] latexSeparators= { ','};
+		string[] latexParts=latexFences.Split( latexSeparators);
+		string mathmlFences=N.SY;
+		char[] mathmlSeparators= { ','};
+		string[] mathmlParts=mathmlFences.Split( mathmlSeparators);
+		for (int i=0; i < latexParts.Length; i++) {
+			string part=latexParts[i];
+			if (part.Length > 0 && symbol.Equals( part)) {
+				return mathmlParts[i];
+			}
+		}
+		return "";
+	}
+}
+}

@@ -1,0 +1,39 @@
+namespace quaberia
+{
+
+	public class DN
+	{
+
+		private bool flag;
+
+		private IL settings = new IL();
+
+		public virtual bool uR()
+		{
+		return flag;
+		}
+
+		public virtual void vR(bool value)
+		{
+		flag = value;
+		}
+
+		public virtual IL wR()
+		{
+		return settings;
+		}
+
+		/// <summary>
+		/// The copy gets its own IL instance, filled through aO.
+		/// </summary>
+		public DN Ry()
+		{
+		DN jn = new DN();
+		jn.vR(flag);
+		jn.wR().aO(settings);
+		return jn;
+		}
+
+	}
+
+}

@@ -1,0 +1,12 @@
+namespace quaberia
+{
+	public class EA : GB
+	{
+
+		public EA(R yZ) : base(yZ)
+		{
+		}
+
+	}
+
+}

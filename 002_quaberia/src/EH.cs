@@ -1,0 +1,101 @@
+using QuabeRia;
+
+namespace quaberia {
+public class EH : LC {
+
+	/// <summary>
+	/// One child is rendered alone. Otherwise the last child is the body: an RD body gives a table
+	/// with rows of variable, maps-to arrow, value; any other body gives the variables, maps-to
+	/// arrow, body.
+	/// </summary>
+	public virtual void nE( AQ sb, TJ format, bool parenthesize){
+		if (us().Eba() == 1) {
+			LC variable=(LC) us().get(0);
+			sb.append( variable.qD( format.qK( 1, true)));
+			return;
+		}
+		int last=us().Eba() - 1;
+		LC body=(LC) us().get( last);
+		if (body  is  RD) {
+			sb.append( WJ.rL( format) + "<mrow" 
+					+ WJ.sL(">", format));
+			if (parenthesize) {
+				sb.append( WJ.rL(format.pK( 1)) + "<mo>(</mo" +
+						 WJ.sL(">", format));
+			}
+			sb.append( WJ.rL(format.pK( 1)) + "<mtable" 
+					+ WJ.sL(">", format));
+			// Rows follow the body's children, and the i-th variable comes from this node. A body
+			// with more children than this node has variables makes get(i) fail.
+			for (int i=0; i < body.us().Eba(); i++) {
+				LC variable=(LC) us().get(i);
+				LC value=(LC) body.us().get(i);
+				sb.append( WJ.rL(format.pK( 2)) + "<mtr" 
+						+ WJ.sL(">", format));
+				sb.append( WJ.rL(format.pK( 3)) + "<mtd" 
+						+ WJ.sL(">", format));
+				sb.append( variable.qD(format.qK( 4, false)));
+				sb.append( WJ.rL(format.pK( 3)) + "</mtd" + 
+						WJ.sL(">", format));
+				sb.append( WJ.rL(format.pK( 3)) + "<mtd" + 
+						WJ.sL(">", format));
+				sb.append( WJ.rL(format.pK( 1)) + 
+						"<mo>&#x21a6;</mo" + WJ.sL(">", format));
+				sb.append( WJ.rL(format.pK( 3)) + "</mtd" + 
+						WJ.sL(">", format));
+				sb.append( WJ.rL(format.pK( 3)) + "<mtd" + 
+						WJ.sL(">", format));
+				sb.append( value.qD(format.qK( 4, false)));
+				sb.append( WJ.rL(format.pK( 3)) + "</mtd" + 
+						WJ.sL(">", format));
+				sb.append( WJ.rL(format.pK( 2)) + "</mtr" +
+						 WJ.sL(">", format));
+			}
+			sb.append( WJ.rL(format.pK( 1)) + "</mtable" 
+					+ WJ.sL(">", format));
+			if (parenthesize) {
+				sb.append( WJ.rL(format.pK( 1)) + "<mo>)</mo" +
+						 WJ.sL(">", format));
+			}
+			sb.append( WJ.rL(format) + "</mrow" + 
+					WJ.sL(">", format));
+		} else {
+			sb.append( WJ.rL(format) + 
+					"<mrow" + WJ.sL(">", format));
+			if (parenthesize) {
+				sb.append( WJ.rL(format.pK( 1)) + 
+						"<mo>(</mo" + WJ.sL(">", format));
+			}
+			// Exactly one variable is not bracketed; two or more are comma-separated inside
+			// parentheses.
+			if (us().Eba() == 2) {
+				LC variable=(LC) us().get(0);
+				sb.append( variable.qD(format.qK( 4, false)));
+			} else {
+				sb.append( WJ.rL(format.pK( 1)) + 
+						"<mo>(</mo" + WJ.sL(">", format));
+				for (int i=0; i < us().Eba() - 1; i++) {
+					LC variable=(LC) us().get(i);
+					if (i > 0) {
+						sb.append( WJ.rL(format.pK( 1)) + 
+								"<mo>,</mo" + WJ.sL(">", format));
+					}
+					sb.append( variable.qD(format.qK( 4, false)));
+				}
+				sb.append( WJ.rL(format.pK( 1)) + 
+						"<mo>)</mo" + WJ.sL(">", format));
+			}
+			sb.append( WJ.rL(format.pK( 1)) + 
+					"<mo>&#x21a6;</mo" + WJ.sL(">", format));
+			sb.append( body.qD( format.qK( 1, true)));
+			if (parenthesize) {
+				sb.append( WJ.rL(format.pK( 1)) + 
+						"<mo>)</mo" + 
+						WJ.sL(">", format));
+			}
+			sb.append( WJ.rL(format) + "</mrow" + 
+					WJ.sL(">", format));
+		}
+	}
+}
+}

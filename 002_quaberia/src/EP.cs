@@ -1,0 +1,223 @@
+using System;
+
+namespace quaberia
+{
+	public class EP : HO
+	{
+		public EP(Z E1, HO raa) : base(E1, raa)
+		{
+		}
+
+		/// <summary>
+		/// A null or any value other than "rtl" takes the iT() path.
+		/// </summary>
+		public override void TT()
+		{
+			QN layout = this.GU();
+			if ("rtl".Equals(this.rA()))
+			{
+				layout.jT();
+			}
+			else
+			{
+				layout.iT();
+			}
+			layout.vT(0);
+			layout.xT();
+		}
+
+		public override void RT()
+		{
+			QN layout = this.GU();
+			// Children whose IT() equals KP.tda are skipped.
+			for (int i = 0; i < layout.zT().Eba(); i++)
+			{
+				HO child = (HO)layout.zT().@get(i);
+				if (child.IT() != KP.tda)
+				{
+					layout.JT(child.EU() + child.IT());
+				}
+			}
+		}
+
+		public override void ST()
+		{
+			QN layout = this.GU();
+			// Starts at KP.tda, so LT receives KP.tda when no child qualifies.
+			int maxValue = KP.tda;
+			for (int i = 0; i < layout.zT().Eba(); i++)
+			{
+				HO child = (HO)layout.zT().@get(i);
+				if (child.KT() != KP.tda && child.GU().KT() > maxValue)
+				{
+					maxValue = child.GU().KT();
+				}
+			}
+			layout.LT(maxValue);
+		}
+
+		/// <summary>
+		/// True only when every child is a DP, and also true for a row with no children.
+		/// </summary>
+		public override bool wU()
+		{
+			QN layout = this.GU();
+			for (int i = 0; i < layout.zT().Eba(); i++)
+			{
+				HO child = (HO)layout.zT().@get(i);
+				if (!(child is DP))
+				{
+					return false;
+				}
+			}
+			return true;
+		}
+
+		public override double xU()
+		{
+			return this.uv().Tw().rI();
+		}
+
+		public virtual bool ZV(int bba, int cba)
+		{
+			QN layout = this.GU();
+			// A lone child must be breakable within the full width bba.
+			if (layout.zT().Eba() == 1)
+			{
+				HO child = (HO)layout.zT().@get(0);
+				if (!this.CanBreakInside(child, bba))
+				{
+					return false;
+				}
+			}
+			for (int i = 0; i < layout.zT().Eba(); i++)
+			{
+				HO child = (HO)layout.zT().@get(i);
+				// Only the first child is tested against the width left after its offset. For
+				// example, bba 100 with CU 70 leaves 30.
+				if (child.CU() + child.Ou() > bba && i == 0 && !this.CanBreakInside(child, bba - child.CU()))
+				{
+					return false;
+				}
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// A VN never breaks, a DP decides through UV, and any other box counts as breakable.
+		/// </summary>
+		private bool CanBreakInside(HO child, int width)
+		{
+			if (child is VN)
+			{
+				return false;
+			}
+			if (child is DP)
+			{
+				DP breakable = (DP)child;
+				return breakable.UV(width);
+			}
+			return true;
+		}
+
+		public EP bW(int bba, int cba)
+		{
+			QN layout = this.GU();
+			XP moved = new WP();
+			bool splitting = false;
+			int splitIndex = 0;
+			for (int i = 0; i < layout.zT().Eba(); i++)
+			{
+				HO child = (HO)layout.zT().@get(i);
+				if (splitting)
+				{
+					moved.@add(child);
+				}
+				else if (child.CU() + child.Ou() > bba)
+				{
+					bool canBreak = this.CanBreakInside(child, bba - child.CU());
+					if (!canBreak)
+					{
+						moved.@add(child);
+						splitIndex = i;
+					}
+					else if (child is DP)
+					{
+						DP breakable = (DP)child;
+						// A breakable DP stays here, and only the remainder from XV moves.
+						DP remainder = breakable.XV(bba - child.CU());
+						if (remainder != null)
+						{
+							moved.@add(remainder);
+							splitIndex = i + 1;
+						}
+					}
+					splitting = true;
+				}
+			}
+			// Nothing overflowed, so no new row is made.
+			if (moved.Eba() == 0)
+			{
+				return null;
+			}
+			GB element = (GB)this.uv();
+			int j = 0;
+			int count = element.us().Eba();
+			// This removes the entry at splitIndex count - splitIndex times, from both lists in
+			// step. With count 5 and splitIndex 2, three entries go and indexes 0 and 1 stay.
+			while (j < count)
+			{
+				if (j >= splitIndex)
+				{
+					element.us().@remove(splitIndex);
+					layout.zT().@remove(splitIndex);
+				}
+				j++;
+			}
+			this.OT();
+			GB newElement = this.CreateElement(this.uv());
+			newElement.Uw(this.uv().Tw().Rz());
+			newElement.Ww(this.uv().Vw());
+			newElement.Sw(this.uv().Rw());
+			EP newRow = this.CreateRow(newElement, this.zU());
+			for (int k = 0; k < moved.Eba(); k++)
+			{
+				HO movedChild = (HO)moved.@get(k);
+				newRow.GU().zT().@add(movedChild);
+				newElement.sv(movedChild.uv());
+			}
+			newRow.OT();
+			newRow.GU().FT(layout.ET());
+			return newRow;
+		}
+
+		/// <summary>
+		/// Only OA and DB elements are handled. Other types give null.
+		/// </summary>
+		private EP CreateRow(GB element, HO parent)
+		{
+			if (element is OA)
+			{
+				return new SO(element, this.zU());
+			}
+			if (element is DB)
+			{
+				return new FP(element, this.zU());
+			}
+			return null;
+		}
+
+		private GB CreateElement(Z source)
+		{
+			if (source is OA)
+			{
+				return new OA(this.uv().xv());
+			}
+			if (source is DB)
+			{
+				return new DB(this.uv().xv());
+			}
+			return null;
+		}
+	}
+}

@@ -1,0 +1,58 @@
+using System;
+namespace quaberia
+{
+	public class FK
+	{
+		private static string fracPrefix = "\\latexFrac";
+		private static string fracNames = "|frac|binom|sfrac|cfrac|";
+		
+		public static string[] jM()
+		{
+			string names = fracNames;
+			return names.Split('|');
+		}
+		
+		public static string kM()
+		{
+			return fracPrefix;
+		}
+		
+		/// <summary>
+		/// Replaces each "\latexFrac&lt;name&gt;" command and its next two siblings with one UK
+		/// node, then recurses into every child. The command must have two siblings after it.
+		/// </summary>
+		public static void mM(XK node)
+		{
+			XP children = node.us();
+			bool binom = false;
+			bool sfrac = false;
+			bool cfrac = false;
+			for (int i = 0; i < children.Eba(); i++)
+			{
+				XK child = (XK) children.@get(i);
+				if (child is RK && i < children.Eba() - 2)
+				{
+					string command = child.kq();
+					if (command != null && System.StringEx.JavaIndexOf(command, fracPrefix) == 0)
+					{
+						string name = System.StringEx.JavaSubstring(command, fracPrefix.Length, command.Length);
+						binom = "binom".Equals(name);
+						sfrac = "sfrac".Equals(name);
+						cfrac = "cfrac".Equals(name);
+						XK numerator = (XK) children.@get(i + 1);
+						XK denominator = (XK) children.@get(i + 2);
+						child = new UK(numerator, denominator, binom, sfrac, cfrac);
+						// Removing at i three times drops the command, the numerator and the
+						// denominator.
+						children.@remove(i);
+						children.@remove(i);
+						children.@remove(i);
+						children.@add(i, child);
+					}
+				}
+				FK.mM(child);
+			}
+			return ;
+		}
+	}
+}

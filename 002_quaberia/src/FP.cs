@@ -1,0 +1,19 @@
+namespace quaberia
+{
+	public class FP : EP
+	{
+		public FP(Z element, HO parent) : base(element, parent)
+		{
+		}
+
+		/// <summary>
+		/// Hit testing uses the base ZV check rather than the base hT.
+		/// </summary>
+		public override bool hT(int x, int y)
+		{
+		return base.ZV(x, y);
+		}
+
+	}
+
+}

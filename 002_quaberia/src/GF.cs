@@ -1,0 +1,21 @@
+using System;
+using System.Windows.Forms;
+
+namespace quaberia {
+	/// <summary>
+	/// Maps a piecewise key to its renderer; an unknown key gets a plain LC.
+	/// </summary>
+	public class GF {
+
+		public static LC pD( String key ) {
+			if (key.Equals("piecewise")) {
+				return new FF();
+			}else if (key.Equals("piece")) {
+				return new EF();
+			}else if (key.Equals("otherwise")) {
+				return new DF();
+			}
+			return new LC();
+		}
+	}
+}

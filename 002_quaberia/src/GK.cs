@@ -1,0 +1,41 @@
+using System;
+namespace quaberia
+{
+	/// <summary>
+	/// Items whose text starts with the function prefix become FUNCTION nodes in upright style,
+	/// with the prefix removed.
+	/// </summary>
+	public class GK
+	{
+		private static string functionPrefix = "\\latexFunction";
+		public static string[] jM()
+		{
+			return N.WY.Split(new Char[]{','});
+		}
+		public static string kM()
+		{
+			return GK.functionPrefix;
+		}
+		public static void nM(XK node)
+		{
+			XP children = node.us();
+			for (int i = 0; i < children.Eba(); i++)
+			{
+				XK child = (XK)children.@get(i);
+				if (child is RK)
+				{
+					string text = child.kq();
+					if (text != null && text.IndexOf(GK.functionPrefix, StringComparison.Ordinal) == 0)
+					{
+						child.iE("FUNCTION");
+						child.cD(text.Substring(GK.functionPrefix.Length, (int)(text.Length - GK.functionPrefix.Length)));
+						child.Tw().dP("normal");
+					}
+				}
+				// Recurses into every child, including one that was just converted.
+				GK.nM(child);
+			}
+		}
+	}
+	
+}

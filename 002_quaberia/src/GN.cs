@@ -1,0 +1,344 @@
+using System;
+using System.Collections;
+using System.Net;
+using System.IO;
+using System.Drawing;
+using System.Drawing.Text;
+using System.Diagnostics;
+using System.Security.Policy;
+using System.Runtime.CompilerServices;
+
+using QuabeRia;
+
+namespace quaberia {
+
+
+public class GN  {
+
+		private static bool initialized=false;
+		
+		private static XP loadedFonts=new WP();
+		
+		private static XP imageNames=new WP();
+
+		private static XP images=new WP();
+
+
+		public static PrivateFontCollection naa=new PrivateFontCollection();
+	
+	/// <summary>
+	/// Font configuration loads only on the first call, and the MN.GR() font is registered before
+	/// any node is processed.
+	/// </summary>
+	public static  void UR(Z node){
+		if (!initialized) {
+			loadFontConfiguration(ApplicationConfiguration.bq(), ApplicationConfiguration.cq());
+			initialized=true;
+			registerFont(MN.GR());
+		}
+		processNode(node);
+	}
+
+
+	private static  void processNode(Z node){
+		if (node  is  FB) {
+			splitText((FB) node);
+			return;
+		}
+		if (node  is  V) {
+			loadImage((V) node);
+			return;
+		}
+		// A wrapper's inner node is visited, then its children are visited too; it does not return
+		// early.
+		if (node  is  IB) {
+			IB wrapper=(IB) node;
+			processNode(wrapper.kD());
+		}
+		XP children=node.us();
+		if (children != null) {
+			for (int i=0; i < children.Eba(); i++) {
+				Z child=(Z) children.get(i);
+				processNode(child);
+			}
+		}
+	}
+
+
+	/// <summary>
+	/// Linear lookup by exact name; imageNames and images stay index-aligned. A failed load still
+	/// stores null, so null means missing or failed.
+	/// </summary>
+	public static   Bitmap WR(string src){
+		for (int i=0; i < imageNames.Eba(); i++) {
+			string name=(string) imageNames.get(i);
+			if (src.Equals(name)) {
+				return (Bitmap) images.get(i);
+			}
+		}
+		return null;
+	}
+
+
+	/// <summary>
+	/// Reads fonts.properties; availableFontFamilies is comma-split, and each family's keys are
+	/// font.&lt;family&gt;.urlFolder, preload and useClientFont. Only the exact string "true" turns
+	/// a flag on.
+	/// </summary>
+	private static  void loadFontConfiguration(bool fromURL, string folder){
+		YP properties=loadProperties(fromURL, folder, "fonts.properties");
+		MN.FS("true".Equals((properties.lX("searchSymbolInAllFonts"))));
+		MN.BS(properties.lX("availableFontFamilies"));
+		MN.DS(properties.lX("defaultFontFamily"));
+		string families=properties.lX("availableFontFamilies");
+		char[] separators= { ',' };
+		string[] names=families.Split(separators);
+		for (int i=0; i < names.Length; i++) {
+			string family=names[i];
+			NN fontFamily=new NN();
+			fontFamily.GS(family);
+			fontFamily.IS(properties.lX("font." + family + ".urlFolder"));
+			fontFamily.MS("true".Equals((properties.lX("font." + family + ".preload"))));
+			fontFamily.KS("true".Equals((properties.lX("font." + family + ".useClientFont"))));
+			MN.zS(fontFamily);
+			loadFontDescriptor(fromURL, folder, fontFamily.HS(), fontFamily);
+		}
+	}
+
+
+	/// <summary>
+	/// With load_order the listed keys load in that order and empty entries are skipped; otherwise
+	/// order follows keySet enumeration. Any suffix from the first underscore is dropped to get the
+	/// style.
+	/// </summary>
+	private static  void loadFontDescriptor(bool fromURL, string folder, string familyFolder, NN fontFamily){
+		YP descriptor=loadProperties(fromURL, folder + "/" + familyFolder, "descriptor.properties");
+		XP fonts=new WP();
+        string loadOrder = descriptor.lX("load_order");
+		if (loadOrder == null || loadOrder.Length == 0) {
+			IEnumerator keys=descriptor.keySet().GetEnumerator();
+			while (keys.MoveNext()) {
+				string key=(string) keys.Current;
+				string value=descriptor.lX(key);
+				if (key.IndexOf("_") > -1) {
+					key=key.Substring(0, key.IndexOf("_"));
+				}
+				fonts.@add(parseFontFile(value, folder, familyFolder, fontFamily, key));
+			}
+		} else {
+			char[] separators= { ','};
+			string[] names=loadOrder.Split(separators);
+			for (int i=0; i < names.Length; i++) {
+				if (names[i].Length != 0) {
+					string name=names[i];
+					string value=descriptor.lX(name);
+					if (name.IndexOf("_") > -1) {
+						name=name.Substring(0, name.IndexOf("_"));
+					}
+					fonts.@add(parseFontFile(value, folder, familyFolder, fontFamily, name));
+				}
+			}
+		}
+		fontFamily.PS(fonts);
+	}
+
+
+	/// <summary>
+	/// Descriptor layout is path|value|name;rest. The part kept by ZS still starts with the
+	/// semicolon. A missing separator makes Substring throw.
+	/// </summary>
+	private static  ON parseFontFile(string descriptor, string folder, 
+	string familyFolder, NN fontFamily, string style){
+		ON fontFile=new ON();
+		fontFile.US(fontFamily.wS());
+		fontFile.uI(style);
+		fontFile.YS(folder + "/" 
+				+ familyFolder + "/" + descriptor.Substring( 0, descriptor.IndexOf("|")));
+		descriptor=descriptor.Substring( descriptor.IndexOf("|") + 1);
+		fontFile.dT(E.Ft( descriptor.Substring( 0, descriptor.IndexOf("|"))));
+		descriptor=descriptor.Substring( descriptor.IndexOf("|") + 1);
+		fontFile.WS(descriptor.Substring( 0, descriptor.IndexOf(";")));
+		descriptor=descriptor.Substring( descriptor.IndexOf(";"));
+		fontFile.ZS(descriptor);
+		return fontFile;
+	}
+
+
+	private static  YP loadProperties(bool fromURL, string url, 
+	string fileName){
+		if (fromURL) {
+			return loadConfigurationFromURL(url, fileName);
+		}
+		return loadConfigurationFromFile(url, fileName);
+	}
+
+
+	private static  YP loadConfigurationFromURL(string 
+	urlRepository, string fileName){
+		YP properties=new YP();
+		Url url=null;
+		try {
+            url = new Url(urlRepository + "/" + fileName);
+            properties.kX(url.iS());
+            
+		} catch (IOException e) {
+			throw new ZP( e);
+		}
+		return properties;
+	}
+
+
+	private static  YP loadConfigurationFromFile(string folder, string fileName){
+		YP properties=new YP();
+		StreamReader bufReader=null;
+		try {
+			bufReader=new StreamReader(folder + "/" + fileName);
+			properties.kX(bufReader);
+		} catch (Exception e) {
+			throw new ZP( e);
+		} finally {
+			if (bufReader != null) {
+				try {
+					bufReader.Close();
+				} catch (IOException e1) {}
+			}
+		}
+		return properties;
+	}
+
+
+	/// <summary>
+	/// Splits text into runs that share one font file, registering each font used. Characters with
+	/// no font join the current run.
+	/// </summary>
+	private static  void splitText(FB node){
+		string text=node.kq();
+		string style=node.Tw().tI();
+		string family=MN.wS(style);
+		if (family == null || family.Length == 0) {
+			family=MN.CS();
+		}
+		int start=-1;
+		ON font=null;
+		ON currentFont=null;
+		for (int i=0; i < text.Length; i++) {
+			char c=text[i];
+			font=MN.tS(family, style, "" + c);
+			if (font != null) {
+				if (currentFont == null) {
+					currentFont=font;
+				}
+				registerFont(font);
+				if (!font.XS().Equals(currentFont.XS())) {
+					addTextPart(text, start, i, currentFont, node);
+					currentFont=font;
+					start=i;
+				}
+			}
+		}
+		// start is still -1 when no split happened; addTextPart treats that as 0.
+		if (start < text.Length) {
+			addTextPart(text, start, text.Length, currentFont, node);
+		}
+	}
+
+
+	private static  void addTextPart(string text, 
+	int start, int end, ON font, FB node){
+		if (start == -1) {
+			start=0;
+		}
+		// No font means no character matched, so no part is added.
+		if (font == null || text.Length == 0) {
+			return;
+		}
+		VP part=dS(StringEx.JavaSubstring( text, start, end), font, node.Tw());
+		node.dD().@add(part);
+	}
+
+
+	public static  VP dS(string text, ON font, 
+	RJ style){
+		VP part=new VP();
+		part.cD(text);
+		part.dP(font);
+		part.fP((int) style.rI());
+		part.tJ(F.Lt(style.Lt(), 0));
+		return part;
+	}
+
+
+	/// <summary>
+	/// Synchronized so the duplicate check and the add happen together when called from several
+	/// threads.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.Synchronized)]
+	private static void registerFont(ON font){
+		if (font == null) {
+			return;
+		}
+		for (int i=0; i < loadedFonts.Eba(); i++) {
+			ON loaded=(ON) loadedFonts.get(i);
+			if (loaded.Equals(font)) {
+				return;
+			}
+		}
+		loadFontFile(font);
+		loadedFonts.@add(font);
+	}
+
+
+	private static  void loadFontFile(ON font){
+		// Both branches add by the path from XS() to the private collection.
+		if (ApplicationConfiguration.bq()) {
+			loadFontFileFromURL(font);
+			return;
+		}
+		loadFontFileFromFile(font);
+	}
+
+
+	private static  void loadFontFileFromFile(ON font){
+ 		naa.AddFontFile( font.XS());		
+	}
+
+
+	private static  void loadFontFileFromURL(ON font){
+        naa.AddFontFile(font.XS());
+	}
+
+
+	/// <summary>
+	/// Each name is attempted at most once; a name is recorded even when loading fails, so it is
+	/// never retried.
+	/// </summary>
+	private static  void loadImage(V imageNode){
+		string name=imageNode.hw();
+		if (name == null) {
+			return;
+		}
+		for (int i=0; i < imageNames.Eba(); i++) {
+			string loaded=(string) imageNames.get(i);
+			if (name.Equals(loaded)) {
+				return;
+			}
+		}
+		Image image=null;
+		try {
+			if (ApplicationConfiguration.bq()) {
+				WebRequest requestObj = WebRequest.Create(ApplicationConfiguration.dq() + "/" + name);
+				WebResponse response = requestObj.GetResponse();
+				Stream stream = response.GetResponseStream();
+				image=Image.FromStream(stream);
+			} else {
+				image=Image.FromFile(ApplicationConfiguration.dq() + "/" + name);
+			}
+		} catch (IOException) {
+			Trace.TraceInformation("" + "Error loading image:" + ApplicationConfiguration.dq()
+					+ "/" + name);
+		}
+		imageNames.@add(name);
+		images.@add(image);
+	}
+}
+}

@@ -1,0 +1,41 @@
+namespace quaberia
+{
+	public class GP : HP
+	{
+
+		private IB rowElement;
+		private CP labelCell;
+
+		public GP(Z E1, HO raa) : base(E1, raa)
+		{
+			rowElement = (IB) uv();
+		}
+
+		/// <summary>
+		/// The label cell is built after the base cells, and only when kD() is non-null; otherwise
+		/// eW() returns null.
+		/// </summary>
+		public override void fT()
+		{
+			base.fT();
+			if (rowElement.kD() != null)
+			{
+				labelCell = (CP) KP.wW(rowElement.kD(), this);
+			}
+		}
+
+		public override void oU()
+		{
+			base.oU();
+			if (labelCell != null)
+			{
+				labelCell.oU();
+			}
+		}
+
+		public virtual CP eW()
+		{
+			return labelCell;
+		}
+	}
+}

@@ -1,0 +1,48 @@
+using System;
+
+namespace quaberia
+{
+	public class HK
+	{
+		private static string hardcodedNames = "|bar|";
+		private static string hardcodedPrefix = "\\latexHardcoded";
+
+		public static string[] jM()
+		{
+			// The leading and trailing separators produce empty strings at both ends of the array.
+			return hardcodedNames.Split('|');
+		}
+
+		public static string kM()
+		{
+			return hardcodedPrefix;
+		}
+
+		public static void oM(XK xX)
+		{
+			XP children = xX.us();
+			for (int index = 0; index < children.Eba(); index++)
+			{
+				XK child = (XK)children.get(index);
+				// Only RK children with at least three siblings after them are examined, so index
+				// + 1 always exists.
+				if (index < children.Eba() - 3 && child is RK)
+				{
+					string text = child.kq();
+					if (text != null && text.Equals(hardcodedPrefix + "bar"))
+					{
+						RK next = (RK)children.get(index + 1);
+						WK wrapped = new WK("bar", next);
+						children.remove(index + 1);
+						children.add(index + 1, wrapped);
+						children.remove(index);
+						// Stepping back makes the wrapped item, now at this index, be visited and
+						// recursed into.
+						index--;
+					}
+				}
+				oM(child);
+			}
+		}
+	}
+}

@@ -1,0 +1,12 @@
+namespace quaberia{
+//
+// **** IO ****
+//
+public class IO : MO{
+    /// <summary>
+    /// Adds nothing to MO; arguments pass straight to its constructor.
+    /// </summary>
+    public IO(Z E1, HO raa) : base(E1, raa){
+    }
+}
+}

@@ -1,0 +1,105 @@
+namespace quaberia
+{
+	/// <summary>
+	/// Represents the MathML forall element.
+	/// </summary>
+	public class JF : LC
+	{
+
+		public override string qD(TJ HX)
+		{
+			return jE(HX, us(), "&#x2200;");
+		}
+
+		/// <summary>
+		/// The last child is the body; earlier NC children are bound variables and any other child
+		/// is the condition, the last one winning.
+		/// </summary>
+		public static string jE(TJ HX, XP tZ, string tag)
+		{
+			// No children gives an empty string.
+			if (tZ.Eba() == 0)
+			{
+				return "";
+			}
+			int lastIndex = tZ.Eba() - 1;
+			LC body = (LC)tZ.@get(lastIndex);
+			AQ result = new AQ("");
+			result.append(WJ.rL(HX) + "<mrow" + WJ.sL(">", HX));
+			// The extra mrow around the quantifier and variables is added only with two or more
+			// variables before the body.
+			if (lastIndex > 1)
+			{
+				result.append(WJ.rL(HX.pK(1)) + "<mrow" + WJ.sL(">", HX));
+			}
+			result.append(WJ.rL(HX.pK(2)) + "<mo>" + tag + "</mo" + WJ.sL(">", HX));
+			int variableCount = 0;
+			LC condition = null;
+			for (int index = 0; index < lastIndex; index++)
+			{
+				LC item = (LC)tZ.@get(index);
+				if (item is NC)
+				{
+					if (variableCount > 0)
+					{
+						result.append(WJ.rL(HX.pK(2)) + "<mo>,</mo" + WJ.sL(">", HX));
+					}
+					result.append(item.qD(HX.pK(2)));
+					variableCount++;
+				}
+				else
+				{
+					condition = item;
+				}
+			}
+			if (lastIndex > 1)
+			{
+				result.append(WJ.rL(HX.pK(1)) + "</mrow" + WJ.sL(">", HX));
+			}
+			result.append(WJ.rL(HX.pK(1)) + "<mo>.</mo" + WJ.sL(">", HX));
+			result.append(WJ.rL(HX.pK(1)) + "<mrow" + WJ.sL(">", HX));
+			result.append(WJ.rL(HX.pK(2)) + "<mo>(</mo" + WJ.sL(">", HX));
+			if (condition == null)
+			{
+				result.append(body.qD(HX.qK(2, false)));
+			}
+			else
+			{
+				// A TG condition becomes "(x ∈ set)" per variable joined to the body by logical
+				// and; other conditions become condition ⇒ body.
+				if (condition is TG)
+				{
+					for (int position = 0; position < lastIndex; position++)
+					{
+						LC variable = (LC)tZ.@get(position);
+						if (variable is NC)
+						{
+							result.append(WJ.rL(HX.pK(2)) + "<mrow" + WJ.sL(">", HX));
+							result.append(WJ.rL(HX.pK(3)) + "<mo>(</mo" + WJ.sL(">", HX));
+							result.append(variable.qD(HX.pK(3)));
+							result.append(WJ.rL(HX.pK(3)) + "<mo>&#x2208;</mo" + WJ.sL(">", HX));
+							result.append(condition.qD(HX.qK(3, true)));
+							result.append(WJ.rL(HX.pK(3)) + "<mo>)</mo" + WJ.sL(">", HX));
+							result.append(WJ.rL(HX.pK(2)) + "</mrow" + WJ.sL(">", HX));
+						}
+					}
+					result.append(WJ.rL(HX.pK(2)) + "<mo>&#x2227;</mo" + WJ.sL(">", HX));
+					result.append(body.qD(HX.qK(2, true)));
+				}
+				else
+				{
+					result.append(WJ.rL(HX.pK(2)) + "<mrow" + WJ.sL(">", HX));
+					result.append(condition.qD(HX.qK(3, true)));
+					result.append(WJ.rL(HX.pK(3)) + "<mo>&#x21d2;</mo" + WJ.sL(">", HX));
+					result.append(body.qD(HX.qK(3, true)));
+					result.append(WJ.rL(HX.pK(2)) + "</mrow" + WJ.sL(">", HX));
+				}
+			}
+			result.append(WJ.rL(HX.pK(2)) + "<mo>)</mo" + WJ.sL(">", HX));
+			result.append(WJ.rL(HX.pK(1)) + "</mrow" + WJ.sL(">", HX));
+			result.append(WJ.rL(HX) + "</mrow" + WJ.sL(">", HX));
+			return result.ex();
+		}
+	}
+
+}

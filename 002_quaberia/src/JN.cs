@@ -1,0 +1,72 @@
+using System;
+using System.Xml;
+namespace quaberia
+{
+	public class JN
+	{
+		/// <summary>
+		/// Parses an XML string into an HN tree whose root has no parent.
+		/// </summary>
+		public static HN jS(string xmlFile)
+		{
+			XmlDocument document = new XmlDocument();
+			// A null resolver stops external entities and DTDs from being fetched while loading.
+			document.XmlResolver = null;
+			xmlFile = modifyXML(xmlFile);
+			document.LoadXml(xmlFile);
+			return JN.jS(document.DocumentElement, null);
+		}
+		private static string modifyXML(string xml)
+		{
+			// Every ampersand is escaped, so entity references in the input reach the tree as
+			// literal text such as "&alpha;" rather than being expanded.
+			xml = xml.Replace("&", "&amp;");
+			// The inline DTD declares amp so the escaped text still parses; the document element
+			// name does not need to match "tX" for LoadXml.
+			xml = "<?xml version='1.0' encoding=\"UTF-8\"?><!DOCTYPE tX[<!ENTITY amp \"&#38;\">]>" + xml;
+			return xml;
+		}
+		private static HN jS(XmlNode node, HN parent)
+		{
+			HN result = new HN();
+			result.AU(parent);
+			if (node.NodeType == XmlNodeType.Element)
+			{
+				result.kE(node.Name);
+			}
+			else if (node.NodeType == XmlNodeType.Text)
+			{
+				result.cD(node.InnerText);
+			}
+			if (node.Attributes != null)
+			{
+				foreach (XmlAttribute attribute in node.Attributes)
+				{
+					result.Cv(attribute.Name, attribute.Value);
+				}
+			}
+			foreach (XmlNode child in node.ChildNodes)
+			{
+				result.appendChild(JN.jS(child, result));
+			}
+			return result;
+		}
+		public static void xmlSetText(HN node, string value)
+		{
+			node.cD(value);
+		}
+		public static void xmlSetAttribute(HN node, string att, string value)
+		{
+			node.Cv(att, value);
+		}
+		public static void xmlDeleteAttribute(HN node, string att)
+		{
+			node.tL(att);
+		}
+		public static void xmlDeleteChild(HN node, int index)
+		{
+			node.deleteChild(index);
+		}
+	}
+	
+}

@@ -1,0 +1,10 @@
+using QuabeRia;
+
+namespace quaberia {
+public class KA : Z {
+  /// <summary>
+  /// Adds nothing to Z beyond the constructor.
+  /// </summary>
+  public  KA( R parent) : base( parent) {}
+}
+}

@@ -1,0 +1,24 @@
+namespace quaberia
+{
+	/// <summary>
+	/// Returns a specific type for forall and exists, and a plain LC for any other name. A null
+	/// name throws.
+	/// </summary>
+	public class KF
+	{
+
+		public static LC newMathFunction(string funcName)
+		{
+			if (funcName.Equals("forall"))
+			{
+				return new JF();
+			}
+			else if (funcName.Equals("exists"))
+			{
+				return new HF();
+			}
+			return new LC();
+		}
+	}
+
+}

@@ -1,0 +1,228 @@
+namespace quaberia
+{
+	/// <summary>
+	/// <p>
+	/// 機能概要: mrowなどの要素の描画を行う
+	/// </p>
+	/// </summary>
+	public class KN
+	{
+		/// <summary>
+		/// Applies the decorations of lS, then, for XN items whose flag is set, adds a red vertical
+		/// guide at the computed x position.
+		/// </summary>
+		public static void kS(HO V9)
+		{
+			lS(V9);
+			XP items = V9.IU();
+			if (V9 is XN)
+			{
+				Y element = (Y)V9.uv();
+				if (element.Tw().rB())
+				{
+					int x = (int)M.dv(element.Lw(), V9.uv().Tw().rI());
+					RP line = new RP();
+					line.LW(false);
+					line.aw(1);
+					line.Qs(new UJ("FF0000", "red"));
+					line.DU(x);
+					line.FU(0);
+					line.PW(x);
+					line.RW(V9.Pu() - 1);
+					items.add(0, line);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Rebuilds the frame, guide and background items of V9 and recurses into every child; AP
+		/// items keep their own items but their children are still processed.
+		/// </summary>
+		public static void lS(HO V9)
+		{
+			bool decorate = true;
+			if (V9 is AP)
+			{
+				decorate = false;
+			}
+			Z element;
+			C style;
+			XP items;
+			RP firstGuide;
+			RP secondGuide;
+			RP thirdGuide;
+			RP topBorder;
+			int topWidth;
+			int topHalf;
+			int topExtra;
+			RP leftBorder;
+			int leftWidth;
+			int leftHalf;
+			int leftExtra;
+			RP bottomBorder;
+			int bottomWidth;
+			int bottomHalf;
+			int bottomExtra;
+			RP rightBorder;
+			int rightWidth;
+			int rightHalf;
+			int rightExtra;
+			UJ fill;
+			UP background;
+			if (decorate)
+			{
+				element = V9.uv();
+				style = element.Vw();
+				// The list is cleared first, so running this again does not duplicate decorations.
+				V9.IU().clear();
+				items = V9.IU();
+				// Guides are drawn only when their offset is above KP.tda.
+				if (element.Tw().lB() && V9.IT() > KP.tda)
+				{
+					firstGuide = new RP();
+					firstGuide.LW(false);
+					firstGuide.aw(1);
+					firstGuide.Qs(new UJ("FF0000", "red"));
+					firstGuide.DU(0);
+					firstGuide.FU(V9.IT());
+					firstGuide.PW(V9.Ou() - 1);
+					firstGuide.RW(V9.IT());
+					// Every item is inserted at index 0, so the last one added, the background,
+					// ends up first and is drawn beneath the lines.
+					items.add(0, firstGuide);
+				}
+				if (element.Tw().pB() && V9.KT() > KP.tda)
+				{
+					secondGuide = new RP();
+					secondGuide.LW(false);
+					secondGuide.aw(1);
+					secondGuide.Qs(new UJ("0000FF", "blue"));
+					secondGuide.DU(0);
+					secondGuide.FU(V9.KT());
+					secondGuide.PW(V9.Ou() - 1);
+					secondGuide.RW(V9.KT());
+					items.add(0, secondGuide);
+				}
+				if (element.Tw().nB() && V9.GT() > KP.tda)
+				{
+					thirdGuide = new RP();
+					thirdGuide.LW(false);
+					thirdGuide.aw(1);
+					thirdGuide.Qs(new UJ("00FF00", "green"));
+					thirdGuide.DU(0);
+					thirdGuide.FU(V9.GT());
+					thirdGuide.PW(V9.Ou() - 1);
+					thirdGuide.RW(V9.GT());
+					items.add(0, thirdGuide);
+				}
+				if (V9.ot() > 0)
+				{
+					topBorder = new RP();
+					topWidth = V9.ot();
+					// A line is centred on its coordinate, so it is shifted by half its width to
+					// stay inside the box.
+					topHalf = topWidth / 2;
+					topExtra = 0;
+					// Borders thicker than FN.LR() extend by one pixel to close the corner.
+					if (topWidth > FN.LR())
+					{
+						topExtra = 1;
+					}
+					topBorder.LW(false);
+					topBorder.aw(topWidth);
+					topBorder.Qs(style.Dt());
+					topBorder.iE(style.mt());
+					topBorder.DU(V9.qt());
+					topBorder.FU(V9.st() + topHalf);
+					topBorder.PW(V9.Ou() - 1 - V9.rt() + topExtra);
+					topBorder.RW(V9.st() + topHalf);
+					items.add(0, topBorder);
+				}
+				if (V9.it() > 0)
+				{
+					leftBorder = new RP();
+					leftWidth = V9.it();
+					leftHalf = leftWidth / 2;
+					leftExtra = 0;
+					if (leftWidth > FN.LR())
+					{
+						leftExtra = 1;
+					}
+					leftBorder.LW(false);
+					leftBorder.aw(leftWidth);
+					leftBorder.Qs(style.zt());
+					leftBorder.iE(style.gt());
+					leftBorder.DU(V9.qt() + leftHalf);
+					leftBorder.FU(V9.st());
+					leftBorder.PW(V9.qt() + leftHalf);
+					leftBorder.RW(V9.Pu() - 1 - V9.pt() + leftExtra);
+					items.add(0, leftBorder);
+				}
+				if (V9.ft() > 0)
+				{
+					bottomBorder = new RP();
+					bottomWidth = V9.ft();
+					bottomHalf = bottomWidth / 2;
+					// Bottom and right borders are inset inward from the far edge, with a
+					// correction from FN.MR that depends on the width.
+					bottomHalf -= FN.MR(bottomWidth);
+					bottomExtra = 0;
+					if (bottomWidth > FN.LR())
+					{
+						bottomExtra = 1;
+					}
+					bottomBorder.LW(false);
+					bottomBorder.aw(bottomWidth);
+					bottomBorder.Qs(style.xt());
+					bottomBorder.iE(style.dt());
+					bottomBorder.DU(V9.qt());
+					bottomBorder.FU(V9.Pu() - 1 - V9.pt() - bottomHalf);
+					bottomBorder.PW(V9.Ou() - 1 - V9.rt() + bottomExtra);
+					bottomBorder.RW(V9.Pu() - 1 - V9.pt() - bottomHalf);
+					items.add(0, bottomBorder);
+				}
+				if (V9.lt() > 0)
+				{
+					rightBorder = new RP();
+					rightWidth = V9.lt();
+					rightHalf = rightWidth / 2;
+					rightHalf -= FN.MR(rightWidth);
+					rightExtra = 0;
+					if (rightWidth > FN.LR())
+					{
+						rightExtra = 1;
+					}
+					rightBorder.LW(false);
+					rightBorder.aw(rightWidth);
+					rightBorder.Qs(style.Bt());
+					rightBorder.iE(style.jt());
+					rightBorder.DU(V9.Ou() - 1 - V9.rt() - rightHalf);
+					rightBorder.FU(V9.st());
+					rightBorder.PW(V9.Ou() - 1 - V9.rt() - rightHalf);
+					rightBorder.RW(V9.Pu() - 1 - V9.pt() + rightExtra);
+					items.add(0, rightBorder);
+				}
+				if (element.Tw().vJ() != null)
+				{
+					// An unparseable fill colour falls back to 16777215.
+					fill = F.Lt(element.Tw().vJ(), 16777215);
+					background = new UP();
+					background.aw(0);
+					background.yW(true);
+					background.BW(fill);
+					background.DU(V9.qt());
+					background.FU(V9.st());
+					background.jw(V9.Ou() - V9.rt() - V9.qt());
+					background.kw(V9.Pu() - V9.pt() - V9.st());
+					items.add(0, background);
+				}
+			}
+			QN children = V9.GU();
+			for (int index = 0; index < children.zT().Eba(); index++)
+			{
+				HO child = (HO)children.zT().get(index);
+				lS(child);
+			}
+		}
+	}
+}

@@ -1,0 +1,27 @@
+namespace quaberia
+{
+	public class KeyedSymbolElement : CSymbolElement
+	{
+		private string cd;
+		private string key;
+
+		public KeyedSymbolElement(QJ context, string _cd, string symbolKey) : base(context)
+		{
+			cd = _cd;
+			key = symbolKey;
+		}
+
+		/// <summary>
+		/// Ignores the inherited dictionary and name; the pair fixed at construction is always
+		/// emitted.
+		/// </summary>
+		public override void qE()
+		{
+			GJ a = new GJ(zD());
+			a.SetContentDictionary(cd);
+			a.SetSymbolName(key);
+			wE(a);
+		}
+	}
+
+}

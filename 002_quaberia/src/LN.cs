@@ -1,0 +1,242 @@
+using System;
+namespace quaberia
+{
+	public class LN
+	{
+		/// <summary>
+		/// Sets operator form from the non-REZ children: with one child it is postfix for the
+		/// listed types and infix for any other; with several, the first is prefix, the last
+		/// postfix and the rest infix.
+		/// </summary>
+		public static void  mS(HO disMML)
+		{
+			QN base_noder = disMML.GU();
+			
+			int ns = getNonRezChildrenCount(disMML);
+			if (ns == 0)
+			{
+				return ;
+			}
+			
+			if (ns == 1)
+			{
+				// If we have just one child, it gets infix setting
+				HO dchild = (HO) base_noder.zT().get(0);
+				if ((dchild is DO) || (dchild is YO) || (dchild is ZO) || (dchild is FO) || (dchild is JP) || (dchild is IP))
+				{
+					setPostfix(dchild);
+				}
+				else
+				{
+					setInfix(dchild);
+				}
+			}
+			else if (ns > 1)
+			{
+				HO firstOne = null;
+				
+				// take care of non-REZ kids
+				for (int i = 0; i < base_noder.zT().Eba(); i++)
+				{
+					HO child = (HO) base_noder.zT().get(i);
+					if (!isRez(child))
+					{
+						setPrefix(child);
+						firstOne = child;
+						break;
+					}
+				}
+				
+				// find last for postfix
+				HO lastOne = null;
+				
+				// Counts down from the end, so lastOne is the last non-REZ child; with exactly
+				// two, both get an end form and none is infix.
+				for (int i = base_noder.zT().Eba(); i > 0; i--)
+				{
+					HO child = (HO) base_noder.zT().get(i - 1);
+					if (!isRez(child))
+					{
+						setPostfix(child);
+						lastOne = child;
+						break;
+					}
+				}
+				
+				// take care of any stragglers
+				for (int i = 0; i < base_noder.zT().Eba(); i++)
+				{
+					HO child = (HO) base_noder.zT().get(i);
+					if (child != firstOne && child != lastOne)
+					{
+						if (!isRez(child))
+						{
+							setInfix(child);
+						}
+					}
+				}
+			}
+			
+			// look at space manager children
+			if (disMML is MO)
+			{
+				LO prev = (LO) base_noder.zT().get(0);
+				for (int j = 1; j < base_noder.zT().Eba(); j++)
+				{
+					LO space = (LO) base_noder.zT().get(j);
+					setSpace(space, prev);
+					prev = space;
+				}
+			}
+		}
+		
+		/// <summary>
+		/// An "id" placement copies from the node with that id, otherwise from an EO first in the
+		/// previous sibling; with no source, one side is zeroed, depending on direction.
+		/// </summary>
+		private static void  setSpace(LO space, LO prev)
+		{
+			XP span_children = space.GU().zT();
+			XP prev_children = prev.GU().zT();
+			
+			HO space_node = (HO) span_children.get(0);
+			if (!(space_node is EO))
+			{
+				return ;
+			}
+			
+			EO cmo = (EO) (Object) space_node;
+			NA placing_attrs = (NA) (Object) space.uv();
+			
+			HO generic_space_node = null;
+			
+			if ("id".Equals(placing_attrs.tw()))
+			{
+				generic_space_node = space.BU().yU(placing_attrs.xw());
+			}
+			else if (prev_children.Eba() > 0)
+			{
+				HO possible_node = (HO) prev_children.get(0);
+				if (possible_node is EO)
+				{
+					generic_space_node = possible_node;
+				}
+			}
+			
+			if (generic_space_node is EO)
+			{
+				EO eo = (EO) (Object) generic_space_node;
+				cmo.ny(eo.my());
+				cmo.qy(eo.py());
+			}
+			else
+			{
+				// default is always 0
+				if ("rtl".Equals(space.rA()))
+				{
+					// push content to left
+					cmo.qy(0);
+				}
+				else
+				{
+					cmo.ny(0);
+				}
+			}
+		}
+		
+		/// <summary> return number of non-REZ children</summary>
+		private static int getNonRezChildrenCount(HO disMML)
+		{
+			QN base_noder = disMML.GU();
+			int num_nonrezs = 0;
+			for (int i = 0; i < base_noder.zT().Eba(); i++)
+			{
+				HO child = (HO) base_noder.zT().get(i);
+				if (!isRez(child))
+				{
+					num_nonrezs++;
+				}
+			}
+			return num_nonrezs;
+		}
+		
+		/// <summary> Return true if it is a MREFERENCE or if it's an empty</summary>
+		private static bool isRez(HO disMML)
+		{
+			if (disMML is RO)
+			{
+				return true;
+			}
+			if (!(disMML is MO) && !(disMML is LO))
+			{
+				return false;
+			}
+			return getNonRezChildrenCount(disMML) == 0;
+		}
+		
+		
+		
+		private static void  setInfix(HO disMML)
+		{
+			set(disMML, "infix");
+		}
+		
+		
+		private static void  setPostfix(HO disMML)
+		{
+			set(disMML, "postfix");
+		}
+		
+		
+		private static void  setPrefix(HO disMML)
+		{
+			set(disMML, "prefix");
+		}
+		
+		
+		/// <summary> Set the form to the specified "val" on each child in the non-REZ node.</summary>
+		private static void  set(HO disMML, System.String val)
+		{
+			// An explicit form attribute on an EO wins over the requested one; EP nodes stop the
+			// descent.
+			QN base_noder = disMML.GU();
+			
+			if (disMML is EO)
+			{
+				EO mo = (EO) (Object) disMML;
+				GA attrs = (GA) (Object) mo.uv();
+				if (attrs.cy() != ( null ))
+				{
+					val = attrs.cy();
+				}
+				
+				attrs.Jy().dy(val);
+			}
+			else if (disMML is EP)
+			{
+				return ;
+			}
+			
+			
+			// With one non-REZ child the form passes down to it; with none or several, mS places
+			// the children again.
+			int num_nonrezs = getNonRezChildrenCount(disMML);
+			// pass down to REZ node
+			if (num_nonrezs == 1)
+			{
+				for (int i = 0; i < base_noder.zT().Eba(); i++)
+				{
+					HO child = (HO) base_noder.zT().get(i);
+					if (!isRez(child))
+					{
+						set(child, val);
+						return ;
+					}
+				}
+				return ;
+			}
+			// force the recursive function to traverse downward when called.
+			mS(disMML);
+		}
+	}
+}

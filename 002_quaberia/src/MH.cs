@@ -1,0 +1,19 @@
+namespace quaberia
+{
+
+	/// <summary>
+	/// Registers diff under the calculus1 symbol group.
+	/// </summary>
+	public class MH : HI
+	{
+		public MH(QJ settings) : base(settings)
+		{
+		}
+
+		public override void initialize()
+		{
+			setSymbol("calculus1", "diff");
+		}
+	}
+
+}

@@ -1,0 +1,74 @@
+using System;
+namespace quaberia
+{
+	/// <summary>
+	/// Entry point: parses MathML into a layout and wraps it in a canvas. The set*Settings methods
+	/// swap the preset and reregister it with the options.
+	/// </summary>
+	public class MathMLFormula
+	{
+		private RJ options = new RJ();
+		private QJ settings = new QJ();
+		
+		public MathMLFormula()
+		{
+			options.nJ(settings); //use mathML settings by default
+		}
+		/// <summary>
+		/// Parse the MathML expression, and create a new QuabeRiaCanvas instance
+		/// </summary>
+		/// <param name="mathML">MathML String</param>
+		public QuabeRiaCanvas drawFormula(string mathML)
+		{
+			// Parsing, preparation, layout and oU must run in this order before the canvas
+			// receives the layout.
+			Z root = A.fq(mathML, settings, options);
+			GN.UR(root);
+			HO layout = KP.wW(root, null);
+			layout.oU();
+			
+			QuabeRiaCanvas panel = new QuabeRiaCanvas(layout);
+			return panel;
+		}
+		
+		public RJ Tw()
+		{
+			return options;
+		}
+		public QJ zD()
+		{
+			return settings;
+		}
+		public void setLatexSettings()
+		{
+			// Each preset replaces the settings object, so changes made through zD() to the
+			// previous one are lost.
+			settings = new MJ();
+			options.nJ(settings);
+		}
+		public void setMathMLSettings()
+		{
+			settings = new QJ();
+			options.nJ(settings);
+		}
+		public void setWordSettings()
+		{
+			settings = new OJ();
+			options.nJ(settings);
+		}
+		public void setAdobeSettings()
+		{
+			settings = new LJ();
+			options.nJ(settings);
+		}
+		public void setOpenOfficeSettings()
+		{
+			settings = new NJ();
+			options.nJ(settings);
+		}
+		public string convertLatexToMathML(String latex)
+		{
+			return YJ.uL(latex);
+		}
+	}
+}

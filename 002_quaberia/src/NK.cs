@@ -1,0 +1,85 @@
+using System;
+
+namespace quaberia
+{
+
+	/// <summary>
+	/// The NK class turns root commands in the LaTeX object tree into root elements.
+	/// </summary>
+	public class NK
+	{
+		private static string rootCommand = "\\latexRoot";
+
+		private static string rootNames = "|sqrt|";
+
+		/// <summary>
+		/// Returns a string array.
+		/// </summary>
+		/// <returns> Is the string array. </returns>
+		public static string[] jM()
+		{
+			// The leading and trailing bars give empty first and last entries.
+			return rootNames.Split(new char[] {'|'});
+		}
+
+		/// <summary>
+		/// Returns a string with the backslash "\latexRoot".
+		/// </summary>
+		/// <returns> Is the string with the backslash "\latexRoot". </returns>
+		public static string kM()
+		{
+			return rootCommand;
+		}
+
+		/// <summary>
+		/// Replaces each root command and its argument (with an optional [index]) by a root element,
+		/// recursively for all children.
+		/// </summary>
+		/// <param name="xX"> is the LaTeX object. </param>
+		public static void bN(XK xX)
+		{
+			XP v = xX.us();
+			for (int i = 0; i < v.Eba(); i++)
+			{
+				XK ox = (XK) v.@get(i);
+				// A root command must have at least one sibling after it to act as its argument.
+				if (ox is RK && i < (v.Eba() - 1))
+				{
+					string value = ox.kq();
+					if (value != null && value.IndexOf(rootCommand, StringComparison.Ordinal) == 0)
+					{
+						string strOption = null;
+						XK nextOx = (XK) v.@get(i + 1);
+						// An optional [index] is taken only when a further sibling exists after
+						// it, and its brackets are stripped.
+						if (i < (v.Eba() - 2))
+						{
+							string str = nextOx.kq();
+							if (str != null && str.IndexOf("[", StringComparison.Ordinal) == 0 && str.IndexOf("]", StringComparison.Ordinal) == (str.Length - 1))
+							{
+								strOption = str.Substring(1, (str.Length - 1) - 1);
+								nextOx = (XK) v.@get(i + 2);
+								// Drops the command first, so the two removals below take out the
+								// index and the argument.
+								v.@remove(i);
+							}
+						}
+						XK latexRoot = new CL(nextOx, strOption);
+						v.@remove(i);
+						v.@remove(i);
+						// The new root element takes the command's place, so later siblings shift
+						// left by one or two.
+						v.@add(i, latexRoot);
+					}
+				}
+			}
+			// Children are processed only after this level has been rewritten, so new root
+			// elements are visited too.
+			for (int i = 0; i < v.Eba(); i++)
+			{
+				XK ox = (XK) v.@get(i);
+				bN(ox);
+			}
+		}
+	}
+}

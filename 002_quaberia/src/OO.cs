@@ -1,0 +1,33 @@
+namespace quaberia
+{
+	public class OO : HO
+	{
+		private QA semantics;
+		private string normal;
+		private string italic;
+		private string bold;
+
+		public OO(Z node, HO parent) : base(node, parent)
+		{
+			semantics = (QA) uv();
+			normal = semantics.uz();
+			italic = semantics.wz();
+			bold = semantics.Az();
+		}
+
+		public virtual string uz()
+		{
+			return normal;
+		}
+
+		public virtual string wz()
+		{
+			return italic;
+		}
+
+		public virtual string Az()
+		{
+			return bold;
+		}
+	}
+}

@@ -1,0 +1,31 @@
+namespace quaberia
+{
+
+	/// <summary>
+	/// Holds a single string value, which stays null until it is set.
+	/// </summary>
+	public class P : Z
+	{
+		private string value;
+
+		public P(R owner) : base(owner)
+		{
+		}
+
+		public override void createNodes(RJ builder)
+		{
+			base.createNodes(builder);
+		}
+
+		public virtual string getValue()
+		{
+			return value;
+		}
+
+		public virtual void setValue(string newValue)
+		{
+			value = newValue;
+		}
+	}
+
+}

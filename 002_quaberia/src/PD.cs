@@ -1,0 +1,24 @@
+namespace quaberia
+{
+    public class PD : LC
+    {
+        /// <summary>
+        /// Writes one table row with each child in its own cell. The cell content is indented two
+        /// levels.
+        /// </summary>
+        public override string qD(TJ format)
+        {
+            AQ output = new AQ("");
+            output.append(WJ.rL(format) + "<mtr" + WJ.sL(">", format));
+            for (int index = 0; index < us().Eba(); index++)
+            {
+                output.append(WJ.rL(format.pK(1)) + "<mtd" + WJ.sL(">", format));
+                LC child = (LC)us().get(index);
+                output.append(child.qD(format.qK(2, false)));
+                output.append(WJ.rL(format.pK(1)) + "</mtd" + WJ.sL(">", format));
+            }
+            output.append(WJ.rL(format) + "</mtr" + WJ.sL(">", format));
+            return output.ex();
+        }
+    }
+}

@@ -1,0 +1,16 @@
+namespace quaberia
+{
+
+	/// <summary>
+	/// Generates Office Math code from a MathML ms object.
+	/// </summary>
+	public class PL : WM
+	{
+		public override string kP(Z DX, int Q7, CN w9)
+		{
+			W element = (W)DX;
+			return oP(element.kq(), Q7, w9);
+		}
+	}
+
+}

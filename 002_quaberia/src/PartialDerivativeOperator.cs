@@ -1,0 +1,20 @@
+namespace quaberia
+{
+
+	public class PartialDerivativeOperator : HI
+	{
+		public PartialDerivativeOperator(QJ context) : base(context)
+		{
+		}
+
+		/// <summary>
+		/// Always maps to the same dictionary and symbol, whatever the operands are.
+		/// </summary>
+		public override void qE()
+		{
+			hF("calculus1", "partialdiff");
+		}
+
+	}
+
+}

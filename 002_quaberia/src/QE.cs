@@ -1,0 +1,33 @@
+namespace quaberia
+{
+    public class QE : LC
+    {
+        private string textValue;
+
+        public virtual string kq()
+        {
+            return textValue;
+        }
+
+        public virtual void cD(string value)
+        {
+            textValue = value;
+        }
+
+        /// <summary>
+        /// The text goes through WJ.oL before it is placed in ms.
+        /// </summary>
+        public override string qD(TJ format)
+        {
+            return WJ.rL(format) + "<ms>" + WJ.oL(textValue) + "</ms" + WJ.sL(">", format);
+        }
+
+        /// <summary>
+        /// Returns the raw text, not the markup.
+        /// </summary>
+        public override string xD()
+        {
+            return textValue;
+        }
+    }
+}

@@ -1,0 +1,97 @@
+namespace quaberia
+{
+	/// <summary>
+	/// Whenever the target is not already a VA, RA or SA, a VA wrapper carrying this node's style
+	/// is created. The wrapper is built first and then passed to the base implementation instead of
+	/// the raw target.
+	/// </summary>
+	public class RA : Z
+	{
+
+		public RA(R owner) : base(owner)
+		{
+		}
+
+		public override void createTable(R target)
+		{
+			if ((target is VA) || (target is RA) || (target is SA))
+			{
+				base.createTable(target);
+			}
+			else
+			{
+				VA sil = new VA(this);
+				sil.setStyleInfo(getStyleInfo());
+				sil.createTable(target);
+				base.createTable(sil);
+			}
+		}
+
+		public override void createNodes(RJ builder)
+		{
+			base.createNodes(builder);
+		}
+
+		/// <summary>
+		/// Plain state holders filled by callers, with no validation; unset strings stay null and
+		/// counts stay zero.
+		/// </summary>
+		private int type;
+		private string mathEq;
+		private string mathRHS;
+		private string aside;
+		private int colCount;
+		private bool endWithNBSP;
+
+		public virtual string getMathEqText()
+		{
+			return mathEq;
+		}
+		public virtual void setMathEqText(string value)
+		{
+			mathEq = value;
+		}
+		public virtual string getMathRHSText()
+		{
+			return mathRHS;
+		}
+		public virtual void setMathRHSText(string value)
+		{
+			mathRHS = value;
+		}
+		public virtual string getAsideText()
+		{
+			return aside;
+		}
+		public virtual void setAsideText(string value)
+		{
+			aside = value;
+		}
+		public virtual int getMatrixType()
+		{
+			return type;
+		}
+		public virtual void setMatrixType(int value)
+		{
+			type = value;
+		}
+		public virtual int getRawColCount()
+		{
+			return colCount;
+		}
+		public virtual void setRawColCount(int value)
+		{
+			colCount = value;
+		}
+		public virtual bool endWithsNBSP()
+		{
+			return endWithNBSP;
+		}
+		public virtual void setEndWithsNBSP(bool value)
+		{
+			endWithNBSP = value;
+		}
+
+	}
+
+}

@@ -1,0 +1,31 @@
+using System;
+namespace quaberia
+{
+	/// <summary> Writer for the domain element.
+	/// </summary>
+	public class RC:LC
+	{
+		/// <summary>
+		/// An empty domain still writes "domain()".
+		/// </summary>
+		public override System.String qD(TJ hx0)
+		{
+			LC child1 = null;
+			if (us().Eba() > 0)
+			{
+				child1 = (LC) us().get(0);
+			}
+			AQ sb = new AQ("");
+			sb.append(WJ.rL(hx0) + "<mrow" + WJ.sL(">", hx0));
+			sb.append(WJ.rL(hx0.pK(1)) + "<mi>domain</mi" + WJ.sL(">", hx0));
+			sb.append(WJ.rL(hx0.pK(1)) + "<mo>(</mo" + WJ.sL(">", hx0));
+			if (child1 != null)
+			{
+				sb.append(child1.qD(hx0.qK(1, false)));
+			}
+			sb.append(WJ.rL(hx0.pK(1)) + "<mo>)</mo" + WJ.sL(">", hx0));
+			sb.append(WJ.rL(hx0) + "</mrow" + WJ.sL(">", hx0));
+			return (sb.ex());
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace quaberia {
+	/// <summary>
+	/// Adds nothing of its own; both arguments pass unchanged to MO's constructor.
+	/// </summary>
+	public class SN : MO {
+		public SN(Z E1, HO raa) : base(E1, raa) {
+		}
+	}
+}

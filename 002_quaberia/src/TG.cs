@@ -1,0 +1,25 @@
+namespace quaberia
+{
+	/// <summary>
+	/// Outputs its text as a double-struck identifier with no indentation.
+	/// </summary>
+	public class TG : LC
+	{
+		private string text;
+		public TG(string value)
+		{
+			text = value;
+			return ;
+		}
+		
+		public virtual string kq()
+		{
+			return text;
+		}
+		
+		public override string qD(TJ format)
+		{
+			return "<mi mathvariant=\"double-struck\">" + text + "</mi>";
+		}
+	}
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Windows.Forms; 
+
+namespace quaberia {
+	/// <summary>
+	/// Writes child 0 raised to a parenthesized -1; with no children this throws.
+	/// </summary>
+	public class UC : LC {
+
+		public override String qD( TJ HX ) {
+			AQ aq = new AQ("   ");
+			aq.append(WJ.rL(HX) + "<msup" + WJ.sL(">", HX));
+			LC lc = (LC) this.us().@get(0);
+			aq.append(lc.qD(HX.pK(1)));
+			aq.append(WJ.rL(HX.pK(1)) + "<mrow><mo>(</mo><mn>-1</mn><mo>)</mo></mrow" + WJ.sL(">", HX));
+			aq.append(WJ.rL(HX) + "</msup" + WJ.sL(">", HX));
+			return aq.ex();
+		}
+	}
+}

@@ -1,0 +1,14 @@
+namespace quaberia
+{
+	/// <summary>
+	/// Every key gives a TG that keeps the key; no key is rejected.
+	/// </summary>
+	public class UG
+	{
+		public static LC pD(string key)
+		{
+			return new TG(key);
+		}
+	}
+	
+}

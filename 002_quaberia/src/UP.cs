@@ -1,0 +1,58 @@
+namespace quaberia
+{
+
+	/// <summary>
+	/// Plain data carrier for an index, a count, a selection flag and two UJ parts; no consistency
+	/// between them is enforced.
+	/// </summary>
+	public class UP : PP
+	{
+		private int index;
+		private UJ firstPart;
+		private int count;
+		private bool selected;
+		private UJ secondPart;
+
+		public virtual bool isSelected()
+		{
+			return selected;
+		}
+		public virtual void setSelected(bool value)
+		{
+			selected = value;
+		}
+		public virtual int getIndex()
+		{
+			return index;
+		}
+		public virtual void setIndex(int value)
+		{
+			index = value;
+		}
+		public virtual UJ getFirstPart()
+		{
+			return firstPart;
+		}
+		public virtual void setFirstPart(UJ value)
+		{
+			firstPart = value;
+		}
+		public virtual UJ getSecondPart()
+		{
+			return secondPart;
+		}
+		public virtual void setSecondPart(UJ value)
+		{
+			secondPart = value;
+		}
+		public virtual int getCount()
+		{
+			return count;
+		}
+		public virtual void setCount(int value)
+		{
+			count = value;
+		}
+	}
+
+}

@@ -1,0 +1,31 @@
+using quaberia;
+
+namespace quaberia
+{
+	/// <summary>
+	/// 総和を表現するクラス
+	/// </summary>
+	public class VB : LC
+	{
+
+		/// <summary>
+		/// 独自要素もしくはMathML3の要素を文字列の形で返します。
+		/// </summary>
+		/// <param name="HX"> 子要素のインデント </param>
+		/// <returns> 独自要素もしくはMathML3の要素 </returns>
+		public override string qD(TJ HX)
+		{
+			// Only two children with a lambda second give output; any other shape writes an empty
+			// string.
+			if (us().Eba() == 2)
+			{
+				LC s = (LC) us().@get(1);
+				if (s is VC)
+				{
+					return bE(HX, us(),"&#x2211;");
+				}
+			}
+			return "";
+		}
+	}
+}

@@ -1,0 +1,26 @@
+namespace quaberia
+{
+	public class VF : LC
+	{
+		/// <summary>
+		/// Writes round( child ) as an mrow only when there is exactly one child; any other child
+		/// count yields an empty string.
+		/// </summary>
+		public override string qD(TJ options)
+		{
+			AQ builder = new AQ("");
+			if (us().Eba() == 1)
+			{
+				builder.append(WJ.rL(options) + "<mrow" + WJ.sL(">", options));
+				builder.append(WJ.rL(options.pK(1)) + "<mi>round</mi" + WJ.sL(">", options));
+				builder.append(WJ.rL(options.pK(1)) + "<mo>(</mo" + WJ.sL(">", options));
+				LC child = (LC)us().@get(0);
+				builder.append(child.qD(options.qK(1, false)));
+				builder.append(WJ.rL(options.pK(1)) + "<mo>)</mo" + WJ.sL(">", options));
+				builder.append(WJ.rL(options) + "</mrow" + WJ.sL(">", options));
+			}
+			return builder.ex();
+		}
+	}
+
+}

@@ -1,0 +1,122 @@
+namespace quaberia
+{
+
+	/// <summary>
+	/// Plain holder for style data such as text, variant, colour and size. Setters take any value
+	/// without checks.
+	/// </summary>
+	public class VP : PP
+	{
+		private string text;
+
+		private ON variant;
+
+		private UJ color;
+
+		private int size;
+
+		private int firstValue;
+
+		/// <summary>
+		/// Read by iX and set by jX; nothing else here gives it a meaning.
+		/// </summary>
+		private bool flag;
+
+		private int secondValue;
+
+		private int thirdValue;
+
+		private int fourthValue;
+
+		public virtual string kq()
+		{
+			return text;
+		}
+
+		public virtual void cD(string value)
+		{
+			text = value;
+		}
+
+		public virtual ON cP()
+		{
+			return variant;
+		}
+
+		public virtual void dP(ON value)
+		{
+			variant = value;
+		}
+
+		public virtual int eP()
+		{
+			return size;
+		}
+
+		public virtual void fP(int value)
+		{
+			size = value;
+		}
+
+		public virtual int cX()
+		{
+			return firstValue;
+		}
+
+		public virtual void dX(int value)
+		{
+			firstValue = value;
+		}
+
+		public virtual int eX()
+		{
+			return secondValue;
+		}
+
+		public virtual void fX(int value)
+		{
+			secondValue = value;
+		}
+
+		public virtual int gX()
+		{
+			return thirdValue;
+		}
+
+		public virtual void hX(int value)
+		{
+			thirdValue = value;
+		}
+
+		public virtual UJ Lt()
+		{
+			return color;
+		}
+
+		public virtual void tJ(UJ value)
+		{
+			color = value;
+		}
+
+		public virtual int KT()
+		{
+			return fourthValue;
+		}
+
+		public virtual void LT(int value)
+		{
+			fourthValue = value;
+		}
+
+		public virtual bool iX()
+		{
+			return flag;
+		}
+
+		public virtual void jX(bool value)
+		{
+			flag = value;
+		}
+	}
+
+}

@@ -1,0 +1,31 @@
+namespace quaberia
+{
+	/// <summary>
+	/// Represents the MathML product element.
+	/// </summary>
+	public class WB : LC
+	{
+
+		/// <summary>
+		/// Operands are joined by the invisible times character; zero children still give an empty
+		/// mrow.
+		/// </summary>
+		public override string qD(TJ HX)
+		{
+			AQ result = new AQ("");
+			result.append(WJ.rL(HX) + "<mrow" + WJ.sL(">", HX));
+			for (int index = 0; index < us().Eba(); index++)
+			{
+				if (index > 0)
+				{
+					result.append(WJ.rL(HX.pK(1)) + "<mo>&#x2062;</mo" + WJ.sL(">", HX));
+				}
+				LC child = (LC)us().@get(index);
+				result.append(child.qD(HX.qK(1, true)));
+			}
+			result.append(WJ.rL(HX) + "</mrow" + WJ.sL(">", HX));
+			return result.ex();
+		}
+	}
+
+}

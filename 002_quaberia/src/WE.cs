@@ -1,0 +1,14 @@
+using System;
+using System.Windows.Forms; 
+
+namespace quaberia {
+	/// <summary>
+	/// Always writes the imaginary unit and ignores any children.
+	/// </summary>
+	public class WE : LC {
+
+		public override String qD( TJ HX ) {
+			return WJ.rL(HX) + "<mi>&ImaginaryI;</mi" + WJ.sL(">", HX);
+		}
+	}
+}

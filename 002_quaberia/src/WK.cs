@@ -1,0 +1,36 @@
+namespace quaberia
+{
+    public class WK : RK
+    {
+        private string functionName;
+
+
+        /// <summary>
+        /// The argument becomes the only child.
+        /// </summary>
+        public WK(string name, RK argument) : base("func")
+        {
+            functionName = name;
+            us().add(argument);
+        }
+
+        /// <summary>
+        /// Only "bar" makes output, as an mover with an overline accent. Any other name gives an
+        /// empty string.
+        /// </summary>
+        public override string kN(int indent)
+        {
+            AQ output = new AQ("");
+
+            if ("bar".Equals(functionName))
+            {
+                output.append(fw(indent) + "<mover" + rN() + ">\n");
+                XK child = (XK)us().get(0);
+                output.append(child.kN(indent + 1));
+                output.append(fw(indent + 1) + "<mo accent='true'>&oline;</mo>\n");
+                output.append(fw(indent) + "</mover>\n");
+            }
+            return output.ex();
+        }
+    }
+}

@@ -1,0 +1,27 @@
+namespace quaberia
+{
+	/// <summary>
+	/// Represents the MathML factorial element.
+	/// </summary>
+	public class XC : LC
+	{
+
+		/// <summary>
+		/// Only a single operand produces output; any other child count returns an empty string.
+		/// </summary>
+		public override string qD(TJ HX)
+		{
+			AQ result = new AQ("");
+			if (us().Eba() == 1)
+			{
+			  result.append(WJ.rL(HX) + "<mrow" + WJ.sL(">", HX));
+			  LC child = (LC)us().@get(0);
+			  result.append(child.qD(HX.qK(1, true)));
+			  result.append(WJ.rL(HX.pK(1)) + "<mo>!</mo" + WJ.sL(">", HX));
+			  result.append(WJ.rL(HX) + "</mrow" + WJ.sL(">", HX));
+			}
+			return result.ex();
+		}
+	}
+
+}

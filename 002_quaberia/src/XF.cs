@@ -1,0 +1,23 @@
+using System;
+using System.Windows.Forms; 
+
+namespace quaberia {
+	/// <summary>
+	/// Maps a rounding key to its renderer; an unknown key gets a plain LC.
+	/// </summary>
+	public class XF {
+
+		public static LC pD( String key ) {
+			if (key.Equals("ceiling")) {
+				return new TF();
+			}else if (key.Equals("floor")) {
+				return new UF();
+			}else if (key.Equals("trunc")) {
+				return new WF();
+			}else if (key.Equals("round")) {
+				return new VF();
+			}
+			return new LC();
+		}
+	}
+}

@@ -1,0 +1,225 @@
+using System;
+
+namespace quaberia
+{
+	/// <summary>
+	/// Generic output element with a tag, text, style and children. When text is set, the children
+	/// are not written.
+	/// </summary>
+	public class XK
+	{
+		private string tagName;
+        private string attribute;
+        private IL style = new IL();
+        private XP children = new WP();
+        private bool marked;
+        private string text;
+
+        public XK(string name)
+        {
+            tagName = name;
+        }
+
+		virtual public bool yN()
+		{
+			return marked;
+		}
+
+		virtual public void zN(bool value)
+		{
+			marked = value;
+		}
+
+		virtual public void mN()
+		{
+		}
+
+		public virtual void kE(string name)
+		{
+			tagName = name;
+		}
+
+		public virtual string oF()
+		{
+			return tagName;
+		}
+
+        public virtual string kq()
+        {
+            return text;
+        }
+
+        public virtual void cD(string value)
+        {
+            text = value;
+        }
+
+        public virtual XP us()
+		{
+			return children;
+		}
+
+		public virtual void vv(XP value)
+		{
+			children = value;
+		}
+
+		public virtual IL Tw()
+		{
+			return style;
+		}
+
+		public virtual void Uw(IL value)
+		{
+			style = value;
+		}
+
+		public virtual string hE()
+		{
+			return attribute;
+		}
+
+		public virtual void iE(string value)
+		{
+			attribute = value;
+		}
+
+        /// <summary>
+        /// Shares the other node's child list rather than copying it, and merges its style through
+        /// IL.aO.
+        /// </summary>
+        public virtual void aO(XK other)
+        {
+            text = other.text;
+            children = other.us();
+            style.aO(other.Tw());
+        }
+
+        public virtual string ex()
+        {
+            return kN(0);
+        }
+
+        public virtual void wN()
+        {
+            text = CK.eM(text);
+            for(int i = 0; i < children.Eba(); i++) 
+            {
+                XK child = (XK)children.@get(i);
+                child.wN();
+            }
+        }
+
+        public virtual string kN(int level)
+		{
+            AQ appender = new AQ("");
+            appender.append(fw(level) + "<" + tagName + rN() + ">\n");
+            bO(appender, level);
+            appender.append(fw(level) + "</" + tagName + ">\n");
+            return appender.ex();
+        }
+
+        public virtual string rN()
+        {
+            AQ appender = new AQ("");
+            if (style.cP() != null) 
+            {
+                appender.append(" mathvariant='" + style.cP() + "'");
+            }
+            // -1 or less means no size; 0 and above are written out.
+            if (style.eP() > - 1) 
+            {
+                appender.append(" mathsize='" + style.eP() + "'");
+            }
+            if (style.Lt() != null) 
+            {
+                appender.append(" mathcolor='" + style.Lt() + "'");
+            }
+            return appender.ex();
+        }
+
+        /// <summary>
+        /// Non-null text wins, even if empty, and then the children are skipped.
+        /// </summary>
+        public virtual void bO(AQ sb, int level)
+        {
+            if (kq() == null)
+            {
+                dO(sb, level);
+            }
+            else
+            {
+                cO(sb, level);
+            }
+		}
+
+        public virtual void cO(AQ sb, int level)
+        {
+            sb.append(fw(level + 1) + text + "\n");
+		}
+
+        public virtual void dO(AQ sb, int level)
+        {
+            for (int i = 0; i < children.Eba(); i++)
+            {
+                XK child = (XK)children.@get(i);
+                sb.append(child.kN(level + 1));
+            }
+        }
+
+        /// <summary>
+        /// Indents with four spaces per level; level 2 gives eight spaces.
+        /// </summary>
+        public virtual string fw(int level)
+        {
+            AQ appender = new AQ("");
+            for (int i = 0; i < level; i++) 
+            {
+                appender.append("    ");
+            }
+            return appender.ex();
+        }
+
+        public virtual void oN()
+        {
+            eO();
+        }
+
+        public virtual void eO()
+        {
+            for (int i = 0; i < children.Eba(); i++)
+            {
+                XK child = (XK)children.@get(i);
+                child.oN();
+            }
+        }
+
+        /// <summary>
+        /// Pushes variants down the tree. A child whose variant matches the one it inherits has it
+        /// cleared as redundant. A different variant becomes the inherited one for its own subtree.
+        /// Each child starts from a fresh iP() copy, so siblings do not affect one another.
+        /// </summary>
+        public virtual void fO(IL parentStyle)
+        {
+            for (int i = 0; i < children.Eba(); i++)
+            {
+                XK child = (XK)children.@get(i);
+                IL childStyle = parentStyle.iP();
+                string parentVariant = childStyle.cP();
+                string childVariant = child.Tw().cP();
+                if (childVariant != null)
+                {
+                    if (childVariant.Equals(parentVariant))
+                    {
+                        child.Tw().dP(null);
+                    }
+                    else
+                    {
+                        childStyle.dP(childVariant);
+                    }
+                }
+                child.fO(childStyle);
+            }
+        }
+    }
+}

@@ -1,0 +1,12 @@
+namespace quaberia
+{
+    /// <summary>
+    /// Adds nothing over MO and only passes both constructor arguments on.
+    /// </summary>
+    public class XO : MO
+    {
+        public XO(Z E1, HO raa) : base(E1, raa)
+        {
+        }
+    }
+}

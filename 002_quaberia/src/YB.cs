@@ -1,0 +1,33 @@
+namespace quaberia
+{
+
+	public class YB
+	{
+
+		/// <summary>
+		/// Maps a key to a renderer by exact, case-sensitive match; an unknown key, including an
+		/// empty one, falls back to a plain LC.
+		/// </summary>
+		public static LC pD(string key)
+		{
+            // "int" and "defint" share one renderer.
+            if (key.Equals("int") || key.Equals("defint")) {
+                return new AC();
+            }
+            if (key.Equals("diff")) {
+                return new ZB();
+            }
+            if (key.Equals("nthdiff")) {
+                return new BC();
+            }
+            if (key.Equals("partialdiff")) {
+                return new DC();
+            }
+            if (key.Equals("partialdiffdegree")) {
+                return new CC();
+            }
+            return new LC();
+        }
+	}
+
+}

@@ -1,0 +1,56 @@
+using System;
+using quaberia;
+
+namespace quaberia
+{
+	/// <summary>
+	/// The YE class expresses a number with its base in MathML.
+	/// </summary>
+	public class YE : LC
+	{
+
+		/// <summary>
+		/// Gets a content MathML element.
+		/// </summary>
+		/// <param name="HX">  an indent width for child elements. </param>
+		/// <returns> a content data. </returns>
+		public override string qD(TJ HX)
+		{
+			// Expects at least two children: the first is read as the base and the second as the
+			// digits.
+			LC pD = (LC) us().@get(0);
+			string a = pD.xD();
+			LC pD2 = (LC) us().@get(1);
+			string string2 = pD2.xD();
+
+			// Base 10 is written as a plain number; any other base becomes a subscript after the
+			// digits.
+			if ("10".Equals(a))
+			{
+				return WJ.rL(HX) + "<mn>" + string2 + "</mn" + WJ.sL(">", HX);
+			}
+			else
+			{
+				AQ strBufFraction = new AQ("");
+				strBufFraction.append(WJ.rL(HX) + "<msub" + WJ.sL(">", HX));
+				strBufFraction.append(WJ.rL(HX.pK(1)) + "<mn>" + string2 + "</mn" + WJ.sL(">", HX));
+				strBufFraction.append(WJ.rL(HX.pK(1)) + "<mn>" + a + "</mn" + WJ.sL(">", HX));
+				strBufFraction.append(WJ.rL(HX) + "</msub" + WJ.sL(">", HX));
+				return strBufFraction.ex();
+			}
+		}
+
+		/// <summary>
+		/// Gets the value stored.
+		/// </summary>
+		/// <returns> the value stored. </returns>
+		public override string xD()
+		{
+			// The value is only the digits; the base is dropped.
+			LC i = (LC) us().@get(1);
+			string a = i.xD();
+			return a;
+
+		}
+	}
+}

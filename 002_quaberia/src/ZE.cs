@@ -1,0 +1,20 @@
+namespace quaberia
+{
+	/// <summary>
+	/// Represents the MathML notanumber element.
+	/// </summary>
+	public class ZE : LC
+	{
+
+		/// <summary>
+		/// Writes NaN as an identifier; the closing bracket comes from WJ.sL so the line ending
+		/// follows the formatting settings.
+		/// </summary>
+		public override string qD(TJ HX)
+		{
+			return WJ.rL(HX) + "<mi>NaN</mi" + WJ.sL(">", HX);
+		}
+
+	}
+
+}

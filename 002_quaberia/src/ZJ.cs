@@ -1,0 +1,39 @@
+using System;
+
+namespace quaberia
+{
+	public class ZJ
+	{
+		public static QJ vX = new QJ();
+
+		public static bool d8 = false;
+
+		public static bool e8 = false;
+
+		/// <summary>
+		/// Parses the input and writes it back out through LL; any exception during parsing or
+		/// writing yields the fixed text "$ Error $" instead of propagating.
+		/// </summary>
+		public static string vL(string input)
+		{
+			Z root;
+			DN settings;
+			LL writer;
+			string result;
+			try
+			{
+				root = A.eq(input, vX);
+				settings = new DN();
+				writer = new LL();
+				result = writer.jP(root, settings);
+				return result;
+			}
+			catch (System.Exception)
+			{
+			}
+			return "$ Error $";
+		}
+
+	}
+
+}

@@ -1,0 +1,6 @@
+    using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace TalveLix.Component.Forms
+{
+}

@@ -1,0 +1,8 @@
+using System.Collections.Generic;
+using TalveLix.Models;
+
+namespace CaldeTix.Component.Resource
+{
+    //请求课件数据完成
+    public delegate void LoadDataCompleteDlg(List<ResItemData> list, int loadstate);
+}

@@ -1,0 +1,74 @@
+using Liveroom;
+using FenvaTix.Core.RTM;
+
+namespace FenvaTix.Core.Classroom
+{
+    class ControlDecoder
+    {
+        /// <summary>
+        /// Each decoder parses the body of the packet. Most return null when parsing fails.
+        /// </summary>
+        public ClientStatus DecodeNotifyClientStatus(Packet packet)
+        {
+            ClientStatus status = ProtobufHelper.bytesToObject<ClientStatus>(packet.body);
+            return status;
+        }
+
+        public string DecodeJoinRoomNotify(Packet packet)
+        {
+            string result = "";
+            JoinRoomNotify notify = ProtobufHelper.bytesToObject<JoinRoomNotify>(packet.body);
+            if(notify != null)
+            {
+                result = notify.Username;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Returns 0 when the body cannot be parsed.
+        /// </summary>
+        public int DecodeServerQos(Packet packet)
+        {
+            int result = 0;
+            ServerQoS notify = ProtobufHelper.bytesToObject<ServerQoS>(packet.body);
+            if (notify != null)
+            {
+                result = (int)notify.otherUDPLoss;
+            }
+            return result;
+        }
+
+        public void DecodeOpenVideo(Packet packet)
+        {
+            
+        }
+
+        public int DecodeNotifyJoinRtc(Packet packet)
+        {
+             
+            // Unlike the others, this throws NullReferenceException when the body cannot be
+            // parsed.
+            Liveroom.NotifyJoinRTC notify = ProtobufHelper.bytesToObject<Liveroom.NotifyJoinRTC>(packet.body);
+            return notify.rtcUid;
+        }
+
+        public McUpSuccess DecodeSellerUpMicSucess(Packet packet)
+        {
+            McUpSuccess result = ProtobufHelper.bytesToObject<McUpSuccess>(packet.body);
+            return result;
+        }
+
+        public McDownSuccess DecodeSellerDownMicSucess(Packet packet)
+        {
+            McDownSuccess result = ProtobufHelper.bytesToObject<McDownSuccess>(packet.body);
+            return result;
+        }
+
+        public McReplyInvite DecodeSellerUpMicReply(Packet packet)
+        {
+            McReplyInvite result = ProtobufHelper.bytesToObject<McReplyInvite>(packet.body);
+            return result;
+        }
+    }
+}
