@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;using TalveLix.Component;
 using System.Text;using System.Threading.Tasks;
-using System.Windows.Forms;using BralaRio.ComponentV2.Common;using BralaRio.ProcessV2.OnlineAnswer;
-using BralaRio.ProcessV2.Common;namespace BralaRio.ComponentV2.StudentOnlineOrder{    public partial class ucStudentOnlineOrder : UserControl, IUIMessageHandler    {        private List<ucSelectList> tabList = new List<ucSelectList>();        private int curSelectedTabIndex = 0;
+using System.Windows.Forms;using YxFudao_PC.ComponentV2.Common;using YxFudao_PC.ProcessV2.OnlineAnswer;
+using YxFudao_PC.ProcessV2.Common;namespace YxFudao_PC.ComponentV2.StudentOnlineOrder{    public partial class ucStudentOnlineOrder : UserControl, IUIMessageHandler    {        private List<ucSelectList> tabList = new List<ucSelectList>();        private int curSelectedTabIndex = 0;
 
         public ucStudentOnlineOrder()
         {

@@ -1,4 +1,4 @@
-namespace BralaRio
+namespace YxFudao_PC
 {
     partial class TestForm
     {
@@ -28,26 +28,26 @@ namespace BralaRio
         /// </summary>
         private void InitializeComponent()
         {
-            BralaRio.ComponentV2.NewForm.LeftMuneItemData leftMuneItemData1 = new BralaRio.ComponentV2.NewForm.LeftMuneItemData();
-            BralaRio.ComponentV2.NewForm.LeftMuneItemData leftMuneItemData2 = new BralaRio.ComponentV2.NewForm.LeftMuneItemData();
-            BralaRio.ComponentV2.NewForm.LeftMuneItemData leftMuneItemData3 = new BralaRio.ComponentV2.NewForm.LeftMuneItemData();
-            BralaRio.ComponentV2.Common.MenuItemInfo menuItemInfo1 = new BralaRio.ComponentV2.Common.MenuItemInfo();
-            BralaRio.ComponentV2.Common.MenuItemInfo menuItemInfo2 = new BralaRio.ComponentV2.Common.MenuItemInfo();
-            BralaRio.ComponentV2.Common.MenuItemInfo menuItemInfo3 = new BralaRio.ComponentV2.Common.MenuItemInfo();
+            YxFudao_PC.ComponentV2.NewForm.LeftMuneItemData leftMuneItemData1 = new YxFudao_PC.ComponentV2.NewForm.LeftMuneItemData();
+            YxFudao_PC.ComponentV2.NewForm.LeftMuneItemData leftMuneItemData2 = new YxFudao_PC.ComponentV2.NewForm.LeftMuneItemData();
+            YxFudao_PC.ComponentV2.NewForm.LeftMuneItemData leftMuneItemData3 = new YxFudao_PC.ComponentV2.NewForm.LeftMuneItemData();
+            YxFudao_PC.ComponentV2.Common.MenuItemInfo menuItemInfo1 = new YxFudao_PC.ComponentV2.Common.MenuItemInfo();
+            YxFudao_PC.ComponentV2.Common.MenuItemInfo menuItemInfo2 = new YxFudao_PC.ComponentV2.Common.MenuItemInfo();
+            YxFudao_PC.ComponentV2.Common.MenuItemInfo menuItemInfo3 = new YxFudao_PC.ComponentV2.Common.MenuItemInfo();
             this.panel1 = new System.Windows.Forms.Panel();
             this.button3 = new System.Windows.Forms.Button();
             this.button2 = new System.Windows.Forms.Button();
             this.textBox1 = new System.Windows.Forms.TextBox();
-            this.tabMenu1 = new BralaRio.ComponentV2.Common.TabMenu();
-            this.baseButton2 = new BralaRio.ComponentV2.Common.BaseButton();
-            this.baseButton1 = new BralaRio.ComponentV2.Common.BaseButton();
-            this.tabMenuItem1 = new BralaRio.ComponentV2.Common.TabMenuItem();
-            this.tabMenuItem2 = new BralaRio.ComponentV2.Common.TabMenuItem();
-            this.secondaryMuneItem1 = new BralaRio.ComponentV2.Common.SecondaryMuneItem();
-            this.searchBox1 = new BralaRio.ComponentV2.Common.SearchBox();
-            this.leftMuneItem1 = new BralaRio.ComponentV2.NewForm.LeftMuneItem();
-            this.leftMune1 = new BralaRio.ComponentV2.NewForm.LeftMune();
-            this.headImage1 = new BralaRio.ComponentV2.Common.HeadImage();
+            this.tabMenu1 = new YxFudao_PC.ComponentV2.Common.TabMenu();
+            this.baseButton2 = new YxFudao_PC.ComponentV2.Common.BaseButton();
+            this.baseButton1 = new YxFudao_PC.ComponentV2.Common.BaseButton();
+            this.tabMenuItem1 = new YxFudao_PC.ComponentV2.Common.TabMenuItem();
+            this.tabMenuItem2 = new YxFudao_PC.ComponentV2.Common.TabMenuItem();
+            this.secondaryMuneItem1 = new YxFudao_PC.ComponentV2.Common.SecondaryMuneItem();
+            this.searchBox1 = new YxFudao_PC.ComponentV2.Common.SearchBox();
+            this.leftMuneItem1 = new YxFudao_PC.ComponentV2.NewForm.LeftMuneItem();
+            this.leftMune1 = new YxFudao_PC.ComponentV2.NewForm.LeftMune();
+            this.headImage1 = new YxFudao_PC.ComponentV2.Common.HeadImage();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -224,14 +224,14 @@ namespace BralaRio
             // leftMune1
             // 
             leftMuneItemData1.LeftMuneItemText = "我的课表";
-            leftMuneItemData1.LeftMuneItemDisabledImage = global::BralaRio.Properties.Resources.icon_kebiao2;
-            leftMuneItemData1.LeftMuneItemSelectedImage = global::BralaRio.Properties.Resources.icon_kebiao2;
+            leftMuneItemData1.LeftMuneItemDisabledImage = global::YxFudao_PC.Properties.Resources.icon_kebiao2;
+            leftMuneItemData1.LeftMuneItemSelectedImage = global::YxFudao_PC.Properties.Resources.icon_kebiao2;
             leftMuneItemData2.LeftMuneItemText = "我的消息";
-            leftMuneItemData2.LeftMuneItemDisabledImage = global::BralaRio.Properties.Resources.icon_kebiao2;
-            leftMuneItemData2.LeftMuneItemSelectedImage = global::BralaRio.Properties.Resources.icon_kebiao2;
+            leftMuneItemData2.LeftMuneItemDisabledImage = global::YxFudao_PC.Properties.Resources.icon_kebiao2;
+            leftMuneItemData2.LeftMuneItemSelectedImage = global::YxFudao_PC.Properties.Resources.icon_kebiao2;
             leftMuneItemData3.LeftMuneItemText = "我的资源";
-            leftMuneItemData3.LeftMuneItemDisabledImage = global::BralaRio.Properties.Resources.icon_kebiao2;
-            leftMuneItemData3.LeftMuneItemSelectedImage = global::BralaRio.Properties.Resources.icon_kebiao2;
+            leftMuneItemData3.LeftMuneItemDisabledImage = global::YxFudao_PC.Properties.Resources.icon_kebiao2;
+            leftMuneItemData3.LeftMuneItemSelectedImage = global::YxFudao_PC.Properties.Resources.icon_kebiao2;
             this.leftMune1.AddLeftMenuItem.Add(leftMuneItemData1);
             this.leftMune1.AddLeftMenuItem.Add(leftMuneItemData2);
             this.leftMune1.AddLeftMenuItem.Add(leftMuneItemData3);
@@ -248,7 +248,7 @@ namespace BralaRio
             this.headImage1.ImageSize = new System.Drawing.Size(62, 62);
             this.headImage1.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
             this.headImage1.Name = "headImage1";
-            this.headImage1.HeadImageIcon = global::BralaRio.Properties.Resources.我的课表选中;
+            this.headImage1.HeadImageIcon = global::YxFudao_PC.Properties.Resources.我的课表选中;
             this.headImage1.Size = new System.Drawing.Size(62, 62);
             this.headImage1.TabIndex = 12;
             // 
@@ -284,16 +284,16 @@ namespace BralaRio
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Button button2;
         private System.Windows.Forms.Button button3;
-        private BralaRio.ComponentV2.Common.BaseButton baseButton1;
-        private BralaRio.ComponentV2.Common.BaseButton baseButton2;
-        private BralaRio.ComponentV2.Common.TabMenuItem tabMenuItem1;
-        private BralaRio.ComponentV2.Common.TabMenuItem tabMenuItem2;
-        private BralaRio.ComponentV2.Common.SecondaryMuneItem secondaryMuneItem1;
+        private YxFudao_PC.ComponentV2.Common.BaseButton baseButton1;
+        private YxFudao_PC.ComponentV2.Common.BaseButton baseButton2;
+        private YxFudao_PC.ComponentV2.Common.TabMenuItem tabMenuItem1;
+        private YxFudao_PC.ComponentV2.Common.TabMenuItem tabMenuItem2;
+        private YxFudao_PC.ComponentV2.Common.SecondaryMuneItem secondaryMuneItem1;
         private System.Windows.Forms.TextBox textBox1;
-        private BralaRio.ComponentV2.Common.SearchBox searchBox1;
-        private BralaRio.ComponentV2.Common.TabMenu tabMenu1;
-        private BralaRio.ComponentV2.NewForm.LeftMuneItem leftMuneItem1;
-        private BralaRio.ComponentV2.NewForm.LeftMune leftMune1;
-        private BralaRio.ComponentV2.Common.HeadImage headImage1;
+        private YxFudao_PC.ComponentV2.Common.SearchBox searchBox1;
+        private YxFudao_PC.ComponentV2.Common.TabMenu tabMenu1;
+        private YxFudao_PC.ComponentV2.NewForm.LeftMuneItem leftMuneItem1;
+        private YxFudao_PC.ComponentV2.NewForm.LeftMune leftMune1;
+        private YxFudao_PC.ComponentV2.Common.HeadImage headImage1;
     }
 }

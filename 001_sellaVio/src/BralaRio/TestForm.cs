@@ -1,13 +1,13 @@
-using BralaRio.ComponentV2.Common;
-using BralaRio.Model;
-using BralaRio.Properties;
+using YxFudao_PC.ComponentV2.Common;
+using YxFudao_PC.Model;
+using YxFudao_PC.Properties;
 
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using BralaRio.ComponentV2.NewForm;
+using YxFudao_PC.ComponentV2.NewForm;
 
-namespace BralaRio
+namespace YxFudao_PC
 {
     /// <summary>
     /// 测试用窗口

@@ -18,9 +18,9 @@ using System.Text;
 using System.Text.RegularExpressions;
 using static DSAPI.网络;
 using TalveLix.Log;
-using BralaRio.UtilityHelper;
+using YxFudao_PC.UtilityHelper;
 
-namespace BralaRio
+namespace YxFudao_PC
 {
     public static class Utility
     {

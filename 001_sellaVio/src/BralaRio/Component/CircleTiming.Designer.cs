@@ -1,4 +1,4 @@
-namespace BralaRio.Component
+namespace YxFudao_PC.Component
 {
     partial class CircleTiming
     {

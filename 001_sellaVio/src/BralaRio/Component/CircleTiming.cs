@@ -2,10 +2,10 @@ using System;
 using System.Windows.Forms;
 using System.Timers;
 using System.Drawing;
-using BralaRio.SynerelApi;
+using YxFudao_PC.SynerelApi;
 using Timer = System.Timers.Timer;
 
-namespace BralaRio.Component
+namespace YxFudao_PC.Component
 {
     public partial class CircleTiming : UserControl
     {
@@ -38,8 +38,8 @@ namespace BralaRio.Component
             // designer images and orange-red text.
             if (Global.utype == UserType.teacher)
             {
-                this.panel_backImg.BackgroundImage = global::BralaRio.Properties.Resources.mine_img_result_ring_teacher;
-                this.panel_frontImg.BackgroundImage = global::BralaRio.Properties.Resources.mine_icon_circle_teacher;
+                this.panel_backImg.BackgroundImage = global::YxFudao_PC.Properties.Resources.mine_img_result_ring_teacher;
+                this.panel_frontImg.BackgroundImage = global::YxFudao_PC.Properties.Resources.mine_icon_circle_teacher;
                 this.lbl_secondNums.ForeColor = Color.FromArgb(29, 174, 248);
             }
             TimingInterval = 0;

@@ -1,4 +1,4 @@
-namespace BralaRio.Component
+namespace YxFudao_PC.Component
 {
     partial class ClassSuperviseData
     {
@@ -51,7 +51,7 @@ namespace BralaRio.Component
             // 
             // panel_DeviceIcon
             // 
-            this.panel_DeviceIcon.BackgroundImage = global::BralaRio.Properties.Resources.device_windows;
+            this.panel_DeviceIcon.BackgroundImage = global::YxFudao_PC.Properties.Resources.device_windows;
             this.panel_DeviceIcon.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.panel_DeviceIcon.Location = new System.Drawing.Point(0, 0);
             this.panel_DeviceIcon.Margin = new System.Windows.Forms.Padding(2);

@@ -4,7 +4,7 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using FenvaTix.Core;
 
-namespace BralaRio.Component
+namespace YxFudao_PC.Component
 {
     public partial class ClassSuperviseData : UserControl
     {
@@ -108,24 +108,24 @@ namespace BralaRio.Component
             switch (device)
             {
                 case CoreApi.Device.pc:
-                    this.panel_DeviceIcon.BackgroundImage = global::BralaRio.Properties.Resources.device_windows;
+                    this.panel_DeviceIcon.BackgroundImage = global::YxFudao_PC.Properties.Resources.device_windows;
                     break;
                 case CoreApi.Device.mobIOS:
                 case CoreApi.Device.mobAndroid:
-                    this.panel_DeviceIcon.BackgroundImage = global::BralaRio.Properties.Resources.device_phone;
+                    this.panel_DeviceIcon.BackgroundImage = global::YxFudao_PC.Properties.Resources.device_phone;
                     break;
                 case CoreApi.Device.padIOS:
                 case CoreApi.Device.padAndroid:
-                    this.panel_DeviceIcon.BackgroundImage = global::BralaRio.Properties.Resources.device_pad;
+                    this.panel_DeviceIcon.BackgroundImage = global::YxFudao_PC.Properties.Resources.device_pad;
                     break;
                 // wxapp reuses the PC icon; only the link colour turns grey, and clicks still
                 // reach the callback.
                 case CoreApi.Device.wxapp:
-                    this.panel_DeviceIcon.BackgroundImage = global::BralaRio.Properties.Resources.device_windows;
+                    this.panel_DeviceIcon.BackgroundImage = global::YxFudao_PC.Properties.Resources.device_windows;
                     this.lbl_inviteMic.ForeColor = Color.FromArgb(147, 147, 147);
                     break;
                 default:
-                    this.panel_DeviceIcon.BackgroundImage = global::BralaRio.Properties.Resources.device_windows;
+                    this.panel_DeviceIcon.BackgroundImage = global::YxFudao_PC.Properties.Resources.device_windows;
                     break;
             }
         }

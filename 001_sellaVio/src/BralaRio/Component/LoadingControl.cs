@@ -1,7 +1,7 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace BralaRio.Component
+namespace YxFudao_PC.Component
 {
     /// <summary>
     /// 类描述： 加载动画控件 

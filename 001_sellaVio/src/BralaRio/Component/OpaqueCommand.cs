@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using TalveLix.Log;
-using BralaRio.Component;
+using YxFudao_PC.Component;
 
-namespace BralaRio.Component
+namespace YxFudao_PC.Component
 {
     /// <summary>
     /// 类描述：遮罩命令(各种遮罩操作常用的方法)

@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace BralaRio.Component
+namespace YxFudao_PC.Component
 {
     [ToolboxBitmap(typeof(OpaqueLayer))]
     public partial class OpaqueLayer : UserControl

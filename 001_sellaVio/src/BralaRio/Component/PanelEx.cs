@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace BralaRio.Component
+namespace YxFudao_PC.Component
 {
     public class PanelEx : System.Windows.Forms.Panel
     {

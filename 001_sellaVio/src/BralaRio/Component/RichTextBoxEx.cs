@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-namespace BralaRio.Component
+namespace YxFudao_PC.Component
 {
     /// <summary>
     /// RichTextBox that inserts text and links at the start, the end or a given index. Links are

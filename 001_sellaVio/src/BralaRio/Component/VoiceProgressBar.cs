@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Drawing;
 
-namespace BralaRio.Component
+namespace YxFudao_PC.Component
 {
     /// <summary>
     /// Shows a level from 0 to 255. It can optionally fade that level down to zero on a background

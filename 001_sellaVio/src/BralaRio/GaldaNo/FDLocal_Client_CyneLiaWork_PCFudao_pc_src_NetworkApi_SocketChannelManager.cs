@@ -1,16 +1,16 @@
 using System;
 using System.Collections.Generic;
-using BralaRio.UtilityHelper;
-using BralaRio.UtilityHelper.Base;
+using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.UtilityHelper.Base;
 using Gate;
 using Im;
 using System.Collections.Concurrent;
 using TalveLix.Log;
-using BralaRio.SynerelApi;
-using BralaRio.View;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.View;
 using System.Threading;
 
-namespace BralaRio.GaldaNo
+namespace YxFudao_PC.GaldaNo
 {
     /// <summary>
     /// 新版Socket通道管理1static类
@@ -534,7 +534,7 @@ namespace BralaRio.GaldaNo
                                     // Other exception codes are logged and otherwise ignored.
                                     if (bhExcept.Service == Gen.Service.IMIService && bhExcept.code == Gate.Exception.Code.IM_ERROR)
                                     {
-                                        Global.g_ImNowStatus = BralaRio.UtilityHelper.EnumHelper.GetDescription(BralaRio.SynerelApi.ImServiceNowStatus.StatusDoNotUse, true);
+                                        Global.g_ImNowStatus = YxFudao_PC.UtilityHelper.EnumHelper.GetDescription(YxFudao_PC.SynerelApi.ImServiceNowStatus.StatusDoNotUse, true);
                                     }
                                 break;
                             case Gate.Type.GateCmdService_NIL: //0

@@ -1,4 +1,4 @@
-namespace BralaRio.GarsaTo
+namespace YxFudao_PC.GarsaTo
 {
     public class MessageToken
     {

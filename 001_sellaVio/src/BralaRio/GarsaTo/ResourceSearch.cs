@@ -1,8 +1,8 @@
 using Newtonsoft.Json.Linq;
 using System.Collections.Generic;
-using BralaRio.UtilityHelper;
+using YxFudao_PC.UtilityHelper;
 
-namespace BralaRio.GarsaTo
+namespace YxFudao_PC.GarsaTo
 {
     public class ResourceSearch
     {

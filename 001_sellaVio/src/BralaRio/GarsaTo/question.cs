@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 
-namespace BralaRio.GarsaTo
+namespace YxFudao_PC.GarsaTo
 {
     public class CwQuestion
     {

@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 
-namespace BralaRio.Model
+namespace YxFudao_PC.Model
 {
     /// <summary>
     /// Contact entry, serialized as JSON to the contact file.

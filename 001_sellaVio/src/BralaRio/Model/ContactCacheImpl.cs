@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 
-namespace BralaRio.Model
+namespace YxFudao_PC.Model
 {
     internal class ContactCacheImpl : ContactCache
     {

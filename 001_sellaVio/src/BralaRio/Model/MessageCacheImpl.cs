@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
-using BralaRio.UtilityHelper;
+using YxFudao_PC.UtilityHelper;
 
-namespace BralaRio.Model
+namespace YxFudao_PC.Model
 {
     /// <summary>
     /// Stores chat history on disk. Each message is its own .msg file, named by send time as

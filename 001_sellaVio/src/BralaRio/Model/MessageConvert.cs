@@ -1,7 +1,7 @@
 using System.Collections.Generic;
-using BralaRio.GaldaNo;
+using YxFudao_PC.GaldaNo;
 
-namespace BralaRio.Model
+namespace YxFudao_PC.Model
 {
     internal class MessageConvert
     {

@@ -1,7 +1,7 @@
-using BralaRio.UtilityHelper;
-using BralaRio.GaldaNo;
+using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.GaldaNo;
 
-namespace BralaRio.Model
+namespace YxFudao_PC.Model
 {
     public class MessageCreater
     {
@@ -10,7 +10,7 @@ namespace BralaRio.Model
             MsgItem message = new MsgItem();
             message.sender = sender;
             message.receiver = receiver;
-            message.MsgType = BralaRio.Model.MsgType.text;
+            message.MsgType = YxFudao_PC.Model.MsgType.text;
             // msgId equals msgTime, taken from TimeHelper.GetTimeStamp, so two messages created
             // with the same timestamp share an id.
             message.msgTime = TimeHelper.GetTimeStamp().ToString();
@@ -48,7 +48,7 @@ namespace BralaRio.Model
                     message.sender = sender;
                     message.receiver = receiver;
                     message.m_FileName = fileName;
-                    message.MsgType = BralaRio.Model.MsgType.image;
+                    message.MsgType = YxFudao_PC.Model.MsgType.image;
                     message.m_sFileLocalSavePath = imagePath;
                     message.m_sFileUploadUrl = fileUploadUrl;
                     message.msgTime = sendMsgTime;
@@ -72,7 +72,7 @@ namespace BralaRio.Model
             message.receiver = receiver;
             message.msgTime = TimeHelper.GetTimeStamp().ToString();
             message.msgId = message.msgTime;
-            message.MsgType = isResImage ? BralaRio.Model.MsgType.image : BralaRio.Model.MsgType.doc;
+            message.MsgType = isResImage ? YxFudao_PC.Model.MsgType.image : YxFudao_PC.Model.MsgType.doc;
             string titleName = "";
             if (string.IsNullOrEmpty(resTitle))
             {

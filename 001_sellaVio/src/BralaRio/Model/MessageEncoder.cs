@@ -1,4 +1,4 @@
-namespace BralaRio.Model
+namespace YxFudao_PC.Model
 {
     /// <summary>
     /// Turns protobuf messages into command bytes for the IM service. The framing is done by
@@ -8,12 +8,12 @@ namespace BralaRio.Model
     {
         public byte[] EncodeMessageRead(Im.MsgRead item)
         {
-            return BralaRio.GaldaNo.IMServiceCommand.GetmsgReadCmdBytes(item);
+            return YxFudao_PC.GaldaNo.IMServiceCommand.GetmsgReadCmdBytes(item);
         }
 
         public byte[] EncodeMessageItem(Im.MsgItem item)
         {
-            return BralaRio.GaldaNo.IMServiceCommand.GetmsgItemCmdBytes(item);
+            return YxFudao_PC.GaldaNo.IMServiceCommand.GetmsgItemCmdBytes(item);
         }
 
     }

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace BralaRio.Model
+namespace YxFudao_PC.Model
 {
     /// <summary>
     /// One row of the chat session list. Id, Title and Icon read from UserInfo, and fall back to an

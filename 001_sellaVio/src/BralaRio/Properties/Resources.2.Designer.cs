@@ -1,4 +1,4 @@
-namespace BralaRio.Properties {
+namespace YxFudao_PC.Properties {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>

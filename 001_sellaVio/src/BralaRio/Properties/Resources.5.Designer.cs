@@ -1,4 +1,4 @@
-namespace BralaRio.Properties {
+namespace YxFudao_PC.Properties {
     /// <summary>
     ///   一个强类型的资源类，用于查找本地化的字符串等。
     /// </summary>

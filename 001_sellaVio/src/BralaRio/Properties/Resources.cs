@@ -1,4 +1,4 @@
-namespace BralaRio.Properties {
+namespace YxFudao_PC.Properties {
     using System;
     
     

@@ -1,8 +1,8 @@
 using Newtonsoft.Json;
 using System.Collections.Generic;
-using BralaRio.UtilityHelper;
+using YxFudao_PC.UtilityHelper;
 
-namespace BralaRio.SynerelApi
+namespace YxFudao_PC.SynerelApi
 {
     /// <summary>
     /// 充币记录中的单条记录

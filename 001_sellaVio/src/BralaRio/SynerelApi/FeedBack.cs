@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 
-namespace BralaRio.SynerelApi
+namespace YxFudao_PC.SynerelApi
 {
     /// <summary>
     /// 课程有问题---学生课时反馈体

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace BralaRio.SynerelApi
+namespace YxFudao_PC.SynerelApi
 {
     public class LearningBehaviorAssessment
     {

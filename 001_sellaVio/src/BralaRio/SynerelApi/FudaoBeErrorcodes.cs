@@ -1,4 +1,4 @@
-namespace BralaRio.SynerelApi
+namespace YxFudao_PC.SynerelApi
 {
     /// <summary>
     /// Each value is the numeric code exchanged with the server, so numbers must stay as written;

@@ -1,9 +1,9 @@
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
-using BralaRio.UtilityHelper;
+using YxFudao_PC.UtilityHelper;
 
-namespace BralaRio.SynerelApi
+namespace YxFudao_PC.SynerelApi
 {
 
     /// <summary>

@@ -1,7 +1,7 @@
-using BralaRio.UtilityHelper;
+using YxFudao_PC.UtilityHelper;
 using System.Collections.Generic;
 
-namespace BralaRio.SynerelApi
+namespace YxFudao_PC.SynerelApi
 {
     /// <summary>
     /// 视频状态记录

@@ -1,4 +1,4 @@
-namespace BralaRio.SynerelApi
+namespace YxFudao_PC.SynerelApi
 {
     /// <summary>
     /// Tens digit gives the stage and units digit the year, e.g. 23 is junior school third year;

@@ -1,4 +1,4 @@
-namespace BralaRio.SynerelApi
+namespace YxFudao_PC.SynerelApi
 {
     /// <summary>
     /// Only Get and Post are pinned; the rest count on, PostJson 2 through Patch 7, so inserting a

@@ -1,4 +1,4 @@
-namespace BralaRio.SynerelApi
+namespace YxFudao_PC.SynerelApi
 {
     /// <summary>
     /// Starts at 1, so default(ImServiceNowStatus) is 0 and matches no named state.

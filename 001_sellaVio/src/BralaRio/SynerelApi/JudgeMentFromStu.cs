@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 
-namespace BralaRio.SynerelApi
+namespace YxFudao_PC.SynerelApi
 {
     /// <summary>
     /// 学生课时评价结构体

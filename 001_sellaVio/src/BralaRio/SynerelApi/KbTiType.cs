@@ -1,6 +1,6 @@
 using System.ComponentModel;
 
-namespace BralaRio.SynerelApi
+namespace YxFudao_PC.SynerelApi
 {
     /// <summary>
     /// 知识点题目的类型示意

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using BralaRio.UtilityHelper;
-namespace BralaRio.SynerelApi
+using YxFudao_PC.UtilityHelper;
+namespace YxFudao_PC.SynerelApi
 {
     public class KnowledgePoint
     {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace BralaRio.SynerelApi
+namespace YxFudao_PC.SynerelApi
 {
     /// <summary>
     /// 金山云的配置信息

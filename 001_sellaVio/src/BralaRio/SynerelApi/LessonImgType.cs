@@ -1,4 +1,4 @@
-namespace BralaRio.SynerelApi
+namespace YxFudao_PC.SynerelApi
 {
     /// <summary>
     /// No explicit values, so position is the value: PdfImg is 0 and Other is 27; inserting or

@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 
-namespace BralaRio.SynerelApi
+namespace YxFudao_PC.SynerelApi
 {
     /// <summary>
     /// 课程报告

@@ -1,7 +1,7 @@
 using System.ComponentModel;
 
 
-namespace BralaRio.SynerelApi
+namespace YxFudao_PC.SynerelApi
 {
     public enum LoginResult
     {

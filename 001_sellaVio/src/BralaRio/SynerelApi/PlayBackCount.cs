@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace BralaRio.SynerelApi
+namespace YxFudao_PC.SynerelApi
 {
     /// <summary>
     /// Counts nested by lesson type, then by subject. Example: an item of type 2 holding subject

@@ -1,4 +1,4 @@
-namespace BralaRio.SynerelApi
+namespace YxFudao_PC.SynerelApi
 {
     /// <summary>
     /// Numbers differ from PictureFrom for the same source: IXLANO is 3 here, COURSEWARE_IXLANO

@@ -1,6 +1,6 @@
 using System.ComponentModel;
 
-namespace BralaRio.SynerelApi
+namespace YxFudao_PC.SynerelApi
 {
     /// <summary>
     /// 题目类型枚举

@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 
-namespace BralaRio.SynerelApi
+namespace YxFudao_PC.SynerelApi
 {
     /// <summary>
     /// Read straight from JSON; both fields refer to trial lessons.

@@ -1,8 +1,8 @@
 using Newtonsoft.Json;
 using System;
-using BralaRio.UtilityHelper;
+using YxFudao_PC.UtilityHelper;
 
-namespace BralaRio.SynerelApi
+namespace YxFudao_PC.SynerelApi
 {
     public class RelationFollower
     {

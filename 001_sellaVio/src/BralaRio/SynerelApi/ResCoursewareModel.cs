@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BralaRio.UtilityHelper;
+using YxFudao_PC.UtilityHelper;
 using System.IO;
 
-namespace BralaRio.SynerelApi
+namespace YxFudao_PC.SynerelApi
 {
     /// <summary>
     /// A lesson handout: links are the topics, each with its own contents and sub-links. The

@@ -1,4 +1,4 @@
-namespace BralaRio.SynerelApi
+namespace YxFudao_PC.SynerelApi
 {
     /// <summary>
     /// 题目图片加载模式

@@ -1,6 +1,6 @@
 using System.ComponentModel;
 
-namespace BralaRio.SynerelApi
+namespace YxFudao_PC.SynerelApi
 {
     /// <summary>
     /// 学生端Toast提示文案

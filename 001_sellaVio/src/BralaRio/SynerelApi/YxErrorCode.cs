@@ -1,4 +1,4 @@
-namespace BralaRio.SynerelApi
+namespace YxFudao_PC.SynerelApi
 {
     /// <summary>
     /// Maps numeric error codes from the class-entry API, the classroom DLL and the video layer to
@@ -73,76 +73,76 @@ namespace BralaRio.SynerelApi
         /// shown. reason only appears in the generic "课堂异常" texts. Because alertType is passed by
         /// ref, cases that do not assign it leave the caller's value in place.
         /// </summary>
-        public static string GetClassErrorDescription(int errorCoder, int reason, ref BralaRio.View.AlertType alertType)
+        public static string GetClassErrorDescription(int errorCoder, int reason, ref YxFudao_PC.View.AlertType alertType)
         {
             string errorDes = "";
             switch (errorCoder)
             {
                 case 9999: //机构通道ID配置不正确，用户无法进入；
                     errorDes = string.Format("课堂异常({0}),请退出重进课堂", reason);
-                    alertType = BralaRio.View.AlertType.Yes;
+                    alertType = YxFudao_PC.View.AlertType.Yes;
                     break;
                 case 10000: //系统异常，用户无法进入上课；
                     errorDes = string.Format("课堂异常({0}),请退出重进课堂", reason);
-                    alertType = BralaRio.View.AlertType.Yes;
+                    alertType = YxFudao_PC.View.AlertType.Yes;
                     break;
                 // 20000 is the only case here where class continues, so it is shown as a Toast
                 // instead of a Yes dialog.
                 case 20000: //课堂异常并已使用备份链路，用户可以继续上课，但是出现该情况说明当前使用通道可能质量不佳，建议提示用户使用场景进行排查质量；
                     errorDes = string.Format("课堂异常（{0}）正在尝试自动恢复，请等待或退出课堂重新进入", reason);
-                    alertType = BralaRio.View.AlertType.Toast;
+                    alertType = YxFudao_PC.View.AlertType.Toast;
                     break;
                 case 20007: //上课过程中老师禁用学生账号，该回调后4秒会自动退出课堂，建议签退SDK，避免下次上课用户依旧进入该课堂；
                     errorDes = string.Format("您的帐户被禁用，不能继续上课，请及时退出课堂");
-                    alertType = BralaRio.View.AlertType.Yes;
+                    alertType = YxFudao_PC.View.AlertType.Yes;
                     break;
                 case 20008: //其它设备登录账号，该回调后4秒会自动退出课堂，建议签退SDK，避免下次上课用户依旧进入该课堂；
                     errorDes = string.Format("其他设备登录了您的账号，请重新登录，如不是本人操作需及时修改密码");
-                    alertType = BralaRio.View.AlertType.Yes;
+                    alertType = YxFudao_PC.View.AlertType.Yes;
                     break;
                 case 30000: //课堂异常，不影响老师离开时候的下课回调，用户无法继续上课；
                     errorDes = string.Format("课堂异常({0}),请退出重进课堂", reason);
-                    alertType = BralaRio.View.AlertType.Yes;
+                    alertType = YxFudao_PC.View.AlertType.Yes;
                     break;
                 case 40000: //课堂异常，且服务器无法恢复，用户无法继续上课，建议签退SDK，等待手动由相关直播课堂服务端人员解决；
                     errorDes = string.Format("课堂异常({0}),请退出重进课堂", reason);
-                    alertType = BralaRio.View.AlertType.Yes;
+                    alertType = YxFudao_PC.View.AlertType.Yes;
                     break;
                 case 40109:
                     errorDes = string.Format("温馨提示，您保持在课堂时间很久了，注意保护眼睛哦！");
-                    alertType = BralaRio.View.AlertType.Yes;
+                    alertType = YxFudao_PC.View.AlertType.Yes;
                     break;
                 case 50000: //老师使用结束课堂时候异常回调；
                     errorDes = string.Format("课堂异常({0}),请退出重进课堂", reason); 
-                    alertType = BralaRio.View.AlertType.Yes;
+                    alertType = YxFudao_PC.View.AlertType.Yes;
                     break;
                 case 55001: //学生使用结束课堂时候异常回调，学生用户回调后，老师端仍然可以继续上课；
                     errorDes = string.Format("课堂异常({0}),无法继续上课，请退出课堂", reason); //reason 001(学生账户被禁用)|002(绑定关系被解除)|003(课堂不存在)|004(课堂非开课状态)|005(课堂信息异常)|999(未知异常)
-                    alertType = BralaRio.View.AlertType.Yes;
+                    alertType = YxFudao_PC.View.AlertType.Yes;
                     break;
                 case 55002: //学生使用结束课堂时候异常回调，学生用户回调后，老师端仍然可以继续上课；
                     errorDes = string.Format("该课已下课，请及时退出课堂");
-                    alertType = BralaRio.View.AlertType.Yes;
+                    alertType = YxFudao_PC.View.AlertType.Yes;
                     break;
                 case 55003: //学生使用结束课堂时候异常回调
                     errorDes = string.Format("不在上课时间内，请及时退出课堂"); //不在上课时间的时候点了课堂结束，弹窗该提示。
-                    alertType = BralaRio.View.AlertType.Yes;
+                    alertType = YxFudao_PC.View.AlertType.Yes;
                     break;
                 case 55004: //学生使用结束课堂时候异常回调，学生用户回调后，老师端仍然可以继续上课；
                     errorDes = string.Format("您的帐户被禁用，不能继续上课，请及时退出课堂");
-                    alertType = BralaRio.View.AlertType.Yes;
+                    alertType = YxFudao_PC.View.AlertType.Yes;
                     break;
                 case 55005: //学生使用结束课堂时候异常回调，学生用户回调后，老师端仍然可以继续上课；
                     errorDes = string.Format("老师帐户被禁用，不能继续上课，请及时退出课堂");
-                    alertType = BralaRio.View.AlertType.Yes;
+                    alertType = YxFudao_PC.View.AlertType.Yes;
                     break;
                 case 55006: //学生使用结束课堂时候异常回调，学生用户回调后，老师端仍然可以继续上课；
                     errorDes = string.Format("您还未和对方绑定上课关系，请及时退出课堂");
-                    alertType = BralaRio.View.AlertType.Yes;
+                    alertType = YxFudao_PC.View.AlertType.Yes;
                     break;
                 case 60000: //课堂使用结束课堂时候异常回调；
                     errorDes = string.Format("课堂异常({0}),请退出重进课堂", reason); 
-                    alertType = BralaRio.View.AlertType.Yes;
+                    alertType = YxFudao_PC.View.AlertType.Yes;
                     break;
                 // 70000 returns an empty string and leaves alertType unchanged, so callers must
                 // check for an empty message.
@@ -150,12 +150,12 @@ namespace BralaRio.SynerelApi
                     break;
                 case 76000://课堂数据异常 QX_SDK_ERROR_DATAERROR
                     errorDes = string.Format("当前课堂存在数据异常，请退出课堂后再重新进入");
-                    alertType = BralaRio.View.AlertType.Yes;
+                    alertType = YxFudao_PC.View.AlertType.Yes;
                     break;
                 // Unlisted codes get a generic message without the reason number.
                 default:
                     errorDes = string.Format("课堂异常,请退出重进课堂");
-                    alertType = BralaRio.View.AlertType.Yes;
+                    alertType = YxFudao_PC.View.AlertType.Yes;
                     break;
             }
             return errorDes;
@@ -164,7 +164,7 @@ namespace BralaRio.SynerelApi
         /// Maps video error codes. 10000 returns an empty string and leaves alertType unchanged,
         /// while unlisted codes return null, so callers have to handle both empty and null.
         /// </summary>
-        public static string ClassVideoErrorCode(int errorCode,int reason,ref BralaRio.View.AlertType alertType) //Agora 视频错误通知
+        public static string ClassVideoErrorCode(int errorCode,int reason,ref YxFudao_PC.View.AlertType alertType) //Agora 视频错误通知
         {
             string errorDes = "";
             switch (errorCode)
@@ -173,12 +173,12 @@ namespace BralaRio.SynerelApi
                     break;
                 case 20000:
                     errorDes = string.Format("视频开启失败({0}),不影响音频上课", reason);
-                    alertType = BralaRio.View.AlertType.Toast;
+                    alertType = YxFudao_PC.View.AlertType.Toast;
                     break;
                 // 3000 is shown as a Yes dialog, while 20000 is shown as a Toast.
                 case 3000:
                     errorDes = string.Format("RTM警告({0}),不影响上课", reason);
-                    alertType = BralaRio.View.AlertType.Yes;
+                    alertType = YxFudao_PC.View.AlertType.Yes;
                     break;
                 default:
                     return null;

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-namespace BralaRio.SynerelApi
+namespace YxFudao_PC.SynerelApi
 {
     /// <summary>
     /// Every member is a string, including scores, times and reportGenerated, so callers must parse

@@ -3,9 +3,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using BralaRio.SynerelApi;
+using YxFudao_PC.SynerelApi;
 
-namespace BralaRio.UtilityHelper
+namespace YxFudao_PC.UtilityHelper
 {
     public class CheckAutoUpdateBll
     {

@@ -2,7 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using TalveLix.Util;
 
-namespace BralaRio.UtilityHelper
+namespace YxFudao_PC.UtilityHelper
 {
     /// <summary>
     /// Process-wide holder of extra session values. These are merged with the fixed lesson and user

@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 
-namespace BralaRio.UtilityHelper
+namespace YxFudao_PC.UtilityHelper
 {
     public class HttpFudaoUpdateResponse
     {

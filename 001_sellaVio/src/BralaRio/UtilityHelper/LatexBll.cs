@@ -8,8 +8,8 @@ using System.Linq;
 using System.Security.Policy;
 using System.Text;
 using quaberia.controls;
-using BralaRio.Bll;
-namespace BralaRio.UtilityHelper
+using YxFudao_PC.Bll;
+namespace YxFudao_PC.UtilityHelper
 {
     public class LatexBll
     {

@@ -1,4 +1,4 @@
-namespace BralaRio.ValvoLia
+namespace YxFudao_PC.ValvoLia
 {
     public class SubmitResult
     {

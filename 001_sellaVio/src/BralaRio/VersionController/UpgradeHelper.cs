@@ -3,10 +3,10 @@ using System.IO;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using FenvaTix.Core.CoreApi;
-using BralaRio.GarsaTo;
-using BralaRio.UtilityHelper;
+using YxFudao_PC.GarsaTo;
+using YxFudao_PC.UtilityHelper;
 
-namespace BralaRio.VersionController
+namespace YxFudao_PC.VersionController
 {
     class UpgradeHelper
     {
@@ -69,7 +69,7 @@ namespace BralaRio.VersionController
         /// <param name="isAsync"></param>
         /// <param name="upgradeAction">能升级的回调</param>
         /// <param name="failAction">失败回调（请求失败时）</param>
-        public void CheckVersion(bool isAsync, Action notUpgradeAction, Action<BralaRio.GarsaTo.LaststVersionData> upgradeAction, Action failAction)
+        public void CheckVersion(bool isAsync, Action notUpgradeAction, Action<YxFudao_PC.GarsaTo.LaststVersionData> upgradeAction, Action failAction)
         {
             if (isAsync)
             {
@@ -89,7 +89,7 @@ namespace BralaRio.VersionController
         /// </summary>
         /// <param name="upgradeAction">能升级的回调</param>
         /// <param name="failAction">失败回调（请求失败时）</param>
-        private void doCheckVersion(Action notUpgradeAction, Action<BralaRio.GarsaTo.LaststVersionData> upgradeAction, Action failAction) {
+        private void doCheckVersion(Action notUpgradeAction, Action<YxFudao_PC.GarsaTo.LaststVersionData> upgradeAction, Action failAction) {
             newestVersion = CheckAutoUpdateBll.GetLastVersion();
             if (newestVersion == null)
             {
@@ -120,7 +120,7 @@ namespace BralaRio.VersionController
         /// </summary>
         /// <param name="upgradeAction"></param>
         /// <param name="failAction"></param>
-        public void CheckVersionWhenExit(Action notUpgradeAction, Action<BralaRio.GarsaTo.LaststVersionData> upgradeAction, Action failAction) {
+        public void CheckVersionWhenExit(Action notUpgradeAction, Action<YxFudao_PC.GarsaTo.LaststVersionData> upgradeAction, Action failAction) {
             if (newestVersion == null)
             {
                 failAction();

@@ -10,11 +10,11 @@ using TalveLix.Cache;
 using TalveLix.Log;
 using FenvaTix.Core.CoreApi;
 using DorvoTia.Core;
-using BralaRio.UtilityHelper;
-using BralaRio.View;
-using BralaRio.ValvoLia;
+using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.View;
+using YxFudao_PC.ValvoLia;
 
-namespace BralaRio.VersionController
+namespace YxFudao_PC.VersionController
 {
     public class VersionHelper
     {

@@ -1,4 +1,4 @@
-namespace BralaRio.View
+namespace YxFudao_PC.View
 {
     using CCWin;
     using CCWin.SkinControl;
@@ -7,10 +7,10 @@ namespace BralaRio.View
     using System.Drawing;
     using System.Windows.Forms;
     using TalveLix.Log;
-    using BralaRio;
-    using BralaRio.Component;
-    using BralaRio.SynerelApi;
-    using BralaRio.UtilityHelper;
+    using YxFudao_PC;
+    using YxFudao_PC.Component;
+    using YxFudao_PC.SynerelApi;
+    using YxFudao_PC.UtilityHelper;
 
     public class BeforeClassDetection : CCSkinMain, BeforeClassDetectionView
     {
@@ -726,7 +726,7 @@ namespace BralaRio.View
             this.panel_photoCam = new System.Windows.Forms.Panel();
             this.panel_photoNet = new System.Windows.Forms.Panel();
             this.panel_MicAndLouads = new System.Windows.Forms.Panel();
-            this.soundProgressBar = new BralaRio.Component.SoundProgressBar();
+            this.soundProgressBar = new YxFudao_PC.Component.SoundProgressBar();
             this.btn_NoListen = new CCWin.SkinControl.SkinButton();
             this.lbl_MicLoudText = new System.Windows.Forms.Label();
             this.btn_YesListen = new CCWin.SkinControl.SkinButton();
@@ -763,7 +763,7 @@ namespace BralaRio.View
             // btn_close
             // 
             this.btn_close.BackColor = System.Drawing.Color.Transparent;
-            this.btn_close.BackgroundImage = global::BralaRio.Properties.Resources.close;
+            this.btn_close.BackgroundImage = global::YxFudao_PC.Properties.Resources.close;
             this.btn_close.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.btn_close.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btn_close.Dock = System.Windows.Forms.DockStyle.Right;
@@ -961,7 +961,7 @@ namespace BralaRio.View
             // panel_photoLou
             // 
             this.panel_photoLou.BackColor = System.Drawing.Color.Transparent;
-            this.panel_photoLou.BackgroundImage = global::BralaRio.Properties.Resources.已提交;
+            this.panel_photoLou.BackgroundImage = global::YxFudao_PC.Properties.Resources.已提交;
             this.panel_photoLou.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.panel_photoLou.Location = new System.Drawing.Point(169, 36);
             this.panel_photoLou.Name = "panel_photoLou";
@@ -971,7 +971,7 @@ namespace BralaRio.View
             // panel_photoMic
             // 
             this.panel_photoMic.BackColor = System.Drawing.Color.Transparent;
-            this.panel_photoMic.BackgroundImage = global::BralaRio.Properties.Resources.已提交;
+            this.panel_photoMic.BackgroundImage = global::YxFudao_PC.Properties.Resources.已提交;
             this.panel_photoMic.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.panel_photoMic.Location = new System.Drawing.Point(169, 55);
             this.panel_photoMic.Name = "panel_photoMic";
@@ -981,7 +981,7 @@ namespace BralaRio.View
             // panel_photoCam
             // 
             this.panel_photoCam.BackColor = System.Drawing.Color.Transparent;
-            this.panel_photoCam.BackgroundImage = global::BralaRio.Properties.Resources.已提交;
+            this.panel_photoCam.BackgroundImage = global::YxFudao_PC.Properties.Resources.已提交;
             this.panel_photoCam.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.panel_photoCam.Location = new System.Drawing.Point(169, 74);
             this.panel_photoCam.Name = "panel_photoCam";
@@ -991,7 +991,7 @@ namespace BralaRio.View
             // panel_photoNet
             // 
             this.panel_photoNet.BackColor = System.Drawing.Color.Transparent;
-            this.panel_photoNet.BackgroundImage = global::BralaRio.Properties.Resources.已提交;
+            this.panel_photoNet.BackgroundImage = global::YxFudao_PC.Properties.Resources.已提交;
             this.panel_photoNet.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.panel_photoNet.Location = new System.Drawing.Point(169, 17);
             this.panel_photoNet.Name = "panel_photoNet";

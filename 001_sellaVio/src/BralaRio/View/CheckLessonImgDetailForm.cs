@@ -3,9 +3,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using BralaRio.SynerelApi;
+using YxFudao_PC.SynerelApi;
 
-namespace BralaRio.View
+namespace YxFudao_PC.View
 {
     /// <summary>
     /// Floating panel that shows the parts of one lesson page and forwards item send clicks.
@@ -334,11 +334,11 @@ namespace BralaRio.View
         {
             this.panel_Body = new System.Windows.Forms.Panel();
             this.flp_Body = new System.Windows.Forms.FlowLayoutPanel();
-            this.ldc_Definition = new BralaRio.View.LessonImgDetailItemControl();
-            this.ldc_Question = new BralaRio.View.LessonImgDetailItemControl();
-            this.ldc_stuAnalysis = new BralaRio.View.LessonImgDetailItemControl();
-            this.ldc_perfectAnalysis = new BralaRio.View.LessonImgDetailItemControl();
-            this.ldc_Analysis = new BralaRio.View.LessonImgDetailItemControl();
+            this.ldc_Definition = new YxFudao_PC.View.LessonImgDetailItemControl();
+            this.ldc_Question = new YxFudao_PC.View.LessonImgDetailItemControl();
+            this.ldc_stuAnalysis = new YxFudao_PC.View.LessonImgDetailItemControl();
+            this.ldc_perfectAnalysis = new YxFudao_PC.View.LessonImgDetailItemControl();
+            this.ldc_Analysis = new YxFudao_PC.View.LessonImgDetailItemControl();
             this.p_topBar = new System.Windows.Forms.Panel();
             this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
             this.btn_Close = new System.Windows.Forms.Button();
@@ -443,7 +443,7 @@ namespace BralaRio.View
             // 
             this.btn_Close.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btn_Close.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(29)))), ((int)(((byte)(173)))), ((int)(((byte)(246)))));
-            this.btn_Close.BackgroundImage = global::BralaRio.Properties.Resources.close;
+            this.btn_Close.BackgroundImage = global::YxFudao_PC.Properties.Resources.close;
             this.btn_Close.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.btn_Close.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btn_Close.FlatAppearance.BorderSize = 0;
@@ -461,7 +461,7 @@ namespace BralaRio.View
             // 
             this.btn_Min.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btn_Min.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(29)))), ((int)(((byte)(173)))), ((int)(((byte)(246)))));
-            this.btn_Min.BackgroundImage = global::BralaRio.Properties.Resources.bt_minApp;
+            this.btn_Min.BackgroundImage = global::YxFudao_PC.Properties.Resources.bt_minApp;
             this.btn_Min.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.btn_Min.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btn_Min.FlatAppearance.BorderSize = 0;
@@ -479,7 +479,7 @@ namespace BralaRio.View
             // 
             this.Btn_Show.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.Btn_Show.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(29)))), ((int)(((byte)(173)))), ((int)(((byte)(246)))));
-            this.Btn_Show.BackgroundImage = global::BralaRio.Properties.Resources.最小化;
+            this.Btn_Show.BackgroundImage = global::YxFudao_PC.Properties.Resources.最小化;
             this.Btn_Show.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.Btn_Show.Cursor = System.Windows.Forms.Cursors.Hand;
             this.Btn_Show.FlatAppearance.BorderSize = 0;

@@ -3,10 +3,10 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using BralaRio.Component;
+using YxFudao_PC.Component;
 using System.Drawing.Drawing2D;
 
-namespace BralaRio.View
+namespace YxFudao_PC.View
 {
     /// <summary>
     /// ComboBox集类
@@ -32,7 +32,7 @@ namespace BralaRio.View
 
         private void loadListItem_load(object sender, EventArgs e)
         {
-            CwSelectedFrm = new BralaRio.Component.ItemSelectedFrm();
+            CwSelectedFrm = new YxFudao_PC.Component.ItemSelectedFrm();
             CwSelectedFrm.StartPosition = FormStartPosition.Manual;
             Point p = this.PointToScreen(panel_cb.Location);
             CwSelectedFrm.Location = new Point(p.X, p.Y + panel_cb.Height);
@@ -68,11 +68,11 @@ namespace BralaRio.View
                 CwSelectedFrm.StartPosition = FormStartPosition.Manual;
                 CwSelectedFrm.skin.SetLocation();
                 CwSelectedFrm.skin.TopMost = true;
-                pic_arrow.Image = BralaRio.Properties.Resources.向上;
+                pic_arrow.Image = YxFudao_PC.Properties.Resources.向上;
             }
             else {
                 CwSelectedFrm.skin.Visible = false;
-                pic_arrow.Image = BralaRio.Properties.Resources.向下;
+                pic_arrow.Image = YxFudao_PC.Properties.Resources.向下;
             }
         }
 
@@ -383,7 +383,7 @@ namespace BralaRio.View
         #region Component Designer generated code
         private void InitializeComponent()
         {
-            this.panel_cb = new BralaRio.Component.PanelEx();
+            this.panel_cb = new YxFudao_PC.Component.PanelEx();
             this.panel1 = new System.Windows.Forms.Panel();
             this.lbl_SeletedItemName = new System.Windows.Forms.Label();
             this.pic_arrow = new System.Windows.Forms.PictureBox();
@@ -433,7 +433,7 @@ namespace BralaRio.View
             // pic_arrow
             // 
             this.pic_arrow.Dock = System.Windows.Forms.DockStyle.Right;
-            this.pic_arrow.Image = global::BralaRio.Properties.Resources.向下;
+            this.pic_arrow.Image = global::YxFudao_PC.Properties.Resources.向下;
             this.pic_arrow.Location = new System.Drawing.Point(99, 0);
             this.pic_arrow.Name = "pic_arrow";
             this.pic_arrow.Size = new System.Drawing.Size(23, 34);

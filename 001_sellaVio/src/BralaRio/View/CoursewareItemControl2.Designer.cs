@@ -1,10 +1,10 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using static BralaRio.SynerelApi;
-using BralaRio.Component;
+using static YxFudao_PC.SynerelApi;
+using YxFudao_PC.Component;
 
-namespace BralaRio.View
+namespace YxFudao_PC.View
 {
     public partial class CoursewareItemControl2
     {
@@ -33,7 +33,7 @@ namespace BralaRio.View
         private void InitializeComponent()
         {
             this.pic_arrow = new System.Windows.Forms.PictureBox();
-            this.panel_base = new BralaRio.Component.RoundedRectangle();
+            this.panel_base = new YxFudao_PC.Component.RoundedRectangle();
             this.lbl_content = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.pic_arrow)).BeginInit();
             this.panel_base.SuspendLayout();
@@ -44,7 +44,7 @@ namespace BralaRio.View
             this.pic_arrow.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.pic_arrow.BackColor = System.Drawing.Color.Transparent;
-            this.pic_arrow.Image = global::BralaRio.Properties.Resources.down;
+            this.pic_arrow.Image = global::YxFudao_PC.Properties.Resources.down;
             this.pic_arrow.Location = new System.Drawing.Point(124, 13);
             this.pic_arrow.Name = "pic_arrow";
             this.pic_arrow.Size = new System.Drawing.Size(8, 9);

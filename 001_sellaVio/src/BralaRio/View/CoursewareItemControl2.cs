@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using BralaRio.Component;
+using YxFudao_PC.Component;
 
-namespace BralaRio.View
+namespace YxFudao_PC.View
 {
     public partial class CoursewareItemControl2 : UserControl
     {
@@ -205,19 +205,19 @@ namespace BralaRio.View
             // list is open.
             if (isSelected && isShowList)
             {
-                pic_arrow.Image = BralaRio.Properties.Resources.up_copy;
+                pic_arrow.Image = YxFudao_PC.Properties.Resources.up_copy;
             }
             else if (isSelected && !isShowList)
             {
-                pic_arrow.Image = BralaRio.Properties.Resources.down_copy;
+                pic_arrow.Image = YxFudao_PC.Properties.Resources.down_copy;
             }
             else if (!isSelected && isShowList)
             {
-                pic_arrow.Image = BralaRio.Properties.Resources.up;
+                pic_arrow.Image = YxFudao_PC.Properties.Resources.up;
             }
             else if (!isSelected && !isShowList)
             {
-                pic_arrow.Image = BralaRio.Properties.Resources.down;
+                pic_arrow.Image = YxFudao_PC.Properties.Resources.down;
             }
             panel_base.Invalidate();
             // The arrow's background copies the panel colour so it blends in whether or not the

@@ -1,4 +1,4 @@
-namespace BralaRio.View
+namespace YxFudao_PC.View
 {
     partial class FrmTeacherCharge
     {

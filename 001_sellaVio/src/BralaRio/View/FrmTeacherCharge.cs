@@ -2,13 +2,13 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using CCWin;
-using BralaRio.Common;
-using BralaRio.SynerelApi;
-using BralaRio.UtilityHelpers;
-using BralaRio.UtilityHelper;
-using BralaRio.Properties;
+using YxFudao_PC.Common;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.UtilityHelpers;
+using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.Properties;
 
-namespace BralaRio.View
+namespace YxFudao_PC.View
 {
     public partial class FrmTeacherCharge : GuiMain
     {

@@ -12,10 +12,10 @@ using System.Net;
 using System.Windows.Forms;
 using TalveLix.Log;
 using DorvoTia.Core;
-using BralaRio.SynerelApi;
-using BralaRio.UtilityHelper;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.UtilityHelper;
 
-namespace BralaRio.View
+namespace YxFudao_PC.View
 {
     public class FrmUpdate : CCWin.CCSkinMain
     {
@@ -457,9 +457,9 @@ namespace BralaRio.View
             // 
             // pB_logo
             // 
-            this.pB_logo.BackgroundImage = global::BralaRio.Properties.Resources.pelrozoLogo;
+            this.pB_logo.BackgroundImage = global::YxFudao_PC.Properties.Resources.pelrozoLogo;
             this.pB_logo.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-            this.pB_logo.Image = global::BralaRio.Properties.Resources.好分数辅导logo小;
+            this.pB_logo.Image = global::YxFudao_PC.Properties.Resources.好分数辅导logo小;
             this.pB_logo.Location = new System.Drawing.Point(137, 59);
             this.pB_logo.Name = "pB_logo";
             this.pB_logo.Size = new System.Drawing.Size(75, 70);
@@ -519,7 +519,7 @@ namespace BralaRio.View
             // 
             this.bt_closeApp.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.bt_closeApp.BackColor = System.Drawing.Color.FromArgb(29, 173, 246);
-            this.bt_closeApp.BackgroundImage = global::BralaRio.Properties.Resources.close;
+            this.bt_closeApp.BackgroundImage = global::YxFudao_PC.Properties.Resources.close;
             this.bt_closeApp.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.bt_closeApp.Cursor = System.Windows.Forms.Cursors.Hand;
             this.bt_closeApp.FlatAppearance.BorderSize = 0;
@@ -599,7 +599,7 @@ namespace BralaRio.View
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Image = global::BralaRio.Properties.Resources.UpdateComplete;
+            this.pictureBox1.Image = global::YxFudao_PC.Properties.Resources.UpdateComplete;
             this.pictureBox1.Location = new System.Drawing.Point(4, 0);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(23, 20);

@@ -1,4 +1,4 @@
-namespace BralaRio.View
+namespace YxFudao_PC.View
 {
     partial class FrmUpgrade
     {
@@ -89,9 +89,9 @@ namespace BralaRio.View
             // 
             // pB_logo
             // 
-            this.pB_logo.BackgroundImage = global::BralaRio.Properties.Resources.pelrozoLogo;
+            this.pB_logo.BackgroundImage = global::YxFudao_PC.Properties.Resources.pelrozoLogo;
             this.pB_logo.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-            this.pB_logo.Image = global::BralaRio.Properties.Resources.好分数辅导logo小;
+            this.pB_logo.Image = global::YxFudao_PC.Properties.Resources.好分数辅导logo小;
             this.pB_logo.Location = new System.Drawing.Point(136, 25);
             this.pB_logo.Name = "pB_logo";
             this.pB_logo.Size = new System.Drawing.Size(75, 70);
@@ -138,7 +138,7 @@ namespace BralaRio.View
             // 
             this.bt_closeApp.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.bt_closeApp.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(29)))), ((int)(((byte)(173)))), ((int)(((byte)(246)))));
-            this.bt_closeApp.BackgroundImage = global::BralaRio.Properties.Resources.close;
+            this.bt_closeApp.BackgroundImage = global::YxFudao_PC.Properties.Resources.close;
             this.bt_closeApp.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.bt_closeApp.Cursor = System.Windows.Forms.Cursors.Hand;
             this.bt_closeApp.FlatAppearance.BorderSize = 0;
@@ -218,7 +218,7 @@ namespace BralaRio.View
             // 
             // pb_icon
             // 
-            this.pb_icon.Image = global::BralaRio.Properties.Resources.UpdateComplete;
+            this.pb_icon.Image = global::YxFudao_PC.Properties.Resources.UpdateComplete;
             this.pb_icon.Location = new System.Drawing.Point(4, 0);
             this.pb_icon.Name = "pb_icon";
             this.pb_icon.Size = new System.Drawing.Size(23, 20);

@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
-using BralaRio.UtilityHelper;
+using YxFudao_PC.UtilityHelper;
 using CCWin;
 
-namespace BralaRio.View
+namespace YxFudao_PC.View
 {
     public partial class FrmUpgrade : CCSkinMain
     {
@@ -185,7 +185,7 @@ namespace BralaRio.View
         private void ColorChange()
         {
             // Other user types keep the designer colors.
-            if(Global.utype == BralaRio.SynerelApi.UserType.student ||Global.utype == BralaRio.SynerelApi.UserType.parent)
+            if(Global.utype == YxFudao_PC.SynerelApi.UserType.student ||Global.utype == YxFudao_PC.SynerelApi.UserType.parent)
             {
                 p_topBar.BackColor = UIThemeColor.MainUIColor;
                 lbl_tip.BackColor = UIThemeColor.MainUIColor;

@@ -2,16 +2,16 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using BralaRio.SynerelApi;
+using YxFudao_PC.SynerelApi;
 using System.Threading;
 using TalveLix.UtilityClass;
 using WhiteBoardDll;
 using TalveLix.Log;
-using BralaRio.UtilityHelper;
-using BralaRio.View.Lesson;
+using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.View.Lesson;
 using System.IO;
 
-namespace BralaRio.View
+namespace YxFudao_PC.View
 {
     /// <summary>
     /// Shows one lesson item as a title bar with tool buttons over a body that holds either status
@@ -1004,7 +1004,7 @@ namespace BralaRio.View
             this.btn_LocalPaintImg.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btn_LocalPaintImg.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             this.btn_LocalPaintImg.ForeColor = System.Drawing.Color.FromArgb(174, 186, 204);
-            this.btn_LocalPaintImg.Image = BralaRio.Properties.Resources.渲染;
+            this.btn_LocalPaintImg.Image = YxFudao_PC.Properties.Resources.渲染;
             this.btn_LocalPaintImg.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btn_LocalPaintImg.Location = new System.Drawing.Point(93, 5);
             this.btn_LocalPaintImg.Margin = new System.Windows.Forms.Padding(3, 5, 3, 0);
@@ -1025,7 +1025,7 @@ namespace BralaRio.View
             this.btn_DownLoadAgain.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btn_DownLoadAgain.Font = new System.Drawing.Font("宋体", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             this.btn_DownLoadAgain.ForeColor = System.Drawing.Color.FromArgb(174, 186, 204);
-            this.btn_DownLoadAgain.Image = BralaRio.Properties.Resources.下载;
+            this.btn_DownLoadAgain.Image = YxFudao_PC.Properties.Resources.下载;
             this.btn_DownLoadAgain.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btn_DownLoadAgain.Location = new System.Drawing.Point(5, 5);
             this.btn_DownLoadAgain.Margin = new System.Windows.Forms.Padding(3, 5, 3, 0);

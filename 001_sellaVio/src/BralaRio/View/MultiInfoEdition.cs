@@ -3,16 +3,16 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using BralaRio.SynerelApi;
-using BralaRio.DataMode;
-using BralaRio.DataMode.ResourceMode;
-using BralaRio.UtilityHelper;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.DataMode;
+using YxFudao_PC.DataMode.ResourceMode;
+using YxFudao_PC.UtilityHelper;
 using System.IO;
-using BralaRio.ComponentV2.Common;
+using YxFudao_PC.ComponentV2.Common;
 using TalveLix.Log;
 using CCWin.SkinControl;
 
-namespace BralaRio.View
+namespace YxFudao_PC.View
 {
     /// <summary>
     /// 上传课件或资源界面-- 仅支持上传JPG/PNG或PDF
@@ -276,7 +276,7 @@ namespace BralaRio.View
             this.bt_close = new System.Windows.Forms.Button();
             this.label1 = new System.Windows.Forms.Label();
             this.p_topBar = new System.Windows.Forms.Panel();
-            this.multiInfoList = new BralaRio.View.MultiInfoList();
+            this.multiInfoList = new YxFudao_PC.View.MultiInfoList();
             this.p_topBar.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -347,7 +347,7 @@ namespace BralaRio.View
             // 
             this.bt_close.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.bt_close.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(29)))), ((int)(((byte)(174)))), ((int)(((byte)(248)))));
-            this.bt_close.BackgroundImage = global::BralaRio.Properties.Resources.关闭按钮;
+            this.bt_close.BackgroundImage = global::YxFudao_PC.Properties.Resources.关闭按钮;
             this.bt_close.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.bt_close.Cursor = System.Windows.Forms.Cursors.Hand;
             this.bt_close.FlatAppearance.BorderSize = 0;

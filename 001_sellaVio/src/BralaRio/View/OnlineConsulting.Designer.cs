@@ -1,5 +1,5 @@
 using System;
-namespace BralaRio.View
+namespace YxFudao_PC.View
 {
     partial class OnlineConsulting
     {

@@ -4,7 +4,7 @@ using Microsoft.Win32;
 using System.Diagnostics;
 using TalveLix.Log;
 
-namespace BralaRio.View
+namespace YxFudao_PC.View
 {
     /// <summary>
     /// 七陌在线客服自定义控件

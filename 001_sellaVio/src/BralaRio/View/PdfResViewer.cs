@@ -6,11 +6,11 @@ using System.IO;
 using System.Windows.Forms;
 
 using TalveLix.CmdBll;
-using BralaRio.SynerelApi;
-using BralaRio.Component;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.Component;
 using O2S.Components.PDFRender4NET;
 
-namespace BralaRio.View
+namespace YxFudao_PC.View
 {
     public partial class PdfResViewer : UserControl
     {
@@ -109,7 +109,7 @@ namespace BralaRio.View
 
             // The cache file name is id followed by title, with invalid file-name characters
             // turned into '_'. For example, id "12" and title "a/b.pdf" give "12a_b.pdf".
-            _trRes.localSaveFullPath = GetLocalSavePath(BralaRio.UtilityHelper.SysSettingBll.g_ResourceFileSavePath, _trRes.id + _trRes.title);
+            _trRes.localSaveFullPath = GetLocalSavePath(YxFudao_PC.UtilityHelper.SysSettingBll.g_ResourceFileSavePath, _trRes.id + _trRes.title);
             if (File.Exists(_trRes.localSaveFullPath))
             {
                 _curstream = UtilityHelper.FileHelper.ReadTargetFileToStream(_trRes.localSaveFullPath);
@@ -793,7 +793,7 @@ namespace BralaRio.View
             // 
             this.Btn_close.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.Btn_close.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(29)))), ((int)(((byte)(173)))), ((int)(((byte)(246)))));
-            this.Btn_close.BackgroundImage = global::BralaRio.Properties.Resources.close;
+            this.Btn_close.BackgroundImage = global::YxFudao_PC.Properties.Resources.close;
             this.Btn_close.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.Btn_close.Cursor = System.Windows.Forms.Cursors.Hand;
             this.Btn_close.FlatAppearance.BorderSize = 0;
@@ -811,7 +811,7 @@ namespace BralaRio.View
             // 
             this.bt_fresh.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.bt_fresh.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(29)))), ((int)(((byte)(173)))), ((int)(((byte)(246)))));
-            this.bt_fresh.BackgroundImage = global::BralaRio.Properties.Resources.bt_fresh;
+            this.bt_fresh.BackgroundImage = global::YxFudao_PC.Properties.Resources.bt_fresh;
             this.bt_fresh.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.bt_fresh.Cursor = System.Windows.Forms.Cursors.Hand;
             this.bt_fresh.FlatAppearance.BorderSize = 0;

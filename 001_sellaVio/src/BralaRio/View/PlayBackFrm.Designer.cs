@@ -1,4 +1,4 @@
-namespace BralaRio.View
+namespace YxFudao_PC.View
 {
     partial class PlayBackFrm
     {
@@ -34,8 +34,8 @@ namespace BralaRio.View
             this.label1 = new System.Windows.Forms.Label();
             this.skinLine1 = new CCWin.SkinControl.SkinLine();
             this.fpanel_dataBody = new System.Windows.Forms.FlowLayoutPanel();
-            this.noInfoHint = new BralaRio.View.NoInfoHint();
-            this.playBackListSelect = new BralaRio.View.PlayBackList();
+            this.noInfoHint = new YxFudao_PC.View.NoInfoHint();
+            this.playBackListSelect = new YxFudao_PC.View.PlayBackList();
             this.panelForm.SuspendLayout();
             this.panel_top.SuspendLayout();
             this.SuspendLayout();
@@ -153,7 +153,7 @@ namespace BralaRio.View
 
         private System.Windows.Forms.Panel panelForm;
         private System.Windows.Forms.Panel panel_top;
-        private BralaRio.View.PlayBackList playBackListSelect;
+        private YxFudao_PC.View.PlayBackList playBackListSelect;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label playSumNum;
         private NoInfoHint noInfoHint;

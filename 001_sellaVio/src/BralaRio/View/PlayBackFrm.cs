@@ -5,15 +5,15 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using BralaRio.UtilityHelper;
-using BralaRio.GarsaTo;
-using BralaRio.Data;
-using BralaRio.Properties;
-using BralaRio.Skin.FudaoSkin;
-using BralaRio.ConstDef;
+using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.GarsaTo;
+using YxFudao_PC.Data;
+using YxFudao_PC.Properties;
+using YxFudao_PC.Skin.FudaoSkin;
+using YxFudao_PC.ConstDef;
 using TalveLix.Log;
 
-namespace BralaRio.View
+namespace YxFudao_PC.View
 {
     public partial class PlayBackFrm : UserControl
     {
@@ -35,7 +35,7 @@ namespace BralaRio.View
             fpanel_dataBody.MouseWheel += new MouseEventHandler(fpanel_dataBody_MouseWheel);
             playBackListSelect.ItemSelectedCallBack += new PlayBackList.ItemSelectedDelegate(playBackListSelect_ItemSelectedCallBack);
 
-            noInfoHint.SetShowImg(BralaRio.Properties.Resources.playback_icon_empty);
+            noInfoHint.SetShowImg(YxFudao_PC.Properties.Resources.playback_icon_empty);
             noInfoHint.SetText("你还没有任何回放哦!");
         }
 

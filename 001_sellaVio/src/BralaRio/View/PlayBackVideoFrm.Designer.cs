@@ -1,4 +1,4 @@
-namespace BralaRio.View
+namespace YxFudao_PC.View
 {
     partial class PlayBackVideoFrm
     {
@@ -36,8 +36,8 @@ namespace BralaRio.View
             this.lbl_videoDuration = new System.Windows.Forms.Label();
             this.btn_volume = new System.Windows.Forms.Button();
             this.panel_videoRate = new System.Windows.Forms.Panel();
-            this.slider_volume = new BralaRio.Component.ColorSlider();
-            this.colorSlider_video = new BralaRio.Component.ColorSlider();
+            this.slider_volume = new YxFudao_PC.Component.ColorSlider();
+            this.colorSlider_video = new YxFudao_PC.Component.ColorSlider();
             this.bt_Min = new System.Windows.Forms.Button();
             this.bt_PlayPause = new System.Windows.Forms.Button();
             this.panel_form = new System.Windows.Forms.Panel();
@@ -107,7 +107,7 @@ namespace BralaRio.View
             // 
             this.btn_volume.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btn_volume.BackColor = System.Drawing.Color.Transparent;
-            this.btn_volume.BackgroundImage = global::BralaRio.Properties.Resources.videoVolume;
+            this.btn_volume.BackgroundImage = global::YxFudao_PC.Properties.Resources.videoVolume;
             this.btn_volume.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btn_volume.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btn_volume.FlatAppearance.BorderSize = 0;
@@ -124,7 +124,7 @@ namespace BralaRio.View
             // 
             this.panel_videoRate.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.panel_videoRate.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(63)))), ((int)(((byte)(60)))), ((int)(((byte)(62)))));
-            this.panel_videoRate.BackgroundImage = global::BralaRio.Properties.Resources.videoRate_1;
+            this.panel_videoRate.BackgroundImage = global::YxFudao_PC.Properties.Resources.videoRate_1;
             this.panel_videoRate.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.panel_videoRate.Location = new System.Drawing.Point(759, 19);
             this.panel_videoRate.Name = "panel_videoRate";
@@ -182,7 +182,7 @@ namespace BralaRio.View
             // 
             this.bt_Min.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.bt_Min.BackColor = System.Drawing.Color.Transparent;
-            this.bt_Min.BackgroundImage = global::BralaRio.Properties.Resources.vdieoNormal;
+            this.bt_Min.BackgroundImage = global::YxFudao_PC.Properties.Resources.vdieoNormal;
             this.bt_Min.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.bt_Min.Cursor = System.Windows.Forms.Cursors.Hand;
             this.bt_Min.FlatAppearance.BorderSize = 0;
@@ -200,7 +200,7 @@ namespace BralaRio.View
             // bt_PlayPause
             // 
             this.bt_PlayPause.BackColor = System.Drawing.Color.Transparent;
-            this.bt_PlayPause.BackgroundImage = global::BralaRio.Properties.Resources.videoPlayStatus;
+            this.bt_PlayPause.BackgroundImage = global::YxFudao_PC.Properties.Resources.videoPlayStatus;
             this.bt_PlayPause.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.bt_PlayPause.Cursor = System.Windows.Forms.Cursors.Hand;
             this.bt_PlayPause.FlatAppearance.BorderSize = 0;
@@ -249,8 +249,8 @@ namespace BralaRio.View
         
         private System.Windows.Forms.Button bt_Min;
         private System.Windows.Forms.Panel panel_form;
-        private BralaRio.Component.ColorSlider colorSlider_video;
-        private BralaRio.Component.ColorSlider slider_volume;
+        private YxFudao_PC.Component.ColorSlider colorSlider_video;
+        private YxFudao_PC.Component.ColorSlider slider_volume;
         private System.Windows.Forms.Button bt_PlayPause;
         private System.Windows.Forms.Panel panel_videoRate;
         private System.Windows.Forms.Button btn_volume;

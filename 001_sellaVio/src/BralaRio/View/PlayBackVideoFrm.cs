@@ -5,11 +5,11 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.Windows.Forms;
-using BralaRio.Component;
-using BralaRio.Properties;
-using BralaRio.UtilityHelper;
+using YxFudao_PC.Component;
+using YxFudao_PC.Properties;
+using YxFudao_PC.UtilityHelper;
 
-namespace BralaRio.View
+namespace YxFudao_PC.View
 {
     public partial class PlayBackVideoFrm : Form
     {

@@ -8,12 +8,12 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Linq;
 using System.IO;
-using BralaRio.SynerelApi;
-using BralaRio.UtilityHelper;
-using BralaRio.Component;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.Component;
 using System.Collections.Concurrent;
 
-namespace BralaRio.View
+namespace YxFudao_PC.View
 {
     /// <summary>
     /// 资源单项
@@ -166,35 +166,35 @@ namespace BralaRio.View
                 if (Directory.Exists(saveDir) && Directory.GetFiles(saveDir).Length > 0)
                 {
                     this.lb_downloadWords.Text = "已下载";
-                    this.lb_download.Image = BralaRio.Properties.Resources.已下载;
+                    this.lb_download.Image = YxFudao_PC.Properties.Resources.已下载;
                 }
                 else
                 {
                     this.lb_downloadWords.Text = "下载";
-                    this.lb_download.Image = BralaRio.Properties.Resources.下载2;
+                    this.lb_download.Image = YxFudao_PC.Properties.Resources.下载2;
                 }
             }
             else
             {
                 if ((_trRes.isFavorite))
                 {
-                    this.lb_collection.Image = BralaRio.Properties.Resources.Star_收藏;
+                    this.lb_collection.Image = YxFudao_PC.Properties.Resources.Star_收藏;
                     this.lb_collectionWords.Text = "已收藏";
                 }
                 else
                 {
-                    this.lb_collection.Image = BralaRio.Properties.Resources.Star_不收藏;
+                    this.lb_collection.Image = YxFudao_PC.Properties.Resources.Star_不收藏;
                     this.lb_collectionWords.Text = "收藏";
                 }
                 if (File.Exists(documentFileSaveFullPath))
                 {
                     this.lb_downloadWords.Text = "已下载";
-                    this.lb_download.Image = BralaRio.Properties.Resources.已下载;
+                    this.lb_download.Image = YxFudao_PC.Properties.Resources.已下载;
                 }
                 else
                 {
                     this.lb_downloadWords.Text = "下载";
-                    this.lb_download.Image = BralaRio.Properties.Resources.下载2;
+                    this.lb_download.Image = YxFudao_PC.Properties.Resources.下载2;
                 }
             }
         }
@@ -462,7 +462,7 @@ namespace BralaRio.View
             if (Utility.IsInternetAvailable())
             {
                 lb_downloadWords.Text = "已下载";
-                this.lb_download.Image = BralaRio.Properties.Resources.已下载;
+                this.lb_download.Image = YxFudao_PC.Properties.Resources.已下载;
             }
         }
 
@@ -640,7 +640,7 @@ namespace BralaRio.View
                 return;
             }
             lb_downloadWords.Text = "已下载";
-            this.lb_download.Image = BralaRio.Properties.Resources.已下载;
+            this.lb_download.Image = YxFudao_PC.Properties.Resources.已下载;
             ShowToast("已下载");
         }
 
@@ -657,13 +657,13 @@ namespace BralaRio.View
                     _trRes.isFavorite = !_trRes.isFavorite;
                     if (_trRes.isFavorite)
                     {
-                        this.lb_collection.Image = BralaRio.Properties.Resources.Star_收藏;
+                        this.lb_collection.Image = YxFudao_PC.Properties.Resources.Star_收藏;
                         this.lb_collectionWords.Text = "已收藏";
                         ShowToast("已收藏");
                     }
                     else
                     {
-                        this.lb_collection.Image = BralaRio.Properties.Resources.Star_不收藏;
+                        this.lb_collection.Image = YxFudao_PC.Properties.Resources.Star_不收藏;
                         this.lb_collectionWords.Text = "收藏";
                         ShowToast("已取消收藏");
                     }
@@ -704,7 +704,7 @@ namespace BralaRio.View
                     if (targetimg != null)
                     {
                         this.lb_downloadWords.Text = "已下载";
-                        this.lb_download.Image = BralaRio.Properties.Resources.已下载;
+                        this.lb_download.Image = YxFudao_PC.Properties.Resources.已下载;
                         ShowToast("已下载");
                         // The image was loaded only to prove the cache is readable, so it is
                         // disposed at once.
@@ -1014,7 +1014,7 @@ namespace BralaRio.View
             // lb_collection
             // 
             this.lb_collection.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.lb_collection.Image = BralaRio.Properties.Resources.Star_收藏;
+            this.lb_collection.Image = YxFudao_PC.Properties.Resources.Star_收藏;
             this.lb_collection.Location = new Point(2, 0);
             this.lb_collection.Margin = new Padding(2, 0, 2, 0);
             this.lb_collection.Name = "lb_collection";

@@ -1,4 +1,4 @@
-namespace BralaRio.View
+namespace YxFudao_PC.View
 {
     partial class ResourceMain
     {
@@ -30,39 +30,39 @@ namespace BralaRio.View
         {
             this.components = new System.ComponentModel.Container();
             this.panel_Body = new System.Windows.Forms.Panel();
-            this.panel_Top = new BralaRio.Component.PanelEx();
+            this.panel_Top = new YxFudao_PC.Component.PanelEx();
             this.btn_upload = new CCWin.SkinControl.SkinButton();
-            this.pe_search = new BralaRio.Component.PanelEx();
+            this.pe_search = new YxFudao_PC.Component.PanelEx();
             this.pic_ClearSearch = new System.Windows.Forms.PictureBox();
             this.tb_search = new CCWin.SkinControl.SkinWaterTextBox();
             this.panel1 = new System.Windows.Forms.Panel();
             this.pb_search = new System.Windows.Forms.PictureBox();
-            this.flp_btn = new BralaRio.Component.PanelEx();
-            this.Panel_Remark = new BralaRio.Component.PanelEx();
+            this.flp_btn = new YxFudao_PC.Component.PanelEx();
+            this.Panel_Remark = new YxFudao_PC.Component.PanelEx();
             this.bt_mark = new System.Windows.Forms.Button();
-            this.Panel_Img = new BralaRio.Component.PanelEx();
+            this.Panel_Img = new YxFudao_PC.Component.PanelEx();
             this.bt_myImg = new System.Windows.Forms.Button();
-            this.Panel_SomeOnePPT = new BralaRio.Component.PanelEx();
+            this.Panel_SomeOnePPT = new YxFudao_PC.Component.PanelEx();
             this.btn_CertainPPT = new System.Windows.Forms.Button();
-            this.Panel_PPT = new BralaRio.Component.PanelEx();
+            this.Panel_PPT = new YxFudao_PC.Component.PanelEx();
             this.btn_ppt = new System.Windows.Forms.Button();
-            this.Panel_Doc = new BralaRio.Component.PanelEx();
+            this.Panel_Doc = new YxFudao_PC.Component.PanelEx();
             this.bt_myDoc = new System.Windows.Forms.Button();
             this.tb_Resbody = new System.Windows.Forms.TabControl();
             this.tp_Mark = new System.Windows.Forms.TabPage();
-            this.panelEx1 = new BralaRio.Component.PanelEx();
+            this.panelEx1 = new YxFudao_PC.Component.PanelEx();
             this.flp_Mark = new System.Windows.Forms.FlowLayoutPanel();
             this.tp_MyImg = new System.Windows.Forms.TabPage();
-            this.panelEx3 = new BralaRio.Component.PanelEx();
+            this.panelEx3 = new YxFudao_PC.Component.PanelEx();
             this.flp_MyImg = new System.Windows.Forms.FlowLayoutPanel();
             this.tp_MyDoc = new System.Windows.Forms.TabPage();
-            this.panelEx4 = new BralaRio.Component.PanelEx();
+            this.panelEx4 = new YxFudao_PC.Component.PanelEx();
             this.flp_Mydoc = new System.Windows.Forms.FlowLayoutPanel();
             this.tp_PPT = new System.Windows.Forms.TabPage();
-            this.panelEx5 = new BralaRio.Component.PanelEx();
+            this.panelEx5 = new YxFudao_PC.Component.PanelEx();
             this.flp_PPT = new System.Windows.Forms.FlowLayoutPanel();
             this.tp_CertainPPT = new System.Windows.Forms.TabPage();
-            this.panelEx6 = new BralaRio.Component.PanelEx();
+            this.panelEx6 = new YxFudao_PC.Component.PanelEx();
             this.flp_CertainPPT = new System.Windows.Forms.FlowLayoutPanel();
             this.p_topBar = new System.Windows.Forms.Panel();
             this.label2 = new System.Windows.Forms.Label();
@@ -109,9 +109,9 @@ namespace BralaRio.View
             this.panel_Top.BackColor = System.Drawing.Color.White;
             this.panel_Top.BorderColor = System.Drawing.Color.Black;
             this.panel_Top.BorderNoneColor = System.Drawing.Color.Black;
-            this.panel_Top.BorderSideVisual = ((BralaRio.Define.Common.BorderSide)((((BralaRio.Define.Common.BorderSide.Left | BralaRio.Define.Common.BorderSide.Top) 
-            | BralaRio.Define.Common.BorderSide.Right) 
-            | BralaRio.Define.Common.BorderSide.Bottom)));
+            this.panel_Top.BorderSideVisual = ((YxFudao_PC.Define.Common.BorderSide)((((YxFudao_PC.Define.Common.BorderSide.Left | YxFudao_PC.Define.Common.BorderSide.Top) 
+            | YxFudao_PC.Define.Common.BorderSide.Right) 
+            | YxFudao_PC.Define.Common.BorderSide.Bottom)));
             this.panel_Top.BorderWidth = 1;
             this.panel_Top.Controls.Add(this.btn_upload);
             this.panel_Top.Controls.Add(this.pe_search);
@@ -159,9 +159,9 @@ namespace BralaRio.View
             this.pe_search.BackColor = System.Drawing.Color.Transparent;
             this.pe_search.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             this.pe_search.BorderNoneColor = System.Drawing.Color.Black;
-            this.pe_search.BorderSideVisual = ((BralaRio.Define.Common.BorderSide)((((BralaRio.Define.Common.BorderSide.Left | BralaRio.Define.Common.BorderSide.Top) 
-            | BralaRio.Define.Common.BorderSide.Right) 
-            | BralaRio.Define.Common.BorderSide.Bottom)));
+            this.pe_search.BorderSideVisual = ((YxFudao_PC.Define.Common.BorderSide)((((YxFudao_PC.Define.Common.BorderSide.Left | YxFudao_PC.Define.Common.BorderSide.Top) 
+            | YxFudao_PC.Define.Common.BorderSide.Right) 
+            | YxFudao_PC.Define.Common.BorderSide.Bottom)));
             this.pe_search.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pe_search.BorderWidth = 1;
             this.pe_search.Controls.Add(this.pic_ClearSearch);
@@ -178,7 +178,7 @@ namespace BralaRio.View
             // pic_ClearSearch
             // 
             this.pic_ClearSearch.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.pic_ClearSearch.Image = global::BralaRio.Properties.Resources.清除;
+            this.pic_ClearSearch.Image = global::YxFudao_PC.Properties.Resources.清除;
             this.pic_ClearSearch.Location = new System.Drawing.Point(271, 6);
             this.pic_ClearSearch.Name = "pic_ClearSearch";
             this.pic_ClearSearch.Size = new System.Drawing.Size(15, 15);
@@ -214,7 +214,7 @@ namespace BralaRio.View
             // 
             // pb_search
             // 
-            this.pb_search.BackgroundImage = global::BralaRio.Properties.Resources.searchDefault;
+            this.pb_search.BackgroundImage = global::YxFudao_PC.Properties.Resources.searchDefault;
             this.pb_search.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.pb_search.Cursor = System.Windows.Forms.Cursors.Hand;
             this.pb_search.Dock = System.Windows.Forms.DockStyle.Right;
@@ -230,9 +230,9 @@ namespace BralaRio.View
             // 
             this.flp_btn.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(29)))), ((int)(((byte)(174)))), ((int)(((byte)(248)))));
             this.flp_btn.BorderNoneColor = System.Drawing.Color.White;
-            this.flp_btn.BorderSideVisual = ((BralaRio.Define.Common.BorderSide)((((BralaRio.Define.Common.BorderSide.Left | BralaRio.Define.Common.BorderSide.Top) 
-            | BralaRio.Define.Common.BorderSide.Right) 
-            | BralaRio.Define.Common.BorderSide.Bottom)));
+            this.flp_btn.BorderSideVisual = ((YxFudao_PC.Define.Common.BorderSide)((((YxFudao_PC.Define.Common.BorderSide.Left | YxFudao_PC.Define.Common.BorderSide.Top) 
+            | YxFudao_PC.Define.Common.BorderSide.Right) 
+            | YxFudao_PC.Define.Common.BorderSide.Bottom)));
             this.flp_btn.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.flp_btn.BorderWidth = 1;
             this.flp_btn.Controls.Add(this.Panel_Remark);
@@ -251,7 +251,7 @@ namespace BralaRio.View
             // 
             this.Panel_Remark.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(29)))), ((int)(((byte)(173)))), ((int)(((byte)(246)))));
             this.Panel_Remark.BorderNoneColor = System.Drawing.Color.Transparent;
-            this.Panel_Remark.BorderSideVisual = BralaRio.Define.Common.BorderSide.Right;
+            this.Panel_Remark.BorderSideVisual = YxFudao_PC.Define.Common.BorderSide.Right;
             this.Panel_Remark.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Panel_Remark.BorderWidth = 1;
             this.Panel_Remark.Controls.Add(this.bt_mark);
@@ -285,7 +285,7 @@ namespace BralaRio.View
             // 
             this.Panel_Img.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(29)))), ((int)(((byte)(173)))), ((int)(((byte)(246)))));
             this.Panel_Img.BorderNoneColor = System.Drawing.Color.Transparent;
-            this.Panel_Img.BorderSideVisual = BralaRio.Define.Common.BorderSide.Right;
+            this.Panel_Img.BorderSideVisual = YxFudao_PC.Define.Common.BorderSide.Right;
             this.Panel_Img.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Panel_Img.BorderWidth = 1;
             this.Panel_Img.Controls.Add(this.bt_myImg);
@@ -318,7 +318,7 @@ namespace BralaRio.View
             // 
             this.Panel_SomeOnePPT.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(29)))), ((int)(((byte)(173)))), ((int)(((byte)(246)))));
             this.Panel_SomeOnePPT.BorderNoneColor = System.Drawing.Color.Transparent;
-            this.Panel_SomeOnePPT.BorderSideVisual = BralaRio.Define.Common.BorderSide.Right;
+            this.Panel_SomeOnePPT.BorderSideVisual = YxFudao_PC.Define.Common.BorderSide.Right;
             this.Panel_SomeOnePPT.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Panel_SomeOnePPT.BorderWidth = 1;
             this.Panel_SomeOnePPT.Controls.Add(this.btn_CertainPPT);
@@ -351,7 +351,7 @@ namespace BralaRio.View
             // 
             this.Panel_PPT.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(29)))), ((int)(((byte)(173)))), ((int)(((byte)(246)))));
             this.Panel_PPT.BorderNoneColor = System.Drawing.Color.Transparent;
-            this.Panel_PPT.BorderSideVisual = BralaRio.Define.Common.BorderSide.Right;
+            this.Panel_PPT.BorderSideVisual = YxFudao_PC.Define.Common.BorderSide.Right;
             this.Panel_PPT.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Panel_PPT.BorderWidth = 1;
             this.Panel_PPT.Controls.Add(this.btn_ppt);
@@ -384,7 +384,7 @@ namespace BralaRio.View
             // 
             this.Panel_Doc.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(29)))), ((int)(((byte)(173)))), ((int)(((byte)(246)))));
             this.Panel_Doc.BorderNoneColor = System.Drawing.Color.Transparent;
-            this.Panel_Doc.BorderSideVisual = BralaRio.Define.Common.BorderSide.Right;
+            this.Panel_Doc.BorderSideVisual = YxFudao_PC.Define.Common.BorderSide.Right;
             this.Panel_Doc.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Panel_Doc.BorderWidth = 1;
             this.Panel_Doc.Controls.Add(this.bt_myDoc);
@@ -447,8 +447,8 @@ namespace BralaRio.View
             | System.Windows.Forms.AnchorStyles.Right)));
             this.panelEx1.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(238)))), ((int)(((byte)(238)))), ((int)(((byte)(238)))));
             this.panelEx1.BorderNoneColor = System.Drawing.Color.White;
-            this.panelEx1.BorderSideVisual = ((BralaRio.Define.Common.BorderSide)(((BralaRio.Define.Common.BorderSide.Top | BralaRio.Define.Common.BorderSide.Right) 
-            | BralaRio.Define.Common.BorderSide.Bottom)));
+            this.panelEx1.BorderSideVisual = ((YxFudao_PC.Define.Common.BorderSide)(((YxFudao_PC.Define.Common.BorderSide.Top | YxFudao_PC.Define.Common.BorderSide.Right) 
+            | YxFudao_PC.Define.Common.BorderSide.Bottom)));
             this.panelEx1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panelEx1.BorderWidth = 1;
             this.panelEx1.Controls.Add(this.flp_Mark);
@@ -487,8 +487,8 @@ namespace BralaRio.View
             | System.Windows.Forms.AnchorStyles.Right)));
             this.panelEx3.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(238)))), ((int)(((byte)(238)))), ((int)(((byte)(238)))));
             this.panelEx3.BorderNoneColor = System.Drawing.Color.White;
-            this.panelEx3.BorderSideVisual = ((BralaRio.Define.Common.BorderSide)(((BralaRio.Define.Common.BorderSide.Top | BralaRio.Define.Common.BorderSide.Right) 
-            | BralaRio.Define.Common.BorderSide.Bottom)));
+            this.panelEx3.BorderSideVisual = ((YxFudao_PC.Define.Common.BorderSide)(((YxFudao_PC.Define.Common.BorderSide.Top | YxFudao_PC.Define.Common.BorderSide.Right) 
+            | YxFudao_PC.Define.Common.BorderSide.Bottom)));
             this.panelEx3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panelEx3.BorderWidth = 1;
             this.panelEx3.Controls.Add(this.flp_MyImg);
@@ -527,8 +527,8 @@ namespace BralaRio.View
             | System.Windows.Forms.AnchorStyles.Right)));
             this.panelEx4.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(238)))), ((int)(((byte)(238)))), ((int)(((byte)(238)))));
             this.panelEx4.BorderNoneColor = System.Drawing.Color.White;
-            this.panelEx4.BorderSideVisual = ((BralaRio.Define.Common.BorderSide)(((BralaRio.Define.Common.BorderSide.Top | BralaRio.Define.Common.BorderSide.Right) 
-            | BralaRio.Define.Common.BorderSide.Bottom)));
+            this.panelEx4.BorderSideVisual = ((YxFudao_PC.Define.Common.BorderSide)(((YxFudao_PC.Define.Common.BorderSide.Top | YxFudao_PC.Define.Common.BorderSide.Right) 
+            | YxFudao_PC.Define.Common.BorderSide.Bottom)));
             this.panelEx4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panelEx4.BorderWidth = 1;
             this.panelEx4.Controls.Add(this.flp_Mydoc);
@@ -568,8 +568,8 @@ namespace BralaRio.View
             | System.Windows.Forms.AnchorStyles.Right)));
             this.panelEx5.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(238)))), ((int)(((byte)(238)))), ((int)(((byte)(238)))));
             this.panelEx5.BorderNoneColor = System.Drawing.Color.White;
-            this.panelEx5.BorderSideVisual = ((BralaRio.Define.Common.BorderSide)(((BralaRio.Define.Common.BorderSide.Top | BralaRio.Define.Common.BorderSide.Right) 
-            | BralaRio.Define.Common.BorderSide.Bottom)));
+            this.panelEx5.BorderSideVisual = ((YxFudao_PC.Define.Common.BorderSide)(((YxFudao_PC.Define.Common.BorderSide.Top | YxFudao_PC.Define.Common.BorderSide.Right) 
+            | YxFudao_PC.Define.Common.BorderSide.Bottom)));
             this.panelEx5.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panelEx5.BorderWidth = 1;
             this.panelEx5.Controls.Add(this.flp_PPT);
@@ -609,8 +609,8 @@ namespace BralaRio.View
             | System.Windows.Forms.AnchorStyles.Right)));
             this.panelEx6.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(238)))), ((int)(((byte)(238)))), ((int)(((byte)(238)))));
             this.panelEx6.BorderNoneColor = System.Drawing.Color.White;
-            this.panelEx6.BorderSideVisual = ((BralaRio.Define.Common.BorderSide)(((BralaRio.Define.Common.BorderSide.Top | BralaRio.Define.Common.BorderSide.Right) 
-            | BralaRio.Define.Common.BorderSide.Bottom)));
+            this.panelEx6.BorderSideVisual = ((YxFudao_PC.Define.Common.BorderSide)(((YxFudao_PC.Define.Common.BorderSide.Top | YxFudao_PC.Define.Common.BorderSide.Right) 
+            | YxFudao_PC.Define.Common.BorderSide.Bottom)));
             this.panelEx6.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panelEx6.BorderWidth = 1;
             this.panelEx6.Controls.Add(this.flp_CertainPPT);
@@ -662,7 +662,7 @@ namespace BralaRio.View
             // 
             this.bt_close.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.bt_close.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(29)))), ((int)(((byte)(173)))), ((int)(((byte)(246)))));
-            this.bt_close.BackgroundImage = global::BralaRio.Properties.Resources.close;
+            this.bt_close.BackgroundImage = global::YxFudao_PC.Properties.Resources.close;
             this.bt_close.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.bt_close.Cursor = System.Windows.Forms.Cursors.Hand;
             this.bt_close.FlatAppearance.BorderSize = 0;
@@ -680,7 +680,7 @@ namespace BralaRio.View
             // 
             this.bt_fresh.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.bt_fresh.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(29)))), ((int)(((byte)(173)))), ((int)(((byte)(246)))));
-            this.bt_fresh.BackgroundImage = global::BralaRio.Properties.Resources.bt_fresh;
+            this.bt_fresh.BackgroundImage = global::YxFudao_PC.Properties.Resources.bt_fresh;
             this.bt_fresh.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.bt_fresh.Cursor = System.Windows.Forms.Cursors.Hand;
             this.bt_fresh.FlatAppearance.BorderSize = 0;
@@ -737,7 +737,7 @@ namespace BralaRio.View
 
         #endregion
         private System.Windows.Forms.Panel panel_Body;
-        private BralaRio.Component.PanelEx panel_Top;
+        private YxFudao_PC.Component.PanelEx panel_Top;
         private System.Windows.Forms.TabControl tb_Resbody;
         private System.Windows.Forms.TabPage tp_Mark;
         private System.Windows.Forms.TabPage tp_MyImg;
@@ -751,24 +751,24 @@ namespace BralaRio.View
         private System.Windows.Forms.FlowLayoutPanel flp_PPT;
         private System.Windows.Forms.Panel p_topBar;
         private System.Windows.Forms.Label label2;
-        private BralaRio.Component.PanelEx flp_btn;
-        private BralaRio.Component.PanelEx Panel_PPT;
-        private BralaRio.Component.PanelEx Panel_Remark;
-        private BralaRio.Component.PanelEx Panel_Img;
-        private BralaRio.Component.PanelEx Panel_Doc;
-        private BralaRio.Component.PanelEx pe_search;
+        private YxFudao_PC.Component.PanelEx flp_btn;
+        private YxFudao_PC.Component.PanelEx Panel_PPT;
+        private YxFudao_PC.Component.PanelEx Panel_Remark;
+        private YxFudao_PC.Component.PanelEx Panel_Img;
+        private YxFudao_PC.Component.PanelEx Panel_Doc;
+        private YxFudao_PC.Component.PanelEx pe_search;
         public CCWin.SkinControl.SkinWaterTextBox tb_search;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.PictureBox pb_search;
-        private BralaRio.Component.PanelEx Panel_SomeOnePPT;
+        private YxFudao_PC.Component.PanelEx Panel_SomeOnePPT;
         private System.Windows.Forms.TabPage tp_CertainPPT;
         private System.Windows.Forms.FlowLayoutPanel flp_CertainPPT;
         private System.Windows.Forms.PictureBox pic_ClearSearch;
-        private BralaRio.Component.PanelEx panelEx1;
-        private BralaRio.Component.PanelEx panelEx3;
-        private BralaRio.Component.PanelEx panelEx4;
-        private BralaRio.Component.PanelEx panelEx5;
-        private BralaRio.Component.PanelEx panelEx6;
+        private YxFudao_PC.Component.PanelEx panelEx1;
+        private YxFudao_PC.Component.PanelEx panelEx3;
+        private YxFudao_PC.Component.PanelEx panelEx4;
+        private YxFudao_PC.Component.PanelEx panelEx5;
+        private YxFudao_PC.Component.PanelEx panelEx6;
         private CCWin.SkinControl.SkinButton btn_upload;
         private System.Windows.Forms.Button btn_ppt;
         private System.Windows.Forms.Button bt_mark;

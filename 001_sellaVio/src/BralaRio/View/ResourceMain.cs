@@ -7,12 +7,12 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using TalveLix.Log;
-using BralaRio.Component;
-using BralaRio.Define.CallBack;
-using BralaRio.SynerelApi;
-using BralaRio.Properties;
-using BralaRio.UtilityHelper;
-namespace BralaRio.View
+using YxFudao_PC.Component;
+using YxFudao_PC.Define.CallBack;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.Properties;
+using YxFudao_PC.UtilityHelper;
+namespace YxFudao_PC.View
 {
     public partial class ResourceMain : GuiMain
     {

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 
-namespace BralaRio.View
+namespace YxFudao_PC.View
 {
     /// <summary>
     /// 角色菜单栏目
@@ -508,7 +508,7 @@ namespace BralaRio.View
             // otherwise.
             if (bMouseIn)
             {
-                g.DrawPath(new System.Drawing.Pen(BralaRio.UtilityHelper.UIThemeColor.MainUIColor, 1), gp);
+                g.DrawPath(new System.Drawing.Pen(YxFudao_PC.UtilityHelper.UIThemeColor.MainUIColor, 1), gp);
             }
             else
             {

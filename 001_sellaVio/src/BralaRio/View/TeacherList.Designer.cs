@@ -1,4 +1,4 @@
-namespace BralaRio.View
+namespace YxFudao_PC.View
 {
     partial class TeacherList
     {
@@ -19,23 +19,23 @@ namespace BralaRio.View
         {
             this.panel_top = new System.Windows.Forms.Panel();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-            this.p_search = new BralaRio.Component.PanelEx();
+            this.p_search = new YxFudao_PC.Component.PanelEx();
             this.tb_search = new CCWin.SkinControl.SkinWaterTextBox();
             this.panel1 = new System.Windows.Forms.Panel();
             this.pb_search = new System.Windows.Forms.PictureBox();
-            this.panelEx5 = new BralaRio.Component.PanelEx();
-            this.Panel_Other = new BralaRio.Component.PanelEx();
+            this.panelEx5 = new YxFudao_PC.Component.PanelEx();
+            this.Panel_Other = new YxFudao_PC.Component.PanelEx();
             this.bt_other = new System.Windows.Forms.Button();
-            this.Panel_SeniorHigh = new BralaRio.Component.PanelEx();
+            this.Panel_SeniorHigh = new YxFudao_PC.Component.PanelEx();
             this.bt_seniorHigh = new System.Windows.Forms.Button();
-            this.Panel_JunjorHigh = new BralaRio.Component.PanelEx();
+            this.Panel_JunjorHigh = new YxFudao_PC.Component.PanelEx();
             this.bt_junjorHigh = new System.Windows.Forms.Button();
-            this.Panel_PrimarySchool = new BralaRio.Component.PanelEx();
+            this.Panel_PrimarySchool = new YxFudao_PC.Component.PanelEx();
             this.bt_primarySchool = new System.Windows.Forms.Button();
             this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
-            this.p_list = new BralaRio.Component.PanelEx();
+            this.p_list = new YxFudao_PC.Component.PanelEx();
             this.p_databody = new CCWin.SkinControl.SkinPanel();
-            this.p_loading = new BralaRio.Component.LoadingControl();
+            this.p_loading = new YxFudao_PC.Component.LoadingControl();
             this.p_heading = new CCWin.SkinControl.SkinPanel();
             this.skinLine1 = new CCWin.SkinControl.SkinLine();
             this.tableLayoutPanel3 = new System.Windows.Forms.TableLayoutPanel();
@@ -141,7 +141,7 @@ namespace BralaRio.View
             // 
             // pb_search
             // 
-            this.pb_search.BackgroundImage = BralaRio.Properties.Resources.搜索icon_主题二;
+            this.pb_search.BackgroundImage = YxFudao_PC.Properties.Resources.搜索icon_主题二;
             this.pb_search.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.pb_search.Cursor = System.Windows.Forms.Cursors.Hand;
             this.pb_search.Dock = System.Windows.Forms.DockStyle.Right;
@@ -525,24 +525,24 @@ namespace BralaRio.View
         public System.Windows.Forms.Button bt_seniorHigh;
         public System.Windows.Forms.Button bt_junjorHigh;
         public System.Windows.Forms.Button bt_primarySchool;
-        private BralaRio.Component.PanelEx p_list;
+        private YxFudao_PC.Component.PanelEx p_list;
         private System.Windows.Forms.PictureBox pb_search;
         private System.Windows.Forms.Panel panel_top;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
-        private BralaRio.Component.PanelEx p_search;
+        private YxFudao_PC.Component.PanelEx p_search;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel2;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel3;
         public System.Windows.Forms.Label lb_account;
         public System.Windows.Forms.Label label1;
         public System.Windows.Forms.Label label2;
         public System.Windows.Forms.Label label3;
-        private BralaRio.Component.LoadingControl p_loading;
+        private YxFudao_PC.Component.LoadingControl p_loading;
         private CCWin.SkinControl.SkinLine skinLine1;
-        private BralaRio.Component.PanelEx Panel_PrimarySchool;
-        private BralaRio.Component.PanelEx Panel_JunjorHigh;
-        private BralaRio.Component.PanelEx Panel_SeniorHigh;
-        private BralaRio.Component.PanelEx Panel_Other;
-        private BralaRio.Component.PanelEx panelEx5;
+        private YxFudao_PC.Component.PanelEx Panel_PrimarySchool;
+        private YxFudao_PC.Component.PanelEx Panel_JunjorHigh;
+        private YxFudao_PC.Component.PanelEx Panel_SeniorHigh;
+        private YxFudao_PC.Component.PanelEx Panel_Other;
+        private YxFudao_PC.Component.PanelEx panelEx5;
         private CCWin.SkinControl.SkinPanel p_databody;
         public System.Windows.Forms.Label lb_name;
         private System.Windows.Forms.Panel panel1;

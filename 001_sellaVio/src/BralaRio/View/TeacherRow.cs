@@ -5,14 +5,14 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using BralaRio.UtilityHelper;
-using BralaRio.VersionController;
-using BralaRio.SynerelApi;
-using BralaRio.API;
+using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.VersionController;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.API;
 using TalveLix.Log;
-using BralaRio.Component;
+using YxFudao_PC.Component;
 
-namespace BralaRio.View
+namespace YxFudao_PC.View
 {
     public class TeacherRow : UserControl
     {

@@ -1,4 +1,4 @@
-namespace BralaRio.View
+namespace YxFudao_PC.View
 {
     partial class ToastShowControl
     {
@@ -48,7 +48,7 @@ namespace BralaRio.View
             // 
             // pic_ShowIcon
             // 
-            this.pic_ShowIcon.Image = global::BralaRio.Properties.Resources.ziyuan_icon_error;
+            this.pic_ShowIcon.Image = global::YxFudao_PC.Properties.Resources.ziyuan_icon_error;
             this.pic_ShowIcon.Location = new System.Drawing.Point(0, 0);
             this.pic_ShowIcon.Name = "pic_ShowIcon";
             this.pic_ShowIcon.Size = new System.Drawing.Size(42, 43);

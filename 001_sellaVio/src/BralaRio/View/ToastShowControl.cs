@@ -3,10 +3,10 @@ using System.Drawing;
 using System.Timers;
 using System.Windows.Forms;
 using WhiteBoardDll;
-using BralaRio.UtilityHelper;
+using YxFudao_PC.UtilityHelper;
 using Rectangle = System.Drawing.Rectangle;
 
-namespace BralaRio.View
+namespace YxFudao_PC.View
 {
     public partial class ToastShowControl : GuiMain
     {
@@ -118,7 +118,7 @@ namespace BralaRio.View
             // through GetCenterPoint with the control.
             if (targetShowContrl == null || showlocate == ShowLocation.CenterScreen)
             {
-                curPopup.Show(BralaRio.UtilityHelper.FrmManangerHelper.GetCenterPoint(Size, null));
+                curPopup.Show(YxFudao_PC.UtilityHelper.FrmManangerHelper.GetCenterPoint(Size, null));
             }
             else
             {
@@ -128,7 +128,7 @@ namespace BralaRio.View
                 }
                 else
                 {
-                    curPopup.Show(BralaRio.UtilityHelper.FrmManangerHelper.GetCenterPoint(Size, targetShowContrl));
+                    curPopup.Show(YxFudao_PC.UtilityHelper.FrmManangerHelper.GetCenterPoint(Size, targetShowContrl));
                 }
             }
             curPopup.BringToFront();

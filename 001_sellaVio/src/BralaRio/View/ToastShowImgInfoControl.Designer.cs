@@ -1,4 +1,4 @@
-namespace BralaRio.View
+namespace YxFudao_PC.View
 {
     partial class ToastShowImgInfoControl
     {
@@ -36,7 +36,7 @@ namespace BralaRio.View
             // 
             this.picShow.BackColor = System.Drawing.Color.Transparent;
             this.picShow.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.picShow.Image = global::BralaRio.Properties.Resources.connectclass_tost_fs;
+            this.picShow.Image = global::YxFudao_PC.Properties.Resources.connectclass_tost_fs;
             this.picShow.Location = new System.Drawing.Point(0, 0);
             this.picShow.Name = "picShow";
             this.picShow.Size = new System.Drawing.Size(195, 60);

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Timers;
 using System.Windows.Forms;
 
-namespace BralaRio.View
+namespace YxFudao_PC.View
 {
     public partial class ToastShowImgInfoControl : UserControl
     {

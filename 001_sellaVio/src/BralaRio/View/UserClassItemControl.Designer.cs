@@ -1,4 +1,4 @@
-namespace BralaRio.View
+namespace YxFudao_PC.View
 {
     partial class UserClassItemControl
     {
@@ -26,7 +26,7 @@ namespace BralaRio.View
         {
             this.components = new System.ComponentModel.Container();
             this.panel_Head = new System.Windows.Forms.Panel();
-            this.pic_Head = new BralaRio.Component.EllipsePicBox();
+            this.pic_Head = new YxFudao_PC.Component.EllipsePicBox();
             this.Panel_Info = new System.Windows.Forms.Panel();
             this.skinLine1 = new CCWin.SkinControl.SkinLine();
             this.btnEnterClassRoom = new CCWin.SkinControl.SkinButton();
@@ -53,8 +53,8 @@ namespace BralaRio.View
             // pic_Head
             // 
             this.pic_Head.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pic_Head.ErrorImage = global::BralaRio.Properties.Resources.headdefault;
-            this.pic_Head.Image = global::BralaRio.Properties.Resources.headdefault;
+            this.pic_Head.ErrorImage = global::YxFudao_PC.Properties.Resources.headdefault;
+            this.pic_Head.Image = global::YxFudao_PC.Properties.Resources.headdefault;
             this.pic_Head.Location = new System.Drawing.Point(0, 0);
             this.pic_Head.Margin = new System.Windows.Forms.Padding(0);
             this.pic_Head.Name = "pic_Head";
@@ -222,7 +222,7 @@ namespace BralaRio.View
 
         #endregion
 
-        private BralaRio.Component.EllipsePicBox pic_Head;
+        private YxFudao_PC.Component.EllipsePicBox pic_Head;
         private System.Windows.Forms.Panel panel_Head;
         private System.Windows.Forms.Panel Panel_Info;
         private CCWin.SkinControl.SkinLine skinLine1;

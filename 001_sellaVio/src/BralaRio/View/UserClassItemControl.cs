@@ -6,14 +6,14 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using BralaRio.SynerelApi;
-using BralaRio.UtilityHelper;
-using BralaRio.Properties;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.Properties;
 using TalveLix.Log;
-using BralaRio.VersionController;
+using YxFudao_PC.VersionController;
 
 
-namespace BralaRio.View
+namespace YxFudao_PC.View
 {
     public partial class UserClassItemControl : UserControl
     {
@@ -687,7 +687,7 @@ namespace BralaRio.View
         /// <returns></returns>
         private bool CheckEnterClassAuthNew(ref string authApiErrorString)
         {
-            BralaRio.SynerelApi.HttpResponseResult checkResult = new HttpResponseResult();
+            YxFudao_PC.SynerelApi.HttpResponseResult checkResult = new HttpResponseResult();
 
             Global.g_EnterClassStatue = EnterClassStatue.GetAuthing;
             authApiErrorString = EnumHelper.GetDescription(EnterClassStatue.GetAuthing, true);

@@ -2,7 +2,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 
-namespace BralaRio.Component.VertificationSlider
+namespace YxFudao_PC.Component.VertificationSlider
 {
     /// <summary>
     /// Draws a background image at the control's origin and a slider piece on top of it at

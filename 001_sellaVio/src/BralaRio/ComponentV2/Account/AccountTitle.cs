@@ -4,7 +4,7 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 
-namespace BralaRio.ComponentV2.Account
+namespace YxFudao_PC.ComponentV2.Account
 {
     /// <summary>
     /// 个人中心Title

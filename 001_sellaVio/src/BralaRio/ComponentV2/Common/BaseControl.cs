@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing.Text;
 
-namespace BralaRio.ComponentV2.Common
+namespace YxFudao_PC.ComponentV2.Common
 {
     public partial class BaseControl : UserControl
     {

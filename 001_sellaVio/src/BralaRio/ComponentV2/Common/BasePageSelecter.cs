@@ -4,9 +4,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using BralaRio.Properties;
+using YxFudao_PC.Properties;
 
-namespace BralaRio.ComponentV2.Common
+namespace YxFudao_PC.ComponentV2.Common
 {
     /// <summary>
     /// Owner-drawn pager. The arrows and page slots are rectangles painted by this control, not

@@ -1,4 +1,4 @@
-namespace BralaRio.ComponentV2.Common
+namespace YxFudao_PC.ComponentV2.Common
 {
     partial class BasePanelContainer
     {

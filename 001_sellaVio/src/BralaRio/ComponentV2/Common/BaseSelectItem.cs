@@ -4,9 +4,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using BralaRio.ComponentV2.Playback;
+using YxFudao_PC.ComponentV2.Playback;
 
-namespace BralaRio.ComponentV2.Common
+namespace YxFudao_PC.ComponentV2.Common
 {
     /// <summary>
     /// List item that uses the hover color on mouse-over and becomes selected on click. Clicking it

@@ -2,10 +2,10 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using BralaRio.Component.Common.Common;
+using YxFudao_PC.Component.Common.Common;
 
 
-namespace BralaRio.ComponentV2.Common
+namespace YxFudao_PC.ComponentV2.Common
 {
     /// <summary>
     /// Pairs a BaseTabHeader with a TabControl whose own tab strip is shrunk to 1 px, so pages are

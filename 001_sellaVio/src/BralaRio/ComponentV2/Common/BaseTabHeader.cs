@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 
-namespace BralaRio.ComponentV2.Common
+namespace YxFudao_PC.ComponentV2.Common
 {
     public partial class BaseTabHeader : UserControl
     {

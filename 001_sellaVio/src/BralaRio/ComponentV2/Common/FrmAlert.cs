@@ -3,10 +3,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
-using BralaRio.Properties;
-using BralaRio.SynerelApi;
+using YxFudao_PC.Properties;
+using YxFudao_PC.SynerelApi;
 
-namespace BralaRio.ComponentV2.Common
+namespace YxFudao_PC.ComponentV2.Common
 {
     public class FrmAlert : BaseForm
     {
@@ -219,8 +219,8 @@ namespace BralaRio.ComponentV2.Common
             this.lbl_Top_Title = new System.Windows.Forms.Label();
             this.btnClose = new System.Windows.Forms.Button();
             this.lbl_MainMessage = new System.Windows.Forms.Label();
-            this.btnOk = new BralaRio.ComponentV2.Common.BaseButton();
-            this.btnCancel = new BralaRio.ComponentV2.Common.BaseButton();
+            this.btnOk = new YxFudao_PC.ComponentV2.Common.BaseButton();
+            this.btnCancel = new YxFudao_PC.ComponentV2.Common.BaseButton();
             this.picTitle = new System.Windows.Forms.PictureBox();
             this.lbl_DeputyMessage = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.picTitle)).BeginInit();
@@ -250,7 +250,7 @@ namespace BralaRio.ComponentV2.Common
             // btnClose
             // 
             this.btnClose.BackColor = System.Drawing.Color.Transparent;
-            this.btnClose.BackgroundImage = global::BralaRio.Properties.Resources.icon_main_top_close;
+            this.btnClose.BackgroundImage = global::YxFudao_PC.Properties.Resources.icon_main_top_close;
             this.btnClose.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnClose.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnClose.FlatAppearance.BorderSize = 0;

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace BralaRio.ComponentV2.Common
+namespace YxFudao_PC.ComponentV2.Common
 {
     public class FrmLoading : System.Windows.Forms.Form
     {
@@ -245,7 +245,7 @@ namespace BralaRio.ComponentV2.Common
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Image = global::BralaRio.Properties.Resources.loading2;
+            this.pictureBox1.Image = global::YxFudao_PC.Properties.Resources.loading2;
             this.pictureBox1.Location = new System.Drawing.Point(8, 6);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(35, 35);

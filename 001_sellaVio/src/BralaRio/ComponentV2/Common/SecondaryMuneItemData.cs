@@ -1,6 +1,6 @@
 using System.Drawing;
 
-namespace BralaRio.ComponentV2.Common
+namespace YxFudao_PC.ComponentV2.Common
 {
     /// <summary>
     /// 二级菜单数据

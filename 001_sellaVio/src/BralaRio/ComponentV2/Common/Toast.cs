@@ -1,10 +1,10 @@
-using BralaRio.Properties;
+using YxFudao_PC.Properties;
 using System;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 
-namespace BralaRio.ComponentV2.Common
+namespace YxFudao_PC.ComponentV2.Common
 {
     /// <summary>
     /// 信息提示
@@ -130,7 +130,7 @@ namespace BralaRio.ComponentV2.Common
             // 
             // picIcon
             // 
-            this.picIcon.Image = BralaRio.Properties.Resources.ziyuan_icon_error;
+            this.picIcon.Image = YxFudao_PC.Properties.Resources.ziyuan_icon_error;
             this.picIcon.Location = new System.Drawing.Point(3, 6);
             this.picIcon.Name = "picIcon";
             this.picIcon.Size = new System.Drawing.Size(34, 25);

@@ -6,7 +6,7 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Linq;
 using System.Windows.Forms;
-namespace BralaRio.ComponentV2.Common
+namespace YxFudao_PC.ComponentV2.Common
 {
     public class ucSecondaryMune : UserControl
     {

@@ -1,4 +1,4 @@
-namespace BralaRio.ComponentV2.IM
+namespace YxFudao_PC.ComponentV2.IM
 {
     partial class FrmViewNotify
     {
@@ -28,7 +28,7 @@ namespace BralaRio.ComponentV2.IM
         /// </summary>
         private void InitializeComponent()
         {
-            this.btnClose = new BralaRio.ComponentV2.Common.BaseButton2();
+            this.btnClose = new YxFudao_PC.ComponentV2.Common.BaseButton2();
             this.lblTitle = new System.Windows.Forms.Label();
             this.rbContent = new System.Windows.Forms.RichTextBox();
             this.SuspendLayout();
@@ -54,9 +54,9 @@ namespace BralaRio.ComponentV2.IM
             this.btnClose.TabIndex = 0;
             this.btnClose.TextContentSize = new System.Drawing.Rectangle(0, 0, 0, 0);
             this.btnClose.TextFont = new System.Drawing.Font("宋体", 15F);
-            this.btnClose.TextHorizonAlign = BralaRio.ComponentV2.Common.TextHorizonAlign.center;
-            this.btnClose.TextIcon = global::BralaRio.Properties.Resources.closeDefault;
-            this.btnClose.TextVerticalAlign = BralaRio.ComponentV2.Common.TextVerticalAlign.middle;
+            this.btnClose.TextHorizonAlign = YxFudao_PC.ComponentV2.Common.TextHorizonAlign.center;
+            this.btnClose.TextIcon = global::YxFudao_PC.Properties.Resources.closeDefault;
+            this.btnClose.TextVerticalAlign = YxFudao_PC.ComponentV2.Common.TextVerticalAlign.middle;
             this.btnClose.TooTtipString = "";
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
@@ -96,7 +96,7 @@ namespace BralaRio.ComponentV2.IM
         }
 
         #endregion
-        private BralaRio.ComponentV2.Common.BaseButton2 btnClose;
+        private YxFudao_PC.ComponentV2.Common.BaseButton2 btnClose;
         private System.Windows.Forms.Label lblTitle;
         private System.Windows.Forms.RichTextBox rbContent;
     }

@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
-using BralaRio.ComponentV2.Common;
+using YxFudao_PC.ComponentV2.Common;
 using Application = System.Windows.Forms.Application;
 
-namespace BralaRio.ComponentV2.IM
+namespace YxFudao_PC.ComponentV2.IM
 {
     public partial class FrmViewNotify : BaseForm
     {

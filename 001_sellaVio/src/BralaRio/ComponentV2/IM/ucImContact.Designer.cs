@@ -1,4 +1,4 @@
-namespace BralaRio.ComponentV2.IM
+namespace YxFudao_PC.ComponentV2.IM
 {
     partial class ucImContact
     {

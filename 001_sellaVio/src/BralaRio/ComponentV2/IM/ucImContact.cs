@@ -10,7 +10,7 @@ using TalveLix.Models;
 using TalveLix.Process.IM;
 using TalveLix.Util;
 
-namespace BralaRio.ComponentV2.IM
+namespace YxFudao_PC.ComponentV2.IM
 {
     [ComVisible(true)]
     public partial class ucImContact : UserControl

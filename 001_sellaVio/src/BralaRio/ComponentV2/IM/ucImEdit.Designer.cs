@@ -1,4 +1,4 @@
-namespace BralaRio.ComponentV2.IM
+namespace YxFudao_PC.ComponentV2.IM
 {
     partial class ucImEdit
     {
@@ -29,11 +29,11 @@ namespace BralaRio.ComponentV2.IM
         private void InitializeComponent()
         {
             this.pnlTools = new System.Windows.Forms.Panel();
-            this.btnSendImage = new BralaRio.ComponentV2.Common.BaseButton2();
-            this.btnSendResource = new BralaRio.ComponentV2.Common.BaseButton2();
+            this.btnSendImage = new YxFudao_PC.ComponentV2.Common.BaseButton2();
+            this.btnSendResource = new YxFudao_PC.ComponentV2.Common.BaseButton2();
             this.txtEdit = new System.Windows.Forms.TextBox();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.btnSend = new BralaRio.ComponentV2.Common.BaseButton2();
+            this.btnSend = new YxFudao_PC.ComponentV2.Common.BaseButton2();
             this.pnlTools.SuspendLayout();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
@@ -75,9 +75,9 @@ namespace BralaRio.ComponentV2.IM
             this.btnSendImage.TabIndex = 1;
             this.btnSendImage.TextContentSize = new System.Drawing.Rectangle(0, 0, 0, 0);
             this.btnSendImage.TextFont = new System.Drawing.Font("宋体", 15F);
-            this.btnSendImage.TextHorizonAlign = BralaRio.ComponentV2.Common.TextHorizonAlign.center;
-            this.btnSendImage.TextIcon = global::BralaRio.Properties.Resources.imsendimg;
-            this.btnSendImage.TextVerticalAlign = BralaRio.ComponentV2.Common.TextVerticalAlign.middle;
+            this.btnSendImage.TextHorizonAlign = YxFudao_PC.ComponentV2.Common.TextHorizonAlign.center;
+            this.btnSendImage.TextIcon = global::YxFudao_PC.Properties.Resources.imsendimg;
+            this.btnSendImage.TextVerticalAlign = YxFudao_PC.ComponentV2.Common.TextVerticalAlign.middle;
             this.btnSendImage.TooTtipString = "发送图片";
             this.btnSendImage.Click += new System.EventHandler(this.btnSendImage_Click);
             // 
@@ -105,9 +105,9 @@ namespace BralaRio.ComponentV2.IM
             this.btnSendResource.TabIndex = 0;
             this.btnSendResource.TextContentSize = new System.Drawing.Rectangle(0, 0, 0, 0);
             this.btnSendResource.TextFont = new System.Drawing.Font("宋体", 15F);
-            this.btnSendResource.TextHorizonAlign = BralaRio.ComponentV2.Common.TextHorizonAlign.center;
-            this.btnSendResource.TextIcon = global::BralaRio.Properties.Resources.imsendres;
-            this.btnSendResource.TextVerticalAlign = BralaRio.ComponentV2.Common.TextVerticalAlign.middle;
+            this.btnSendResource.TextHorizonAlign = YxFudao_PC.ComponentV2.Common.TextHorizonAlign.center;
+            this.btnSendResource.TextIcon = global::YxFudao_PC.Properties.Resources.imsendres;
+            this.btnSendResource.TextVerticalAlign = YxFudao_PC.ComponentV2.Common.TextVerticalAlign.middle;
             this.btnSendResource.TooTtipString = "发送资料";
             this.btnSendResource.Click += new System.EventHandler(this.btnSendResource_Click);
             // 
@@ -160,9 +160,9 @@ namespace BralaRio.ComponentV2.IM
             this.btnSend.TabIndex = 2;
             this.btnSend.TextContentSize = new System.Drawing.Rectangle(0, 0, 104, 35);
             this.btnSend.TextFont = new System.Drawing.Font("微软雅黑", 12F);
-            this.btnSend.TextHorizonAlign = BralaRio.ComponentV2.Common.TextHorizonAlign.left;
+            this.btnSend.TextHorizonAlign = YxFudao_PC.ComponentV2.Common.TextHorizonAlign.left;
             this.btnSend.TextIcon = null;
-            this.btnSend.TextVerticalAlign = BralaRio.ComponentV2.Common.TextVerticalAlign.top;
+            this.btnSend.TextVerticalAlign = YxFudao_PC.ComponentV2.Common.TextVerticalAlign.top;
             this.btnSend.TooTtipString = "";
             this.btnSend.Click += new System.EventHandler(this.btnSend_Click);
             // 

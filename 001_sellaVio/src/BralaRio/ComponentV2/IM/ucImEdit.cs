@@ -4,10 +4,10 @@ using System.Drawing;
 using System.Windows.Forms;
 using TalveLix.Log;
 using TalveLix.Models;
-using BralaRio.ComponentV2.Resource;
-using BralaRio.ComponentV2.Common;
+using YxFudao_PC.ComponentV2.Resource;
+using YxFudao_PC.ComponentV2.Common;
 
-namespace BralaRio.ComponentV2.IM
+namespace YxFudao_PC.ComponentV2.IM
 {
     public partial class ucImEdit : UserControl
     {

@@ -1,7 +1,7 @@
 using TalveLix.Component;
 using TalveLix.Models;
 using TalveLix.Process.IM;
-using BralaRio.SynerelApi;
+using YxFudao_PC.SynerelApi;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -11,7 +11,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-namespace BralaRio.ComponentV2.IM
+namespace YxFudao_PC.ComponentV2.IM
 {
     /// <summary>
     /// Hosts the contact list, one conversation page per account in btcMiddle, and the edit box. It
@@ -32,7 +32,7 @@ namespace BralaRio.ComponentV2.IM
         /// </summary>
         private bool state = false;
         SplitContainer splitContainer;
-        private BralaRio.ComponentV2.Common.NoDataHint noDataHint;
+        private YxFudao_PC.ComponentV2.Common.NoDataHint noDataHint;
 
         List<ChatUserData> users = new List<ChatUserData>();
         /// <summary>
@@ -436,10 +436,10 @@ namespace BralaRio.ComponentV2.IM
             this.lbl_UserName = new System.Windows.Forms.Label();
             this.lbl_Account = new System.Windows.Forms.Label();
             this.splitContainer = new System.Windows.Forms.SplitContainer();
-            this.ucImUserList = new BralaRio.ComponentV2.IM.ucImUserList();
-            this.btcMiddle = new BralaRio.ComponentV2.Common.BaseTabContainer3();
-            this.ucImEdit = new BralaRio.ComponentV2.IM.ucImEdit();
-            this.noDataHint = new BralaRio.ComponentV2.Common.NoDataHint();
+            this.ucImUserList = new YxFudao_PC.ComponentV2.IM.ucImUserList();
+            this.btcMiddle = new YxFudao_PC.ComponentV2.Common.BaseTabContainer3();
+            this.ucImEdit = new YxFudao_PC.ComponentV2.IM.ucImEdit();
+            this.noDataHint = new YxFudao_PC.ComponentV2.Common.NoDataHint();
             this.pnlRightTop.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainer)).BeginInit();
             this.splitContainer.Panel1.SuspendLayout();

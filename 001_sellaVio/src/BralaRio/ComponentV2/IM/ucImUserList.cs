@@ -1,14 +1,14 @@
 using TalveLix.Component;
 using TalveLix.Models;
 using TalveLix.Process.IM;
-using BralaRio.SynerelApi;
+using YxFudao_PC.SynerelApi;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 
-namespace BralaRio.ComponentV2.IM
+namespace YxFudao_PC.ComponentV2.IM
 {
     public delegate void UserItemClickDlg(ChatUserData account);
     /// <summary>

@@ -1,4 +1,4 @@
-namespace BralaRio.ComponentV2.More
+namespace YxFudao_PC.ComponentV2.More
 {
     using System;
     using System.Collections.Generic;
@@ -9,10 +9,10 @@ namespace BralaRio.ComponentV2.More
     using System.Net;
     using System.Windows.Forms;
     using TalveLix.Log;
-    using BralaRio.ComponentV2.Common;
-    using BralaRio.GarsaTo;
-    using BralaRio.Properties;
-    using BralaRio.UtilityHelper;
+    using YxFudao_PC.ComponentV2.Common;
+    using YxFudao_PC.GarsaTo;
+    using YxFudao_PC.Properties;
+    using YxFudao_PC.UtilityHelper;
 
     public class FrmUpdate : BaseForm
     {
@@ -458,7 +458,7 @@ namespace BralaRio.ComponentV2.More
             this.p_uploadOK = new System.Windows.Forms.Panel();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.lb_updateOK = new System.Windows.Forms.Label();
-            this.bt_update = new BralaRio.ComponentV2.Common.BaseButton();
+            this.bt_update = new YxFudao_PC.ComponentV2.Common.BaseButton();
             ((System.ComponentModel.ISupportInitialize)(this.pB_logo)).BeginInit();
             this.p_updating.SuspendLayout();
             this.p_uploadOK.SuspendLayout();

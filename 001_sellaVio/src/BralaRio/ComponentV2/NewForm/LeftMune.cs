@@ -4,7 +4,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace BralaRio.ComponentV2.NewForm
+namespace YxFudao_PC.ComponentV2.NewForm
 {
     // 定义委托
     public delegate void SelectIndexChangeDlg(int index);

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 
-namespace BralaRio.ComponentV2.NewForm
+namespace YxFudao_PC.ComponentV2.NewForm
 {
     /// <summary>
     /// One menu row that paints its own background, notch, text and icon according to Selected.

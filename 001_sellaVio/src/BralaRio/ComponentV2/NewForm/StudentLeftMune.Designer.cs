@@ -1,4 +1,4 @@
-namespace BralaRio.ComponentV2.NewForm
+namespace YxFudao_PC.ComponentV2.NewForm
 {
     partial class StudentLeftMune
     {
@@ -29,10 +29,10 @@ namespace BralaRio.ComponentV2.NewForm
         private void InitializeComponent()
         {
             this.lbl_UserName = new System.Windows.Forms.Label();
-            this.hi_UserHeadImage = new BralaRio.ComponentV2.Common.HeadImage();
-            this.lm_StudentLeftMune = new BralaRio.ComponentV2.NewForm.LeftMune();
-            this.lmi_Help = new BralaRio.ComponentV2.NewForm.LeftMuneItem();
-            this.lmi_More = new BralaRio.ComponentV2.NewForm.LeftMuneItem();
+            this.hi_UserHeadImage = new YxFudao_PC.ComponentV2.Common.HeadImage();
+            this.lm_StudentLeftMune = new YxFudao_PC.ComponentV2.NewForm.LeftMune();
+            this.lmi_Help = new YxFudao_PC.ComponentV2.NewForm.LeftMuneItem();
+            this.lmi_More = new YxFudao_PC.ComponentV2.NewForm.LeftMuneItem();
             this.SuspendLayout();
             // 
             // lbl_UserName
@@ -50,13 +50,13 @@ namespace BralaRio.ComponentV2.NewForm
             // hi_UserHeadImage
             // 
             this.hi_UserHeadImage.BackColor = System.Drawing.Color.Transparent;
-            this.hi_UserHeadImage.HeadImageIcon = global::BralaRio.Properties.Resources.我的课表选中;
+            this.hi_UserHeadImage.HeadImageIcon = global::YxFudao_PC.Properties.Resources.我的课表选中;
             this.hi_UserHeadImage.ImageSize = new System.Drawing.Size(62, 62);
             this.hi_UserHeadImage.Location = new System.Drawing.Point(30, 44);
             this.hi_UserHeadImage.Margin = new System.Windows.Forms.Padding(4);
             this.hi_UserHeadImage.MinimumSize = new System.Drawing.Size(62, 62);
             this.hi_UserHeadImage.Name = "hi_UserHeadImage";
-            this.hi_UserHeadImage.OnlineDotImage = global::BralaRio.Properties.Resources.icon_teacherState_zaixian;
+            this.hi_UserHeadImage.OnlineDotImage = global::YxFudao_PC.Properties.Resources.icon_teacherState_zaixian;
             this.hi_UserHeadImage.ShowOnlineDot = false;
             this.hi_UserHeadImage.Size = new System.Drawing.Size(62, 62);
             this.hi_UserHeadImage.TabIndex = 12;
@@ -80,14 +80,14 @@ namespace BralaRio.ComponentV2.NewForm
             this.lmi_Help.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.lmi_Help.BackColor = System.Drawing.Color.Transparent;
             this.lmi_Help.DefaultColor = System.Drawing.Color.Transparent;
-            this.lmi_Help.DisabledImage = global::BralaRio.Properties.Resources.list_icon_help;
+            this.lmi_Help.DisabledImage = global::YxFudao_PC.Properties.Resources.list_icon_help;
             this.lmi_Help.ImageRectangle = new System.Drawing.Rectangle(20, 26, 16, 16);
             this.lmi_Help.Location = new System.Drawing.Point(0, 568);
             this.lmi_Help.Margin = new System.Windows.Forms.Padding(0);
             this.lmi_Help.Name = "lmi_Help";
             this.lmi_Help.Selected = false;
             this.lmi_Help.SelectedColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(54)))), ((int)(((byte)(20)))));
-            this.lmi_Help.SelectedImage = global::BralaRio.Properties.Resources.list_icon_help2;
+            this.lmi_Help.SelectedImage = global::YxFudao_PC.Properties.Resources.list_icon_help2;
             this.lmi_Help.Size = new System.Drawing.Size(123, 66);
             this.lmi_Help.TabIndex = 13;
             this.lmi_Help.TextAlignMiddleCenter = true;
@@ -103,14 +103,14 @@ namespace BralaRio.ComponentV2.NewForm
             this.lmi_More.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.lmi_More.BackColor = System.Drawing.Color.Transparent;
             this.lmi_More.DefaultColor = System.Drawing.Color.Transparent;
-            this.lmi_More.DisabledImage = global::BralaRio.Properties.Resources.list_icon_gengduo;
+            this.lmi_More.DisabledImage = global::YxFudao_PC.Properties.Resources.list_icon_gengduo;
             this.lmi_More.ImageRectangle = new System.Drawing.Rectangle(20, 26, 16, 16);
             this.lmi_More.Location = new System.Drawing.Point(0, 634);
             this.lmi_More.Margin = new System.Windows.Forms.Padding(0);
             this.lmi_More.Name = "lmi_More";
             this.lmi_More.Selected = false;
             this.lmi_More.SelectedColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(54)))), ((int)(((byte)(20)))));
-            this.lmi_More.SelectedImage = global::BralaRio.Properties.Resources.list_icon_gengduo2;
+            this.lmi_More.SelectedImage = global::YxFudao_PC.Properties.Resources.list_icon_gengduo2;
             this.lmi_More.Size = new System.Drawing.Size(123, 66);
             this.lmi_More.TabIndex = 13;
             this.lmi_More.TextAlignMiddleCenter = true;
@@ -140,7 +140,7 @@ namespace BralaRio.ComponentV2.NewForm
         #endregion
 
         private System.Windows.Forms.Label lbl_UserName;
-        private BralaRio.ComponentV2.Common.HeadImage hi_UserHeadImage;
+        private YxFudao_PC.ComponentV2.Common.HeadImage hi_UserHeadImage;
         private LeftMune lm_StudentLeftMune;
         private LeftMuneItem lmi_More;
         private LeftMuneItem lmi_Help;

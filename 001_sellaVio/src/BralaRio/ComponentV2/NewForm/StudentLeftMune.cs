@@ -4,17 +4,17 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using BralaRio.ComponentV2.Common;
-using BralaRio.UtilityHelper;
-using BralaRio.View;
-using BralaRio.ComponentV2.More;
+using YxFudao_PC.ComponentV2.Common;
+using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.View;
+using YxFudao_PC.ComponentV2.More;
 using CaldeTix.Component.Feedback;
 using System.IO;
 using CaldeTix.DataBeans;
-using BralaRio.ComponentV2.StudentClient;
+using YxFudao_PC.ComponentV2.StudentClient;
 using TalveLix.Log;
 
-namespace BralaRio.ComponentV2.NewForm
+namespace YxFudao_PC.ComponentV2.NewForm
 {
     /// <summary>
     /// 学生端的左侧菜单栏
@@ -223,7 +223,7 @@ namespace BralaRio.ComponentV2.NewForm
             if ((string)sender == "设备检测")
             {
                 StaticsBll.Instance.AddNewStaticsMeta(Log.StaticsMetaType.other_page_show, TalveLix.Log.StaticsEvent.LC2487.ToString());
-                var ddmp = new BralaRio.View.DeviceDetectionMainFrmPresenter();
+                var ddmp = new YxFudao_PC.View.DeviceDetectionMainFrmPresenter();
                 ddmp.ShowDeviceDetectionMainFrm();
             }
             else if ((string)sender == "在线答疑")

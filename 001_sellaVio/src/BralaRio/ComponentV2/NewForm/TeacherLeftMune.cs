@@ -4,18 +4,18 @@ using System.Drawing;
 using System.Windows.Forms;
 using CaldeTix;
 using CaldeTix.Component.Feedback;
-using BralaRio.ComponentV2.Common;
-using BralaRio.ComponentV2.More;
-using BralaRio.SynerelApi;
-using BralaRio.View;
-using BralaRio.UtilityHelper;
+using YxFudao_PC.ComponentV2.Common;
+using YxFudao_PC.ComponentV2.More;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.View;
+using YxFudao_PC.UtilityHelper;
 using TalveLix.Log;
 using System.IO;
 using System.ComponentModel;
-using BralaRio.ComponentV2.VertifyQuestion;
+using YxFudao_PC.ComponentV2.VertifyQuestion;
 using System.Threading.Tasks;
 
-namespace BralaRio.ComponentV2.NewForm
+namespace YxFudao_PC.ComponentV2.NewForm
 {
     public partial class TeacherLeftMune : UserControl
     {
@@ -178,7 +178,7 @@ namespace BralaRio.ComponentV2.NewForm
             if ((string)sender == "设备检测")
             {
                 StaticsBll.Instance.AddNewStaticsMeta(StaticsMetaType.HomePage_CS, StaticsEvent.HomePage_DeviceCheck.ToString());
-                BralaRio.View.DeviceDetectionMainFrmPresenter presenter = new BralaRio.View.DeviceDetectionMainFrmPresenter();
+                YxFudao_PC.View.DeviceDetectionMainFrmPresenter presenter = new YxFudao_PC.View.DeviceDetectionMainFrmPresenter();
                 presenter.ShowDeviceDetectionMainFrm();
             }
             else if ((string)sender == "答题测试")
@@ -203,10 +203,10 @@ namespace BralaRio.ComponentV2.NewForm
                 BackgroundWorker bw = new BackgroundWorker();
                 bw.DoWork += (s, ea) =>
                 {
-                    if (Directory.Exists(BralaRio.UtilityHelper.SysSettingBll.g_PelrozoDataRootPath) || Directory.Exists(Global.g_ImgSavePath))
+                    if (Directory.Exists(YxFudao_PC.UtilityHelper.SysSettingBll.g_PelrozoDataRootPath) || Directory.Exists(Global.g_ImgSavePath))
                     {
-                        BralaRio.UtilityHelper.FileHelper.DelectLocalCacheFielDir(BralaRio.UtilityHelper.SysSettingBll.g_PelrozoDataRootPath);
-                        BralaRio.UtilityHelper.FileHelper.DelectLocalCacheFielDir(Global.g_ImgSavePath);
+                        YxFudao_PC.UtilityHelper.FileHelper.DelectLocalCacheFielDir(YxFudao_PC.UtilityHelper.SysSettingBll.g_PelrozoDataRootPath);
+                        YxFudao_PC.UtilityHelper.FileHelper.DelectLocalCacheFielDir(Global.g_ImgSavePath);
                     }
                 };
                 bw.RunWorkerCompleted += (s, ea) =>
@@ -494,18 +494,18 @@ namespace BralaRio.ComponentV2.NewForm
         private void upFeedback()
         {
             //将要上传到zip文件列表
-            string logpath = Path.Combine(BralaRio.UtilityHelper.SysSettingBll.g_PelrozoRunningRootPath, "log");
+            string logpath = Path.Combine(YxFudao_PC.UtilityHelper.SysSettingBll.g_PelrozoRunningRootPath, "log");
             // Each run copies into a fresh GUID-named folder. File.Copy throws on an existing
             // target, and this way it never meets files left by an earlier run.
-            string zippath = Path.Combine(BralaRio.UtilityHelper.SysSettingBll.g_TmpdataRootPath, Guid.NewGuid().ToString());
-            BralaRio.UtilityHelper.FileHelper.CreateDir(zippath);
+            string zippath = Path.Combine(YxFudao_PC.UtilityHelper.SysSettingBll.g_TmpdataRootPath, Guid.NewGuid().ToString());
+            YxFudao_PC.UtilityHelper.FileHelper.CreateDir(zippath);
             DirectoryInfo TheFolder = new DirectoryInfo(logpath);
             //遍历文件夹
             FileInfo[] fi = TheFolder.GetFiles();
             List<string> filepathlist = new List<string>();
             // log.txt is zipped straight from the running root, not copied into the temporary
             // folder first.
-            filepathlist.Add(Path.Combine(BralaRio.UtilityHelper.SysSettingBll.g_PelrozoRunningRootPath, "log.txt"));
+            filepathlist.Add(Path.Combine(YxFudao_PC.UtilityHelper.SysSettingBll.g_PelrozoRunningRootPath, "log.txt"));
 
             #region 复制log文件夹中72小时内最新文件
             try
@@ -532,15 +532,15 @@ namespace BralaRio.ComponentV2.NewForm
                     // user on the same day targets the same object, e.g.
                     // synerel/userlog/{user}/yyyy-MM-dd.zip.
                     var cloud_singlepath = string.Format("synerel/userlog/{0}/{1}.zip", Global.g_userName, DateTime.Now.ToString("yyyy-MM-dd"));
-                    BralaRio.UtilityHelper.Compress.ZipFiles(filepathlist.ToArray(), zippath_single);
+                    YxFudao_PC.UtilityHelper.Compress.ZipFiles(filepathlist.ToArray(), zippath_single);
                     //上传文件到ks3
-                    BralaRio.UtilityHelper.KsManagerBll.KsClouStoreInstance.UpLoadFile(cloud_singlepath, zippath_single);
+                    YxFudao_PC.UtilityHelper.KsManagerBll.KsClouStoreInstance.UpLoadFile(cloud_singlepath, zippath_single);
                     // The zip and the temporary folder are removed only after the upload call
                     // returns. If any earlier step throws, control goes to the catch below and
                     // both stay on disk.
                     File.Delete(zippath_single);
                     //清除临时目录
-                    BralaRio.UtilityHelper.FileHelper.DeleteDir(zippath, true);
+                    YxFudao_PC.UtilityHelper.FileHelper.DeleteDir(zippath, true);
                 }
             }
             catch (Exception ex)

@@ -1,4 +1,4 @@
-namespace BralaRio.ComponentV2.OrderClass
+namespace YxFudao_PC.ComponentV2.OrderClass
 {
     partial class ucOrderClass
     {
@@ -29,9 +29,9 @@ namespace BralaRio.ComponentV2.OrderClass
         /// </summary>
         private void InitializeComponent()
         {
-            this.orderClassTeacherSelecter = new BralaRio.ComponentV2.OrderClass.ucOrderClassTeacherSelecter();
-            this.orderClassTimeSelecter = new BralaRio.ComponentV2.OrderClass.ucOrderClassTimeSelecter();
-            this.ucOrderClassRule1 = new BralaRio.ComponentV2.OrderClass.ucOrderClassRule();
+            this.orderClassTeacherSelecter = new YxFudao_PC.ComponentV2.OrderClass.ucOrderClassTeacherSelecter();
+            this.orderClassTimeSelecter = new YxFudao_PC.ComponentV2.OrderClass.ucOrderClassTimeSelecter();
+            this.ucOrderClassRule1 = new YxFudao_PC.ComponentV2.OrderClass.ucOrderClassRule();
             this.SuspendLayout();
             // 
             // orderClassTeacherSelecter
@@ -50,10 +50,10 @@ namespace BralaRio.ComponentV2.OrderClass
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.orderClassTimeSelecter.BackColor = System.Drawing.Color.White;
-            this.orderClassTimeSelecter.HalfTimeStyle = BralaRio.ComponentV2.OrderClass.ucOrderClassTimeSelecter.OrderHalfTimeStyle.SelectTime;
+            this.orderClassTimeSelecter.HalfTimeStyle = YxFudao_PC.ComponentV2.OrderClass.ucOrderClassTimeSelecter.OrderHalfTimeStyle.SelectTime;
             this.orderClassTimeSelecter.Location = new System.Drawing.Point(3, 3);
             this.orderClassTimeSelecter.Name = "orderClassTimeSelecter";
-            this.orderClassTimeSelecter.OrderClassTotalTimeStyle = BralaRio.ComponentV2.OrderClass.ucOrderClassTimeSelecter.OrderClassTotalCounts.onetime;
+            this.orderClassTimeSelecter.OrderClassTotalTimeStyle = YxFudao_PC.ComponentV2.OrderClass.ucOrderClassTimeSelecter.OrderClassTotalCounts.onetime;
             this.orderClassTimeSelecter.Size = new System.Drawing.Size(753, 478);
             this.orderClassTimeSelecter.TabIndex = 1;
             this.orderClassTimeSelecter.Visible = false;

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using TalveLix.Component;
 
-namespace BralaRio.ComponentV2.OrderClass
+namespace YxFudao_PC.ComponentV2.OrderClass
 {
     public partial class ucOrderClass : UserControl, IUIMessageHandler
     {
@@ -72,7 +72,7 @@ namespace BralaRio.ComponentV2.OrderClass
         {
             if (eventname == "AllRefresh")
             {
-                if (data != null && data.ToString() == BralaRio.ProcessV2.Common.Constants.StudentOrderClass)
+                if (data != null && data.ToString() == YxFudao_PC.ProcessV2.Common.Constants.StudentOrderClass)
                 {
                     // Only the view on screen reloads; a hidden one keeps its state until Reset is
                     // called.

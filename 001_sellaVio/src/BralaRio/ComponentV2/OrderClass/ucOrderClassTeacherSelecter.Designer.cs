@@ -1,4 +1,4 @@
-namespace BralaRio.ComponentV2.OrderClass
+namespace YxFudao_PC.ComponentV2.OrderClass
 {
     partial class ucOrderClassTeacherSelecter
     {
@@ -29,8 +29,8 @@ namespace BralaRio.ComponentV2.OrderClass
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ucOrderClassTeacherSelecter));
-            this.noDataHint = new BralaRio.ComponentV2.Common.NoDataHint();
-            this.pnlMiddle = new BralaRio.ComponentV2.Common.BasePanel();
+            this.noDataHint = new YxFudao_PC.ComponentV2.Common.NoDataHint();
+            this.pnlMiddle = new YxFudao_PC.ComponentV2.Common.BasePanel();
             this.picLoading = new System.Windows.Forms.PictureBox();
             ((System.ComponentModel.ISupportInitialize)(this.picLoading)).BeginInit();
             this.SuspendLayout();
@@ -65,7 +65,7 @@ namespace BralaRio.ComponentV2.OrderClass
             // picLoading
             // 
             this.picLoading.Anchor = System.Windows.Forms.AnchorStyles.Top;
-            this.picLoading.Image = global::BralaRio.Properties.Resources.loading2;
+            this.picLoading.Image = global::YxFudao_PC.Properties.Resources.loading2;
             this.picLoading.Location = new System.Drawing.Point(540, 246);
             this.picLoading.Name = "picLoading";
             this.picLoading.Size = new System.Drawing.Size(24, 24);
@@ -90,8 +90,8 @@ namespace BralaRio.ComponentV2.OrderClass
         }
 
         #endregion
-        private BralaRio.ComponentV2.Common.BasePanel pnlMiddle;
-        private BralaRio.ComponentV2.Common.NoDataHint noDataHint;
+        private YxFudao_PC.ComponentV2.Common.BasePanel pnlMiddle;
+        private YxFudao_PC.ComponentV2.Common.NoDataHint noDataHint;
         private System.Windows.Forms.PictureBox picLoading;
     }
 }

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using TalveLix.Http;
 
-namespace BralaRio.ComponentV2.OrderClass
+namespace YxFudao_PC.ComponentV2.OrderClass
 {
     /// <summary>
     /// 约课助教选择视图
@@ -101,7 +101,7 @@ namespace BralaRio.ComponentV2.OrderClass
             try
             {
                 showLoading();
-                ProcessResult pr = BralaRio.ProcessV2.OrderClass.OcProcessManager.Instance.GetTeacherList();
+                ProcessResult pr = YxFudao_PC.ProcessV2.OrderClass.OcProcessManager.Instance.GetTeacherList();
                 // The spinner is hidden before the result is checked, so it also goes away on
                 // failure codes.
                 closeLoading();
@@ -150,7 +150,7 @@ namespace BralaRio.ComponentV2.OrderClass
                                         noDataHint.MainTitle = "预约申请已提交";
                                         noDataHint.Subtitle = "稍后会有老师和您联系";
                                         noDataHint.Message = "";
-                                        noDataHint.SetImage = BralaRio.Properties.Resources.icon_order_applyfor_submit;
+                                        noDataHint.SetImage = YxFudao_PC.Properties.Resources.icon_order_applyfor_submit;
                                         noDataHint.Visible = true;
                                     });
                                     ucSubscribeHomePage.Parent = this;
@@ -163,7 +163,7 @@ namespace BralaRio.ComponentV2.OrderClass
                                     noDataHint.MainTitle = "预约申请已提交";
                                     noDataHint.Subtitle = "稍后会有老师和您联系";
                                     noDataHint.Message = "";
-                                    noDataHint.SetImage = BralaRio.Properties.Resources.icon_order_applyfor_submit;
+                                    noDataHint.SetImage = YxFudao_PC.Properties.Resources.icon_order_applyfor_submit;
                                     noDataHint.Visible = true;
                                 }
                             }));
@@ -176,7 +176,7 @@ namespace BralaRio.ComponentV2.OrderClass
                                 noDataHint.MainTitle = "约课提醒";
                                 noDataHint.Subtitle = "您尚未绑定老师，请联系学习顾问绑定老师";
                                 noDataHint.Message = "联系电话：000-0000-0000";
-                                noDataHint.SetImage = BralaRio.Properties.Resources.icon_order_warning;
+                                noDataHint.SetImage = YxFudao_PC.Properties.Resources.icon_order_warning;
                                 noDataHint.Visible = true;
                             }));
                         }
@@ -216,7 +216,7 @@ namespace BralaRio.ComponentV2.OrderClass
                         for (int i = 0; i < Teacherlist.Count; i++)
                         {
                             MethodInvoker invokenice = null;
-                            ProcessResult itempr = BralaRio.ProcessV2.OrderClass.OcProcessManager.Instance.GetTeacherImage(Teacherlist[i].username);
+                            ProcessResult itempr = YxFudao_PC.ProcessV2.OrderClass.OcProcessManager.Instance.GetTeacherImage(Teacherlist[i].username);
                             if (itempr.Code == ResultCode.Success)
                             {
                                 // invokenice is declared inside the loop, so it is built fresh

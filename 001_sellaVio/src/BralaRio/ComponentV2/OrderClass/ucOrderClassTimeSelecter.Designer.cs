@@ -1,4 +1,4 @@
-namespace BralaRio.ComponentV2.OrderClass
+namespace YxFudao_PC.ComponentV2.OrderClass
 {
     partial class ucOrderClassTimeSelecter
     {
@@ -36,7 +36,7 @@ namespace BralaRio.ComponentV2.OrderClass
             this.btnClassTotalTime3 = new TalveLix.Component.BaseButton2();
             this.btnClassTotalTime2 = new TalveLix.Component.BaseButton2();
             this.btnClassTotalTime1 = new TalveLix.Component.BaseButton2();
-            this.cboTeachers = new BralaRio.ComponentV2.Common.BaseCombox();
+            this.cboTeachers = new YxFudao_PC.ComponentV2.Common.BaseCombox();
             this.ucOrderClassCalendar = new ucOrderClassCalendar();
             this.pnlTop.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.picLoading)).BeginInit();
@@ -47,7 +47,7 @@ namespace BralaRio.ComponentV2.OrderClass
             this.basebtn_Regul.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.basebtn_Regul.BackColor = System.Drawing.Color.Transparent;
             this.basebtn_Regul.ButtomImageAlignMiddleCenter = false;
-            this.basebtn_Regul.ButtonImage = global::BralaRio.Properties.Resources.main_student_orderclass_regulation;
+            this.basebtn_Regul.ButtonImage = global::YxFudao_PC.Properties.Resources.main_student_orderclass_regulation;
             this.basebtn_Regul.ButtonImageRectangle = new System.Drawing.Rectangle(0, 0, 21, 21);
             this.basebtn_Regul.ButtonText = "";
             this.basebtn_Regul.ButtonTextColor = System.Drawing.Color.White;
@@ -77,7 +77,7 @@ namespace BralaRio.ComponentV2.OrderClass
             this.basebtn_Help.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.basebtn_Help.BackColor = System.Drawing.Color.Transparent;
             this.basebtn_Help.ButtomImageAlignMiddleCenter = false;
-            this.basebtn_Help.ButtonImage = global::BralaRio.Properties.Resources.main_student_orderclass_help;
+            this.basebtn_Help.ButtonImage = global::YxFudao_PC.Properties.Resources.main_student_orderclass_help;
             this.basebtn_Help.ButtonImageRectangle = new System.Drawing.Rectangle(0, 0, 21, 21);
             this.basebtn_Help.ButtonText = "";
             this.basebtn_Help.ButtonTextColor = System.Drawing.Color.White;
@@ -127,7 +127,7 @@ namespace BralaRio.ComponentV2.OrderClass
             // 
             this.picLoading.Anchor = System.Windows.Forms.AnchorStyles.Top;
             this.picLoading.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(248)))), ((int)(((byte)(248)))), ((int)(((byte)(248)))));
-            this.picLoading.Image = global::BralaRio.Properties.Resources.loading2;
+            this.picLoading.Image = global::YxFudao_PC.Properties.Resources.loading2;
             this.picLoading.Location = new System.Drawing.Point(442, 342);
             this.picLoading.Name = "picLoading";
             this.picLoading.Size = new System.Drawing.Size(35, 35);
@@ -403,7 +403,7 @@ namespace BralaRio.ComponentV2.OrderClass
 
         #endregion
 
-        private BralaRio.ComponentV2.Common.BaseCombox cboTeachers;
+        private YxFudao_PC.ComponentV2.Common.BaseCombox cboTeachers;
         private ucOrderClassCalendar ucOrderClassCalendar;
         private System.Windows.Forms.Panel pnlTop;
         private TalveLix.Component.BaseButton2 btnClassHalfTime;

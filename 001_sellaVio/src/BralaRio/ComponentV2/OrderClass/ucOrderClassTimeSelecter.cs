@@ -11,11 +11,11 @@ using TalveLix.Http;
 using TalveLix.Log;
 using TalveLix.Models;
 using TalveLix.Util;
-using BralaRio.ComponentV2.Common;
-using BralaRio.ProcessV2.Common;
-using BralaRio.ProcessV2.OrderClass;
+using YxFudao_PC.ComponentV2.Common;
+using YxFudao_PC.ProcessV2.Common;
+using YxFudao_PC.ProcessV2.OrderClass;
 
-namespace BralaRio.ComponentV2.OrderClass
+namespace YxFudao_PC.ComponentV2.OrderClass
 {
     /// <summary>
     /// Raised by the calendar when a slot is clicked. The handler here ignores isselectd and

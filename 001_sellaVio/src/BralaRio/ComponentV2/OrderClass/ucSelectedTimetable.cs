@@ -5,9 +5,9 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
-using BralaRio.Properties;
+using YxFudao_PC.Properties;
 
-namespace BralaRio.ComponentV2.OrderClass
+namespace YxFudao_PC.ComponentV2.OrderClass
 {
     /// <summary>
     /// Chip for one booked slot: the slot text sits inside a rounded outline, with a 12x12 close

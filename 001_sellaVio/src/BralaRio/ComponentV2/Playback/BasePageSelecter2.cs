@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using BralaRio.ComponentV2.Common;
+using YxFudao_PC.ComponentV2.Common;
 
-namespace BralaRio.ComponentV2.Playback
+namespace YxFudao_PC.ComponentV2.Playback
 {
     /// <summary>
     /// Pager made of two arrow picture boxes and up to seven BaseButton2 page buttons. It reports
@@ -342,7 +342,7 @@ namespace BralaRio.ComponentV2.Playback
             // 
             // btnLeft
             // 
-            this.btnLeft.BackgroundImage = global::BralaRio.Properties.Resources.翻页左不可点;
+            this.btnLeft.BackgroundImage = global::YxFudao_PC.Properties.Resources.翻页左不可点;
             this.btnLeft.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.btnLeft.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnLeft.Location = new System.Drawing.Point(4, 7);
@@ -355,7 +355,7 @@ namespace BralaRio.ComponentV2.Playback
             // btnRight
             // 
             this.btnRight.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnRight.BackgroundImage = global::BralaRio.Properties.Resources.翻页又不可点1;
+            this.btnRight.BackgroundImage = global::YxFudao_PC.Properties.Resources.翻页又不可点1;
             this.btnRight.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.btnRight.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnRight.Location = new System.Drawing.Point(437, 7);

@@ -1,4 +1,4 @@
-namespace BralaRio.ComponentV2.Playback
+namespace YxFudao_PC.ComponentV2.Playback
 {
     partial class ucPlayBackList
     {
@@ -28,7 +28,7 @@ namespace BralaRio.ComponentV2.Playback
         /// </summary>
         private void InitializeComponent()
         {
-            this.pnlMain = new BralaRio.ComponentV2.Common.BaseViewList();
+            this.pnlMain = new YxFudao_PC.ComponentV2.Common.BaseViewList();
             this.SuspendLayout();
             // 
             // pnlMain
@@ -54,6 +54,6 @@ namespace BralaRio.ComponentV2.Playback
         }
 
         #endregion
-        private BralaRio.ComponentV2.Common.BaseViewList pnlMain;
+        private YxFudao_PC.ComponentV2.Common.BaseViewList pnlMain;
     }
 }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-namespace BralaRio.ComponentV2.Playback
+namespace YxFudao_PC.ComponentV2.Playback
 {
     /// <summary>
     /// 课程回看列表
@@ -23,7 +23,7 @@ namespace BralaRio.ComponentV2.Playback
         /// 刷新列表
         /// </summary>
         /// <param name="datasrc"></param>
-        public void RefreshData(System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<BralaRio.SynerelApi.PlayBackResultData>> datasrc)
+        public void RefreshData(System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<YxFudao_PC.SynerelApi.PlayBackResultData>> datasrc)
         {
             // Callable from any thread; it re-enters itself on the UI thread.
             if (this.InvokeRequired)

@@ -1,4 +1,4 @@
-namespace BralaRio.ComponentV2.StudentOnlineOrder
+namespace YxFudao_PC.ComponentV2.StudentOnlineOrder
 {
     partial class ucSelectList
     {

@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using TalveLix.Component;
-using BralaRio.ComponentV2.Common;
-using BralaRio.ProcessV2.Common;
-using BralaRio.ProcessV2.OnlineAnswer;
+using YxFudao_PC.ComponentV2.Common;
+using YxFudao_PC.ProcessV2.Common;
+using YxFudao_PC.ProcessV2.OnlineAnswer;
 
-namespace BralaRio.ComponentV2.StudentOnlineOrder
+namespace YxFudao_PC.ComponentV2.StudentOnlineOrder
 {
     public partial class ucSelectList : BaseViewList
     {

@@ -5,16 +5,16 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Threading.Tasks;
 
-using BralaRio.ComponentV2.Common;
-using BralaRio.View;
-using BralaRio.VersionController;
-using BralaRio.UtilityHelper;
-using BralaRio.ProcessV2.Common;
+using YxFudao_PC.ComponentV2.Common;
+using YxFudao_PC.View;
+using YxFudao_PC.VersionController;
+using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.ProcessV2.Common;
 using TalveLix.Component;
 using TalveLix.Log;
-using BralaRio.Properties;
+using YxFudao_PC.Properties;
 
-namespace BralaRio.ComponentV2.StudentOnlineOrder
+namespace YxFudao_PC.ComponentV2.StudentOnlineOrder
 {
     public class ucSelectTeacherItem : UserControl
     {
@@ -261,8 +261,8 @@ namespace BralaRio.ComponentV2.StudentOnlineOrder
 
         private void InitializeComponent()
         {
-            this.btnConnect = new BralaRio.ComponentV2.Common.BaseButton();
-            this.btnSendMsg = new BralaRio.ComponentV2.Common.BaseButton();
+            this.btnConnect = new YxFudao_PC.ComponentV2.Common.BaseButton();
+            this.btnSendMsg = new YxFudao_PC.ComponentV2.Common.BaseButton();
             this.SuspendLayout();
             // 
             // btnConnect

@@ -1,4 +1,4 @@
-namespace BralaRio.ComponentV2.StudentOnlineOrder
+namespace YxFudao_PC.ComponentV2.StudentOnlineOrder
 {
     partial class ucStudentOnlineOrder
     {
@@ -20,9 +20,9 @@ namespace BralaRio.ComponentV2.StudentOnlineOrder
             this.lblGrade = new System.Windows.Forms.Label();
             this.lblSubject = new System.Windows.Forms.Label();
             this.lblOperation = new System.Windows.Forms.Label();
-            this.baseTabContainer = new BralaRio.ComponentV2.Common.BaseTabContainer3();
-            this.sbSearch = new BralaRio.ComponentV2.Common.SearchBox();
-            this.baseTabHeader = new BralaRio.ComponentV2.Common.BaseTabHeader();
+            this.baseTabContainer = new YxFudao_PC.ComponentV2.Common.BaseTabContainer3();
+            this.sbSearch = new YxFudao_PC.ComponentV2.Common.SearchBox();
+            this.baseTabHeader = new YxFudao_PC.ComponentV2.Common.BaseTabHeader();
             this.SuspendLayout();
             // 
             // lblTeacher
@@ -135,13 +135,13 @@ namespace BralaRio.ComponentV2.StudentOnlineOrder
             this.PerformLayout();
         }
 
-        private BralaRio.ComponentV2.Common.BaseTabHeader baseTabHeader;
-        private BralaRio.ComponentV2.Common.SearchBox sbSearch;
+        private YxFudao_PC.ComponentV2.Common.BaseTabHeader baseTabHeader;
+        private YxFudao_PC.ComponentV2.Common.SearchBox sbSearch;
         private System.Windows.Forms.Label lblTeacher;
         private System.Windows.Forms.Label lblTeacherAccout;
         private System.Windows.Forms.Label lblGrade;
         private System.Windows.Forms.Label lblSubject;
         private System.Windows.Forms.Label lblOperation;
-        private BralaRio.ComponentV2.Common.BaseTabContainer3 baseTabContainer;
+        private YxFudao_PC.ComponentV2.Common.BaseTabContainer3 baseTabContainer;
     }
 }

@@ -13,16 +13,16 @@ using TalveLix.Component;
 using TalveLix.Log;
 using TalveLix.Util;
 using FenvaTix.Core;
-using BralaRio.SynerelApi;
-using BralaRio.ModelNew;
-using BralaRio.Properties;
-using BralaRio.UtilityHelper;
-using BralaRio.VersionController;
-using BralaRio.View;
-using BralaRio.GaldaNo;
-using URLHelper = BralaRio.SynerelApi.URLHelper;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.ModelNew;
+using YxFudao_PC.Properties;
+using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.VersionController;
+using YxFudao_PC.View;
+using YxFudao_PC.GaldaNo;
+using URLHelper = YxFudao_PC.SynerelApi.URLHelper;
 
-namespace BralaRio.ProcessV2.Login
+namespace YxFudao_PC.ProcessV2.Login
 {
     /// <summary>
     /// 登录业务逻辑处理类
@@ -391,11 +391,11 @@ namespace BralaRio.ProcessV2.Login
 
             DorvoTia.Core.YxFudao.SetLogProxy(new YxLogImpl());
             DorvoTia.Core.YxFudao.SetStaticLogProxy(YxStaticLoger.Instance);
-            DorvoTia.Core.YxFudao.Init(uiControl, new FudaoUserInfoImpl_old(), BralaRio.VersionController.VersionConvertHelper.ConvertNewVersionFudaoConfigToOld(coreConfig), new IFileUploaderImpl());
+            DorvoTia.Core.YxFudao.Init(uiControl, new FudaoUserInfoImpl_old(), YxFudao_PC.VersionController.VersionConvertHelper.ConvertNewVersionFudaoConfigToOld(coreConfig), new IFileUploaderImpl());
 
             MelveZo.Core.YxFudao.SetLogProxy(new YxLogImpl());
             MelveZo.Core.YxFudao.SetStaticLogProxy(YxStaticLoger.Instance);
-            MelveZo.Core.YxFudao.Init(uiControl, new FudaoUserInfoImpl_new(), BralaRio.VersionController.VersionConvertHelper.ConvertNewVersionFudaoConfigToNew(coreConfig), new IFileUploaderImpl());
+            MelveZo.Core.YxFudao.Init(uiControl, new FudaoUserInfoImpl_new(), YxFudao_PC.VersionController.VersionConvertHelper.ConvertNewVersionFudaoConfigToNew(coreConfig), new IFileUploaderImpl());
 
             YxLogger.Info(string.Format("【测试环境】:{0}，【app版本号】:{1}，【制造商mode】:{2},【系统版本】:{3},【硬件id】:{4}",
                 coreConfig.isCurrentTestEnv, coreConfig.appVersion, coreConfig.mode, coreConfig.systemVersion, coreConfig.hardwareID));

@@ -1,13 +1,13 @@
-using BralaRio.Model;
+using YxFudao_PC.Model;
 using System;
 using System.Collections.Generic;
 using TalveLix.Api;
-using BralaRio.ComponentV2.StudentOnlineOrder;
-using BralaRio.SynerelApi;
-using BralaRio.GaldaNo;
+using YxFudao_PC.ComponentV2.StudentOnlineOrder;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.GaldaNo;
 using TalveLix.Common;
 
-namespace BralaRio.ProcessV2.OnlineAnswer
+namespace YxFudao_PC.ProcessV2.OnlineAnswer
 {
     /// <summary>
     /// 在线问答管理

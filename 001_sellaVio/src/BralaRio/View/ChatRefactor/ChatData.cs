@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using BralaRio.UtilityHelper;
+using YxFudao_PC.UtilityHelper;
 
-namespace BralaRio.View.ChatRefactor
+namespace YxFudao_PC.View.ChatRefactor
 {
 
     public class ChatUserData

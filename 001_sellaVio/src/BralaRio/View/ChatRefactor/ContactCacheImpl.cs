@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Threading.Tasks;
 
-namespace BralaRio.View.ChatRefactor
+namespace YxFudao_PC.View.ChatRefactor
 {
     class ContactCacheImpl : ContactCache
     {
@@ -18,7 +18,7 @@ namespace BralaRio.View.ChatRefactor
             {
                 if (File.Exists(filePath))
                 {
-                    diclist = BralaRio.UtilityHelper.JsonHelper.DeserializeJsonFileToList<ChatUserData>(filePath);
+                    diclist = YxFudao_PC.UtilityHelper.JsonHelper.DeserializeJsonFileToList<ChatUserData>(filePath);
                 }
             }
             catch (Exception ex)
@@ -37,7 +37,7 @@ namespace BralaRio.View.ChatRefactor
             Task.Run(() =>
             {
                 string filePath = Global.g_ContactListFilePath;
-                BralaRio.UtilityHelper.JsonHelper.SerializeObjectToJsonFile(list, filePath);
+                YxFudao_PC.UtilityHelper.JsonHelper.SerializeObjectToJsonFile(list, filePath);
             });
         }
     }

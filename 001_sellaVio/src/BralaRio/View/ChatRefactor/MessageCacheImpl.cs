@@ -4,14 +4,14 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Threading;
-using BralaRio.UtilityHelper;
-using BralaRio.GaldaNo;
-using BralaRio.LorroRoNetwork;
-using BralaRio.LorroRoNetwork.Protocol;
-using BralaRio.LorroRoNetwork.YxClient;
+using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.GaldaNo;
+using YxFudao_PC.LorroRoNetwork;
+using YxFudao_PC.LorroRoNetwork.Protocol;
+using YxFudao_PC.LorroRoNetwork.YxClient;
 
 
-namespace BralaRio.View.ChatRefactor
+namespace YxFudao_PC.View.ChatRefactor
 {
     /// <summary>
     /// Keeps each conversation on disk as one .msg file per message, in a folder named after the

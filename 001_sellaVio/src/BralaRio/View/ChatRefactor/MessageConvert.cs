@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
-using BralaRio.UtilityHelper;
-using BralaRio.GaldaNo;
-using BralaRio.LorroRoNetwork;
-using BralaRio.LorroRoNetwork.YxClient;
+using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.GaldaNo;
+using YxFudao_PC.LorroRoNetwork;
+using YxFudao_PC.LorroRoNetwork.YxClient;
 
-namespace BralaRio.View.ChatRefactor
+namespace YxFudao_PC.View.ChatRefactor
 {
     class MessageConvert
     {

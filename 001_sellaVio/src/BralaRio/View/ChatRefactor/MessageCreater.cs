@@ -1,9 +1,9 @@
-using BralaRio.UtilityHelper;
-using BralaRio.LorroRoNetwork;
-using BralaRio.LorroRoNetwork.YxClient;
+using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.LorroRoNetwork;
+using YxFudao_PC.LorroRoNetwork.YxClient;
 using System.IO;
 
-namespace BralaRio.View.ChatRefactor
+namespace YxFudao_PC.View.ChatRefactor
 {
     /// <summary>
     /// 消息生成

@@ -1,12 +1,12 @@
 using Im;
 using log4net;
-using BralaRio.UtilityHelper;
-using BralaRio.GaldaNo;
-using BralaRio.LorroRoNetwork;
-using BralaRio.LorroRoNetwork.Protocol;
-using BralaRio.LorroRoNetwork.YxClient;
+using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.GaldaNo;
+using YxFudao_PC.LorroRoNetwork;
+using YxFudao_PC.LorroRoNetwork.Protocol;
+using YxFudao_PC.LorroRoNetwork.YxClient;
 
-namespace BralaRio.View.ChatRefactor
+namespace YxFudao_PC.View.ChatRefactor
 {
     /// <summary>
     /// Turns server-format read receipts and message items into bytes to send.

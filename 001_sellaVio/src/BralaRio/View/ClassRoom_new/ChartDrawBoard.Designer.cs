@@ -1,4 +1,4 @@
-namespace BralaRio.View.ClassRoom_new
+namespace YxFudao_PC.View.ClassRoom_new
 {
     partial class ChartDrawBoard
     {
@@ -68,7 +68,7 @@ namespace BralaRio.View.ClassRoom_new
             this.btnZJTX = new System.Windows.Forms.Button();
             this.cbt_cancel = new CCWin.SkinControl.SkinButton();
             this.cbt_ok = new CCWin.SkinControl.SkinButton();
-            this.toastSend = new BralaRio.View.ClassRoom_new.ToastShowImgInfoControl();
+            this.toastSend = new YxFudao_PC.View.ClassRoom_new.ToastShowImgInfoControl();
             this.flp_ChartTool.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -106,7 +106,7 @@ namespace BralaRio.View.ClassRoom_new
             this.btnLine.FlatAppearance.BorderSize = 0;
             this.btnLine.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnLine.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnLine.Image = global::BralaRio.Properties.Resources.connectclass_icon_line;
+            this.btnLine.Image = global::YxFudao_PC.Properties.Resources.connectclass_icon_line;
             this.btnLine.Location = new System.Drawing.Point(3, 3);
             this.btnLine.Name = "btnLine";
             this.btnLine.Size = new System.Drawing.Size(25, 19);
@@ -120,7 +120,7 @@ namespace BralaRio.View.ClassRoom_new
             this.btnDashed.FlatAppearance.BorderSize = 0;
             this.btnDashed.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnDashed.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnDashed.Image = global::BralaRio.Properties.Resources.connectclass_icon_xx;
+            this.btnDashed.Image = global::YxFudao_PC.Properties.Resources.connectclass_icon_xx;
             this.btnDashed.Location = new System.Drawing.Point(34, 3);
             this.btnDashed.Name = "btnDashed";
             this.btnDashed.Size = new System.Drawing.Size(25, 19);
@@ -145,7 +145,7 @@ namespace BralaRio.View.ClassRoom_new
             this.btnRect.FlatAppearance.BorderSize = 0;
             this.btnRect.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnRect.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnRect.Image = global::BralaRio.Properties.Resources.connectclass_icon_zfx;
+            this.btnRect.Image = global::YxFudao_PC.Properties.Resources.connectclass_icon_zfx;
             this.btnRect.Location = new System.Drawing.Point(3, 36);
             this.btnRect.Name = "btnRect";
             this.btnRect.Size = new System.Drawing.Size(25, 19);
@@ -159,7 +159,7 @@ namespace BralaRio.View.ClassRoom_new
             this.btnRound.FlatAppearance.BorderSize = 0;
             this.btnRound.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnRound.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnRound.Image = global::BralaRio.Properties.Resources.connectclass_icon_yx;
+            this.btnRound.Image = global::YxFudao_PC.Properties.Resources.connectclass_icon_yx;
             this.btnRound.Location = new System.Drawing.Point(34, 36);
             this.btnRound.Name = "btnRound";
             this.btnRound.Size = new System.Drawing.Size(25, 19);
@@ -184,7 +184,7 @@ namespace BralaRio.View.ClassRoom_new
             this.btnCoodinate.FlatAppearance.BorderSize = 0;
             this.btnCoodinate.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnCoodinate.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnCoodinate.Image = global::BralaRio.Properties.Resources.connectclass_icon_zjzbx;
+            this.btnCoodinate.Image = global::YxFudao_PC.Properties.Resources.connectclass_icon_zjzbx;
             this.btnCoodinate.Location = new System.Drawing.Point(3, 69);
             this.btnCoodinate.Name = "btnCoodinate";
             this.btnCoodinate.Size = new System.Drawing.Size(25, 19);
@@ -198,7 +198,7 @@ namespace BralaRio.View.ClassRoom_new
             this.btnSemiCircle.FlatAppearance.BorderSize = 0;
             this.btnSemiCircle.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnSemiCircle.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnSemiCircle.Image = global::BralaRio.Properties.Resources.connectclass_icon_by;
+            this.btnSemiCircle.Image = global::YxFudao_PC.Properties.Resources.connectclass_icon_by;
             this.btnSemiCircle.Location = new System.Drawing.Point(34, 69);
             this.btnSemiCircle.Name = "btnSemiCircle";
             this.btnSemiCircle.Size = new System.Drawing.Size(25, 19);
@@ -223,7 +223,7 @@ namespace BralaRio.View.ClassRoom_new
             this.btnRegularTriangle.FlatAppearance.BorderSize = 0;
             this.btnRegularTriangle.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnRegularTriangle.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnRegularTriangle.Image = global::BralaRio.Properties.Resources.connectclass_icon_dbsj;
+            this.btnRegularTriangle.Image = global::YxFudao_PC.Properties.Resources.connectclass_icon_dbsj;
             this.btnRegularTriangle.Location = new System.Drawing.Point(3, 102);
             this.btnRegularTriangle.Name = "btnRegularTriangle";
             this.btnRegularTriangle.Size = new System.Drawing.Size(25, 19);
@@ -237,7 +237,7 @@ namespace BralaRio.View.ClassRoom_new
             this.btnRaTriangle.FlatAppearance.BorderSize = 0;
             this.btnRaTriangle.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnRaTriangle.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnRaTriangle.Image = global::BralaRio.Properties.Resources.connectclass_icon_zjsj;
+            this.btnRaTriangle.Image = global::YxFudao_PC.Properties.Resources.connectclass_icon_zjsj;
             this.btnRaTriangle.Location = new System.Drawing.Point(34, 102);
             this.btnRaTriangle.Name = "btnRaTriangle";
             this.btnRaTriangle.Size = new System.Drawing.Size(25, 19);
@@ -262,7 +262,7 @@ namespace BralaRio.View.ClassRoom_new
             this.btnParallelogram.FlatAppearance.BorderSize = 0;
             this.btnParallelogram.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnParallelogram.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnParallelogram.Image = global::BralaRio.Properties.Resources.connectclass_icon_px;
+            this.btnParallelogram.Image = global::YxFudao_PC.Properties.Resources.connectclass_icon_px;
             this.btnParallelogram.Location = new System.Drawing.Point(3, 135);
             this.btnParallelogram.Name = "btnParallelogram";
             this.btnParallelogram.Size = new System.Drawing.Size(25, 19);
@@ -276,7 +276,7 @@ namespace BralaRio.View.ClassRoom_new
             this.btnDiamond.FlatAppearance.BorderSize = 0;
             this.btnDiamond.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnDiamond.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnDiamond.Image = global::BralaRio.Properties.Resources.connectclass_icon_lx;
+            this.btnDiamond.Image = global::YxFudao_PC.Properties.Resources.connectclass_icon_lx;
             this.btnDiamond.Location = new System.Drawing.Point(34, 135);
             this.btnDiamond.Name = "btnDiamond";
             this.btnDiamond.Size = new System.Drawing.Size(25, 19);
@@ -301,7 +301,7 @@ namespace BralaRio.View.ClassRoom_new
             this.btnDYTX.FlatAppearance.BorderSize = 0;
             this.btnDYTX.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnDYTX.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnDYTX.Image = global::BralaRio.Properties.Resources.connectclass_icon_dbtx;
+            this.btnDYTX.Image = global::YxFudao_PC.Properties.Resources.connectclass_icon_dbtx;
             this.btnDYTX.Location = new System.Drawing.Point(3, 168);
             this.btnDYTX.Name = "btnDYTX";
             this.btnDYTX.Size = new System.Drawing.Size(25, 19);
@@ -315,7 +315,7 @@ namespace BralaRio.View.ClassRoom_new
             this.btnZJTX.FlatAppearance.BorderSize = 0;
             this.btnZJTX.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnZJTX.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnZJTX.Image = global::BralaRio.Properties.Resources.connectclass_icon_zjtx;
+            this.btnZJTX.Image = global::YxFudao_PC.Properties.Resources.connectclass_icon_zjtx;
             this.btnZJTX.Location = new System.Drawing.Point(34, 168);
             this.btnZJTX.Name = "btnZJTX";
             this.btnZJTX.Size = new System.Drawing.Size(25, 19);
@@ -381,7 +381,7 @@ namespace BralaRio.View.ClassRoom_new
             this.toastSend.BackColor = System.Drawing.Color.Transparent;
             this.toastSend.Location = new System.Drawing.Point(508, 49);
             this.toastSend.Name = "toastSend";
-            this.toastSend.ShowImg = global::BralaRio.Properties.Resources.connectclass_tost_fs;
+            this.toastSend.ShowImg = global::YxFudao_PC.Properties.Resources.connectclass_tost_fs;
             this.toastSend.Size = new System.Drawing.Size(195, 60);
             this.toastSend.TabIndex = 43;
             this.toastSend.Visible = false;

@@ -5,9 +5,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using TalveLix.Log;
 using WhiteBoardDll;
-using BralaRio.UtilityHelper;
+using YxFudao_PC.UtilityHelper;
 
-namespace BralaRio.View.ClassRoom_new
+namespace YxFudao_PC.View.ClassRoom_new
 {
     public partial class ChartDrawBoard : System.Windows.Forms.UserControl
     {
@@ -53,11 +53,11 @@ namespace BralaRio.View.ClassRoom_new
             metaList = new List<ChartMeta>();
             opTypeImageDic = new Dictionary<ChartButtonPointType, Image>();
             //初始化操作按钮的类型对应的字典
-            opTypeImageDic.Add(ChartButtonPointType.RightAndBottom, BralaRio.Properties.Resources.connectclass_icon_db);
-            opTypeImageDic.Add(ChartButtonPointType.RightAndTop, BralaRio.Properties.Resources.connectclass_icon_delete);
-            opTypeImageDic.Add(ChartButtonPointType.LeftAndBottom, BralaRio.Properties.Resources.connectclass_icon_xz);
-            opTypeImageDic.Add(ChartButtonPointType.MidAndBottom, BralaRio.Properties.Resources.connectclass_icon_zx);
-            opTypeImageDic.Add(ChartButtonPointType.MidAndRight, BralaRio.Properties.Resources.connectclass_icon_hx);
+            opTypeImageDic.Add(ChartButtonPointType.RightAndBottom, YxFudao_PC.Properties.Resources.connectclass_icon_db);
+            opTypeImageDic.Add(ChartButtonPointType.RightAndTop, YxFudao_PC.Properties.Resources.connectclass_icon_delete);
+            opTypeImageDic.Add(ChartButtonPointType.LeftAndBottom, YxFudao_PC.Properties.Resources.connectclass_icon_xz);
+            opTypeImageDic.Add(ChartButtonPointType.MidAndBottom, YxFudao_PC.Properties.Resources.connectclass_icon_zx);
+            opTypeImageDic.Add(ChartButtonPointType.MidAndRight, YxFudao_PC.Properties.Resources.connectclass_icon_hx);
 
             toastSend.Visible = false;
             IsFirstAddMeta = true;
@@ -648,11 +648,11 @@ namespace BralaRio.View.ClassRoom_new
                 toastSend.Dispose();
                 toastSend = null;
             }
-            toastSend = new ToastShowImgInfoControl(BralaRio.Properties.Resources.connectclass_tost_fs, 2, new Size(195, 60));
+            toastSend = new ToastShowImgInfoControl(YxFudao_PC.Properties.Resources.connectclass_tost_fs, 2, new Size(195, 60));
             this.toastSend.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.toastSend.BackColor = System.Drawing.Color.Transparent;
             this.toastSend.Location = new System.Drawing.Point(cbt_ok.Right - toastSend.Width, this.cbt_ok.Bottom + 5);
-            this.toastSend.ShowImg = BralaRio.Properties.Resources.connectclass_tost_fs;
+            this.toastSend.ShowImg = YxFudao_PC.Properties.Resources.connectclass_tost_fs;
             this.toastSend.TabIndex = 43;
             this.toastSend.Visible = false;
             this.Controls.Add(this.toastSend);

@@ -1,6 +1,6 @@
 using System.Drawing;
 
-namespace BralaRio.View.ClassRoom_new
+namespace YxFudao_PC.View.ClassRoom_new
 {
     class ChartMode
     {

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace BralaRio.View.ClassRoom_new
+namespace YxFudao_PC.View.ClassRoom_new
 {
     /// <summary>
     /// Top-of-screen notice. The label sits on a background that is also the TransparencyKey, so

@@ -5,12 +5,12 @@ using TalveLix.Cache;
 using TalveLix.Log;
 using FenvaTix.Core.Classroom;
 using FenvaTix.Event;
-using BralaRio.AgoraApi;
-using BralaRio.SynerelApi;
-using BralaRio.UtilityHelper;
-using BralaRio.View.Dialogs_new.RemindFrom;
+using YxFudao_PC.AgoraApi;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.View.Dialogs_new.RemindFrom;
 
-namespace BralaRio.View.ClassRoom_new
+namespace YxFudao_PC.View.ClassRoom_new
 {
     /// <summary>
     /// Presenter for classroom video. Call SetClassVideoView before any Update* or resize call,

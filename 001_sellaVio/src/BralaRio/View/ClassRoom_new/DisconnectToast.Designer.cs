@@ -1,4 +1,4 @@
-namespace BralaRio.View.ClassRoom_new
+namespace YxFudao_PC.View.ClassRoom_new
 {
     partial class DisconnectToast
     {

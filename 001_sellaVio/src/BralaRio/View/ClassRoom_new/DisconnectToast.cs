@@ -2,12 +2,12 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using BralaRio.Setting;
+using YxFudao_PC.Setting;
 using FenvaTix.Core;
-using BralaRio.UtilityHelper;
-using BralaRio.Base.DelegateManager;
+using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.Base.DelegateManager;
 
-namespace BralaRio.View.ClassRoom_new
+namespace YxFudao_PC.View.ClassRoom_new
 {
     public partial class DisconnectToast : Form
     {

@@ -6,21 +6,21 @@ using System.Windows.Forms;
 using WhiteBoardDll;
 using TalveLix.Log;
 using FenvaTix.Core.Classroom;
-using BralaRio.SynerelApi;
-using BralaRio.UtilityHelper;
-using BralaRio.Properties;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.Properties;
 using System.Collections.Generic;
 using System.Threading;
 using FenvaTix.Core.CoreApi;
 using Liveroom;
 using System.Timers;
-using BralaRio.Component;
-using BralaRio.View.ClassRoom_new;
+using YxFudao_PC.Component;
+using YxFudao_PC.View.ClassRoom_new;
 
-using BralaRio.YxData;
+using YxFudao_PC.YxData;
 using FenvaTix.Core.WsSession;
 
-namespace BralaRio.View.ClassRoom_new
+namespace YxFudao_PC.View.ClassRoom_new
 {
     public partial class DrawBoardMainForm : UserControl, IMessageFilter, ClassSessionListener
     {
@@ -386,14 +386,14 @@ namespace BralaRio.View.ClassRoom_new
                     if (sendQuestion.IsStuanswersSameWithAnswer)
                     {
                         var strRight = string.Format("学生选择的是{0} 答案是{1}，学生作正确，快夸奖学生吧~", sendQuestion.stuanswers, sendQuestion.answers);
-                        var frm = new FrmAlert(BralaRio.AlertType.Yes, "学生作答结果", strRight, "", "");
+                        var frm = new FrmAlert(YxFudao_PC.AlertType.Yes, "学生作答结果", strRight, "", "");
                         frm.SetBtnYesText(string.Format("知道了"));
                         frm.ShowDialog();
                     }
                     else
                     {
                         var strRight = string.Format("学生选择的是{0} 答案是{1}，学生作答错误，了解孩子错在哪里，并解决孩子问题吧~", sendQuestion.stuanswers, sendQuestion.answers);
-                        var frm = new FrmAlert(BralaRio.AlertType.Yes, "学生作答结果", strRight, "", "");
+                        var frm = new FrmAlert(YxFudao_PC.AlertType.Yes, "学生作答结果", strRight, "", "");
                         frm.SetBtnYesText(string.Format("知道了"));
                         frm.ShowDialog();
                     }

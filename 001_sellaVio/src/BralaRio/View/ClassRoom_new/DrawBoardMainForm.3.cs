@@ -1,22 +1,22 @@
 using System;
 using System.Windows.Forms;
-using BralaRio.SynerelApi;
-using BralaRio.UtilityHelper;
-using BralaRio.LorroRo_Lib;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.LorroRo_Lib;
 using FenvaTix.Core.Classroom;
-using BralaRio.Service.Agora;
-using BralaRio.Model;
+using YxFudao_PC.Service.Agora;
+using YxFudao_PC.Model;
 using TalveLix.Log;
-using BralaRio.Service.Logger;
+using YxFudao_PC.Service.Logger;
 using FenvaTix.Core.Reporter;
-using BralaRio.Service.RPC;
+using YxFudao_PC.Service.RPC;
 using Umeng;
 using Newtonsoft.Json;
 using FenvaTix.Core;
-using BralaRio.LorroRo_Lib.Panel;
-using BralaRio.Service.Classroom;
+using YxFudao_PC.LorroRo_Lib.Panel;
+using YxFudao_PC.Service.Classroom;
 
-namespace BralaRio.View.ClassRoom_new
+namespace YxFudao_PC.View.ClassRoom_new
 {
     /// <summary>
     /// 画板主界面

@@ -14,14 +14,14 @@ using FenvaTix.Core;
 using FenvaTix.Core.Classroom;
 using FenvaTix.HfsfdApi.Models;
 
-using BralaRio.GarsaTo;
-using BralaRio.UtilityHelper;
+using YxFudao_PC.GarsaTo;
+using YxFudao_PC.UtilityHelper;
 using TalveLix.Log;
 using RobotpenGateway;
 using FenvaTix.Core.Test;
-using BralaRio.SyncTest;
+using YxFudao_PC.SyncTest;
 
-namespace BralaRio.View.ClassRoom_new
+namespace YxFudao_PC.View.ClassRoom_new
 {
     public partial class DrawBoardMainForm : UserControl, IMessageFilter, ClassSessionListener
     {
@@ -756,7 +756,7 @@ namespace BralaRio.View.ClassRoom_new
 
                 if (result.standardClassPackagePeriod != null && result.standardClassPackagePeriod.Count != 0)
                 {
-                    foreach(BralaRio.GarsaTo.standardClassPackagePeriod obj in result.standardClassPackagePeriod)
+                    foreach(YxFudao_PC.GarsaTo.standardClassPackagePeriod obj in result.standardClassPackagePeriod)
                     {
                         if (obj == null) continue;
                         MaxRemainTime += obj.value;

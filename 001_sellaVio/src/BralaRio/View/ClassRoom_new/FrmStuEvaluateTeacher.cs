@@ -4,24 +4,24 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.ExceptionServices;
 
-using BralaRio.Component;
-using BralaRio.SynerelApi;
+using YxFudao_PC.Component;
+using YxFudao_PC.SynerelApi;
 using TalveLix.Log;
 using CCWin.SkinControl;
 using CCWin.SkinClass;
 using CCWin;
-using BralaRio.Interface;
-using BralaRio.Properties;
+using YxFudao_PC.Interface;
+using YxFudao_PC.Properties;
 using System.IO;
 using System.Linq;
-using BralaRio.UtilityHelper;
-using BralaRio.View.FrmResult;
+using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.View.FrmResult;
 using System.ComponentModel;
 using System.Threading.Tasks;
-using BralaRio.View.UCExam;
+using YxFudao_PC.View.UCExam;
 using log4net;
 
-namespace BralaRio.View.ClassRoom_new
+namespace YxFudao_PC.View.ClassRoom_new
 {
     /// <summary>
     /// Dialog in which a student rates the teacher after a session with stars, tag buttons and a
@@ -596,7 +596,7 @@ namespace BralaRio.View.ClassRoom_new
             this.btn_7 = new CCWin.SkinControl.SkinButton();
             this.btn_5 = new CCWin.SkinControl.SkinButton();
             this.btnSubmit = new CCWin.SkinControl.SkinButton();
-            this.p_search = new BralaRio.Component.PanelEx();
+            this.p_search = new YxFudao_PC.Component.PanelEx();
             this.textBoxEvalution = new CCWin.SkinControl.SkinWaterTextBox();
             this.panelStars.SuspendLayout();
             this.p_topBar.SuspendLayout();
@@ -635,7 +635,7 @@ namespace BralaRio.View.ClassRoom_new
             this.btnStarFifth.FlatAppearance.MouseDownBackColor = System.Drawing.Color.White;
             this.btnStarFifth.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnStarFifth.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnStarFifth.Image = global::BralaRio.Properties.Resources.starGrey;
+            this.btnStarFifth.Image = global::YxFudao_PC.Properties.Resources.starGrey;
             this.btnStarFifth.Location = new System.Drawing.Point(100, 8);
             this.btnStarFifth.Name = "btnStarFifth";
             this.btnStarFifth.Size = new System.Drawing.Size(13, 13);
@@ -649,7 +649,7 @@ namespace BralaRio.View.ClassRoom_new
             this.btnStarFourth.FlatAppearance.MouseDownBackColor = System.Drawing.Color.White;
             this.btnStarFourth.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnStarFourth.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnStarFourth.Image = global::BralaRio.Properties.Resources.starGrey;
+            this.btnStarFourth.Image = global::YxFudao_PC.Properties.Resources.starGrey;
             this.btnStarFourth.Location = new System.Drawing.Point(74, 8);
             this.btnStarFourth.Name = "btnStarFourth";
             this.btnStarFourth.Size = new System.Drawing.Size(13, 13);
@@ -663,7 +663,7 @@ namespace BralaRio.View.ClassRoom_new
             this.btnStarThird.FlatAppearance.MouseDownBackColor = System.Drawing.Color.White;
             this.btnStarThird.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnStarThird.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnStarThird.Image = global::BralaRio.Properties.Resources.starYellow;
+            this.btnStarThird.Image = global::YxFudao_PC.Properties.Resources.starYellow;
             this.btnStarThird.Location = new System.Drawing.Point(49, 8);
             this.btnStarThird.Name = "btnStarThird";
             this.btnStarThird.Size = new System.Drawing.Size(13, 13);
@@ -677,7 +677,7 @@ namespace BralaRio.View.ClassRoom_new
             this.btnStarSecond.FlatAppearance.MouseDownBackColor = System.Drawing.Color.White;
             this.btnStarSecond.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnStarSecond.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnStarSecond.Image = global::BralaRio.Properties.Resources.starYellow;
+            this.btnStarSecond.Image = global::YxFudao_PC.Properties.Resources.starYellow;
             this.btnStarSecond.Location = new System.Drawing.Point(27, 8);
             this.btnStarSecond.Name = "btnStarSecond";
             this.btnStarSecond.Size = new System.Drawing.Size(13, 13);
@@ -691,7 +691,7 @@ namespace BralaRio.View.ClassRoom_new
             this.btnStarFirst.FlatAppearance.MouseDownBackColor = System.Drawing.Color.White;
             this.btnStarFirst.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnStarFirst.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnStarFirst.Image = global::BralaRio.Properties.Resources.starYellow;
+            this.btnStarFirst.Image = global::YxFudao_PC.Properties.Resources.starYellow;
             this.btnStarFirst.Location = new System.Drawing.Point(4, 8);
             this.btnStarFirst.Name = "btnStarFirst";
             this.btnStarFirst.Size = new System.Drawing.Size(13, 13);
@@ -713,7 +713,7 @@ namespace BralaRio.View.ClassRoom_new
             // bt_close
             // 
             this.bt_close.BackColor = System.Drawing.Color.Transparent;
-            this.bt_close.BackgroundImage = global::BralaRio.Properties.Resources.close;
+            this.bt_close.BackgroundImage = global::YxFudao_PC.Properties.Resources.close;
             this.bt_close.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.bt_close.Cursor = System.Windows.Forms.Cursors.Hand;
             this.bt_close.Dock = System.Windows.Forms.DockStyle.Right;

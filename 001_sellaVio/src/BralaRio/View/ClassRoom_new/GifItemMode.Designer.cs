@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 
-namespace BralaRio.View.ClassRoom_new
+namespace YxFudao_PC.View.ClassRoom_new
 {
     public class GifItemMode : UserControl
     {
@@ -35,7 +35,7 @@ namespace BralaRio.View.ClassRoom_new
         /// </summary>
         private BackgroundShadow background_shadow;
         private System.Timers.Timer itemShowTimer = null;
-        private BralaRio.Component.Popup curPopup = null;
+        private YxFudao_PC.Component.Popup curPopup = null;
         /// <summary>
         /// 显示的目标
         /// </summary>
@@ -153,7 +153,7 @@ namespace BralaRio.View.ClassRoom_new
             GifItemMode gifmode = new GifItemMode(img, str, font, color, pageBackGroundColor,  sz,  gifSz, nameSz, showtime);
 
             //获取截图背景，作为GIF的背景
-            Point position = BralaRio.UtilityHelper.FrmManangerHelper.GetCenterPoint(sz, null);
+            Point position = YxFudao_PC.UtilityHelper.FrmManangerHelper.GetCenterPoint(sz, null);
             Bitmap bmp = new Bitmap(sz.Width, sz.Height);
 
             Graphics g = Graphics.FromImage(bmp);
@@ -212,7 +212,7 @@ namespace BralaRio.View.ClassRoom_new
         /// </summary>
         public void StartShow(ShowLocation showlocate = ShowLocation.CenterParent)
         {
-            curPopup = new BralaRio.Component.Popup(this);
+            curPopup = new YxFudao_PC.Component.Popup(this);
             curPopup.DropShadowEnabled = false;
             curPopup.VisibleChanged += new EventHandler(curPopup_VisibleChanged);
 
@@ -220,7 +220,7 @@ namespace BralaRio.View.ClassRoom_new
             if (this.targetShowContrl == null || showlocate == ShowLocation.CenterScreen)
             {
                 //屏幕中间
-                curPopup.Show(BralaRio.UtilityHelper.FrmManangerHelper.GetCenterPoint(this.Size, null));
+                curPopup.Show(YxFudao_PC.UtilityHelper.FrmManangerHelper.GetCenterPoint(this.Size, null));
             }
             else
             {
@@ -230,7 +230,7 @@ namespace BralaRio.View.ClassRoom_new
                 }
                 else
                 {
-                    curPopup.Show(BralaRio.UtilityHelper.FrmManangerHelper.GetCenterPoint(this.Size, this.targetShowContrl));
+                    curPopup.Show(YxFudao_PC.UtilityHelper.FrmManangerHelper.GetCenterPoint(this.Size, this.targetShowContrl));
                 }
             }
             itemShowTimer.Start();

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
-using BralaRio.SynerelApi;
+using YxFudao_PC.SynerelApi;
 
-namespace BralaRio.View.ClassRoom_new
+namespace YxFudao_PC.View.ClassRoom_new
 {
     public class GifItemToolBar : GuiMain
     {
@@ -22,7 +22,7 @@ namespace BralaRio.View.ClassRoom_new
         /// </summary>
         public event PopupVisibleDelegate dlg_PopupVisibleDelegate;
 
-        private BralaRio.Component.Popup curPopup;
+        private YxFudao_PC.Component.Popup curPopup;
         public bool PopupVisible
         {
             get
@@ -73,7 +73,7 @@ namespace BralaRio.View.ClassRoom_new
             {
                 this.IsShowSkin = false;
                 this.IsSkinCanAddToMainParent = false;
-                curPopup = new BralaRio.Component.Popup(this);
+                curPopup = new YxFudao_PC.Component.Popup(this);
                 curPopup.VisibleChanged += new EventHandler(curPopup_VisibleChanged);
                 curPopup.DropShadowEnabled = false;
             }
@@ -118,14 +118,14 @@ namespace BralaRio.View.ClassRoom_new
                     gifitem_sta = new GifShowItem();
                     switch (style)
                     {
-                        case WhiteBoardDll.PraiseStyle.Vote: gifitem_sta.gifimage = BralaRio.Properties.Resources.学生点赞ICON; break;
-                        case WhiteBoardDll.PraiseStyle.Very_Smooth: gifitem_sta.gifimage = BralaRio.Properties.Resources.学生溜溜溜ICON; break;
-                        case WhiteBoardDll.PraiseStyle.Swell: gifitem_sta.gifimage = BralaRio.Properties.Resources.学生棒棒哒ICON; break;
-                        case WhiteBoardDll.PraiseStyle.Perfect: gifitem_sta.gifimage = BralaRio.Properties.Resources.学生完美ICON; break;
-                        case WhiteBoardDll.PraiseStyle.Very_good: gifitem_sta.gifimage = BralaRio.Properties.Resources.学生非常好ICON; break;
-                        default: gifitem_sta.gifimage = BralaRio.Properties.Resources.学生点赞ICON; break;
+                        case WhiteBoardDll.PraiseStyle.Vote: gifitem_sta.gifimage = YxFudao_PC.Properties.Resources.学生点赞ICON; break;
+                        case WhiteBoardDll.PraiseStyle.Very_Smooth: gifitem_sta.gifimage = YxFudao_PC.Properties.Resources.学生溜溜溜ICON; break;
+                        case WhiteBoardDll.PraiseStyle.Swell: gifitem_sta.gifimage = YxFudao_PC.Properties.Resources.学生棒棒哒ICON; break;
+                        case WhiteBoardDll.PraiseStyle.Perfect: gifitem_sta.gifimage = YxFudao_PC.Properties.Resources.学生完美ICON; break;
+                        case WhiteBoardDll.PraiseStyle.Very_good: gifitem_sta.gifimage = YxFudao_PC.Properties.Resources.学生非常好ICON; break;
+                        default: gifitem_sta.gifimage = YxFudao_PC.Properties.Resources.学生点赞ICON; break;
                     }
-                    gifitem_sta.discription = BralaRio.UtilityHelper.EnumHelper.GetDescription(style, true);
+                    gifitem_sta.discription = YxFudao_PC.UtilityHelper.EnumHelper.GetDescription(style, true);
                     gifitem_sta.sendFrom = WhiteBoardDll.RewardSendRole.tearch;
                     gifitem_sta.type = (int)style;
 
@@ -143,13 +143,13 @@ namespace BralaRio.View.ClassRoom_new
                     gifitem = new GifShowItem();
                     switch (style)
                     {
-                        case WhiteBoardDll.ThanksStyle.Give_Flowers: gifitem.gifimage = BralaRio.Properties.Resources.老师送花ICON; break;
-                        case WhiteBoardDll.ThanksStyle.Give_The_Heart: gifitem.gifimage = BralaRio.Properties.Resources.老师比心ICON; break;
-                        case WhiteBoardDll.ThanksStyle.Great: gifitem.gifimage = BralaRio.Properties.Resources.老师太棒啦ICON; break;
-                        case WhiteBoardDll.ThanksStyle.Thanks: gifitem.gifimage = BralaRio.Properties.Resources.老师谢谢ICON; break;
-                        default: gifitem.gifimage = BralaRio.Properties.Resources.老师送花ICON; break;
+                        case WhiteBoardDll.ThanksStyle.Give_Flowers: gifitem.gifimage = YxFudao_PC.Properties.Resources.老师送花ICON; break;
+                        case WhiteBoardDll.ThanksStyle.Give_The_Heart: gifitem.gifimage = YxFudao_PC.Properties.Resources.老师比心ICON; break;
+                        case WhiteBoardDll.ThanksStyle.Great: gifitem.gifimage = YxFudao_PC.Properties.Resources.老师太棒啦ICON; break;
+                        case WhiteBoardDll.ThanksStyle.Thanks: gifitem.gifimage = YxFudao_PC.Properties.Resources.老师谢谢ICON; break;
+                        default: gifitem.gifimage = YxFudao_PC.Properties.Resources.老师送花ICON; break;
                     }
-                    gifitem.discription = BralaRio.UtilityHelper.EnumHelper.GetDescription(style, true);
+                    gifitem.discription = YxFudao_PC.UtilityHelper.EnumHelper.GetDescription(style, true);
                     gifitem.sendFrom = WhiteBoardDll.RewardSendRole.tearch;
                     gifitem.type = (int)style;
                     gifitemlist_student.Add(gifitem);

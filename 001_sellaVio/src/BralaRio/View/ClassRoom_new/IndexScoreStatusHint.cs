@@ -3,11 +3,11 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using BralaRio.SynerelApi;
-using BralaRio.Properties;
-using BralaRio.UtilityHelper;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.Properties;
+using YxFudao_PC.UtilityHelper;
 
-namespace BralaRio.View.ClassRoom_new
+namespace YxFudao_PC.View.ClassRoom_new
 {
 	/// <summary>
 	/// Rounded hint bar shown when a page's explanation ends; for a teacher it links to FrmScore
@@ -264,7 +264,7 @@ namespace BralaRio.View.ClassRoom_new
 			base.SuspendLayout();
 			this.lbl_img.BackColor = System.Drawing.Color.Transparent;
 			this.lbl_img.ForeColor = System.Drawing.Color.Transparent;
-			this.lbl_img.Image = global::BralaRio.Properties.Resources.connectclass_icon_tips;
+			this.lbl_img.Image = global::YxFudao_PC.Properties.Resources.connectclass_icon_tips;
 			this.lbl_img.Location = new System.Drawing.Point(3, 4);
 			this.lbl_img.Name = "lbl_img";
 			this.lbl_img.Size = new System.Drawing.Size(30, 23);

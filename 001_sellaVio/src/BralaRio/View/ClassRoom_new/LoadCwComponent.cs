@@ -1,7 +1,7 @@
-using BralaRio.ClassRt;
-using BralaRio.Component;
-using BralaRio.SynerelApi;
-using BralaRio.UtilityHelper;
+using YxFudao_PC.ClassRt;
+using YxFudao_PC.Component;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.UtilityHelper;
 using Newtonsoft.Json;
 using O2S.Components.PDFRender4NET;
 using System;
@@ -15,7 +15,7 @@ using System.Windows.Forms;
 using WhiteBoardDll;
 using TalveLix.Log;
 
-namespace BralaRio.View.ClassRoom_new
+namespace YxFudao_PC.View.ClassRoom_new
 {
     /// <summary>
     /// 用于上传附件后 生成 预览项
@@ -879,7 +879,7 @@ namespace BralaRio.View.ClassRoom_new
             this.lbl_Next = new System.Windows.Forms.Label();
             this.lbl_pageindex = new System.Windows.Forms.Label();
             this.panel_tool = new System.Windows.Forms.Panel();
-            this.Panel_percent = new BralaRio.Component.PanelEx();
+            this.Panel_percent = new YxFudao_PC.Component.PanelEx();
             this.label1 = new System.Windows.Forms.Label();
             this.btn_100 = new System.Windows.Forms.Button();
             this.btn_90 = new System.Windows.Forms.Button();
@@ -890,7 +890,7 @@ namespace BralaRio.View.ClassRoom_new
             this.btn_PreView = new System.Windows.Forms.Button();
             this.bt_Cut = new System.Windows.Forms.Button();
             this.panel_cw = new System.Windows.Forms.Panel();
-            this.panel_cb = new BralaRio.Component.PanelEx();
+            this.panel_cb = new YxFudao_PC.Component.PanelEx();
             this.lbl_SeletedItemName = new System.Windows.Forms.Label();
             this.pic_arrow = new System.Windows.Forms.PictureBox();
             this.panel_HideAndShow = new System.Windows.Forms.Panel();

@@ -1,6 +1,6 @@
 using FenvaTix.Core;
 
-namespace BralaRio.View.ClassRoom_new
+namespace YxFudao_PC.View.ClassRoom_new
 {
     /// <summary>
     /// One observer joining (IsEnter true) or leaving, with their role and name.

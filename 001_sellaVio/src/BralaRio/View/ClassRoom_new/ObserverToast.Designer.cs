@@ -1,4 +1,4 @@
-namespace BralaRio.View.ClassRoom_new
+namespace YxFudao_PC.View.ClassRoom_new
 {
     partial class ObserverToast
     {
@@ -28,7 +28,7 @@ namespace BralaRio.View.ClassRoom_new
             this.panel_icon.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left)));
             this.panel_icon.BackColor = System.Drawing.Color.Transparent;
-            this.panel_icon.BackgroundImage = global::BralaRio.Properties.Resources.monitor_icon_tixing;
+            this.panel_icon.BackgroundImage = global::YxFudao_PC.Properties.Resources.monitor_icon_tixing;
             this.panel_icon.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.panel_icon.Location = new System.Drawing.Point(13, 12);
             this.panel_icon.Name = "panel_icon";

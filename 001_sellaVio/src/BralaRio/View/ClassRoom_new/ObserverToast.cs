@@ -5,12 +5,12 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Threading;
-using BralaRio.Setting;
+using YxFudao_PC.Setting;
 using FenvaTix.Core;
-using BralaRio.UtilityHelper;
+using YxFudao_PC.UtilityHelper;
 using System.Timers;
 
-namespace BralaRio.View.ClassRoom_new
+namespace YxFudao_PC.View.ClassRoom_new
 {
     public partial class ObserverToast : Form
     {

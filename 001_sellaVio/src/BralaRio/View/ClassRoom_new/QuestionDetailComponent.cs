@@ -1,10 +1,10 @@
 using System;
 using System.Windows.Forms;
-using BralaRio.SynerelApi;
+using YxFudao_PC.SynerelApi;
 using System.Drawing;
 using System.ComponentModel;
 
-namespace BralaRio.View.ClassRoom_new
+namespace YxFudao_PC.View.ClassRoom_new
 {
     public class QuestionDetailComponent : UserControl
     {

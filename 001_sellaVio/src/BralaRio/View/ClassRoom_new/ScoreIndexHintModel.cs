@@ -1,8 +1,8 @@
 using System;
-using BralaRio.SynerelApi;
-using BralaRio.UtilityHelper;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.UtilityHelper;
 
-namespace BralaRio.View.ClassRoom_new
+namespace YxFudao_PC.View.ClassRoom_new
 {
 	public class ScoreIndexHintModel
 	{

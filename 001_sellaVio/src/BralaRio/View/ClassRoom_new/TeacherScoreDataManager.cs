@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Threading;
-using BralaRio.SynerelApi;
-using BralaRio.UtilityHelper;
-using BralaRio.View.ClassRoom;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.View.ClassRoom;
 
-namespace BralaRio.View.ClassRoom_new
+namespace YxFudao_PC.View.ClassRoom_new
 {
 	/// <summary>
 	/// One model per page index; a post that fails leaves its flag false so CheckAllAndUploadAgain

@@ -1,6 +1,6 @@
 using System.Drawing;
 
-namespace BralaRio.View.ClassRoom_old
+namespace YxFudao_PC.View.ClassRoom_old
 {
     /// <summary>
     /// 图表操作点

@@ -2,7 +2,7 @@ using System.Threading.Tasks;
 using TalveLix.Cache;
 using TalveLix.Log;
 
-namespace BralaRio.View.ClassRoom_old
+namespace YxFudao_PC.View.ClassRoom_old
 {
     /// <summary>
     /// InitClassTipConfig must run before UpdateClassTipConfig, because only it sets the lesson ID

@@ -1,11 +1,11 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using BralaRio.UtilityHelper;
-using BralaRio.View.Common;
-using BralaRio.Common;
+using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.View.Common;
+using YxFudao_PC.Common;
 
-namespace BralaRio.View.ClassRoom_old
+namespace YxFudao_PC.View.ClassRoom_old
 {
     public partial class ClassVideoFrmView : Form, ClassVideoView
     {

@@ -1,4 +1,4 @@
-namespace BralaRio.View.ClassRoom_old
+namespace YxFudao_PC.View.ClassRoom_old
 {
     partial class CourseDetailForm
     {
@@ -39,8 +39,8 @@ namespace BralaRio.View.ClassRoom_old
             this.btnMic = new System.Windows.Forms.Button();
             this.btnSpeak = new System.Windows.Forms.Button();
             this.lbl_volumeControl = new CCWin.SkinControl.SkinLabel();
-            this.colorSlider_playbackVolume = new BralaRio.Component.ColorSlider();
-            this.colorSlider_micVolume = new BralaRio.Component.ColorSlider();
+            this.colorSlider_playbackVolume = new YxFudao_PC.Component.ColorSlider();
+            this.colorSlider_micVolume = new YxFudao_PC.Component.ColorSlider();
             this.lbl_unjoined = new CCWin.SkinControl.SkinLabel();
             this.panel_stabilityHint = new System.Windows.Forms.Panel();
             this.lbl_stableBlock = new CCWin.SkinControl.SkinLabel();
@@ -340,7 +340,7 @@ namespace BralaRio.View.ClassRoom_old
             this.btnMic.FlatAppearance.BorderSize = 0;
             this.btnMic.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnMic.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnMic.Image = global::BralaRio.Properties.Resources.录音;
+            this.btnMic.Image = global::YxFudao_PC.Properties.Resources.录音;
             this.btnMic.Location = new System.Drawing.Point(16, 69);
             this.btnMic.Name = "btnMic";
             this.btnMic.Size = new System.Drawing.Size(25, 28);
@@ -356,7 +356,7 @@ namespace BralaRio.View.ClassRoom_old
             this.btnSpeak.FlatAppearance.BorderSize = 0;
             this.btnSpeak.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnSpeak.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnSpeak.Image = global::BralaRio.Properties.Resources.声音;
+            this.btnSpeak.Image = global::YxFudao_PC.Properties.Resources.声音;
             this.btnSpeak.Location = new System.Drawing.Point(18, 34);
             this.btnSpeak.Name = "btnSpeak";
             this.btnSpeak.Size = new System.Drawing.Size(25, 22);
@@ -527,7 +527,7 @@ namespace BralaRio.View.ClassRoom_old
             // 
             // panel_TeacherDevice
             // 
-            this.panel_TeacherDevice.BackgroundImage = global::BralaRio.Properties.Resources.device_windows;
+            this.panel_TeacherDevice.BackgroundImage = global::YxFudao_PC.Properties.Resources.device_windows;
             this.panel_TeacherDevice.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.panel_TeacherDevice.Location = new System.Drawing.Point(3, 6);
             this.panel_TeacherDevice.Name = "panel_TeacherDevice";
@@ -536,7 +536,7 @@ namespace BralaRio.View.ClassRoom_old
             // 
             // panel_StudentDevice
             // 
-            this.panel_StudentDevice.BackgroundImage = global::BralaRio.Properties.Resources.device_phone;
+            this.panel_StudentDevice.BackgroundImage = global::YxFudao_PC.Properties.Resources.device_phone;
             this.panel_StudentDevice.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.panel_StudentDevice.Location = new System.Drawing.Point(3, 37);
             this.panel_StudentDevice.Name = "panel_StudentDevice";
@@ -684,10 +684,10 @@ namespace BralaRio.View.ClassRoom_old
         private System.Windows.Forms.Button btnMic;
         private System.Windows.Forms.Button btnSpeak;
         private CCWin.SkinControl.SkinLabel lbl_volumeControl;
-        private BralaRio.Component.ColorSlider colorSlider_playbackVolume;
+        private YxFudao_PC.Component.ColorSlider colorSlider_playbackVolume;
         private CCWin.SkinControl.SkinLabel lbl_SessionId;
         private CCWin.SkinControl.SkinLabel lbl_sessionIdHint;
-        private BralaRio.Component.ColorSlider colorSlider_micVolume;
+        private YxFudao_PC.Component.ColorSlider colorSlider_micVolume;
         private CCWin.SkinControl.SkinLabel lbl_unjoined;
         private System.Windows.Forms.Panel panel_stabilityHint;
         private CCWin.SkinControl.SkinLabel lbl_stableBlock;

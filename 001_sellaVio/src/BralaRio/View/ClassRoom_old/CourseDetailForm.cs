@@ -2,29 +2,29 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using AgoraClrLibrary;
-using BralaRio.Work.ClassRoom;
-using BralaRio.Work.Live;
+using YxFudao_PC.Work.ClassRoom;
+using YxFudao_PC.Work.Live;
 using FenvaTix.Core.Message;
-using BralaRio.UtilityHelper;
+using YxFudao_PC.UtilityHelper;
 using System.Windows.Forms;
-using BralaRio.Component;
-using BralaRio.Work.ClassRoom.Component.ToolsBox;
+using YxFudao_PC.Component;
+using YxFudao_PC.Work.ClassRoom.Component.ToolsBox;
 using CCWin;
 using CCWin.SkinControl;
-using BralaRio.SynerelApi;
+using YxFudao_PC.SynerelApi;
 using System.Threading;
 using System.Threading.Tasks;
-using BralaRio.Properties;
+using YxFudao_PC.Properties;
 using System.Timers;
-using BralaRio.Work.ClassRoom.Component;
+using YxFudao_PC.Work.ClassRoom.Component;
 using DorvoTia.Core.CoreApi;
 using System.Linq;
 using TalveLix.Log;
 using TalveLix;
-using BralaRio.ExtendElement;
+using YxFudao_PC.ExtendElement;
 using FenvaTix.Core.Classroom;
 
-namespace BralaRio.View.ClassRoom_old
+namespace YxFudao_PC.View.ClassRoom_old
 {
     public partial class CourseDetailForm : Form
     {

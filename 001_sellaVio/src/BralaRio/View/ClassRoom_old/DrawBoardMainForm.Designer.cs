@@ -1,16 +1,16 @@
-namespace BralaRio.View.ClassRoom_old {
+namespace YxFudao_PC.View.ClassRoom_old {
     partial class DrawBoardMainForm {
         private void InitializeComponent()
         {
             this.panelDraw = new System.Windows.Forms.Panel();
             this.panelDish = new System.Windows.Forms.Panel();
-            this.Toast_scoreGuide = new BralaRio.View.ClassRoom_old.ToastShowImgInfoControl();
+            this.Toast_scoreGuide = new YxFudao_PC.View.ClassRoom_old.ToastShowImgInfoControl();
             this.btn_Praise = new System.Windows.Forms.Button();
             this.btn_Thanks = new System.Windows.Forms.Button();
-            this.btn_Score = new BralaRio.Component.EllipsePicBox();
-            this.Toast_ChooseAnswerGuide = new BralaRio.View.ClassRoom_old.ToastShowImgInfoControl();
-            this.Toast_ThanksGuide = new BralaRio.View.ClassRoom_old.ToastShowImgInfoControl();
-            this.Toast_PraiseGuide = new BralaRio.View.ClassRoom_old.ToastShowImgInfoControl();
+            this.btn_Score = new YxFudao_PC.Component.EllipsePicBox();
+            this.Toast_ChooseAnswerGuide = new YxFudao_PC.View.ClassRoom_old.ToastShowImgInfoControl();
+            this.Toast_ThanksGuide = new YxFudao_PC.View.ClassRoom_old.ToastShowImgInfoControl();
+            this.Toast_PraiseGuide = new YxFudao_PC.View.ClassRoom_old.ToastShowImgInfoControl();
             this.picSetShow = new System.Windows.Forms.PictureBox();
             this.panelIM = new System.Windows.Forms.Panel();
             this.btn_IMForm = new System.Windows.Forms.Button();
@@ -18,8 +18,8 @@ namespace BralaRio.View.ClassRoom_old {
             this.pictureBox_timeIcon = new System.Windows.Forms.PictureBox();
             this.picChartShow = new System.Windows.Forms.PictureBox();
             this.lbl_TodayCourseTotalMin = new CCWin.SkinControl.SkinLabel();
-            this.loadCourseImgComp = new BralaRio.View.ClassRoom_old.LoadCwComponent();
-            this.panel_left = new BralaRio.Component.PanelEx();
+            this.loadCourseImgComp = new YxFudao_PC.View.ClassRoom_old.LoadCwComponent();
+            this.panel_left = new YxFudao_PC.Component.PanelEx();
             this.flp_LeftTool = new System.Windows.Forms.FlowLayoutPanel();
             this.btnBlack = new System.Windows.Forms.Button();
             this.btnEraser = new System.Windows.Forms.Button();
@@ -88,7 +88,7 @@ namespace BralaRio.View.ClassRoom_old {
             this.Toast_scoreGuide.Location = new System.Drawing.Point(558, 377);
             this.Toast_scoreGuide.Margin = new System.Windows.Forms.Padding(4);
             this.Toast_scoreGuide.Name = "Toast_scoreGuide";
-            this.Toast_scoreGuide.ShowImg = global::BralaRio.Properties.Resources.connectclass_icon_score;
+            this.Toast_scoreGuide.ShowImg = global::YxFudao_PC.Properties.Resources.connectclass_icon_score;
             this.Toast_scoreGuide.ShowSeconds = 2000;
             this.Toast_scoreGuide.Size = new System.Drawing.Size(240, 60);
             this.Toast_scoreGuide.TabIndex = 93;
@@ -105,7 +105,7 @@ namespace BralaRio.View.ClassRoom_old {
             this.btn_Praise.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btn_Praise.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.btn_Praise.ForeColor = System.Drawing.Color.Transparent;
-            this.btn_Praise.Image = global::BralaRio.Properties.Resources.表情互动;
+            this.btn_Praise.Image = global::YxFudao_PC.Properties.Resources.表情互动;
             this.btn_Praise.Location = new System.Drawing.Point(676, 260);
             this.btn_Praise.Margin = new System.Windows.Forms.Padding(0);
             this.btn_Praise.Name = "btn_Praise";
@@ -128,7 +128,7 @@ namespace BralaRio.View.ClassRoom_old {
             this.btn_Thanks.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btn_Thanks.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.btn_Thanks.ForeColor = System.Drawing.Color.Transparent;
-            this.btn_Thanks.Image = global::BralaRio.Properties.Resources.表情互动;
+            this.btn_Thanks.Image = global::YxFudao_PC.Properties.Resources.表情互动;
             this.btn_Thanks.Location = new System.Drawing.Point(676, 178);
             this.btn_Thanks.Margin = new System.Windows.Forms.Padding(0);
             this.btn_Thanks.Name = "btn_Thanks";
@@ -143,7 +143,7 @@ namespace BralaRio.View.ClassRoom_old {
             // btn_Score
             // 
             this.btn_Score.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btn_Score.Image = global::BralaRio.Properties.Resources.connectclass_img_btn_default;
+            this.btn_Score.Image = global::YxFudao_PC.Properties.Resources.connectclass_img_btn_default;
             this.btn_Score.Location = new System.Drawing.Point(52, 14);
             this.btn_Score.Name = "btn_Score";
             this.btn_Score.ShowText = "";
@@ -167,7 +167,7 @@ namespace BralaRio.View.ClassRoom_old {
             this.Toast_ChooseAnswerGuide.Location = new System.Drawing.Point(311, 118);
             this.Toast_ChooseAnswerGuide.Margin = new System.Windows.Forms.Padding(4);
             this.Toast_ChooseAnswerGuide.Name = "Toast_ChooseAnswerGuide";
-            this.Toast_ChooseAnswerGuide.ShowImg = global::BralaRio.Properties.Resources.connectclass_tost_tj;
+            this.Toast_ChooseAnswerGuide.ShowImg = global::YxFudao_PC.Properties.Resources.connectclass_tost_tj;
             this.Toast_ChooseAnswerGuide.ShowSeconds = 20000;
             this.Toast_ChooseAnswerGuide.Size = new System.Drawing.Size(230, 60);
             this.Toast_ChooseAnswerGuide.TabIndex = 89;
@@ -179,7 +179,7 @@ namespace BralaRio.View.ClassRoom_old {
             this.Toast_ThanksGuide.Location = new System.Drawing.Point(375, 217);
             this.Toast_ThanksGuide.Margin = new System.Windows.Forms.Padding(4);
             this.Toast_ThanksGuide.Name = "Toast_ThanksGuide";
-            this.Toast_ThanksGuide.ShowImg = global::BralaRio.Properties.Resources.connectclass_icon_remind;
+            this.Toast_ThanksGuide.ShowImg = global::YxFudao_PC.Properties.Resources.connectclass_icon_remind;
             this.Toast_ThanksGuide.ShowSeconds = 2;
             this.Toast_ThanksGuide.Size = new System.Drawing.Size(144, 60);
             this.Toast_ThanksGuide.TabIndex = 88;
@@ -191,7 +191,7 @@ namespace BralaRio.View.ClassRoom_old {
             this.Toast_PraiseGuide.Location = new System.Drawing.Point(311, 320);
             this.Toast_PraiseGuide.Margin = new System.Windows.Forms.Padding(4);
             this.Toast_PraiseGuide.Name = "Toast_PraiseGuide";
-            this.Toast_PraiseGuide.ShowImg = global::BralaRio.Properties.Resources.connectclass_icon_praise_guide;
+            this.Toast_PraiseGuide.ShowImg = global::YxFudao_PC.Properties.Resources.connectclass_icon_praise_guide;
             this.Toast_PraiseGuide.ShowSeconds = 2;
             this.Toast_PraiseGuide.Size = new System.Drawing.Size(267, 60);
             this.Toast_PraiseGuide.TabIndex = 87;
@@ -200,7 +200,7 @@ namespace BralaRio.View.ClassRoom_old {
             // 
             this.picSetShow.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.picSetShow.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(249)))), ((int)(((byte)(249)))), ((int)(((byte)(249)))));
-            this.picSetShow.Image = global::BralaRio.Properties.Resources.课堂设置视频;
+            this.picSetShow.Image = global::YxFudao_PC.Properties.Resources.课堂设置视频;
             this.picSetShow.Location = new System.Drawing.Point(31, 457);
             this.picSetShow.Name = "picSetShow";
             this.picSetShow.Size = new System.Drawing.Size(265, 74);
@@ -226,7 +226,7 @@ namespace BralaRio.View.ClassRoom_old {
             this.btn_IMForm.FlatAppearance.BorderSize = 0;
             this.btn_IMForm.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btn_IMForm.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btn_IMForm.Image = global::BralaRio.Properties.Resources.课堂消息;
+            this.btn_IMForm.Image = global::YxFudao_PC.Properties.Resources.课堂消息;
             this.btn_IMForm.Location = new System.Drawing.Point(0, 0);
             this.btn_IMForm.Name = "btn_IMForm";
             this.btn_IMForm.Size = new System.Drawing.Size(30, 30);
@@ -241,7 +241,7 @@ namespace BralaRio.View.ClassRoom_old {
             this.btnAddRes.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnAddRes.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnAddRes.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.btnAddRes.Image = global::BralaRio.Properties.Resources.添加资源;
+            this.btnAddRes.Image = global::YxFudao_PC.Properties.Resources.添加资源;
             this.btnAddRes.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.btnAddRes.Location = new System.Drawing.Point(765, -2);
             this.btnAddRes.Margin = new System.Windows.Forms.Padding(0);
@@ -256,7 +256,7 @@ namespace BralaRio.View.ClassRoom_old {
             // 
             this.pictureBox_timeIcon.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.pictureBox_timeIcon.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(238)))), ((int)(((byte)(238)))), ((int)(((byte)(238)))));
-            this.pictureBox_timeIcon.Image = global::BralaRio.Properties.Resources.connectclass_icon_time;
+            this.pictureBox_timeIcon.Image = global::YxFudao_PC.Properties.Resources.connectclass_icon_time;
             this.pictureBox_timeIcon.Location = new System.Drawing.Point(676, 673);
             this.pictureBox_timeIcon.Name = "pictureBox_timeIcon";
             this.pictureBox_timeIcon.Size = new System.Drawing.Size(24, 23);
@@ -268,7 +268,7 @@ namespace BralaRio.View.ClassRoom_old {
             // 
             this.picChartShow.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.picChartShow.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(249)))), ((int)(((byte)(249)))), ((int)(((byte)(249)))));
-            this.picChartShow.Image = global::BralaRio.Properties.Resources.connectclass_tost_ts;
+            this.picChartShow.Image = global::YxFudao_PC.Properties.Resources.connectclass_tost_ts;
             this.picChartShow.Location = new System.Drawing.Point(6, 330);
             this.picChartShow.Name = "picChartShow";
             this.picChartShow.Size = new System.Drawing.Size(196, 60);
@@ -340,7 +340,7 @@ namespace BralaRio.View.ClassRoom_old {
             this.btnBlack.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnBlack.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnBlack.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.btnBlack.Image = global::BralaRio.Properties.Resources.画笔选中黑色;
+            this.btnBlack.Image = global::YxFudao_PC.Properties.Resources.画笔选中黑色;
             this.btnBlack.ImageAlign = System.Drawing.ContentAlignment.BottomRight;
             this.btnBlack.Location = new System.Drawing.Point(0, 3);
             this.btnBlack.Margin = new System.Windows.Forms.Padding(0, 3, 0, 3);
@@ -357,7 +357,7 @@ namespace BralaRio.View.ClassRoom_old {
             this.btnEraser.FlatAppearance.BorderSize = 0;
             this.btnEraser.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnEraser.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnEraser.Image = global::BralaRio.Properties.Resources.橡皮常态;
+            this.btnEraser.Image = global::YxFudao_PC.Properties.Resources.橡皮常态;
             this.btnEraser.ImageAlign = System.Drawing.ContentAlignment.BottomRight;
             this.btnEraser.Location = new System.Drawing.Point(0, 54);
             this.btnEraser.Margin = new System.Windows.Forms.Padding(0, 3, 0, 3);
@@ -374,7 +374,7 @@ namespace BralaRio.View.ClassRoom_old {
             this.btnEraserRect.FlatAppearance.BorderSize = 0;
             this.btnEraserRect.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnEraserRect.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnEraserRect.Image = global::BralaRio.Properties.Resources.橡皮常态;
+            this.btnEraserRect.Image = global::YxFudao_PC.Properties.Resources.橡皮常态;
             this.btnEraserRect.ImageAlign = System.Drawing.ContentAlignment.BottomRight;
             this.btnEraserRect.Location = new System.Drawing.Point(0, 104);
             this.btnEraserRect.Margin = new System.Windows.Forms.Padding(0, 2, 0, 2);
@@ -410,7 +410,7 @@ namespace BralaRio.View.ClassRoom_old {
             this.btnClose.FlatAppearance.BorderSize = 0;
             this.btnClose.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnClose.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnClose.Image = global::BralaRio.Properties.Resources.outDefault;
+            this.btnClose.Image = global::YxFudao_PC.Properties.Resources.outDefault;
             this.btnClose.Location = new System.Drawing.Point(3, 454);
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(45, 45);
@@ -425,7 +425,7 @@ namespace BralaRio.View.ClassRoom_old {
             this.btn_CourseExtenInfo.FlatAppearance.BorderSize = 0;
             this.btn_CourseExtenInfo.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btn_CourseExtenInfo.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btn_CourseExtenInfo.Image = global::BralaRio.Properties.Resources.shangke_icon_xiangqing_disabled;
+            this.btn_CourseExtenInfo.Image = global::YxFudao_PC.Properties.Resources.shangke_icon_xiangqing_disabled;
             this.btn_CourseExtenInfo.Location = new System.Drawing.Point(3, 403);
             this.btn_CourseExtenInfo.Name = "btn_CourseExtenInfo";
             this.btn_CourseExtenInfo.Size = new System.Drawing.Size(45, 45);
@@ -441,7 +441,7 @@ namespace BralaRio.View.ClassRoom_old {
             this.btnVideo.FlatAppearance.BorderSize = 0;
             this.btnVideo.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnVideo.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnVideo.Image = global::BralaRio.Properties.Resources.课堂视频按钮教师端;
+            this.btnVideo.Image = global::YxFudao_PC.Properties.Resources.课堂视频按钮教师端;
             this.btnVideo.Location = new System.Drawing.Point(3, 352);
             this.btnVideo.Name = "btnVideo";
             this.btnVideo.Size = new System.Drawing.Size(45, 45);
@@ -455,7 +455,7 @@ namespace BralaRio.View.ClassRoom_old {
             this.btnShieldEye.FlatAppearance.BorderSize = 0;
             this.btnShieldEye.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnShieldEye.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnShieldEye.Image = global::BralaRio.Properties.Resources.护眼模式未选;
+            this.btnShieldEye.Image = global::YxFudao_PC.Properties.Resources.护眼模式未选;
             this.btnShieldEye.Location = new System.Drawing.Point(3, 301);
             this.btnShieldEye.Name = "btnShieldEye";
             this.btnShieldEye.Size = new System.Drawing.Size(45, 45);
@@ -471,7 +471,7 @@ namespace BralaRio.View.ClassRoom_old {
             this.btnSelect.FlatAppearance.BorderSize = 0;
             this.btnSelect.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnSelect.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnSelect.Image = global::BralaRio.Properties.Resources.selectDefault;
+            this.btnSelect.Image = global::YxFudao_PC.Properties.Resources.selectDefault;
             this.btnSelect.Location = new System.Drawing.Point(3, 250);
             this.btnSelect.Name = "btnSelect";
             this.btnSelect.Size = new System.Drawing.Size(45, 45);
@@ -487,7 +487,7 @@ namespace BralaRio.View.ClassRoom_old {
             this.btnChart.FlatAppearance.BorderSize = 0;
             this.btnChart.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnChart.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnChart.Image = global::BralaRio.Properties.Resources.nav_icon_tx_default;
+            this.btnChart.Image = global::YxFudao_PC.Properties.Resources.nav_icon_tx_default;
             this.btnChart.Location = new System.Drawing.Point(3, 199);
             this.btnChart.Name = "btnChart";
             this.btnChart.Size = new System.Drawing.Size(45, 45);
@@ -503,7 +503,7 @@ namespace BralaRio.View.ClassRoom_old {
             this.btnUploadImg.FlatAppearance.BorderSize = 0;
             this.btnUploadImg.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnUploadImg.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnUploadImg.Image = global::BralaRio.Properties.Resources.nav_icon_zp__default;
+            this.btnUploadImg.Image = global::YxFudao_PC.Properties.Resources.nav_icon_zp__default;
             this.btnUploadImg.Location = new System.Drawing.Point(3, 148);
             this.btnUploadImg.Name = "btnUploadImg";
             this.btnUploadImg.Size = new System.Drawing.Size(45, 45);
@@ -518,7 +518,7 @@ namespace BralaRio.View.ClassRoom_old {
             this.btnUpload.FlatAppearance.BorderSize = 0;
             this.btnUpload.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnUpload.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnUpload.Image = global::BralaRio.Properties.Resources.nav_icon_wj__default;
+            this.btnUpload.Image = global::YxFudao_PC.Properties.Resources.nav_icon_wj__default;
             this.btnUpload.Location = new System.Drawing.Point(3, 97);
             this.btnUpload.Name = "btnUpload";
             this.btnUpload.Size = new System.Drawing.Size(45, 45);

@@ -6,11 +6,11 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using BralaRio.SynerelApi;
-using BralaRio.Properties;
-using BralaRio.UtilityHelper;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.Properties;
+using YxFudao_PC.UtilityHelper;
 
-namespace BralaRio.View.ClassRoom_old
+namespace YxFudao_PC.View.ClassRoom_old
 {
     /// <summary>
     /// Dialog shown after a lesson. It rates the student with one to five stars plus a comment, and

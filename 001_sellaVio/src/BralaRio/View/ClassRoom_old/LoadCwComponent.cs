@@ -9,12 +9,12 @@ using System.Threading;
 using System.Windows.Forms;
 using WhiteBoardDll_old;
 using TalveLix.Log;
-using BralaRio.Component;
-using BralaRio.SynerelApi;
-using BralaRio.Properties;
-using BralaRio.UtilityHelper;
+using YxFudao_PC.Component;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.Properties;
+using YxFudao_PC.UtilityHelper;
 
-namespace BralaRio.View.ClassRoom_old
+namespace YxFudao_PC.View.ClassRoom_old
 {
     public class LoadCwComponent : UserControl
     {
@@ -757,7 +757,7 @@ namespace BralaRio.View.ClassRoom_old
             this.lbl_Next = new System.Windows.Forms.Label();
             this.lbl_pageindex = new System.Windows.Forms.Label();
             this.panel_tool = new System.Windows.Forms.Panel();
-            this.Panel_percent = new BralaRio.Component.PanelEx();
+            this.Panel_percent = new YxFudao_PC.Component.PanelEx();
             this.label1 = new System.Windows.Forms.Label();
             this.btn_100 = new System.Windows.Forms.Button();
             this.btn_90 = new System.Windows.Forms.Button();
@@ -768,7 +768,7 @@ namespace BralaRio.View.ClassRoom_old
             this.btn_PreView = new System.Windows.Forms.Button();
             this.bt_Cut = new System.Windows.Forms.Button();
             this.panel_cw = new System.Windows.Forms.Panel();
-            this.panel_cb = new BralaRio.Component.PanelEx();
+            this.panel_cb = new YxFudao_PC.Component.PanelEx();
             this.lbl_SeletedItemName = new System.Windows.Forms.Label();
             this.pic_arrow = new System.Windows.Forms.PictureBox();
             this.panel_HideAndShow = new System.Windows.Forms.Panel();
@@ -841,7 +841,7 @@ namespace BralaRio.View.ClassRoom_old
             this.Panel_percent.BackColor = System.Drawing.Color.White;
             this.Panel_percent.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(197)))), ((int)(((byte)(233)))), ((int)(((byte)(248)))));
             this.Panel_percent.BorderNoneColor = System.Drawing.Color.FromArgb(((int)(((byte)(197)))), ((int)(((byte)(233)))), ((int)(((byte)(248)))));
-            this.Panel_percent.BorderSideVisual = BralaRio.Component.PanelEx.BorderVisualSide.Left | BralaRio.Component.PanelEx.BorderVisualSide.Right;
+            this.Panel_percent.BorderSideVisual = YxFudao_PC.Component.PanelEx.BorderVisualSide.Left | YxFudao_PC.Component.PanelEx.BorderVisualSide.Right;
             this.Panel_percent.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Panel_percent.BorderWidth = 1;
             this.Panel_percent.Controls.Add(this.label1);
@@ -980,7 +980,7 @@ namespace BralaRio.View.ClassRoom_old
             // 
             this.btn_PreView.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btn_PreView.BackColor = System.Drawing.Color.Transparent;
-            this.btn_PreView.BackgroundImage = BralaRio.Properties.Resources.shangke_icon_yulan;
+            this.btn_PreView.BackgroundImage = YxFudao_PC.Properties.Resources.shangke_icon_yulan;
             this.btn_PreView.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.btn_PreView.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btn_PreView.FlatAppearance.BorderSize = 0;
@@ -998,7 +998,7 @@ namespace BralaRio.View.ClassRoom_old
             // 
             this.bt_Cut.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.bt_Cut.BackColor = System.Drawing.Color.Transparent;
-            this.bt_Cut.BackgroundImage = BralaRio.Properties.Resources.shangke_icon_jietu;
+            this.bt_Cut.BackgroundImage = YxFudao_PC.Properties.Resources.shangke_icon_jietu;
             this.bt_Cut.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.bt_Cut.Cursor = System.Windows.Forms.Cursors.Hand;
             this.bt_Cut.FlatAppearance.BorderSize = 0;
@@ -1027,7 +1027,7 @@ namespace BralaRio.View.ClassRoom_old
             // 
             this.panel_cb.BorderColor = System.Drawing.Color.Black;
             this.panel_cb.BorderNoneColor = System.Drawing.Color.Black;
-            this.panel_cb.BorderSideVisual = BralaRio.Component.PanelEx.BorderVisualSide.Left | BralaRio.Component.PanelEx.BorderVisualSide.Top | BralaRio.Component.PanelEx.BorderVisualSide.Right | BralaRio.Component.PanelEx.BorderVisualSide.Bottom;
+            this.panel_cb.BorderSideVisual = YxFudao_PC.Component.PanelEx.BorderVisualSide.Left | YxFudao_PC.Component.PanelEx.BorderVisualSide.Top | YxFudao_PC.Component.PanelEx.BorderVisualSide.Right | YxFudao_PC.Component.PanelEx.BorderVisualSide.Bottom;
             this.panel_cb.BorderWidth = 1;
             this.panel_cb.Controls.Add(this.lbl_SeletedItemName);
             this.panel_cb.Controls.Add(this.pic_arrow);
@@ -1056,7 +1056,7 @@ namespace BralaRio.View.ClassRoom_old
             // pic_arrow
             // 
             this.pic_arrow.Dock = System.Windows.Forms.DockStyle.Right;
-            this.pic_arrow.Image = BralaRio.Properties.Resources.向下;
+            this.pic_arrow.Image = YxFudao_PC.Properties.Resources.向下;
             this.pic_arrow.Location = new System.Drawing.Point(256, 0);
             this.pic_arrow.Name = "pic_arrow";
             this.pic_arrow.Size = new System.Drawing.Size(20, 48);
@@ -1082,7 +1082,7 @@ namespace BralaRio.View.ClassRoom_old
             this.btn_HideAndShow.FlatAppearance.BorderSize = 0;
             this.btn_HideAndShow.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btn_HideAndShow.Font = new System.Drawing.Font("宋体", 10F);
-            this.btn_HideAndShow.Image = BralaRio.Properties.Resources.收起;
+            this.btn_HideAndShow.Image = YxFudao_PC.Properties.Resources.收起;
             this.btn_HideAndShow.Location = new System.Drawing.Point(0, 0);
             this.btn_HideAndShow.Name = "btn_HideAndShow";
             this.btn_HideAndShow.Size = new System.Drawing.Size(20, 78);

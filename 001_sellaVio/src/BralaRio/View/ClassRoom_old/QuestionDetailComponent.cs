@@ -2,16 +2,16 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
-using BralaRio.SynerelApi;
-using BralaRio.Logic.Common;
-using BralaRio.SynerelApi.ApiBusiness;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.Logic.Common;
+using YxFudao_PC.SynerelApi.ApiBusiness;
 using System.Drawing.Drawing2D;
-using BralaRio.Business;
+using YxFudao_PC.Business;
 using LorroRo.Common.Common;
 using LorroRo.Common;
 using TalveLix.Log;
 
-namespace BralaRio.View.ClassRoom_old
+namespace YxFudao_PC.View.ClassRoom_old
 {
     public class QuestionDetailComponent : UserControl
     {

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using WhiteBoardDll_old;
 
-namespace BralaRio.View.ClassRoom_old
+namespace YxFudao_PC.View.ClassRoom_old
 {
     /// <summary>
     /// 半圆
