@@ -1,4 +1,3 @@
-using sellaVio;
 using sellaVio.Class.Tcp;
 using System;
 using System.Collections.Generic;
@@ -6,6 +5,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
+using TalveLix.Log;
 
 /// <summary>
 /// TCP client for one teacher-side server: connects asynchronously, queues outgoing text commands

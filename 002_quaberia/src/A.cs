@@ -2883,7 +2883,7 @@ namespace quaberia
 			return action;
 		}
 
-		public static GA CreatePrefixFunction(Z parent, string content)
+		public static GA kr(Z parent, string content)
 		{
 			GA ret = new GA(parent);
 			inheritStyle(ret, parent);
@@ -2907,7 +2907,7 @@ namespace quaberia
 			return ret;
 		}
 
-		public static FB CreateText(Z parent, string content)
+		public static FB mr(Z parent, string content)
 		{
 			if (content == null)
 			{

@@ -17,14 +17,14 @@ namespace quaberia
 		OK.fN(rl);
 		LK.yM(rl, HK.jM(), HK.kM());
 		LK.yM(rl, FK.jM(), FK.kM());
-		LK.yM(rl, PK.jM(), PK.kM());
+		LK.yM(rl, PK.getKeywords(), PK.getPrefix());
 		LK.yM(rl, GK.jM(), GK.kM());
 		LK.yM(rl, OK.jM(), OK.kM());
 		LK.yM(rl, EK.jM(), EK.kM());
 		LK.yM(rl, QK.jM(), QK.kM());
 		LK.yM(rl, MK.jM(), MK.kM());
 		LK.yM(rl, NK.jM(), NK.kM());
-		PK.yM(rl);
+		PK.bracketScriptArguments(rl);
 		BK.wL(rl);
 		BK.xL(rl);
 		NK.bN(rl);
@@ -38,8 +38,8 @@ namespace quaberia
 		MK.aN(rl);
 		KK.wM(rl);
 		FK.mM(rl);
-		PK.gN(rl);
-		PK.hN(rl);
+		PK.buildSubSups(rl);
+		PK.buildPrescriptsAndBars(rl);
 		BK.bM(rl);
 		// BK.xL runs twice, before and after BK.bM.
 		BK.xL(rl);

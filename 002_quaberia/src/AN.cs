@@ -18,8 +18,8 @@ namespace quaberia
 		/// </summary>
 		public static string convert(string text)
 		{
-			HN.flagOne = false;
-			HN.flagTwo = false;
+			HN.paa = false;
+			HN.qaa = false;
 			try
 			{
 				return doConvert(text);
@@ -34,10 +34,10 @@ namespace quaberia
 		{
 			// Ampersands are escaped first; escaping after the character replacement would also
 			// escape any entities that step produces.
-			text = WJ.replaceStr(text, "&", "&amp;");
-			text = VJ.replaceAllUnicodeChars(text);
+			text = WJ.fL(text, "&", "&amp;");
+			text = I.hu(text);
 			QJ settings = new QJ();
-			Z root = A.parse(text, settings);
+			Z root = A.Parse(text, settings);
 			return doConvert(root);
 		}
 
@@ -46,7 +46,7 @@ namespace quaberia
 		{
 			int nest = 0;
 			CN wmlmathns = new CN();
-			string st = parseNode(root, nest, wmlmathns);
+			string st = pr(root, nest, wmlmathns);
 			return st;
 		}
 
@@ -56,7 +56,7 @@ namespace quaberia
 		/// tested before T, so a T that is also an MA goes to DM. Unknown nodes yield an empty
 		/// string.
 		/// </summary>
-		public static string parseNode(Z node, int nest, CN wmlmathns)
+		public static string pr(Z node, int nest, CN wmlmathns)
 		{
 			checkParseMathOverride(node);
 			if (node is Y)
@@ -266,12 +266,12 @@ namespace quaberia
 				{
 					return;
 				}
-				XP contents = node.getContents();
-				for (int i = 0; i < contents.size(); i++)
+				XP contents = node.us();
+				for (int i = 0; i < contents.Eba(); i++)
 				{
 					Z current = (Z) contents.get(i);
 					// The bound check keeps get(i + 1) in range for the last child.
-					if (isOverride(current) && i < contents.size() - 1)
+					if (isOverride(current) && i < contents.Eba() - 1)
 					{
 						Z next = (Z) contents.get(i + 1);
 						if (isOverride(next))
@@ -282,7 +282,7 @@ namespace quaberia
 							// the current node.
 							contents.remove(i + 1);
 							contents.remove(i);
-							DB operatorNode = A.newOperator(node, sp);
+							DB operatorNode = A.CreateTextBox(node, sp);
 							contents.add(i, operatorNode);
 							checkParseMathOverride(node);
 						}
@@ -297,10 +297,10 @@ namespace quaberia
 		/// </summary>
 		private static string getString(Z node)
 		{
-			if (GB.matches(node))
+			if (node is GB)
 			{
 				GB symbol = (GB) node;
-				return symbol.getString();
+				return symbol.kq();
 			}
 			return "";
 		}
@@ -318,11 +318,11 @@ namespace quaberia
 			else if (node is GA)
 			{
 				GA nf = (GA) node;
-				if (nf.isLimitsAboveBelow())
+				if (nf.Cy())
 				{
 					return false;
 				}
-				else if (nf.isDisplayStyle())
+				else if (nf.Tw().oI())
 				{
 					return false;
 				}
@@ -343,19 +343,19 @@ namespace quaberia
 		public static string parseContents(Z node, int nest, CN wmlmathns)
 		{
 			StringBuilder sb = new StringBuilder("");
-			XP v = node.getContents();
+			XP v = node.us();
 			if (v != null)
 			{
-				for (int i = 0; i < v.size(); i++)
+				for (int i = 0; i < v.Eba(); i++)
 				{
 					Z child = (Z) v.get(i);
-					string s = parseNode(child, nest, wmlmathns);
+					string s = pr(child, nest, wmlmathns);
 					if (sb.ToString().Length > 0)
 					{
 						string last = sb.ToString();
 						if (last.LastIndexOf(" ") == last.Length - 1)
 						{
-							s = WJ.trimL(s);
+							s = WJ.cL(s);
 						}
 					}
 					sb.Append(s);

@@ -15,7 +15,7 @@ namespace quaberia
 		return "\\sqrt[" + s + "]{" + s1 + "}";
 		}
 
-		public override string kP(Z element, int level, CN context)
+		public override string parseMath(Z element, int level, CN context)
 		{
 		LA vl = (LA) element;
 		AQ buf = new AQ("");

@@ -1,7 +1,7 @@
 namespace quaberia
 {
 
-	public class CSymbolElement : UH
+	public class XI : UH
 	{
 		private string definitionUrl;
 		private string contentDictionary;
@@ -13,7 +13,7 @@ namespace quaberia
 		/// </summary>
 		private string cdBase = "http://www.openmath.org/cd";
 
-		public CSymbolElement(QJ context) : base(context)
+		public XI(QJ context) : base(context)
 		{
 		}
 
@@ -42,7 +42,7 @@ namespace quaberia
 			return contentDictionary;
 		}
 
-		public virtual void SetContentDictionary(string value)
+		public virtual void yF(string value)
 		{
 			contentDictionary = value;
 		}
@@ -64,8 +64,8 @@ namespace quaberia
 		public override void qE()
 		{
 			GJ a = new GJ(zD());
-			a.SetContentDictionary(contentDictionary);
-			a.SetSymbolName(yE(0));
+			a.yF(contentDictionary);
+			a.aG(yE(0));
 			wE(a);
 		}
 	}

@@ -1,4 +1,3 @@
-using QuabeRia;
 
 namespace quaberia {
 public class EH : LC {

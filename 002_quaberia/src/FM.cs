@@ -3,7 +3,7 @@ public class FM : WM {
 		/// <summary>
 		/// Casts node to OA; any other node type throws.
 		/// </summary>
-		public override string kP( Z node, int depth, CN settings){
+		public override string parseMath( Z node, int depth, CN settings){
 		OA item=(OA) node;
 		return oP(item.kq(), depth, settings);
 	}

@@ -8,7 +8,6 @@ using System.Diagnostics;
 using System.Security.Policy;
 using System.Runtime.CompilerServices;
 
-using QuabeRia;
 
 namespace quaberia {
 

@@ -8,16 +8,16 @@ namespace quaberia
 	/// </summary>
 	public class HC : LC
 	{
-		public override string toMathML(TJ context)
+		public override string qD(TJ context)
 		{
 			StringBuilder sb = new StringBuilder("");
-			if (getContents().size() == 1)
+			if (us().Eba() == 1)
 			{
-				LC mf = (LC) getContents().get(0);
-				sb.Append(WJ.tabs(context) + "<mover" + WJ.nextLine(">", context));
-				sb.Append(mf.toMathML(context.tab(1)));
-				sb.Append(WJ.tabs(context.tab(1)) + "<mo>&#xaf;</mo" + WJ.nextLine(">", context));
-				sb.Append(WJ.tabs(context) + "</mover" + WJ.nextLine(">", context));
+				LC mf = (LC) us().get(0);
+				sb.Append(WJ.rL(context) + "<mover" + WJ.sL(">", context));
+				sb.Append(mf.qD(context.pK(1)));
+				sb.Append(WJ.rL(context.pK(1)) + "<mo>&#xaf;</mo" + WJ.sL(">", context));
+				sb.Append(WJ.rL(context) + "</mover" + WJ.sL(">", context));
 			}
 			return sb.ToString();
 		}

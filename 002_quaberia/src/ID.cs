@@ -8,19 +8,19 @@ namespace quaberia
 	/// </summary>
 	public class ID : LC
 	{
-		public override string toMathML(TJ context)
+		public override string qD(TJ context)
 		{
-			if (getContents().size() == 0)
+			if (us().Eba() == 0)
 			{
 				return "";
 			}
 			StringBuilder sb = new StringBuilder("");
-			sb.Append(WJ.tabs(context) + "<mrow" + WJ.nextLine(">", context));
-			sb.Append(WJ.tabs(context.tab(1)) + "<mi>det</mi" + WJ.nextLine(">", context));
-			sb.Append(WJ.tabs(context.tab(1)) + "<mo>&#x2061;</mo" + WJ.nextLine(">", context));
-			LC mf = (LC) getContents().get(0);
-			sb.Append(mf.toMathML(context.cloneInc(1, false)));
-			sb.Append(WJ.tabs(context) + "</mrow" + WJ.nextLine(">", context));
+			sb.Append(WJ.rL(context) + "<mrow" + WJ.sL(">", context));
+			sb.Append(WJ.rL(context.pK(1)) + "<mi>det</mi" + WJ.sL(">", context));
+			sb.Append(WJ.rL(context.pK(1)) + "<mo>&#x2061;</mo" + WJ.sL(">", context));
+			LC mf = (LC) us().get(0);
+			sb.Append(mf.qD(context.qK(1, false)));
+			sb.Append(WJ.rL(context) + "</mrow" + WJ.sL(">", context));
 			return sb.ToString();
 		}
 

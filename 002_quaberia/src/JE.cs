@@ -8,22 +8,22 @@ namespace quaberia
 	/// </summary>
 	public class JE : LC
 	{
-		public override string toMathML(TJ context)
+		public override string qD(TJ context)
 		{
-			LC mf = (LC) getContents().get(0);
+			LC mf = (LC) us().get(0);
 			StringBuilder sb = new StringBuilder("");
-			sb.Append(WJ.tabs(context.tab(1)) + "<merror" + WJ.nextLine(">", context));
-			sb.Append(WJ.tabs(context.tab(2)) + "<mtext>" + mf.toString() + "</mtext" + WJ.nextLine(">", context));
-			if (getContents().size() > 1)
+			sb.Append(WJ.rL(context.pK(1)) + "<merror" + WJ.sL(">", context));
+			sb.Append(WJ.rL(context.pK(2)) + "<mtext>" + mf.xD() + "</mtext" + WJ.sL(">", context));
+			if (us().Eba() > 1)
 			{
-				sb.Append(WJ.tabs(context.tab(2)) + "<mo>:</mo" + WJ.nextLine(">", context));
-				for (int i = 1;i < getContents().size();i++)
+				sb.Append(WJ.rL(context.pK(2)) + "<mo>:</mo" + WJ.sL(">", context));
+				for (int i = 1;i < us().Eba();i++)
 				{
-					LC mf2 = (LC) getContents().get(i);
-					sb.Append(mf2.toMathML(context.tab(2)));
+					LC mf2 = (LC) us().get(i);
+					sb.Append(mf2.qD(context.pK(2)));
 				}
 			}
-			sb.Append(WJ.tabs(context.tab(1)) + "</merror" + WJ.nextLine(">", context));
+			sb.Append(WJ.rL(context.pK(1)) + "</merror" + WJ.sL(">", context));
 			return sb.ToString();
 		}
 	}

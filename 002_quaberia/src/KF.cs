@@ -7,7 +7,7 @@ namespace quaberia
 	public class KF
 	{
 
-		public static LC newMathFunction(string funcName)
+		public static LC pD(string funcName)
 		{
 			if (funcName.Equals("forall"))
 			{

@@ -1,11 +1,11 @@
 namespace quaberia
 {
-	public class KeyedSymbolElement : CSymbolElement
+	public class PI : XI
 	{
 		private string cd;
 		private string key;
 
-		public KeyedSymbolElement(QJ context, string _cd, string symbolKey) : base(context)
+		public PI(QJ context, string _cd, string symbolKey) : base(context)
 		{
 			cd = _cd;
 			key = symbolKey;
@@ -18,8 +18,8 @@ namespace quaberia
 		public override void qE()
 		{
 			GJ a = new GJ(zD());
-			a.SetContentDictionary(cd);
-			a.SetSymbolName(key);
+			a.yF(cd);
+			a.aG(key);
 			wE(a);
 		}
 	}

@@ -9,16 +9,16 @@ namespace quaberia
 	/// </summary>
 	public class LG : LC
 	{
-		public override string toMathML(TJ context)
+		public override string qD(TJ context)
 		{
-			LC left = (LC) getContents().get(0);
-			LC right = (LC) getContents().get(1);
+			LC left = (LC) us().get(0);
+			LC right = (LC) us().get(1);
 			StringBuilder sb = new StringBuilder("");
-			sb.Append(WJ.tabs(context) + "<mrow" + WJ.nextLine(">", context));
-			sb.Append(left.toMathML(context.tab(1)));
-			sb.Append(WJ.tabs(context.tab(1)) + "<mo>&#x2288;</mo" + WJ.nextLine(">", context));
-			sb.Append(right.toMathML(context.tab(1)));
-			sb.Append(WJ.tabs(context) + "</mrow" + WJ.nextLine(">", context));
+			sb.Append(WJ.rL(context) + "<mrow" + WJ.sL(">", context));
+			sb.Append(left.qD(context.pK(1)));
+			sb.Append(WJ.rL(context.pK(1)) + "<mo>&#x2288;</mo" + WJ.sL(">", context));
+			sb.Append(right.qD(context.pK(1)));
+			sb.Append(WJ.rL(context) + "</mrow" + WJ.sL(">", context));
 			return sb.ToString();
 		}
 	}

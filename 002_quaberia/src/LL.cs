@@ -253,7 +253,7 @@ namespace quaberia
 			return false;
 		}
 
-		public override string kP(Z node, int depth, CN oMaths)
+		public override string parseMath(Z node, int depth, CN oMaths)
 		{
 			string ch = "";
 			return ch;

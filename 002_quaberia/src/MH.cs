@@ -10,9 +10,9 @@ namespace quaberia
 		{
 		}
 
-		public override void initialize()
+		public override void qE()
 		{
-			setSymbol("calculus1", "diff");
+			hF("calculus1", "diff");
 		}
 	}
 

@@ -9,7 +9,7 @@ namespace quaberia
 			return "\\sqrt{" + mstr + "}";
 		}
 
-		public override string kP(Z node, int depth, CN oMaths)
+		public override string parseMath(Z node, int depth, CN oMaths)
 		{
 			AQ buf = new AQ("");
 			buf.append(rL(depth) + "<" + oMaths.mR() + "rad>\n");

@@ -119,7 +119,7 @@ namespace quaberia
 						{
 							NP control = ToPoint(values[0], values[1], symV, symH, stretchV, stretchH, viewSize, r);
 							NP end = ToPoint(values[2], values[3], symV, symH, stretchV, stretchH, viewSize, r);
-							path.XW(end.CU(), end.EU(), control.CU(), control.EU());
+							path.XW(control.CU(), control.EU(), end.CU(), end.EU());
 						}
 						else if (segments[segmentIndex].StartsWith("L:"))
 						{

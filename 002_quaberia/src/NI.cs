@@ -13,9 +13,9 @@ namespace quaberia
 			this.symbolName = symbolName;
 		}
 
-		public override void initialize()
+		public override void qE()
 		{
-			setSymbol("minmax1", symbolName);
+			hF("minmax1", symbolName);
 		}
 	}
 

@@ -6,32 +6,32 @@ namespace quaberia
 	/// </summary>
 	public class OJ : QJ
 	{
-		public override string getIndentWidth()
+		public override string jC()
 		{
 			return indentWidth;
 		}
 
-		public override void setIndentWidth(string value)
+		public override void kC(string value)
 		{
 			indentWidth = value;
 		}
 
-		public override double getScaleFactor()
+		public override double yz()
 		{
 			return scaleFactor;
 		}
 
-		public override void setScaleFactor(double value)
+		public override void zz(double value)
 		{
 			scaleFactor = value;
 		}
 
-		public override string getSpacing()
+		public override string Ix()
 		{
 			return spacing;
 		}
 
-		public override void setSpacing(string value)
+		public override void Jx(string value)
 		{
 			spacing = value;
 		}

@@ -79,7 +79,7 @@ namespace quaberia
 		public static void fN(XK m8)
 		{
 			string[] names = N.XY.Split('|');
-			string[] spaceNames = N.XY.Split('|');
+			string[] spaceNames = N.YY.Split('|');
 			XP children = m8.us();
 			for (int i = 0; i < children.Eba(); i++)
 			{

@@ -49,7 +49,7 @@ namespace quaberia
 		/// </summary>
 		/// <param name="Q7"> an indent level </param>
 		/// <returns> the OOXML data. </returns>
-		public override string kP(Z E1, int Q7, CN w9)
+		public override string parseMath(Z E1, int Q7, CN w9)
 		{
 			U a = (U) ((object)E1);
 			AQ s = new AQ("");

@@ -17,12 +17,12 @@ namespace quaberia
 			base.createNodes(builder);
 		}
 
-		public virtual string getValue()
+		public virtual string mv()
 		{
 			return value;
 		}
 
-		public virtual void setValue(string newValue)
+		public virtual void nv(string newValue)
 		{
 			value = newValue;
 		}

@@ -24,16 +24,16 @@ namespace quaberia
 
 		public static void bracketScriptArguments(XK root)
 		{
-			XP contents = root.getContents();
-			for (int i = 0; i < contents.size(); i++)
+			XP contents = root.us();
+			for (int i = 0; i < contents.Eba(); i++)
 			{
 				XK token = (XK) contents.get(i);
 				if (token is YK)
 				{
-					string text = token.getText();
+					string text = token.kq();
 					text = bracketAround(text, "_");
 					text = bracketAround(text, "^");
-					token.setText(text);
+					token.cD(text);
 				}
 			}
 		}
@@ -55,8 +55,8 @@ namespace quaberia
 				}
 				string before = text.Substring(0, pos);
 				string after = text.Substring(pos + 1);
-				before = WJ.trim(before);
-				after = WJ.trim(after);
+				before = WJ.eL(before);
+				after = WJ.eL(after);
 				text = before + key + after;
 				pos = before.Length;
 				if (pos > 0)
@@ -89,13 +89,13 @@ namespace quaberia
 		/// </summary>
 		public static void buildSubSups(XK root)
 		{
-			XP contents = root.getContents();
-			for (int i = 0; i < contents.size(); i++)
+			XP contents = root.us();
+			for (int i = 0; i < contents.Eba(); i++)
 			{
 				XK token = (XK) contents.get(i);
-				if (i > 0 && i < contents.size() - 1 && token is RK)
+				if (i > 0 && i < contents.Eba() - 1 && token is RK)
 				{
-					string text = token.getText();
+					string text = token.kq();
 					if (text != null)
 					{
 						if ("_".Equals(text) || "^".Equals(text))
@@ -112,9 +112,9 @@ namespace quaberia
 							else
 							{
 								string limits = null;
-								if (previous.getText() != null && previous.getText().IndexOf(latexSubSupPrefix, StringComparison.Ordinal) == 0 && i > 1)
+								if (previous.kq() != null && previous.kq().IndexOf(latexSubSupPrefix, StringComparison.Ordinal) == 0 && i > 1)
 								{
-									limits = previous.getText();
+									limits = previous.kq();
 									limits = limits.Substring(latexSubSupPrefix.Length);
 									previous = (XK) contents.get(i - 2);
 								}
@@ -154,13 +154,13 @@ namespace quaberia
 		/// </summary>
 		public static void buildPrescriptsAndBars(XK root)
 		{
-			XP contents = root.getContents();
-			for (int i = 0; i < contents.size(); i++)
+			XP contents = root.us();
+			for (int i = 0; i < contents.Eba(); i++)
 			{
 				XK token = (XK) contents.get(i);
-				if (i < contents.size() - 3 && token is RK)
+				if (i < contents.Eba() - 3 && token is RK)
 				{
-					string text = token.getText();
+					string text = token.kq();
 					if (text != null)
 					{
 						if (text.Equals(latexSubSupPrefix + "prescript"))
@@ -195,7 +195,7 @@ namespace quaberia
 							contents.remove(i + 1);
 							contents.add(i + 1, subSup);
 							contents.remove(i);
-							AL bar = new AL(I.resolveEntity("&oline;"));
+							AL bar = new AL(I.fu("&oline;"));
 							subSup.setSuperscript(bar);
 							i--;
 						}

@@ -6,7 +6,7 @@ namespace quaberia
 	/// </summary>
 	public class PL : WM
 	{
-		public override string kP(Z DX, int Q7, CN w9)
+		public override string parseMath(Z DX, int Q7, CN w9)
 		{
 			W element = (W)DX;
 			return oP(element.kq(), Q7, w9);

@@ -1,9 +1,9 @@
 namespace quaberia
 {
 
-	public class PartialDerivativeOperator : HI
+	public class OH : HI
 	{
-		public PartialDerivativeOperator(QJ context) : base(context)
+		public OH(QJ context) : base(context)
 		{
 		}
 

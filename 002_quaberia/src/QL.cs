@@ -9,32 +9,32 @@ namespace quaberia
 	/// </summary>
 	public class QL : PM
 	{
-		public override string parseText(Z node, DN settings)
+		public override string jP(Z node, DN settings)
 		{
-			return EN.parseContents(node, settings);
+			return EN.zG(node, settings);
 		}
 
 		public override string parseMath(Z node, int nest, CN wmlmathns)
 		{
 			Y math = (Y) node;
 			StringBuilder sb = new StringBuilder("");
-			sb.Append(tabs(nest) + "<" + wmlmathns.getPrefix() + "oMath>\n");
-			wmlmathns.setMathOpen(true);
-			XP contents = math.getContents();
-			if (contents.size() == 1)
+			sb.Append(rL(nest) + "<" + wmlmathns.mR() + "oMath>\n");
+			wmlmathns.tR(true);
+			XP contents = math.us();
+			if (contents.Eba() == 1)
 			{
 				Z child = (Z) contents.get(0);
-				sb.Append(AN.parseNode(child, nest + 1, wmlmathns));
+				sb.Append(AN.pr(child, nest + 1, wmlmathns));
 			}
-			else if (contents.size() > 1)
+			else if (contents.Eba() > 1)
 			{
-				for (int i = 0; i < contents.size(); i++)
+				for (int i = 0; i < contents.Eba(); i++)
 				{
 					Z child = (Z) contents.get(i);
-					sb.Append(AN.parseNode(child, nest + 1, wmlmathns));
+					sb.Append(AN.pr(child, nest + 1, wmlmathns));
 				}
 			}
-			sb.Append(tabs(nest) + "</" + wmlmathns.getPrefix() + "oMath>\n");
+			sb.Append(rL(nest) + "</" + wmlmathns.mR() + "oMath>\n");
 			return sb.ToString();
 		}
 	}

@@ -9,7 +9,7 @@ namespace quaberia
 	public class QM : KL
 	{
 
-		public override string kP(Z E1, int Q7, CN w9)
+		public override string parseMath(Z E1, int Q7, CN w9)
 		{
 			// Writes an sSub block with the base in e and the script in sub, two levels deeper
 			// than the outer tag.

@@ -21,7 +21,7 @@ namespace quaberia
 			else
 			{
 				VA sil = new VA(this);
-				sil.setStyleInfo(getStyleInfo());
+				sil.Sw(Rw());
 				sil.createTable(target);
 				base.createTable(sil);
 			}
@@ -90,6 +90,44 @@ namespace quaberia
 		public virtual void setEndWithsNBSP(bool value)
 		{
 			endWithNBSP = value;
+		}
+
+		private int position;
+		private int shift;
+		private bool resultFirst;
+
+		/// <summary>
+		/// The column offset of the group (position attribute).
+		/// </summary>
+		public virtual int Ez()
+		{
+			return position;
+		}
+		public virtual void Fz(int value)
+		{
+			position = value;
+		}
+		/// <summary>
+		/// How far each following row moves (shift attribute).
+		/// </summary>
+		public virtual int Cz()
+		{
+			return shift;
+		}
+		public virtual void Dz(int value)
+		{
+			shift = value;
+		}
+		/// <summary>
+		/// Whether the first row is the result of a long division, set apart by extra spacing.
+		/// </summary>
+		public virtual bool Gz()
+		{
+			return resultFirst;
+		}
+		public virtual void Hz(bool value)
+		{
+			resultFirst = value;
 		}
 
 	}

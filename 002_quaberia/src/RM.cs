@@ -13,18 +13,18 @@ namespace quaberia
 		{
 			AB subSup = (AB) node;
 			StringBuilder sb = new StringBuilder("");
-			sb.Append(tabs(nest) + "<" + wmlmathns.getPrefix() + "sSubSup>\n");
-			sb.Append(tabs(nest + 1) + "<" + wmlmathns.getPrefix() + "e>\n");
-			sb.Append(AN.parseNode(subSup.getBase(), nest + 2, nestedNamespace(wmlmathns)));
-			sb.Append(tabs(nest + 1) + "</" + wmlmathns.getPrefix() + "e>\n");
-			sb.Append(tabs(nest + 1) + "<" + wmlmathns.getPrefix() + "sub>\n");
-			sb.Append(AN.parseNode(subSup.getSubscript(), nest + 2, nestedNamespace(wmlmathns)));
-			sb.Append(tabs(nest + 1) + "</" + wmlmathns.getPrefix() + "sub>\n");
-			sb.Append(tabs(nest + 1) + "<" + wmlmathns.getPrefix() + "sup>\n");
-			sb.Append(AN.parseNode(subSup.getSuperscript(), nest + 2, nestedSuperscriptNamespace(wmlmathns)));
-			sb.Append(tabs(nest + 1) + "</" + wmlmathns.getPrefix() + "sup>\n");
-			sb.Append(tabs(nest) + "</" + wmlmathns.getPrefix() + "sSubSup>\n");
-			wmlmathns.setMathOpen(false);
+			sb.Append(rL(nest) + "<" + wmlmathns.mR() + "sSubSup>\n");
+			sb.Append(rL(nest + 1) + "<" + wmlmathns.mR() + "e>\n");
+			sb.Append(AN.pr(subSup.Bx(), nest + 2, rP(wmlmathns)));
+			sb.Append(rL(nest + 1) + "</" + wmlmathns.mR() + "e>\n");
+			sb.Append(rL(nest + 1) + "<" + wmlmathns.mR() + "sub>\n");
+			sb.Append(AN.pr(subSup.Qx(), nest + 2, rP(wmlmathns)));
+			sb.Append(rL(nest + 1) + "</" + wmlmathns.mR() + "sub>\n");
+			sb.Append(rL(nest + 1) + "<" + wmlmathns.mR() + "sup>\n");
+			sb.Append(AN.pr(subSup.Uy(), nest + 2, qP(wmlmathns)));
+			sb.Append(rL(nest + 1) + "</" + wmlmathns.mR() + "sup>\n");
+			sb.Append(rL(nest) + "</" + wmlmathns.mR() + "sSubSup>\n");
+			wmlmathns.tR(false);
 			return sb.ToString();
 		}
 	}

@@ -27,7 +27,7 @@ namespace quaberia
             }
             else if (key.Equals("setdiff"))
             {
-                return new NG();
+                return new SetMinusOperator();
             }
             else if (key.Equals("subset"))
             {

@@ -8,7 +8,7 @@ namespace quaberia
 		/// Writes a superscript as an Office math sSup: an empty property block, then the base in e
 		/// and the script in sup. Every tag takes the prefix from options.mR().
 		/// </summary>
-		public override string kP(Z node, int indent, CN options)
+		public override string parseMath(Z node, int indent, CN options)
 		{
 			BB script = (BB) node;
 			AQ appender = new AQ("");

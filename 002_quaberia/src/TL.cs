@@ -219,7 +219,7 @@ namespace quaberia
 		/// <summary>
 		/// Office math markup for a prescript element at indent level Q7
 		/// </summary>
-		public override string kP(Z E1, int Q7, CN w9)
+		public override string parseMath(Z E1, int Q7, CN w9)
 		{
 			// Only the first entry of Ax and of zx is written, so both lists must be non-empty.
 			// The child order sPrePr, sub, sup, e follows the Office math schema for a prescript.

@@ -15,63 +15,63 @@ namespace quaberia
 		{
 			this.owner = owner;
 			this.special = special;
-			QN insets = getInsets();
-			insets.setLeft(0);
-			insets.setTop(0);
-			insets.setRight(0);
-			insets.setBottom(0);
+			QN insets = GU();
+			insets.DT(0);
+			insets.FT(0);
+			insets.HT(0);
+			insets.LT(0);
 		}
 
-		public override void resetLeft()
+		public override void OT()
 		{
-			QN insets = getInsets();
-			insets.setLeft(0);
+			QN insets = GU();
+			insets.DT(0);
 		}
 
-		public override void resetTop()
+		public override void PT()
 		{
-			QN insets = getInsets();
-			insets.setTop(0);
+			QN insets = GU();
+			insets.FT(0);
 		}
 
-		public override void resetRight()
+		public override void QT()
 		{
-			QN insets = getInsets();
-			insets.setRight(KP.defaultGap);
+			QN insets = GU();
+			insets.HT(KP.tda);
 		}
 
-		public override void resetCenter()
+		public override void RT()
 		{
 		}
 
-		public override void resetBottom()
+		public override void ST()
 		{
-			QN insets = getInsets();
-			insets.setBottom(KP.defaultGap);
+			QN insets = GU();
+			insets.LT(KP.tda);
 		}
 
-		public virtual CP getOwner()
+		public virtual CP xV()
 		{
 			return owner;
 		}
 
-		public override void setLeftGap(int value)
+		public override void KU(int value)
 		{
 		}
 
-		public override void setTopGap(int value)
+		public override void OU(int value)
 		{
 		}
 
-		public override void setRightGap(int value)
+		public override void MU(int value)
 		{
 		}
 
-		public override void setBottomGap(int value)
+		public override void QU(int value)
 		{
 		}
 
-		public virtual bool isSpecial()
+		public virtual bool yV()
 		{
 			return special;
 		}

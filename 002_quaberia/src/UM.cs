@@ -2,7 +2,7 @@ namespace quaberia
 {
 	public class UM : WM
 	{
-		public override string kP(Z element, int level, CN context)
+		public override string parseMath(Z element, int level, CN context)
 		{
 		// The element's kq() text goes to oP at the same level.
 		DB gn = (DB) element;

@@ -57,7 +57,7 @@ namespace quaberia
 
 		public static int zV(int h, string Hca)
 		{
-			string glyph = I.gu("");
+			string glyph = I.gu("&#x221A;");
 			int gap = (int)(h * DV(Hca));
 			double size = M.dv(Hca, h + gap) * 0.7;
 			return (int) L.Ou(glyph, size);
@@ -92,7 +92,7 @@ namespace quaberia
 				}
 			}
 			OP bounds = new OP(x, y + 1, Ica, h + gap);
-			string glyph = I.gu("");
+			string glyph = I.gu("&#x221A;");
 			MP.GW(W9, glyph, bounds, uX, dir);
 			UJ font = F.Lt(uX.Lt(), 0);
 			if ("rtl".Equals(dir))

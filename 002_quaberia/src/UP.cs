@@ -17,7 +17,7 @@ namespace quaberia
 		{
 			return selected;
 		}
-		public virtual void setSelected(bool value)
+		public virtual void yW(bool value)
 		{
 			selected = value;
 		}
@@ -25,7 +25,7 @@ namespace quaberia
 		{
 			return index;
 		}
-		public virtual void setIndex(int value)
+		public virtual void aw(int value)
 		{
 			index = value;
 		}
@@ -33,7 +33,7 @@ namespace quaberia
 		{
 			return firstPart;
 		}
-		public virtual void setFirstPart(UJ value)
+		public virtual void Qs(UJ value)
 		{
 			firstPart = value;
 		}
@@ -41,7 +41,7 @@ namespace quaberia
 		{
 			return secondPart;
 		}
-		public virtual void setSecondPart(UJ value)
+		public virtual void BW(UJ value)
 		{
 			secondPart = value;
 		}
@@ -49,7 +49,7 @@ namespace quaberia
 		{
 			return count;
 		}
-		public virtual void setCount(int value)
+		public virtual void bX(int value)
 		{
 			count = value;
 		}

@@ -16,14 +16,14 @@ namespace quaberia
 
 		public override void createNodes(RJ builder)
 		{
-			// The label node must exist, with the default label text, before the base builds
+			// The label node must exist, with the label text, before the base builds
 			// nodes. It is built afterwards through the base's node builder, so its nodes come
 			// after the parent's.
 			labelNode = new FB(this);
-			labelNode.setStyleInfo(getStyleInfo());
-			labelNode.setText(getStyleInfo().getDefaultLabel());
+			labelNode.Sw(Rw());
+			labelNode.cD(label);
 			base.createNodes(builder);
-			labelNode.createNodes(getNodeBuilder());
+			labelNode.createNodes(Tw());
 		}
 
 		public virtual string getLabel()
@@ -45,6 +45,53 @@ namespace quaberia
 		public virtual FB getLabelNode()
 		{
 			return labelNode;
+		}
+
+		private string align;
+		private string stackAlign;
+		private string charAlign;
+		private string charSpacing;
+		private string rowSpacing;
+
+		public virtual string ox()
+		{
+			return align;
+		}
+		public virtual void px(string value)
+		{
+			align = value;
+		}
+		public virtual string qx()
+		{
+			return stackAlign;
+		}
+		public virtual void rx(string value)
+		{
+			stackAlign = value;
+		}
+		public virtual string sx()
+		{
+			return charAlign;
+		}
+		public virtual void tx(string value)
+		{
+			charAlign = value;
+		}
+		public virtual string ux()
+		{
+			return charSpacing;
+		}
+		public virtual void vx(string value)
+		{
+			charSpacing = value;
+		}
+		public virtual string wx()
+		{
+			return rowSpacing;
+		}
+		public virtual void xx(string value)
+		{
+			rowSpacing = value;
 		}
 	}
 

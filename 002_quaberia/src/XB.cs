@@ -8,16 +8,16 @@ namespace quaberia
 	/// </summary>
 	public class XB : LC
 	{
-		public override string toMathML(TJ context)
+		public override string qD(TJ context)
 		{
 			StringBuilder sb = new StringBuilder("");
-			if (getContents().size() == 1)
+			if (us().Eba() == 1)
 			{
-				sb.Append(WJ.tabs(context.tab(1)) + "<mo>-</mo" + WJ.nextLine(">", context));
-				LC mf = (LC) getContents().get(0);
-				sb.Append(mf.toMathML(context.tab(1)));
+				sb.Append(WJ.rL(context.pK(1)) + "<mo>-</mo" + WJ.sL(">", context));
+				LC mf = (LC) us().get(0);
+				sb.Append(mf.qD(context.pK(1)));
 			}
-			return addStyle(sb.ToString(), context);
+			return aE(sb.ToString(), context);
 		}
 	}
 

@@ -30,7 +30,7 @@ namespace quaberia
         /// <summary>
         /// The string is taken from kq, not from the base jP, so padding is not applied here.
         /// </summary>
-        public override string kP(Z element, int size, CN options)
+        public override string parseMath(Z element, int size, CN options)
         {
             GA node = (GA)element;
             String txt = node.kq();

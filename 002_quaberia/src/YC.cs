@@ -8,18 +8,18 @@ namespace quaberia
 	/// </summary>
 	public class YC : LC
 	{
-		public override string toMathML(TJ context)
+		public override string qD(TJ context)
 		{
 			StringBuilder sb = new StringBuilder("");
-			if (getContents().size() == 2)
+			if (us().Eba() == 2)
 			{
-				sb.Append(WJ.tabs(context) + "<mrow" + WJ.nextLine(">", context));
-				LC mf = (LC) getContents().get(0);
-				sb.Append(mf.toMathML(context.cloneInc(1, true)));
-				sb.Append(WJ.tabs(context.tab(1)) + "<mo>|</mo" + WJ.nextLine(">", context));
-				LC mf2 = (LC) getContents().get(1);
-				sb.Append(mf2.toMathML(context.cloneInc(1, true)));
-				sb.Append(WJ.tabs(context) + "</mrow" + WJ.nextLine(">", context));
+				sb.Append(WJ.rL(context) + "<mrow" + WJ.sL(">", context));
+				LC mf = (LC) us().get(0);
+				sb.Append(mf.qD(context.qK(1, true)));
+				sb.Append(WJ.rL(context.pK(1)) + "<mo>|</mo" + WJ.sL(">", context));
+				LC mf2 = (LC) us().get(1);
+				sb.Append(mf2.qD(context.qK(1, true)));
+				sb.Append(WJ.rL(context) + "</mrow" + WJ.sL(">", context));
 			}
 			return sb.ToString();
 		}

@@ -7,10 +7,10 @@ namespace quaberia
 	/// </summary>
 	public class ZD : LC
 	{
-		public override string toMathML(TJ context)
+		public override string qD(TJ context)
 		{
 			StringBuilder sb = new StringBuilder("");
-			sb.Append(WJ.tabs(context.tab(1)) + "<mo>false</mo" + WJ.nextLine(">", context));
+			sb.Append(WJ.rL(context.pK(1)) + "<mo>false</mo" + WJ.sL(">", context));
 			return sb.ToString();
 		}
 	}

@@ -155,7 +155,7 @@ namespace quaberia
 				{
 					mTag = StringEx.JavaSubstring(mTag, StringEx.JavaIndexOf(mTag, ":") + 1, mTag.Length);
 				}
-				if(A.jq(mTag))
+				if(A.isElement(mTag))
 				{
 					mNextObj = mmlTerminal(n, parent, mTag);
 				}

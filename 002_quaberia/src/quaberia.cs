@@ -1698,7 +1698,7 @@ namespace quaberia
 			return "c";
 		}
 
-		public override string kP(Z node, int level, CN options)
+		public override string parseMath(Z node, int level, CN options)
 		{
 			AQ builder = new AQ("");
 			builder.append(rL(level) + "<" + options.mR() + "eqArr>\n");

@@ -12,6 +12,7 @@ using FenvaTix.Core.CoreApi;
 using System.IO;
 
 using TalveLix.Cache;
+using ValvadorJsonHelper = YxFudao_PC.UtilityHelper.JsonHelper;
 
 namespace FenvaTix.Core
 {

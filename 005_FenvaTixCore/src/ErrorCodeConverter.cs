@@ -1,5 +1,3 @@
-using YxClientProto.ClassApi;
-
 namespace FenvaTix.Core
 {
     public class WarningCodeConverter

@@ -1,5 +1,3 @@
-using FenvaTix.Core.Event;
-
 namespace FenvaTix.Core
 {
     public class LoadImageFailStatus

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using FenvaTix.Core.YxApiProtos;
 using FenvaTix.Core.RTC;
 namespace FenvaTix.Core
 {

@@ -82,8 +82,8 @@ namespace FenvaTix.Core
             FenvaTixLogger.Info("updateOnline");
             FenvaTixStaticLog.Log("agora_rt_login",
                 string.Format("online login token = {0}", userInfo.GetUserToken()));
-            // A user type of 0 maps to student. Every other value maps to teacher.
-            AppUserType currRole = userInfo.GetUserType() == 0 ? AppUserType.RT_STUDENT : AppUserType.RT_TEACHER;
+            // A student user goes online as a student. Every other user type goes online as a teacher.
+            AppUserType currRole = userInfo.GetUserType() == UserTypeCore.Student ? AppUserType.Student : AppUserType.Teacher;
             HfsfdHttpResult result = HfsfdRtcApi.PostUserOnline(userInfo.GetUserToken(), (int)currRole);
             // A non-null finaleObj counts as success here, not Success(). A null finaleObj is
             // reported as ONLINE_ERROR with the server code.
@@ -294,7 +294,7 @@ namespace FenvaTix.Core
                         lastListener.OnRTLoginSuccess();
                     });
                 }
-                AppUserType currRole = userInfo.GetUserType() == 0 ? AppUserType.RT_STUDENT : AppUserType.RT_TEACHER;
+                AppUserType currRole = userInfo.GetUserType() == UserTypeCore.Student ? AppUserType.Student : AppUserType.Teacher;
 
                 FenvaTixStaticLog.Log(string.Format("online login success, role = {0}", (int)currRole));
             }

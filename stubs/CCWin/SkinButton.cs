@@ -1,6 +1,7 @@
 // Stand-in for CCWin.SkinControl.SkinButton of the CCWin skin library: a button that paints itself from the
 // properties the designers set: state images (NormlBack/MouseBack/DownBack), base colours per state, glass and
-// glow, border and inner border, rounded corners (RoundStyle, Radius), image and text.
+// glow, border and inner border, rounded corners (RoundStyle, Radius), image and text. State images are drawn
+// stretched with the borders given by BackRectangle kept.
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -28,6 +29,7 @@ namespace CCWin.SkinControl
         private bool isDrawBorder = true;
         private bool fadeGlow = true;
         private Size imageSize = new Size(18, 18);
+        private Rectangle backRectangle = new Rectangle(10, 10, 10, 10);
 
         public SkinButton()
         {
@@ -57,6 +59,7 @@ namespace CCWin.SkinControl
         public bool IsDrawBorder { get { return isDrawBorder; } set { isDrawBorder = value; Invalidate(); } }
         public bool FadeGlow { get { return fadeGlow; } set { fadeGlow = value; Invalidate(); } }
         public Size ImageSize { get { return imageSize; } set { imageSize = value; Invalidate(); } }
+        public Rectangle BackRectangle { get { return backRectangle; } set { backRectangle = value; Invalidate(); } }
 
         protected override void OnMouseEnter(EventArgs e)
         {
@@ -112,7 +115,7 @@ namespace CCWin.SkinControl
             if (!Enabled) fill = Color.FromArgb(Math.Min((int)fill.A, 120), fill);
             if (back != null)
             {
-                SkinPaint.DrawImageIn(g, back, rect);
+                SkinPaint.DrawNineSlice(g, back, rect, backRectangle);
             }
             else if (fill.A > 0)
             {

@@ -66,5 +66,31 @@ namespace CCWin.SkinClass
             if (image == null || rect.Width <= 0 || rect.Height <= 0) return;
             g.DrawImage(image, rect, new Rectangle(0, 0, image.Width, image.Height), GraphicsUnit.Pixel);
         }
+    
+        /// <summary>Draws an image stretched into rect, keeping the borders given by margins (left, top, right, bottom
+        /// as X, Y, Width, Height) unstretched; an empty margin rectangle stretches the whole image.</summary>
+        public static void DrawNineSlice(Graphics g, Image image, Rectangle rect, Rectangle margins)
+        {
+            if (image == null || rect.Width <= 0 || rect.Height <= 0) return;
+            int l = Math.Min(margins.X, Math.Min(image.Width, rect.Width) / 2), t = Math.Min(margins.Y, Math.Min(image.Height, rect.Height) / 2);
+            int r = Math.Min(margins.Width, Math.Min(image.Width, rect.Width) / 2), b = Math.Min(margins.Height, Math.Min(image.Height, rect.Height) / 2);
+            if (l <= 0 && t <= 0 && r <= 0 && b <= 0)
+            {
+                DrawImageIn(g, image, rect);
+                return;
+            }
+            int[] sx = { 0, l, image.Width - r, image.Width };
+            int[] sy = { 0, t, image.Height - b, image.Height };
+            int[] dx = { rect.X, rect.X + l, rect.Right - r, rect.Right };
+            int[] dy = { rect.Y, rect.Y + t, rect.Bottom - b, rect.Bottom };
+            for (int i = 0; i < 3; i++)
+                for (int j = 0; j < 3; j++)
+                {
+                    Rectangle src = Rectangle.FromLTRB(sx[i], sy[j], sx[i + 1], sy[j + 1]);
+                    Rectangle dst = Rectangle.FromLTRB(dx[i], dy[j], dx[i + 1], dy[j + 1]);
+                    if (src.Width > 0 && src.Height > 0 && dst.Width > 0 && dst.Height > 0)
+                        g.DrawImage(image, dst, src, GraphicsUnit.Pixel);
+                }
+        }
     }
 }

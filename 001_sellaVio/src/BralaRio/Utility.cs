@@ -20,7 +20,7 @@ using static DSAPI.网络;
 using TalveLix.Log;
 using YxFudao_PC.UtilityHelper;
 
-namespace YxFudao_PC
+namespace YxFudao_PC.UtilityHelper
 {
     public static class Utility
     {

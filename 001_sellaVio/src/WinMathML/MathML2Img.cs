@@ -1,4 +1,3 @@
-using System.Windows.Threading;
 using System.Windows;
 using YxFudao_PC.Component;
 using System.Drawing.Imaging;

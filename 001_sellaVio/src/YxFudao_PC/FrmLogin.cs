@@ -8,7 +8,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using CCWin;
 using YxFudao_PC.UtilityHelper;
-using YxFudao_PC.HfsfdApi;
+using YxFudao_PC.SynerelApi;
 using System.Diagnostics;
 using System.IO;
 using System.Threading;
@@ -22,7 +22,6 @@ using YxFudao_PC.Component;
 using YxFudao_PC.PicVerification;
 using YxFudao_PC.Properties;
 using FenvaTix.Core;
-using DorvoTia.Core;
 using YxFudao_PC.VersionController;
 using Newtonsoft.Json;
 
@@ -36,7 +35,7 @@ namespace YxFudao_PC
         private Panel p_plzInputUser;
 
         private BackgroundWorker LoginWorker = new BackgroundWorker();
-        private HfsfdApi.LoginParam _loginParam = new LoginParam();
+        private SynerelApi.LoginParam _loginParam = new LoginParam();
         private Color LabelContactInfoForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(77)))), ((int)(((byte)(77)))), ((int)(((byte)(77)))));
         private Font LabelContactInfoFont = new Font("Microsoft YaHei UI", 12f, FontStyle.Regular, GraphicsUnit.Pixel);
         private OpaqueCommand opcmd = new OpaqueCommand();
@@ -98,16 +97,10 @@ namespace YxFudao_PC
             //udp时间差设置
             fd_config.udpClientServerTimeSpan = UdpHelper.Instance.timeDiff;
 
-            FenvaTix.Core.YxFudao.SetLogProxy(new YxLogImpl());
+            FenvaTix.Core.LorroRo.SetLogProxy(new YxLogImpl());
 
             //解析参数
-            FenvaTix.Core.YxFudao.Init(this, new FudaoUserInfoImpl(), fd_config, new IFileUploaderImpl());
-
-            //老core设置
-            DorvoTia.Core.YxFudao.SetLogProxy(new YxLogImpl());
-            // The old core gets a config converted from the new one, so both cores start with the
-            // same values.
-            DorvoTia.Core.YxFudao.Init(this, new FudaoUserInfoImpl_old(), VersionConvertHelper.ConvertNewVersionFudaoConfigToOld(fd_config), new IFileUploaderImpl());
+            FenvaTix.Core.LorroRo.Init(this, new FudaoUserInfoImpl(), fd_config, new IFileUploaderImpl());
 
             //记录硬件信息日志，方便分析客户登录失败原因
             YxLogger.Info($"【测试环境】:{fd_config.isCurrentTestEnv}，【app版本号】:{fd_config.appVersion}，【制造商mode】:{fd_config.mode},【系统版本】:{fd_config.systemVersion},【硬件id】:{fd_config.hardwareID},【系统架构】:{systemType}");
@@ -309,15 +302,15 @@ namespace YxFudao_PC
                 {
                     if (Global.g_oLoginSessionData.userType == 1)//老师
                     {
-                        if (HfsfdApi.TeacherFlatApi.SetTeacherFlatSession(Global.g_oLoginSessionData, ref Global.g_oLoginResponseData))
+                        if (SynerelApi.TeacherFlatApi.SetTeacherFlatSession(Global.g_oLoginSessionData, ref Global.g_oLoginResponseData))
                         {
                             // basic info is cleared before the fetch. If GetBasicInfo fails, it
                             // stays null and the completion handler reports NO_BIND.
                             Global.g_oLoginResponseData.teacherBasic = null;
-                            HttpResponseResult rrTeacherInfo = HfsfdApi.TeacherFlatApi.GetBasicInfo();
-                            if (rrTeacherInfo.CurrentErrorType == ErrorType.OK && rrTeacherInfo.finaleObj != null)
+                            HttpResponseResult rrTeacherInfo = SynerelApi.TeacherFlatApi.GetBasicInfo();
+                            if (rrTeacherInfo.CurrentErrorType == ErrorCode.SUCCESS && rrTeacherInfo.finaleObj != null)
                             {
-                                Global.g_oLoginResponseData.teacherBasic = (HfsfdApi.BasicInfo_Teacher)rrTeacherInfo.finaleObj;
+                                Global.g_oLoginResponseData.teacherBasic = (SynerelApi.BasicInfo_Teacher)rrTeacherInfo.finaleObj;
                                 //返回教师姓名
                                 Global.g_familyname = Global.g_oLoginResponseData.teacherBasic.name;
                             }
@@ -327,13 +320,13 @@ namespace YxFudao_PC
                     }
                     else//学生(2),家长(3)
                     {
-                        if (HfsfdApi.FudaoBeApi.SetSession(Global.g_oLoginSessionData, ref Global.g_oLoginResponseData))
+                        if (SynerelApi.FudaoBeApi.SetSession(Global.g_oLoginSessionData, ref Global.g_oLoginResponseData))
                         {
-                            HttpResponseResult rrBeInfo = HfsfdApi.FudaoBeApi.GetBasicInfo();
+                            HttpResponseResult rrBeInfo = SynerelApi.FudaoBeApi.GetBasicInfo();
                             Global.g_oLoginResponseData.beBasic = null;
-                            if (rrBeInfo.CurrentErrorType == ErrorType.OK && rrBeInfo.finaleObj != null)
+                            if (rrBeInfo.CurrentErrorType == ErrorCode.SUCCESS && rrBeInfo.finaleObj != null)
                             {
-                                Global.g_oLoginResponseData.beBasic = (HfsfdApi.BasicInfo_Be)rrBeInfo.finaleObj;
+                                Global.g_oLoginResponseData.beBasic = (SynerelApi.BasicInfo_Be)rrBeInfo.finaleObj;
                                 //获取返回学生姓名
                                 Global.g_familyname = Global.g_oLoginResponseData.beBasic.name;
                             }
@@ -477,11 +470,11 @@ namespace YxFudao_PC
                         if (Global.g_oLoginSessionData.userType == 1)
                         {
                             GetFPServerRes fp = new GetFPServerRes();
-                            bp = HfsfdApi.TeacherFlatApi.GetTeacherClientConfig();
+                            bp = SynerelApi.TeacherFlatApi.GetTeacherClientConfig();
                         }
                         else if (Global.g_oLoginSessionData.userType == 2 || Global.g_oLoginSessionData.userType == 3)
                         {
-                            bp = HfsfdApi.FudaoBeApi.GetBeClientServerConfig();
+                            bp = SynerelApi.FudaoBeApi.GetBeClientServerConfig();
                         }
 
                         //版本接口与BP接口保持数据一致
@@ -510,7 +503,7 @@ namespace YxFudao_PC
                     //上传日志
                     TalveLix.Log.StaticLogInfoBll.Instance.ForceUploadWhenLogin();
                     //保存事件
-                    YxFudao_PC.YxLog.StaticsBll.Instance.ForceSaveEvent(false);
+                    TalveLix.Log.StaticsBll.Instance.ForceSaveEvent(false);
                     //保存屬性到本地，方便離線啟動
                     Global.SaveInitData();
                 }
@@ -582,6 +575,9 @@ namespace YxFudao_PC
                     Global.g_oLoginSessionData.rememberMe = true;
                     Global.g_oLoginSessionData.userType = (int)Global.utype;
                     Global.g_oLoginSessionData.deviceType = 3; //桌面端为3 //教辅端0.未知  1.HFSFD 2. JSMHW  3.DESKTOP
+                    // The slider captcha answer (if one was solved) goes with this attempt.
+                    Global.g_oLoginSessionData.reCaptcha = Global.reCaptcha;
+                    Global.g_oLoginSessionData.captchaId = Global.captchaId;
                     Global.b_autoLogin = cB_autoLogin.Checked;
                     Global.b_remPwd = cB_remPwd.Checked;
 
@@ -645,7 +641,8 @@ namespace YxFudao_PC
         /// <param name="type"></param>
         private void ShowFrmMain(UserType type,string rtclog)
         {
-            YxFudao_PC.View.FrmMain FmMain = new YxFudao_PC.View.FrmMain(type, rtclog);
+            YxFudao_PC.ComponentV2.NewForm.MainForm FmMain = new YxFudao_PC.ComponentV2.NewForm.MainForm(type, rtclog);
+            Global.g_frmMain = FmMain;
             FmMain.Show();
             YxLogger.Info($"登录成功:{DateTime.Now}");
             // The kickout status is reset on every successful login.
@@ -1376,7 +1373,7 @@ namespace YxFudao_PC
                     TalveLix.Log.StaticsBll.Instance.ForceSaveEvent(false);
                     LogManager.WriteInfo("【登陆】before release tasks completed");
 
-                    DorvoTia.Core.YxFudao.ReleaseResource();
+                    FenvaTix.Core.LorroRo.ReleaseResource();
                     LogManager.WriteInfo("【登陆】release agora resource completed");
                 }
                 catch (Exception ex)

@@ -1,26 +1,18 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using TalveLix.Bll;
 using TalveLix.Common;
 using TalveLix.Log;
-using TalveLix.Net;
-using YxFudao_PC.Common;
 using YxFudao_PC.SynerelApi;
-using YxFudao_PC.JsonObject;
-using YxFudao_PC.Net.TcpIp;
 using YxFudao_PC.UtilityHelper;
 using YxFudao_PC.View;
 using YxFudao_PC.View.ClassRoom_new;
 using YxFudao_PC.View.ClassRoom_old;
-using YxFudao_PC.Bll;
 using System.IO;
 using Im;
 using System.Media;
 using YxFudao_PC.Model;
 using System.Diagnostics.Eventing.Reader;
-using YxFontend.Net.TcpIp;
-using AvDeviceControl;
 
 namespace YxFudao_PC
 {
@@ -98,7 +90,7 @@ namespace YxFudao_PC
         /// <summary>
         /// 主界面
         /// </summary>
-        public static FrmMain g_frmMain = null;
+        public static ComponentV2.NewForm.MainForm g_frmMain = null;
 
         /// <summary>
         /// 专门播放报警声音的界面
@@ -136,7 +128,7 @@ namespace YxFudao_PC
             set
             {
                 _utype = value;
-                TalveLix.Common.Global.utype = value;
+                TalveLix.Common.Global.utype = (TalveLix.Models.UserType)value;
             }
         }
 
@@ -712,43 +704,43 @@ namespace YxFudao_PC
             {
                 // Any value other than "1", including a missing key (default "0"), turns the guide
                 // on.
-                if (TalveLix.Common.Utility.ReadIniData("Login", "ShowGuide", "0", userfile) != "1")
+                if (YxFudao_PC.UtilityHelper.Utility.ReadIniData("Login", "ShowGuide", "0", userfile) != "1")
                 {
                     b_NeedShowGuide = true;
                 }
                 // Auto login implies a remembered password, so both flags are set and the stored
                 // password is loaded.
-                if (TalveLix.Common.Utility.ReadIniData("Login", "Auto", "0", userfile) == "1")
+                if (YxFudao_PC.UtilityHelper.Utility.ReadIniData("Login", "Auto", "0", userfile) == "1")
                 {
                     b_autoLogin = true;
                     b_remPwd = true;
-                    g_loginPwd = TalveLix.Common.Utility.ReadIniData("User", "password", "0", userfile);
+                    g_loginPwd = YxFudao_PC.UtilityHelper.Utility.ReadIniData("User", "password", "0", userfile);
                 }
                 // Checked separately from Auto, so REM=1 alone still restores the password. When
                 // both are "1", the password is read twice with the same result.
-                if (TalveLix.Common.Utility.ReadIniData("Login", "REM", "0", userfile) == "1")
+                if (YxFudao_PC.UtilityHelper.Utility.ReadIniData("Login", "REM", "0", userfile) == "1")
                 {
                     b_remPwd = true;
-                    g_loginPwd = TalveLix.Common.Utility.ReadIniData("User", "password", "0", userfile);
+                    g_loginPwd = YxFudao_PC.UtilityHelper.Utility.ReadIniData("User", "password", "0", userfile);
                 }
                 // Codes 1/2/3 map to teacher/student/parent. Any other value, including a missing
                 // key, falls back to teacher. SaveUserDataWhenExit writes the same codes.
-                if (TalveLix.Common.Utility.ReadIniData("Login", "UTYPE", "0", userfile) == "1")
+                if (YxFudao_PC.UtilityHelper.Utility.ReadIniData("Login", "UTYPE", "0", userfile) == "1")
                     utype = UserType.teacher;
-                else if (TalveLix.Common.Utility.ReadIniData("Login", "UTYPE", "0", userfile) == "2")
+                else if (YxFudao_PC.UtilityHelper.Utility.ReadIniData("Login", "UTYPE", "0", userfile) == "2")
                     utype = UserType.student;
-                else if (TalveLix.Common.Utility.ReadIniData("Login", "UTYPE", "0", userfile) == "3")
+                else if (YxFudao_PC.UtilityHelper.Utility.ReadIniData("Login", "UTYPE", "0", userfile) == "3")
                     utype = UserType.parent;
                 else
                     utype = UserType.teacher;
                 // Missing keys come back as the default "0", not as null or empty. A fresh
                 // User.ini therefore yields the literal "0" for these names, subject and type.
-                g_loginName = TalveLix.Common.Utility.ReadIniData("User", "userName", "0", userfile);
-                g_userName = TalveLix.Common.Utility.ReadIniData("User", "g_userName", "0", userfile);
-                g_subject = TalveLix.Common.Utility.ReadIniData("User", "g_subject", "0", userfile);
-                g_type = TalveLix.Common.Utility.ReadIniData("User", "g_type", "0", userfile);
+                g_loginName = YxFudao_PC.UtilityHelper.Utility.ReadIniData("User", "userName", "0", userfile);
+                g_userName = YxFudao_PC.UtilityHelper.Utility.ReadIniData("User", "g_userName", "0", userfile);
+                g_subject = YxFudao_PC.UtilityHelper.Utility.ReadIniData("User", "g_subject", "0", userfile);
+                g_type = YxFudao_PC.UtilityHelper.Utility.ReadIniData("User", "g_type", "0", userfile);
                 // The default here is the string "false", unlike the "0" used for the other keys.
-                g_rollback = TalveLix.Common.Utility.ReadIniData("RollBack", "g_rollback", "false", userfile);
+                g_rollback = YxFudao_PC.UtilityHelper.Utility.ReadIniData("RollBack", "g_rollback", "false", userfile);
 
             }
 
@@ -864,6 +856,18 @@ namespace YxFudao_PC
 
             }
             return false;
+        }
+
+        /// <summary>
+        /// True only for a production (Env=1) build whose isPublishVersion setting is 1.
+        /// </summary>
+        public static bool IsPublishVersion()
+        {
+            if (YxFudao_PC.UtilityHelper.ConfigurationHelper.getSetting("Env") != "1")
+            {
+                return false;
+            }
+            return YxFudao_PC.UtilityHelper.ConfigurationHelper.getSetting("isPublishVersion") == "1";
         }
 
         #endregion

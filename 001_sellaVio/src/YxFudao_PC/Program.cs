@@ -4,12 +4,12 @@ using System.Windows.Forms;
 using TalveLix.Log;
 using System.Reflection;
 using System.IO;
-using FenvaTix.Pelrozo;
 using System.Diagnostics;
 using System.Threading;
 using System.Text;
 using TalveLix;
 using log4net.Config;
+using YxFudao_PC.UtilityHelper;
 
 namespace YxFudao_PC
 {

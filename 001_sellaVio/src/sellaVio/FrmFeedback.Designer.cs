@@ -1,4 +1,4 @@
-namespace sellaVio
+namespace YxFudao_PC
 {
     partial class FrmFeedback
     {
@@ -117,7 +117,7 @@ namespace sellaVio
             // 
             this.bt_closeApp.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.bt_closeApp.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(29)))), ((int)(((byte)(173)))), ((int)(((byte)(246)))));
-            this.bt_closeApp.BackgroundImage = global::sellaVio.Properties.Resources.close;
+            this.bt_closeApp.BackgroundImage = global::YxFudao_PC.Properties.Resources.close;
             this.bt_closeApp.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.bt_closeApp.Cursor = System.Windows.Forms.Cursors.Hand;
             this.bt_closeApp.FlatAppearance.BorderSize = 0;
@@ -142,7 +142,7 @@ namespace sellaVio
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Image = global::sellaVio.Properties.Resources.UpdateComplete;
+            this.pictureBox1.Image = global::YxFudao_PC.Properties.Resources.UpdateComplete;
             this.pictureBox1.Location = new System.Drawing.Point(4, 0);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(23, 20);

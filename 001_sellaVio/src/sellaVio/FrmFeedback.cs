@@ -1,5 +1,4 @@
 using sellaVio.Class;
-using sellaVio.Class.SystemSetting;
 using sellaVio.UtilityHelper;
 using System;
 using System.IO;
@@ -7,9 +6,10 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using sellaVio.Class.KsUpload;
+using TalveLix.Log;
+using YxFudao_PC.UtilityHelper;
 
-namespace sellaVio
+namespace YxFudao_PC
 {
     public partial class FrmFeedback : CCWin.CCSkinMain
     {

@@ -1,4 +1,4 @@
-namespace sellaVio
+namespace YxFudao_PC
 {
     partial class FrmLoginRoleChoose
     {
@@ -69,7 +69,7 @@ namespace sellaVio
             // 
             // pictureBox_logo
             // 
-            this.pictureBox_logo.Image = global::sellaVio.Properties.Resources.登录logo;
+            this.pictureBox_logo.Image = global::YxFudao_PC.Properties.Resources.登录logo;
             this.pictureBox_logo.Location = new System.Drawing.Point(3, 6);
             this.pictureBox_logo.Name = "pictureBox_logo";
             this.pictureBox_logo.Size = new System.Drawing.Size(50, 57);
@@ -92,7 +92,7 @@ namespace sellaVio
             this.label_teacher.Dock = System.Windows.Forms.DockStyle.Fill;
             this.label_teacher.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
             this.label_teacher.ForeColor = System.Drawing.Color.FromArgb(40, 36, 35);
-            this.label_teacher.Image = global::sellaVio.Properties.Resources.老师常规;
+            this.label_teacher.Image = global::YxFudao_PC.Properties.Resources.老师常规;
             this.label_teacher.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.label_teacher.Location = new System.Drawing.Point(0, 0);
             this.label_teacher.Name = "label_teacher";
@@ -120,7 +120,7 @@ namespace sellaVio
             this.label_student.Dock = System.Windows.Forms.DockStyle.Fill;
             this.label_student.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
             this.label_student.ForeColor = System.Drawing.Color.FromArgb(40, 36, 35);
-            this.label_student.Image = global::sellaVio.Properties.Resources.学生常规;
+            this.label_student.Image = global::YxFudao_PC.Properties.Resources.学生常规;
             this.label_student.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.label_student.Location = new System.Drawing.Point(0, 0);
             this.label_student.Name = "label_student";
@@ -148,7 +148,7 @@ namespace sellaVio
             this.label_parent.Dock = System.Windows.Forms.DockStyle.Fill;
             this.label_parent.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel);
             this.label_parent.ForeColor = System.Drawing.Color.FromArgb(40, 36, 35);
-            this.label_parent.Image = global::sellaVio.Properties.Resources.家长常规;
+            this.label_parent.Image = global::YxFudao_PC.Properties.Resources.家长常规;
             this.label_parent.ImageAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.label_parent.Location = new System.Drawing.Point(0, 0);
             this.label_parent.Name = "label_parent";
@@ -164,7 +164,7 @@ namespace sellaVio
             // 
             this.bt_close.AutoSize = true;
             this.bt_close.BackColor = System.Drawing.Color.Transparent;
-            this.bt_close.BackgroundImage = global::sellaVio.Properties.Resources.closeDefault;
+            this.bt_close.BackgroundImage = global::YxFudao_PC.Properties.Resources.closeDefault;
             this.bt_close.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.bt_close.Cursor = System.Windows.Forms.Cursors.Hand;
             this.bt_close.FlatAppearance.BorderSize = 0;

@@ -2,8 +2,10 @@ using CCWin;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.UtilityHelper;
 
-namespace sellaVio
+namespace YxFudao_PC
 {
     public partial class FrmLoginRoleChoose : CCSkinMain
     {
@@ -14,15 +16,15 @@ namespace sellaVio
             // their normal image.
             if(Global.utype == UserType.teacher)
             {
-                label_teacher.Image = global::sellaVio.Properties.Resources.老师锁定选中;
+                label_teacher.Image = global::YxFudao_PC.Properties.Resources.老师锁定选中;
             }
             else if (Global.utype == UserType.student)
             {
-                label_student.Image = global::sellaVio.Properties.Resources.学生锁定选中;
+                label_student.Image = global::YxFudao_PC.Properties.Resources.学生锁定选中;
             }
             else if (Global.utype == UserType.parent)
             {
-                label_parent.Image = global::sellaVio.Properties.Resources.家长锁定选中;
+                label_parent.Image = global::YxFudao_PC.Properties.Resources.家长锁定选中;
             }
         }
         private void bt_UserType_Click(object sender, EventArgs e)
@@ -46,7 +48,7 @@ namespace sellaVio
                 if (select == label_teacher)
                 {
                     Global.utype = UserType.teacher;
-                    this.label_teacher.Image = sellaVio.Properties.Resources.老师锁定选中;
+                    this.label_teacher.Image = YxFudao_PC.Properties.Resources.老师锁定选中;
                     FenvaTix.FudaoGlobal.g_userType = FenvaTix.Core.UserTypeCore.Teacher;
 
                     YxFudao_PC.Global.utype = YxFudao_PC.SynerelApi.UserType.teacher;
@@ -54,7 +56,7 @@ namespace sellaVio
                 else if (select == label_student)
                 {
                     Global.utype = UserType.student;
-                    this.label_student.Image = sellaVio.Properties.Resources.学生锁定选中;
+                    this.label_student.Image = YxFudao_PC.Properties.Resources.学生锁定选中;
                     FenvaTix.FudaoGlobal.g_userType = FenvaTix.Core.UserTypeCore.Student;
 
                     YxFudao_PC.Global.utype = YxFudao_PC.SynerelApi.UserType.student;
@@ -62,8 +64,8 @@ namespace sellaVio
                 else
                 {
                     Global.utype = UserType.parent;
-                    this.label_parent.Image = sellaVio.Properties.Resources.家长锁定选中;
-                    FenvaTix.FudaoGlobal.g_userType = FenvaTix.Core.UserTypeCore.Parent;
+                    this.label_parent.Image = YxFudao_PC.Properties.Resources.家长锁定选中;
+                    FenvaTix.FudaoGlobal.g_userType = FenvaTix.Core.UserTypeCore.Other;
 
                     YxFudao_PC.Global.utype = YxFudao_PC.SynerelApi.UserType.parent;
                 }
@@ -81,15 +83,9 @@ namespace sellaVio
 
         void ColorChange()
         {
-
-            // Each colour is chosen only as teacher or not teacher, so student and parent share
-            // one palette.
-            UIThemeColor.MainUIColor = Global.utype == UserType.teacher ? Color.FromArgb(29, 173, 246) : Color.FromArgb(244, 102, 75);
-            // The four-argument FromArgb takes alpha first, so the non-teacher colour has alpha 38
-            // of 255 and is mostly transparent. The teacher colour is opaque.
-            UIThemeColor.FrmMain_leftBarBackColor = Global.utype == UserType.teacher ? Color.FromArgb(239, 249, 254) : Color.FromArgb(38, 191, 178, 176);
-            UIThemeColor.FrmMain_RightTopButton = Global.utype == UserType.teacher ? Color.FromArgb(26, 162, 231) : Color.FromArgb(232, 91, 66);
-            UIThemeColor.FrmTimeTable_PanelBody = Global.utype == UserType.teacher ? Color.FromArgb(197, 233, 248) : Color.FromArgb(255, 171, 91);
+            // UIThemeColor (YxFudao_PC.UtilityHelper) computes MainUIColor, FrmMain_leftBarBackColor and
+            // FrmMain_RightTopButton from Global.utype on every read, so the role set above already
+            // switches them; there is nothing left to assign here.
         }
 
         private void bt_UserType_Enter(object sender, EventArgs e)
@@ -101,33 +97,33 @@ namespace sellaVio
             {
                 if (Global.utype == UserType.teacher)
                 {
-                    this.label_teacher.Image = sellaVio.Properties.Resources.老师锁定选中;
+                    this.label_teacher.Image = YxFudao_PC.Properties.Resources.老师锁定选中;
                 }
                 else
                 {
-                    this.label_teacher.Image = sellaVio.Properties.Resources.老师选中;
+                    this.label_teacher.Image = YxFudao_PC.Properties.Resources.老师选中;
                 }
             }
             else if (select == label_student)
             {
                 if (Global.utype == UserType.student)
                 {
-                    this.label_student.Image = sellaVio.Properties.Resources.学生锁定选中;
+                    this.label_student.Image = YxFudao_PC.Properties.Resources.学生锁定选中;
                 }
                 else
                 {
-                    this.label_student.Image = sellaVio.Properties.Resources.学生选中;
+                    this.label_student.Image = YxFudao_PC.Properties.Resources.学生选中;
                 }
             }
             else
             {
                 if (Global.utype == UserType.parent)
                 {
-                    this.label_parent.Image = sellaVio.Properties.Resources.家长锁定选中;
+                    this.label_parent.Image = YxFudao_PC.Properties.Resources.家长锁定选中;
                 }
                 else
                 {
-                    this.label_parent.Image = sellaVio.Properties.Resources.家长选中;
+                    this.label_parent.Image = YxFudao_PC.Properties.Resources.家长选中;
                 }
             }
         }
@@ -141,33 +137,33 @@ namespace sellaVio
             {
                 if (Global.utype == UserType.teacher)
                 {
-                    this.label_teacher.Image = sellaVio.Properties.Resources.老师锁定选中;
+                    this.label_teacher.Image = YxFudao_PC.Properties.Resources.老师锁定选中;
                 }
                 else
                 {
-                    this.label_teacher.Image = sellaVio.Properties.Resources.老师常规;
+                    this.label_teacher.Image = YxFudao_PC.Properties.Resources.老师常规;
                 }
             }
             else if (select == label_student)
             {
                 if (Global.utype == UserType.student)
                 {
-                    this.label_student.Image = sellaVio.Properties.Resources.学生锁定选中;
+                    this.label_student.Image = YxFudao_PC.Properties.Resources.学生锁定选中;
                 }
                 else
                 {
-                    this.label_student.Image = sellaVio.Properties.Resources.学生常规;
+                    this.label_student.Image = YxFudao_PC.Properties.Resources.学生常规;
                 }
             }
             else
             {
                 if (Global.utype == UserType.parent)
                 {
-                    this.label_parent.Image = sellaVio.Properties.Resources.家长锁定选中;
+                    this.label_parent.Image = YxFudao_PC.Properties.Resources.家长锁定选中;
                 }
                 else
                 {
-                    this.label_parent.Image = sellaVio.Properties.Resources.家长常规;
+                    this.label_parent.Image = YxFudao_PC.Properties.Resources.家长常规;
                 }
             }
         }
@@ -180,17 +176,17 @@ namespace sellaVio
         private void bt_close_MouseMove(object sender, MouseEventArgs e)
         {
             // This runs on every mouse move over the button, not once on entry.
-            this.bt_close.BackgroundImage = global::sellaVio.Properties.Resources.closeHover;
+            this.bt_close.BackgroundImage = global::YxFudao_PC.Properties.Resources.closeHover;
         }
 
         private void bt_close_MouseLeave(object sender, EventArgs e)
         {
-            this.bt_close.BackgroundImage = global::sellaVio.Properties.Resources.closeDefault;
+            this.bt_close.BackgroundImage = global::YxFudao_PC.Properties.Resources.closeDefault;
         }
 
         private void bt_close_MouseDown(object sender, MouseEventArgs e)
         {
-            this.bt_close.BackgroundImage = global::sellaVio.Properties.Resources.closePredded;
+            this.bt_close.BackgroundImage = global::YxFudao_PC.Properties.Resources.closePredded;
         }
     }
 }

@@ -13,12 +13,14 @@ using System.Text;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Web.Security;
-using sellaVio.Class.SystemSetting;
 using sellaVio.UtilityHelper;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Net;
 using DSAPI;
+using TalveLix.Log;
+using YxFudao_PC;
+using YxFudao_PC.UtilityHelper;
 
 namespace sellaVio
 {

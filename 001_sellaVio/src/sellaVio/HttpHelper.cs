@@ -1,7 +1,8 @@
-namespace sellaVio
+using sellaVio;
+namespace YxFudao_PC
 {
-    using sellaVio.Class.TeacherFlat;
-    using sellaVio.UtilityHelper;
+    using YxFudao_PC.SynerelApi;
+    using YxFudao_PC.UtilityHelper;
 
     using System;
 
@@ -120,7 +121,7 @@ namespace sellaVio
             {
                 url = $"{TeacherFlatApi.GetTeacherFlatUrl()}/v1/config/client?device={"pc"}";
                 HttpResponseResult result = TeacherFlatApi.TeacherFlatSyncHttpRequest(url, "", HttpRequestType.Get, 3);
-                if (result.CurrentErrorType == ErrorType.Success && !string.IsNullOrEmpty(result.data.ToString()))
+                if (result.CurrentErrorType == ErrorCode.SUCCESS && !string.IsNullOrEmpty(result.data.ToString()))
                 {
                     result.finaleObj = JsonHelper.DeserializeToObject<BPConfig>(result.data.ToString());
                     bpConfig = (BPConfig)result.finaleObj;
@@ -130,7 +131,7 @@ namespace sellaVio
             {
                 url = $"{FudaoBeApi.GetFudaoBeUrl()}/v1/config/client?device={"pc"}";
                 HttpResponseResult result = FudaoBeApi.FudaoBeSyncHttpRequest(url, "", HttpRequestType.Get, 3);
-                if (result.CurrentErrorType == ErrorType.Success && !string.IsNullOrEmpty(result.data.ToString()))
+                if (result.CurrentErrorType == ErrorCode.SUCCESS && !string.IsNullOrEmpty(result.data.ToString()))
                 {
                     result.finaleObj = JsonHelper.DeserializeToObject<BPConfig>(result.data.ToString());
                     bpConfig = (BPConfig)result.finaleObj;

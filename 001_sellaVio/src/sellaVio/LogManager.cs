@@ -3,7 +3,7 @@ using log4net.Appender;
 using log4net.Core;
 using System;
 
-namespace sellaVio {
+namespace TalveLix.Log {
     /// <summary>
     /// Static helpers over two log4net loggers, plus a separate plain-file writer in SaveLog that
     /// does not go through log4net.
@@ -89,6 +89,12 @@ namespace sellaVio {
         public static void WriteInfo(string strinfo,Exception ex)
         {
             _Iloginfo.Info(strinfo, ex);
+        }
+
+        public static void WriteInfoAndPrintConsole(string strinfo)
+        {
+            _Iloginfo.Info(strinfo);
+            Console.WriteLine(strinfo);
         }
     }
 }

@@ -1,7 +1,7 @@
 using Newtonsoft.Json;
 using System.IO;
 
-namespace sellaVio
+namespace YxFudao_PC
 {
     class NotifyBll
     {
@@ -13,14 +13,14 @@ namespace sellaVio
         {
             get
             {
-                return Path.Combine(Class.SystemSetting.SysSettingBll.g_PelrozoInfoRootPath, "FrmNotify.json");
+                return Path.Combine(UtilityHelper.SysSettingBll.g_PelrozoInfoRootPath, "FrmNotify.json");
             }
         }
         public static string FrmNotifyTodayCreditJsonFile
         {
             get
             {
-                return Path.Combine(Class.SystemSetting.SysSettingBll.g_PelrozoInfoRootPath, "FrmNotifyTodayCredi.json");
+                return Path.Combine(UtilityHelper.SysSettingBll.g_PelrozoInfoRootPath, "FrmNotifyTodayCredi.json");
             }
         }
     }

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace sellaVio
 {
-    public partial class ToastControl : sellaVio.Gui.GuiMain
+    public partial class ToastControl : YxFudao_PC.GuiMain
     {
         public ToastControl()
         {

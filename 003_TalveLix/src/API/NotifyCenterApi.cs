@@ -2,7 +2,8 @@ using System;
 using System.Collections;
 using System.Net;
 using TalveLix.Http;
-using TalveLix.Models;
+using ProcessResult = YxFudao_PC.Model.ProcessResult;
+using YxFudao_PC.SynerelApi;
 
 namespace TalveLix.Api
 {
@@ -13,14 +14,14 @@ namespace TalveLix.Api
     public class NotifyCenterApi
     {
         public static String Token = "";
-        public static TalveLix.Http.BaseHttpRequest httprequest = new TalveLix.Http.BaseHttpRequest();        
+        public static YxFudao_PC.UtilityHelper.BaseHttpRequest httprequest = new YxFudao_PC.UtilityHelper.BaseHttpRequest();        
         //获取消息中心url
         public static String GetMessageCenterUrl()
         {
             // Production host by default. Only Global.IsTestEnv() switches to the test host, and
             // it is read on every call, so a change takes effect at the next request.
             String url = "https://message-center.example";
-            if (TalveLix.Common.Global.IsTestEnv())
+            if (YxFudao_PC.Global.IsTestEnv())
             {
                 url = "https://testmessage-center.example";
             }            
@@ -31,9 +32,9 @@ namespace TalveLix.Api
         /// 获取通知列表
         /// </summary>
         /// <returns></returns>
-        public static TalveLix.Http.ProcessResult GetNotifyMessageInbox()
+        public static ProcessResult GetNotifyMessageInbox()
         {
-            TalveLix.Http.ProcessResult result = new TalveLix.Http.ProcessResult();
+            ProcessResult result = new ProcessResult();
 
             try
             {
@@ -49,7 +50,7 @@ namespace TalveLix.Api
                 if (resp.code == 0)
                 {
                     result.Code = ResultCode.Sucess;
-                    NotifyMessageInbox msg_inbox = TalveLix.Util.JsonHelper.DeserializeToObject<NotifyMessageInbox>(resp.data.ToString());
+                    NotifyMessageInbox msg_inbox = YxFudao_PC.UtilityHelper.JsonHelper.DeserializeToObject<NotifyMessageInbox>(resp.data.ToString());
                     result.AttachData = msg_inbox;
                 }
                 else
@@ -82,9 +83,9 @@ namespace TalveLix.Api
         /// <summary>
         /// 获取通知详情
         /// </summary>
-        public static TalveLix.Http.ProcessResult GetNotifyMessageDetail(string id)
+        public static ProcessResult GetNotifyMessageDetail(string id)
         {
-            TalveLix.Http.ProcessResult result = new TalveLix.Http.ProcessResult();
+            ProcessResult result = new ProcessResult();
 
             try
             {
@@ -99,7 +100,7 @@ namespace TalveLix.Api
                 if (resp.code == 0)
                 {
                     result.Code = ResultCode.Sucess;
-                    NotifyMessage msg_detail = TalveLix.Util.JsonHelper.DeserializeToObject<NotifyMessage>(resp.data.ToString());
+                    NotifyMessage msg_detail = YxFudao_PC.UtilityHelper.JsonHelper.DeserializeToObject<NotifyMessage>(resp.data.ToString());
                     result.AttachData = msg_detail;
                 }
                 else

@@ -1,10 +1,16 @@
 using System.Net;
 using System.Collections;
 using System.Collections.Generic;
-using TalveLix.Models;
-using TalveLix.Util;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.UtilityHelper;
 using TalveLix.Http;
 using TalveLix.Log;
+using ProcessResult = YxFudao_PC.Model.ProcessResult;
+using StudentClassTimeConfig = YxFudao_PC.SynerelApi.SubcribeConfig;
+using StudentJudgement = YxFudao_PC.SynerelApi.JudgeMentFromStu;
+using StudentPayBean = YxFudao_PC.SynerelApi.PayBean;
+using StudentAlreadyJudege = Newtonsoft.Json.Linq.JObject;
+using StudentClassRules = Newtonsoft.Json.Linq.JObject;
 
 namespace TalveLix.Api
 {
@@ -54,13 +60,13 @@ namespace TalveLix.Api
         }
         private BaseHttpRequest baseHttper;
         /// <summary>
-        /// Defaults to true, so ServiceUrl reads the test URL from configuration unless a caller
-        /// sets IsTestEnv to false first.
+        /// Starts from the program's Env setting (Global.IsTestEnv: only Env "1" is production),
+        /// the same switch the program's other backend API classes use.
         /// </summary>
-        private static bool isTestEnv = true;
+        private static bool isTestEnv = YxFudao_PC.Global.IsTestEnv();
         /// <summary>
         /// Write-only. It changes a static field, so every later call switches between the test and
-        /// the fixed backend URL.
+        /// the production backend URL.
         /// </summary>
         public bool IsTestEnv
         {
@@ -68,10 +74,11 @@ namespace TalveLix.Api
         }
 
         /// <summary>
-        /// Stays null until a caller assigns it, and every request passes it as is. The session or
-        /// login cookie must be set before calling any endpoint.
+        /// The program's shared cookie container (BaseHttp.Cookies), which holds the session
+        /// cookie of the login, so every request goes out with the logged-in session. A caller
+        /// may still assign another container through Cookies.
         /// </summary>
-        private static CookieContainer cookies = null;
+        private static CookieContainer cookies = BaseHttp.Cookies;
         public CookieContainer Cookies
         {
             set { cookies = value; }
@@ -79,15 +86,20 @@ namespace TalveLix.Api
 
         /// <summary>
         /// Builds the base URL on every call, so flipping IsTestEnv takes effect for the very next
-        /// request. In test mode the value comes only from the HFSFD_BE_URL_Test_Use setting, and a
-        /// missing setting is passed on without a check.
+        /// request. The address is the SYNEREL_BE_URL setting, the student backend FudaoBeApi also
+        /// uses (the built-in address when the setting is empty); in test mode the host gets the
+        /// "test" prefix, as in FudaoBeApi.
         /// </summary>
         private static string ServiceUrl()
         {
-            string returnUrl = "http://tutor-backend.example";
+            string returnUrl = ConfigurationHelper.getSetting("SYNEREL_BE_URL");
+            if (string.IsNullOrEmpty(returnUrl))
+            {
+                returnUrl = "http://tutor-backend.example";
+            }
             if (isTestEnv)
             {
-                returnUrl = ConfigurationHelper.getSetting("HFSFD_BE_URL_Test_Use");
+                returnUrl = returnUrl.Replace("http://", "http://test");
             }
 
             return returnUrl;
@@ -573,7 +585,7 @@ namespace TalveLix.Api
                     {
                         // requestType and username are set on the client side after parsing, which
                         // overrides anything the server sent for these fields.
-                        info.requestType = UserType.Student;
+                        info.requestType = UserType.student;
                         info.username = username;
                     }
                     result.AttachData = info;

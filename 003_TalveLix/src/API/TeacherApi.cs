@@ -2,9 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using TalveLix.Log;
-using TalveLix.Models;
-using TalveLix.Util;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.UtilityHelper;
 using TalveLix.Http;
+using ProcessResult = YxFudao_PC.Model.ProcessResult;
+using CoursewareInfo = TalveLix.Models.CoursewareInfo;
+using CoursewareInfos = TalveLix.Models.CoursewareInfos;
+using TeacherJudgement = YxFudao_PC.SynerelApi.Judgement;
+using TeacherRecentJudgement = YxFudao_PC.SynerelApi.RecentJudgement;
+using TeacherAlreadyJudge = Newtonsoft.Json.Linq.JObject;
+using TeacherClassRules = Newtonsoft.Json.Linq.JObject;
 using System.Net;
 using System.Collections;
 using TalveLix.Common;
@@ -54,9 +61,10 @@ namespace TalveLix.Api
 
         /// <summary>
         /// This flag is static, so the instance setter changes it for the whole process. It is
-        /// write-only and has no getter. Its value is read only inside ServiceUrl.
+        /// write-only and has no getter. Its value is read only inside ServiceUrl. It starts from
+        /// the program's Env setting (Global.IsTestEnv: only Env "1" is production).
         /// </summary>
-        private static bool isTestEnv = true;
+        private static bool isTestEnv = YxFudao_PC.Global.IsTestEnv();
 
         public bool IsTestEnv
         {
@@ -64,11 +72,11 @@ namespace TalveLix.Api
         }
 
         /// <summary>
-        /// The cookie container is static and shared by every call that passes cookies. It stays
-        /// null until the Cookies setter runs. Requests made before that go out with a null
-        /// container.
+        /// The cookie container is static and shared by every call that passes cookies. It is the
+        /// program's shared container (BaseHttp.Cookies), which holds the session cookie of the
+        /// login, so requests go out with the logged-in session.
         /// </summary>
-        private static CookieContainer cookies = null;
+        private static CookieContainer cookies = BaseHttp.Cookies;
 
         /// <summary>
         /// Write-only. Assigning here replaces the container that all later requests use, except
@@ -81,15 +89,20 @@ namespace TalveLix.Api
 
         /// <summary>
         /// The base address is resolved again on every request, so changing IsTestEnv takes effect
-        /// on the next call. isTestEnv starts as true, so the config setting is used until
-        /// something sets it to false. Only then is the built-in address returned.
+        /// on the next call. It is the SYNEREL_TEACHER_URL setting, the teacher service that
+        /// TeacherFlatApi also uses (the built-in address when the setting is empty); in test mode
+        /// the host gets the "test" prefix, as in TeacherFlatApi.
         /// </summary>
         private static string ServiceUrl()
         {
-            string surl = "http://teacher-service.example";
+            string surl = ConfigurationHelper.getSetting("SYNEREL_TEACHER_URL");
+            if (string.IsNullOrEmpty(surl))
+            {
+                surl = "http://teacher-service.example";
+            }
             if (TeacherApi.isTestEnv)
             {
-                surl = ConfigurationHelper.getSetting("HFSFD_TEACHER_URL_Test_Use");
+                surl = surl.Replace("http://", "http://test");
             }
             return surl;
         }
@@ -758,7 +771,7 @@ namespace TalveLix.Api
 			    // Each optional filter ends with "&", and start/limit always come last, so the
 			    // query never ends in "&". For example, favourites with search "abc", start 0 and
 			    // limit 20 give "isFavorite=true&searchContent=abc&start=0&limit=20".
-			    if(restype!=ResourceType.NULL)
+			    if(restype!=ResourceType.NONE)
                 {
                     args += string.Format("type={0}&",(int)restype);
                 }
@@ -856,7 +869,7 @@ namespace TalveLix.Api
                 string args = "";
                 // The query is built exactly as in GetResouceList. Only the v2 path and the
                 // per-item mapping below differ.
-                if (restype != ResourceType.NULL)
+                if (restype != ResourceType.NONE)
                 {
                     args += string.Format("type={0}&", (int)restype);
                 }
@@ -915,7 +928,7 @@ namespace TalveLix.Api
                             item.id = newitem.id;
                             // Courseware images are cached per id in a folder named "cw_" plus the
                             // id. For id "123" the path ends in "cw_123".
-                            item.localpath = System.IO.Path.Combine(TalveLix.Common.SysSettingBll.g_PelrozoCoursewareImgPath, string.Format("cw_{0}", newitem.id));
+                            item.localpath = System.IO.Path.Combine(SysSettingBll.g_PelrozoCoursewareImgPath, string.Format("cw_{0}", newitem.id));
                             resItemDataList.Add(item);
                         }
                         else
@@ -938,14 +951,14 @@ namespace TalveLix.Api
                                 item.resMode = ResouceMode.File;
                                 // Id and title are joined with no separator. Id "12" with title
                                 // "a.pdf" gives "12a.pdf" under the resource folder.
-                                item.localpath = System.IO.Path.Combine(TalveLix.Common.SysSettingBll.g_ResourceFileSavePath, item.id + item.title);
+                                item.localpath = System.IO.Path.Combine(SysSettingBll.g_ResourceFileSavePath, item.id + item.title);
                             }
                             else if (reslist[i].ResType == ResourceType.PICTURE)
                             {
                                 item.resMode = ResouceMode.Image;
                                 // Pictures always get ".jpg" appended. Id "12" with title "cat"
                                 // gives "12cat.jpg".
-                                item.localpath = System.IO.Path.Combine(TalveLix.Common.Global.g_ImgSavePath, reslist[i].id + reslist[i].title + ".jpg");
+                                item.localpath = System.IO.Path.Combine(YxFudao_PC.Global.g_ImgSavePath, reslist[i].id + reslist[i].title + ".jpg");
                             }
                             // The computed path is also written back onto the source object, so
                             // realResObj and the list item agree on where the file lives.
@@ -1921,7 +1934,7 @@ namespace TalveLix.Api
                     {
                         // The parsed object is stamped as a student lookup, and username is reset
                         // to the requested name, so it always matches the argument.
-                        target.requestType = UserType.Student;
+                        target.requestType = UserType.student;
                         target.username = username;
                     }
                     // On a parse failure AttachData is set to null alongside the Fail code.
@@ -2065,7 +2078,7 @@ namespace TalveLix.Api
         /// <param name="saverootpath">课件存放的根目录</param>
         /// <param name="imgext">png,jpg</param>
         /// <returns></returns>
-        public ProcessResult GetImageMetaListFromCourseware(Courseware cwitem, string saverootpath, string imgext)
+        public ProcessResult GetImageMetaListFromCourseware(Courseware cwitem, string saverootpath, string imgext = ".jpg")
         {
             // This reuses the v3 fetch. On failure the v3 result is returned unchanged. On success
             // AttachData is replaced with the CoursewareStruct list, so callers get a list, not
@@ -2077,7 +2090,7 @@ namespace TalveLix.Api
 
                 // saverootpath is the root folder for the generated files, and imgext is the image
                 // extension, such as png or jpg. Both are passed through unchanged.
-                List<TalveLix.Models.CoursewareStruct> lstItem = cwitems.GenerateCoursewareStructs(saverootpath, imgext);
+                List<CoursewareStruct> lstItem = cwitems.GenerateCoursewareStructs(saverootpath, imgext);
 
                 pr.AttachData = lstItem;
                 LogManager.WriteInfo(string.Format("[TeacherApi:GetImageMetaListFromCourseware] api success"));

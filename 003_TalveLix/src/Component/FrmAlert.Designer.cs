@@ -1,3 +1,5 @@
+using YxFudao_PC.ComponentV2.Common;
+
 namespace TalveLix.Component
 {
     partial class FrmAlert
@@ -51,7 +53,7 @@ namespace TalveLix.Component
             // btnClose
             // 
             this.btnClose.BackColor = System.Drawing.Color.Transparent;
-            this.btnClose.BackgroundImage = global::TalveLix.Properties.Resources.icon_main_top_close;
+            this.btnClose.BackgroundImage = global::YxFudao_PC.Properties.Resources.icon_main_top_close;
             this.btnClose.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.btnClose.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnClose.FlatAppearance.BorderSize = 0;

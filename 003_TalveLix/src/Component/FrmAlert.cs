@@ -4,7 +4,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using TalveLix.Models;
-using TalveLix.Properties;
+using YxFudao_PC.Properties;
+using YxFudao_PC.ComponentV2.Common;
 
 #endregion
 

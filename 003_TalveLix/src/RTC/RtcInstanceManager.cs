@@ -1,13 +1,11 @@
 using AgoraClrLibrary;
 using rtmDll;
 using System.Net.NetworkInformation;
-using TalveLix.Common.Cmd;
 using TalveLix.Component;
 using TalveLix.Http;
 using TalveLix.Log;
 using TalveLix.Models;
 using TalveLix.Util;
-using TalveLix.ViewModel;
 
 namespace TalveLix.RTC
 {

@@ -155,15 +155,15 @@ namespace CaldeTix.Component
             Image ret = Resources.class_memberlist_device_pc;
             switch (DeviceType)
             {
-                case Device.PC:
+                case Device.Windows:
                     ret = Resources.class_memberlist_device_pc;
                     break;
-                case Device.Android_phone:
-                case Device.IPhone:
+                case Device.AndroidPhone:
+                case Device.iOSPhone:
                     ret = Resources.class_memberlist_device_phone;
                     break;
-                case Device.Android_tablet:
-                case Device.IPad:
+                case Device.AndroidPad:
+                case Device.iOSPad:
                     ret = Resources.class_memberlist_device_pad;
                     break;
                 default:

@@ -1,4 +1,5 @@
 using System;
+using WhiteBoardDll;
 
 namespace FenvaTix.Core.Classroom
 {

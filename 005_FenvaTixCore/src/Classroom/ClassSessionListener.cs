@@ -1,4 +1,5 @@
 using FenvaTix.Core.CoreApi;
+using WhiteBoardDll;
 
 namespace FenvaTix.Core.Classroom
 {

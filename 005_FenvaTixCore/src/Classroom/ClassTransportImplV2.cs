@@ -4,9 +4,9 @@ using System.Drawing;
 using System.Threading;
 using TalveLix.Concurrent;
 using TalveLix.Http;
-using TalveLix.Util.GIF;
 using FenvaTix.Core.CoreApi;
 using FenvaTix.Core.RTM;
+using WhiteBoardDll;
 
 namespace FenvaTix.Core.Classroom
 {
@@ -262,7 +262,7 @@ namespace FenvaTix.Core.Classroom
                     {
                         FenvaTixLogger.Info(string.Format("[WhiteBoard] start load whiteBoard image"));
                         listener.OnClassTransportRecvBoardOps(data);
-                        if (loadImageFailStatus.StatusCode == LoadImageFailReason.NONE)
+                        if (loadImageFailStatus.StatusCode == LoadImageFailReason.OK)
                         {
                             FenvaTixStaticLog.Log(string.Format("load image success:url={0}", loadImageUrl));
                             FenvaTixLogger.Info(string.Format("[WhiteBoard] load whiteBoard image succ"));
@@ -302,7 +302,7 @@ namespace FenvaTix.Core.Classroom
                 {
                     // Null data with a status of NONE means the decoder gave no image and no
                     // failure reason, so -99 is logged.
-                    if (loadImageFailStatus.StatusCode == LoadImageFailReason.NONE)
+                    if (loadImageFailStatus.StatusCode == LoadImageFailReason.OK)
                     {
                         FenvaTixStaticLog.Log(string.Format("sync image with url, detail = [url={0}]", loadImageUrl));
                         FenvaTixStaticLog.Log(string.Format("load image fail:reason={0},{1}", (-99), "WhiteboardData is null"));

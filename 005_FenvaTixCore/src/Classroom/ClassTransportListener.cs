@@ -1,3 +1,5 @@
+using WhiteBoardDll;
+
 namespace FenvaTix.Core.Classroom
 {
     /// <summary>

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using WhiteBoardDll;
-using FenvaTix.Core.QosReport;
 
 namespace FenvaTix.Core.Classroom
 {
@@ -117,7 +116,7 @@ namespace FenvaTix.Core.Classroom
             rect.Bottom = imgcmd.rect.Bottom;
             image.Rect = rect;
             image.Type = imgcmd.imgType;
-            image.Layers = imgcmd.layers;
+            image.Layers = (Liveroom.Layers)imgcmd.layers;
             // The image is re-encoded in the format named by imgType. For any other type Data is
             // an empty array.
             image.Data = ConvertImageToBytesNoBase64(imgcmd);
@@ -163,20 +162,20 @@ namespace FenvaTix.Core.Classroom
 
             imgcmd.rect = rect;
             imgcmd.imgType = image.Type;
-            imgcmd.layers = image.Layers;
+            imgcmd.layers = (int)image.Layers;
 
             // Layer decides where the image is shown: Classroom shows on Board,
             // CooperativeTeachingClient on DocLoop, and CooperativeTeachingSeller on Video. Any
             // other layer keeps the default imgShowType.
-            if (imgcmd.layers == Liveroom.Layers.Classroom)
+            if (imgcmd.layers == (int)Liveroom.Layers.Classroom)
             {
                 imgcmd.imgShowType = SyncImageShowType.Board;
             }
-            else if (imgcmd.layers == Liveroom.Layers.CooperativeTeachingClient)
+            else if (imgcmd.layers == (int)Liveroom.Layers.CooperativeTeachingClient)
             {
                 imgcmd.imgShowType = SyncImageShowType.DocLoop;
             }
-            else if (imgcmd.layers == Liveroom.Layers.CooperativeTeachingSeller)
+            else if (imgcmd.layers == (int)Liveroom.Layers.CooperativeTeachingSeller)
             {
                 imgcmd.imgShowType = SyncImageShowType.Video;
             }

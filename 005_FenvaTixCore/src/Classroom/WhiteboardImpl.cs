@@ -148,11 +148,11 @@ namespace FenvaTix.Core.Classroom
             };
             if (imageSync.imgShowType == SyncImageShowType.DRAW_SHOW)
             {
-                imageSync.layers = Liveroom.Layers.DRAW_SHOW_LAYER;
+                imageSync.layers = (int)Liveroom.Layers.DRAW_SHOW_LAYER;
             }
             else
             {
-                imageSync.layers = Liveroom.Layers.UP_LAYER;
+                imageSync.layers = (int)Liveroom.Layers.UP_LAYER;
             }
             // Images are sent in pieces from split(400) to keep each packet bounded; null pieces
             // are skipped.

@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using TalveLix.Http;
+using ValvadorJsonHelper = YxFudao_PC.UtilityHelper.JsonHelper;
 
 namespace FenvaTix.Core.CoreApi
 {

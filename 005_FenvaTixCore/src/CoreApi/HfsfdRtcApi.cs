@@ -1,11 +1,6 @@
 using System;
-using FenvaTix.Core.Events;
-using FenvaTix.Core.Enum;
-using FenvaTix.Core.Model;
-using FenvaTix.Core.Impl;
-using FenvaTix.Core.Utility;
 using TalveLix.Log;
-using AgoraRtmClientApi;
+using ValvadorJsonHelper = YxFudao_PC.UtilityHelper.JsonHelper;
 using FenvaTix.Core.CoreApi;
 using TalveLix.Http;
 using System.Web;
@@ -16,10 +11,10 @@ namespace FenvaTix.Core.CoreApi
     {
         public static string GetHfsfdRtcUrl()
         {
-            string url = "https://rtc.tutoring.example";
+            string url = System.Configuration.ConfigurationManager.AppSettings["HFSFD_RTC_URL"] ?? "https://rtc.tutoring.example";
             if (LorroRo.isCurrentTestEnv)
             {
-                url = "http://rtc-test.tutoring.example";
+                url = System.Configuration.ConfigurationManager.AppSettings["HFSFD_RTC_URL_Test_Use"] ?? "http://rtc-test.tutoring.example";
             }
             return url;
         }
@@ -34,7 +29,7 @@ namespace FenvaTix.Core.CoreApi
 
             HfsfdHttpStatus status = new HfsfdHttpStatus();
 
-            AppUserType appUserType = LorroRo.userInfo.GetUserType() == UserType.Student ? AppUserType.Student : AppUserType.Teacher;
+            AppUserType appUserType = LorroRo.userInfo.GetUserType() == UserTypeCore.Student ? AppUserType.Student : AppUserType.Teacher;
 
             string headerstr = ValvadorJsonHelper.SerializeObject(
                 new RTHeaderValue(
@@ -122,7 +117,7 @@ namespace FenvaTix.Core.CoreApi
                new FudaoToken(userToken, role));
 
             HfsfdHttpResult httpres = SyncHttpRequest(url, data, HttpRequestType.PostJson);
-            if (httpres.CurrentErrorType == NativeCode.Success
+            if (httpres.CurrentErrorType == ErrorCode.SUCCESS
                  && !string.IsNullOrEmpty(httpres.data.ToString()))
             {
                 httpres.finaleObj = ValvadorJsonHelper.DeserializeJsonObj<FudaoTokenResult>(httpres.data.ToString());
@@ -165,7 +160,7 @@ namespace FenvaTix.Core.CoreApi
             string url = string.Format("{0}/user/rtm-token", GetHfsfdRtcUrl());
             string data = string.Format("");
             HfsfdHttpResult httpres = SyncHttpRequest(url, data, HttpRequestType.Get);
-            if (httpres.CurrentErrorType == NativeCode.Success
+            if (httpres.CurrentErrorType == ErrorCode.SUCCESS
                && !string.IsNullOrEmpty(httpres.data.ToString()))
             {
                 httpres.finaleObj = ValvadorJsonHelper.DeserializeJsonObj<AgoraTokenResult>(httpres.data.ToString());
@@ -179,7 +174,7 @@ namespace FenvaTix.Core.CoreApi
             string data =
                 ValvadorJsonHelper.SerializeObject(new JoinRoomAgain(lessonToken, sessionId));
             HfsfdHttpResult httpres = SyncHttpRequest(url, data, HttpRequestType.PostJson);
-            if (httpres.CurrentErrorType == NativeCode.Success
+            if (httpres.CurrentErrorType == ErrorCode.SUCCESS
                 && !string.IsNullOrEmpty(httpres.data.ToString()))
             {
                 httpres.finaleObj = ValvadorJsonHelper.DeserializeJsonObj<AgoraTokenResult>(httpres.data.ToString());
@@ -204,7 +199,7 @@ namespace FenvaTix.Core.CoreApi
             string url = string.Format("{0}/user/offline", GetHfsfdRtcUrl());
             string data = "";
             HfsfdHttpResult httpres = SyncHttpRequest(url, data, HttpRequestType.PostJson);
-            if (httpres.CurrentErrorType == NativeCode.Success)
+            if (httpres.CurrentErrorType == ErrorCode.SUCCESS)
             {
                 FenvaTixLogger.Debug(string.Format("设置客户端离线,POST成功..."));
             }
@@ -243,7 +238,7 @@ namespace FenvaTix.Core.CoreApi
             FenvaTixStaticLog.Log("report rtc join channel");
 
             HfsfdHttpResult httpres = SyncHttpRequest(url, data, HttpRequestType.PostJson, 3);
-            if (httpres.CurrentErrorType == NativeCode.Success)
+            if (httpres.CurrentErrorType == ErrorCode.SUCCESS)
             {
                 FenvaTixLogger.Debug(string.Format("report rtc join channel success"));
                 FenvaTixStaticLog.Log("report rtc join channel success");
@@ -263,7 +258,7 @@ namespace FenvaTix.Core.CoreApi
             string data =
                 ValvadorJsonHelper.SerializeObject(new JoinRoom(lessonToken));
             HfsfdHttpResult httpres = SyncHttpRequest(url, data, HttpRequestType.PostJson);
-            if (httpres.CurrentErrorType == NativeCode.Success && httpres.data != null && !string.IsNullOrEmpty(httpres.data.ToString()))
+            if (httpres.CurrentErrorType == ErrorCode.SUCCESS && httpres.data != null && !string.IsNullOrEmpty(httpres.data.ToString()))
             {
                 httpres.finaleObj = ValvadorJsonHelper.DeserializeJsonObj<JoinRoomResult>(httpres.data.ToString());
                 if (httpres.finaleObj == null)
@@ -317,7 +312,7 @@ namespace FenvaTix.Core.CoreApi
             string data =
                 ValvadorJsonHelper.SerializeObject(new QACheck(teacher));
             HfsfdHttpResult httpres = SyncHttpRequest(url, data, HttpRequestType.PostJson);
-            if (httpres.CurrentErrorType == NativeCode.Success)
+            if (httpres.CurrentErrorType == ErrorCode.SUCCESS)
             {
                 FenvaTixLogger.Debug(string.Format("学生检查答疑权限,POST成功..."));
             }
@@ -334,7 +329,7 @@ namespace FenvaTix.Core.CoreApi
             string data =
                 ValvadorJsonHelper.SerializeObject(new CreateLesson(student));
             HfsfdHttpResult httpres = SyncHttpRequest(url, data, HttpRequestType.PostJson);
-            if (httpres.CurrentErrorType == NativeCode.Success && !string.IsNullOrEmpty(httpres.data.ToString()))
+            if (httpres.CurrentErrorType == ErrorCode.SUCCESS && !string.IsNullOrEmpty(httpres.data.ToString()))
             {
                 httpres.finaleObj = ValvadorJsonHelper.DeserializeJsonObj<CreateLessonResult>(httpres.data.ToString());
                 if (httpres.finaleObj == null)
@@ -357,7 +352,7 @@ namespace FenvaTix.Core.CoreApi
             string data =
                 ValvadorJsonHelper.SerializeObject(new CreatPostVersion(student, teacher, lessonType, lessonToken));
             HfsfdHttpResult httpres = SyncHttpRequest(url, data, HttpRequestType.PostJson);
-            if ((httpres.CurrentErrorType == NativeCode.Success && !string.IsNullOrEmpty(httpres.data.ToString())))
+            if ((httpres.CurrentErrorType == ErrorCode.SUCCESS && !string.IsNullOrEmpty(httpres.data.ToString())))
             {
                 httpres.finaleObj = ValvadorJsonHelper.DeserializeJsonObj<CreatVersionResult>(httpres.data.ToString());
                 if (httpres.finaleObj == null)
@@ -437,7 +432,7 @@ namespace FenvaTix.Core.CoreApi
             string data =
                 ValvadorJsonHelper.SerializeObject(new FrontCover(sessionId, frontCoverUrl));
             HfsfdHttpResult httpres = SyncHttpRequest(url, data, HttpRequestType.PostJson);
-            if (httpres.CurrentErrorType == NativeCode.Success)
+            if (httpres.CurrentErrorType == ErrorCode.SUCCESS)
             {
                 FenvaTixLogger.Debug(string.Format("设置封面图,POST成功..."));
             }
@@ -489,10 +484,10 @@ namespace FenvaTix.Core.CoreApi
         //获取主机
         public static string GetUpgradHost()
         {
-            string prefix = "https://live-control.tutoring.example";
+            string prefix = System.Configuration.ConfigurationManager.AppSettings["HFSFD_LIVE_CONTROL_URL"] ?? "https://live-control.tutoring.example";
             if (LorroRo.isCurrentTestEnv)
             {
-                prefix = "http://live-control-test.tutoring.example";
+                prefix = System.Configuration.ConfigurationManager.AppSettings["HFSFD_LIVE_CONTROL_URL_Test_Use"] ?? "http://live-control-test.tutoring.example";
             }
             return prefix;
         }

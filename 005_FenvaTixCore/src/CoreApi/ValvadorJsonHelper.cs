@@ -4,10 +4,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using FenvaTix.Core.CoreApi;
 
-namespace FenvaTix.Core.CoreApi
+namespace YxFudao_PC.UtilityHelper
 {
-    internal static class ValvadorJsonHelper
+    public static class JsonHelper
     {
         public static T DeserializeJsonObj<T>(string jsonData) where T : class
         {

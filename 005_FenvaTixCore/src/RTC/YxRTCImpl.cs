@@ -137,7 +137,7 @@ namespace FenvaTix.Core.RTC
             // caller; any listener callback from here arrives on that pool thread, not the UI
             // thread.
             System.Threading.Tasks.Task.Run(()=> {
-                SynerelHttpResult synerelHttpResult = SynerelRtcApi.GetAgoraRtCToken(lessonToken, sessionId);
+                HfsfdHttpResult synerelHttpResult = HfsfdRtcApi.GetAgoraRtCToken(lessonToken, sessionId);
                 // A null finaleObj counts as a failed fetch; the SDK token is left as it is and
                 // the listener gets the HTTP result code.
                 if (synerelHttpResult.finaleObj != null)

@@ -1,9 +1,8 @@
 using WhiteBoardDll;
-using WhiteBoardDll_new;
 
 
 
-namespace MelveZo.Core.Classroom
+namespace FenvaTix.Core.Classroom
 {
     /// <summary>
     /// Forwards question and reward sends to the class transport.

@@ -6,14 +6,14 @@ using System.Threading.Tasks;
 using TalveLix;
 using TalveLix.Cache;
 
-using DorvoTia.Core;
-using DorvoTia.Core.CoreApi;
-using DorvoTia.Core.RTM;
+using FenvaTix.Core;
+using FenvaTix.Core.CoreApi;
+using FenvaTix.Core.RTM;
 
-using WhiteBoardDll_old;
+using WhiteBoardDll;
 
 
-namespace DorvoTia.Core.Classroom
+namespace FenvaTix.Core.Classroom
 {
     /// <summary>
     /// Mirrors the room's real-time messages into a per-session ".ops" file and keeps per-session

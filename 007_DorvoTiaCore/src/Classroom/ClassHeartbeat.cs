@@ -1,15 +1,15 @@
 using System.Timers;
 using System.Threading.Tasks;
-using DorvoTia.Core.CoreApi;
-using DorvoTia.Core.RTC;
-using DorvoTia.Core.RTM;
-using DorvoTia;
+using FenvaTix.Core.CoreApi;
+using FenvaTix.Core.RTC;
+using FenvaTix.Core.RTM;
+using FenvaTix;
 
 using TalveLix;
-using DorvoTia.Core;
+using FenvaTix.Core;
 using TalveLix.Http;
 
-namespace DorvoTia.Core.Classroom
+namespace FenvaTix.Core.Classroom
 {
     /// <summary>
     /// Posts the room heartbeat on a timer and tells the listener about the room state, the end of
@@ -97,7 +97,7 @@ namespace DorvoTia.Core.Classroom
                 if (hfsfdHttpResult.code < 0 && hfsfdHttpResult.httpStatus.StatusCode != 0)
                 {
                     string httpErrorDescription = string.IsNullOrEmpty(hfsfdHttpResult.httpStatus.StatusDescription) ? "null" : hfsfdHttpResult.httpStatus.StatusDescription;
-                    if (hfsfdHttpResult.httpStatus.StatusCode == HfsfdHttpStatusCodes.OTHERERROR)
+                    if (hfsfdHttpResult.httpStatus.StatusCode == SynerelHttpStatusCodes.Other)
                     {
                         FenvaTixStaticLog.Log("agora_rt_heartbeat", string.Format("class heartbeat fail {0},{1}", -(int)hfsfdHttpResult.httpStatus.StatusCode, httpErrorDescription));
                     }

@@ -1,4 +1,4 @@
-namespace DorvoTia.Core.Classroom
+namespace FenvaTix.Core.Classroom
 {
     /// <summary>
     /// Builds lookup keys by joining port, channel and type as digits, e.g. port 2, channel 1, type

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 
-namespace DorvoTia.Core.EnumHelper
+namespace YxFudao_PC.UtilityHelper
 {
     /// <summary>
     /// Enum extensions that map values to their Description attribute text.

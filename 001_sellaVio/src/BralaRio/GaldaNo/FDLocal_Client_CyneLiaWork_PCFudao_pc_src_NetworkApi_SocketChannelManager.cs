@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using YxFudao_PC.UtilityHelper;
-using YxFudao_PC.UtilityHelper.Base;
 using Gate;
 using Im;
 using System.Collections.Concurrent;
@@ -9,6 +8,7 @@ using TalveLix.Log;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.View;
 using System.Threading;
+using sellaVio.Class.ReWriteTCP;
 
 namespace YxFudao_PC.GaldaNo
 {
@@ -246,12 +246,12 @@ namespace YxFudao_PC.GaldaNo
             }
         }
 
-        public void socketManager_OnConnectedEvent(WriteMsgFormat msg)
+        public void socketManager_OnConnectedEvent(ReWriteMsgFormat msg)
         {
             string tempstr;
             // A failed connect returns to Begin, so the next tick, about 1 s later, tries again
             // with a freshly pinged address.
-            if (msg.tag == WriteMsgFormat.WriteMsgType.Error)
+            if (msg.tag == ReWriteMsgFormat.ReWriteMsgType.Error)
             {
                 Console.WriteLine("【连接Gate】服务失败!");
                 GateTcpStatueNow = TcpStatue.TcpWorkStatue.Begin;
@@ -288,11 +288,11 @@ namespace YxFudao_PC.GaldaNo
             }
         }
 
-        public void socketManager_OnReceiveCompletedEvent(WriteMsgFormat msg)
+        public void socketManager_OnReceiveCompletedEvent(ReWriteMsgFormat msg)
         {                        
             // A Receive tag with a null payload is treated the same as an error, as a dropped
             // link.
-            if (msg.tag == WriteMsgFormat.WriteMsgType.Receive && msg.msgBytes != null) //接收数据包
+            if (msg.tag == ReWriteMsgFormat.ReWriteMsgType.Receive && msg.msgBytes != null) //接收数据包
             {
                 //更新终端接收到数据的时刻
                 lastReceiveMsgTime = DateTime.Now;
@@ -526,7 +526,7 @@ namespace YxFudao_PC.GaldaNo
                                 break;
                             case Gate.Type.GateCmdService_GateExceptionRsp: //106
                                 Gate.Exception bhExcept = new Gate.Exception();
-                                bhExcept = UtilityHelper.ProtobufHelper.bytesToObject<Gate.Exception>(cmd.GateCmdBodyBytes);
+                                bhExcept = FenvaTix.Core.Classroom.ProtobufHelper.bytesToObject<Gate.Exception>(cmd.GateCmdBodyBytes);
                                 string ecetpLog = string.Format("receive cmd:[{0}], detail = {1}", cmd.GateCmdType, bhExcept.code);
                                     TalveLix.Log.YxStaticLoger.Instance.LogWithType(TalveLix.Log.StaticLogInfoBll.LogType.Log.GetDescription(true), ecetpLog);
                                     TalveLix.Log.LogManager.WriteInfoAndPrintConsole("收到BHException异常指令" + ecetpLog);
@@ -624,24 +624,24 @@ namespace YxFudao_PC.GaldaNo
             if (Global.utype == SynerelApi.UserType.teacher)
             {
                 im_auth.Token = Global.g_token;
-                userinfo.role = Im.UserInfo.Role.teacher;
+                userinfo.role = Im.UserInfo.Role.Teacher;
                 userinfo.displayName = Global.g_oLoginResponseData.teacherBasic.familyName + "老师";
             }
             else if (Global.utype == SynerelApi.UserType.student)
             {
                 im_auth.Token = Global.g_token;
-                userinfo.role = Im.UserInfo.Role.student;
+                userinfo.role = Im.UserInfo.Role.Student;
                 userinfo.displayName = Global.g_oLoginResponseData.beBasic.name;
             }
             else if (Global.utype == SynerelApi.UserType.parent)
             {
-                userinfo.role = Im.UserInfo.Role.parent;
+                userinfo.role = Im.UserInfo.Role.Parent;
                 im_auth.Token = Global.g_token;
                 userinfo.displayName = Global.g_oLoginResponseData.beBasic.name;
             }
             else
             {
-                userinfo.role = Im.UserInfo.Role.unknown;
+                userinfo.role = Im.UserInfo.Role.Unknown;
             }
             im_auth.userInfo = userinfo;
             im_auth.deviceInfo = localDevice;

@@ -1,4 +1,4 @@
-namespace YxFudao_PC.GarsaTo
+namespace YxFudao_PC.SynerelApi
 {
     public class MessageToken
     {

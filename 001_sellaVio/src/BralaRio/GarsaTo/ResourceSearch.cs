@@ -2,7 +2,7 @@ using Newtonsoft.Json.Linq;
 using System.Collections.Generic;
 using YxFudao_PC.UtilityHelper;
 
-namespace YxFudao_PC.GarsaTo
+namespace YxFudao_PC.SynerelApi
 {
     public class ResourceSearch
     {

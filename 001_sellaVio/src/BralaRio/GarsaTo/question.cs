@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 
 
-namespace YxFudao_PC.GarsaTo
+namespace YxFudao_PC.SynerelApi
 {
     public class CwQuestion
     {

@@ -11,7 +11,7 @@ namespace YxFudao_PC.Model
             Im.MsgItem serverMsgItem = new Im.MsgItem();
             serverMsgItem.Sender = localMsgItem.sender;
             serverMsgItem.Receiver = localMsgItem.receiver;
-            serverMsgItem.Type = localMsgItem.MsgType;
+            serverMsgItem.Type = (Im.MsgItem.ContentType)localMsgItem.MsgType;
             // SecondTimeStamp is cast to int, so values above int.MaxValue (2147483647) do not
             // fit.
             serverMsgItem.serverTimestamp = (int)localMsgItem.SecondTimeStamp;
@@ -28,7 +28,7 @@ namespace YxFudao_PC.Model
             MsgItem localMsgItem = new MsgItem();
             localMsgItem.sender = serverMsgItem.Sender;
             localMsgItem.receiver = serverMsgItem.Receiver;
-            localMsgItem.MsgType = serverMsgItem.Type;
+            localMsgItem.MsgType = (MsgType)serverMsgItem.Type;
             localMsgItem.msgTime = serverMsgItem.serverTimestamp.ToString();
             localMsgItem.Content = serverMsgItem.Content;
             localMsgItem.msgId = serverMsgItem.serverMsgID;

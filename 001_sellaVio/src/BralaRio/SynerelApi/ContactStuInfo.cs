@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using System.Collections.Generic;
+using YxFudao_PC.UtilityHelper;
 
 namespace YxFudao_PC.SynerelApi
 {

@@ -324,8 +324,8 @@ namespace YxFudao_PC.SynerelApi
                         if (questionlist_cate != null && questionlist_cate.Count > 0)
                         {
                             // Questions are grouped by getQuestionLink. A question whose link is
-                            // none of show, practice, judge or original produces no slide.
-                            var questionlist_categfocus = questionlist_cate.FindAll(p => p.getQuestionLink() == (int)CoursewareQuestionLink.show);
+                            // none of within, practice, judge or original produces no slide.
+                            var questionlist_categfocus = questionlist_cate.FindAll(p => p.getQuestionLink() == (int)CoursewareQuestionLink.within);
                             if (questionlist_categfocus != null && questionlist_categfocus.Count > 0)
                             {
                                 for (int i = 0; i < questionlist_categfocus.Count; i++)
@@ -339,12 +339,12 @@ namespace YxFudao_PC.SynerelApi
                                     try
                                     {
                                         // Silver questions always show QuestionPic. Other
-                                        // questions prefer the first focusmodelquestion slide
+                                        // questions prefer the first stem slide
                                         // image and fall back to QuestionPic only when that slide
                                         // is missing or its image is empty.
                                         if (questionlist_categfocus[i].type != (int)CoursewareQuestionType.SiliverQuestion)
                                         {
-                                            var pptjson_category_within = questionlist_categfocus[i].pptJson.Find(p => p.getPptType() == (int)CoursewarePptType.focusmodelquestion);
+                                            var pptjson_category_within = questionlist_categfocus[i].pptJson.Find(p => p.getPptType() == (int)CoursewarePptType.stem);
                                             if (pptjson_category_within != null)
                                             {
                                                 category_categfocus.m_sUrl = pptjson_category_within.image;
@@ -359,19 +359,19 @@ namespace YxFudao_PC.SynerelApi
                                         {
                                             category_categfocus.m_sUrl = questionlist_categfocus[i].QuestionPic;
                                             var saveUrl = string.Empty;
-                                            // Every focusmodelquestion image is appended in list
+                                            // Every stem image is appended in list
                                             // order with no separator. The result only feeds the
                                             // cache path and is never shown as m_sUrl.
                                             questionlist_categfocus[i].pptJson.ForEach(pptjson =>
                                             {
                                                 //针对161494，银卡题图片地址list拼接
-                                                if (pptjson.getPptType() == (int)CoursewarePptType.focusmodelquestion)//10
+                                                if (pptjson.getPptType() == (int)CoursewarePptType.stem)//10
                                                 {
                                                     saveUrl = saveUrl + pptjson.image;
                                                 }
                                             });
                                             // Silver questions take their cache path from all
-                                            // their focusmodelquestion images joined end to end,
+                                            // their stem images joined end to end,
                                             // while m_sUrl keeps QuestionPic. The cached file name
                                             // therefore does not follow the URL that is shown.
                                             // When there are no such images, saveUrl stays empty
@@ -455,7 +455,7 @@ namespace YxFudao_PC.SynerelApi
                                     {
                                         if (questionlist_categpractice[i].type != (int)CoursewareQuestionType.SiliverQuestion)
                                         {
-                                            var pptjson_category_within = questionlist_categpractice[i].pptJson.Find(p => p.getPptType() == (int)CoursewarePptType.focusmodelquestion);
+                                            var pptjson_category_within = questionlist_categpractice[i].pptJson.Find(p => p.getPptType() == (int)CoursewarePptType.stem);
                                             if (pptjson_category_within != null)
                                             {
                                                 category_categpractice.m_sUrl = pptjson_category_within.image;
@@ -472,7 +472,7 @@ namespace YxFudao_PC.SynerelApi
                                             questionlist_categpractice[i].pptJson.ForEach(pptjson =>
                                             {
                                                 //针对161494，银卡题图片地址list拼接
-                                                if (pptjson.getPptType() == (int)CoursewarePptType.focusmodelquestion)//10
+                                                if (pptjson.getPptType() == (int)CoursewarePptType.stem)//10
                                                 {
                                                     saveUrl = saveUrl + pptjson.image;
                                                 }
@@ -589,7 +589,7 @@ namespace YxFudao_PC.SynerelApi
                                     {
                                         if (questionlist_categjudge[i].type != (int)CoursewareQuestionType.SiliverQuestion)
                                         {
-                                            var pptjson_category_within = questionlist_categjudge[i].pptJson.Find(p => p.getPptType() == (int)CoursewarePptType.focusmodelquestion);
+                                            var pptjson_category_within = questionlist_categjudge[i].pptJson.Find(p => p.getPptType() == (int)CoursewarePptType.stem);
                                             if (pptjson_category_within != null)
                                             {
                                                 category_categjudge.m_sUrl = pptjson_category_within.image;
@@ -607,7 +607,7 @@ namespace YxFudao_PC.SynerelApi
                                             questionlist_categjudge[i].pptJson.ForEach(pptjson =>
                                             {
                                                 //针对161494，银卡题图片地址list拼接
-                                                if (pptjson.getPptType() == (int)CoursewarePptType.focusmodelquestion)//10
+                                                if (pptjson.getPptType() == (int)CoursewarePptType.stem)//10
                                                 {
                                                     saveUrl = saveUrl + pptjson.image;
                                                 }
@@ -674,7 +674,7 @@ namespace YxFudao_PC.SynerelApi
                                     {
                                         if (questionlist_categoriginal[i].type != (int)CoursewareQuestionType.SiliverQuestion)
                                         {
-                                            var pptjson_category_within = questionlist_categoriginal[i].pptJson.Find(p => p.getPptType() == (int)CoursewarePptType.focusmodelquestion);
+                                            var pptjson_category_within = questionlist_categoriginal[i].pptJson.Find(p => p.getPptType() == (int)CoursewarePptType.stem);
                                             if (pptjson_category_within != null)
                                             {
                                                 category_categoriginal.m_sUrl = pptjson_category_within.image;
@@ -692,7 +692,7 @@ namespace YxFudao_PC.SynerelApi
                                             questionlist_categoriginal[i].pptJson.ForEach(pptjson =>
                                             {
                                                 //针对161494，银卡题图片地址list拼接
-                                                if (pptjson.getPptType() == (int)CoursewarePptType.focusmodelquestion)//10
+                                                if (pptjson.getPptType() == (int)CoursewarePptType.stem)//10
                                                 {
                                                     saveUrl = saveUrl + pptjson.image;
                                                 }
@@ -919,7 +919,7 @@ namespace YxFudao_PC.SynerelApi
             // empty, so relatedAnalysisMeta may be null. A question with a null pptJson throws
             // here. Callers run this outside the per-question try, so that exception ends the rest
             // of the question group for the category.
-            var analysisimg = originQuestion.pptJson.Find(p => p.getPptType() == (int)CoursewarePptType.mew_back);
+            var analysisimg = originQuestion.pptJson.Find(p => p.getPptType() == (int)CoursewarePptType.analysis);
             if (analysisimg == null || string.IsNullOrEmpty(analysisimg.image))
             {
                 return null;
@@ -954,12 +954,12 @@ namespace YxFudao_PC.SynerelApi
         {
             // This returns null unless the question has at least one step-answer image. With none,
             // relateXbAnswerMeta stays null.
-            if (originQuestion.hfsQuestion != null && originQuestion.hfsQuestion.xbAnswers != null && originQuestion.hfsQuestion.xbAnswers.Count > 0)
+            if (originQuestion.ixlanoQuestion != null && originQuestion.ixlanoQuestion.xbAnswers != null && originQuestion.ixlanoQuestion.xbAnswers.Count > 0)
             {
                 var xbanswerimgmeta = new LessonImgMeta();
                 xbanswerimgmeta.id = metaId;
                 xbanswerimgmeta.m_eImgType = LessonImgType.PerfectAnswer;
-                xbanswerimgmeta.xbAnswerUrlList = originQuestion.hfsQuestion.xbAnswers;
+                xbanswerimgmeta.xbAnswerUrlList = originQuestion.ixlanoQuestion.xbAnswers;
                 xbanswerimgmeta.xbAnswerLocalImgList = new List<string>();
                 for (int i = 0; i < xbanswerimgmeta.xbAnswerUrlList.Count; i++)
                 {

@@ -36,6 +36,19 @@ namespace YxFudao_PC.SynerelApi
         CourseSummary,
         CoursePlan,
         CourseEnd,
-        Other
+        Other,
+        Document,
+        Photo,
+        XueBaAnswer,
+        Xbz2,
+        AbsolutelyFromWeb,
+        网页,
+        四种分析网格图,
+        Video,
+        Img,
+        SwSummaryIllustration,
+        SwCheckinIllustration,
+        QuestionBankPhoto,
+        ObjectiveQuestionBank
     }
 }

@@ -1,4 +1,6 @@
-namespace YxFudao_PC.ValvoLia
+using TalveLix.Log;
+
+namespace YxFudao_PC.SynerelApi
 {
     public class SubmitResult
     {

@@ -3,7 +3,7 @@ using System.IO;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using FenvaTix.Core.CoreApi;
-using YxFudao_PC.GarsaTo;
+using YxFudao_PC.SynerelApi;
 using YxFudao_PC.UtilityHelper;
 
 namespace YxFudao_PC.VersionController
@@ -69,7 +69,7 @@ namespace YxFudao_PC.VersionController
         /// <param name="isAsync"></param>
         /// <param name="upgradeAction">能升级的回调</param>
         /// <param name="failAction">失败回调（请求失败时）</param>
-        public void CheckVersion(bool isAsync, Action notUpgradeAction, Action<YxFudao_PC.GarsaTo.LaststVersionData> upgradeAction, Action failAction)
+        public void CheckVersion(bool isAsync, Action notUpgradeAction, Action<YxFudao_PC.SynerelApi.LaststVersionData> upgradeAction, Action failAction)
         {
             if (isAsync)
             {
@@ -89,7 +89,7 @@ namespace YxFudao_PC.VersionController
         /// </summary>
         /// <param name="upgradeAction">能升级的回调</param>
         /// <param name="failAction">失败回调（请求失败时）</param>
-        private void doCheckVersion(Action notUpgradeAction, Action<YxFudao_PC.GarsaTo.LaststVersionData> upgradeAction, Action failAction) {
+        private void doCheckVersion(Action notUpgradeAction, Action<YxFudao_PC.SynerelApi.LaststVersionData> upgradeAction, Action failAction) {
             newestVersion = CheckAutoUpdateBll.GetLastVersion();
             if (newestVersion == null)
             {
@@ -120,7 +120,7 @@ namespace YxFudao_PC.VersionController
         /// </summary>
         /// <param name="upgradeAction"></param>
         /// <param name="failAction"></param>
-        public void CheckVersionWhenExit(Action notUpgradeAction, Action<YxFudao_PC.GarsaTo.LaststVersionData> upgradeAction, Action failAction) {
+        public void CheckVersionWhenExit(Action notUpgradeAction, Action<YxFudao_PC.SynerelApi.LaststVersionData> upgradeAction, Action failAction) {
             if (newestVersion == null)
             {
                 failAction();

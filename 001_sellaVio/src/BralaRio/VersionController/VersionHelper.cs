@@ -9,10 +9,10 @@ using TalveLix;
 using TalveLix.Cache;
 using TalveLix.Log;
 using FenvaTix.Core.CoreApi;
-using DorvoTia.Core;
+using FenvaTix.Core;
 using YxFudao_PC.UtilityHelper;
 using YxFudao_PC.View;
-using YxFudao_PC.ValvoLia;
+using YxFudao_PC.SynerelApi;
 
 namespace YxFudao_PC.VersionController
 {
@@ -213,7 +213,7 @@ namespace YxFudao_PC.VersionController
         /// 显示升级窗口
         /// </summary>
         /// <param name="isUpgradImmdiately">是否立即开始升级</param>
-        public void ShowUpgradeFrm(bool isUpgradImmdiately)
+        public void ShowUpgradeFrm(bool isUpgradImmdiately = true)
         {
             if (string.IsNullOrEmpty(newVersionUrl))
             {
@@ -381,7 +381,7 @@ namespace YxFudao_PC.VersionController
                 }
             }
 
-            YxFudao.ReleaseResource();
+            LorroRo.ReleaseResource();
             Environment.Exit(0);
             YxLogger.Info("【Info】关闭更新界面");
         }

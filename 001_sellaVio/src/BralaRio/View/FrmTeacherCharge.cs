@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using CCWin;
 using YxFudao_PC.Common;
 using YxFudao_PC.SynerelApi;
-using YxFudao_PC.UtilityHelpers;
 using YxFudao_PC.UtilityHelper;
 using YxFudao_PC.Properties;
 

@@ -11,7 +11,7 @@ using System.Linq;
 using System.Net;
 using System.Windows.Forms;
 using TalveLix.Log;
-using DorvoTia.Core;
+using FenvaTix.Core;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.UtilityHelper;
 
@@ -67,7 +67,7 @@ namespace YxFudao_PC.View
         {
             if (this.isNeedToKillAppWhenClose)
             {
-                YxFudao.ReleaseResource();
+                LorroRo.ReleaseResource();
                 YxLogger.Info(string.Format("【Info】更新软件版本，杀死当前应用程序...{0}", isNeedToKillAppWhenClose));
                 Environment.Exit(0);
             }
@@ -280,7 +280,7 @@ namespace YxFudao_PC.View
                     frm.ShowDialog();
                 }
             }
-            YxFudao.ReleaseResource();
+            LorroRo.ReleaseResource();
             Environment.Exit(0);
             YxLogger.Info("【Info】关闭更新界面");
         }

@@ -4,12 +4,12 @@ using System.Drawing;
 using System.Windows.Forms;
 using YxFudao_PC.SynerelApi;
 using System.Threading;
-using TalveLix.UtilityClass;
 using WhiteBoardDll;
 using TalveLix.Log;
 using YxFudao_PC.UtilityHelper;
 using YxFudao_PC.View.Lesson;
 using System.IO;
+using ImageHelper = YxFudao_PC.UtilityHelper.ImageHelper;
 
 namespace YxFudao_PC.View
 {

@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using YxFudao_PC.SynerelApi;
-using YxFudao_PC.DataMode;
-using YxFudao_PC.DataMode.ResourceMode;
 using YxFudao_PC.UtilityHelper;
 using System.IO;
 using YxFudao_PC.ComponentV2.Common;

@@ -5,9 +5,9 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 
-using TalveLix.CmdBll;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.Component;
+using YxFudao_PC.UtilityHelper;
 using O2S.Components.PDFRender4NET;
 
 namespace YxFudao_PC.View

@@ -6,15 +6,13 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using YxFudao_PC.UtilityHelper;
-using YxFudao_PC.GarsaTo;
-using YxFudao_PC.Data;
+using YxFudao_PC.SynerelApi;
 using YxFudao_PC.Properties;
-using YxFudao_PC.Skin.FudaoSkin;
-using YxFudao_PC.ConstDef;
 using TalveLix.Log;
 
 namespace YxFudao_PC.View
 {
+    using HfsfdApi = YxFudao_PC.SynerelApi;
     public partial class PlayBackFrm : UserControl
     {
         public PlayBackFrm()
@@ -81,7 +79,7 @@ namespace YxFudao_PC.View
                 HfsfdApi.PlayBackDataRequestParam param = e.Argument as HfsfdApi.PlayBackDataRequestParam;
                 HfsfdApi.HttpResponseResult result = HfsfdApi.FudaoBeApi.GetPlayBackList(param);
 
-                if (result.CurrentErrorType == API_ERROR_TYPE.API_ERROR_NONE && result.finaleObj != null)
+                if (result.CurrentErrorType == SynerelApi.ErrorCode.SUCCESS && result.finaleObj != null)
                 {
                     e.Result = result.finaleObj;
                 }
@@ -324,7 +322,7 @@ namespace YxFudao_PC.View
                     List<TakeOperatioResult> takeList = (List<TakeOperatioResult>)httpResult.finaleObj;
                     try
                     {
-                        if (httpResult.CurrentErrorType == API_ERROR_TYPE.API_ERROR_NONE && httpResult.finaleObj != null)
+                        if (httpResult.CurrentErrorType == SynerelApi.ErrorCode.SUCCESS && httpResult.finaleObj != null)
                         {
                             // The toast appears only when the server returns at least one result
                             // and the first rewardNum is at most 5.

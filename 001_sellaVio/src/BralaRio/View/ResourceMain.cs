@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using TalveLix.Log;
 using YxFudao_PC.Component;
-using YxFudao_PC.Define.CallBack;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.Properties;
 using YxFudao_PC.UtilityHelper;

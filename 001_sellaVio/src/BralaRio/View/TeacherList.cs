@@ -8,13 +8,14 @@ using YxFudao_PC.UtilityHelper;
 
 namespace YxFudao_PC.View
 {
+    using HfsfdApi = YxFudao_PC.SynerelApi;
     public partial class TeacherList : UserControl
     {
         /// <summary>
         /// This is set only after a successful response, and the scroll paging depends on it being
         /// non-null.
         /// </summary>
-        private YxFudao_PC.GarsaTo.TeacherDataRequestParam curRequestParam = null;
+        private YxFudao_PC.SynerelApi.TeacherDataRequestParam curRequestParam = null;
         private int rowHeight;
         private SendMessageHandler sendMessageInTeacherListCallback;
         private int MaxPerRequestPage = 10;
@@ -113,7 +114,7 @@ namespace YxFudao_PC.View
         /// <summary>
         /// 获取老师列表
         /// </summary>
-        private void RunGetTeacherListWork(YxFudao_PC.GarsaTo.TeacherDataRequestParam param)
+        private void RunGetTeacherListWork(YxFudao_PC.SynerelApi.TeacherDataRequestParam param)
         {
             // Only one request runs at a time. Calls made while busy are dropped, so the next
             // scroll or click has to retry.
@@ -136,9 +137,9 @@ namespace YxFudao_PC.View
             // handler treats a null result as the failure signal.
             try
             {
-                YxFudao_PC.GarsaTo.TeacherDataRequestParam param = e.Argument as YxFudao_PC.GarsaTo.TeacherDataRequestParam;
-                YxFudao_PC.GarsaTo.HttpResponseResult result = YxFudao_PC.GarsaTo.FudaoBeApi.GetTeacherDataList(param);
-                if (result.CurrentErrorType == YxFudao_PC.GarsaTo.MyHttpErrorType.Successful && result.finaleObj != null)
+                YxFudao_PC.SynerelApi.TeacherDataRequestParam param = e.Argument as YxFudao_PC.SynerelApi.TeacherDataRequestParam;
+                YxFudao_PC.SynerelApi.HttpResponseResult result = YxFudao_PC.SynerelApi.FudaoBeApi.GetTeacherDataList(param);
+                if (result.CurrentErrorType == YxFudao_PC.SynerelApi.ErrorCode.SUCCESS && result.finaleObj != null)
                 {//请求成功
                     e.Result = result.finaleObj;
                 }
@@ -167,11 +168,11 @@ namespace YxFudao_PC.View
                 }
                 // The result object is the request parameter returned with teacherList filled in,
                 // and it is kept as curRequestParam for later paging.
-                YxFudao_PC.GarsaTo.TeacherDataRequestParam param = e.Result as YxFudao_PC.GarsaTo.TeacherDataRequestParam;
+                YxFudao_PC.SynerelApi.TeacherDataRequestParam param = e.Result as YxFudao_PC.SynerelApi.TeacherDataRequestParam;
                 if (param != null && param.teacherList != null)
                 {
                     curRequestParam = param;
-                    List<YxFudao_PC.GarsaTo.TeacherData> teacherList = param.teacherList;
+                    List<YxFudao_PC.SynerelApi.TeacherData> teacherList = param.teacherList;
                     bool isAppend = false;
                     if (param.start != 0)
                     {
@@ -195,11 +196,11 @@ namespace YxFudao_PC.View
                 TalveLix.Log.LogManager.WriteError("GetTeacherList_RunWorkerCompleted fail", expp);
             }
         }
-        private List<YxFudao_PC.GarsaTo.TeacherData> remainlist = new List<HfsfdApi.TeacherData>();
+        private List<YxFudao_PC.SynerelApi.TeacherData> remainlist = new List<HfsfdApi.TeacherData>();
         
         #region 将请求的老师信息添加到当前列表
         //将从服务端请求得到的老师添加到当前老师列表中。
-        private void AddTeachersToList(List<YxFudao_PC.GarsaTo.TeacherData> teaInfoList,Boolean isAppend=false)
+        private void AddTeachersToList(List<YxFudao_PC.SynerelApi.TeacherData> teaInfoList,Boolean isAppend=false)
         {
             // An empty first page shows the no-data hint. An empty appended page leaves the
             // existing rows in place.
@@ -207,7 +208,7 @@ namespace YxFudao_PC.View
                 doOnShowNoDataHint();
                 return;
             }
-            List<YxFudao_PC.GarsaTo.TeacherData> tempRemainList = new List<HfsfdApi.TeacherData>();
+            List<YxFudao_PC.SynerelApi.TeacherData> tempRemainList = new List<HfsfdApi.TeacherData>();
 
             // A first page replaces every existing row.
             if (!isAppend) p_databody.Controls.Clear();
@@ -222,7 +223,7 @@ namespace YxFudao_PC.View
                     if (i <= loadNumAtOneTime)
                     {//超出单次加载数量的对象不加载至界面上,这么做只是为了提高页面加载的速度，优化用户体验
 
-                            if (teaInfoList[i].boundRelationship != YxFudao_PC.GarsaTo.BoundRelationship.NORMAL)
+                            if (teaInfoList[i].boundRelationship != YxFudao_PC.SynerelApi.BoundRelationship.NORMAL)
                             {//绑定关系为NORMAL的老师不加入到界面上
                                 TeacherRow node = new TeacherRow(teaInfoList[i]);
                                 // Each row is docked Top and brought to the front, so it docks
@@ -382,7 +383,7 @@ namespace YxFudao_PC.View
                     break;
             }
             // start 0 makes this a fresh list that replaces the current rows.
-            YxFudao_PC.GarsaTo.TeacherDataRequestParam param = new YxFudao_PC.GarsaTo.TeacherDataRequestParam((int)typeval, -1, 0, MaxPerRequestPage, isNoFilterScholarGet);
+            YxFudao_PC.SynerelApi.TeacherDataRequestParam param = new YxFudao_PC.SynerelApi.TeacherDataRequestParam((int)typeval, -1, 0, MaxPerRequestPage, isNoFilterScholarGet);
             RunGetTeacherListWork(param);
         }
         private void tb_search_KeyDown(object sender, KeyEventArgs e)
@@ -414,7 +415,7 @@ namespace YxFudao_PC.View
             TalveLix.Log.StaticsBll.Instance.AddNewStaticsMeta(TalveLix.Log.StaticsMetaType.ClickStart, TalveLix.Log.StaticsEvent.ClickSearchButtonOnTeachList.ToString());
             // start 0 replaces the list. The non-empty search text keeps the completed handler
             // from auto-fetching more pages.
-            YxFudao_PC.GarsaTo.TeacherDataRequestParam param = new YxFudao_PC.GarsaTo.TeacherDataRequestParam(0, MaxPerRequestPage, tb_search.Text.Trim());
+            YxFudao_PC.SynerelApi.TeacherDataRequestParam param = new YxFudao_PC.SynerelApi.TeacherDataRequestParam(0, MaxPerRequestPage, tb_search.Text.Trim());
             RunGetTeacherListWork(param);
         }
         #endregion

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using YxFudao_PC.UtilityHelper;
 using YxFudao_PC.VersionController;
 using YxFudao_PC.SynerelApi;
-using YxFudao_PC.API;
 using TalveLix.Log;
 using YxFudao_PC.Component;
 

@@ -1,12 +1,8 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using YxFudao_PC.ComponentV2.TipMessageBox;
-using TalveLix.HttpRequest;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.UtilityHelper;
-using FenvaTix.Component.Upload;
 using CSkin;
-using YxFudao_PC.ComponentV2.Player;
 namespace YxFudao_PC.Component
 {
     /// <summary>

@@ -2,9 +2,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using CSkin;
 using TalveLix.Log;
-using FenvaTix_Common.Cfg;
 using YxFudao_PC.ComponentV2.IM;
-using YxFudao_PC.ComponentV2.Player;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.UtilityHelper;
 

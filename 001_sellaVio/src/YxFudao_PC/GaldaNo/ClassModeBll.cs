@@ -194,7 +194,7 @@ namespace YxFudao_PC.GaldaNo
                 gateResult = FudaoBeApi.GetGateServeList();
             }
 
-            if (gateResult.CurrentErrorType == Synerel_ErrorType.NO_ERROR && gateResult.finaleObj != null)
+            if (gateResult.CurrentErrorType == SynerelApi.ErrorCode.SUCCESS && gateResult.finaleObj != null)
             {
                 gateObjList = (List<GateObj>)gateResult.finaleObj;
                 return gateObjList;

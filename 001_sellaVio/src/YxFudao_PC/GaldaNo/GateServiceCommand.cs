@@ -1,6 +1,7 @@
 using System;
 using ProtoBuf;
 using YxFudao_PC.UtilityHelper;
+using FenvaTix.Core.Classroom;
 
 namespace YxFudao_PC.GaldaNo
 {

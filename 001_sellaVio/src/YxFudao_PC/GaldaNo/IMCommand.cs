@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using YxFudao_PC.UtilityHelper;
+using FenvaTix.Core.Classroom;
 
 namespace YxFudao_PC.GaldaNo
 {

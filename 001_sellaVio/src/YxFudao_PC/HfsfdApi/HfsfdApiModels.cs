@@ -1,6 +1,6 @@
 using System.ComponentModel;
 
-namespace YxFudao_PC.HfsfdApi
+namespace YxFudao_PC.SynerelApi
 {
     /// <summary>
     /// Most members have no initializer and take the previous value plus one, so their number

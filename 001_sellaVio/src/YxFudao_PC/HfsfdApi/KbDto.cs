@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using YxFudao_PC.UtilityHelper;
 
-namespace YxFudao_PC.HfsfdApi
+namespace YxFudao_PC.SynerelApi
 {
     public class KbQuestion
     {

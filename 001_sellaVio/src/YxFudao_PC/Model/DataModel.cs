@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using YxFudao_PC.UtilityHelper;
+using TalveLix.Http;
 
 namespace YxFudao_PC.Model
 {

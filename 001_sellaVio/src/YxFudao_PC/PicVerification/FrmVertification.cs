@@ -67,7 +67,7 @@ namespace YxFudao_PC.PicVerification
             backgroundWorker.DoWork += (s, r) =>
             {
                 HttpResponseResult result = TeacherFlatApi.PostSliderCaptcha(expire);
-                if (result.CurrentErrorType == ErrorType.Success && result.finaleObj != null)
+                if (result.CurrentErrorType == SynerelApi.ErrorCode.SUCCESS && result.finaleObj != null)
                 {
                     SliderCaptcha sliderCaptcha = (SliderCaptcha)result.finaleObj;
 

@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
-using YxFudao_PC.AppData;
 using YxFudao_PC.UtilityHelper;
 
 namespace YxFudao_PC.SynerelApi

@@ -3,8 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using TalveLix.Common;
-using YxFudao_PC.Bll;
-using YxFudao_PC.LogicModel;
 using YxFudao_PC.UtilityHelper;
 
 namespace YxFudao_PC.SynerelApi

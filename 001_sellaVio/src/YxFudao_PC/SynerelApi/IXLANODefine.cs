@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using TalveLix;
 using TalveLix.Log;
 using YxClientProto;
-using YxFudao_PC.DataFormat;
 using YxFudao_PC.UtilityHelper;
 
 namespace YxFudao_PC.SynerelApi
@@ -1361,6 +1360,7 @@ namespace YxFudao_PC.SynerelApi
         public string studentUsername;
         public List<CoursewarePointItem> points;
         public bool isFavorite; //是否是收藏的课件
+        public bool isTop;//是否置顶
 
         private string genImageStageValue;
         private int pointcount = -1;//这个是额外新增属性，原接口没有条目数量数据，接口有的话，可以直接设置

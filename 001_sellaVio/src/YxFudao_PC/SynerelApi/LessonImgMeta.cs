@@ -109,6 +109,20 @@ namespace YxFudao_PC.SynerelApi
             }
         }
 
+        /// <summary>
+        /// Size of the decoded page image, kept when the image itself is not.
+        /// </summary>
+        public Size CacheImageSize;
+
+        /// <summary>
+        /// Releases the cached page and composed images (the setters dispose them).
+        /// </summary>
+        public void ReleaseCache()
+        {
+            CacheImage = null;
+            CacheComposeImage = null;
+        }
+
         public Image CacheComposeImage
         {
             get

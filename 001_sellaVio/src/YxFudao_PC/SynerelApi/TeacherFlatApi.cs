@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using TalveLix.Log;
 using YxFudao_PC.UtilityHelper;
 using System.Collections.Generic;
+using YxFudao_PC.YxLog;
 
 namespace YxFudao_PC.SynerelApi
 {

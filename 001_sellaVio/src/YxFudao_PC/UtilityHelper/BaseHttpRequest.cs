@@ -183,7 +183,7 @@ namespace YxFudao_PC.UtilityHelper
         /// <summary>
         /// A null body is sent as an empty body. The response is read as UTF-8 text.
         /// </summary>
-        public string HttpPost(string url, byte[] data, string contentType, Hashtable header = null, CookieContainer _cookie = null, int retry = 1)
+        public string HttpPost(string url, byte[] data, string contentType, Hashtable header = null, CookieContainer _cookie = null, int retry = 1, string method = "POST")
         {
             if (data == null) data = new byte[0];
             string result;
@@ -203,7 +203,7 @@ namespace YxFudao_PC.UtilityHelper
                 {
                     request = WebRequest.Create(url) as HttpWebRequest;
                 }
-                request.Method = "POST";
+                request.Method = method;
                 request.Timeout = _defaultTimeOut;
                 request.CookieContainer = _cookie;
                 request.ContentType = contentType;
@@ -251,6 +251,41 @@ namespace YxFudao_PC.UtilityHelper
                 data = Encoding.UTF8.GetBytes(jsondata);
             }
             var resultJson = HttpPost(url, data, contentType, header, _cookie, retry);
+            return JsonHelper.DeserializeToObject<T>(resultJson);
+        }
+
+        /// <summary>
+        /// As HttpPostInJson, sent with PUT.
+        /// </summary>
+        public T HttpPutInJson<T>(string url, string jsondata, string contentType, Hashtable header = null, CookieContainer _cookie = null, int retry = 1)
+        {
+            return HttpSendInJson<T>("PUT", url, jsondata, contentType, header, _cookie, retry);
+        }
+
+        /// <summary>
+        /// As HttpPostInJson, sent with PATCH.
+        /// </summary>
+        public T HttpPatchInJson<T>(string url, string jsondata, string contentType, Hashtable header = null, CookieContainer _cookie = null, int retry = 1)
+        {
+            return HttpSendInJson<T>("PATCH", url, jsondata, contentType, header, _cookie, retry);
+        }
+
+        /// <summary>
+        /// As HttpPostInJson, sent with DELETE.
+        /// </summary>
+        public T HttpDeleteInJson<T>(string url, string jsondata, string contentType, Hashtable header = null, CookieContainer _cookie = null, int retry = 1)
+        {
+            return HttpSendInJson<T>("DELETE", url, jsondata, contentType, header, _cookie, retry);
+        }
+
+        private T HttpSendInJson<T>(string method, string url, string jsondata, string contentType, Hashtable header, CookieContainer _cookie, int retry)
+        {
+            var data = new byte[0];
+            if (!string.IsNullOrEmpty(jsondata))
+            {
+                data = Encoding.UTF8.GetBytes(jsondata);
+            }
+            var resultJson = HttpPost(url, data, contentType, header, _cookie, retry, method);
             return JsonHelper.DeserializeToObject<T>(resultJson);
         }
 

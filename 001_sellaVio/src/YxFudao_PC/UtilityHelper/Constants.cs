@@ -74,5 +74,13 @@ namespace YxFudao_PC.UtilityHelper
 
         public const string MESSAGE_File_Extension = ".msg";
 
+        // BP page addresses read by HttpHelper (built once from BP_URL_PREFIX, as in the older
+        // client's Constants).
+        public static string bp_teacher_search_url = BP_URL_PREFIX + "teacher/search?from=client&return_type=json&";
+        public static String BPURL_Teacher_Search = BP_URL_PREFIX + "teacher/search?from=client&st=normal&";
+        public static String BPURL_Teacher_Detail = BP_URL_PREFIX + "teacher/info?from=client&st=normal&";
+        public static string BPURL_TeaServerIP_Info = BP_URL_PREFIX + "msm/fp_server_teacher.php";
+        public static string BPURL_Activate = BP_URL_PREFIX + "user/activate";
+
     }
 }

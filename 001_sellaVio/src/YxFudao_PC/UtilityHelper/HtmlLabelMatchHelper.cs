@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Drawing;
 using TalveLix.Log;
-using YxFudao_PC.HfsfdApi;
+using YxFudao_PC.SynerelApi;
 
 namespace YxFudao_PC.UtilityHelper
 {

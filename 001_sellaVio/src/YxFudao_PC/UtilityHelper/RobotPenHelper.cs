@@ -4,7 +4,6 @@ using System.Linq;
 
 using RobotpenGateway;//机器笔网关API封装库
 using System.Runtime.CompilerServices;
-using YxFudao_PC.MainFrame.LoginService;
 using TalveLix.Log;
 
 namespace YxFudao_PC.UtilityHelper

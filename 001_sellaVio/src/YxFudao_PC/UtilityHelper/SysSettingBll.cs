@@ -3,7 +3,7 @@ using System.Security;
 using System.IO;
 using System.Security.AccessControl;
 using System.Security.Principal;
-using YxFudao_PC.HfsfdApi;
+using YxFudao_PC.SynerelApi;
 using TalveLix.Log;
 
 namespace YxFudao_PC.UtilityHelper

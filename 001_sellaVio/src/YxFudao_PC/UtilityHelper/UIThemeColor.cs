@@ -1,5 +1,5 @@
 using System.Drawing;
-using YxFudao_PC.HfsfdApi;
+using YxFudao_PC.SynerelApi;
 
 namespace YxFudao_PC.UtilityHelper
 {

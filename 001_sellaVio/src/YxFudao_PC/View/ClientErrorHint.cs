@@ -4,8 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Threading;
 using YxFudao_PC.GaldaNo;
-using YxFoundation.YxCommon;
-using YxFoundation.YxSystem;
 namespace YxFudao_PC.View
 {
     /// <summary>

@@ -6,10 +6,10 @@ using System.IO;
 using System.Windows.Forms;
 using YxFudao_PC.Component;
 using YxFudao_PC.SynerelApi;
-using YxFudao_PC.SynerelApi.ResponseModel;
 using YxFudao_PC.Properties;
 using YxFudao_PC.UtilityHelper;
 using YxFudao_PC.YxLog;
+using TalveLix.Log;
 
 namespace YxFudao_PC.View
 {

@@ -4,9 +4,8 @@ using System.IO;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-using YxFudao_PC.HfsfdApi;
+using YxFudao_PC.SynerelApi;
 using YxFudao_PC.UtilityHelper;
-using YxWhiteboard.Dialogs;
 using System.ComponentModel;
 
 namespace YxFudao_PC.View
@@ -19,8 +18,8 @@ namespace YxFudao_PC.View
         public const string IMG_SAVE_EXTENSION = ".jpg";
 
         private List<LessonImgMeta> originalData = new List<LessonImgMeta>();
-        public YxFudao_PC.HfsfdApi.Courseware curCourseware;
-        public YxFudao_PC.HfsfdApi.LessonImgShowItem imgShowItem;
+        public YxFudao_PC.SynerelApi.Courseware curCourseware;
+        public YxFudao_PC.SynerelApi.LessonImgShowItem imgShowItem;
 
         public Action<List<CoursewareStruct>> SetCourseStageAction;
 
@@ -34,7 +33,7 @@ namespace YxFudao_PC.View
         /// <summary>
         /// 设置显示课件区课件列表
         /// </summary>
-        public void SetCoursewareInfo(YxFudao_PC.HfsfdApi.LessonImgShowItem imgShowItem, YxFudao_PC.HfsfdApi.Courseware cw)
+        public void SetCoursewareInfo(YxFudao_PC.SynerelApi.LessonImgShowItem imgShowItem, YxFudao_PC.SynerelApi.Courseware cw)
         {
             this.imgShowItem = imgShowItem;
             this.curCourseware = cw;

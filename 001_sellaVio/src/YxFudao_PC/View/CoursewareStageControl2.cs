@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using YxFudao_PC.HfsfdApi;
+using YxFudao_PC.SynerelApi;
 
 namespace YxFudao_PC.View
 {

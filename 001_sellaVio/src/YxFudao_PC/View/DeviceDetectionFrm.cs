@@ -5,11 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using YxFudao_PC.Component;
 using YxFudao_PC.UtilityHelper;
-using YxReqWrapper.YxReqBase;
-using YxFudao_PC.YxStandardService;
 using YxFudao_PC.SynerelApi;
-using Robotpen;
-using Fenletro.ValvaDor;
 using TalveLix.Log;
 
 namespace YxFudao_PC.View

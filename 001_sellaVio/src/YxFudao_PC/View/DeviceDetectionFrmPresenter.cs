@@ -8,7 +8,7 @@ using TalveLix.Log;
 using FenvaTix.Core.RTC;
 using YxFudao_PC.UtilityHelper;
 using static TalveLix.Log.StaticLogInfoBll;
-using static FenvaTix.Core.YxFudao;
+using static FenvaTix.Core.LorroRo;
 
 /**
  * 设备检测control,检测音频视频网络

@@ -16,10 +16,10 @@ namespace YxFudao_PC.View
         public DeviceDetectionMainFrmPresenter()
         {
             // 添加rtc测试事件监听
-            YxFudao.Test().AddRTCTestListener(this);
+            LorroRo.Test().AddRTCTestListener(this);
             // Must follow AddRTCTestListener, so that the device list callbacks reach this
             // presenter.
-            YxFudao.Test().GetDeviceInfo();
+            LorroRo.Test().GetDeviceInfo();
             // Without this handler, the presenter would stay registered with the test service
             // after the dialog closes.
             deviceDetectionMainFrm.detectMainFrmExitHandler += DeviceDetectionMainFrmView_DetectorResultEvent;
@@ -28,7 +28,7 @@ namespace YxFudao_PC.View
         //检测窗口关闭时移除rtc测试事件监听
         public void DeviceDetectionMainFrmView_DetectorResultEvent()
         {
-            YxFudao.Test().RemoveRTCTestListener(this);
+            LorroRo.Test().RemoveRTCTestListener(this);
         }
         //显示测试对话框
         public void ShowDeviceDetectionMainFrm()

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using AgoraClrLibrary;
 using TalveLix.Log;
 using FenvaTix.Core.RTC;
-using static FenvaTix.Core.YxFudao;
+using static FenvaTix.Core.LorroRo;
 
 namespace YxFudao_PC.View
 {

@@ -1,10 +1,9 @@
 using log4net;
 using System;
 using System.Windows.Forms;
-using YxFudao_PC.HfsfdApi;
+using YxFudao_PC.SynerelApi;
 using System.Reflection;
 using System.Threading;
-using YxFudao_PC.util;
 using CCWin;
 using YxFudao_PC.UtilityHelper;
 using System.Timers;
@@ -12,7 +11,7 @@ using System.Drawing;
 
 namespace YxFudao_PC.View
 {
-    public class FrmAlert : CCWin.GuiMain
+    public class FrmAlert : GuiMain
     {
         public EventHandler NoHandler;
         public EventHandler YesHandler;
@@ -221,12 +220,12 @@ namespace YxFudao_PC.View
             // Only a single left press starts a drag; a double click does not.
             if (e.Button == MouseButtons.Left && e.Clicks == 1)
             {
-                YxFudao_PC.util.Win32.ReleaseCapture();
+                YxFudao_PC.Win32.ReleaseCapture();
                 // Releasing capture and sending this message hands the drag to Windows, so the
                 // borderless form follows the mouse. The release must come first, or the clicked
                 // control keeps the mouse. The message text also uses this handler, so dragging it
                 // moves the form too.
-                YxFudao_PC.util.Win32.SendMessage(this.Handle, 274, 61458, 0);
+                YxFudao_PC.Win32.SendMessage(this.Handle, 274, 61458, 0);
             }
         }
 

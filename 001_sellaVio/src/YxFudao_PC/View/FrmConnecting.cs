@@ -3,7 +3,6 @@ using System.Threading;
 using System.Windows.Forms;
 using CCWin;
 using TalveLix.Log;
-using TalveLix.Uility;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.UtilityHelper;
 
@@ -112,7 +111,7 @@ namespace YxFudao_PC.View
                 try
                 {
                     HttpResponseResult result1 = TeacherFlatApi.GetUsernameConversion(stuUserName);
-                    if (result1 != null && result1.CurrentErrorType == TeacherFlatApiEnum.ACS_SUCCESS && result1.finaleObj != null)
+                    if (result1 != null && result1.CurrentErrorType == SynerelApi.ErrorCode.SUCCESS && result1.finaleObj != null)
                     {
                         UsernameInfoConversion usernameinfo = (UsernameInfoConversion)result1.finaleObj;
                         MethodInvoker m = delegate

@@ -12,15 +12,9 @@ using log4net;
 using Newtonsoft.Json;
 using Ionic.Zip;
 using CCWin.SkinControl;
-using YxFudao;
-using YxFudao_PC.Service;
 using YxFudao_PC.UtilityHelper;
-using TalveLix.LessonCore.Model;
-using Manager;
-using TalveLix.Model;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.Component;
-using TalveLix.Net;
 using YxFudao_PC.Properties;
 
 namespace YxFudao_PC.View
@@ -832,7 +826,7 @@ namespace YxFudao_PC.View
             videoids.sessionIds = new List<string>();
             videoids.sessionIds.Add(sessionid);
             HttpResponseResult res = FudaoBeApi.GetPlayBackVideo(videoids);
-            if (res.CurrentErrorType == TalveLix.Net.NetConnectErrorType.Success && res.finaleObj != null)
+            if (res.CurrentErrorType == SynerelApi.ErrorCode.SUCCESS && res.finaleObj != null)
             {
                 playbackvideodata = (List<PlayBackVideoDownLoadData>)res.finaleObj;
             }

@@ -1,8 +1,7 @@
 using CCWin;
 using CCWin.SkinControl;
 using Ionic.Zip;
-using YxFudao_PC.ApiBLLExtend;
-using YxFudao_PC.HfsfdApi;
+using YxFudao_PC.SynerelApi;
 using YxFudao_PC.UtilityHelper;
 using System;
 using System.Collections.Generic;

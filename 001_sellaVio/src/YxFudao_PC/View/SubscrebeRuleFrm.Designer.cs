@@ -4,7 +4,7 @@ namespace YxFudao_PC.View
 {
     public class SubscrebeRuleFrm : System.Windows.Forms.UserControl
     {
-        private YxFudao_PC.HfsfdApi.SubcribeConfig subcribeConfig = new HfsfdApi.SubcribeConfig();
+        private YxFudao_PC.SynerelApi.SubcribeConfig subcribeConfig = new SynerelApi.SubcribeConfig();
 
         /// <summary> 
         /// 必需的设计器变量。
@@ -23,16 +23,16 @@ namespace YxFudao_PC.View
 
         private void InitText()
         {
-           var resut= YxFudao_PC.HfsfdApi.FudaoBeApi.GetAppointmentLessonConfig();
-            if (resut.CurrentErrorType == DataSetExecuteInfo.ErrorType.NoError&&resut.finaleObj!=null)
+           var resut= YxFudao_PC.SynerelApi.FudaoBeApi.GetAppointmentLessonConfig();
+            if (resut.CurrentErrorType == SynerelApi.ErrorCode.SUCCESS&&resut.finaleObj!=null)
             {
-                 subcribeConfig = (YxFudao_PC.HfsfdApi.SubcribeConfig)resut.finaleObj;
+                 subcribeConfig = (YxFudao_PC.SynerelApi.SubcribeConfig)resut.finaleObj;
             }
             else
             {
-                subcribeConfig.alConfig = new HfsfdApi.AboutSubcribeConfig();
-                subcribeConfig.clConfig = new HfsfdApi.CancelSubcribeClassConfig();
-                subcribeConfig.ecrConfig = new HfsfdApi.EnterClassConfig();
+                subcribeConfig.alConfig = new SynerelApi.AboutSubcribeConfig();
+                subcribeConfig.clConfig = new SynerelApi.CancelSubcribeClassConfig();
+                subcribeConfig.ecrConfig = new SynerelApi.EnterClassConfig();
                 subcribeConfig.alConfig.after = 1440;
                 subcribeConfig.clConfig.after = 120;
                 subcribeConfig.ecrConfig.after = 30;

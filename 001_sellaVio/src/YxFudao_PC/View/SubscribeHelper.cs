@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using TalveLix.Log;
-using YxFudao_PC.HfsfdApi;
+using YxFudao_PC.SynerelApi;
 using YxFudao_PC.UtilityHelper;
 
 namespace YxFudao_PC.View

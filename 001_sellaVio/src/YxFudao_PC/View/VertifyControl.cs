@@ -9,6 +9,7 @@ using YxFudao_PC.SynerelApi;
 using System.IO;
 using YxFudao_PC.Properties;
 using System.ComponentModel;
+using YxFudao_PC.UtilityHelper;
 
 namespace YxFudao_PC.View {
 	public partial class VertifyControl : UserControl {
@@ -215,7 +216,7 @@ namespace YxFudao_PC.View {
 			getRadomQuestion = new GetRandomTestQuestion();//请求随机题号
 			getRadomQuestion.questionsNum = 20;
 			HttpResponseResult result = TeacherFlatApi.GetRandomTestingQuestions(getRadomQuestion);
-			if (result.CurrentErrorType == HttpResponseResult.ErrorType.Success) {
+			if (result.CurrentErrorType == SynerelApi.ErrorCode.SUCCESS) {
 				if (result.finaleObj != null) {
 					e.Result = result.finaleObj;
 					List<Questions> metaList = TeacherVertifyBll.GetRadonTestQuestionInfo(); ;
@@ -373,7 +374,7 @@ namespace YxFudao_PC.View {
 				}
 				postresult.answers = lisAns;
 				HttpResponseResult result = TeacherFlatApi.PostTestingQuestionStatus(postresult);
-				if (result.CurrentErrorType == HttpResponseResult.ErrorType.Success) {
+				if (result.CurrentErrorType == SynerelApi.ErrorCode.SUCCESS) {
 					if (result.finaleObj != null) {
 						System.Console.WriteLine("上传题目作答情况成功...");
 					}

@@ -8,6 +8,7 @@ using System.Reflection;
 using YxFudao_PC.ComponentV2.VertifyQuestion;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.Properties;
+using YxFudao_PC.UtilityHelper;
 
 namespace YxFudao_PC.View
 {

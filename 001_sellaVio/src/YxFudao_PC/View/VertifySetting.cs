@@ -71,7 +71,7 @@ namespace YxFudao_PC.View
             }
             else
             {
-                if (result.CurrentErrorType == Synerel_ErrorType.NO_ERROR && result.finaleObj != null)
+                if (result.CurrentErrorType == SynerelApi.ErrorCode.SUCCESS && result.finaleObj != null)
                 {
                     // The start button shows only when authStatus is 2 and examStatus is false.
                     // Every other combination hides it.
@@ -90,7 +90,7 @@ namespace YxFudao_PC.View
                 }
 
                 var result2 = TeacherFlatApi.GetTestingRecord();
-                if (result2.CurrentErrorType == Synerel_ErrorType.NO_ERROR && result2.finaleObj != null)
+                if (result2.CurrentErrorType == SynerelApi.ErrorCode.SUCCESS && result2.finaleObj != null)
                 {
                     // The rows come from TeacherVertifyBll, not from result2.finaleObj. result2
                     // only decides whether the list is loaded at all.

@@ -1,5 +1,4 @@
 using System;
-using YxLesson.WmPlayer;
 
 namespace YxFudao_PC.View
 {

@@ -8,6 +8,7 @@ using TalveLix.Cache;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.UtilityHelper;
 using YxClientProto;
+using TalveLix.Log;
 
 namespace YxFudao_PC.YxLog
 {

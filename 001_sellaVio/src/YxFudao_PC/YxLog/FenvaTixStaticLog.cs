@@ -1,6 +1,5 @@
 using System;
 using FenvaTix;
-using DorvoTia;
 using YxFudao_PC.UtilityHelper;
 
 namespace YxFudao_PC.YxLog
@@ -8,7 +7,7 @@ namespace YxFudao_PC.YxLog
     /// <summary>
     /// 用于agora sdk日志打印
     /// </summary>
-    public class FenvaTixStaticLog : FenvaTix.StaticLog, DorvoTia.StaticLog
+    public class FenvaTixStaticLog : FenvaTix.StaticLog
     {
         private static FenvaTixStaticLog instance;
         public static FenvaTixStaticLog Instance

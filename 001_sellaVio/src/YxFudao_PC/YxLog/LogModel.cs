@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Collections.Generic;
 using Newtonsoft.Json;
+using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.SynerelApi;
 
 namespace YxFudao_PC.YxLog
 {

@@ -6,8 +6,9 @@ using System.Threading.Tasks;
 using System.Timers;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.YxLog;
 
-namespace YxFudao_PC.YxLog
+namespace TalveLix.Log
 {
     /// <summary>
     /// 静态日志接口类
@@ -491,7 +492,7 @@ namespace YxFudao_PC.YxLog
 
                 // bPatch is true only from ForceUploadLog; timer uploads pass false.
                 HttpResponseResult httpresult = TeacherFlatApi.PostStaticsLogInfo(meta,bPatch);
-                if(httpresult.CurrentErrorType==HttpResultType.Ok)
+                if(httpresult.CurrentErrorType==SynerelApi.ErrorCode.SUCCESS)
                 {
                     LogManager.WriteInfo(string.Format("【kibana日志】执行日志文件上传Success,日志路径:{0},code:{1},msg:{2}", jsonfullpath,httpresult.code,httpresult.msg));
                     FileHelper.DeleteFile(jsonfullpath);

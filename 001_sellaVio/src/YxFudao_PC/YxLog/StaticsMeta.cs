@@ -1,4 +1,5 @@
 using System;
+using TalveLix.Log;
 
 namespace YxFudao_PC.YxLog
 {

@@ -3,9 +3,11 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
+using CCWin;
+using sellaVio.Gui;
 
 
-namespace sellaVio.Gui
+namespace YxFudao_PC
 {
     /// <summary>
     /// Base for borderless windows: rounded region, a SkinForm shadow, edge resizing, and dragging

@@ -1,3 +1,5 @@
+using FenvaTix.Core.CoreApi;
+
 namespace sellaVio.SysSelect
 {
     /// <summary>

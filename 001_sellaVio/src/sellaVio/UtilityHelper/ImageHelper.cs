@@ -9,7 +9,7 @@ using System.Drawing.Imaging;
 using sellaVio.Class.Drawing;
 
 
-namespace sellaVio.UtilityHelper
+namespace YxFudao_PC.UtilityHelper
 {
     /// <summary>
     /// 图像工具类
@@ -108,6 +108,56 @@ namespace sellaVio.UtilityHelper
                 // Any read or decode failure gives null, the same as a missing file or an empty
                 // path.
                 return null;
+            }
+        }
+
+        /// <summary>
+        /// 把图片以指定质量另存为jpg（自动创建目标目录）。maxSizeMB大于0时，结果超过该大小则每次降低10的质量重新保存，最低到10
+        /// </summary>
+        public static bool LosslessCompressImage(string srcPath, string dstPath, int quality, double maxSizeMB = 0)
+        {
+            Image img = GetImageFromLocalFile(srcPath);
+            if (img == null)
+            {
+                return false;
+            }
+            try
+            {
+                string dir = System.IO.Path.GetDirectoryName(dstPath);
+                if (!string.IsNullOrEmpty(dir) && !System.IO.Directory.Exists(dir))
+                {
+                    System.IO.Directory.CreateDirectory(dir);
+                }
+                ImageCodecInfo jpegCodec = ImageCodecInfo.GetImageEncoders().FirstOrDefault(c => c.FormatID == ImageFormat.Jpeg.Guid);
+                int curQuality = Math.Max(1, Math.Min(100, quality));
+                while (true)
+                {
+                    if (jpegCodec == null)
+                    {
+                        img.Save(dstPath, ImageFormat.Jpeg);
+                        break;
+                    }
+                    using (EncoderParameters ps = new EncoderParameters(1))
+                    {
+                        ps.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)curQuality);
+                        img.Save(dstPath, jpegCodec, ps);
+                    }
+                    if (maxSizeMB <= 0 || curQuality <= 10 || new System.IO.FileInfo(dstPath).Length <= maxSizeMB * 1024 * 1024)
+                    {
+                        break;
+                    }
+                    curQuality -= 10;
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                TalveLix.Log.LogManager.WriteError("LosslessCompressImage压缩图片失败:" + srcPath + " " + ex.Message, ex);
+                return false;
+            }
+            finally
+            {
+                img.Dispose();
             }
         }
 
@@ -255,6 +305,14 @@ namespace sellaVio.UtilityHelper
 			g.Dispose();
 
 			return resultImg;
+		}
+
+		/// <summary>
+		/// 等比缩放图片，使其完全落在指定尺寸内
+		/// </summary>
+		public static Bitmap ZoomPicture(Bitmap sourceImage, Size targetSize)
+		{
+			return (Bitmap)ResizeImage(sourceImage, targetSize);
 		}
 
 		/// <summary>

@@ -1,7 +1,8 @@
 using System.Collections.Generic;
 using System.Threading;
+using sellaVio.UtilityHelper;
 
-namespace sellaVio.UtilityHelper
+namespace YxFudao_PC.UtilityHelper
 {
     /// <summary>
     /// 并发-任务管理器

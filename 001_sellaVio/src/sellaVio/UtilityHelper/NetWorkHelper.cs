@@ -3,8 +3,9 @@ using System.Net.NetworkInformation;
 using System.Net;
 using System.Net.Sockets;
 using System.Runtime.InteropServices;
+using TalveLix.Log;
 
-namespace sellaVio.UtilityHelper
+namespace YxFudao_PC.UtilityHelper
 {
     /// <summary>
     /// Static network helpers. Ping results share the static PingResponseMs field, so concurrent
@@ -199,7 +200,13 @@ namespace sellaVio.UtilityHelper
         /// <returns></returns>
         public static string GetXingLingServiceIP()
         {
-            string strIp = "10.10.254.7";
+            // The fallback address is the appSettings key XingLingServiceIP, 10.10.254.7 when unset.
+            string defaultIp = ConfigurationHelper.getSetting("XingLingServiceIP");
+            if (defaultIp == "")
+            {
+                defaultIp = "10.10.254.7";
+            }
+            string strIp = defaultIp;
             if (Global.IsTestEnv())
             {
                 strIp = GetIpFromHost("test-signaling.tutoring.example");
@@ -208,10 +215,10 @@ namespace sellaVio.UtilityHelper
             {
                 strIp = GetIpFromHost("signaling.tutoring.example");
             }
-            // Falls back to the fixed address when the host name does not resolve.
+            // Falls back to the configured address when the host name does not resolve.
             if (strIp == "")
             {
-                strIp = "10.10.254.7";
+                strIp = defaultIp;
             }
             return strIp;
         }

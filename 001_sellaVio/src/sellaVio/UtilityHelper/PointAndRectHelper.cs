@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 
-namespace sellaVio.UtilityHelper
+namespace YxFudao_PC.UtilityHelper
 {
     public class PointAndRectHelper
     {

@@ -1,3 +1,5 @@
+using YxFudao_PC.ComponentV2.Common;
+
 namespace TalveLix.Component.Forms
 {
     using TalveLix.Models;
@@ -107,7 +109,7 @@ namespace TalveLix.Component.Forms
             this.lbl_Top_Title.TabIndex = 5;
             this.lbl_Top_Title.Text = "标题";
             this.btnClose.BackColor = Color.Transparent;
-            this.btnClose.BackgroundImage = TalveLix.Properties.Resources.icon_main_top_close;
+            this.btnClose.BackgroundImage = YxFudao_PC.Properties.Resources.icon_main_top_close;
             this.btnClose.BackgroundImageLayout = ImageLayout.Zoom;
             this.btnClose.Cursor = Cursors.Hand;
             this.btnClose.FlatAppearance.BorderSize = 0;

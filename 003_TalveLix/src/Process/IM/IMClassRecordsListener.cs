@@ -1,4 +1,4 @@
-using TalveLix.Models;
+using YxFudao_PC.Model;
 
 namespace TalveLix.Process.IM
 {
@@ -7,7 +7,7 @@ namespace TalveLix.Process.IM
     /// </summary>
     public interface IMClassRecordsListener
     {
-        void onLoadContactInfoCompleted(TalveLix.Models.ChatUserData contactInfo);
+        void onLoadContactInfoCompleted(YxFudao_PC.Model.ChatUserData contactInfo);
         void onLoadRecordsCompleted(); 
         /// <summary>
         /// isPeer tells whether the message came from the other side; time is given as a string.

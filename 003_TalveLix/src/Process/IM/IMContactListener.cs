@@ -1,12 +1,12 @@
 using System.Collections.Generic;
-using TalveLix.Models;
+using YxFudao_PC.Model;
 
 namespace TalveLix.Process.IM
 {
    public interface IMContactListener
     {
-        void onLoadContactListCompleted(List<TalveLix.Models.ChatUserData> list);
-        void onUpdateContact(TalveLix.Models.ChatUserData contactInfo,
+        void onLoadContactListCompleted(List<YxFudao_PC.Model.ChatUserData> list);
+        void onUpdateContact(YxFudao_PC.Model.ChatUserData contactInfo,
             bool isNewContact, bool isTwinkle, bool isNeedTop, bool isNeedSelect);
         /// <summary>
         /// Lets the manager ask the UI which contact is selected.

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using TalveLix.Models;
+using YxFudao_PC.Model;
 
 namespace TalveLix.Process.IM
 {

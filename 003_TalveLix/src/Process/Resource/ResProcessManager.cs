@@ -5,13 +5,13 @@ using System.Drawing;
 using System.IO;
 using System.Threading;
 using TalveLix.Api;
-using TalveLix.Common.Cmd;
+using ProcessResult = YxFudao_PC.Model.ProcessResult;
 using TalveLix.Component;
-using TalveLix.Engine;
 using TalveLix.Http;
 using TalveLix.Log;
-using TalveLix.Models;
+using YxFudao_PC.SynerelApi;
 using TalveLix.Util;
+using YxFudao_PC.UtilityHelper;
 
 namespace TalveLix.Process.Resource
 {
@@ -191,7 +191,7 @@ namespace TalveLix.Process.Resource
                 // On success the payload arrives as a ResourceSearch wrapper. It is replaced by
                 // its resource list, so callers get a plain list as from the other list methods.
                 result = TeacherApi.Instance.GetResourceSearch(search, start, count);
-                if(result.Code == ResultCode.Success)
+                if(result.Code == ResultCode.Sucess)
                 {
                     ResourceSearch resourceSearch = (ResourceSearch)result.AttachData;
                     result.AttachData = resourceSearch.resources;
@@ -212,15 +212,15 @@ namespace TalveLix.Process.Resource
             ProcessResult result = new ProcessResult();
             try
             {
-                // Image, File and Video items carry a TeacherResource. Every other mode carries a
+                // Image and File items carry a TeacherResource. Every other mode carries a
                 // Courseware. A mismatched object makes the cast null, and the resulting exception
                 // becomes a Fail result.
-                if (res.resMode == ResouceMode.Image || res.resMode == ResouceMode.File || res.resMode == ResouceMode.Video)
+                if (res.resMode == ResouceMode.Image || res.resMode == ResouceMode.File)
                 {
                     // resouce tab
                     TeacherResource tch = res.realResObj as TeacherResource;
                     result = TeacherApi.Instance.EditFavoriteStatus(tch, !tch.isFavorite);
-                    if (result.Code == ResultCode.Success)
+                    if (result.Code == ResultCode.Sucess)
                     {
                         // The local flag flips only after the server accepts the change, so the UI
                         // never shows a state the server rejected.
@@ -232,7 +232,7 @@ namespace TalveLix.Process.Resource
                     // lesson tab
                     Courseware courseware = res.realResObj as Courseware;
                     result = TeacherApi.Instance.ChangeJianyiFavriteStatus(res.id, !courseware.isFavorite);
-                    if (result.Code == ResultCode.Success)
+                    if (result.Code == ResultCode.Sucess)
                     {
                         courseware.isFavorite = !courseware.isFavorite;
                     }
@@ -252,11 +252,11 @@ namespace TalveLix.Process.Resource
             ProcessResult result = new ProcessResult();
             try
             {
-                if (res.resMode == ResouceMode.Image || res.resMode == ResouceMode.File || res.resMode == ResouceMode.Video)
+                if (res.resMode == ResouceMode.Image || res.resMode == ResouceMode.File)
                 {
                     TeacherResource tch = res.realResObj as TeacherResource;
                     result = TeacherApi.Instance.ChangeResTopStatus(res.id, !tch.isTop, isFavoritePage);
-                    if (result.Code == ResultCode.Success)
+                    if (result.Code == ResultCode.Sucess)
                     {
                         tch.isTop = !tch.isTop;
                     }
@@ -271,7 +271,7 @@ namespace TalveLix.Process.Resource
                 {
                     Courseware courseware = res.realResObj as Courseware;
                     result = TeacherApi.Instance.ChangeJiangyiTopStatus(res.id, !courseware.isTop, isFavoritePage,isStudentPage);
-                    if (result.Code == ResultCode.Success)
+                    if (result.Code == ResultCode.Sucess)
                     {
                         courseware.isTop = !courseware.isTop;
                     }
@@ -296,7 +296,7 @@ namespace TalveLix.Process.Resource
 
             try
             {
-                if (res.resMode == ResouceMode.Image || res.resMode == ResouceMode.File || res.resMode == ResouceMode.Video)
+                if (res.resMode == ResouceMode.Image || res.resMode == ResouceMode.File)
                 {
                     result = TeacherApi.Instance.DeleteRes(res.id);
                 }
@@ -526,7 +526,7 @@ namespace TalveLix.Process.Resource
                             meta.ShowTitle = string.Format("第{0}页", i + 1);
                             meta.m_sUrl = "";
                             meta.pageindex = i;
-                            meta.m_sLocalSaveFullPath_pdfImage = jpgfiles[i];
+                            meta.m_sLocalSaveFullPath = jpgfiles[i];
                             meta.CacheimageState = 2;
                             metas.Add(meta);
                         }
@@ -577,7 +577,7 @@ namespace TalveLix.Process.Resource
                 meta.CacheimageState = 2;
                 if (resourceType == ResourceType.DOCUMENT)
                 {
-                    meta.m_sLocalSaveFullPath_pdfImage = files[i];
+                    meta.m_sLocalSaveFullPath = files[i];
                 }
                 else
                 {

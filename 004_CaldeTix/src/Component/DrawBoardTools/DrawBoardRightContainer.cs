@@ -52,9 +52,9 @@ namespace CaldeTix.Component.DrawBoardTools {
                 this.Controls.Add(questionBoard);
 
                 //试听课去掉右侧的资源窗口
-                if (Global.utype == UserType.PaidStudent) {
-                    // resBoard exists only for paid students, and every other use sits behind the
-                    // same check.
+                if (Global.utype == UserType.Student) {
+                    // resBoard exists only for students (the program's user types have no separate
+                    // paid student), and every other use sits behind the same check.
                     resBoard = new FrmResDocker();
                     resBoard.Location = new Point(2, 0);
                     resBoard.SizeChanged += resBoard_SizeChanged;
@@ -98,13 +98,13 @@ namespace CaldeTix.Component.DrawBoardTools {
                 questionBoard.Height = this.Height;
                 this.Width = imBoard.Width + 3;
 
-                if (Global.utype == UserType.PaidStudent) {
+                if (Global.utype == UserType.Student) {
                     resBoard.Visible = false;
                     resBoard.Height = this.Height;
                 }
             } else if (boardType == "资源") {
                 //试听课去掉右侧的资源窗口
-                if (Global.utype == UserType.PaidStudent) {
+                if (Global.utype == UserType.Student) {
                     imBoard.Visible = false;
                     questionBoard.Visible = false;
                     imBoard.Height = this.Height;
@@ -123,7 +123,7 @@ namespace CaldeTix.Component.DrawBoardTools {
                 questionBoard.Height = this.Height;
                 this.Width = questionBoard.Width;
 
-                if (Global.utype == UserType.PaidStudent) {
+                if (Global.utype == UserType.Student) {
                     resBoard.Visible = false;
                     resBoard.Height = this.Height;
                 }
@@ -178,10 +178,10 @@ namespace CaldeTix.Component.DrawBoardTools {
                     mouseClickEvent();
                 }
             } else if (eventname == "DocPreviewPage") {
-                if (Global.utype == UserType.PaidStudent) {
-                    LessonImgMeta meta = data as LessonImgMeta;
+                if (Global.utype == UserType.Student) {
+                    YxFudao_PC.SynerelApi.LessonImgMeta meta = data as YxFudao_PC.SynerelApi.LessonImgMeta;
                     // Documents open "docdetail"; every other image type opens "jiangyidetail".
-                    if (meta.m_eImgType != LessonImgType.Document) {
+                    if (meta.m_eImgType != YxFudao_PC.SynerelApi.LessonImgType.Document) {
                         resBoard.mainBoardSelect("jiangyidetail");
                     } else {
                         resBoard.mainBoardSelect("docdetail");

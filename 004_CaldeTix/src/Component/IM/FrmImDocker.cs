@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using TalveLix.Component;
-using CaldeTix.Process.Decode;
+using YxFudao_PC.ComponentV2.Common;
 using CaldeTix.Component.MemberList;
 using CaldeTix.Properties;
 using TalveLix.Models;
@@ -170,7 +170,7 @@ namespace CaldeTix.Component.IM
 
         public void HandleMessage(string eventname, object data = null, CallBackDlg callback = null)
         {
-            if (eventname == Global.DataMessage.ListUpdateMemberCount)
+            if (eventname == Constants.LIST_UPDATE_MEMBER_COUNT)
             {
                 // data must be a boxed int. Null throws NullReferenceException and any other type
                 // throws InvalidCastException.
@@ -188,7 +188,7 @@ namespace CaldeTix.Component.IM
         public bool IsInterestEvent(string eventname)
         {
             // Keep in step with HandleMessage, which acts only on this event.
-            if (eventname == Global.DataMessage.ListUpdateMemberCount)
+            if (eventname == Constants.LIST_UPDATE_MEMBER_COUNT)
             {
                 return true;
             }

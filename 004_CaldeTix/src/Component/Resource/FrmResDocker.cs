@@ -3,15 +3,13 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using TalveLix.Component;
-using TalveLix.Component.Imaging;
+using YxFudao_PC.ComponentV2.Common;
 using TalveLix.Component.Old;
 using TalveLix.Http;
 using TalveLix.Log;
 using TalveLix.Models;
-using CaldeTix.Common;
 using CaldeTix.Process;
-using CaldeTix.Process.Checkin;
-using CaldeTix.Process.IO;
+using YxFudao_PC.UtilityHelper;
 using CaldeTix.Process.WhiteBoard;
 
 namespace CaldeTix.Component.Resource
@@ -101,7 +99,7 @@ namespace CaldeTix.Component.Resource
             allres.Dock = DockStyle.Fill;
             this.tabContainer.ControlsAdd(3, allres);
 
-            this.tabHeader.TabItemClickEvent += new TabItemClickDlg(TabItemClickHandle);
+            this.tabHeader.TabItemClickEvent += new YxFudao_PC.ComponentV2.Common.TabItemClickDlg(TabItemClickHandle);
 
             this.tabContainer.TabSelectPage(0);
 
@@ -307,11 +305,11 @@ namespace CaldeTix.Component.Resource
 
         private void InitializeComponent()
         {
-            TalveLix.Component.TabItemInfo tabItemInfo1 = new TalveLix.Component.TabItemInfo();
-            TalveLix.Component.TabItemInfo tabItemInfo2 = new TalveLix.Component.TabItemInfo();
-            TalveLix.Component.TabItemInfo tabItemInfo3 = new TalveLix.Component.TabItemInfo();
-            TalveLix.Component.TabItemInfo tabItemInfo4 = new TalveLix.Component.TabItemInfo();
-            this.tabHeader = new TalveLix.Component.BaseTabHeader();
+            YxFudao_PC.ComponentV2.Common.TabItemInfo tabItemInfo1 = new YxFudao_PC.ComponentV2.Common.TabItemInfo();
+            YxFudao_PC.ComponentV2.Common.TabItemInfo tabItemInfo2 = new YxFudao_PC.ComponentV2.Common.TabItemInfo();
+            YxFudao_PC.ComponentV2.Common.TabItemInfo tabItemInfo3 = new YxFudao_PC.ComponentV2.Common.TabItemInfo();
+            YxFudao_PC.ComponentV2.Common.TabItemInfo tabItemInfo4 = new YxFudao_PC.ComponentV2.Common.TabItemInfo();
+            this.tabHeader = new YxFudao_PC.ComponentV2.Common.BaseTabHeader();
             this.label1 = new System.Windows.Forms.Label();
             this.tabContainer = new TalveLix.Component.BaseTabContainer3();
             this.pnlMain = new System.Windows.Forms.Panel();

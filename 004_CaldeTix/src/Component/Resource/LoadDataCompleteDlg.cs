@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using TalveLix.Models;
+using YxFudao_PC.UtilityHelper;
 
 namespace CaldeTix.Component.Resource
 {

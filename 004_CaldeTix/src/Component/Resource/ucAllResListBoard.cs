@@ -4,14 +4,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using TalveLix;
 using TalveLix.Component;
-using TalveLix.InterProcessCommuication;
 using TalveLix.Log;
 using TalveLix.Models;
-using LorroRo.Control.NetTan.Common;
-using LorroRo.DataMananger.Netty.Tool;
+using YxFudao_PC.ComponentV2.Common;
 using CaldeTix.Die_Logic;
 using CaldeTix.Properties;
-using FenvaTix.Data.YxUploadData;
 
 namespace CaldeTix.Component.Resource
 {
@@ -24,7 +21,7 @@ namespace CaldeTix.Component.Resource
         public ucAllResListBoard()
         {
             this.InitializeComponent();
-            this.tabHeader.TabItemClickEvent += new TabItemClickDlg(this.TabItemClickHandle);
+            this.tabHeader.TabItemClickEvent += new YxFudao_PC.ComponentV2.Common.TabItemClickDlg(this.TabItemClickHandle);
             // These replace the designer's "暂无内容" hint, because the constructor runs after
             // InitializeComponent.
             this.ucMyJiangyiList.NoDataMessage = "您还没有课件，快去制作课件吧";

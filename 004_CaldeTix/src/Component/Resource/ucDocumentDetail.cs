@@ -1,21 +1,18 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using FenvaTix.Data.YxUploadData;
+using YxFudao_PC.SynerelApi;
 using CaldeTix.Properties;
 using System.ComponentModel;
 using System;
 using System.Drawing;
 using CaldeTix.Die_Logic;
-using LorroRo.Control.NetTan.Common;
-using LorroRo.DataMananger.Netty.Tool;
+using YxFudao_PC.UtilityHelper;
 using TalveLix;
 using TalveLix.Component;
 using TalveLix.Models;
 
 namespace CaldeTix.Component.Resource
 {
-    using FenvaTix.Net.Http;
-
     /// <summary>
     /// Page-by-page preview of a single document. It follows "DocPreviewPage" messages for document
     /// pages only.

@@ -4,13 +4,12 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using CaldeTix.Die_Logic;
-using FenvaTix.Data.YxUploadData;
-using LorroRo.Control.NetTan.Common;
-using LorroRo.DataMananger.Netty.Tool;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.ComponentV2.Resource;
 using CaldeTix.Properties;
 using CaldeTix.Component;
 using TalveLix.Component;
-using TalveLix.UserSetting;
 using TalveLix.Models;
 using TalveLix.Process.Resource;
 using TalveLix;
@@ -18,7 +17,6 @@ using TalveLix;
 namespace CaldeTix.Component.Resource
 {
     using System.Drawing.Drawing2D;
-    using FenvaTix.Net.Http;
 
     /// <summary>
     /// Courseware preview, with a chapter menu on the right and a page list on the left. It follows

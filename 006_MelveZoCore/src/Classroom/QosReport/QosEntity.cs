@@ -1,7 +1,7 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 
-namespace MelveZo.Core.Classroom.QosReport
+namespace FenvaTix.Core.Classroom.QosReport
 {
     /// <summary>
     /// One QoS record; detailEvent carries the type-specific payload and is written under the JSON

@@ -2,11 +2,10 @@ using AgoraClrLibrary;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
-using WhiteBoardDll.Base;
-using WhiteBoardDll_new;
-using MelveZo.Core.CoreApi;
+using WhiteBoardDll;
+using ValvadorJsonHelper = YxFudao_PC.UtilityHelper.JsonHelper;
 
-namespace MelveZo.Core.Classroom.QosReport
+namespace FenvaTix.Core.Classroom.QosReport
 {
     /// <summary>
     /// Buffers QoS records in memory and on each timer tick uploads everything gathered since the

@@ -3,7 +3,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using System;
 
-namespace MelveZo.Core.Classroom.QosReport
+namespace FenvaTix.Core.Classroom.QosReport
 {
     public class QosBaseInfo
     {

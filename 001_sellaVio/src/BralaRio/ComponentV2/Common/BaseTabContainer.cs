@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using YxFudao_PC.Component.Common.Common;
 
 
 namespace YxFudao_PC.ComponentV2.Common

@@ -24,6 +24,7 @@ namespace YxFudao_PC.ComponentV2.Common
         /// Any value other than 0 or 1 lays out right aligned.
         /// </summary>
         int anchorstyle = 1;//0 left 1 mid 2 right
+        int selectstyle = 0;//0 选中项加下划线 1 只用选中颜色
         private Color _fontColor = Color.FromArgb(153, 153, 153);//{153, 153, 153}
         private Color _selectfontColor = Color.Black;
         private Color _hoverfontColor = Color.FromArgb(153, 153, 153);//{153, 153, 153}
@@ -98,6 +99,18 @@ namespace YxFudao_PC.ComponentV2.Common
             {
                 anchorstyle = value;
                 refreshTabItems(false);
+                this.Invalidate();
+            }
+        }
+        /// <summary>
+        /// 0: the selected title is underlined; 1: it is marked by SelectfontColor only.
+        /// </summary>
+        public int SelectStyle
+        {
+            get { return selectstyle; }
+            set
+            {
+                selectstyle = value;
                 this.Invalidate();
             }
         }
@@ -216,7 +229,7 @@ namespace YxFudao_PC.ComponentV2.Common
                 e.Graphics.DrawString(tabItems[i].Name, this._tabTextFont, new SolidBrush(fontcolor), tabitemszone[i].X, tabitemszone[i].Y);
                 Point starPoint = new Point(tabitemszone[i].X + 2, tabitemszone[i].Bottom - 3);
                 Point endPoint = new Point(tabitemszone[i].X + tabitemszone[i].Width - 2, tabitemszone[i].Bottom - 3);
-                if (i == selectIndex) e.Graphics.DrawLine(new Pen(fontcolor, 2), starPoint, endPoint);
+                if (i == selectIndex && selectstyle == 0) e.Graphics.DrawLine(new Pen(fontcolor, 2), starPoint, endPoint);
             }
             base.OnPaint(e);
         }

@@ -9,6 +9,7 @@ using TalveLix.Log;
 using TalveLix.Models;
 using TalveLix.Process.IM;
 using TalveLix.Util;
+using YxFudao_PC.Model;
 
 namespace YxFudao_PC.ComponentV2.IM
 {

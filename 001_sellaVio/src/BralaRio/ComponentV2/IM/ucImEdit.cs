@@ -6,6 +6,7 @@ using TalveLix.Log;
 using TalveLix.Models;
 using YxFudao_PC.ComponentV2.Resource;
 using YxFudao_PC.ComponentV2.Common;
+using YxFudao_PC.Model;
 
 namespace YxFudao_PC.ComponentV2.IM
 {

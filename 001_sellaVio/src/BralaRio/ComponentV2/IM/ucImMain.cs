@@ -10,6 +10,8 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using YxFudao_PC.Model;
+using UserType = YxFudao_PC.SynerelApi.UserType;
 
 namespace YxFudao_PC.ComponentV2.IM
 {

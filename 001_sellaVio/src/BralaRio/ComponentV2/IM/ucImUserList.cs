@@ -7,10 +7,10 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
+using YxFudao_PC.Model;
 
 namespace YxFudao_PC.ComponentV2.IM
 {
-    public delegate void UserItemClickDlg(ChatUserData account);
     /// <summary>
     /// Contact list. The notification item goes first, then items with a last message, newest
     /// first, then the rest.

@@ -10,7 +10,7 @@ namespace YxFudao_PC.ComponentV2.More
     using System.Windows.Forms;
     using TalveLix.Log;
     using YxFudao_PC.ComponentV2.Common;
-    using YxFudao_PC.GarsaTo;
+    using YxFudao_PC.SynerelApi;
     using YxFudao_PC.Properties;
     using YxFudao_PC.UtilityHelper;
 
@@ -57,7 +57,7 @@ namespace YxFudao_PC.ComponentV2.More
         {
             if (isNeedToKillAppWhenClose)
             {
-                DorvoTia.Core.LorroRo.ReleaseResource();
+                FenvaTix.Core.LorroRo.ReleaseResource();
                 YxLogger.Info($"【Info】更新软件版本，杀死当前应用程序...{isNeedToKillAppWhenClose}");
                 Environment.Exit(0);
             }
@@ -312,7 +312,7 @@ namespace YxFudao_PC.ComponentV2.More
             }
 
             //关掉，并清理资源
-            DorvoTia.Core.LorroRo.ReleaseResource();
+            FenvaTix.Core.LorroRo.ReleaseResource();
             Environment.Exit(0);
         }
 

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 namespace YxFudao_PC.ComponentV2.NewForm
 {
     // 定义委托
-    public delegate void SelectIndexChangeDlg(int index);
 
     /// <summary>
     /// 左侧功能区菜单

@@ -8,9 +8,10 @@ using YxFudao_PC.ComponentV2.Common;
 using YxFudao_PC.UtilityHelper;
 using YxFudao_PC.View;
 using YxFudao_PC.ComponentV2.More;
+using FrmUpdate = YxFudao_PC.ComponentV2.More.FrmUpdate;
+using FrmAlert = YxFudao_PC.ComponentV2.Common.FrmAlert;
 using CaldeTix.Component.Feedback;
 using System.IO;
-using CaldeTix.DataBeans;
 using YxFudao_PC.ComponentV2.StudentClient;
 using TalveLix.Log;
 

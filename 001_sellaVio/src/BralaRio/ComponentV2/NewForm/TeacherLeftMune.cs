@@ -6,6 +6,8 @@ using CaldeTix;
 using CaldeTix.Component.Feedback;
 using YxFudao_PC.ComponentV2.Common;
 using YxFudao_PC.ComponentV2.More;
+using FrmUpdate = YxFudao_PC.ComponentV2.More.FrmUpdate;
+using FrmAlert = YxFudao_PC.ComponentV2.Common.FrmAlert;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.View;
 using YxFudao_PC.UtilityHelper;

@@ -50,10 +50,10 @@ namespace YxFudao_PC.ComponentV2.OrderClass
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.orderClassTimeSelecter.BackColor = System.Drawing.Color.White;
-            this.orderClassTimeSelecter.HalfTimeStyle = YxFudao_PC.ComponentV2.OrderClass.ucOrderClassTimeSelecter.OrderHalfTimeStyle.SelectTime;
+            this.orderClassTimeSelecter.HalfTimeStyle = 1;
             this.orderClassTimeSelecter.Location = new System.Drawing.Point(3, 3);
             this.orderClassTimeSelecter.Name = "orderClassTimeSelecter";
-            this.orderClassTimeSelecter.OrderClassTotalTimeStyle = YxFudao_PC.ComponentV2.OrderClass.ucOrderClassTimeSelecter.OrderClassTotalCounts.onetime;
+            this.orderClassTimeSelecter.OrderClassTotalTimeStyle = 1;
             this.orderClassTimeSelecter.Size = new System.Drawing.Size(753, 478);
             this.orderClassTimeSelecter.TabIndex = 1;
             this.orderClassTimeSelecter.Visible = false;

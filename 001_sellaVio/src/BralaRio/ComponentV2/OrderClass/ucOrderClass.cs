@@ -35,7 +35,7 @@ namespace YxFudao_PC.ComponentV2.OrderClass
 
             // sender carries the RelationshipInfo passed by crt_gotoOrder; a sender of any other
             // type gives null here.
-            TalveLix.Models.RelationshipInfo relationship = sender as TalveLix.Models.RelationshipInfo;
+            YxFudao_PC.SynerelApi.RelationshipInfo relationship = sender as YxFudao_PC.SynerelApi.RelationshipInfo;
             orderClassTimeSelecter.RefreshData(orderClassTeacherSelecter.Teacherlist, relationship);
         }
         /// <summary>

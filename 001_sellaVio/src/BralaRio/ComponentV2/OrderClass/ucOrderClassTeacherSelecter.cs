@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using TalveLix.Http;
+using YxFudao_PC.Model;
 
 namespace YxFudao_PC.ComponentV2.OrderClass
 {
@@ -14,7 +15,7 @@ namespace YxFudao_PC.ComponentV2.OrderClass
         /// <summary>
         /// 教师选择
         /// </summary>
-        public Action<TalveLix.Models.RelationshipInfo> TeacherSelectedHandler;
+        public Action<YxFudao_PC.SynerelApi.RelationshipInfo> TeacherSelectedHandler;
         /// <summary>
         /// 选择老师去约课事件
         /// </summary>
@@ -22,7 +23,7 @@ namespace YxFudao_PC.ComponentV2.OrderClass
         /// <summary>
         /// 老师列表
         /// </summary>
-        public List<TalveLix.Models.RelationshipInfo> Teacherlist = new List<TalveLix.Models.RelationshipInfo>();
+        public List<YxFudao_PC.SynerelApi.RelationshipInfo> Teacherlist = new List<YxFudao_PC.SynerelApi.RelationshipInfo>();
         /// <summary>
         /// Holds one item per Teacherlist entry, in the same order; the head-image loop relies on
         /// index i matching in both lists.
@@ -105,19 +106,19 @@ namespace YxFudao_PC.ComponentV2.OrderClass
                 // The spinner is hidden before the result is checked, so it also goes away on
                 // failure codes.
                 closeLoading();
-                if (pr.Code == ResultCode.Success)//查询老师列表成功
+                if (pr.Code == ResultCode.Sucess)//查询老师列表成功
                 {
                     // This replaces the list object rather than filling it, and gives null when
                     // AttachData is not that list type; null and empty both take the no-teacher
                     // path.
-                    Teacherlist = pr.AttachData as List<TalveLix.Models.RelationshipInfo>;
+                    Teacherlist = pr.AttachData as List<YxFudao_PC.SynerelApi.RelationshipInfo>;
                     if (Teacherlist == null || Teacherlist.Count == 0)
                     {
-                        TalveLix.Models.FollowerInfo followerInfo = new TalveLix.Models.FollowerInfo();
+                        YxFudao_PC.SynerelApi.FollowerInfo followerInfo = new YxFudao_PC.SynerelApi.FollowerInfo();
                         ProcessResult followerInfoResult = TalveLix.Api.StudentApi.Instance.GetFollowerInfo();
-                        if (followerInfoResult.Code == ResultCode.Success)
+                        if (followerInfoResult.Code == ResultCode.Sucess)
                         {
-                            followerInfo = followerInfoResult.AttachData as TalveLix.Models.FollowerInfo;
+                            followerInfo = followerInfoResult.AttachData as YxFudao_PC.SynerelApi.FollowerInfo;
                         }
                         // With no follower id the student may apply for a lesson; with an id the
                         // student is told to contact an adviser to bind a teacher.
@@ -128,9 +129,9 @@ namespace YxFudao_PC.ComponentV2.OrderClass
                             ProcessResult processResult = TalveLix.Api.StudentApi.Instance.GetStuAppointmentInfo();
                             // If the flag request fails, subScribe stays false and the application
                             // page is shown.
-                            if (processResult.Code == ResultCode.Success)
+                            if (processResult.Code == ResultCode.Sucess)
                             {
-                                TalveLix.Models.StuAppointmentFlag appointmentFlag = processResult.AttachData as TalveLix.Models.StuAppointmentFlag;
+                                YxFudao_PC.SynerelApi.StuAppointmentFlag appointmentFlag = processResult.AttachData as YxFudao_PC.SynerelApi.StuAppointmentFlag;
                                 if (appointmentFlag.isReserved == true)  //预约课的标志为 true
                                 {
                                     subScribe = true;
@@ -217,7 +218,7 @@ namespace YxFudao_PC.ComponentV2.OrderClass
                         {
                             MethodInvoker invokenice = null;
                             ProcessResult itempr = YxFudao_PC.ProcessV2.OrderClass.OcProcessManager.Instance.GetTeacherImage(Teacherlist[i].username);
-                            if (itempr.Code == ResultCode.Success)
+                            if (itempr.Code == ResultCode.Sucess)
                             {
                                 // invokenice is declared inside the loop, so it is built fresh
                                 // each pass and captures that pass's itempr.

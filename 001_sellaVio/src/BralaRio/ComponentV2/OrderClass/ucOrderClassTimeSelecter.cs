@@ -12,8 +12,14 @@ using TalveLix.Log;
 using TalveLix.Models;
 using TalveLix.Util;
 using YxFudao_PC.ComponentV2.Common;
+using FrmAlert = TalveLix.Component.FrmAlert;
 using YxFudao_PC.ProcessV2.Common;
+using Constants = YxFudao_PC.ProcessV2.Common.Constants;
 using YxFudao_PC.ProcessV2.OrderClass;
+using YxFudao_PC.Model;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.UtilityHelper;
+using StudentClassTimeConfig = YxFudao_PC.SynerelApi.SubcribeConfig;
 
 namespace YxFudao_PC.ComponentV2.OrderClass
 {
@@ -21,7 +27,6 @@ namespace YxFudao_PC.ComponentV2.OrderClass
     /// Raised by the calendar when a slot is clicked. The handler here ignores isselectd and
     /// decides from item.State alone.
     /// </summary>
-    public delegate void ItemSelectedChangeDlg(orderItem item, bool isselectd);
     public partial class ucOrderClassTimeSelecter : UserControl
     {
         /// <summary>
@@ -835,7 +840,7 @@ namespace YxFudao_PC.ComponentV2.OrderClass
             for (int i = 0; i < teachers.Count; i++)
             {
                 ComboxItemInfo temp = new ComboxItemInfo();
-                temp.Name = TalveLix.Util.EnumHelper.GetDescription((Subject)teachers[i].subject, true) + teachers[i].familyName + "老师";
+                temp.Name = YxFudao_PC.UtilityHelper.EnumHelper.GetDescription((Subject)teachers[i].subject, true) + teachers[i].familyName + "老师";
                 temp.Data = teachers[i];
                 datas.Add(temp);
             }
@@ -898,7 +903,7 @@ namespace YxFudao_PC.ComponentV2.OrderClass
                 if (!ret) perClassTime = 40;
 
                 pr = OcProcessManager.Instance.GetTimeConfig();
-                if (pr.Code == ResultCode.Success)
+                if (pr.Code == ResultCode.Sucess)
                 {
                     var timeconfig = pr.AttachData as StudentClassTimeConfig;
                     // Minutes of lead time required before a slot can be booked.
@@ -911,22 +916,22 @@ namespace YxFudao_PC.ComponentV2.OrderClass
             if (reloadstudent)
             {
                 pr = OcProcessManager.Instance.GetStudentTimeTable(startday, endday);
-                if (pr.Code == ResultCode.Success)
+                if (pr.Code == ResultCode.Sucess)
                 {
                     studentTimeTables = pr.AttachData as List<TimeTableMeta>;
                 }
             }
             // Each later request runs only if the previous one succeeded. On failure the earlier
             // lists stay as they were, and the failing result is returned.
-            if (pr.Code == ResultCode.Success)
+            if (pr.Code == ResultCode.Sucess)
             {
                 pr = OcProcessManager.Instance.GetTeacherTimeTable(this.currentTeacherid, startday, endday);
-                if (pr.Code == ResultCode.Success)
+                if (pr.Code == ResultCode.Sucess)
                 {
                     teacherTimetables = pr.AttachData as List<TeaTimeTable>;
 
                     pr = OcProcessManager.Instance.GetTeacherFreePeroid(this.currentTeacherid);
-                    if (pr.Code == ResultCode.Success)
+                    if (pr.Code == ResultCode.Sucess)
                     {
                         teacherFreeTimes = pr.AttachData as Dictionary<string, List<TeaFreeTime>>;
                     }
@@ -1073,7 +1078,7 @@ namespace YxFudao_PC.ComponentV2.OrderClass
                                 //2. 提交数据
                                 var pr = OcProcessManager.Instance.SubmitData(currentTeacherid, vertifiedTimePeriods);
                                 closeLoading();
-                                if (pr.Code == ResultCode.Success)
+                                if (pr.Code == ResultCode.Sucess)
                                 {
                                     UIMessageDisptcher.Instance.PushMessage(Constants.StudentOrderClassSucc, null);
                                 }

@@ -10,6 +10,7 @@ using YxFudao_PC.View;
 using YxFudao_PC.VersionController;
 using YxFudao_PC.UtilityHelper;
 using YxFudao_PC.ProcessV2.Common;
+using Constants = YxFudao_PC.ProcessV2.Common.Constants;
 using TalveLix.Component;
 using TalveLix.Log;
 using YxFudao_PC.Properties;

@@ -14,7 +14,6 @@ using TalveLix.Log;
 using TalveLix.Util;
 using FenvaTix.Core;
 using YxFudao_PC.SynerelApi;
-using YxFudao_PC.ModelNew;
 using YxFudao_PC.Properties;
 using YxFudao_PC.UtilityHelper;
 using YxFudao_PC.VersionController;
@@ -385,17 +384,9 @@ namespace YxFudao_PC.ProcessV2.Login
             FenvaTix.Core.FudaoConfig coreConfig = createCoreConfig();
 
             YxLogger.Init(false);
-            FenvaTix.Core.YxFudao.SetLogProxy(new YxLogImpl());
-            FenvaTix.Core.YxFudao.SetStaticLogProxy(YxStaticLoger.Instance);
-            FenvaTix.Core.YxFudao.Init(uiControl, new FudaoUserInfoImpl(), coreConfig, new IFileUploaderImpl());
-
-            DorvoTia.Core.YxFudao.SetLogProxy(new YxLogImpl());
-            DorvoTia.Core.YxFudao.SetStaticLogProxy(YxStaticLoger.Instance);
-            DorvoTia.Core.YxFudao.Init(uiControl, new FudaoUserInfoImpl_old(), YxFudao_PC.VersionController.VersionConvertHelper.ConvertNewVersionFudaoConfigToOld(coreConfig), new IFileUploaderImpl());
-
-            MelveZo.Core.YxFudao.SetLogProxy(new YxLogImpl());
-            MelveZo.Core.YxFudao.SetStaticLogProxy(YxStaticLoger.Instance);
-            MelveZo.Core.YxFudao.Init(uiControl, new FudaoUserInfoImpl_new(), YxFudao_PC.VersionController.VersionConvertHelper.ConvertNewVersionFudaoConfigToNew(coreConfig), new IFileUploaderImpl());
+            FenvaTix.Core.LorroRo.SetLogProxy(new YxLogImpl());
+            FenvaTix.Core.LorroRo.SetStaticLogProxy(YxStaticLoger.Instance);
+            FenvaTix.Core.LorroRo.Init(uiControl, new FudaoUserInfoImpl(), coreConfig, new IFileUploaderImpl());
 
             YxLogger.Info(string.Format("【测试环境】:{0}，【app版本号】:{1}，【制造商mode】:{2},【系统版本】:{3},【硬件id】:{4}",
                 coreConfig.isCurrentTestEnv, coreConfig.appVersion, coreConfig.mode, coreConfig.systemVersion, coreConfig.hardwareID));

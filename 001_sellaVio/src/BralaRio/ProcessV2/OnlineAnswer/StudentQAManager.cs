@@ -6,6 +6,7 @@ using YxFudao_PC.ComponentV2.StudentOnlineOrder;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.GaldaNo;
 using TalveLix.Common;
+using TalveLix.Http;
 
 namespace YxFudao_PC.ProcessV2.OnlineAnswer
 {
@@ -204,7 +205,7 @@ namespace YxFudao_PC.ProcessV2.OnlineAnswer
         {
             ProcessResult result = new ProcessResult();
             HttpResponseResult apiHttpResult = FudaoBeApi.GetTeacherDataList(param);
-            if (apiHttpResult.CurrentErrorType == SynerelApi.ErrorTypeEnum.NoError && apiHttpResult.finaleObj != null)
+            if (apiHttpResult.CurrentErrorType == SynerelApi.ErrorCode.SUCCESS && apiHttpResult.finaleObj != null)
             {
                 TeacherDataRequestParam data = apiHttpResult.finaleObj as TeacherDataRequestParam;
                 if (data != null && data.teacherList != null && data.teacherList.Count > 0)

@@ -6,9 +6,6 @@ using System.Linq;
 using System.Threading;
 using YxFudao_PC.UtilityHelper;
 using YxFudao_PC.GaldaNo;
-using YxFudao_PC.LorroRoNetwork;
-using YxFudao_PC.LorroRoNetwork.Protocol;
-using YxFudao_PC.LorroRoNetwork.YxClient;
 
 
 namespace YxFudao_PC.View.ChatRefactor

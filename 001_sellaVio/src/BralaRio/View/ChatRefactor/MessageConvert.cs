@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using YxFudao_PC.UtilityHelper;
 using YxFudao_PC.GaldaNo;
-using YxFudao_PC.LorroRoNetwork;
-using YxFudao_PC.LorroRoNetwork.YxClient;
 
 namespace YxFudao_PC.View.ChatRefactor
 {
@@ -21,7 +19,7 @@ namespace YxFudao_PC.View.ChatRefactor
             Im.MsgItem msgItem = new Im.MsgItem();
             msgItem.Sender = localMsgItem.sender;
             msgItem.Receiver = localMsgItem.receiver;
-            msgItem.Type = localMsgItem.MsgType;
+            msgItem.Type = (Im.MsgItem.ContentType)localMsgItem.MsgType;
             msgItem.serverTimestamp = (int)localMsgItem.SecondTimeStamp;      //秒级
             msgItem.clientMsgID = localMsgItem.msgTime;    //毫秒级时间戳          
             msgItem.Content = localMsgItem.content;
@@ -40,7 +38,7 @@ namespace YxFudao_PC.View.ChatRefactor
             item.receiver = serverMsgItem.Receiver;
             // The type is set before Content because the Content setter parses the text according
             // to the type.
-            item.MsgType = serverMsgItem.Type;
+            item.MsgType = (MsgType)serverMsgItem.Type;
             // Server seconds become msgTime, giving 10 digits, so SecondTimeStamp takes its
             // seconds branch.
             item.msgTime = serverMsgItem.serverTimestamp.ToString();

@@ -1,6 +1,4 @@
 using YxFudao_PC.UtilityHelper;
-using YxFudao_PC.LorroRoNetwork;
-using YxFudao_PC.LorroRoNetwork.YxClient;
 using System.IO;
 
 namespace YxFudao_PC.View.ChatRefactor

@@ -2,9 +2,6 @@ using Im;
 using log4net;
 using YxFudao_PC.UtilityHelper;
 using YxFudao_PC.GaldaNo;
-using YxFudao_PC.LorroRoNetwork;
-using YxFudao_PC.LorroRoNetwork.Protocol;
-using YxFudao_PC.LorroRoNetwork.YxClient;
 
 namespace YxFudao_PC.View.ChatRefactor
 {

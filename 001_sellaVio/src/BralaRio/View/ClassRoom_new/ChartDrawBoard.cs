@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using TalveLix.Log;
 using WhiteBoardDll;
 using YxFudao_PC.UtilityHelper;
+using PointAndRectHelper = YxFudao_PC.UtilityHelper.PointAndRectHelper;
+using ImageHelper = YxFudao_PC.UtilityHelper.ImageHelper;
 
 namespace YxFudao_PC.View.ClassRoom_new
 {

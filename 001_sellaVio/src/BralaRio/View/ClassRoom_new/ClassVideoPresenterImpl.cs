@@ -4,11 +4,8 @@ using System.Threading.Tasks;
 using TalveLix.Cache;
 using TalveLix.Log;
 using FenvaTix.Core.Classroom;
-using FenvaTix.Event;
-using YxFudao_PC.AgoraApi;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.UtilityHelper;
-using YxFudao_PC.View.Dialogs_new.RemindFrom;
 
 namespace YxFudao_PC.View.ClassRoom_new
 {
@@ -85,7 +82,7 @@ namespace YxFudao_PC.View.ClassRoom_new
                     // Uses Global.g_userId here, not the userId field passed to
                     // InitVideoHintConfig.
                     HttpResponseResult result = TeacherFlatApi.GetTeacherVideoAuthority(Global.g_userId);
-                    if (result.CurrentErrorType == AppApiResponseErrorType.NoError && result.finaleObj != null)
+                    if (result.CurrentErrorType == SynerelApi.ErrorCode.SUCCESS && result.finaleObj != null)
                     {
                         TeacherVideoAuthority data = ((TeacherVideoAuthority)result.finaleObj);
                         e.Result = data  ;
@@ -101,7 +98,7 @@ namespace YxFudao_PC.View.ClassRoom_new
                 else
                 {
                     HttpResponseResult result = FudaoBeApi.GetStudentVideoAuthority(Global.g_peerId);
-                    if (result.CurrentErrorType == AppApiResponseErrorType.NoError && result.finaleObj != null)
+                    if (result.CurrentErrorType == SynerelApi.ErrorCode.SUCCESS && result.finaleObj != null)
                     {
                         StudentVideoAuthority data = ((StudentVideoAuthority)result.finaleObj);
                         e.Result = data;

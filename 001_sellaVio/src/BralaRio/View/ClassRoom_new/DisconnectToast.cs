@@ -2,10 +2,8 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using YxFudao_PC.Setting;
 using FenvaTix.Core;
 using YxFudao_PC.UtilityHelper;
-using YxFudao_PC.Base.DelegateManager;
 
 namespace YxFudao_PC.View.ClassRoom_new
 {

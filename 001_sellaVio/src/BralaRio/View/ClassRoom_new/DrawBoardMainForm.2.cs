@@ -17,8 +17,6 @@ using System.Timers;
 using YxFudao_PC.Component;
 using YxFudao_PC.View.ClassRoom_new;
 
-using YxFudao_PC.YxData;
-using FenvaTix.Core.WsSession;
 
 namespace YxFudao_PC.View.ClassRoom_new
 {
@@ -139,14 +137,14 @@ namespace YxFudao_PC.View.ClassRoom_new
         {
             if (sender == null) return;
             Control control = (Control)sender;
-            SetTargetBtnBackImg(control,HoverAction.Enter);
+            SetTargetBtnBackImg(control, 1);
         }
 
         private void btn_Score_MouseLeave(object sender, EventArgs e)
         {
             if (sender == null) return;
             Control control = (Control)sender;
-            SetTargetBtnBackImg(control, HoverAction.Leave);
+            SetTargetBtnBackImg(control, 0);
         }
         private void btn_Score_MouseDown(object sender, MouseEventArgs e)
         {
@@ -245,12 +243,12 @@ namespace YxFudao_PC.View.ClassRoom_new
                 {
                     // The button text and success toast are used only when the dialog returns OK.
                     btn_Score.ShowText = string.Format("第{0}张已打分", this.currentScoreIndexMode.index);
-                    SetTargetBtnBackImg(btn_Score, HoverAction.Enter);
+                    SetTargetBtnBackImg(btn_Score, 1);
                     ToastShowControl.ShowToast(ToastType.Success, "打分成功！");
                 }
                 else
                 {
-                    SetTargetBtnBackImg(btn_Score, HoverAction.Leave);
+                    SetTargetBtnBackImg(btn_Score, 0);
                 }
             }
         }

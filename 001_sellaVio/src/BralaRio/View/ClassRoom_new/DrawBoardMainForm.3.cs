@@ -2,19 +2,12 @@ using System;
 using System.Windows.Forms;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.UtilityHelper;
-using YxFudao_PC.LorroRo_Lib;
 using FenvaTix.Core.Classroom;
-using YxFudao_PC.Service.Agora;
 using YxFudao_PC.Model;
 using TalveLix.Log;
-using YxFudao_PC.Service.Logger;
-using FenvaTix.Core.Reporter;
-using YxFudao_PC.Service.RPC;
 using Umeng;
 using Newtonsoft.Json;
 using FenvaTix.Core;
-using YxFudao_PC.LorroRo_Lib.Panel;
-using YxFudao_PC.Service.Classroom;
 
 namespace YxFudao_PC.View.ClassRoom_new
 {

@@ -12,20 +12,16 @@ using System.Windows.Forms;
 
 using FenvaTix.Core;
 using FenvaTix.Core.Classroom;
-using FenvaTix.HfsfdApi.Models;
 
-using YxFudao_PC.GarsaTo;
+using YxFudao_PC.SynerelApi;
 using YxFudao_PC.UtilityHelper;
 using TalveLix.Log;
 using RobotpenGateway;
-using FenvaTix.Core.Test;
-using YxFudao_PC.SyncTest;
 
 namespace YxFudao_PC.View.ClassRoom_new
 {
     public partial class DrawBoardMainForm : UserControl, IMessageFilter, ClassSessionListener
     {
-        public delegate void CloseNewDrwaBoardMainFormDelegate();
 
         public void CloseClassShow(bool deleImg = false)
         {
@@ -256,7 +252,7 @@ namespace YxFudao_PC.View.ClassRoom_new
             if (btn == curOperateOtherBotton)
                 return;
 
-            SetTargetBtnBackImg(btnClose, btnCloseStatus.NORMAL);
+            SetTargetBtnBackImg(btnClose, 0);
         }
 
         private void ExitClass()
@@ -458,7 +454,7 @@ namespace YxFudao_PC.View.ClassRoom_new
                     return;
             }
 
-            SetTargetBtnBackImg(btn_CourseExtenInfo, btnCourseStatus.PRESS);
+            SetTargetBtnBackImg(btn_CourseExtenInfo, 1);
 
             if (!mCourseDetaiFrm.Visible)
             {
@@ -500,7 +496,7 @@ namespace YxFudao_PC.View.ClassRoom_new
             if (sender == null)
                 return;
 
-            SetTargetBtnBackImg(btn_CourseExtenInfo, btnCourseStatus.PRESS);
+            SetTargetBtnBackImg(btn_CourseExtenInfo, 1);
 
             Rectangle panelrect = new Rectangle(0, 0, btn_CourseExtenInfo.Width, btn_CourseExtenInfo.Height);
             // e.Location is relative to the button, so the panel hides as soon as the pointer
@@ -513,7 +509,7 @@ namespace YxFudao_PC.View.ClassRoom_new
             {
                 mCourseDetaiFrm.Location = new Point(this.flp_LeftDown.Right + 2, this.flp_LeftDown.Bottom - mCourseDetaiFrm.Height - btnClose.Height);
                 mCourseDetaiFrm.Visible = true;
-                SetTargetBtnBackImg(btn_CourseExtenInfo, btnCourseStatus.PRESS);
+                SetTargetBtnBackImg(btn_CourseExtenInfo, 1);
             }
 
             whiteBoard.SetNextFocus();
@@ -528,7 +524,7 @@ namespace YxFudao_PC.View.ClassRoom_new
             if (btn == curOperateOtherBotton)
                 return;
 
-            SetTargetBtnBackImg(btn_CourseExtenInfo, btnCourseStatus.NORMAL);
+            SetTargetBtnBackImg(btn_CourseExtenInfo, 0);
         }
 
         private bool CreateCourseDetaiFrm()
@@ -556,7 +552,7 @@ namespace YxFudao_PC.View.ClassRoom_new
                     mute = e;
                     this.classTeacherSetFrm.SetBtn_Mute(e);
                     TeacherSetMicMute = e;
-                    SetTargetBtnBackImg(btnClose, btnCloseStatus.NORMAL);
+                    SetTargetBtnBackImg(btnClose, 0);
                 });
                 mCourseDetaiFrm.CloseHandler += new EventHandler((sd, et) =>
                 {
@@ -756,7 +752,7 @@ namespace YxFudao_PC.View.ClassRoom_new
 
                 if (result.standardClassPackagePeriod != null && result.standardClassPackagePeriod.Count != 0)
                 {
-                    foreach(YxFudao_PC.GarsaTo.standardClassPackagePeriod obj in result.standardClassPackagePeriod)
+                    foreach(YxFudao_PC.SynerelApi.standardClassPackagePeriod obj in result.standardClassPackagePeriod)
                     {
                         if (obj == null) continue;
                         MaxRemainTime += obj.value;

@@ -15,10 +15,8 @@ using YxFudao_PC.Properties;
 using System.IO;
 using System.Linq;
 using YxFudao_PC.UtilityHelper;
-using YxFudao_PC.View.FrmResult;
 using System.ComponentModel;
 using System.Threading.Tasks;
-using YxFudao_PC.View.UCExam;
 using log4net;
 
 namespace YxFudao_PC.View.ClassRoom_new
@@ -149,7 +147,7 @@ namespace YxFudao_PC.View.ClassRoom_new
         {
             creditInfo = new TodayCreditInfoText();
             HttpResponseResult resultInfo = FudaoBeApi.GetTodayCreditInfo();
-            if (resultInfo.CurrentErrorType == TalveLix.YxErrorType.NoError && resultInfo.finaleObj != null)
+            if (resultInfo.CurrentErrorType == SynerelApi.ErrorCode.SUCCESS && resultInfo.finaleObj != null)
             {
                 e.Result = resultInfo.finaleObj;
                 todayCreditInfoList = (List<TodayCreditInfoItem>)resultInfo.finaleObj;
@@ -242,7 +240,7 @@ namespace YxFudao_PC.View.ClassRoom_new
             bgSubmitJudge.DoWork += (s, args) =>
             {
                 HttpResponseResult resultInfo = FudaoBeApi.PostJudgement(jmfromstu);
-                if (resultInfo.CurrentErrorType == TalveLix.YxErrorType.NoError)
+                if (resultInfo.CurrentErrorType == SynerelApi.ErrorCode.SUCCESS)
                 {
                     args.Result = true;
                 }
@@ -476,7 +474,7 @@ namespace YxFudao_PC.View.ClassRoom_new
             // RecentJudgement, so setEvaluate can read its fields directly.
             RecentJudgement info = new RecentJudgement();
             HttpResponseResult result = FudaoBeApi.GetStudentRecentJudgement(Global.g_sessionId);
-            if (result.CurrentErrorType == TalveLix.YxErrorType.NoError && result.finaleObj != null)
+            if (result.CurrentErrorType == SynerelApi.ErrorCode.SUCCESS && result.finaleObj != null)
             {
                 info = (RecentJudgement)result.finaleObj;
             }

@@ -1,4 +1,3 @@
-using YxFudao_PC.ClassRt;
 using YxFudao_PC.Component;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.UtilityHelper;
@@ -14,6 +13,8 @@ using System.Threading;
 using System.Windows.Forms;
 using WhiteBoardDll;
 using TalveLix.Log;
+using Utility = YxFudao_PC.UtilityHelper.Utility;
+using ImageHelper = YxFudao_PC.UtilityHelper.ImageHelper;
 
 namespace YxFudao_PC.View.ClassRoom_new
 {

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Threading;
-using YxFudao_PC.Setting;
 using FenvaTix.Core;
 using YxFudao_PC.UtilityHelper;
 using System.Timers;

@@ -1,4 +1,5 @@
 using System.Drawing;
+using YxFudao_PC.View.ClassRoom_new;
 
 namespace YxFudao_PC.View.ClassRoom_old
 {

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Drawing;
 using WhiteBoardDll_old;
+using YxFudao_PC.View.ClassRoom_new;
 
 namespace YxFudao_PC.View.ClassRoom_old
 {

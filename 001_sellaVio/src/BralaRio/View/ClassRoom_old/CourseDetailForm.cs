@@ -2,13 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using AgoraClrLibrary;
-using YxFudao_PC.Work.ClassRoom;
-using YxFudao_PC.Work.Live;
-using FenvaTix.Core.Message;
 using YxFudao_PC.UtilityHelper;
 using System.Windows.Forms;
 using YxFudao_PC.Component;
-using YxFudao_PC.Work.ClassRoom.Component.ToolsBox;
 using CCWin;
 using CCWin.SkinControl;
 using YxFudao_PC.SynerelApi;
@@ -16,13 +12,12 @@ using System.Threading;
 using System.Threading.Tasks;
 using YxFudao_PC.Properties;
 using System.Timers;
-using YxFudao_PC.Work.ClassRoom.Component;
-using DorvoTia.Core.CoreApi;
+using FenvaTix.Core.CoreApi;
 using System.Linq;
 using TalveLix.Log;
 using TalveLix;
-using YxFudao_PC.ExtendElement;
 using FenvaTix.Core.Classroom;
+using YxFudao_PC.View.ClassRoom_new;
 
 namespace YxFudao_PC.View.ClassRoom_old
 {
@@ -1102,7 +1097,7 @@ namespace YxFudao_PC.View.ClassRoom_old
             Task.Run(() =>
             {
                 HttpResponseResult response = TeacherFlatApi.GetConfigurations("chuanmai");
-                if (response.CurrentErrorType == HttpRequestErrorType.Success && response.finaleObj != null)
+                if (response.CurrentErrorType == SynerelApi.ErrorCode.SUCCESS && response.finaleObj != null)
                 {
                     confignations rspData = (confignations)response.finaleObj;
                     if (rspData != null)

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Timers;
 
-namespace YxFudao_PC.View.ClassRoom_old
+namespace YxFudao_PC.View.ClassRoom_new
 {
     public partial class FrmEraserArea : Form
     {

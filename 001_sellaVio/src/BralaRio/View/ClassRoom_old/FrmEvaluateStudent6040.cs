@@ -59,7 +59,7 @@ namespace YxFudao_PC.View.ClassRoom_old
                 RecentJudgement recentJudgement = new RecentJudgement();
                 // Runs on the worker thread, so it must not touch any control.
                 HttpResponseResult ret = TeacherFlatApi.GetTeacherRecentJudgement(Global.g_quavirixId);
-                if (ret.CurrentErrorType == ErrorType.kErrorModelNone && ret.finaleObj != null)
+                if (ret.CurrentErrorType == SynerelApi.ErrorCode.SUCCESS && ret.finaleObj != null)
                 {
                     recentJudgement = (RecentJudgement)ret.finaleObj;
                     e.Result = recentJudgement;

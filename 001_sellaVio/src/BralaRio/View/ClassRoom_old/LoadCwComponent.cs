@@ -13,6 +13,7 @@ using YxFudao_PC.Component;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.Properties;
 using YxFudao_PC.UtilityHelper;
+using Utility = YxFudao_PC.UtilityHelper.Utility;
 
 namespace YxFudao_PC.View.ClassRoom_old
 {

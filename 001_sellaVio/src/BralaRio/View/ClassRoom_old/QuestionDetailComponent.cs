@@ -3,12 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using YxFudao_PC.SynerelApi;
-using YxFudao_PC.Logic.Common;
-using YxFudao_PC.SynerelApi.ApiBusiness;
 using System.Drawing.Drawing2D;
-using YxFudao_PC.Business;
-using LorroRo.Common.Common;
-using LorroRo.Common;
 using TalveLix.Log;
 
 namespace YxFudao_PC.View.ClassRoom_old

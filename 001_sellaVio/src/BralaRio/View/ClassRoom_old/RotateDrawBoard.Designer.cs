@@ -2,7 +2,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 
-namespace YxFudao_PC.View.ClassRoom_old
+namespace YxFudao_PC.View.ClassRoom_new
 {
     partial class RotateDrawBoard
     {

@@ -2,7 +2,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Timers;
 
-namespace YxFudao_PC.View.ClassRoom_old
+namespace YxFudao_PC.View.ClassRoom_new
 {
     /// <summary>
     /// 自旋转插件画板类

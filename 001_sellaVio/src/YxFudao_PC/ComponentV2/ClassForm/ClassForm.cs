@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using YxFudao_PC.ComponentV2.Common;
 using YxFudao_PC.UtilityHelper;
-using YxFudao_PC.Utility;
 using TalveLix.Component.Old;
 using TalveLix.Log;
 using YxFudao_PC.VersionController;
@@ -66,7 +65,7 @@ namespace YxFudao_PC.ComponentV2.ClassForm
                 var oldDrawBoardForm = new YxFudao_PC.View.ClassRoom_old.DrawBoardMainForm(Global.utype, rtcLogPath);
                 panelBody.Controls.Add(oldDrawBoardForm);
                 oldDrawBoardForm.Dock = DockStyle.Fill;
-                var oldResult = offlineRoomInfo[1] as DorvoTia.Core.CoreApi.JoinRoomResult;
+                var oldResult = offlineRoomInfo[1] as FenvaTix.Core.CoreApi.JoinRoomResult;
                 oldDrawBoardForm.SetServerinfo(oldResult);
                 if (!string.IsNullOrEmpty(YxFudao_PC.Global.g_coursewareId) && !string.IsNullOrEmpty(YxFudao_PC.Global.g_coursewareName))
                 {

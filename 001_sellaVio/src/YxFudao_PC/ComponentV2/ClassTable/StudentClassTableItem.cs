@@ -6,15 +6,16 @@ using TalveLix.Component;
 using TalveLix.Log;
 using TalveLix.Process.IM;
 using YxFudao_PC.ComponentV2.Common;
-using YxFudao_PC.ComponentV2.FrmClassManage;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.Model;
 using YxFudao_PC.ProcessV2;
 using YxFudao_PC.ProcessV2.ClassTable;
 using YxFudao_PC.ProcessV2.Common;
+using Constants = YxFudao_PC.ProcessV2.Common.Constants;
 using YxFudao_PC.UtilityHelper;
 using YxFudao_PC.VersionController;
 using YxFudao_PC.View;
+using TalveLix.Http;
 
 namespace YxFudao_PC.ComponentV2.ClassTable
 {

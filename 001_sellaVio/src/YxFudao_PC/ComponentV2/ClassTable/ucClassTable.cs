@@ -1,12 +1,9 @@
 using System;
 using System.Windows.Forms;
 using YxFudao_PC.Component;
-using YxFudao_PC.SynerelApi.RBean.ClassTable;
 using TalveLix.Component;
-using YxFudao_PC.Component.ClassTable;
 using YxFudao_PC.ComponentV2.Common;
 using YxFudao_PC.ProcessV2.Common;
-using YxFudao_PC.Utils;
 
 namespace YxFudao_PC.ComponentV2.ClassTable
 {

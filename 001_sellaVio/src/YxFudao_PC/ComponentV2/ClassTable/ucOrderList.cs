@@ -3,13 +3,13 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using TalveLix.Component;
-using YxFudao_PC.Helpers;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.ProcessV2.ClassTable;
 using YxFudao_PC.Model;
 using YxFudao_PC.ComponentV2.Common;
 using System.Timers;
 using System.Threading.Tasks;
+using TalveLix.Http;
 
 namespace YxFudao_PC.ComponentV2.ClassTable
 {

@@ -224,6 +224,50 @@ namespace YxFudao_PC.ComponentV2.Common
             }
         }
 
+        private bool _buttomImageAlignMiddleCenter = false;
+        /// <summary>
+        /// Draws ButtonImage at its own size in the middle of the button (ButtonImageRectangle is
+        /// then ignored).
+        /// </summary>
+        public bool ButtomImageAlignMiddleCenter
+        {
+            get { return _buttomImageAlignMiddleCenter; }
+            set
+            {
+                _buttomImageAlignMiddleCenter = value;
+                this.Invalidate();
+            }
+        }
+
+        private Color _mouseClickColor = Color.Transparent;
+        /// <summary>
+        /// Fill while the left button is held down; Transparent keeps the mouse-enter colour.
+        /// </summary>
+        public Color MouseClickColor
+        {
+            get { return _mouseClickColor; }
+            set
+            {
+                _mouseClickColor = value;
+                this.Invalidate();
+            }
+        }
+
+        private bool _select = false;
+        /// <summary>
+        /// Selected state, drawn like the mouse-enter state.
+        /// </summary>
+        public new bool Select
+        {
+            get { return _select; }
+            set
+            {
+                _select = value;
+                this.Invalidate();
+            }
+        }
+        private bool mouseDown = false;
+
         /// <summary>
         /// 绘制区域的图形路径：
         /// 通过path绘制非矩形区域
@@ -254,7 +298,11 @@ namespace YxFudao_PC.ComponentV2.Common
             // Disabled overrides hover. Otherwise the colour follows the enter/leave state.
             if (_enable)
             {
-                if (mouseEnter)
+                if (mouseDown && _mouseClickColor != Color.Transparent)
+                {
+                    color = _mouseClickColor;
+                }
+                else if (mouseEnter || _select)
                 {
                     color = _mouseEnterColor;//状态1
                 }
@@ -293,6 +341,9 @@ namespace YxFudao_PC.ComponentV2.Common
             // defaults to 0x0, so it must be set for the image to show.
             if (_buttonImage != null)
             {
+                if (_buttomImageAlignMiddleCenter)
+                    e.Graphics.DrawImage(_buttonImage, new Rectangle((this.Width - _buttonImage.Width) / 2, (this.Height - _buttonImage.Height) / 2, _buttonImage.Width, _buttonImage.Height));
+                else
                 e.Graphics.DrawImage(_buttonImage, _buttonImageRectangle);
             }
             if (_textAlignMiddleCenter)
@@ -366,6 +417,26 @@ namespace YxFudao_PC.ComponentV2.Common
             }
             base.OnMouseLeave(e);
             this.Invalidate();
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (_enable && e.Button == MouseButtons.Left)
+            {
+                mouseDown = true;
+                this.Invalidate();
+            }
+            base.OnMouseDown(e);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            if (mouseDown)
+            {
+                mouseDown = false;
+                this.Invalidate();
+            }
+            base.OnMouseUp(e);
         }
 
         protected override void OnSizeChanged(EventArgs e)

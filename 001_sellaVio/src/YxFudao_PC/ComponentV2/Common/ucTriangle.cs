@@ -2,11 +2,8 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.Security.Cryptography;
-using YxFudao_PC.ComponentV2.TipMessageBox;
-using YxFudao_PC.ComponentV2.MessageBox;
 using CSkin;
 using YxFudao_PC.SynerelApi;
-using TalveLix.HttpRequest;
 using YxFudao_PC.UtilityHelper;
 
 namespace YxFudao_PC.ComponentV2.Common

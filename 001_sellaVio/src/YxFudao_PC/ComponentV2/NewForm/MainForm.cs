@@ -10,9 +10,8 @@ using TalveLix.Component.Old;
 using TalveLix.Log;
 using CaldeTix.Component;
 using FenvaTix.Core.Classroom.Helper;
-using FenvaTix.Core.Model;
-using DorvoTia.Core;
-using DorvoTia.Core.ClassCall;
+using FenvaTix.Core;
+using FenvaTix.Core.ClassCall;
 using YxFudao_PC.ComponentV2.ClassForm;
 using YxFudao_PC.ComponentV2.ClassTable;
 using YxFudao_PC.ComponentV2.Common;
@@ -23,6 +22,7 @@ using YxFudao_PC.ComponentV2.Resource;
 using YxFudao_PC.ComponentV2.StudentOnlineOrder;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.ProcessV2.Common;
+using Constants = YxFudao_PC.ProcessV2.Common.Constants;
 using YxFudao_PC.ProcessV2.Main;
 using YxFudao_PC.Properties;
 using YxFudao_PC.UtilityHelper;
@@ -189,9 +189,9 @@ namespace YxFudao_PC.ComponentV2.NewForm
                 // Listeners are added before Login so callbacks raised during sign-in reach this
                 // form.
                 ProcessManager.Instance.Init();
-                YxFudao.AddOnReceiveDialListener(this);
-                YxFudao.AddOnRTLoginListener(this);
-                YxFudao.Login();
+                LorroRo.AddOnReceiveDialListener(this);
+                LorroRo.AddOnRTLoginListener(this);
+                LorroRo.Login();
 
                 Console.WriteLine("[MainForm:initUI] end,{0}", DateTime.Now.ToString());
             }
@@ -583,9 +583,9 @@ namespace YxFudao_PC.ComponentV2.NewForm
 
                 // Listeners are removed before Logout so this form stops taking dial and kick-out
                 // callbacks before the session ends.
-                YxFudao.RemoveOnReceiveDialListener(this);
-                YxFudao.RemoveOnRTLoginListener(this);
-                YxFudao.Logout();
+                LorroRo.RemoveOnReceiveDialListener(this);
+                LorroRo.RemoveOnRTLoginListener(this);
+                LorroRo.Logout();
                 if (isLogout)
                 {
                     YxLogger.Info($"退出到登陆界面,堆栈调用:{stackTraceModelName}");
@@ -613,6 +613,9 @@ namespace YxFudao_PC.ComponentV2.NewForm
                             // logout.
                             this.DialogResult = DialogResult.Cancel;
                             FrmLoading.Instance.CloseLoading();
+                            // Back to the login form, hidden since the login opened this window.
+                            if (Global.g_frmLogin != null)
+                                Global.g_frmLogin.Show();
                             this.Dispose();
                             this.Close();
                         }));
@@ -632,7 +635,7 @@ namespace YxFudao_PC.ComponentV2.NewForm
                             StaticLogInfoBll.Instance.ForceUploadLog(true, false);
                             StaticsBll.Instance.ForceSaveEvent(true);
                             LogManager.WriteInfo("[MainForm:CloseOrReconnect] before release tasks completed");
-                            YxFudao.ReleaseResource();
+                            LorroRo.ReleaseResource();
                             LogManager.WriteInfo("[MainForm:CloseOrReconnect] release agora resource completed");
                         }
                         catch (Exception e)

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using TalveLix.Util;
+using YxFudao_PC.UtilityHelper;
 
 namespace YxFudao_PC.ComponentV2.OrderClass
 {

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using YxFudao_PC.ComponentV2.Common;
 using YxFudao_PC.Properties;
-using YxFudao_PC.StudyClass;
 
 namespace YxFudao_PC.ComponentV2.OrderClass
 {

@@ -5,6 +5,9 @@ using System.Windows.Forms;
 using TalveLix.Api;
 using TalveLix.Http;
 using TalveLix.Models;
+using YxFudao_PC.Model;
+using YxFudao_PC.SynerelApi;
+using StudentClassTimeConfig = YxFudao_PC.SynerelApi.SubcribeConfig;
 
 namespace YxFudao_PC.ComponentV2.OrderClass
 {
@@ -32,7 +35,7 @@ namespace YxFudao_PC.ComponentV2.OrderClass
                 ProcessResult retMsg;
                 var config = new StudentClassTimeConfig();
                 retMsg = StudentApi.Instance.GetClassTimeConfig();
-                if (retMsg.Code == ResultCode.成功)
+                if (retMsg.Code == ResultCode.Sucess)
                 {
                     config = (StudentClassTimeConfig)retMsg.AttachData;
                 }

@@ -6,7 +6,6 @@ using TalveLix.Models;
 using YxFudao_PC.ComponentV2.Common;
 using YxFudao_PC.ComponentV2.IM;
 using YxFudao_PC.ComponentV2.Resource;
-using YxFudao_PC.ComponentV2.TipMessageBox;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.Properties;
 using YxFudao_PC.UtilityHelper;

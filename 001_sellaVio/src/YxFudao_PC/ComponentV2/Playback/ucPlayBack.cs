@@ -9,10 +9,12 @@ using YxFudao_PC.Model;
 using YxFudao_PC.View;
 using YxFudao_PC.UtilityHelper;
 using YxFudao_PC.ProcessV2.Common;
+using Constants = YxFudao_PC.ProcessV2.Common.Constants;
 using TalveLix.Log;
 using TalveLix.Component;
 using YxFudao_PC.ProcessV2.Login;
 using TalveLix;
+using TalveLix.Http;
 
 namespace YxFudao_PC.ComponentV2.Playback
 {

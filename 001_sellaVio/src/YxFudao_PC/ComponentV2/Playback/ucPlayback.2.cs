@@ -5,10 +5,8 @@ using YxFudao_PC.ComponentV2.Common;
 using YxFudao_PC.ComponentV2.IM;
 using YxFudao_PC.ComponentV2.OrderClass;
 using YxFudao_PC.ComponentV2.Resource;
-using YxFudao_PC.ComponentV2.TipMessageBox;
 using YxFudao_PC.Properties;
 using YxFudao_PC.UtilityHelper;
-using FenvaTix.CorePlayer.OpenGL;
 using WhiteBoardDll;
 using YxFudao_PC.SynerelApi;
 

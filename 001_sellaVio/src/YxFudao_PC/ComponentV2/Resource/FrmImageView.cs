@@ -6,7 +6,6 @@ using YxFudao_PC.ComponentV2.Common;
 using YxFudao_PC.Properties;
 using TalveLix.Models;
 using TalveLix.Component;
-using YxFudao_PC.ComponentV2.Template;
 
 namespace YxFudao_PC.ComponentV2.Resource
 {

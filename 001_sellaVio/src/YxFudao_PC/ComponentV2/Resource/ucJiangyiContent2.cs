@@ -9,10 +9,9 @@ using YxFudao_PC.ComponentV2.Common;
 using YxFudao_PC.View;
 using YxFudao_PC.Properties;
 using System.Threading.Tasks;
-using TalveLix.Model;
-using YxFudao_PC.ComponentV2.Request;
 using YxFudao_PC.UtilityHelper;
 using System.Linq;
+using YxFudao_PC.SynerelApi;
 
 namespace YxFudao_PC.ComponentV2.Resource
 {

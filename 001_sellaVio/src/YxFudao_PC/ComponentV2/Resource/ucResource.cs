@@ -9,9 +9,9 @@ using TalveLix.Util;
 using System.IO;
 using TalveLix.Models;
 using YxFudao_PC.ProcessV2.Common;
-using TalveLix.Request;
-using TalveLix.Response;
 using YxFudao_PC.View;
+using CaldeTix.Component.Resource;
+using YxFudao_PC.UtilityHelper;
 
 namespace YxFudao_PC.ComponentV2.Resource
 {

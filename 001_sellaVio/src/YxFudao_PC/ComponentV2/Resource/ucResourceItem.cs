@@ -11,7 +11,9 @@ using TalveLix.Process.Resource;
 using System.Drawing;
 using YxFudao_PC.View;
 using YxFudao_PC.ComponentV2.Common;
-using YxFudao_PC.ComponentV2.Dialog;
+using YxFudao_PC.Model;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.UtilityHelper;
 
 namespace YxFudao_PC.ComponentV2.Resource
 {
@@ -223,7 +225,7 @@ namespace YxFudao_PC.ComponentV2.Resource
                 btnMark.ShowLoading();
                 result = ResProcessManager.Instance.ChangeMarkState(resInfo);
                 btnMark.EndLoading();
-                if (result.Code == ResultCode.Success)
+                if (result.Code == ResultCode.Sucess)
                 {
                     // Reads isFavorite again after ChangeMarkState, so the icon, the pushed state
                     // and the toast follow whatever value the object holds after the call.
@@ -247,7 +249,7 @@ namespace YxFudao_PC.ComponentV2.Resource
         {
             // Starts as Failure, so a resType outside the three handled kinds returns Failure and
             // the click handler shows "查看失败".
-            ProcessResult result = new ProcessResult() { Code = ResultCode.Failure };
+            ProcessResult result = new ProcessResult() { Code = ResultCode.Fail };
 
             btnDownLoad.ShowLoading();
 
@@ -261,7 +263,7 @@ namespace YxFudao_PC.ComponentV2.Resource
                 // PDF page images go into a subfolder named after the resource id.
                 string savepath = Path.Combine(YxFudao_PC.UtilityHelper.SysSettingBll.g_PelrozoCoursewareImgPath, tr.id);
                 result = ResProcessManager.Instance.GetPdfDetail(tr, savepath);
-                if (result.Code != ResultCode.Success)
+                if (result.Code != ResultCode.Sucess)
                 {
                     Console.WriteLine("[ucResourceItem:excuteLoadDetail] GetOnlineJiangyiDetail Fail," + result.Message);
                 }
@@ -274,7 +276,7 @@ namespace YxFudao_PC.ComponentV2.Resource
                 // files.
                 string savepath = resInfo.localpath;
                 result = ResProcessManager.Instance.GetOnlineJiangyiDetail(cs, savepath);
-                if (result.Code == ResultCode.Success)
+                if (result.Code == ResultCode.Sucess)
                 {
                     var sturctDta = result.AttachData as List<CoursewareStruct>;
                     this.detailInfo = ResCoursewareModel.ParseListFromCoursewareStruct(sturctDta);//两种数据的转换
@@ -324,7 +326,7 @@ namespace YxFudao_PC.ComponentV2.Resource
                 // Waits for all images, so the download icon switches only after the whole
                 // resource is cached.
                 ProcessResult result = excuteLoadDetail();//强制等待
-                if (result.Code == ResultCode.Success)
+                if (result.Code == ResultCode.Sucess)
                 {
                     this.UpdateDownloadtate(true);
                 }
@@ -366,12 +368,12 @@ namespace YxFudao_PC.ComponentV2.Resource
                 }
                 else
                 {
-                    result.Code = ResultCode.Success;
+                    result.Code = ResultCode.Sucess;
                     result.AttachData = resInfo.AttachData;
                 }
 
 
-                if (result.Code == ResultCode.Success)
+                if (result.Code == ResultCode.Sucess)
                 {
 
                     // Each branch stores the result in resInfo.AttachData, which is what lets the

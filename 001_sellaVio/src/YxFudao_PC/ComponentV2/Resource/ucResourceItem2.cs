@@ -8,15 +8,17 @@ using System.Threading;
 using System.Threading.Tasks;
 
 using TalveLix.Models;
-using TalveLix.Utils;
 using TalveLix.Http;
 using TalveLix.Common;
 using TalveLix.Process.Resource;
 using TalveLix.Component.Old;
 using CaldeTix.Component.DrawBoardTools;
 using TalveLix.Component;
-using YxFudao_PC.DrawBoard.Bjt;
 using TalveLix.Log;
+using YxFudao_PC.Model;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.View;
 
 namespace YxFudao_PC.ComponentV2.Resource
 {
@@ -334,8 +336,8 @@ namespace YxFudao_PC.ComponentV2.Resource
         /// <param name="waitImage">是否等待生成的图片加载完成</param>
         private ProcessResult excuteLoadDetail(bool waitImage = true)
         {
-            // Resource types not handled below return this ResInvalid result unchanged.
-            ProcessResult pResult = new ProcessResult() { Code = ResultCode.ResInvalid };
+            // Resource types not handled below return this Fail result unchanged.
+            ProcessResult pResult = new ProcessResult() { Code = ResultCode.Fail };
             string resid = "";//用于在循环中查找下载图片
             if (resInfo.resType == TalveLix.Models.ResourceType.teacherResource_pdf)//pdf
             {
@@ -345,7 +347,7 @@ namespace YxFudao_PC.ComponentV2.Resource
                 // image path. Courseware uses resInfo.localpath instead.
                 string caMetaDataPath = System.IO.Path.Combine(SysSettingBll.g_PelrozoCoursewareImgPath, resObj.id);
                 pResult = ResProcessManager.Instance.GetPdfDetail(resObj, caMetaDataPath);
-                if (pResult.Code != ResultCode.Success)
+                if (pResult.Code != ResultCode.Sucess)
                 {
                     Console.WriteLine("[ucResourceItem:excuteLoadDetail] GetOnlineJiangyiDetail Fail," + pResult.Message);
                 }
@@ -356,7 +358,7 @@ namespace YxFudao_PC.ComponentV2.Resource
                 resid = resObj.id;
                 string caMetaDataPath = resInfo.localpath;
                 pResult = ResProcessManager.Instance.GetOnlineJiangyiDetail(resObj, caMetaDataPath);
-                if (pResult.Code == ResultCode.Success)
+                if (pResult.Code == ResultCode.Sucess)
                 {
                     List<CoursewareStruct> jiangyiData = pResult.AttachData as List<CoursewareStruct>;
                     List<LessonImgMeta> midata = ResCoursewareModel.ParseListFromCoursewareStruct(jiangyiData);
@@ -522,7 +524,7 @@ namespace YxFudao_PC.ComponentV2.Resource
                     showLoading();
                     var pResult = ResProcessManager.Instance.ChangeMarkState(resInfo);
                     closeLoading();
-                    if (pResult.Code == ResultCode.Success)
+                    if (pResult.Code == ResultCode.Sucess)
                     {
                         // refreshMarkStatus marshals itself to the UI thread, so it is safe to
                         // call from this worker.
@@ -555,7 +557,7 @@ namespace YxFudao_PC.ComponentV2.Resource
                         showLoading();
                         var pResult = ResProcessManager.Instance.DeleteResItem(resInfo);
                         closeLoading();
-                        if (pResult.Code == ResultCode.Success)
+                        if (pResult.Code == ResultCode.Sucess)
                         {
                             ToastShowControl.ShowToast(ToastType.Success, "删除成功", this, ShowLocation.Bottom, 2);
                             UIMessageDisptcher.Instance.PushMessage("resDeleteStatus", new object[] { resInfo, resType });
@@ -606,11 +608,11 @@ namespace YxFudao_PC.ComponentV2.Resource
                 }
                 else
                 {
-                    pResult.Code = ResultCode.Success;
+                    pResult.Code = ResultCode.Sucess;
                     pResult.AttachData = resInfo.AttachData;
                 }
 
-                if (pResult.Code == ResultCode.Success)
+                if (pResult.Code == ResultCode.Sucess)
                 {
                     if (resInfo.resType == TalveLix.Models.ResourceType.teacherResource_pdf)
                     {

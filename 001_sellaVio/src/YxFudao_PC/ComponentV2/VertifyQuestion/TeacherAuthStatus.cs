@@ -1,16 +1,11 @@
 using System.Windows.Forms;
-using TalveLix.HttpRequest;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.UtilityHelper;
 using YxFudao_PC.ComponentV2.Common;
-using YxFudao_PC.ComponentV2.TipMessageBox;
-using YxFudao_PC.ComponentV2.MessageBox;
 using CSkin;
 using YxFudao_PC.ComponentV2.IM;
-using YxFudao_PC.ComponentV2.Player;
 using System.Drawing.Drawing2D;
 using YxFudao_PC.ComponentV2.Resource;
-using YxFudao_PC.ComponentV2.Common.CtlTriangle;
 using TalveLix.Log;
 
 namespace YxFudao_PC.ComponentV2.VertifyQuestion

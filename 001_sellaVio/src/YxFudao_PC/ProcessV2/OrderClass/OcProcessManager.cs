@@ -5,6 +5,9 @@ using TalveLix.Component;
 using TalveLix.Http;
 using TalveLix.Models;
 using TalveLix.Util;
+using YxFudao_PC.Model;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.UtilityHelper;
 
 namespace YxFudao_PC.ProcessV2.OrderClass
 {

@@ -1,6 +1,7 @@
 using System;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.Model;
+using TalveLix.Http;
 
 namespace YxFudao_PC.ProcessV2.Playback
 {
@@ -46,7 +47,7 @@ namespace YxFudao_PC.ProcessV2.Playback
                 }
                 PlayBackDataRequestParam requestParam = new PlayBackDataRequestParam(start, count, lessonstr, (int)subject);
                 HttpResponseResult response = FudaoBeApi.GetPlayBackList(requestParam);
-                if (response.CurrentErrorType == YxFudao_PC.Http.ErrType.OK && response.finaleObj != null)
+                if (response.CurrentErrorType == SynerelApi.ErrorCode.SUCCESS && response.finaleObj != null)
                 {
                     result.AttachData = response.finaleObj;
                 }
@@ -73,7 +74,7 @@ namespace YxFudao_PC.ProcessV2.Playback
             try
             {
                 HttpResponseResult response = FudaoBeApi.GetPlayBackCount();
-                if (response.CurrentErrorType == YxFudao_PC.Http.ErrType.OK && response.finaleObj != null)
+                if (response.CurrentErrorType == SynerelApi.ErrorCode.SUCCESS && response.finaleObj != null)
                 {
                     result.AttachData = response.finaleObj;
                 }

@@ -5,17 +5,11 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using YxFudao_PC.HfsfdApi;
+using YxFudao_PC.SynerelApi;
 using YxFudao_PC.UtilityHelper;
 using YxFudao_PC.YxLog;
-using YxFudao_PC2018.ViewModel;
 using System.Drawing;
-using YxFudao.Application.Datas.PostClassEntity;
-using YxLogin2018.FileSystem;
-using YxLogin2018;
-using YxFudao.Application.Interface;
 using TalveLix.Log;
-using YxFudao_PC2018.View;
 
 namespace YxFudao_PC.View.ChatRefactor
 {

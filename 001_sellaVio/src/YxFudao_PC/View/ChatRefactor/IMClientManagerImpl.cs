@@ -1,4 +1,3 @@
-using SynerelApi;
 using System;
 using System.Linq;
 using System.Net.Security;

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using YxFudao_PC.GaldaNo;
-using YxFoundation.YxLogService;
 
 namespace YxFudao_PC.View.ChatRefactor
 {

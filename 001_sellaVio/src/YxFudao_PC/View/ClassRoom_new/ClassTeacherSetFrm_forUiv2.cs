@@ -4,10 +4,7 @@ using System.Windows.Forms;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.UtilityHelper;
 using TalveLix.Log;
-using TalveLix.EyeProtection;
 using TalveLix.Common;
-using CaldeTix.Util;
-using FenvaTix._103_m_ClassRoom;
 
 
 namespace YxFudao_PC.View.ClassRoom_new

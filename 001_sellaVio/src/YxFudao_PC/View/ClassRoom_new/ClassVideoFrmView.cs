@@ -3,10 +3,8 @@ using System.Windows.Forms;
 using System.Drawing;
 using YxFudao_PC.UtilityHelper;
 using YxFudao_PC.SynerelApi;
-using YxFudao_PC.ProtoBuf.FileProto;
 using System.ComponentModel;
 using TalveLix.Log;
-using System.Windows.Media;
 using System.Management;
 using FenvaTix.Core.Classroom;
 

@@ -12,10 +12,8 @@ using System.Windows.Forms;
 using TalveLix.Log;
 using YxFudao_PC.Component;
 using YxFudao_PC.SynerelApi;
-using YxFudao_PC.Helper;
 using YxFudao_PC.Properties;
 using YxFudao_PC.UtilityHelper;
-using YxFudao_PC.View.ClassRoom_new.Component;
 using FenvaTix.Core.Classroom;
 using FenvaTix.Core.CoreApi;
 
@@ -1487,7 +1485,7 @@ namespace YxFudao_PC.View.ClassRoom_new
             Task.Run(() =>
             {
                 HttpResponseResult result = TeacherFlatApi.GetConfigurations("chuanmai");
-                if (result.CurrentErrorType == HttpResponseErrorType.NoError && result.finaleObj != null)
+                if (result.CurrentErrorType == SynerelApi.ErrorCode.SUCCESS && result.finaleObj != null)
                 {
                     confignations conf = (confignations)result.finaleObj;
                     if (conf != null)

@@ -10,24 +10,13 @@ using WhiteBoardDll;
 using YxFudao_PC.Properties;
 
 using YxFudao_PC.Component;
-using YxFudao_PC.Common;
 using YxFudao_PC.SynerelApi;
 using TalveLix.Log;
-using YxFudao_PC.View.ClassShow;
 using TalveLix;
 using FenvaTix;
-using YxFudao_PC.bll;
-using YxFudao_PC.Public;
-using YxFudao_PC.pojo;
 using YxFudao_PC.View.ClassRoom_new;
-using YxFudao.Core.Presenter.ClassRoom;
-using YxFudao.Core.ClassRoom.RobotPen;
-using YxFudao.Core.IView.ClassRoom;
-using YxFudao.Core.ClassRoom;
 using CaldeTix;
-using YxFudao_PC.View.ClassRoom_new.DrawBoardForm;
-using static YxFudao_PC.View.ClassRoom_new.DrawBoardTopFrm;
-using YxFudao_PC.View.ClassRoom_new.MiniPlayForm;
+using YxFudao_PC.View.ClassRoom_old;
 
 namespace YxFudao_PC.View.ClassRoom_new
 {

@@ -7,34 +7,20 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Runtime.Serialization.Json;
 using YxFudao_PC.Properties;
-using AgoraSDK;
 using System.Reflection;
-using TalveLix.Device;
 using TalveLix.Log;
-using CaldeTix.Voice;
 using TalveLix;
 using System.Linq;
-using TalveLix.UtilityHelper;
 using Newtonsoft.Json;
 using YxFudao_PC.UtilityHelper;
 using System.Timers;
 using FenvaTix.Core;
-using FenvaTix.Core.Addon;
 using FenvaTix.Core.Classroom;
 using FenvaTix;
 using System.ComponentModel;
 using RobotpenGateway;
 using YxFudao_PC.Component;
-using YxFudao.UtilityHelper;
-using TalveLix.BaseWidget;
-using FenvaTix.NetWorkManager;
-using YxFudao_PC.WidgetCtrol;
-using YxFudao_PC.CallBack;
-using FenvaTix.Log;
 using YxFudao_PC.View.ClassRoom_new;
-using YxFudao_PC.Homepage.YxFudao_PC_.Component.ClassVideo;
-using static FenvaTix.Core.ClassLogic.ClassVideoPresenter;
-using YxFudao_PC.Homepage.YxFudao_PC_.Class.Task;
 
 namespace YxFudao_PC.View.ClassRoom_new
 {
@@ -342,7 +328,7 @@ namespace YxFudao_PC.View.ClassRoom_new
                 // failed call or a null result keeps the two-credit text.
                 var r = SynerelApi.FudaoBeApi.PostQUAVIRIXTaskOperation(SynerelApi.TaskActionType.课程表扬);
                 var tmpresult = (List<SynerelApi.TakeOperatioResult>)r.finaleObj;
-                if (r.CurrentErrorType == ErrorType.Ok && r.finaleObj != null)
+                if (r.CurrentErrorType == SynerelApi.ErrorCode.SUCCESS && r.finaleObj != null)
                 {
                     if (tmpresult.Count != 0 && tmpresult[0].rewardNum <= 5)
                     {
@@ -606,7 +592,7 @@ namespace YxFudao_PC.View.ClassRoom_new
             // says only that the teacher received the thanks.
             var r = SynerelApi.FudaoBeApi.PostQUAVIRIXTaskOperation(SynerelApi.TaskActionType.课程感谢);
             var tmpresult = (List<SynerelApi.TakeOperatioResult>)r.finaleObj;
-            if (r.CurrentErrorType == ErrorType.Ok && r.finaleObj != null)
+            if (r.CurrentErrorType == SynerelApi.ErrorCode.SUCCESS && r.finaleObj != null)
             {
                 if (tmpresult.Count != 0 && tmpresult[0].rewardNum <= 5)
                 {

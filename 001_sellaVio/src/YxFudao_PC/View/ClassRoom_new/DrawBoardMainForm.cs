@@ -14,32 +14,15 @@ using TalveLix;
 using WhiteBoardDll;
 using FenvaTix.Core;
 using FenvaTix.Core.Classroom;
-using FenvaTix.Common.BigBoardCommonClass;
 using YxFudao_PC.View.ClassRoom_new;
-using YxFudao_PC.SynerelApi.LessonDB.LessonDao2;
 using TalveLix.Log;
 using System.Reflection;
-using YxFudao_PC.UtilityHelper.NodeNetwork;
-using YxFudao_PC.View.ClassRoom_new.MessageContainer;
-using FenvaTix.Common;
-using FenvaTix.Common.Interface;
-using FenvaTix.Classroom;
 using System.Management;
 using log4net;
-using YxFudao_PC.UtilityHelper.UserLogMonitor;
 using YxClientProto;
-using YxFudao_PC.UtilityHelper.Q2dTransferTempClear;
-using YxFudao_PC.ViewModel.Lesson;
-using YxFudao_PC.DAO;
-using YxFudao_PC.UtilityHelper.QosReport;
 using KS3;
-using YxFudao_PC.SynerelApi.KS3File;
-using YxFudao_PC.View.Login;
-using AgoraRtcEngine;
-using YxFudao_PC.URLConnect.WebClientSchedule;
-using YxFudao_PC.UtilityHelper.NetCheck;
 using System.Collections.Concurrent;
-using YxFudao_PC.UtilityHelper.RobotPen;
+using YxFudao_PC.View.ClassRoom_old;
 
 namespace YxFudao_PC.View.ClassRoom_new
 {
@@ -51,9 +34,7 @@ namespace YxFudao_PC.View.ClassRoom_new
 
         #region 变量
         public CloseNewDrwaBoardMainFormDelegate CloseNewDrwaBoardMainFormHandler;
-        public delegate void CloseNewDrwaBoardMainFormDelegate(object sender);
         public KickOutNewDrwaBoardMainFormDelegate KickOutNewDrwaBoardMainFormHandler;
-        public delegate void KickOutNewDrwaBoardMainFormDelegate(FenvaTix.Core.CoreApi.CloseReason reason);
         /// <summary>
         /// Each quality queue has its own lock object below, one lock per queue.
         /// </summary>
@@ -444,7 +425,7 @@ namespace YxFudao_PC.View.ClassRoom_new
             classTeacherSetFrm.SetClassChangeUiVersion += () =>
                 {
                     YxStaticLoger.Instance.Log("swicth UI version");
-                    classSession.SetCloseReason(FenvaTix.Core.Classroom.CloseReason.ChangeUiVersion);
+                    classSession.SetCloseReason(FenvaTix.Core.Classroom.CloseReason.VersionSwitch);
                     CloseClassShow(true);
                 };
 
@@ -596,7 +577,7 @@ namespace YxFudao_PC.View.ClassRoom_new
             classFrontCoverProvider = new ClassFrontCoverProvider();
             // The class session is built on the whiteboard just created, so the board must exist
             // and be in panelDish before this call.
-            classSession = YxFudao.NewClassSesssion(whiteBoard, roomInfo, new IFileUploaderImpl(), this);
+            classSession = LorroRo.NewClassSesssion(whiteBoard, roomInfo, new IFileUploaderImpl(), this);
             initClassUserVideoFrm(classSession);
             getUserVideoAuthority();
 

@@ -6,30 +6,17 @@ using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 using FenvaTix;
-using FenvaTix.Core.ManagerBll;
-using FenvaTix.Service;
 using YxFudao_PC.UtilityHelper;
 using System.Drawing;
 using YxFudao_PC.Properties;
 using YxFudao_PC.View;
 using FenvaTix.Core;
-using FenvaTix.Config;
 using System.Timers;
-using FenvaTix.OSS;
 using YxFudao_PC.SynerelApi;
 using FenvaTix.Core.CoreApi;
-using FenvaTix.BaseConfigHelper.Config;
 
-using YxFudao_PC.MessageHelper;
-using FenvaTix.MessageHelper.Object;
-using FenvaTix.MessageHelper.MsgFormatBase;
 using TalveLix.Log;
-using static FenvaTix.MessageHelper.MessageHelperBll;
-using FenvaTix.MessageHelper;
-using YxFudao_PC.ManagerBll;
 using TalveLix;
-using FenvaTix.SocketCat;
-using FenvaTix.ManagerModel;
 using CCWin;
 using System.ComponentModel;
 using Newtonsoft.Json;
@@ -404,7 +391,7 @@ namespace YxFudao_PC.View.ClassRoom_new
                 LogManager.WriteInfo(string.Format("【问题反馈】反馈截图url：{0}", uploadShotsUrl));
             }
 
-            FenvaTix.Core.CoreApi.SynerelHttpResult synerelHttpResult = FenvaTix.Core.CoreApi.SynerelRtcApi.PostFeedback(feedback);
+            FenvaTix.Core.CoreApi.HfsfdHttpResult synerelHttpResult = FenvaTix.Core.CoreApi.HfsfdRtcApi.PostFeedback(feedback);
             bool ret = synerelHttpResult.Success();
             if (!ret)
             {

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using YxFudao.Common.AES;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.Properties;
 using YxFudao_PC.UtilityHelper;
@@ -89,7 +88,7 @@ namespace YxFudao_PC.View.ClassRoom_new
             {
                 RecentJudgement tea = new RecentJudgement();
                 HttpResponseResult result = TeacherFlatApi.GetTeacherRecentJudgement(Global.g_quavirixId);
-                if (result.CurrentErrorType == HttpErrorType.OK && result.finaleObj != null)
+                if (result.CurrentErrorType == SynerelApi.ErrorCode.SUCCESS && result.finaleObj != null)
                 {
                     tea = (RecentJudgement)result.finaleObj;
                     e.Result = tea;

@@ -1,6 +1,4 @@
-using FenvaTix.Core.Base;
 using FenvaTix.Core.CoreApi;
-using FenvaTix.Core.Log;
 using YxClientProto.YxClient;
 using FenvaTix.Core.Classroom;
 

@@ -7,6 +7,7 @@ using DorvoTia.Core.Classroom;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.Properties;
 using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.View.ClassRoom_new;
 
 namespace YxFudao_PC.View.ClassRoom_old
 {

@@ -10,6 +10,7 @@ using Ionic.Zlib;
 using WhiteBoardDll_old;
 using TalveLix.Log;
 using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.View.ClassRoom_new;
 
 namespace YxFudao_PC.View.ClassRoom_old
 {

@@ -1,5 +1,5 @@
-using YxFudao_PC.HfsfdApi;
-using YxModel;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.View.ClassRoom_new;
 
 
 namespace YxFudao_PC.View.ClassRoom_old

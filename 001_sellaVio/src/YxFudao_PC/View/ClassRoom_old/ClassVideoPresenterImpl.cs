@@ -6,14 +6,13 @@ using YxFudao_PC.View;
 using System.Windows.Forms;
 using TalveLix.Cache;
 using TalveLix.Log;
-using DorvoTia.Core.Util;
-using YxFudao_PC.GlobalPara;
 using YxFudao_PC;
-using YxFudao_PC.ClassRoomUtils;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.UtilityHelper;
 using DSAPI;
 using KS3;
+using FenvaTix.Core.Classroom;
+using YxFudao_PC.View.ClassRoom_new;
 
 namespace YxFudao_PC.View.ClassRoom_old
 {

@@ -10,7 +10,6 @@ using TalveLix;
 using DorvoTia.Core.Classroom;
 using TalveLix.Log;
 using YxFudao_PC.Component;
-using YxFudao_PC.Component.WatermarkTips;
 using YxFudao_PC.Properties;
 using WhiteBoardDll_old;
 using YxFudao_PC.UtilityHelper;
@@ -23,14 +22,13 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using TalveLix.Log;
 using YxFudao_PC.Component;
-using YxFudao_PC.Component.WatermarkTips;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.Properties;
 using YxFudao_PC.UtilityHelper;
 using DorvoTia.Core.Classroom;
-using YxFudao_PC.Component.ShieldEye;
 using TalveLix;
 using System.Threading;
+using FenvaTix.Core.Classroom;
 
 namespace YxFudao_PC.View.ClassRoom_old
 {
@@ -529,7 +527,7 @@ namespace YxFudao_PC.View.ClassRoom_old
                 // the tip keeps the 2-credit text set above.
                 var httpResponse = FudaoBeApi.PostQUAVIRIXTaskOperation((int)TackOperationType.Encourage);
                 var result = (List<TakeOperatioResult>)httpResponse.finaleObj;
-                if (httpResponse.CurrentErrorType == HttpResponseResult.ExceptionStatus.success && httpResponse.finaleObj != null)
+                if (httpResponse.CurrentErrorType == SynerelApi.ErrorCode.SUCCESS && httpResponse.finaleObj != null)
                 {
                     // A credit is promised only when the first result has rewardNum of 5 or less.
                     // An empty result list gets the "keep trying" text.
@@ -797,7 +795,7 @@ namespace YxFudao_PC.View.ClassRoom_old
             string tips = string.Format("");
             var httpResponse = FudaoBeApi.PostQUAVIRIXTaskOperation((int)TackOperationType.ThanksToTeacher);
             var result = (List<TakeOperatioResult>)httpResponse.finaleObj;
-            if (httpResponse.CurrentErrorType == HttpResponseResult.ExceptionStatus.success && httpResponse.finaleObj != null)
+            if (httpResponse.CurrentErrorType == SynerelApi.ErrorCode.SUCCESS && httpResponse.finaleObj != null)
             {
                 // A credit is promised only when the first result has rewardNum of 5 or less.
                 if (result.Count != 0 && result[0].rewardNum <= 5)

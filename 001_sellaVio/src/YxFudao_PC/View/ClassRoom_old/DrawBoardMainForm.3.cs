@@ -15,10 +15,6 @@ namespace YxFudao_PC.View.ClassRoom_old
     using YxFudao_PC.Properties;
     using YxFudao_PC.UtilityHelper;
     using YxFudao_PC.View;
-    using YxFudao_PC.View.ClassRoom;
-    using YxFudao_PC.View.CTUI;
-    using YxFudao_PC.View.Toast;
-    using YxFudao_PC.WhiteBoardStudy;
 
     public partial class DrawBoardMainForm : UserControl, ClassSessionListener, IDisposable, IMessageFilter
     {

@@ -1,4 +1,3 @@
-using AgoraFun;
 using AxWMPLib;
 using CSkin;
 using Ionic.Zip;
@@ -9,8 +8,6 @@ using Microsoft.Win32;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using RobotpenGateway;
-using RobotPenStroke;
-using StroString.ToBitMap;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -25,39 +22,13 @@ using System.Threading;
 using System.Windows.Forms;
 using WhiteBoardDll;
 using TalveLix.Log;
-using TalveLix.Process.ImAppHelper;
-using YxBoardNative;
-using YxBoardNative.BasicShape;
-using YxBoardNative.Components;
 using YxClientProto.Proto;
 using FenvaTix.Core.Classroom;
-using FenvaTix.Core.Common;
-using FenvaTix.Core.EventForm;
-using FenvaTix.Core.Math;
-using FenvaTix.Core.String;
-using FenvaTix.Core.Tcp;
 using DorvoTia.Core.Classroom;
-using DorvoTia.Core.DataProcess;
-using DorvoTia.Core.Math;
-using DorvoTia.Core.QuickToast;
-using DorvoTia.Core.Tcp;
-using YxFudao_PC.dao.ClassPPT;
-using YxFudao_PC.dao.ClassVideo;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.Properties;
 using YxFudao_PC.UtilityHelper;
-using YxFudao_PC.View.ChartModule;
-using YxFudao_PC.View.Class_Room;
-using YxFudao_PC.View.ClassCheck;
-using YxFudao_PC.View.ClassColor;
-using YxFudao_PC.View.CourseDetail;
-using YxFudao_PC.View.MessageModule;
-using YxFudao_PC.View.NewFunction;
-using YxFudao_PC.View.Popup;
-using static YxFudao_PC.SynerelApi.LessonInfoApi;
-using static YxFudao_PC.View.Class_Room.BoardOperation;
-using static YxFudao_PC.View.Class_Room.SeletedShapeRegion;
-using static YxFudao_PC.View.ClassRoom_old.BarrageControl;
+using YxFudao_PC.View.ClassRoom_new;
 using Timer = System.Windows.Forms.Timer;
 using YQKit = YxFudao_PC.UtilityHelper.YQKit;
 
@@ -84,7 +55,7 @@ namespace YxFudao_PC.View.ClassRoom_old
 			backgroundWorker.DoWork += (s1, e1) =>
 			{
 				var detail = YxFudao_PC.SynerelApi.FudaoBeApi.GetAppointmentLessonConfig();
-				if (detail.CurrentErrorType == HttpErrorType.Success
+				if (detail.CurrentErrorType == SynerelApi.ErrorCode.SUCCESS
 					&& detail.finaleObj != null)
 				{
 				var lessonDetail = (SubcribeConfig)detail.finaleObj;

@@ -11,6 +11,7 @@ using YxFudao_PC.SynerelApi;
 using CCWin;
 using System.IO;
 using System.ComponentModel;
+using YxFudao_PC.View.ClassRoom_new;
 
 namespace YxFudao_PC.View.ClassRoom_old
 {

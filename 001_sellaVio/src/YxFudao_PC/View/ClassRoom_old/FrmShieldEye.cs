@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using YxFudao_PC.Properties;
-using YxFudao_PC.Style;
+using YxFudao_PC.View.ClassRoom_new;
 
 namespace YxFudao_PC.View.ClassRoom_old
 {

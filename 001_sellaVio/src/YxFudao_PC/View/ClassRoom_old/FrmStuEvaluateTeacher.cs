@@ -10,7 +10,6 @@ using TalveLix.Log;
 using CCWin;
 using CCWin.SkinControl;
 using YxFudao_PC.SynerelApi;
-using YxFudao_PC.Interface;
 using System.Drawing;
 using YxFudao_PC.UtilityHelper;
 using YxFudao_PC.Component;
@@ -162,7 +161,7 @@ namespace YxFudao_PC.View.ClassRoom_old
             // figures.
             creditInfo = new TodayCreditInfoText();
             HttpResponseResult ret = FudaoBeApi.GetTodayCreditInfo();
-            if (ret.CurrentErrorType == HttpResponseResult.ErrorType.NoError && ret.finaleObj != null)
+            if (ret.CurrentErrorType == SynerelApi.ErrorCode.SUCCESS && ret.finaleObj != null)
             {
                 e.Result = ret.finaleObj;
                 todayCreditInfoList = (List<TodayCreditInfoItem>)ret.finaleObj;
@@ -262,7 +261,7 @@ namespace YxFudao_PC.View.ClassRoom_old
             {
                 //插入评价
                 var ret = FudaoBeApi.PostJudgement(jmfromstu);
-                args.Result = (ret.CurrentErrorType == HttpResponseResult.ErrorType.NoError) ? true : false;
+                args.Result = (ret.CurrentErrorType == SynerelApi.ErrorCode.SUCCESS) ? true : false;
             };
 
             bw.RunWorkerCompleted += (s, args) =>
@@ -491,7 +490,7 @@ namespace YxFudao_PC.View.ClassRoom_old
             // On any failure this returns an empty RecentJudgement, never null, so setEvaluate can
             // read its fields directly.
             var ret = FudaoBeApi.GetStudentRecentJudgement(Global.g_sessionId);
-            if (ret.CurrentErrorType == HttpResponseResult.ErrorType.NoError && ret.finaleObj != null)
+            if (ret.CurrentErrorType == SynerelApi.ErrorCode.SUCCESS && ret.finaleObj != null)
             {
                 recentJudgement = (YxFudao_PC.SynerelApi.RecentJudgement)ret.finaleObj;
             }

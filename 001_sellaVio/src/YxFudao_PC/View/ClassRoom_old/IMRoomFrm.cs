@@ -2,12 +2,9 @@ using CCWin;
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Base.Common;
 using YxFudao_PC.Component;
 using TalveLix.Process.IM;
 using YxFudao_PC;
-using YxFudao_PC.Utils;
-using YxFudao_PC.View.ClassRoom;
 using YxFudao_PC.View.ChatRefactor;
 
 namespace YxFudao_PC.View.ClassRoom_old
@@ -33,7 +30,7 @@ namespace YxFudao_PC.View.ClassRoom_old
             manager.StartLoadClassRecords(peerUsername);
         }
 
-        public void onLoadContactInfoCompleted(TalveLix.Models.ChatUserData contactInfo)
+        public void onLoadContactInfoCompleted(YxFudao_PC.Model.ChatUserData contactInfo)
         {
             // Manager callbacks may arrive off the UI thread, so the call is repeated
             // synchronously on the UI thread before any control is touched.

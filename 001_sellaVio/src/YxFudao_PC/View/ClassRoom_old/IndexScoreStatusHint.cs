@@ -6,7 +6,7 @@ using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 using CCWin.SkinControl;
 using CCWin;
-using YxFudao_PC.HfsfdApi;
+using YxFudao_PC.SynerelApi;
 
 namespace YxFudao_PC.View.ClassRoom_old
 {

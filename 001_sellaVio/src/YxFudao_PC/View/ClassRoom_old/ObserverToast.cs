@@ -8,6 +8,8 @@ using System.Timers;
 using System.Windows.Forms;
 using DorvoTia.Core.CoreApi;
 using YxFudao_PC.UtilityHelper;
+using FenvaTix.Core.CoreApi;
+using YxFudao_PC.View.ClassRoom_new;
 
 namespace YxFudao_PC.View.ClassRoom_old
 {

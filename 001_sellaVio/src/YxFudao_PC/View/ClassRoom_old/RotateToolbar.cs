@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using WhiteBoardDll_old;
 using YxFudao_PC.YxLog;
+using TalveLix.Log;
 
 namespace YxFudao_PC.View.ClassRoom_old
 {

@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using YxFudao_PC.HfsfdApi;
+using YxFudao_PC.SynerelApi;
 using YxFudao_PC.UtilityHelper;
-using YxModel;
 
 namespace YxFudao_PC.View.ClassRoom_old
 {

@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using WhiteBoardDll_old;
-using YxFudao_Proto.Helpers;
-using YxFudao_Proto.Model;
+using YxFudao_PC.View.ClassRoom_new;
 namespace YxFudao_PC.View.ClassRoom_old
 {
     class ChartMode

@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
+using YxFudao_PC.UtilityHelper;
 
 namespace YxFudao_PC.View.Lesson
 {
@@ -10,19 +11,19 @@ namespace YxFudao_PC.View.Lesson
             InitializeComponent();
         }
 
-        public StuInfoShow(YxFudao_PC.HfsfdApi.StuBasicInfo stuinfo, string stuid)
+        public StuInfoShow(YxFudao_PC.SynerelApi.StuBasicInfo stuinfo, string stuid)
         {
             InitializeComponent();
             SetStuInfo(stuinfo, stuid);
         }
 
-        YxFudao_PC.HfsfdApi.StuBasicInfo curStuInfo = null;
+        YxFudao_PC.SynerelApi.StuBasicInfo curStuInfo = null;
 
         /// <summary>
         /// With stuinfo, fill the labels directly. With only an id, fetch in the background and
         /// re-enter. With neither, show a modal failure alert.
         /// </summary>
-        public void SetStuInfo(YxFudao_PC.HfsfdApi.StuBasicInfo stuinfo, string stuid)
+        public void SetStuInfo(YxFudao_PC.SynerelApi.StuBasicInfo stuinfo, string stuid)
         {
             if (null != stuinfo)
             {
@@ -39,8 +40,8 @@ namespace YxFudao_PC.View.Lesson
                 BackgroundWorker workerGetStu = new BackgroundWorker();
                 workerGetStu.DoWork += (object sender, DoWorkEventArgs args) =>
                 {
-                    var stu_res = YxFudao_PC.HfsfdApi.TeacherFlatApi.GetStuBasicInfo(stuid);
-                    curStuInfo = JsonHelper.DeserializeToObject<YxFudao_PC.HfsfdApi.StuBasicInfo>(stu_res.data.ToString());
+                    var stu_res = YxFudao_PC.SynerelApi.TeacherFlatApi.GetStuBasicInfo(stuid);
+                    curStuInfo = JsonHelper.DeserializeToObject<YxFudao_PC.SynerelApi.StuBasicInfo>(stu_res.data.ToString());
                 };
                 workerGetStu.RunWorkerCompleted += (object sender, RunWorkerCompletedEventArgs args) =>
                 {

@@ -4,6 +4,7 @@ using System.Linq;
 using sellaVio.UtilityHelper;
 using System.Drawing;
 using sellaVio.Class.IM;
+using YxFudao_PC.UtilityHelper;
 
 namespace sellaVio.Class.Drawing
 {

@@ -1,10 +1,8 @@
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 using sellaVio.UtilityHelper;
-using sellaVio.PublicUseClass;
 using CSkin;
 using Newtonsoft.Json;
-using sellaVio.ClassTeacherManager;
 
 namespace sellaVio.Class.Drawing
 {

@@ -2,6 +2,7 @@ using sellaVio.UtilityHelper;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
+using YxFudao_PC.UtilityHelper;
 
 namespace sellaVio.Class.Drawing
 {

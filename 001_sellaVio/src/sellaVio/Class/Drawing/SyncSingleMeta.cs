@@ -1,9 +1,9 @@
-using sellaVio.Class.Util;
 using sellaVio.UtilityHelper;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using YxFudao_PC.UtilityHelper;
 
 namespace sellaVio.Class.Drawing
 {

@@ -6,8 +6,11 @@ using System.Collections.Specialized;
 using System.IO;
 using System.Net;
 using System.Text;
+using TalveLix.Log;
+using YxFudao_PC.SynerelApi;
+using KS3;
 
-namespace sellaVio.Class.KsUpload
+namespace YxFudao_PC.UtilityHelper
 {
     /// <summary>
     /// Uploads local files to KS3 with a signed form POST, then asks the backend (teacher or
@@ -132,7 +135,7 @@ namespace sellaVio.Class.KsUpload
                     obj = FudaoBeApi.GetKsConfig(prekey);
                 }
 
-                if (obj.CurrentErrorType == ErrorType.Success && obj.finaleObj != null)
+                if (obj.CurrentErrorType == ErrorCode.SUCCESS && obj.finaleObj != null)
                 {
                     result = (KsConfig)obj.finaleObj;
                     // refreshTime is stamped locally at fetch time and drives the one-minute
@@ -160,7 +163,7 @@ namespace sellaVio.Class.KsUpload
         /// <param name="url"></param>
         /// <param name="msg"></param>
         /// <returns></returns>
-        public static bool UploadFileAndGetUrl(string imgfullpath, ref string url, ref string msg)
+        public static bool UploadImageAndGetUrl(string imgfullpath, ref string url, ref string msg)
         {
             //获取配置
             KsConfig ksconfig = GetKsConfig("chatimg_pc/");
@@ -199,7 +202,7 @@ namespace sellaVio.Class.KsUpload
                     {
                         res = FudaoBeApi.PostUrls(data);
                     }
-                    if (res.CurrentErrorType == ErrorType.Success && res.finaleObj != null)
+                    if (res.CurrentErrorType == ErrorCode.SUCCESS && res.finaleObj != null)
                     {
                         KsToUrlData resobj = (KsToUrlData)res.finaleObj;
                         if (resobj != null && resobj.urls != null && resobj.urls.Count > 0)
@@ -288,7 +291,7 @@ namespace sellaVio.Class.KsUpload
                     {
                         res = FudaoBeApi.PostUrls(data);
                     }
-                    if (res.CurrentErrorType == ErrorType.Success && res.finaleObj != null)
+                    if (res.CurrentErrorType == ErrorCode.SUCCESS && res.finaleObj != null)
                     {
                         KsToUrlData resobj = (KsToUrlData)res.finaleObj;
                         if (resobj != null && resobj.urls != null && resobj.urls.Count > 0)
@@ -372,7 +375,7 @@ namespace sellaVio.Class.KsUpload
                     {
                         res = FudaoBeApi.PostUrls(data);
                     }
-                    if (res.CurrentErrorType == ErrorType.Success && res.finaleObj != null)
+                    if (res.CurrentErrorType == ErrorCode.SUCCESS && res.finaleObj != null)
                     {
                         KsToUrlData resobj = (KsToUrlData)res.finaleObj;
                         if (resobj != null && resobj.urls != null && resobj.urls.Count > 0)
@@ -456,7 +459,7 @@ namespace sellaVio.Class.KsUpload
                     {
                         res = FudaoBeApi.PostUrls(data);
                     }
-                    if (res.CurrentErrorType == ErrorType.Success && res.finaleObj != null)
+                    if (res.CurrentErrorType == ErrorCode.SUCCESS && res.finaleObj != null)
                     {
                         KsToUrlData resobj = (KsToUrlData)res.finaleObj;
                         if (resobj != null && resobj.urls != null && resobj.urls.Count > 0)

@@ -1,8 +1,9 @@
 using System.Collections.Generic;
 using sellaVio.UtilityHelper;
 using System.Threading;
+using TalveLix.Log;
 
-namespace sellaVio.Class.KsUpload
+namespace YxFudao_PC.UtilityHelper
 {
     /// <summary>
     /// Uploads each UploadFileMeta in the queue to cloud storage; a null or empty list gives an
@@ -83,6 +84,8 @@ namespace sellaVio.Class.KsUpload
     {
         public string filename;
         public string filefullkey;
+        //文件key的前缀（去掉文件名的部分）
+        public string keyPrex;
         public string fileLocalFullPath;
         /// <summary>
         /// Set only after an upload succeeds.

@@ -1,6 +1,6 @@
-using sellaVio.Class.SystemSetting;
 using System;
 using System.IO;
+using YxFudao_PC.UtilityHelper;
 
 namespace sellaVio.Class.ReWriteTCP {
     class LocalConnectAgainData {

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using TalveLix.Log;
 
 namespace sellaVio.Class.ReWriteTCP
 {

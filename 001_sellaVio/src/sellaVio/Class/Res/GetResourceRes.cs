@@ -1,8 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
-using sellaVio.Class.Other;
 using sellaVio.Class.TeacherFlat;
 using System;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.UtilityHelper;
 
 namespace sellaVio.Class.Res
 {

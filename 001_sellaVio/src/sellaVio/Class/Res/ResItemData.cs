@@ -1,4 +1,5 @@
 using sellaVio.Class.TeacherFlat;
+using YxFudao_PC.UtilityHelper;
 
 namespace sellaVio.Class.Res
 {
@@ -12,11 +13,11 @@ namespace sellaVio.Class.Res
         /// <summary>
         /// 文档和图片类型，其他可以忽略
         /// </summary>
-        public sellaVio.Class.TeacherFlat.ResourceType resType;
+        public YxFudao_PC.SynerelApi.ResourceType resType;
         public object realResObj;
         public string shortcutUrl;
         public string title;
-        public sellaVio.Class.TeacherFlat.Subject eSubject;
+        public YxFudao_PC.SynerelApi.Subject eSubject;
         public string subjectStr;
         public string gradeStr;
         public string createTimeStr;

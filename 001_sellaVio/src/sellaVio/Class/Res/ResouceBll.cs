@@ -1,6 +1,6 @@
-using sellaVio.Class.Other;
 using System;
 using System.Collections.Generic;
+using YxFudao_PC.UtilityHelper;
 
 namespace sellaVio.Class.Res
 {

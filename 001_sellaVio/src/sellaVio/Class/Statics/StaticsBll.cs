@@ -6,13 +6,13 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using System.Reflection;
-using sellaVio.Class.SystemSetting;
+using YxFudao_PC.UtilityHelper;
 using sellaVio.UtilityHelper;
 using System.Timers;
-using sellaVio.Class.KsUpload;
+using YxFudao_PC.SynerelApi;
 
 
-namespace sellaVio.Class.Statics
+namespace TalveLix.Log
 {
     /// <summary>
     /// Process-wide collector. It batches records into JSON files, then zips and uploads them on a
@@ -80,7 +80,7 @@ namespace sellaVio.Class.Statics
 
             // In a build that is not a publish version there is no timer, so saved JSON files are
             // queued but never uploaded.
-            if (staticTicker == null && true == Global.Global.IsPublishVersion())
+            if (staticTicker == null && true == YxFudao_PC.Global.IsPublishVersion())
             {
                 staticTicker = new System.Timers.Timer(TIME_TICK_RUN_THRESH);
                 staticTicker.Elapsed += new System.Timers.ElapsedEventHandler(staticTicker_Tick);
@@ -117,11 +117,11 @@ namespace sellaVio.Class.Statics
             // A tick that overlaps a running one is dropped.
             if (Interlocked.Exchange(ref inTimer, 1) == 0)
             {
-                string ipaddr = NetWorkHelper.GetNetConStatus(@"");
+                NetWorkStatus ipaddr = NetWorkHelper.GetNetConStatus(@"");
 
                 // Each tick adds a network record, which can also roll the batch over when it is
                 // older than 5 minutes.
-                AddNewStaticsMeta(StaticsMetaType.Network, StaticsNetwork.ping_baidu.ToString());
+                AddNewStaticsMeta(StaticsMetaType.Network, "ping_baidu");
                 // Drains the whole queue each tick. A failed upload is not re-queued; its JSON
                 // file stays on disk and is queued again at the next startup.
                 while (_jsonFilesUploadQueue.Count >= 1)
@@ -175,8 +175,61 @@ namespace sellaVio.Class.Statics
             AddNewStaticsMeta(meta, isforcesave);
         }
 
+        /// <summary>
+        /// 添加一条带资源信息的统计记录（资源类型、资源ID、停留时长）
+        /// </summary>
+        public void AddNewStaticsMeta(StaticsMetaType mtype, string sid, string resourceModule, string resourceId, long stayTime = 0)
+        {
+            StaticsMeta meta = new StaticsMeta(mtype, sid);
+            meta.resource_module = resourceModule;
+            meta.resource_id = resourceId;
+            meta.stay_time = stayTime.ToString();
+            AddNewStaticsMeta(meta);
+        }
+
+        /// <summary>
+        /// 添加一条带资源ID和附加json数据的统计记录
+        /// </summary>
+        public void AddNewStaticMeta(StaticsMetaType mtype, string sid, string resourceId, string jsonStr)
+        {
+            StaticsMeta meta = new StaticsMeta(mtype, sid);
+            meta.resource_id = resourceId;
+            meta.jsonStr = jsonStr;
+            AddNewStaticsMeta(meta);
+        }
+
+        /// <summary>
+        /// 立即保存当前统计数据；退出时不再上传
+        /// </summary>
+        public void ForceSaveEvent(bool isExit = false)
+        {
+            CreateNewBaseStaticsMeta();
+            if (isExit && staticTicker != null)
+            {
+                staticTicker.Stop();
+            }
+        }
+
+        //埋点测试窗口的回调
+        private Action<string> logTestHandler = null;
+
+        public void SetLogTestHandler(Action<string> handler)
+        {
+            logTestHandler = handler;
+        }
+
+        public void RemoveLogTestHandler()
+        {
+            logTestHandler = null;
+        }
+
         public void AddNewStaticsMeta(StaticsMeta meta, bool isforcesave = false)
         {
+            Action<string> handler = logTestHandler;
+            if (handler != null)
+            {
+                handler(meta.eventid);
+            }
             //强制保持
             if (isforcesave && curBaseMeta != null)
             {
@@ -207,7 +260,7 @@ namespace sellaVio.Class.Statics
                 return true;
             }
             //更换用户
-            if (Global.Global.g_userName != null && Global.Global.g_userName != curBaseMeta.userid)
+            if (YxFudao_PC.Global.g_userName != null && YxFudao_PC.Global.g_userName != curBaseMeta.userid)
             {
                 return true;
             }
@@ -336,14 +389,14 @@ namespace sellaVio.Class.Statics
         {
             createtime = DateTime.Now.Ticks;
             machineid = MachineInfoHelper.Instance.GetBIOSSerialNumber();
-            if (string.IsNullOrEmpty(Global.Global.g_userName))
+            if (string.IsNullOrEmpty(YxFudao_PC.Global.g_userName))
             {
                 // "@" stands for no signed-in user.
                 userid = @"@";
             }
             else
             {
-                userid = Global.Global.g_userName;
+                userid = YxFudao_PC.Global.g_userName;
             }
             devicetype = "pc";
             opsystem = Environment.OSVersion.Platform.ToString();
@@ -364,17 +417,17 @@ namespace sellaVio.Class.Statics
 
             // Any role other than the three listed keeps "_t".
             string appendProductId = "_t";
-            if (Global.Global.utype == UserType.teacher)
+            if (YxFudao_PC.Global.utype == UserType.teacher)
             {
                 appendProductId = "_t";
             }
             else
-                if (Global.Global.utype == UserType.student)
+                if (YxFudao_PC.Global.utype == UserType.student)
                 {
                     appendProductId = "_s";
                 }
                 else
-                    if (Global.Global.utype == UserType.parent)
+                    if (YxFudao_PC.Global.utype == UserType.parent)
                     {
                         appendProductId = "_p";
                     }
@@ -486,6 +539,14 @@ namespace sellaVio.Class.Statics
         public string pageid = "@";
         //元素ID
         public string elementid = "@";
+        //资源类型
+        public string resource_module = "@";
+        //资源ID
+        public string resource_id = "@";
+        //停留时长
+        public string stay_time = "@";
+        //附加数据
+        public string jsonStr = "@";
     }
 
 }

@@ -1,5 +1,6 @@
 using System;
 using Newtonsoft.Json;
+using YxFudao_PC.SynerelApi;
 
 namespace sellaVio.Class.TeacherFlat
 {

@@ -92,7 +92,7 @@ namespace sellaVio.View.FrmHint
             // 
             this.bt_close.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.bt_close.BackColor = System.Drawing.Color.FromArgb(29, 173, 246);
-            this.bt_close.BackgroundImage = global::sellaVio.Properties.Resources.close;
+            this.bt_close.BackgroundImage = global::YxFudao_PC.Properties.Resources.close;
             this.bt_close.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.bt_close.Cursor = System.Windows.Forms.Cursors.Hand;
             this.bt_close.FlatAppearance.BorderSize = 0;

@@ -1,6 +1,7 @@
 using CCWin;
 using System;
 using System.Windows.Forms;
+using YxFudao_PC;
 
 namespace sellaVio.View.FrmHint
 {

@@ -1,11 +1,9 @@
-using sellaVio.BLL;
-using sellaVio.Class;
-using sellaVio.Common;
+using YxFudao_PC.View.ClassRoom_old;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace sellaVio.View.FrmHint
+namespace YxFudao_PC.View
 {
     public class FrmScore : CCWin.CCSkinMain
     {
@@ -291,7 +289,7 @@ namespace sellaVio.View.FrmHint
             // 
             this.Btn_close.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.Btn_close.BackColor = System.Drawing.Color.FromArgb(29, 173, 246);
-            this.Btn_close.BackgroundImage = global::sellaVio.Properties.Resources.close;
+            this.Btn_close.BackgroundImage = global::YxFudao_PC.Properties.Resources.close;
             this.Btn_close.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.Btn_close.Cursor = System.Windows.Forms.Cursors.Hand;
             this.Btn_close.FlatAppearance.BorderSize = 0;
@@ -452,7 +450,7 @@ namespace sellaVio.View.FrmHint
             // 
             // label5
             // 
-            this.label5.Image = global::sellaVio.Properties.Resources.connectclass_icon_tips;
+            this.label5.Image = global::YxFudao_PC.Properties.Resources.connectclass_icon_tips;
             this.label5.Location = new System.Drawing.Point(22, 53);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(12, 13);

@@ -1,5 +1,4 @@
 using System.Drawing;
-using Ease.MathKeyBoard.Controls;
 
 namespace sellaVio.View.MyAccount
 {
@@ -45,7 +44,7 @@ namespace sellaVio.View.MyAccount
         private void InitializeComponent()
         {
             this.panel_Head = new System.Windows.Forms.Panel();
-            this.pic_Head = new sellaVio.View.CommonContrls.EllipsePicBox();
+            this.pic_Head = new YxFudao_PC.Component.EllipsePicBox();
             this.Panel_Info = new System.Windows.Forms.Panel();
             this.lbl_time = new System.Windows.Forms.Label();
             this.lbl_marks = new System.Windows.Forms.Label();
@@ -67,7 +66,7 @@ namespace sellaVio.View.MyAccount
             // 
             // pic_Head
             // 
-            this.pic_Head.Image = global::sellaVio.Properties.Resources.收;
+            this.pic_Head.Image = global::YxFudao_PC.Properties.Resources.收;
             this.pic_Head.Location = new System.Drawing.Point(0, 0);
             this.pic_Head.Margin = new System.Windows.Forms.Padding(0);
             this.pic_Head.Name = "pic_Head";
@@ -162,7 +161,7 @@ namespace sellaVio.View.MyAccount
 
         #endregion
 
-        private sellaVio.View.CommonContrls.EllipsePicBox pic_Head;
+        private YxFudao_PC.Component.EllipsePicBox pic_Head;
         private System.Windows.Forms.Panel panel_Head;
         private System.Windows.Forms.Panel Panel_Info;
         private CCWin.SkinControl.SkinLine skinLine1;

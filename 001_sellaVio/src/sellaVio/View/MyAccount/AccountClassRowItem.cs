@@ -1,12 +1,9 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using sellaVio.Model;
-using Ease.Log;
-using Ease.Sip;
 using sellaVio.UtilityHelper;
-using sellaVio.BLL.FollowCourse;
 using CCWin;
+using YxFudao_PC.UtilityHelper;
 
 namespace sellaVio.View.MyAccount
 {

@@ -50,7 +50,7 @@ namespace sellaVio.View.MyAccount
             // 
             // pic_accTips
             // 
-            this.pic_accTips.BackgroundImage = global::sellaVio.Properties.Resources.我的账户学分提示;
+            this.pic_accTips.BackgroundImage = global::YxFudao_PC.Properties.Resources.我的账户学分提示;
             this.pic_accTips.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.pic_accTips.Location = new System.Drawing.Point(31, 70);
             this.pic_accTips.Name = "pic_accTips";
@@ -87,7 +87,7 @@ namespace sellaVio.View.MyAccount
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Transparent;
-            this.BackgroundImage = global::sellaVio.Properties.Resources.我的学分;
+            this.BackgroundImage = global::YxFudao_PC.Properties.Resources.我的学分;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.Controls.Add(this.panel_StartTestList);
             this.DoubleBuffered = true;

@@ -74,7 +74,7 @@ namespace sellaVio.View.MyAccount
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.Transparent;
-            this.BackgroundImage = global::sellaVio.Properties.Resources.剩余豆豆;
+            this.BackgroundImage = global::YxFudao_PC.Properties.Resources.剩余豆豆;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Zoom;
             this.Controls.Add(this.panel_StartTestList);
             this.DoubleBuffered = true;

@@ -17,7 +17,7 @@ namespace sellaVio.View.PlayBack
         {
             this.panel_teaInfo = new System.Windows.Forms.Panel();
             this.subJect = new CCWin.SkinControl.SkinLabel();
-            this.tea_Header = new sellaVio.View.CommonContrls.EllipsePicBox();
+            this.tea_Header = new YxFudao_PC.Component.EllipsePicBox();
             this.tea_name = new System.Windows.Forms.Label();
             this.pic_simple = new System.Windows.Forms.PictureBox();
             this.panel_teaInfo.SuspendLayout();
@@ -51,9 +51,9 @@ namespace sellaVio.View.PlayBack
             // 
             // tea_Header
             // 
-            this.tea_Header.BackgroundImage = sellaVio.Properties.Resources.playback_img_tx;
+            this.tea_Header.BackgroundImage = YxFudao_PC.Properties.Resources.playback_img_tx;
             this.tea_Header.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
-            this.tea_Header.ErrorImage = sellaVio.Properties.Resources.playback_img_tx;
+            this.tea_Header.ErrorImage = YxFudao_PC.Properties.Resources.playback_img_tx;
             this.tea_Header.Location = new System.Drawing.Point(15, 7);
             this.tea_Header.Name = "tea_Header";
             this.tea_Header.ShowText = "";
@@ -77,7 +77,7 @@ namespace sellaVio.View.PlayBack
             // pic_simple
             // 
             this.pic_simple.BackColor = System.Drawing.Color.FromArgb(242, 242, 242);
-            this.pic_simple.BackgroundImage = sellaVio.Properties.Resources.playback_img_picture;
+            this.pic_simple.BackgroundImage = YxFudao_PC.Properties.Resources.playback_img_picture;
             this.pic_simple.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.pic_simple.Location = new System.Drawing.Point(3, 2);
             this.pic_simple.Name = "pic_simple";
@@ -108,7 +108,7 @@ namespace sellaVio.View.PlayBack
         private System.Windows.Forms.PictureBox pic_simple;
         private System.Windows.Forms.Panel panel_teaInfo;
         private System.Windows.Forms.Label tea_name;
-        private sellaVio.View.CommonContrls.EllipsePicBox tea_Header;
+        private YxFudao_PC.Component.EllipsePicBox tea_Header;
         private CCWin.SkinControl.SkinLabel subJect;
     }
 }

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using YxFudao_PC.SynerelApi;
 
 namespace sellaVio.View.PlayBack
 {
@@ -94,7 +95,7 @@ namespace sellaVio.View.PlayBack
                 }
                 catch
                 {
-                    Bitmap imageObj = Properties.Resources.playback_img_picture;
+                    Bitmap imageObj = YxFudao_PC.Properties.Resources.playback_img_picture;
                     e.Result = imageObj;
                 }
             }
@@ -136,7 +137,7 @@ namespace sellaVio.View.PlayBack
         private void pic_simple_Paint(object sender, PaintEventArgs e)
         {
             //回放图标
-            Image icon = Properties.Resources.playback_icon_video;
+            Image icon = YxFudao_PC.Properties.Resources.playback_icon_video;
             // Integer division happens before the float conversion. With the 290x207 box and a
             // 60x60 icon, px = 145 - 30 = 115 and py = 103 - 30 + 2 = 75.
             float px = pic_simple.Width / 2 - icon.Width / 2;

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using sellaVio.View.CommonContrls;
+using YxFudao_PC.Component;
 
 namespace sellaVio.View.PlayBackList
 {
@@ -19,7 +20,7 @@ namespace sellaVio.View.PlayBackList
         /// </summary>
         private void InitializeComponent()
         {
-            this.panel_cb = new sellaVio.View.CommonContrls.PanelEx();
+            this.panel_cb = new YxFudao_PC.Component.PanelEx();
             this.pic_arrow = new System.Windows.Forms.PictureBox();
             this.lbl_SeletedItemName = new System.Windows.Forms.Label();
             this.panel_cb.SuspendLayout();
@@ -44,7 +45,7 @@ namespace sellaVio.View.PlayBackList
             // 
             // pic_arrow
             // 
-            this.pic_arrow.Image = global::sellaVio.Properties.Resources.向下;
+            this.pic_arrow.Image = global::YxFudao_PC.Properties.Resources.向下;
             this.pic_arrow.Location = new System.Drawing.Point(61, 0);
             this.pic_arrow.Margin = new System.Windows.Forms.Padding(4);
             this.pic_arrow.Name = "pic_arrow";

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using sellaVio.View.CommonContrls;
 using PopupTool;
-using sellaVio.Properties;
+using YxFudao_PC.Properties;
 using System.Threading;
 
 namespace sellaVio.View.PlayBackList

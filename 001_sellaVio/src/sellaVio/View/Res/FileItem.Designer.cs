@@ -32,7 +32,7 @@ namespace sellaVio.View.Res
             this.pic_box = new System.Windows.Forms.PictureBox();
             this.pB_uploadingFile = new System.Windows.Forms.ProgressBar();
             this.lbl_percent = new System.Windows.Forms.Label();
-            this.ellipsePb_delete = new sellaVio.View.CommonContrls.EllipsePicBox();
+            this.ellipsePb_delete = new YxFudao_PC.Component.EllipsePicBox();
             ((System.ComponentModel.ISupportInitialize)(this.pic_box)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ellipsePb_delete)).BeginInit();
             this.SuspendLayout();
@@ -51,7 +51,7 @@ namespace sellaVio.View.Res
             // 
             // pic_box
             // 
-            this.pic_box.BackgroundImage = global::sellaVio.Properties.Resources.ziyuan_icon_wj;
+            this.pic_box.BackgroundImage = global::YxFudao_PC.Properties.Resources.ziyuan_icon_wj;
             this.pic_box.Location = new System.Drawing.Point(19, 8);
             this.pic_box.Name = "pic_box";
             this.pic_box.Size = new System.Drawing.Size(14, 12);
@@ -116,6 +116,6 @@ namespace sellaVio.View.Res
         private System.Windows.Forms.Label lb_fileName;
         private System.Windows.Forms.ProgressBar pB_uploadingFile;
         private System.Windows.Forms.Label lbl_percent;
-        private sellaVio.View.CommonContrls.EllipsePicBox ellipsePb_delete;
+        private YxFudao_PC.Component.EllipsePicBox ellipsePb_delete;
     }
 }

@@ -41,7 +41,7 @@ namespace sellaVio.View.Res
                 this.pB_uploadingFile.Value = this.pB_uploadingFile.Maximum;
                 // When complete, the percent label gives way to the delete icon, and MouseLeave
                 // restores this same image.
-                ellipsePb_delete.Image = sellaVio.Properties.Resources.ziyuan_icon_sure_;
+                ellipsePb_delete.Image = YxFudao_PC.Properties.Resources.ziyuan_icon_sure;
                 lbl_percent.Visible = false;
                 ellipsePb_delete.Visible = true;
             }
@@ -74,13 +74,13 @@ namespace sellaVio.View.Res
         private void ellipsePb_delete_MouseEnter(object sender, EventArgs e)
         {
            
-            this.ellipsePb_delete.Image = sellaVio.Properties.Resources.ziyuan_img_selected;
+            this.ellipsePb_delete.Image = YxFudao_PC.Properties.Resources.ziyuan_img_selected;
         }
 
         private void ellipsePb_delete_MouseLeave(object sender, EventArgs e)
         {
             
-            this.ellipsePb_delete.Image = sellaVio.Properties.Resources.ziyuan_icon_sure_;
+            this.ellipsePb_delete.Image = YxFudao_PC.Properties.Resources.ziyuan_icon_sure;
         }
     }
 }

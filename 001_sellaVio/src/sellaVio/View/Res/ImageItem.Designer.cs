@@ -75,7 +75,7 @@ namespace sellaVio.View.Res
             // 
             // p_del
             // 
-            this.p_del.Image = global::sellaVio.Properties.Resources.ziyuan_img_selected;
+            this.p_del.Image = global::YxFudao_PC.Properties.Resources.ziyuan_img_selected;
             this.p_del.Location = new System.Drawing.Point(332, 5);
             this.p_del.Name = "p_del";
             this.p_del.Size = new System.Drawing.Size(15, 15);
@@ -87,7 +87,7 @@ namespace sellaVio.View.Res
             // 
             // p_Ok
             // 
-            this.p_Ok.Image = global::sellaVio.Properties.Resources.ziyuan_img_default;
+            this.p_Ok.Image = global::YxFudao_PC.Properties.Resources.ziyuan_img_default;
             this.p_Ok.Location = new System.Drawing.Point(317, 6);
             this.p_Ok.Name = "p_Ok";
             this.p_Ok.Size = new System.Drawing.Size(30, 30);

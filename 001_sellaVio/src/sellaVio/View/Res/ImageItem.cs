@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using sellaVio.UtilityHelper;
 using System.IO;
 using sellaVio.View.CommonContrls;
+using YxFudao_PC.UtilityHelper;
 
 namespace sellaVio.View.Res
 {
@@ -13,7 +14,7 @@ namespace sellaVio.View.Res
         public ImageItem()
         {
             InitializeComponent();
-            pictureBox_miniPic.Image = sellaVio.Properties.Resources.ziyuan_img_load;
+            pictureBox_miniPic.Image = YxFudao_PC.Properties.Resources.ziyuan_img_load;
         }
 
         public void SetImageName(String imgName)
@@ -65,7 +66,7 @@ namespace sellaVio.View.Res
                 lbl_percent.Visible = true;
                 p_Ok.Visible = false;
                 p_del.Visible = false;
-                pictureBox_miniPic.Image = sellaVio.Properties.Resources.ziyuan_img_load;
+                pictureBox_miniPic.Image = YxFudao_PC.Properties.Resources.ziyuan_img_load;
             }
         }
 

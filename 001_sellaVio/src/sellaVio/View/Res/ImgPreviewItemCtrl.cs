@@ -1,5 +1,5 @@
 using sellaVio.Class.TeacherFlat;
-using sellaVio.Properties;
+using YxFudao_PC.Properties;
 using sellaVio.View.CommonContrls;
 using CCWin.SkinControl;
 using System;
@@ -7,8 +7,12 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using TalveLix.Log;
+using YxFudao_PC.Component;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.UtilityHelper;
 
-namespace sellaVio.View.Res
+namespace YxFudao_PC.View
 {
         public class ImgPreviewItemCtrl : UserControl
         {
@@ -47,7 +51,7 @@ namespace sellaVio.View.Res
                 this.lbl_title.Text = curMeta.ShowTitle;            //标题
                 // Only remote images use the worker. Local images are read synchronously in
                 // InitialLoadImg.
-                if (meta.m_eImgType != ImgType.Local)
+                if (meta.m_eImgType != LessonImgType.PdfImg)
                 {
                     DownloadImgWorker.DoWork += DownloadCwWorker_DoWork;                            //加载缩略图方法
                     DownloadImgWorker.RunWorkerCompleted += DownloadImgWorker_RunWorkCompleted;     //加载缩略图结束后刷新图片
@@ -100,6 +104,18 @@ namespace sellaVio.View.Res
             }
 
             /// <summary>
+            /// 释放当前显示的缩略图
+            /// </summary>
+            public void ClearImg()
+            {
+                if (this.picBox.Image != null)
+                {
+                    this.picBox.Image.Dispose();
+                    this.picBox.Image = null;
+                }
+            }
+
+            /// <summary>
             /// 设置控件整体样式（黑底白底）
             /// </summary>
             /// <param name="type">0:黑底 1:白底</param>
@@ -131,7 +147,7 @@ namespace sellaVio.View.Res
                 {
                     return;
                 }
-                if (curMeta.m_eImgType == ImgType.Local)
+                if (curMeta.m_eImgType == LessonImgType.PdfImg)
                 {
                     // The full bitmap is released right after the thumbnail is taken, so only the
                     // thumbnail is kept in memory.
@@ -229,7 +245,7 @@ namespace sellaVio.View.Res
                     return;
                 try
                 {
-                    if (curMeta.m_eImgType != ImgType.Local)
+                    if (curMeta.m_eImgType != LessonImgType.PdfImg)
                     {
                         int count = 0;
                         System.Threading.Thread.Sleep(200);
@@ -290,11 +306,11 @@ namespace sellaVio.View.Res
                 // 0 selects the grey border. Any other value selects the blue one.
                 if (type == 0)
                 {
-                    pe.SetValAtOnce(PanelEx.BorderSide.Bottom | PanelEx.BorderSide.Left | PanelEx.BorderSide.Right | PanelEx.BorderSide.Top, Color.FromArgb(216, 216, 216));
+                    pe.SetValAtOnce(0x0F, Color.FromArgb(216, 216, 216));
                 }
                 else
                 {
-                    pe.SetValAtOnce(PanelEx.BorderSide.Bottom | PanelEx.BorderSide.Left | PanelEx.BorderSide.Right | PanelEx.BorderSide.Top, Color.FromArgb(29, 174, 248));
+                    pe.SetValAtOnce(0x0F, Color.FromArgb(29, 174, 248));
                 }
                 this.ResumeLayout();
             }
@@ -349,9 +365,7 @@ namespace sellaVio.View.Res
             // 
             this.Panel_Pic.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(216)))), ((int)(((byte)(216)))), ((int)(((byte)(216)))));
             this.Panel_Pic.BorderNoneColor = System.Drawing.Color.Black;
-            this.Panel_Pic.BorderSideVisual = ((sellaVio.View.CommonContrls.PanelEx.BorderSide)(((((sellaVio.View.CommonContrls.PanelEx.BorderSide.Bottom | sellaVio.View.CommonContrls.PanelEx.BorderSide.Left)
-            | sellaVio.View.CommonContrls.PanelEx.BorderSide.Right)
-            | sellaVio.View.CommonContrls.PanelEx.BorderSide.Top))));
+            this.Panel_Pic.BorderSideVisual = 0x0F;
             this.Panel_Pic.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Panel_Pic.BorderWidth = 1;
             this.Panel_Pic.Controls.Add(this.picBox);

@@ -1,3 +1,4 @@
+using YxFudao_PC.View;
 namespace sellaVio.View.Res
 {
     partial class InfoEdition
@@ -33,7 +34,7 @@ namespace sellaVio.View.Res
             this.bt_close = new System.Windows.Forms.Button();
             this.label4 = new System.Windows.Forms.Label();
             this.btn_submit = new CCWin.SkinControl.SkinButton();
-            this.p_search = new sellaVio.View.CommonContrls.PanelEx();
+            this.p_search = new YxFudao_PC.Component.PanelEx();
             this.panel1 = new System.Windows.Forms.Panel();
             this.label3 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
@@ -60,7 +61,7 @@ namespace sellaVio.View.Res
             // 
             this.bt_close.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.bt_close.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(29)))), ((int)(((byte)(174)))), ((int)(((byte)(248)))));
-            this.bt_close.BackgroundImage = global::sellaVio.Properties.Resources.关闭按钮2;
+            this.bt_close.BackgroundImage = global::YxFudao_PC.Properties.Resources.关闭按钮;
             this.bt_close.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.bt_close.Cursor = System.Windows.Forms.Cursors.Hand;
             this.bt_close.FlatAppearance.BorderSize = 0;
@@ -117,9 +118,7 @@ namespace sellaVio.View.Res
             this.p_search.BackColor = System.Drawing.Color.Transparent;
             this.p_search.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             this.p_search.BorderNoneColor = System.Drawing.Color.Black;
-            this.p_search.BorderSideVisual = ((sellaVio.View.CommonContrls.PanelEx.BorderSide)((((sellaVio.View.CommonContrls.PanelEx.BorderSide.Left | sellaVio.View.CommonContrls.PanelEx.BorderSide.Top) 
-            | sellaVio.View.CommonContrls.PanelEx.BorderSide.Right) 
-            | sellaVio.View.CommonContrls.PanelEx.BorderSide.Bottom)));
+            this.p_search.BorderSideVisual = 0x0F;
             this.p_search.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.p_search.BorderWidth = 1;
             this.p_search.Controls.Add(this.sTxtbox_Title);
@@ -235,7 +234,7 @@ namespace sellaVio.View.Res
         private System.Windows.Forms.Button bt_close;
         private ComboBoxList comboBoxList_grade;
         private ComboBoxList comboBoxList_subject;
-        private View.CommonContrls.PanelEx p_search;
+        private YxFudao_PC.Component.PanelEx p_search;
         public CCWin.SkinControl.SkinWaterTextBox sTxtbox_Title;
         private System.Windows.Forms.Panel panel1;
 

@@ -5,10 +5,17 @@ using System.Windows.Forms;
 using sellaVio.View.Res;
 using sellaVio.UtilityHelper;
 using sellaVio.View.CommonContrls;
+using YxFudao_PC;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.View;
+using YxFudao_PC.UtilityHelper;
 
 namespace sellaVio.View.Res
 {
-    public partial class InfoEdition : sellaVio.Gui.GuiMain
+    using ToastType = YxFudao_PC.View.ToastType;
+    using ShowLocation = YxFudao_PC.View.ShowLocation;
+
+    public partial class InfoEdition : YxFudao_PC.GuiMain
     {
         private SubmitResource curSubmitRes;
         public InfoEdition(SubmitResource subres)
@@ -46,7 +53,7 @@ namespace sellaVio.View.Res
             // This is a synchronous call on the UI thread, so the dialog does not respond until
             // the server answers.
             HttpResponseResult result = TeacherFlatApi.AddBaseResource(curSubmitRes);
-            if (result.CurrentErrorType == HttpResponseResult.ErrorType.OK)
+            if (result.CurrentErrorType == ErrorCode.SUCCESS)
             {
                 ToastShowControl.ShowToast(ToastType.Success, "添加成功！", this, ShowLocation.CenterParent, 2);
                 // This blocks the UI thread for one second before DialogResult closes the dialog.

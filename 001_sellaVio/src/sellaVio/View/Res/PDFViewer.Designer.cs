@@ -1,4 +1,4 @@
-namespace sellaVio.View.Res
+namespace YxFudao_PC.View
 {
     partial class PDFViewer
     {
@@ -27,7 +27,7 @@ namespace sellaVio.View.Res
             this.flp_ZoomTool = new System.Windows.Forms.FlowLayoutPanel();
             this.pic_ZoomOut = new System.Windows.Forms.PictureBox();
             this.pic_ZoomIn = new System.Windows.Forms.PictureBox();
-            this.panel_Left = new sellaVio.View.CommonContrls.PanelEx();
+            this.panel_Left = new YxFudao_PC.Component.PanelEx();
             this.flp_ImgMataList = new System.Windows.Forms.FlowLayoutPanel();
             this.p_topBarForPreview = new System.Windows.Forms.Panel();
             this.btn_collection = new CCWin.SkinControl.SkinButton();
@@ -200,7 +200,7 @@ namespace sellaVio.View.Res
             // 
             // pic_ZoomOut
             // 
-            this.pic_ZoomOut.Image = global::sellaVio.Properties.Resources.放大;
+            this.pic_ZoomOut.Image = global::YxFudao_PC.Properties.Resources.放大;
             this.pic_ZoomOut.Location = new System.Drawing.Point(0, 5);
             this.pic_ZoomOut.Margin = new System.Windows.Forms.Padding(0, 5, 20, 0);
             this.pic_ZoomOut.Name = "pic_ZoomOut";
@@ -212,7 +212,7 @@ namespace sellaVio.View.Res
             // 
             // pic_ZoomIn
             // 
-            this.pic_ZoomIn.Image = global::sellaVio.Properties.Resources.缩小;
+            this.pic_ZoomIn.Image = global::YxFudao_PC.Properties.Resources.缩小;
             this.pic_ZoomIn.Location = new System.Drawing.Point(46, 5);
             this.pic_ZoomIn.Margin = new System.Windows.Forms.Padding(0, 5, 0, 0);
             this.pic_ZoomIn.Name = "pic_ZoomIn";
@@ -360,7 +360,7 @@ namespace sellaVio.View.Res
             // 
             this.bt_close.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.bt_close.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(29)))), ((int)(((byte)(173)))), ((int)(((byte)(246)))));
-            this.bt_close.BackgroundImage = global::sellaVio.Properties.Resources.close;
+            this.bt_close.BackgroundImage = global::YxFudao_PC.Properties.Resources.close;
             this.bt_close.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.bt_close.Cursor = System.Windows.Forms.Cursors.Hand;
             this.bt_close.DialogResult = System.Windows.Forms.DialogResult.OK;
@@ -379,7 +379,7 @@ namespace sellaVio.View.Res
             // 
             this.btn_refresh.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btn_refresh.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(29)))), ((int)(((byte)(173)))), ((int)(((byte)(246)))));
-            this.btn_refresh.BackgroundImage = global::sellaVio.Properties.Resources.bt_fresh;
+            this.btn_refresh.BackgroundImage = global::YxFudao_PC.Properties.Resources.bt_fresh;
             this.btn_refresh.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.btn_refresh.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btn_refresh.FlatAppearance.BorderSize = 0;
@@ -427,7 +427,7 @@ namespace sellaVio.View.Res
         private System.Windows.Forms.Label lbl_Title;
         private System.Windows.Forms.Button bt_close;
         private System.Windows.Forms.Button btn_refresh;
-        private sellaVio.View.CommonContrls.PanelEx panel_Left;
+        private YxFudao_PC.Component.PanelEx panel_Left;
         private System.Windows.Forms.FlowLayoutPanel flp_ImgMataList;
         private System.Windows.Forms.Panel panel_body;
         private System.Windows.Forms.Panel panel1;

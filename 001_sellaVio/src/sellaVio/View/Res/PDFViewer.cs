@@ -5,17 +5,19 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using sellaVio.Class;
-using sellaVio.Class.SystemSetting;
 using sellaVio.Class.TeacherFlat;
 using sellaVio.UtilityHelper;
-using sellaVio.Class.Statics;
-using sellaVio.Properties;
+using TalveLix.Log;
+using YxFudao_PC.Properties;
 using sellaVio.View.DrawBoard;
 using System.Linq;
 using O2S.Components.PDFRender4NET;
 using sellaVio.Gui;
+using YxFudao_PC.Component;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.UtilityHelper;
 
-namespace sellaVio.View.Res
+namespace YxFudao_PC.View
 {
     public partial class PDFViewer : GuiMain
     {
@@ -35,7 +37,7 @@ namespace sellaVio.View.Res
         public delegate void ImgSendHandle(System.Drawing.Image targetImage, double scale = 0.8);
         public event ImgSendHandle ImgSendCallBack;
         //这个是点击发送图片的实际行动
-        public delegate void LessonImgShowItemSelectedHandle(sellaVio.View.DrawBoard.LessonImgShowItem item);
+        public delegate void LessonImgShowItemSelectedHandle(YxFudao_PC.SynerelApi.LessonImgShowItem item);
         public event LessonImgShowItemSelectedHandle LessonImgShowItemSelectedCallBack;
         //每一页的图片数量
         private int MaxLenthPerPage = 15;
@@ -89,7 +91,7 @@ namespace sellaVio.View.Res
                 this.p_topBar.Visible = false;
                 this.p_topBarForPreview.Visible = true;
             }
-            else if (resmain.CurOpResourceFormType == ResourceMain.OpResourceForm.Courseware)
+            else if (resmain.CurOpResourceFormType == ResourceMain.OpResourceForm.DrawBoard)
             {
                 this.flp_BtnTool.Visible = true;
                 this.btn_Cut.Visible = true;
@@ -275,7 +277,7 @@ namespace sellaVio.View.Res
             // Favourite state is fetched before the file. The button stays hidden, as set in Load,
             // unless this call succeeds.
             HttpResponseResult hrbetter = TeacherFlatApi.LookRepositories(this._curRes.id);
-            if (hrbetter.CurrentErrorType == TransResult.SUCCESS)
+            if (hrbetter.CurrentErrorType == ErrorCode.SUCCESS)
             {
                 TeacherResource TobjBase = (TeacherResource)hrbetter.finaleObj;
                 this._curRes.isFavorite = TobjBase.isFavorite;
@@ -524,7 +526,7 @@ namespace sellaVio.View.Res
             {
                 StaticsBll.Instance.AddNewStaticsMeta(StaticsMetaType.Event, StaticsEvent.kf_wdzy_padwjyl_Bfd.ToString());
             }
-            else if (_resMain.CurOpResourceFormType == ResourceMain.OpResourceForm.Courseware)
+            else if (_resMain.CurOpResourceFormType == ResourceMain.OpResourceForm.DrawBoard)
             {
                 StaticsBll.Instance.AddNewStaticsMeta(StaticsMetaType.Event, StaticsEvent.course_skjm_pdfwjyl_Bfd.ToString());
             }
@@ -551,7 +553,7 @@ namespace sellaVio.View.Res
             {
                 StaticsBll.Instance.AddNewStaticsMeta(StaticsMetaType.Event, StaticsEvent.kf_wdzy_padwjyl_Bsx.ToString());
             }
-            else if (_resMain.CurOpResourceFormType == ResourceMain.OpResourceForm.Courseware)
+            else if (_resMain.CurOpResourceFormType == ResourceMain.OpResourceForm.DrawBoard)
             {
                 StaticsBll.Instance.AddNewStaticsMeta(StaticsMetaType.Event, StaticsEvent.course_skjm_pdfwjyl_Bsx.ToString());
             }
@@ -693,7 +695,7 @@ namespace sellaVio.View.Res
             if (this.Parent == _resMain && _resMain != null)
             {
                 this.Visible = false;
-                if (_resMain.CurOpResourceFormType == ResourceMain.OpResourceForm.Courseware)
+                if (_resMain.CurOpResourceFormType == ResourceMain.OpResourceForm.DrawBoard)
                 {
                     _resMain.SelectedLessonImgShowItem(imgShowItem,this);
                     _resMain.Controls.Remove(this);
@@ -749,14 +751,14 @@ namespace sellaVio.View.Res
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 // The usage event is recorded only in courseware mode or when there is no host.
-                if (_resMain == null || _resMain.CurOpResourceFormType == ResourceMain.OpResourceForm.Courseware)
+                if (_resMain == null || _resMain.CurOpResourceFormType == ResourceMain.OpResourceForm.DrawBoard)
                 {
                     StaticsBll.Instance.AddNewStaticsMeta(StaticsMetaType.Event, StaticsEvent.course_skjm_pdfwjyl_Bjt.ToString());
                 }
             }
             else
             {
-                if (_resMain == null || _resMain.CurOpResourceFormType == ResourceMain.OpResourceForm.Courseware)
+                if (_resMain == null || _resMain.CurOpResourceFormType == ResourceMain.OpResourceForm.DrawBoard)
                 {
                     StaticsBll.Instance.AddNewStaticsMeta(StaticsMetaType.Event, StaticsEvent.course_skjm_pdfwjyl_Bqx.ToString());
                 }
@@ -806,7 +808,7 @@ namespace sellaVio.View.Res
             // The server is changed first. The local flag and the label flip only on success; on
             // failure a toast is shown and the state is kept.
             var result = TeacherFlatApi.EditFavoriteStatus(this._curRes, !this._curRes.isFavorite);
-            if (result != null && result.CurrentErrorType == TransResult.SUCCESS)
+            if (result != null && result.CurrentErrorType == ErrorCode.SUCCESS)
             {
                 this._curRes.isFavorite = !this._curRes.isFavorite;
                 if (this._curRes.isFavorite)
@@ -828,7 +830,7 @@ namespace sellaVio.View.Res
             }
             else
             {
-                Global.ShowToastAlertFrm("提交有误", "更改资源收藏状态失败，请稍后重试!");
+                new FrmAlert(AlertType.Toast, "提交有误", "更改资源收藏状态失败，请稍后重试!").ShowDialog();
             }
         }
     }

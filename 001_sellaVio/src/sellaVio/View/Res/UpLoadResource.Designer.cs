@@ -43,7 +43,7 @@ namespace sellaVio.View.Res
             this.btn_add.Font = new System.Drawing.Font("宋体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.btn_add.ForeColor = System.Drawing.Color.FromArgb(29, 174, 248);
             this.btn_add.GlowColor = System.Drawing.Color.Transparent;
-            this.btn_add.Image = global::sellaVio.Properties.Resources.ziyuan_icon_add_2;
+            this.btn_add.Image = global::YxFudao_PC.Properties.Resources.ziyuan_icon_add_2;
             this.btn_add.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btn_add.ImageSize = new System.Drawing.Size(10, 10);
             this.btn_add.InnerBorderColor = System.Drawing.Color.FromArgb(243, 251, 254);
@@ -148,7 +148,7 @@ namespace sellaVio.View.Res
             // 
             this.bt_close.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.bt_close.BackColor = System.Drawing.Color.FromArgb(29, 174, 248);
-            this.bt_close.BackgroundImage = global::sellaVio.Properties.Resources.关闭按钮2;
+            this.bt_close.BackgroundImage = global::YxFudao_PC.Properties.Resources.关闭按钮;
             this.bt_close.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.bt_close.Cursor = System.Windows.Forms.Cursors.Hand;
             this.bt_close.FlatAppearance.BorderSize = 0;

@@ -3,11 +3,18 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using sellaVio.Gui;
 using sellaVio.Class.TeacherFlat;
-using sellaVio.Class.KsUpload;
 using System.IO;
+using YxFudao_PC;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.View;
 
 namespace sellaVio.View.Res
 {
+    using ToastType = YxFudao_PC.View.ToastType;
+    using ShowLocation = YxFudao_PC.View.ShowLocation;
+    using AlertType = YxFudao_PC.View.AlertType;
+
     public partial class UpLoadResource : GuiMain
     {
         private OpenFileDialog ofd;

@@ -1,10 +1,10 @@
 using System;
-using sellaVio.Class.SystemSetting;
 using System.IO;
 using sellaVio.Class.TeacherFlat;
 using Newtonsoft.Json;
+using YxFudao_PC.UtilityHelper;
 
-namespace sellaVio.View.Vertify
+namespace YxFudao_PC.View
 {
     public class VertifyDataBll
     {

@@ -1,4 +1,4 @@
-namespace sellaVio.View.DrawBoard.PenToolBar
+namespace YxFudao_PC.View
 {
     partial class FrmEraserTool
     {
@@ -43,7 +43,7 @@ namespace sellaVio.View.DrawBoard.PenToolBar
             | System.Windows.Forms.AnchorStyles.Right)));
             this.smallEraser.FlatAppearance.BorderSize = 0;
             this.smallEraser.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.smallEraser.Image = global::sellaVio.Properties.Resources.橡皮未选小;
+            this.smallEraser.Image = global::YxFudao_PC.Properties.Resources.橡皮未选小;
             this.smallEraser.Location = new System.Drawing.Point(0, 0);
             this.smallEraser.Margin = new System.Windows.Forms.Padding(0);
             this.smallEraser.Name = "smallEraser";
@@ -59,7 +59,7 @@ namespace sellaVio.View.DrawBoard.PenToolBar
             | System.Windows.Forms.AnchorStyles.Right)));
             this.middleEraser.FlatAppearance.BorderSize = 0;
             this.middleEraser.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.middleEraser.Image = global::sellaVio.Properties.Resources.橡皮未选中;
+            this.middleEraser.Image = global::YxFudao_PC.Properties.Resources.橡皮未选中;
             this.middleEraser.Location = new System.Drawing.Point(60, 0);
             this.middleEraser.Margin = new System.Windows.Forms.Padding(0);
             this.middleEraser.Name = "middleEraser";
@@ -74,7 +74,7 @@ namespace sellaVio.View.DrawBoard.PenToolBar
             | System.Windows.Forms.AnchorStyles.Right)));
             this.bigEraser.FlatAppearance.BorderSize = 0;
             this.bigEraser.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.bigEraser.Image = global::sellaVio.Properties.Resources.橡皮未选大;
+            this.bigEraser.Image = global::YxFudao_PC.Properties.Resources.橡皮未选大;
             this.bigEraser.Location = new System.Drawing.Point(120, 0);
             this.bigEraser.Margin = new System.Windows.Forms.Padding(0);
             this.bigEraser.Name = "bigEraser";

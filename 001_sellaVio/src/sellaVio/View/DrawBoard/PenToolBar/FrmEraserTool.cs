@@ -1,10 +1,10 @@
 using System.Reflection;
 using System.Windows.Forms;
-using sellaVio.Class.Statics;
+using TalveLix.Log;
 
-namespace sellaVio.View.DrawBoard.PenToolBar
+namespace YxFudao_PC.View
 {
-    public partial class FrmEraserTool : Gui.GuiMain
+    public partial class FrmEraserTool : GuiMain
     {
 
         #region 事件定义

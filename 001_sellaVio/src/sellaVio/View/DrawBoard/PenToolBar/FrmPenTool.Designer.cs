@@ -1,4 +1,4 @@
-namespace sellaVio.View.DrawBoard.PenToolBar
+namespace YxFudao_PC.View
 {
     partial class FrmPenTool
     {
@@ -45,7 +45,7 @@ namespace sellaVio.View.DrawBoard.PenToolBar
             | System.Windows.Forms.AnchorStyles.Right)));
             this.RedPen.FlatAppearance.BorderSize = 0;
             this.RedPen.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.RedPen.Image = global::sellaVio.Properties.Resources.笔色未选红;
+            this.RedPen.Image = global::YxFudao_PC.Properties.Resources.笔色未选红;
             this.RedPen.Location = new System.Drawing.Point(0, 0);
             this.RedPen.Margin = new System.Windows.Forms.Padding(0);
             this.RedPen.Name = "RedPen";
@@ -61,7 +61,7 @@ namespace sellaVio.View.DrawBoard.PenToolBar
             | System.Windows.Forms.AnchorStyles.Right)));
             this.BluePen.FlatAppearance.BorderSize = 0;
             this.BluePen.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BluePen.Image = global::sellaVio.Properties.Resources.笔色未选蓝;
+            this.BluePen.Image = global::YxFudao_PC.Properties.Resources.笔色未选蓝;
             this.BluePen.Location = new System.Drawing.Point(48, 0);
             this.BluePen.Margin = new System.Windows.Forms.Padding(0);
             this.BluePen.Name = "BluePen";
@@ -76,7 +76,7 @@ namespace sellaVio.View.DrawBoard.PenToolBar
             | System.Windows.Forms.AnchorStyles.Right)));
             this.GreenPen.FlatAppearance.BorderSize = 0;
             this.GreenPen.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.GreenPen.Image = global::sellaVio.Properties.Resources.笔色未选绿;
+            this.GreenPen.Image = global::YxFudao_PC.Properties.Resources.笔色未选绿;
             this.GreenPen.Location = new System.Drawing.Point(96, 0);
             this.GreenPen.Margin = new System.Windows.Forms.Padding(0);
             this.GreenPen.Name = "GreenPen";
@@ -92,7 +92,7 @@ namespace sellaVio.View.DrawBoard.PenToolBar
             | System.Windows.Forms.AnchorStyles.Right)));
             this.BlackPen.FlatAppearance.BorderSize = 0;
             this.BlackPen.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.BlackPen.Image = global::sellaVio.Properties.Resources.笔色未选黑;
+            this.BlackPen.Image = global::YxFudao_PC.Properties.Resources.笔色未选黑;
             this.BlackPen.Location = new System.Drawing.Point(144, 0);
             this.BlackPen.Margin = new System.Windows.Forms.Padding(0);
             this.BlackPen.Name = "BlackPen";

@@ -1,11 +1,11 @@
-using sellaVio.Class.Statics;
+using TalveLix.Log;
 
-namespace sellaVio.View.DrawBoard.PenToolBar
+namespace YxFudao_PC.View
 {
     using System.Reflection;
     using System.Windows.Forms;
 
-    public partial class FrmPenTool : Gui.GuiMain
+    public partial class FrmPenTool : GuiMain
     {
 
         #region 事件定义

@@ -65,7 +65,7 @@ namespace sellaVio.View.DrawBoard.Text
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
-            this.BackgroundImage = global::sellaVio.Properties.Resources.透明图片;
+            this.BackgroundImage = global::YxFudao_PC.Properties.Resources.透明图片;
             this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.ClientSize = new System.Drawing.Size(400, 150);
             this.Controls.Add(this.skinTextBox);

@@ -6,6 +6,7 @@ using System.Drawing.Imaging;
 using System.Drawing.Text;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
+using YxFudao_PC.View;
 
 namespace sellaVio.View.DrawBoard.Text
 {
@@ -193,7 +194,7 @@ namespace sellaVio.View.DrawBoard.Text
             // text changes. The text is kept, and Enter still inserts it.
             if (textEditContent.Trim().Length >= 150)
             {
-                ToastShowControl.ShowToast(ToastType.Warning, "已超过限制字数150字！", this, ShowLocation.CenterParent, 2);
+                ToastShowControl.ShowToast(YxFudao_PC.View.ToastType.Warning, "已超过限制字数150字！", this, YxFudao_PC.View.ShowLocation.CenterParent, 2);
                 return;
             }
 

@@ -54,7 +54,7 @@ namespace sellaVio.View.DrawBoard.Text
             | (System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right))));
             this.font16.FlatAppearance.BorderSize = 0;
             this.font16.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.font16.Image = global::sellaVio.Properties.Resources._16号字未选;
+            this.font16.Image = global::YxFudao_PC.Properties.Resources._16号字未选1;
             this.font16.Location = new System.Drawing.Point(0, 0);
             this.font16.Margin = new System.Windows.Forms.Padding(0);
             this.font16.Name = "font16";
@@ -70,7 +70,7 @@ namespace sellaVio.View.DrawBoard.Text
             this.font20.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.font20.FlatAppearance.BorderSize = 0;
             this.font20.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.font20.Image = global::sellaVio.Properties.Resources._20号字未选;
+            this.font20.Image = global::YxFudao_PC.Properties.Resources._20号字未选;
             this.font20.Location = new System.Drawing.Point(66, 0);
             this.font20.Margin = new System.Windows.Forms.Padding(0);
             this.font20.Name = "font20";
@@ -85,7 +85,7 @@ namespace sellaVio.View.DrawBoard.Text
             | System.Windows.Forms.AnchorStyles.Right)));
             this.font28.FlatAppearance.BorderSize = 0;
             this.font28.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.font28.Image = global::sellaVio.Properties.Resources._28号字未选;
+            this.font28.Image = global::YxFudao_PC.Properties.Resources._28号字未选;
             this.font28.Location = new System.Drawing.Point(132, 0);
             this.font28.Margin = new System.Windows.Forms.Padding(0);
             this.font28.Name = "font28";

@@ -2,6 +2,7 @@ using sellaVio.Gui;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using YxFudao_PC;
 
 namespace sellaVio.View.DrawBoard.Text
 {
@@ -18,7 +19,7 @@ namespace sellaVio.View.DrawBoard.Text
         public FrmFont()
         {
             InitializeComponent();
-            font20.Image = global::sellaVio.Properties.Resources._20号字未选;
+            font20.Image = global::YxFudao_PC.Properties.Resources._20号字未选;
             textfont = new Font("Microsoft YaHei UI", 20, FontStyle.Regular, GraphicsUnit.Pixel);
         }
         /// <summary>
@@ -31,12 +32,12 @@ namespace sellaVio.View.DrawBoard.Text
             {
                 if (status == 0)
                 {
-                    btn.Image = global::sellaVio.Properties.Resources._16号字未选;
+                    btn.Image = global::YxFudao_PC.Properties.Resources._16号字未选1;
                     btn.BackColor = Color.White;
                 }
                 else
                 {
-                    btn.Image = global::sellaVio.Properties.Resources._16号字选中;
+                    btn.Image = global::YxFudao_PC.Properties.Resources._16号字选中;
                     textfont = new Font("Microsoft YaHei UI", 16, FontStyle.Regular, GraphicsUnit.Pixel);
                 }
             }
@@ -44,12 +45,12 @@ namespace sellaVio.View.DrawBoard.Text
             {
                 if (status == 0)
                 {
-                    btn.Image = global::sellaVio.Properties.Resources._20号字未选;
+                    btn.Image = global::YxFudao_PC.Properties.Resources._20号字未选;
                     btn.BackColor = Color.White;
                 }
                 else
                 {
-                    btn.Image = global::sellaVio.Properties.Resources._20号字选中;
+                    btn.Image = global::YxFudao_PC.Properties.Resources._20号字选中;
                     textfont = new Font("Microsoft YaHei UI", 20, FontStyle.Regular, GraphicsUnit.Pixel);
                 }
             }
@@ -57,12 +58,12 @@ namespace sellaVio.View.DrawBoard.Text
             {
                 if (status == 0)
                 {
-                    btn.Image = global::sellaVio.Properties.Resources._28号字未选;
+                    btn.Image = global::YxFudao_PC.Properties.Resources._28号字未选;
                     btn.BackColor = Color.White;
                 }
                 else
                 {
-                    btn.Image = global::sellaVio.Properties.Resources._28号字选中;
+                    btn.Image = global::YxFudao_PC.Properties.Resources._28号字选中;
                     textfont = new Font("Microsoft YaHei UI", 28, FontStyle.Regular, GraphicsUnit.Pixel);
                 }
             }
@@ -77,7 +78,7 @@ namespace sellaVio.View.DrawBoard.Text
             SetPenUI(btn, 1);
             if (btn != font20)
             {
-                font20.Image = global::sellaVio.Properties.Resources._20号字未选;
+                font20.Image = global::YxFudao_PC.Properties.Resources._20号字未选;
             }
 
             if (frmFontSelectCallBack != null)

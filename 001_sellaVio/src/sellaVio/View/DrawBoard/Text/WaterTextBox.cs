@@ -2,11 +2,9 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using sellaVio.Properties;
-using sellaVio.Model.Extend;
+using YxFudao_PC.Properties;
 using log4net;
 using CCWin;
-using sellaVio.register;
 using System.Runtime.InteropServices;
 
 namespace sellaVio.View.DrawBoard.Text

@@ -1,0 +1,13 @@
+namespace quaberia
+{
+	/// <summary>
+	/// Stand-in for the missing base of the leaf nodes of the OpenMath tree (texts, numbers,
+	/// strings: CJ, DJ, EJ). A leaf has no arguments; its zG makes the writer of its value.
+	/// </summary>
+	public class BJ : FJ
+	{
+		public BJ(QJ settings) : base(settings)
+		{
+		}
+	}
+}

@@ -1,0 +1,28 @@
+namespace quaberia
+{
+	/// <summary>
+	/// Stand-in for the missing LaTeX space element: a named space (\quad, \, ...) becomes an
+	/// mspace of its width, and \newline a forced line break. In a matrix it separates rows.
+	/// </summary>
+	public class DL : RK
+	{
+		private string width;
+
+		private bool newline;
+
+		public DL(string width, bool newline) : base("mspace")
+		{
+			this.width = width;
+			this.newline = newline;
+		}
+
+		public override string kN(int level)
+		{
+			if (newline)
+			{
+				return fw(level) + "<mspace linebreak='newline'></mspace>\n";
+			}
+			return fw(level) + "<mspace width='" + width + "'></mspace>\n";
+		}
+	}
+}

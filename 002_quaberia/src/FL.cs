@@ -1,0 +1,202 @@
+namespace quaberia
+{
+	/// <summary>
+	/// Stand-in for the missing LaTeX script element that PK builds from a base and its _ and ^
+	/// arguments (and \prescript). Each part is kept, wrapped in a block, in the children in the
+	/// order base, subscript, superscript, presubscript, presuperscript, so the later passes reach
+	/// them. It is written as msub/msup/msubsup, as munder/mover/munderover with \limits (or for a
+	/// large operator when neither \limits nor \nolimits is given, the layout then decides by the
+	/// display style), or as mmultiscripts when there are prescripts.
+	/// </summary>
+	public class FL : RK
+	{
+		private XK baseNode;
+
+		private XK subscript;
+
+		private XK superscript;
+
+		private XK preSubscript;
+
+		private XK preSuperscript;
+
+		private string limits;
+
+		public FL(XK baseToken) : base("multi")
+		{
+			baseNode = Wrap(baseToken);
+			Rebuild();
+		}
+
+		private static XK Wrap(XK part)
+		{
+			if (part == null)
+			{
+				return null;
+			}
+			RK block = new RK("block");
+			block.us().@add(part);
+			return block;
+		}
+
+		private void Rebuild()
+		{
+			XP parts = us();
+			parts.clear();
+			parts.@add(baseNode);
+			if (subscript != null)
+			{
+				parts.@add(subscript);
+			}
+			if (superscript != null)
+			{
+				parts.@add(superscript);
+			}
+			if (preSubscript != null)
+			{
+				parts.@add(preSubscript);
+			}
+			if (preSuperscript != null)
+			{
+				parts.@add(preSuperscript);
+			}
+		}
+
+		public virtual void setSubscript(XK part)
+		{
+			subscript = Wrap(part);
+			Rebuild();
+		}
+
+		public virtual void setSuperscript(XK part)
+		{
+			superscript = Wrap(part);
+			Rebuild();
+		}
+
+		public virtual void setPreSubscript(XK part)
+		{
+			preSubscript = Wrap(part);
+			Rebuild();
+		}
+
+		public virtual void setPreSuperscript(XK part)
+		{
+			preSuperscript = Wrap(part);
+			Rebuild();
+		}
+
+		/// <summary>
+		/// "limits", "nolimits" or null.
+		/// </summary>
+		public virtual void setLimits(string value)
+		{
+			limits = value;
+		}
+
+		/// <summary>
+		/// Whether the scripts go above and below the base.
+		/// </summary>
+		private bool AboveBelow(XK baseToken)
+		{
+			if ("limits".Equals(limits))
+			{
+				return true;
+			}
+			if ("nolimits".Equals(limits))
+			{
+				return false;
+			}
+			string text = Text(baseToken);
+			if (text == null)
+			{
+				return false;
+			}
+			KJ entry = L.Fu(text);
+			return entry != null && entry.qH();
+		}
+
+		/// <summary>
+		/// The text of a part that is a single text node, looking through blocks of one child.
+		/// </summary>
+		private static string Text(XK part)
+		{
+			while (part != null)
+			{
+				if (part.kq() != null)
+				{
+					return WJ.eL(part.kq());
+				}
+				if (part.us().Eba() != 1)
+				{
+					return null;
+				}
+				part = (XK)part.us().@get(0);
+			}
+			return null;
+		}
+
+		public override string kN(int level)
+		{
+			XP parts = us();
+			int index = 0;
+			XK baseToken = (XK)parts.@get(index++);
+			XK sub = subscript != null ? (XK)parts.@get(index++) : null;
+			XK sup = superscript != null ? (XK)parts.@get(index++) : null;
+			XK preSub = preSubscript != null ? (XK)parts.@get(index++) : null;
+			XK preSup = preSuperscript != null ? (XK)parts.@get(index++) : null;
+			AQ sb = new AQ("");
+			if (preSub != null || preSup != null)
+			{
+				sb.append(fw(level) + "<mmultiscripts" + rN() + ">\n");
+				sb.append(baseToken.kN(level + 1));
+				sb.append(Part(sub, level + 1));
+				sb.append(Part(sup, level + 1));
+				sb.append(fw(level + 1) + "<mprescripts></mprescripts>\n");
+				sb.append(Part(preSub, level + 1));
+				sb.append(Part(preSup, level + 1));
+				sb.append(fw(level) + "</mmultiscripts>\n");
+				return sb.ex();
+			}
+			bool aboveBelow = AboveBelow(baseToken);
+			string tag;
+			if (sub != null && sup != null)
+			{
+				tag = aboveBelow ? "munderover" : "msubsup";
+			}
+			else if (sub != null)
+			{
+				tag = aboveBelow ? "munder" : "msub";
+			}
+			else if (sup != null)
+			{
+				tag = aboveBelow ? "mover" : "msup";
+			}
+			else
+			{
+				return baseToken.kN(level);
+			}
+			sb.append(fw(level) + "<" + tag + rN() + ">\n");
+			sb.append(baseToken.kN(level + 1));
+			if (sub != null)
+			{
+				sb.append(sub.kN(level + 1));
+			}
+			if (sup != null)
+			{
+				sb.append(sup.kN(level + 1));
+			}
+			sb.append(fw(level) + "</" + tag + ">\n");
+			return sb.ex();
+		}
+
+		private string Part(XK part, int level)
+		{
+			if (part == null)
+			{
+				return fw(level) + "<none></none>\n";
+			}
+			return part.kN(level);
+		}
+	}
+}

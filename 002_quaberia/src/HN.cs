@@ -1,0 +1,206 @@
+namespace quaberia
+{
+	/// <summary>
+	/// Stand-in for the missing XML node that JN builds from System.Xml and that A, ZI, BN and VJ
+	/// read and edit. An element has a name, attributes and children; a text node has a text and
+	/// no name. Attributes that are not set read as "".
+	/// </summary>
+	public class HN
+	{
+		/// <summary>
+		/// Parse flags shared by all nodes; the readers clear both before a document is read.
+		/// </summary>
+		public static bool paa;
+
+		public static bool qaa;
+
+		private string name;
+
+		private string text;
+
+		private HN parent;
+
+		private XP children = new WP();
+
+		private XP attributeNames = new WP();
+
+		private XP attributeValues = new WP();
+
+		public HN()
+		{
+		}
+
+		/// <summary>
+		/// The element name as written (with any prefix), or null for a text node.
+		/// </summary>
+		public virtual string localName()
+		{
+			return name;
+		}
+
+		public virtual void kE(string value)
+		{
+			name = value;
+		}
+
+		/// <summary>
+		/// The text of a text node; for an element, the texts of its descendants in order.
+		/// </summary>
+		public virtual string ex()
+		{
+			if (text != null)
+			{
+				return text;
+			}
+			string result = "";
+			for (int i = 0; i < children.Eba(); i++)
+			{
+				result += ((HN)children.@get(i)).ex();
+			}
+			return result;
+		}
+
+		public virtual void cD(string value)
+		{
+			text = value;
+		}
+
+		public virtual HN BX()
+		{
+			return parent;
+		}
+
+		public virtual void AU(HN value)
+		{
+			parent = value;
+		}
+
+		public virtual HN[] mZ()
+		{
+			return children.toArray(new HN[0]);
+		}
+
+		/// <summary>
+		/// The position of this node among its parent's children, or -1 without a parent.
+		/// </summary>
+		public virtual int sZ()
+		{
+			if (parent == null)
+			{
+				return -1;
+			}
+			for (int i = 0; i < parent.children.Eba(); i++)
+			{
+				if (ReferenceEquals(parent.children.@get(i), this))
+				{
+					return i;
+				}
+			}
+			return -1;
+		}
+
+		public virtual void appendChild(HN child)
+		{
+			child.AU(this);
+			children.@add(child);
+		}
+
+		/// <summary>
+		/// Inserts the new node right after the reference child; at the end when the reference is
+		/// not a child.
+		/// </summary>
+		public virtual void insertChildAfter(HN reference, HN child)
+		{
+			child.AU(this);
+			int index = reference.BX() == this ? reference.sZ() : -1;
+			if (index < 0)
+			{
+				children.@add(child);
+			}
+			else
+			{
+				children.@add(index + 1, child);
+			}
+		}
+
+		public virtual void deleteChild(int index)
+		{
+			if (index < 0 || index >= children.Eba())
+			{
+				return;
+			}
+			((HN)children.@get(index)).AU(null);
+			children.@remove(index);
+		}
+
+		/// <summary>
+		/// The value of the attribute, or "" when it is not set.
+		/// </summary>
+		public virtual string JX(string attribute)
+		{
+			for (int i = 0; i < attributeNames.Eba(); i++)
+			{
+				if (attribute.Equals(attributeNames.@get(i)))
+				{
+					return (string)attributeValues.@get(i);
+				}
+			}
+			return "";
+		}
+
+		public virtual void Cv(string attribute, string value)
+		{
+			for (int i = 0; i < attributeNames.Eba(); i++)
+			{
+				if (attribute.Equals(attributeNames.@get(i)))
+				{
+					attributeValues.@remove(i);
+					attributeValues.@add(i, value);
+					return;
+				}
+			}
+			attributeNames.@add(attribute);
+			attributeValues.@add(value);
+		}
+
+		public virtual void tL(string attribute)
+		{
+			for (int i = 0; i < attributeNames.Eba(); i++)
+			{
+				if (attribute.Equals(attributeNames.@get(i)))
+				{
+					attributeNames.@remove(i);
+					attributeValues.@remove(i);
+					return;
+				}
+			}
+		}
+
+		/// <summary>
+		/// The names of the attributes set, in the order they were set.
+		/// </summary>
+		public virtual string[] E8()
+		{
+			return attributeNames.toArray(new string[0]);
+		}
+
+		/// <summary>
+		/// A deep copy without a parent.
+		/// </summary>
+		public virtual HN copy()
+		{
+			HN result = new HN();
+			result.name = name;
+			result.text = text;
+			for (int i = 0; i < attributeNames.Eba(); i++)
+			{
+				result.Cv((string)attributeNames.@get(i), (string)attributeValues.@get(i));
+			}
+			for (int i = 0; i < children.Eba(); i++)
+			{
+				result.appendChild(((HN)children.@get(i)).copy());
+			}
+			return result;
+		}
+	}
+}

@@ -1,0 +1,13 @@
+namespace quaberia
+{
+	/// <summary>
+	/// Stand-in for the missing mphantom element: an inferred row that takes its room in the
+	/// layout (IO) but is not drawn.
+	/// </summary>
+	public class JA : MA
+	{
+		public JA(R parent) : base(parent)
+		{
+		}
+	}
+}

@@ -1,0 +1,23 @@
+namespace quaberia
+{
+	/// <summary>
+	/// Stand-in for the missing writer of transpose (linalg1): the argument with a superscript T.
+	/// </summary>
+	public class MD : LC
+	{
+		public override string qD(TJ format)
+		{
+			if (us().Eba() == 0)
+			{
+				return "";
+			}
+			LC child = (LC)us().@get(0);
+			AQ output = new AQ("");
+			output.append(WJ.rL(format) + "<msup" + WJ.sL(">", format));
+			output.append(child.qD(format.qK(1, true)));
+			output.append(WJ.rL(format.pK(1)) + "<mi>T</mi" + WJ.sL(">", format));
+			output.append(WJ.rL(format) + "</msup" + WJ.sL(">", format));
+			return output.ex();
+		}
+	}
+}

@@ -1,0 +1,58 @@
+using System;
+
+namespace quaberia
+{
+	/// <summary>
+	/// Stand-in for the missing LaTeX pass for \phantom: LK turns each \phantom into a marker
+	/// group, and aN replaces each marker and the argument after it with an mphantom element
+	/// (BL), so the argument takes its room but is not drawn.
+	/// </summary>
+	public class MK
+	{
+		private static string phantomCommand = "\\latexPhantom";
+
+		private static string phantomNames = "|phantom|";
+
+		/// <summary>
+		/// The command names; the leading and trailing bars give empty first and last entries.
+		/// </summary>
+		public static string[] jM()
+		{
+			return phantomNames.Split(new char[] { '|' });
+		}
+
+		public static string kM()
+		{
+			return phantomCommand;
+		}
+
+		/// <summary>
+		/// Replaces each phantom marker that has an argument after it by an mphantom of that
+		/// argument, then does the same in every child.
+		/// </summary>
+		public static void aN(XK node)
+		{
+			XP children = node.us();
+			for (int i = 0; i < children.Eba(); i++)
+			{
+				XK child = (XK)children.@get(i);
+				if (child is RK && i < children.Eba() - 1)
+				{
+					string text = child.kq();
+					if (text != null && text.IndexOf(phantomCommand, StringComparison.Ordinal) == 0)
+					{
+						XK argument = (XK)children.@get(i + 1);
+						XK phantom = new BL(argument);
+						children.@remove(i);
+						children.@remove(i);
+						children.@add(i, phantom);
+					}
+				}
+			}
+			for (int i = 0; i < children.Eba(); i++)
+			{
+				aN((XK)children.@get(i));
+			}
+		}
+	}
+}

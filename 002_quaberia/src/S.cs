@@ -1,0 +1,13 @@
+namespace quaberia
+{
+	/// <summary>
+	/// Stand-in for the missing merror element: an inferred row, shown in the error colour that A
+	/// sets on it (SN lays it out).
+	/// </summary>
+	public class S : MA
+	{
+		public S(R parent) : base(parent)
+		{
+		}
+	}
+}

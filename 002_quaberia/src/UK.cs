@@ -1,0 +1,69 @@
+namespace quaberia
+{
+	/// <summary>
+	/// Stand-in for the missing LaTeX fraction element that FK builds from \frac, \binom, \sfrac
+	/// and \cfrac with their two arguments (kept, wrapped in blocks, as the two children): an
+	/// mfrac; \binom has no bar and parentheses around, \sfrac is written bevelled, and \cfrac
+	/// keeps its parts in display style.
+	/// </summary>
+	public class UK : RK
+	{
+		private bool binom;
+
+		private bool sfrac;
+
+		private bool cfrac;
+
+		public UK(XK numerator, XK denominator, bool binom, bool sfrac, bool cfrac) : base("mfrac")
+		{
+			this.binom = binom;
+			this.sfrac = sfrac;
+			this.cfrac = cfrac;
+			us().@add(Wrap(numerator));
+			us().@add(Wrap(denominator));
+		}
+
+		private static XK Wrap(XK part)
+		{
+			RK block = new RK("block");
+			block.us().@add(part);
+			return block;
+		}
+
+		public override string kN(int level)
+		{
+			XK numerator = (XK)us().@get(0);
+			XK denominator = (XK)us().@get(1);
+			AQ sb = new AQ("");
+			int inner = level;
+			if (binom)
+			{
+				sb.append(fw(level) + "<mfenced open='(' close=')'" + rN() + ">\n");
+				inner = level + 1;
+			}
+			string attributes = binom ? " linethickness='0'" : rN();
+			if (sfrac)
+			{
+				attributes += " bevelled='true'";
+			}
+			sb.append(fw(inner) + "<mfrac" + attributes + ">\n");
+			sb.append(Part(numerator, inner + 1));
+			sb.append(Part(denominator, inner + 1));
+			sb.append(fw(inner) + "</mfrac>\n");
+			if (binom)
+			{
+				sb.append(fw(level) + "</mfenced>\n");
+			}
+			return sb.ex();
+		}
+
+		private string Part(XK part, int level)
+		{
+			if (!cfrac)
+			{
+				return part.kN(level);
+			}
+			return fw(level) + "<mstyle displaystyle='true'>\n" + part.kN(level + 1) + fw(level) + "</mstyle>\n";
+		}
+	}
+}

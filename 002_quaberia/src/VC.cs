@@ -1,0 +1,111 @@
+namespace quaberia
+{
+	/// <summary>
+	/// Stand-in for the missing writer of lambda (fns1): the bound variables followed by the body
+	/// as its last argument. Alone it is written as "variables ↦ body"; when map (UD) gives it a
+	/// domain (dE) or a condition (eE) it is written in set-builder form "body | variables ∈
+	/// domain" or "body | condition", inside the fences set by fE. A lambda with only a body
+	/// writes the body.
+	/// </summary>
+	public class VC : LC
+	{
+		private LC domain;
+
+		private LC condition;
+
+		private string open;
+
+		private string close;
+
+		public virtual void dE(LC value)
+		{
+			domain = value;
+		}
+
+		public virtual void eE(LC value)
+		{
+			condition = value;
+		}
+
+		public virtual void fE(string openFence, string closeFence)
+		{
+			open = openFence;
+			close = closeFence;
+		}
+
+		public override string qD(TJ format)
+		{
+			XP parts = us();
+			if (parts.Eba() == 0)
+			{
+				return "";
+			}
+			LC body = (LC)parts.@get(parts.Eba() - 1);
+			if (parts.Eba() == 1 && domain == null && condition == null && open == null)
+			{
+				return body.qD(format);
+			}
+			TJ inner = format.pK(1);
+			AQ result = new AQ("");
+			result.append(WJ.rL(format) + "<mrow" + WJ.sL(">", format));
+			if (open != null)
+			{
+				result.append(WJ.rL(inner) + "<mo>" + open + "</mo" + WJ.sL(">", format));
+			}
+			if (domain == null && condition == null)
+			{
+				AppendVariables(result, parts, inner, format);
+				if (parts.Eba() > 1)
+				{
+					result.append(WJ.rL(inner) + "<mo>&#x21a6;</mo" + WJ.sL(">", format));
+				}
+				result.append(body.qD(format.qK(1, true)));
+			}
+			else
+			{
+				result.append(body.qD(format.qK(1, true)));
+				result.append(WJ.rL(inner) + "<mo>|</mo" + WJ.sL(">", format));
+				if (condition != null)
+				{
+					// A condition given as a function of the variables is written as its body.
+					LC test = condition;
+					if (test is VC && test.us().Eba() > 0)
+					{
+						test = (LC)test.us().@get(test.us().Eba() - 1);
+					}
+					result.append(test.qD(format.qK(1, true)));
+				}
+				else
+				{
+					AppendVariables(result, parts, inner, format);
+					if (parts.Eba() > 1)
+					{
+						result.append(WJ.rL(inner) + "<mo>&#x2208;</mo" + WJ.sL(">", format));
+					}
+					result.append(domain.qD(format.qK(1, true)));
+				}
+			}
+			if (close != null)
+			{
+				result.append(WJ.rL(inner) + "<mo>" + close + "</mo" + WJ.sL(">", format));
+			}
+			result.append(WJ.rL(format) + "</mrow" + WJ.sL(">", format));
+			return result.ex();
+		}
+
+		/// <summary>
+		/// The bound variables (all arguments but the last), separated by commas.
+		/// </summary>
+		private static void AppendVariables(AQ result, XP parts, TJ inner, TJ format)
+		{
+			for (int i = 0; i < parts.Eba() - 1; i++)
+			{
+				if (i > 0)
+				{
+					result.append(WJ.rL(inner) + "<mo>,</mo" + WJ.sL(">", format));
+				}
+				result.append(((LC)parts.@get(i)).qD(inner));
+			}
+		}
+	}
+}

@@ -1,0 +1,26 @@
+namespace quaberia
+{
+	/// <summary>
+	/// Stand-in for the missing writer factory of the OpenMath dictionary list1: map, suchthat
+	/// and list; an unknown name gives a plain LC.
+	/// </summary>
+	public class WD
+	{
+		public static LC pD(string name)
+		{
+			if (name.Equals("map"))
+			{
+				return new UD();
+			}
+			if (name.Equals("suchthat"))
+			{
+				return new VD();
+			}
+			if (name.Equals("list"))
+			{
+				return new TD();
+			}
+			return new LC();
+		}
+	}
+}

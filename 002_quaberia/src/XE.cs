@@ -1,0 +1,13 @@
+namespace quaberia
+{
+	/// <summary>
+	/// Stand-in for the missing writer of infinity (nums1): the infinity sign.
+	/// </summary>
+	public class XE : LC
+	{
+		public override string qD(TJ format)
+		{
+			return WJ.rL(format) + "<mi>&#x221E;</mi" + WJ.sL(">", format);
+		}
+	}
+}

@@ -1,0 +1,38 @@
+namespace quaberia
+{
+	/// <summary>
+	/// Stand-in for the missing box of the math element, the root of a layout. After the layout
+	/// it breaks the lines that are wider than the maxwidth attribute (unless overflow says
+	/// otherwise) and lays the rows out again, then adds the frames, backgrounds and guides of
+	/// all boxes (KN).
+	/// </summary>
+	public class XN : MO
+	{
+		public XN(Z E1, HO raa) : base(E1, raa)
+		{
+		}
+
+		public override void oU()
+		{
+			base.oU();
+			Y math = (Y)uv();
+			string overflow = math.Nw();
+			if (math.Lw() != null && (overflow == null || "linebreak".Equals(overflow)))
+			{
+				int maxWidth = (int)M.dv(math.Lw(), math.Tw().rI());
+				if (maxWidth > 0 && Ou() > maxWidth)
+				{
+					cV(maxWidth - tU() - uU(), maxWidth - tU() - uU());
+					TT();
+					OT();
+					PT();
+					RT();
+					QT();
+					ST();
+					nU(false);
+				}
+			}
+			KN.kS(this);
+		}
+	}
+}

@@ -1,0 +1,29 @@
+namespace quaberia
+{
+	/// <summary>
+	/// Stand-in for the missing writer factory of the OpenMath dictionary transc1: log, exp and
+	/// logbase have writers of their own, every other function (ln, sin, arccos, sinh ...) is a
+	/// named function application (YG).
+	/// </summary>
+	public class ZG
+	{
+		public static LC pD(string name)
+		{
+			if (name.Equals("log"))
+			{
+				return new XG();
+			}
+			if (name.Equals("exp"))
+			{
+				return new VG();
+			}
+			if (name.Equals("logbase"))
+			{
+				return new WG();
+			}
+			YG function = new YG();
+			function.kE(name);
+			return function;
+		}
+	}
+}

@@ -1,0 +1,44 @@
+// Stand-in for PopupTool.Popup (popup helper): a drop-down that holds one control (its content, at its own size)
+// and shows it where asked: at a screen point, under a control, to the left of or above a control with an offset.
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace PopupTool
+{
+    public class Popup : ToolStripDropDown
+    {
+        private readonly Control content;
+
+        public Popup(Control content)
+        {
+            this.content = content;
+            AutoSize = false;
+            Padding = Padding.Empty;
+            Margin = Padding.Empty;
+            DropShadowEnabled = true;
+            ToolStripControlHost host = new ToolStripControlHost(content) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty };
+            host.Size = content.Size;
+            Items.Add(host);
+            Size = content.Size;
+            content.SizeChanged += delegate { host.Size = content.Size; Size = content.Size; };
+        }
+
+        /// <summary>Shows the popup with its right edge at the left edge of target, moved by offset.</summary>
+        public void ShowAtLeft(Control target, Point offset)
+        {
+            Show(target, new Point(-Width + offset.X, offset.Y));
+        }
+
+        /// <summary>Shows the popup with its bottom edge at the top edge of target, moved by offset.</summary>
+        public void ShowAtTop(Control target, Point offset)
+        {
+            Show(target, new Point(offset.X, -Height + offset.Y));
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && content != null && !content.IsDisposed) content.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+}
