@@ -20,8 +20,8 @@ namespace quaberia
 		if (en.Eba() == 1)
 		{
 			XK child = (XK) en.@get(0);
-			// A lone RK child without kq is absorbed through aO, then removed from the list.
-			if (child is RK && child.kq() == null)
+			// A lone block without kq is absorbed through aO, then removed from the list.
+			if (child is RK && child.kq() == null && "block".Equals(child.oF()))
 			{
 				aO(child);
 				en.@remove(0);

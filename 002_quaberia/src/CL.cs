@@ -28,7 +28,7 @@ namespace quaberia
 		}
 
 		/// <summary>
-		/// A lone RK child without text is merged into this node through aO and then removed.
+		/// A lone block without text is merged into this node through aO and then removed.
 		/// </summary>
 		private void unwrapSingleChild()
 		{
@@ -36,7 +36,7 @@ namespace quaberia
 			if (children.Eba() == 1)
 			{
 				XK child = (XK) children.@get(0);
-				if (child is RK && child.kq() == null)
+				if (child is RK && child.kq() == null && "block".Equals(child.oF()))
 				{
 					aO(child);
 					children.@remove(0);

@@ -5,8 +5,8 @@ namespace quaberia
 	/// arguments (and \prescript). Each part is kept, wrapped in a block, in the children in the
 	/// order base, subscript, superscript, presubscript, presuperscript, so the later passes reach
 	/// them. It is written as msub/msup/msubsup, as munder/mover/munderover with \limits (or for a
-	/// large operator when neither \limits nor \nolimits is given, the layout then decides by the
-	/// display style), or as mmultiscripts when there are prescripts.
+	/// large operator with movable limits, such as a sum, when neither \limits nor \nolimits is
+	/// given: the layout then decides by the display style), or as mmultiscripts when there are prescripts.
 	/// </summary>
 	public class FL : RK
 	{
@@ -113,7 +113,7 @@ namespace quaberia
 				return false;
 			}
 			KJ entry = L.Fu(text);
-			return entry != null && entry.qH();
+			return entry != null && entry.qH() && entry.rH();
 		}
 
 		/// <summary>

@@ -27,8 +27,10 @@ public class GN  {
 	
 	/// <summary>
 	/// Font configuration loads only on the first call, and the MN.GR() font is registered before
-	/// any node is processed.
+	/// any node is processed. Synchronized, so threads that draw their first formulas at the same
+	/// time do not load the configuration twice.
 	/// </summary>
+	[MethodImpl(MethodImplOptions.Synchronized)]
 	public static  void UR(Z node){
 		if (!initialized) {
 			loadFontConfiguration(ApplicationConfiguration.bq(), ApplicationConfiguration.cq());

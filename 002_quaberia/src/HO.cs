@@ -581,13 +581,19 @@ namespace quaberia
 		}
 
 		/// <summary>
-		/// Brings a child's layout up to date before it is placed.
+		/// Readies the base of a script before the script is placed: its layout is brought up to
+		/// date, and a base without a superscript line (a fraction, a fenced group ...) takes the
+		/// top of its content as one.
 		/// </summary>
 		public virtual void VU(HO child)
 		{
 			if (child.mU())
 			{
 				child.oU();
+			}
+			if (child.GU().KT() == KP.tda)
+			{
+				child.GU().LT(0);
 			}
 		}
 

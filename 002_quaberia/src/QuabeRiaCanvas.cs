@@ -13,7 +13,8 @@ namespace quaberia
 	/// bitmap). It also measures text runs (DR) and images (JR) for the layout boxes.
 	/// Each box is drawn at its position inside its parent's content: first its decorations
 	/// (background, borders, guides) from the box's corner, then its drawables and its children
-	/// from the corner of its content. An mphantom box is not drawn.
+	/// from the corner of its content. An mphantom box is not drawn; a stretched operator is
+	/// drawn by its outline alone, without the text it had before it was stretched.
 	/// </summary>
 	public class QuabeRiaCanvas
 	{
@@ -74,6 +75,10 @@ namespace quaberia
 			int contentY = y + box.sU();
 			QN content = box.GU();
 			DrawItems(g, content.dD(), contentX, contentY);
+			if (box.jU())
+			{
+				return;
+			}
 			XP children = content.zT();
 			for (int i = 0; i < children.Eba(); i++)
 			{
@@ -147,7 +152,11 @@ namespace quaberia
 						g.TranslateTransform(2 * left + item.Ou(), 0);
 						g.ScaleTransform(-1, 1);
 					}
-					g.DrawString(text, font, brush, left, top + item.cX(), format);
+					lock (fontLock)
+					{
+						// Font families are shared between threads that draw at the same time.
+						g.DrawString(text, font, brush, left, top + item.cX(), format);
+					}
 					if (state != null)
 					{
 						g.Restore(state);

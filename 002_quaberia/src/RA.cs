@@ -33,6 +33,22 @@ namespace quaberia
 		}
 
 		/// <summary>
+		/// A child is added through createTable, so content that is not a row is wrapped in an
+		/// msrow; a row is added as it is.
+		/// </summary>
+		public override void sv(R child)
+		{
+			if ((child is VA) || (child is RA) || (child is SA))
+			{
+				base.sv(child);
+			}
+			else
+			{
+				createTable(child);
+			}
+		}
+
+		/// <summary>
 		/// Plain state holders filled by callers, with no validation; unset strings stay null and
 		/// counts stay zero.
 		/// </summary>

@@ -695,7 +695,9 @@ namespace quaberia
 		{
 			string mText = n.ex();
 			mText = WJ.eL(mText);
-			mText = I.iu(mText, "");
+			// A no-break space stays encoded through the clean-up, so a space kept at the edge of
+			// a text is not trimmed away.
+			mText = I.iu(mText, ",&nbsp;,");
 			if(mText == null || mText.Length == 0)
 			{
 				return null;

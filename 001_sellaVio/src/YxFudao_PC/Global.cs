@@ -512,7 +512,7 @@ namespace YxFudao_PC
         /// <summary>
         /// 学科
         /// </summary>
-        public static Subject g_frontCoverLessonSubject = null;
+        public static Subject g_frontCoverLessonSubject;
         /// <summary>
         /// 当前版本
         /// </summary>

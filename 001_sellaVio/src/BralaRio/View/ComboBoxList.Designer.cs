@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using YxFudao_PC.Component;
 using System.Drawing.Drawing2D;
+using PopupTool;
 
 namespace YxFudao_PC.View
 {

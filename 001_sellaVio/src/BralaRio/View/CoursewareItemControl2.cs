@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using YxFudao_PC.Component;
+using PopupTool;
 
 namespace YxFudao_PC.View
 {

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using CCWin;
-using YxFudao_PC.Common;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.UtilityHelper;
 using YxFudao_PC.Properties;

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using YxFudao_PC.Component;
 using YxFudao_PC.Properties;
 using YxFudao_PC.UtilityHelper;
+using PopupTool;
 
 namespace YxFudao_PC.View
 {

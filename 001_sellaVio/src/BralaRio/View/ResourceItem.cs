@@ -1045,7 +1045,7 @@ namespace YxFudao_PC.View
             this.btn_lblName.MouseBaseColor = Color.FromArgb(239, 249, 254);
             this.btn_lblName.Name = "btn_lblName";
             this.btn_lblName.NormlBack = null;
-            this.btn_lblName.RoundStyle = RoundStyle.All;
+            this.btn_lblName.RoundStyle = CCWin.SkinClass.RoundStyle.All;
             this.btn_lblName.Size = new Size(53, 24);
             this.btn_lblName.TabIndex = 65;
             this.btn_lblName.Text = "示例学员";

@@ -109,9 +109,7 @@ namespace YxFudao_PC.View
             this.panel_Top.BackColor = System.Drawing.Color.White;
             this.panel_Top.BorderColor = System.Drawing.Color.Black;
             this.panel_Top.BorderNoneColor = System.Drawing.Color.Black;
-            this.panel_Top.BorderSideVisual = ((YxFudao_PC.Define.Common.BorderSide)((((YxFudao_PC.Define.Common.BorderSide.Left | YxFudao_PC.Define.Common.BorderSide.Top) 
-            | YxFudao_PC.Define.Common.BorderSide.Right) 
-            | YxFudao_PC.Define.Common.BorderSide.Bottom)));
+            this.panel_Top.BorderSideVisual = 15;
             this.panel_Top.BorderWidth = 1;
             this.panel_Top.Controls.Add(this.btn_upload);
             this.panel_Top.Controls.Add(this.pe_search);
@@ -159,9 +157,7 @@ namespace YxFudao_PC.View
             this.pe_search.BackColor = System.Drawing.Color.Transparent;
             this.pe_search.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(224)))), ((int)(((byte)(224)))), ((int)(((byte)(224)))));
             this.pe_search.BorderNoneColor = System.Drawing.Color.Black;
-            this.pe_search.BorderSideVisual = ((YxFudao_PC.Define.Common.BorderSide)((((YxFudao_PC.Define.Common.BorderSide.Left | YxFudao_PC.Define.Common.BorderSide.Top) 
-            | YxFudao_PC.Define.Common.BorderSide.Right) 
-            | YxFudao_PC.Define.Common.BorderSide.Bottom)));
+            this.pe_search.BorderSideVisual = 15;
             this.pe_search.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pe_search.BorderWidth = 1;
             this.pe_search.Controls.Add(this.pic_ClearSearch);
@@ -230,9 +226,7 @@ namespace YxFudao_PC.View
             // 
             this.flp_btn.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(29)))), ((int)(((byte)(174)))), ((int)(((byte)(248)))));
             this.flp_btn.BorderNoneColor = System.Drawing.Color.White;
-            this.flp_btn.BorderSideVisual = ((YxFudao_PC.Define.Common.BorderSide)((((YxFudao_PC.Define.Common.BorderSide.Left | YxFudao_PC.Define.Common.BorderSide.Top) 
-            | YxFudao_PC.Define.Common.BorderSide.Right) 
-            | YxFudao_PC.Define.Common.BorderSide.Bottom)));
+            this.flp_btn.BorderSideVisual = 15;
             this.flp_btn.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.flp_btn.BorderWidth = 1;
             this.flp_btn.Controls.Add(this.Panel_Remark);
@@ -251,7 +245,7 @@ namespace YxFudao_PC.View
             // 
             this.Panel_Remark.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(29)))), ((int)(((byte)(173)))), ((int)(((byte)(246)))));
             this.Panel_Remark.BorderNoneColor = System.Drawing.Color.Transparent;
-            this.Panel_Remark.BorderSideVisual = YxFudao_PC.Define.Common.BorderSide.Right;
+            this.Panel_Remark.BorderSideVisual = 2;
             this.Panel_Remark.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Panel_Remark.BorderWidth = 1;
             this.Panel_Remark.Controls.Add(this.bt_mark);
@@ -285,7 +279,7 @@ namespace YxFudao_PC.View
             // 
             this.Panel_Img.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(29)))), ((int)(((byte)(173)))), ((int)(((byte)(246)))));
             this.Panel_Img.BorderNoneColor = System.Drawing.Color.Transparent;
-            this.Panel_Img.BorderSideVisual = YxFudao_PC.Define.Common.BorderSide.Right;
+            this.Panel_Img.BorderSideVisual = 2;
             this.Panel_Img.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Panel_Img.BorderWidth = 1;
             this.Panel_Img.Controls.Add(this.bt_myImg);
@@ -318,7 +312,7 @@ namespace YxFudao_PC.View
             // 
             this.Panel_SomeOnePPT.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(29)))), ((int)(((byte)(173)))), ((int)(((byte)(246)))));
             this.Panel_SomeOnePPT.BorderNoneColor = System.Drawing.Color.Transparent;
-            this.Panel_SomeOnePPT.BorderSideVisual = YxFudao_PC.Define.Common.BorderSide.Right;
+            this.Panel_SomeOnePPT.BorderSideVisual = 2;
             this.Panel_SomeOnePPT.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Panel_SomeOnePPT.BorderWidth = 1;
             this.Panel_SomeOnePPT.Controls.Add(this.btn_CertainPPT);
@@ -351,7 +345,7 @@ namespace YxFudao_PC.View
             // 
             this.Panel_PPT.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(29)))), ((int)(((byte)(173)))), ((int)(((byte)(246)))));
             this.Panel_PPT.BorderNoneColor = System.Drawing.Color.Transparent;
-            this.Panel_PPT.BorderSideVisual = YxFudao_PC.Define.Common.BorderSide.Right;
+            this.Panel_PPT.BorderSideVisual = 2;
             this.Panel_PPT.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Panel_PPT.BorderWidth = 1;
             this.Panel_PPT.Controls.Add(this.btn_ppt);
@@ -384,7 +378,7 @@ namespace YxFudao_PC.View
             // 
             this.Panel_Doc.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(29)))), ((int)(((byte)(173)))), ((int)(((byte)(246)))));
             this.Panel_Doc.BorderNoneColor = System.Drawing.Color.Transparent;
-            this.Panel_Doc.BorderSideVisual = YxFudao_PC.Define.Common.BorderSide.Right;
+            this.Panel_Doc.BorderSideVisual = 2;
             this.Panel_Doc.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Panel_Doc.BorderWidth = 1;
             this.Panel_Doc.Controls.Add(this.bt_myDoc);
@@ -447,8 +441,7 @@ namespace YxFudao_PC.View
             | System.Windows.Forms.AnchorStyles.Right)));
             this.panelEx1.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(238)))), ((int)(((byte)(238)))), ((int)(((byte)(238)))));
             this.panelEx1.BorderNoneColor = System.Drawing.Color.White;
-            this.panelEx1.BorderSideVisual = ((YxFudao_PC.Define.Common.BorderSide)(((YxFudao_PC.Define.Common.BorderSide.Top | YxFudao_PC.Define.Common.BorderSide.Right) 
-            | YxFudao_PC.Define.Common.BorderSide.Bottom)));
+            this.panelEx1.BorderSideVisual = 7;
             this.panelEx1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panelEx1.BorderWidth = 1;
             this.panelEx1.Controls.Add(this.flp_Mark);
@@ -487,8 +480,7 @@ namespace YxFudao_PC.View
             | System.Windows.Forms.AnchorStyles.Right)));
             this.panelEx3.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(238)))), ((int)(((byte)(238)))), ((int)(((byte)(238)))));
             this.panelEx3.BorderNoneColor = System.Drawing.Color.White;
-            this.panelEx3.BorderSideVisual = ((YxFudao_PC.Define.Common.BorderSide)(((YxFudao_PC.Define.Common.BorderSide.Top | YxFudao_PC.Define.Common.BorderSide.Right) 
-            | YxFudao_PC.Define.Common.BorderSide.Bottom)));
+            this.panelEx3.BorderSideVisual = 7;
             this.panelEx3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panelEx3.BorderWidth = 1;
             this.panelEx3.Controls.Add(this.flp_MyImg);
@@ -527,8 +519,7 @@ namespace YxFudao_PC.View
             | System.Windows.Forms.AnchorStyles.Right)));
             this.panelEx4.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(238)))), ((int)(((byte)(238)))), ((int)(((byte)(238)))));
             this.panelEx4.BorderNoneColor = System.Drawing.Color.White;
-            this.panelEx4.BorderSideVisual = ((YxFudao_PC.Define.Common.BorderSide)(((YxFudao_PC.Define.Common.BorderSide.Top | YxFudao_PC.Define.Common.BorderSide.Right) 
-            | YxFudao_PC.Define.Common.BorderSide.Bottom)));
+            this.panelEx4.BorderSideVisual = 7;
             this.panelEx4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panelEx4.BorderWidth = 1;
             this.panelEx4.Controls.Add(this.flp_Mydoc);
@@ -568,8 +559,7 @@ namespace YxFudao_PC.View
             | System.Windows.Forms.AnchorStyles.Right)));
             this.panelEx5.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(238)))), ((int)(((byte)(238)))), ((int)(((byte)(238)))));
             this.panelEx5.BorderNoneColor = System.Drawing.Color.White;
-            this.panelEx5.BorderSideVisual = ((YxFudao_PC.Define.Common.BorderSide)(((YxFudao_PC.Define.Common.BorderSide.Top | YxFudao_PC.Define.Common.BorderSide.Right) 
-            | YxFudao_PC.Define.Common.BorderSide.Bottom)));
+            this.panelEx5.BorderSideVisual = 7;
             this.panelEx5.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panelEx5.BorderWidth = 1;
             this.panelEx5.Controls.Add(this.flp_PPT);
@@ -609,8 +599,7 @@ namespace YxFudao_PC.View
             | System.Windows.Forms.AnchorStyles.Right)));
             this.panelEx6.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(238)))), ((int)(((byte)(238)))), ((int)(((byte)(238)))));
             this.panelEx6.BorderNoneColor = System.Drawing.Color.White;
-            this.panelEx6.BorderSideVisual = ((YxFudao_PC.Define.Common.BorderSide)(((YxFudao_PC.Define.Common.BorderSide.Top | YxFudao_PC.Define.Common.BorderSide.Right) 
-            | YxFudao_PC.Define.Common.BorderSide.Bottom)));
+            this.panelEx6.BorderSideVisual = 7;
             this.panelEx6.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panelEx6.BorderWidth = 1;
             this.panelEx6.Controls.Add(this.flp_CertainPPT);

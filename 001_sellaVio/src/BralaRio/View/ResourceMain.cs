@@ -1613,7 +1613,11 @@ namespace YxFudao_PC.View
         { 
             DrawBoard,///在白板窗口中打开讲义目录
             Chat,///在聊天窗口打开讲义目录
-            Preview///在预览窗户打开讲义目录
+            Preview,///在预览窗户打开讲义目录
+            Undefined,
+            ChangeBackGround,
+            MyResource,
+            QuestionBox
         }
     }
 }

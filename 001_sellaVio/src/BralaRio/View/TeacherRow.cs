@@ -202,10 +202,10 @@ namespace YxFudao_PC.View
             // "off" icon.
             switch (teaInfo.onlineStatus)
             {
-                case (int)TeacherOnlineStatus.OnlineAndIdle:
+                case (int)TeacherOnlineStatus.ONLINE_FREE:
                     this.pb_Status.Image = Properties.Resources.Switch1Online;
                     break;
-                case (int)TeacherOnlineStatus.OfflineAndIdle:
+                case (int)TeacherOnlineStatus.OFFLINE:
                     this.pb_Status.Image = Properties.Resources.Switch2Offline2mine;
                     break;
                 default:

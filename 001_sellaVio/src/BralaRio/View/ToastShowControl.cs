@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using WhiteBoardDll;
 using YxFudao_PC.UtilityHelper;
 using Rectangle = System.Drawing.Rectangle;
+using PopupTool;
 
 namespace YxFudao_PC.View
 {

@@ -420,7 +420,7 @@ namespace YxFudao_PC.SynerelApi
         public static HttpResponseResult EditFavoriteStatus(TeacherResource teaRes, bool isFavor)
         {
             string cmdtype = string.Format("{0}/v1/resources/{1}/favorite-status", GetTeacherFlatUrl(), teaRes.id);
-            ib<string> tempSubmitRes = new ib<string>(isFavor.ToString().ToLower());
+            var tempSubmitRes = new { isFavorite = isFavor.ToString().ToLower() };
             string postData = JsonHelper.SerializeObject(tempSubmitRes);
             HttpResponseResult oHttpResult = TeacherFlatSyncHttpRequest(cmdtype, postData, HttpRequestType.Put);
             return oHttpResult;
@@ -438,17 +438,17 @@ namespace YxFudao_PC.SynerelApi
             // left out of the body rather than sent as a number.
             if (subRes.grade <= 0 && subRes.subject > 0)
             {
-                ic<int,string,string,string,int> tempSubmitRes = new ic<int, string, string, string, int>(subRes.type,subRes.fileType,subRes.url,subRes.title,subRes.subject);
+                var tempSubmitRes = new { subRes.type,subRes.fileType,subRes.url,subRes.title,subRes.subject };
                 postData = JsonHelper.SerializeObject(tempSubmitRes);
             }
             else if (subRes.grade > 0 && subRes.subject <= 0)
             {
-                ie<int, string, string, string, int> tempSubmitRes = new ie<int, string, string, string, int>(subRes.type, subRes.fileType, subRes.url, subRes.title, subRes.grade);
+                var tempSubmitRes = new { subRes.type, subRes.fileType, subRes.url, subRes.title, subRes.grade };
                 postData = JsonHelper.SerializeObject(tempSubmitRes);
             }
             else if (subRes.grade <= 0 && subRes.subject <= 0)
             {
-                ig<int, string, string, string> tempSubmitRes = new ig<int, string, string, string>(subRes.type, subRes.fileType, subRes.url, subRes.title);
+                var tempSubmitRes = new { subRes.type, subRes.fileType, subRes.url, subRes.title };
                 postData = JsonHelper.SerializeObject(tempSubmitRes);
             }
             HttpResponseResult oHttpResult = TeacherFlatSyncHttpRequest(cmdtype, postData, HttpRequestType.PostJson);
@@ -549,8 +549,8 @@ namespace YxFudao_PC.SynerelApi
             string postData = "";
             if (usedPic.pictureFrom == 3)   //微视角来源
             {
-                ih<string, int, long, string, string, int> usedInfo = new ih<string, int, long, string, string, int>(usedPic.quavirixId,
-                   usedPic.pictureFrom, usedPic.sendTime, usedPic.id, usedPic.key, usedPic.type);
+                var usedInfo = new { usedPic.quavirixId,
+                   usedPic.pictureFrom, usedPic.sendTime, usedPic.id, usedPic.key, usedPic.type };
                 postData = JsonHelper.SerializeObject(usedInfo);
                 oHttpResult = TeacherFlatSyncHttpRequest(cmdtype, postData, HttpRequestType.PostJson);
                 if (oHttpResult.CurrentErrorType == ErrorCode.SUCCESS && !string.IsNullOrEmpty(oHttpResult.data.ToString()))
@@ -564,8 +564,8 @@ namespace YxFudao_PC.SynerelApi
             }
             else if (usedPic.pictureFrom == 7)      //随堂练来源
             {
-                ii<string, int, long,string,string,string> usedInfo = new ii<string, int, long, string, string, string>(usedPic.quavirixId,
-                   usedPic.pictureFrom, usedPic.sendTime, usedPic.categoryName,usedPic.categoryKnowledgeName,usedPic.url);
+                var usedInfo = new { usedPic.quavirixId,
+                   usedPic.pictureFrom, usedPic.sendTime, usedPic.categoryName,usedPic.categoryKnowledgeName,usedPic.url };
                 postData = JsonHelper.SerializeObject(usedInfo);
                 oHttpResult = TeacherFlatSyncHttpRequest(cmdtype, postData, HttpRequestType.PostJson);
                 if (oHttpResult.CurrentErrorType == ErrorCode.SUCCESS && !string.IsNullOrEmpty(oHttpResult.data.ToString()))
@@ -579,8 +579,8 @@ namespace YxFudao_PC.SynerelApi
             }
             else if (usedPic.pictureFrom == 1)      //精准讲解来源 必填 学段/学科/题目ID
             {
-                ij<string, int, long, string, string> usedInfo = new ij<string, int, long, string, string>(usedPic.quavirixId,
-                   usedPic.pictureFrom, usedPic.sendTime, usedPic.categoryId, usedPic.questionId);
+                var usedInfo = new { usedPic.quavirixId,
+                   usedPic.pictureFrom, usedPic.sendTime, usedPic.categoryId, usedPic.questionId };
                 postData = JsonHelper.SerializeObject(usedInfo);
                 oHttpResult = TeacherFlatSyncHttpRequest(cmdtype, postData, HttpRequestType.PostJson);
                 if (oHttpResult.CurrentErrorType == ErrorCode.SUCCESS && !string.IsNullOrEmpty(oHttpResult.data.ToString()))
@@ -594,9 +594,9 @@ namespace YxFudao_PC.SynerelApi
             }
             else if (usedPic.pictureFrom == 8)//interact
             {
-                ik<string, int, long, string, string, string, string> usedInfo = new ik<string, int, long, string, string, string, string>(
+                var usedInfo = new { 
                     usedPic.quavirixId, usedPic.pictureFrom, usedPic.sendTime, usedPic.targetId, 
-                    usedPic.targetName, usedPic.targetContent, usedPic.targetImage);
+                    usedPic.targetName, usedPic.targetContent, usedPic.targetImage };
                 postData = JsonHelper.SerializeObject(usedInfo);
                 oHttpResult = TeacherFlatSyncHttpRequest(cmdtype, postData, HttpRequestType.PostJson);
                 if (oHttpResult.CurrentErrorType == ErrorCode.SUCCESS && !string.IsNullOrEmpty(oHttpResult.data.ToString()))
@@ -610,9 +610,9 @@ namespace YxFudao_PC.SynerelApi
             }
             else if (usedPic.pictureFrom == 9)//summary
             {
-                il<string, int, long, string, string, string, string> usedInfo = new il<string, int, long, string, string, string, string>(
+                var usedInfo = new { 
                     usedPic.quavirixId, usedPic.pictureFrom, usedPic.sendTime, usedPic.summaryId,
-                    usedPic.summaryName, usedPic.summaryContent, usedPic.summaryImage);
+                    usedPic.summaryName, usedPic.summaryContent, usedPic.summaryImage };
                 postData = JsonHelper.SerializeObject(usedInfo);
                 oHttpResult = TeacherFlatSyncHttpRequest(cmdtype, postData, HttpRequestType.PostJson);
                 if (oHttpResult.CurrentErrorType == ErrorCode.SUCCESS && !string.IsNullOrEmpty(oHttpResult.data.ToString()))
@@ -626,9 +626,9 @@ namespace YxFudao_PC.SynerelApi
             }
             else if (usedPic.pictureFrom == 10)//online_course_clas
             {
-                io<string, int, long, string, string, string, string, string, string, string> usedInfo = new io<string, int, long, string, string, string, string, string, string, string>(
+                var usedInfo = new { 
                     usedPic.quavirixId, usedPic.pictureFrom, usedPic.sendTime, usedPic.coursewareId, usedPic.uId,
-                    usedPic.linkName, usedPic.questionId, usedPic.examId, usedPic.paperId, usedPic.questionType);
+                    usedPic.linkName, usedPic.questionId, usedPic.examId, usedPic.paperId, usedPic.questionType };
                 postData = JsonHelper.SerializeObject(usedInfo);
                 oHttpResult = TeacherFlatSyncHttpRequest(cmdtype, postData, HttpRequestType.PostJson);
                 if (oHttpResult.CurrentErrorType == ErrorCode.SUCCESS && !string.IsNullOrEmpty(oHttpResult.data.ToString()))
@@ -644,8 +644,8 @@ namespace YxFudao_PC.SynerelApi
             {
                 // Fallback for every unmatched pictureFrom. It adds questionId, url, paperId and
                 // examId.
-                iq<string, int, long, string, string,string,string> usedInfo = new iq<string, int, long,string,string,string,string>(usedPic.quavirixId,
-                    usedPic.pictureFrom, usedPic.sendTime,usedPic.questionId,usedPic.url,usedPic.paperId,usedPic.examId);
+                var usedInfo = new { usedPic.quavirixId,
+                    usedPic.pictureFrom, usedPic.sendTime,usedPic.questionId,usedPic.url,usedPic.paperId,usedPic.examId };
                 postData = JsonHelper.SerializeObject(usedInfo);
                 oHttpResult = TeacherFlatSyncHttpRequest(cmdtype, postData, HttpRequestType.PostJson);
                 if (oHttpResult.CurrentErrorType == ErrorCode.SUCCESS && !string.IsNullOrEmpty(oHttpResult.data.ToString()))
@@ -672,8 +672,8 @@ namespace YxFudao_PC.SynerelApi
                 return new HttpResponseResult();
             }
             string cmdtype = string.Format("{0}/v1/session-resource/{1}/picture-info", GetTeacherFlatUrl(), collPicInfo.picId);
-            ir<string, long, long, int> oPicInfo = new ir<string, long, long, int>(collPicInfo.picId,
-                collPicInfo.resolveStartTime, collPicInfo.resolveEndTime, collPicInfo.teacherGiveScore);
+            var oPicInfo = new { collPicInfo.picId,
+                collPicInfo.resolveStartTime, collPicInfo.resolveEndTime, collPicInfo.teacherGiveScore };
             string postData = JsonHelper.SerializeObject(oPicInfo);
             HttpResponseResult oHttpResult = TeacherFlatSyncHttpRequest(cmdtype, postData, HttpRequestType.Patch);
             return oHttpResult;
@@ -690,8 +690,8 @@ namespace YxFudao_PC.SynerelApi
                 return new HttpResponseResult();
             }
             string cmdtype = string.Format("{0}/v1/session-resource/{1}/picture-info", GetTeacherFlatUrl(), collPicInfo.picId);
-            it<string, long, long> oPicInfo = new it<string, long, long>(collPicInfo.picId,
-                collPicInfo.resolveStartTime, collPicInfo.resolveEndTime);
+            var oPicInfo = new { collPicInfo.picId,
+                collPicInfo.resolveStartTime, collPicInfo.resolveEndTime };
             string postData = JsonHelper.SerializeObject(oPicInfo);
             HttpResponseResult oHttpResult = TeacherFlatSyncHttpRequest(cmdtype, postData, HttpRequestType.Patch);
             return oHttpResult;
@@ -704,7 +704,7 @@ namespace YxFudao_PC.SynerelApi
                 return new HttpResponseResult();
             }
             string cmdtype = string.Format("{0}/v1/playbacks/{1}/praise", GetTeacherFlatUrl(), sessionPraise.quavirixSessionId);
-            iu<string,int> oSessionPraise = new iu<string,int>(sessionPraise.quavirixSessionId,sessionPraise.rewardType);
+            var oSessionPraise = new { sessionPraise.quavirixSessionId,sessionPraise.rewardType };
             string postData = JsonHelper.SerializeObject(oSessionPraise);
             HttpResponseResult oHttpResult = TeacherFlatSyncHttpRequest(cmdtype,postData,HttpRequestType.PostJson);
             if (oHttpResult.CurrentErrorType == ErrorCode.SUCCESS && !string.IsNullOrEmpty(oHttpResult.data.ToString()))
@@ -1394,7 +1394,7 @@ namespace YxFudao_PC.SynerelApi
         public static HttpResponseResult PostSliderCaptcha(int expire = 600)
         {
             string cmdtype = string.Format("{0}/v3/slider-captcha/",GetCaptchaUrl());
-            string postData = JsonHelper.SerializeObject(new iv<int>(expire));
+            string postData = JsonHelper.SerializeObject(new { expire });
             HttpResponseResult oHttpResult = TeacherFlatSyncHttpRequest(cmdtype, postData, HttpRequestType.PostJson);
             if (oHttpResult.CurrentErrorType == ErrorCode.SUCCESS && !string.IsNullOrEmpty(oHttpResult.data.ToString()))
             {

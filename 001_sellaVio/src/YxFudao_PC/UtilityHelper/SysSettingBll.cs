@@ -89,7 +89,7 @@ namespace YxFudao_PC.UtilityHelper
                 if (!Directory.Exists(fudaoDir))
                 {
                     FileHelper.CreateDir(fudaoDir);
-                    Utilities.Utility.AddpathAccess(fudaoDir, CurrentUserAccount
+                    Utility.AddpathAccess(fudaoDir, CurrentUserAccount
                         , FileSystemRights.FullControl);
                 }
                 return fudaoDir;
@@ -128,7 +128,7 @@ namespace YxFudao_PC.UtilityHelper
                 if (!Directory.Exists(MyStorePath))
                 {
                     FileHelper.CreateDir(MyStorePath);
-                    Utilities.Utility.AddpathAccess(MyStorePath, CurrentUserAccount
+                    Utility.AddpathAccess(MyStorePath, CurrentUserAccount
                        , FileSystemRights.FullControl);
                 }
                 return MyStorePath;
@@ -146,7 +146,7 @@ namespace YxFudao_PC.UtilityHelper
                 if (!Directory.Exists(MyStorePath))
                 {
                     FileHelper.CreateDir(MyStorePath);
-                    Utilities.Utility.AddpathAccess(MyStorePath, CurrentUserAccount
+                    Utility.AddpathAccess(MyStorePath, CurrentUserAccount
                        , FileSystemRights.FullControl);
                 }
                 return MyStorePath;
@@ -161,7 +161,7 @@ namespace YxFudao_PC.UtilityHelper
                 if (!Directory.Exists(MyStorePath))
                 {
                     FileHelper.CreateDir(MyStorePath);
-                    Utilities.Utility.AddpathAccess(MyStorePath, CurrentUserAccount
+                    Utility.AddpathAccess(MyStorePath, CurrentUserAccount
                        , FileSystemRights.FullControl);
                 }
                 return MyStorePath;
@@ -176,7 +176,7 @@ namespace YxFudao_PC.UtilityHelper
                 if (!Directory.Exists(MyStorePath))
                 {
                     FileHelper.CreateDir(MyStorePath);
-                    Utilities.Utility.AddpathAccess(MyStorePath, CurrentUserAccount
+                    Utility.AddpathAccess(MyStorePath, CurrentUserAccount
                        , FileSystemRights.FullControl);
                 }
 
@@ -192,7 +192,7 @@ namespace YxFudao_PC.UtilityHelper
                 if (!Directory.Exists(MyStorePath))
                 {
                     FileHelper.CreateDir(MyStorePath);
-                    Utilities.Utility.AddpathAccess(MyStorePath, CurrentUserAccount
+                    Utility.AddpathAccess(MyStorePath, CurrentUserAccount
                        , FileSystemRights.FullControl);
                 }
                 return MyStorePath;
@@ -207,7 +207,7 @@ namespace YxFudao_PC.UtilityHelper
                 if (!Directory.Exists(MyStorePath))
                 {
                     FileHelper.CreateDir(MyStorePath);
-                    Utilities.Utility.AddpathAccess(MyStorePath, CurrentUserAccount
+                    Utility.AddpathAccess(MyStorePath, CurrentUserAccount
                        , FileSystemRights.FullControl);
                 }
                 return MyStorePath;
@@ -221,7 +221,7 @@ namespace YxFudao_PC.UtilityHelper
                 if (!Directory.Exists(MyStorePath))
                 {
                     FileHelper.CreateDir(MyStorePath);
-                    Utilities.Utility.AddpathAccess(MyStorePath, CurrentUserAccount
+                    Utility.AddpathAccess(MyStorePath, CurrentUserAccount
                        , FileSystemRights.FullControl);
                 }
                 return MyStorePath;
@@ -235,7 +235,7 @@ namespace YxFudao_PC.UtilityHelper
                 if (!Directory.Exists(MyStorePath))
                 {
                     FileHelper.CreateDir(MyStorePath);
-                    Utilities.Utility.AddpathAccess(MyStorePath, CurrentUserAccount
+                    Utility.AddpathAccess(MyStorePath, CurrentUserAccount
                        , FileSystemRights.FullControl);
                 }
                 return MyStorePath;
@@ -250,7 +250,7 @@ namespace YxFudao_PC.UtilityHelper
                 if (!Directory.Exists(MyStorePath))
                 {
                     FileHelper.CreateDir(MyStorePath);
-                    Utilities.Utility.AddpathAccess(MyStorePath, CurrentUserAccount
+                    Utility.AddpathAccess(MyStorePath, CurrentUserAccount
                        , FileSystemRights.FullControl);
                 }
                 return MyStorePath;
@@ -265,7 +265,7 @@ namespace YxFudao_PC.UtilityHelper
                 if (!Directory.Exists(MyStorePath))
                 {
                     FileHelper.CreateDir(MyStorePath);
-                    Utilities.Utility.AddpathAccess(MyStorePath, CurrentUserAccount
+                    Utility.AddpathAccess(MyStorePath, CurrentUserAccount
                         , FileSystemRights.FullControl);
                 }
                 return MyStorePath;
@@ -309,7 +309,7 @@ namespace YxFudao_PC.UtilityHelper
                 // Unlike the getters above, ppt, File and MathFont call CreateDir and
                 // AddpathAccess on every read, even when the folder exists.
                 FileHelper.CreateDir(MyStorePath);
-                Utilities.Utility.AddpathAccess(MyStorePath, CurrentUserAccount
+                Utility.AddpathAccess(MyStorePath, CurrentUserAccount
                      , FileSystemRights.FullControl);
                 return MyStorePath;
             }
@@ -324,7 +324,7 @@ namespace YxFudao_PC.UtilityHelper
             {
                 string MyStorePath = Path.Combine(g_PelrozoDataRootPath, "File");
                 FileHelper.CreateDir(MyStorePath);
-                Utilities.Utility.AddpathAccess(MyStorePath, CurrentUserAccount
+                Utility.AddpathAccess(MyStorePath, CurrentUserAccount
                      , FileSystemRights.FullControl);
                 return MyStorePath;
             }
@@ -338,7 +338,7 @@ namespace YxFudao_PC.UtilityHelper
                 // is not cleared with fd_data.
                 string MyStorePath = Path.Combine(g_PelrozoInfoRootPath, "MathFont");
                 FileHelper.CreateDir(MyStorePath);
-                Utilities.Utility.AddpathAccess(MyStorePath, CurrentUserAccount
+                Utility.AddpathAccess(MyStorePath, CurrentUserAccount
                     , FileSystemRights.FullControl);
                 return MyStorePath;
             }

@@ -7,6 +7,7 @@ using System.Timers;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.UtilityHelper;
 using YxFudao_PC.YxLog;
+using Global = YxFudao_PC.Global;
 
 namespace TalveLix.Log
 {
@@ -96,6 +97,41 @@ namespace TalveLix.Log
 
             [Description("agora")]
             LogType_Agora,//免费声网相关异常日志
+
+            // Log types named by the callers (classroom, device test, login, API and UI code).
+            // They carry no description, so a record is typed by the member name itself.
+            Log,
+            Login,
+            DEBUG,
+            info,
+            GLOBAL,
+            Device,
+            Deviceinspection,
+            TeacherLog,
+            LIVEROOM,
+            HfsfdVersionScheme,
+            EnterClassParameterCheck,
+            EnterClassClassStart,
+            ClassCall,
+            ClassInfo,
+            ClassRoom,
+            ClassVideoOperation,
+            Api_Result,
+            StaticBase1,
+            LiveCourseLog,
+            VideoSwitchLog,
+            UserOperation,
+            UserClickLog,
+            UI_Action,
+            StrongRemind,
+            RtcLogUploadTrigger,
+            RobotPen,
+            PingBestGateAddress,
+            MIC_OFF,
+            AgoraRTC,
+            voice,
+            hc_enter_classroom,
+            视频通话,
         }
         /// <summary>
         /// 日志事件类型
@@ -492,7 +528,7 @@ namespace TalveLix.Log
 
                 // bPatch is true only from ForceUploadLog; timer uploads pass false.
                 HttpResponseResult httpresult = TeacherFlatApi.PostStaticsLogInfo(meta,bPatch);
-                if(httpresult.CurrentErrorType==SynerelApi.ErrorCode.SUCCESS)
+                if(httpresult.CurrentErrorType==YxFudao_PC.SynerelApi.ErrorCode.SUCCESS)
                 {
                     LogManager.WriteInfo(string.Format("【kibana日志】执行日志文件上传Success,日志路径:{0},code:{1},msg:{2}", jsonfullpath,httpresult.code,httpresult.msg));
                     FileHelper.DeleteFile(jsonfullpath);

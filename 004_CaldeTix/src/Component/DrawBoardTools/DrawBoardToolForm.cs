@@ -5,23 +5,21 @@ using System.Drawing;
 using System.IO;
 using System.Timers;
 using System.Windows.Forms;
-using WhiteBoardDll_new;
+using WhiteBoardDll;
 using TalveLix.Models;
 using TalveLix.Component;
 using TalveLix.Util;
 using TalveLix.Log;
-using CaldeTix.Component.Chart;
+using YxFudao_PC.View.ClassRoom_new;
 using CaldeTix.Component.ThanksPraise;
-using CaldeTix.Process.Lvb;
 using CaldeTix.Process.Common;
 using CaldeTix.Process.Common.Config;
 using CaldeTix.Process.WhiteBoard;
-using CaldeTix.Component.Log;
 using CaldeTix.Component.Score;
 using CaldeTix.Component.Guide;
-using CaldeTix.Component.Video;
 using CaldeTix.Process.Media;
 using CaldeTix.Component.Resource;
+using ChartStyle = TalveLix.Models.ChartStyle;
 
 namespace CaldeTix.Component.DrawBoardTools
 {
@@ -30,9 +28,9 @@ namespace CaldeTix.Component.DrawBoardTools
         #region UI field
 
         private DrawBoardRightContainer rightContainer;
-        private ClassStateTipToast classStateTipToast = null;
+        private ClassToastFrm classStateTipToast = null;
         private ClassToastShadow classStateTipToastShadow = null;
-        private ClassNetworkTipToast classNetworkTipToast = null;
+        private DisconnectToast classNetworkTipToast = null;
         private ClassToastShadow classNetworkTipToastShadow = null;
         private ClassToastShadow observerToastShadow = null;
         private ObserverToast observerToast = null;
@@ -389,7 +387,7 @@ namespace CaldeTix.Component.DrawBoardTools
             // shadow to follow the main window.
             classStateTipToastShadow.Owner = this.Owner;
 
-            classStateTipToast = new ClassStateTipToast();
+            classStateTipToast = new ClassToastFrm();
             classStateTipToast.SetOwnerShadow(classStateTipToastShadow);
             // When the state tip times out, the network toast loses its priority and is shown
             // again, but only if it still counts as shown and the main form is not minimized.
@@ -457,7 +455,7 @@ namespace CaldeTix.Component.DrawBoardTools
             classNetworkTipToastShadow = new ClassToastShadow();
             classNetworkTipToastShadow.Owner = this.Owner;
 
-            classNetworkTipToast = new ClassNetworkTipToast();
+            classNetworkTipToast = new DisconnectToast();
             classNetworkTipToast.SetOwnerShadow(classNetworkTipToastShadow);
         }
 
@@ -1122,7 +1120,7 @@ namespace CaldeTix.Component.DrawBoardTools
                 // the text. This overload shows the toast for 2, the other one for the given
                 // showtime.
                 var size = g.MeasureString(text, new Font("Microsoft YaHei UI", 18, FontStyle.Regular, GraphicsUnit.Pixel));
-                TalveLix.Component.Old.ToastShowControl.ShowToast(TalveLix.Component.Old.ToastType.MsgTip, text, size, Color.FromArgb(100, 0, 0, 0), Color.Black, null, TalveLix.Component.Old.ShowLocation.Center_center, 2);
+                YxFudao_PC.View.ToastShowControl.ShowToast(YxFudao_PC.View.ToastType.None, text, size, Color.FromArgb(100, 0, 0, 0), Color.Black, null, YxFudao_PC.View.ShowLocation.CenterScreen, 2);
             }
         }
 
@@ -1139,7 +1137,7 @@ namespace CaldeTix.Component.DrawBoardTools
                 var g = this.CreateGraphics();
 
                 var size = g.MeasureString(text, new Font("Microsoft YaHei UI", 18, FontStyle.Regular, GraphicsUnit.Pixel));
-                TalveLix.Component.Old.ToastShowControl.ShowToast(TalveLix.Component.Old.ToastType.MsgTip, text, size, Color.FromArgb(100, 0, 0, 0), Color.Black, null, TalveLix.Component.Old.ShowLocation.Center_center, showtime);
+                YxFudao_PC.View.ToastShowControl.ShowToast(YxFudao_PC.View.ToastType.None, text, size, Color.FromArgb(100, 0, 0, 0), Color.Black, null, YxFudao_PC.View.ShowLocation.CenterScreen, showtime);
             }
         }
 

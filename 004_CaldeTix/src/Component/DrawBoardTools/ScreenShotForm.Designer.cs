@@ -16,10 +16,10 @@ namespace CaldeTix.Component.DrawBoardTools
         private void InitializeComponent()
         {
             this.pnlTool = new System.Windows.Forms.FlowLayoutPanel();
-            this.btnRotate = new TalveLix.Component.BaseButton();
-            this.btnSave = new TalveLix.Component.BaseButton();
-            this.btnCancel = new TalveLix.Component.BaseButton();
-            this.btnConfirm = new TalveLix.Component.BaseButton();
+            this.btnRotate = new YxFudao_PC.ComponentV2.Common.BaseButton();
+            this.btnSave = new YxFudao_PC.ComponentV2.Common.BaseButton();
+            this.btnCancel = new YxFudao_PC.ComponentV2.Common.BaseButton();
+            this.btnConfirm = new YxFudao_PC.ComponentV2.Common.BaseButton();
             this.pnlTool.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -171,9 +171,9 @@ namespace CaldeTix.Component.DrawBoardTools
         }
 
         private System.Windows.Forms.FlowLayoutPanel pnlTool;
-        private TalveLix.Component.BaseButton btnRotate;
-        private TalveLix.Component.BaseButton btnConfirm;
-        private TalveLix.Component.BaseButton btnCancel;
-        private TalveLix.Component.BaseButton btnSave;
+        private YxFudao_PC.ComponentV2.Common.BaseButton btnRotate;
+        private YxFudao_PC.ComponentV2.Common.BaseButton btnConfirm;
+        private YxFudao_PC.ComponentV2.Common.BaseButton btnCancel;
+        private YxFudao_PC.ComponentV2.Common.BaseButton btnSave;
     }
 }

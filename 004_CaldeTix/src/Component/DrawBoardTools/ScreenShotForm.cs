@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using TalveLix.Log;
 using TalveLix;
+using Util = YxFudao_PC.UtilityHelper;
 namespace CaldeTix.Component.DrawBoardTools
 {
     public partial class ScreenShotForm : Form

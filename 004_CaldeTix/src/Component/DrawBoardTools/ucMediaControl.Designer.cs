@@ -17,7 +17,7 @@ namespace CaldeTix.Component.DrawBoardTools
 
         private void InitializeComponent()
         {
-            this.btn_MediaButton = new TalveLix.Component.BaseButton();
+            this.btn_MediaButton = new YxFudao_PC.ComponentV2.Common.BaseButton();
             this.slideBar1 = new TalveLix.Component.SlideBar();
             this.lbl_PerNumber = new System.Windows.Forms.Label();
             this.SuspendLayout();
@@ -92,7 +92,7 @@ namespace CaldeTix.Component.DrawBoardTools
 
         #endregion
 
-        private TalveLix.Component.BaseButton btn_MediaButton;
+        private YxFudao_PC.ComponentV2.Common.BaseButton btn_MediaButton;
         private TalveLix.Component.SlideBar slideBar1;
         private System.Windows.Forms.Label lbl_PerNumber;
     }

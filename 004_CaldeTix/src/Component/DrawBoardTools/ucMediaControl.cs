@@ -5,6 +5,7 @@ using TalveLix.Component;
 using CaldeTix.Process.Media;
 using TalveLix.Log;
 using TalveLix.Util;
+using YxFudao_PC.UtilityHelper;
 
 namespace CaldeTix.Component.DrawBoardTools
 {
@@ -114,7 +115,7 @@ namespace CaldeTix.Component.DrawBoardTools
                     MediaManager.GetInstance().SetSpeakerVolume(0);
                 else
                 {
-                    YxStaticLoger.Instance.LogWithType(StaticLogInfoBll.LogType.MIC_OFF.GetDescription(true), "exit classroom");
+                    YxStaticLoger.Instance.LogWithType(StaticLogInfoBll.LogType.LogType_UserLog.GetDescription(true), "exit classroom");
                     MediaManager.GetInstance().SetMicVolume(0);
                 }
 

@@ -28,8 +28,8 @@ namespace CaldeTix.Component.DrawBoardTools
         /// </summary>
         private void InitializeComponent()
         {
-            this.basebtn_Suspended = new TalveLix.Component.BaseButton();
-            this.basebtn_Rotation = new TalveLix.Component.BaseButton();
+            this.basebtn_Suspended = new YxFudao_PC.ComponentV2.Common.BaseButton();
+            this.basebtn_Rotation = new YxFudao_PC.ComponentV2.Common.BaseButton();
             this.SuspendLayout();
             // 
             // basebtn_Suspended
@@ -103,7 +103,7 @@ namespace CaldeTix.Component.DrawBoardTools
 
         #endregion
 
-        private TalveLix.Component.BaseButton basebtn_Suspended;
-        private TalveLix.Component.BaseButton basebtn_Rotation;
+        private YxFudao_PC.ComponentV2.Common.BaseButton basebtn_Suspended;
+        private YxFudao_PC.ComponentV2.Common.BaseButton basebtn_Rotation;
     }
 }

@@ -28,13 +28,13 @@ namespace CaldeTix.Component.DrawBoardTools
         /// </summary>
         private void InitializeComponent()
         {
-            this.basebtn_PenBlack = new TalveLix.Component.BaseButton();
-            this.basebtn_PenRed = new TalveLix.Component.BaseButton();
-            this.basebtn_PenGreen = new TalveLix.Component.BaseButton();
-            this.basebtn_PenBlue = new TalveLix.Component.BaseButton();
-            this.basebtn_PenSize1 = new TalveLix.Component.BaseButton();
-            this.basebtn_PenSize2 = new TalveLix.Component.BaseButton();
-            this.basebtn_PenSize3 = new TalveLix.Component.BaseButton();
+            this.basebtn_PenBlack = new YxFudao_PC.ComponentV2.Common.BaseButton();
+            this.basebtn_PenRed = new YxFudao_PC.ComponentV2.Common.BaseButton();
+            this.basebtn_PenGreen = new YxFudao_PC.ComponentV2.Common.BaseButton();
+            this.basebtn_PenBlue = new YxFudao_PC.ComponentV2.Common.BaseButton();
+            this.basebtn_PenSize1 = new YxFudao_PC.ComponentV2.Common.BaseButton();
+            this.basebtn_PenSize2 = new YxFudao_PC.ComponentV2.Common.BaseButton();
+            this.basebtn_PenSize3 = new YxFudao_PC.ComponentV2.Common.BaseButton();
             this.SuspendLayout();
             // 
             // basebtn_PenBlack
@@ -257,12 +257,12 @@ namespace CaldeTix.Component.DrawBoardTools
         }
 
         #endregion
-        private TalveLix.Component.BaseButton basebtn_PenBlack;
-        private TalveLix.Component.BaseButton basebtn_PenRed;
-        private TalveLix.Component.BaseButton basebtn_PenGreen;
-        private TalveLix.Component.BaseButton basebtn_PenBlue;
-        private TalveLix.Component.BaseButton basebtn_PenSize1;
-        private TalveLix.Component.BaseButton basebtn_PenSize2;
-        private TalveLix.Component.BaseButton basebtn_PenSize3;
+        private YxFudao_PC.ComponentV2.Common.BaseButton basebtn_PenBlack;
+        private YxFudao_PC.ComponentV2.Common.BaseButton basebtn_PenRed;
+        private YxFudao_PC.ComponentV2.Common.BaseButton basebtn_PenGreen;
+        private YxFudao_PC.ComponentV2.Common.BaseButton basebtn_PenBlue;
+        private YxFudao_PC.ComponentV2.Common.BaseButton basebtn_PenSize1;
+        private YxFudao_PC.ComponentV2.Common.BaseButton basebtn_PenSize2;
+        private YxFudao_PC.ComponentV2.Common.BaseButton basebtn_PenSize3;
     }
 }

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using TalveLix.Component;
+using YxFudao_PC.ComponentV2.Common;
 
 namespace CaldeTix.Component.DrawBoardTools
 {

@@ -29,13 +29,13 @@ namespace CaldeTix.Component.DrawBoardTools
         private void InitializeComponent()
         {
             this.flowLayoutPanel1 = new System.Windows.Forms.FlowLayoutPanel();
-            this.btn_Pen = new TalveLix.Component.BaseButton();
-            this.btn_Rubber = new TalveLix.Component.BaseButton();
-            this.btn_Shape = new TalveLix.Component.BaseButton();
-            this.btn_Blackboard = new TalveLix.Component.BaseButton();
-            this.btn_Photo = new TalveLix.Component.BaseButton();
-            this.btn_Thumbsup = new TalveLix.Component.BaseButton();
-            this.btn_Screenshot = new TalveLix.Component.BaseButton();
+            this.btn_Pen = new YxFudao_PC.ComponentV2.Common.BaseButton();
+            this.btn_Rubber = new YxFudao_PC.ComponentV2.Common.BaseButton();
+            this.btn_Shape = new YxFudao_PC.ComponentV2.Common.BaseButton();
+            this.btn_Blackboard = new YxFudao_PC.ComponentV2.Common.BaseButton();
+            this.btn_Photo = new YxFudao_PC.ComponentV2.Common.BaseButton();
+            this.btn_Thumbsup = new YxFudao_PC.ComponentV2.Common.BaseButton();
+            this.btn_Screenshot = new YxFudao_PC.ComponentV2.Common.BaseButton();
             this.flowLayoutPanel1.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -301,12 +301,12 @@ namespace CaldeTix.Component.DrawBoardTools
         #endregion
 
         private System.Windows.Forms.FlowLayoutPanel flowLayoutPanel1;
-        private TalveLix.Component.BaseButton btn_Pen;
-        private TalveLix.Component.BaseButton btn_Rubber;
-        private TalveLix.Component.BaseButton btn_Shape;
-        private TalveLix.Component.BaseButton btn_Blackboard;
-        private TalveLix.Component.BaseButton btn_Photo;
-        private TalveLix.Component.BaseButton btn_Thumbsup;
-        private TalveLix.Component.BaseButton btn_Screenshot;
+        private YxFudao_PC.ComponentV2.Common.BaseButton btn_Pen;
+        private YxFudao_PC.ComponentV2.Common.BaseButton btn_Rubber;
+        private YxFudao_PC.ComponentV2.Common.BaseButton btn_Shape;
+        private YxFudao_PC.ComponentV2.Common.BaseButton btn_Blackboard;
+        private YxFudao_PC.ComponentV2.Common.BaseButton btn_Photo;
+        private YxFudao_PC.ComponentV2.Common.BaseButton btn_Thumbsup;
+        private YxFudao_PC.ComponentV2.Common.BaseButton btn_Screenshot;
     }
 }

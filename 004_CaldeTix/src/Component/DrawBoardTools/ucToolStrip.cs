@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using TalveLix.Component;
+using YxFudao_PC.ComponentV2.Common;
 
 namespace CaldeTix.Component.DrawBoardTools
 {

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using TalveLix.Util;
+using YxFudao_PC.UtilityHelper;
 using System.ComponentModel;
 
 namespace CaldeTix.Component.Evaluate

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System.Drawing;
-using Download;
 using CaldeTix.Properties;
 using CaldeTix.Process.Common;
 using CaldeTix.Process.Common.Config;

@@ -240,9 +240,9 @@ namespace CaldeTix.Component.IM
             this.btnDock.TabIndex = 7;
             this.btnDock.TextContentSize = new System.Drawing.Rectangle(0, 0, 0, 0);
             this.btnDock.TextFont = new System.Drawing.Font("宋体", 15F);
-            this.btnDock.TextHorizonAlign = 1;
+            this.btnDock.TextHorizonAlign = System.Drawing.StringAlignment.Center;
             this.btnDock.TextIcon = Resources.pointpower_icon_fixed_2x;
-            this.btnDock.TextVerticalAlign = 1;
+            this.btnDock.TextVerticalAlign = System.Drawing.StringAlignment.Center;
             this.btnDock.TooTtipString = "固定";
             this.btnDock.Click += new System.EventHandler(this.btnDock_Click);
             // 
@@ -273,9 +273,9 @@ namespace CaldeTix.Component.IM
             this.btnClose.TabIndex = 6;
             this.btnClose.TextContentSize = new System.Drawing.Rectangle(0, 0, 0, 0);
             this.btnClose.TextFont = new System.Drawing.Font("宋体", 15F);
-            this.btnClose.TextHorizonAlign = 1;
+            this.btnClose.TextHorizonAlign = System.Drawing.StringAlignment.Center;
             this.btnClose.TextIcon = Resources.btnclose;
-            this.btnClose.TextVerticalAlign = 1;
+            this.btnClose.TextVerticalAlign = System.Drawing.StringAlignment.Center;
             this.btnClose.TooTtipString = "关闭";
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 

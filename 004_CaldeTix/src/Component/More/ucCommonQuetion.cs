@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using TalveLix.Component;
+using YxFudao_PC.ComponentV2.Common;
 using YxFudao_PC.UtilityHelper;
 using YxFudao_PC.View.ClassRoom_new;
 

@@ -5,7 +5,9 @@ using System.Windows.Forms;
 
 using CaldeTix.Process.WhiteBoard;
 using TalveLix.Component;
-using TalveLix.Component.Old;
+using YxFudao_PC.View;
+using YxFudao_PC.SynerelApi;
+using HandleProc = TalveLix.Component.UIMessageHandler.HandleProc;
 using TalveLix.Models;
 
 namespace CaldeTix.Component.Resource
@@ -22,7 +24,7 @@ namespace CaldeTix.Component.Resource
             TalveLix.Component.UIMessageDisptcher.Instance.PushMessage("WhiteBoardLoading", false);
             if (result == 1)
             {
-                ToastShowControl.ShowToast(ToastType.REMIND, "发送失败", null, ShowLocation.STANDER);
+                ToastShowControl.ShowToast(ToastType.Warning, "发送失败", null, ShowLocation.Default);
             }
         };
 

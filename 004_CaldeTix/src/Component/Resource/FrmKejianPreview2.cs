@@ -4,7 +4,8 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using TalveLix.Component;
-using TalveLix.Component.Old;
+using YxFudao_PC.View;
+using YxFudao_PC.SynerelApi;
 using TalveLix.Http;
 using TalveLix.Models;
 using CaldeTix.Process;
@@ -61,7 +62,7 @@ namespace CaldeTix.Component.Resource
                     UIMessageDisptcher.Instance.PushMessage("WhiteBoardLoading", false);
                     if (result == 1)
                     {
-                        ToastShowControl.ShowToast(ToastType.Error, "发送失败", null, ShowLocation.MIDDLE, 2);
+                        ToastShowControl.ShowToast(ToastType.Error, "发送失败", null, ShowLocation.CenterParent, 2);
                     }
                 }, false
                 );
@@ -115,7 +116,7 @@ namespace CaldeTix.Component.Resource
                   UIMessageDisptcher.Instance.PushMessage("WhiteBoardLoading", false);
                   if (result == 1)
                   {
-                      ToastShowControl.ShowToast(ToastType.Error, "发送失败", null, ShowLocation.MIDDLE, 2);
+                      ToastShowControl.ShowToast(ToastType.Error, "发送失败", null, ShowLocation.CenterParent, 2);
                   }
               }
               );

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using TalveLix.Component;
 using YxFudao_PC.ComponentV2.Common;
-using TalveLix.Component.Old;
+using YxFudao_PC.View;
 using TalveLix.Http;
 using TalveLix.Log;
 using TalveLix.Models;
@@ -311,11 +311,11 @@ namespace CaldeTix.Component.Resource
             YxFudao_PC.ComponentV2.Common.TabItemInfo tabItemInfo4 = new YxFudao_PC.ComponentV2.Common.TabItemInfo();
             this.tabHeader = new YxFudao_PC.ComponentV2.Common.BaseTabHeader();
             this.label1 = new System.Windows.Forms.Label();
-            this.tabContainer = new TalveLix.Component.BaseTabContainer3();
+            this.tabContainer = new YxFudao_PC.ComponentV2.Common.BaseTabContainer3();
             this.pnlMain = new System.Windows.Forms.Panel();
-            this.btnSearch = new TalveLix.Component.BaseButton2();
-            this.btnDock = new TalveLix.Component.BaseButton2();
-            this.btnClose = new TalveLix.Component.BaseButton2();
+            this.btnSearch = new YxFudao_PC.ComponentV2.Common.BaseButton2();
+            this.btnDock = new YxFudao_PC.ComponentV2.Common.BaseButton2();
+            this.btnClose = new YxFudao_PC.ComponentV2.Common.BaseButton2();
             this.ucSearchBoard = new ucSearchBoard();
             this.pnlMain.SuspendLayout();
             this.SuspendLayout();
@@ -406,9 +406,9 @@ namespace CaldeTix.Component.Resource
             this.btnSearch.TabIndex = 6;
             this.btnSearch.TextContentSize = new System.Drawing.Rectangle(0, 0, 0, 0);
             this.btnSearch.TextFont = new System.Drawing.Font("宋体", 15F);
-            this.btnSearch.TextHorizonAlign = 1;
+            this.btnSearch.TextHorizonAlign = System.Drawing.StringAlignment.Center;
             this.btnSearch.TextIcon = CaldeTix.Properties.Resources.pointpower_icon_search_2x;
-            this.btnSearch.TextVerticalAlign = 1;
+            this.btnSearch.TextVerticalAlign = System.Drawing.StringAlignment.Center;
             this.btnSearch.TooTtipString = "搜索";
             this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
             // 
@@ -438,9 +438,9 @@ namespace CaldeTix.Component.Resource
             this.btnDock.TabIndex = 5;
             this.btnDock.TextContentSize = new System.Drawing.Rectangle(0, 0, 0, 0);
             this.btnDock.TextFont = new System.Drawing.Font("宋体", 15F);
-            this.btnDock.TextHorizonAlign = 1;
+            this.btnDock.TextHorizonAlign = System.Drawing.StringAlignment.Center;
             this.btnDock.TextIcon = CaldeTix.Properties.Resources.pointpower_icon_fixed_2x;
-            this.btnDock.TextVerticalAlign = 1;
+            this.btnDock.TextVerticalAlign = System.Drawing.StringAlignment.Center;
             this.btnDock.TooTtipString = "固定";
             this.btnDock.Click += new System.EventHandler(this.btnDock_Click);
             // 
@@ -470,9 +470,9 @@ namespace CaldeTix.Component.Resource
             this.btnClose.TabIndex = 4;
             this.btnClose.TextContentSize = new System.Drawing.Rectangle(0, 0, 0, 0);
             this.btnClose.TextFont = new System.Drawing.Font("宋体", 15F);
-            this.btnClose.TextHorizonAlign = 1;
+            this.btnClose.TextHorizonAlign = System.Drawing.StringAlignment.Center;
             this.btnClose.TextIcon = CaldeTix.Properties.Resources.btnclose;
-            this.btnClose.TextVerticalAlign = 1;
+            this.btnClose.TextVerticalAlign = System.Drawing.StringAlignment.Center;
             this.btnClose.TooTtipString = "关闭";
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click_1);
             // 

@@ -9,6 +9,7 @@ using CaldeTix.Die_Logic;
 using YxFudao_PC.UtilityHelper;
 using TalveLix;
 using TalveLix.Component;
+using YxFudao_PC.ComponentV2.Common;
 using TalveLix.Models;
 
 namespace CaldeTix.Component.Resource
@@ -217,9 +218,9 @@ namespace CaldeTix.Component.Resource
             this.btnReturn.TabIndex = 9;
             this.btnReturn.TextContentSize = new Rectangle(11, 2, 0, 0);
             this.btnReturn.TextFont = new Font("微软雅黑", 12f, FontStyle.Bold);
-            this.btnReturn.TextHorizonAlign = 1;
+            this.btnReturn.TextHorizonAlign = System.Drawing.StringAlignment.Center;
             this.btnReturn.TextIcon = Resources.classback;
-            this.btnReturn.TextVerticalAlign = 1;
+            this.btnReturn.TextVerticalAlign = System.Drawing.StringAlignment.Center;
             this.btnReturn.TooTtipString = "";
             this.btnReturn.Click += new EventHandler(this.btnReturn_Click);
             this.AutoScaleDimensions = new SizeF(6f, 12f);

@@ -8,8 +8,9 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using TalveLix.Common;
 using TalveLix.Component;
-using TalveLix.Component.Logic;
-using TalveLix.Component.Old;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.View;
+using YxFudao_PC.UtilityHelper;
 using TalveLix.Log;
 using TalveLix.Models;
 using CaldeTix.Component.DrawBoardTools;
@@ -293,11 +294,11 @@ namespace CaldeTix.Component.Resource
                 }
                 // The current PDF and the current courseware are tracked separately, so one can
                 // change without resetting the other.
-                if (resItem.resType == ResourceType.PDF)
+                if (resItem.resType == YxFudao_PC.SynerelApi.ResourceType.DOCUMENT)
                 {
                     currentPreviewPdfId = resItem.id;
                 }
-                else if (resItem.resType == ResourceType.Courseware)
+                else if (resItem.resType == YxFudao_PC.SynerelApi.ResourceType.ONLINEJIANGYI)
                 {
                     currentPreviewCoursewareId = resItem.id;
                 }
@@ -371,12 +372,12 @@ namespace CaldeTix.Component.Resource
             var res = previewedResItemList.Find(p => p.id == resId);
             if (res != null)
             {
-                if (res.resType == ResourceType.Courseware)
+                if (res.resType == YxFudao_PC.SynerelApi.ResourceType.ONLINEJIANGYI)
                 {
                     UIMessageDisptcher.Instance.PushMessage("resgotojiangyidetail", new object[] { res });
                     currentPreviewCoursewareId = res.id;
                 }
-                else if (res.resType == ResourceType.PDF)
+                else if (res.resType == YxFudao_PC.SynerelApi.ResourceType.DOCUMENT)
                 {
                     UIMessageDisptcher.Instance.PushMessage("resgotodocdetail", new object[] { res });
                     currentPreviewPdfId = res.id;

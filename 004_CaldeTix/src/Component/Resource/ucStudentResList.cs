@@ -6,6 +6,8 @@ using System.IO;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using TalveLix.Component;
+using TalveLix.Http;
+using YxFudao_PC.ComponentV2.Common;
 using TalveLix.Process.Resource;
 using CaldeTix.Process.WhiteBoard;
 using YxFudao_PC.Model;
@@ -18,9 +20,10 @@ namespace CaldeTix.Component.Resource
     /// Stand-in for the kit's resource list of the classroom resource panel (FrmResDocker and its
     /// boards). ResType names the list as its tab does ("在线讲义", "我的上传", "我的图片", "我的收藏",
     /// "学生课件", "搜索") and picks the ResProcessManager call that fills it, a page of PageCount
-    /// items at a time. Clicking a document or a courseware loads its pages and asks the panel to
-    /// show them ("resgotodocdetail" / "resgotojiangyidetail"); clicking a picture sends it to the
-    /// whiteboard.
+    /// items at a time. Clicking a document or a courseware loads its pages, asks the panel to show
+    /// them ("resgotodocdetail" / "resgotojiangyidetail") and reports it as used in this class
+    /// ("UsingCoursewaresInClass", read by the courseware bar ucNextPage2); clicking a picture sends
+    /// it to the whiteboard.
     /// </summary>
     public class ucStudentResList : UserControl
     {
@@ -229,6 +232,7 @@ namespace CaldeTix.Component.Resource
                         if (res.AttachData != null)
                         {
                             UIMessageDisptcher.Instance.PushMessage("resgotodocdetail", new object[] { res });
+                            UIMessageDisptcher.Instance.PushMessage("UsingCoursewaresInClass", new object[] { res });
                         }
                     }
                     else if (res.resType == ResourceType.ONLINEJIANGYI)
@@ -247,6 +251,7 @@ namespace CaldeTix.Component.Resource
                         if (res.AttachData != null)
                         {
                             UIMessageDisptcher.Instance.PushMessage("resgotojiangyidetail", new object[] { res });
+                            UIMessageDisptcher.Instance.PushMessage("UsingCoursewaresInClass", new object[] { res });
                         }
                     }
                     else if (res.resType == ResourceType.PICTURE)

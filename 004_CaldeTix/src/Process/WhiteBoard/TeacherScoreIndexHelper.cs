@@ -7,7 +7,12 @@ using TalveLix.Http;
 using TalveLix.Models;
 using TalveLix.Util;
 using CaldeTix.Process.Common.Config;
-using CaldeTix.Process.WhiteBoard.UserControls;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.Model;
+using YxFudao_PC.View.ClassRoom_new;
+using UserType = TalveLix.Models.UserType;
+using ResourceType = YxFudao_PC.SynerelApi.ResourceType;
 
 namespace CaldeTix.Process.WhiteBoard
 {
@@ -111,7 +116,7 @@ namespace CaldeTix.Process.WhiteBoard
                 curScoreModel.localSavePath = System.IO.Path.Combine(Global.GetDataRootPath(), System.Guid.NewGuid().ToString() + ".jpg");
 
                 // An explicit cast from object: null stays null, but any other type throws here.
-                WhiteBoardDll_new.InsertImageMeta curInsertImgInfo = (WhiteBoardDll_new.InsertImageMeta)meta.insertImgMeta;
+                WhiteBoardDll.InsertImageMeta curInsertImgInfo = (WhiteBoardDll.InsertImageMeta)meta.insertImgMeta;
                 if (meta.m_eImgType == LessonImgType.Xbz2) //二笨猪的答案内容
                 {
                     FileHelper.SafetySaveImg(meta.GetXbAnswerImage(false), curScoreModel.localSavePath);
@@ -216,7 +221,7 @@ namespace CaldeTix.Process.WhiteBoard
                     if (curUserType == UserType.Teacher)
                     {
                         ProcessResult respMsg2 = TeacherApi.Instance.PostUsedPic(postParam);
-                        if (respMsg2.Code == ResultCode.Success)
+                        if (respMsg2.Code == ResultCode.Sucess)
                         {
                             // This is an exact type match, so a subclass of InfoModePicture is
                             // ignored.
@@ -236,10 +241,10 @@ namespace CaldeTix.Process.WhiteBoard
                             }
                         }
                     }
-                    else if(curUserType == UserType.StudentImgFudao || curUserType == UserType.StudentTxtFudao)
+                    else if(curUserType == UserType.Student || curUserType == UserType.Parent)
                     {
                         ProcessResult respMsg2 = StudentApi.Instance.PostUsedPic(postParam);
-                        if (respMsg2.Code == ResultCode.Success)
+                        if (respMsg2.Code == ResultCode.Sucess)
                         {
                             if (typeof(InfoModePicture) == respMsg2.AttachData.GetType())
                             {
@@ -282,7 +287,7 @@ namespace CaldeTix.Process.WhiteBoard
                 ProcessResult respMsg2 = TeacherApi.Instance.PatchCollectPicInfo(curPostInfo.picId,
                                                                                 curPostInfo.resolveStartTime,
                                                                                 curPostInfo.resolveEndTime);
-                if (respMsg2.Code == ResultCode.Success)
+                if (respMsg2.Code == ResultCode.Sucess)
                 {
                     scoreHintModelDic[index].hasPostTimeInfo = true;
                 }
@@ -316,7 +321,7 @@ namespace CaldeTix.Process.WhiteBoard
                 CollectPicInfo curPostInfo = scoreHintModelDic[index].GetCollectPicInfo();
                 ProcessResult respMsg2 = TeacherApi.Instance.PatchCollectPicInfo(curPostInfo.picId, curPostInfo.resolveStartTime,
                                                                                 curPostInfo.resolveEndTime, curPostInfo.teacherGiveScore, curPostInfo.teacherMark);
-                if (respMsg2.Code == ResultCode.Success)
+                if (respMsg2.Code == ResultCode.Sucess)
                 {
                     // Success sets the same hasPostTimeInfo flag that the timing-only post uses.
                     scoreHintModelDic[index].hasPostTimeInfo = true;
@@ -326,12 +331,13 @@ namespace CaldeTix.Process.WhiteBoard
 
         /// <summary>
         /// Runs the request synchronously on the caller's thread and ignores the response. Resource
-        /// types other than ServerRes and UserImgRes are not reported.
+        /// types other than the server's documents and pictures and the teacher's coursewares are not
+        /// reported.
         /// </summary>
         public static void PostUsedCourseware(ResItemData resItem)
         {
             CoursewareInfo usedInfo = new CoursewareInfo();
-            if (resItem.resType == ResourceType.ServerRes)//服务器端本年度推荐资源
+            if (resItem.resType == ResourceType.DOCUMENT || resItem.resType == ResourceType.PICTURE)//服务器端本年度推荐资源
             {
                 TeacherResource serverRes = resItem.realResObj as TeacherResource;
                 usedInfo.id = serverRes.id;
@@ -345,7 +351,7 @@ namespace CaldeTix.Process.WhiteBoard
                 ProcessResult resp = TeacherApi.Instance.PostUsedCourseware(false,
                                             Global.GetRoomInfo().lessonInfo.lessonId, new List<CoursewareInfo>() { usedInfo });
             }
-            else if(resItem.resType == ResourceType.UserImgRes)
+            else if(resItem.resType == ResourceType.ONLINEJIANGYI)
             {
                 Courseware userCourseware = (resItem.realResObj as Courseware);
                 usedInfo.type = 2;

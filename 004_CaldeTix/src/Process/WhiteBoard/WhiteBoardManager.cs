@@ -3,24 +3,32 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
-using WhiteBoardDll_new;
+using WhiteBoardDll;
 using TalveLix.Models;
-using MelveZo.Core.Classroom;
+using FenvaTix.Core.Classroom;
 using CaldeTix.Process.Common.Config;
 using System.IO;
 using TalveLix.Util;
 using TalveLix.Component;
 using TalveLix.Log;
 using CaldeTix.Component;
-using CaldeTix.Component.Chart;
-using CaldeTix.Process.Info;
-using CaldeTix.Process.Common.Format;
+using YxFudao_PC.View.ClassRoom_new;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.UtilityHelper;
 using System.ComponentModel;
 using TalveLix.Http;
 using TalveLix.Api;
 using System.Threading.Tasks;
-using MelveZo.Core.CoreApi;
+using YxFudao_PC.Model;
 using TalveLix;
+using ImageHelper = WhiteBoardDll.ImageHelper;
+using UserType = TalveLix.Models.UserType;
+using LessonType = FenvaTix.Core.CoreApi.LessonType;
+using QuestionStyle = YxFudao_PC.SynerelApi.QuestionStyle;
+using TeacherToastText = YxFudao_PC.SynerelApi.TeacherToastText;
+using StudentClassTimeConfig = YxFudao_PC.SynerelApi.SubcribeConfig;
+using ChartStyle = TalveLix.Models.ChartStyle;
+using Win32 = YxFudao_PC.Win32;
 
 namespace CaldeTix.Process.WhiteBoard
 {
@@ -118,7 +126,7 @@ namespace CaldeTix.Process.WhiteBoard
         /// <summary>
         /// 课堂顶部的提示栏资料当前状态的帮助类
         /// </summary>
-        private ClassStateTipHelper classTipHelper = new ClassStateTipHelper();
+        private ClassTipHelper classTipHelper = new ClassTipHelper();
 
         #endregion field
 
@@ -558,7 +566,7 @@ namespace CaldeTix.Process.WhiteBoard
                     try
                     {
                         ProcessResult pr = StudentApi.Instance.PostTask(2001, Global.GetRoomInfo().sessionId.ToString());
-                        if (pr.Code == ResultCode.Success)
+                        if (pr.Code == ResultCode.Sucess)
                         {
                             List<TakeOperatioResult> r = (List<TakeOperatioResult>)pr.AttachData;
                             // Credits are mentioned only when the result list is non-empty and the
@@ -607,7 +615,7 @@ namespace CaldeTix.Process.WhiteBoard
 
                     string info = string.Empty;
                     ProcessResult pr = StudentApi.Instance.PostTask(2002, Global.GetRoomInfo().sessionId.ToString());
-                    if (pr.Code == ResultCode.Success)
+                    if (pr.Code == ResultCode.Sucess)
                     {
                         List<TakeOperatioResult> r = (List<TakeOperatioResult>)pr.AttachData;
                         info = !(r.Count == 0 || r[0].rewardNum > 5) ? string.Format("已发出感谢，奖励你2学分！") : string.Format("老师已收到你的感谢！");
@@ -664,7 +672,7 @@ namespace CaldeTix.Process.WhiteBoard
                 targetRect.Width <= whiteBoard.RealPageSize.Width &&
                 targetRect.Height <= whiteBoard.RealPageSize.Height)
             {
-                classSession.Whiteborad().DrawRotate(targetRect, rotateType);
+                classSession.Whiteborad().DrawRotate(new DrawMeta() { startPoint = targetRect.Location, endPoint = new Point(targetRect.Right, targetRect.Bottom) }, rotateType);
             }
         }
 
@@ -709,7 +717,7 @@ namespace CaldeTix.Process.WhiteBoard
                 chartDrawBoard.Visible = true;
                 chartDrawBoard.BringToFront();
             }
-            chartDrawBoard.AddChartMeta(cs);
+            chartDrawBoard.AddMetaAccordingToChartStyle((YxFudao_PC.View.ClassRoom_new.ChartStyle)Enum.Parse(typeof(YxFudao_PC.View.ClassRoom_new.ChartStyle), cs.ToString()), classPen.Color);
         }
 
         /// <summary>
@@ -722,7 +730,7 @@ namespace CaldeTix.Process.WhiteBoard
             // A chart with no image is ignored, so nothing is drawn.
             if (meta == null || meta.srcImg == null)
                 return;
-            classSession.Whiteborad().DrawImage(meta, ImageDrawType.ImageToCurrentPage);
+            classSession.Whiteborad().DrawImage(meta, ImageDrawType.BOTH);
         }
 
         /// <summary>
@@ -849,12 +857,12 @@ namespace CaldeTix.Process.WhiteBoard
             teacherScoreDataManager = new TeacherScoreIndexHelper(Global.GetUsertype());
             teacherScoreDataManager.ImgUploadDelegateHandler = (LessonImgMeta lessonImgMeta, string pictureId) =>
             {
-                // Only multiple-choice and true/false pictures also send a question. The picture
+                // Only choice pictures (single or multiple answer) also send a question. The picture
                 // id falls back to originId when none was given, and options and answers are
                 // comma-joined, as SendTeacherQuestion expects.
                 if (lessonImgMeta.newQuestionObj != null &&
-                        (lessonImgMeta.newQuestionObj.style == (int)QuestionStyle.MultipleChoice ||
-                            lessonImgMeta.newQuestionObj.style == (int)QuestionStyle.TrueOrFalse))
+                        (lessonImgMeta.newQuestionObj.style == (int)QuestionStyle.SINGLE_CHOICE ||
+                            lessonImgMeta.newQuestionObj.style == (int)QuestionStyle.MULTI_CHOICE))
                 {
                     var imgId = string.IsNullOrEmpty(pictureId) ? lessonImgMeta.originId : pictureId;
                     var options = string.Join(",", lessonImgMeta.newQuestionObj.options);
@@ -926,7 +934,7 @@ namespace CaldeTix.Process.WhiteBoard
                 image = ImageHelper.ResizeImage(image, new Size(image.Width, image.Height)),
             };
 
-            classSession.Whiteborad().DrawImage(coimg, ImageDrawType.ImageToFocusPage);
+            classSession.Whiteborad().DrawImage(coimg, ImageDrawType.BOTH);
             // The caller's image is disposed after the draw call. Callers must not use it
             // afterwards.
             image.Dispose();
@@ -951,7 +959,7 @@ namespace CaldeTix.Process.WhiteBoard
             {
                 TalveLix.Log.LogManager.WriteInfo("[WhiteBoardManager:SendLocalImage] local image path:" + imagePath);
                 // A null image returns without calling the callback.
-                Image selectImg = FileHelper.GetImageFromLocalFile(imagePath, callback);
+                Image selectImg = FileHelper.GetImageFromLocalFile(imagePath);
                 if (selectImg == null)
                 {
                     return;
@@ -1281,11 +1289,11 @@ namespace CaldeTix.Process.WhiteBoard
                 //老师模式下，上述步骤之后在发送图片
                 //根据当前课件显示坐标计算课件显示Rect
                 insertDrop.targetRect.Offset(0, whiteBoard.DrawBottom - insertDrop.targetRect.Top);
-                classSession.Whiteborad().DrawImageURL(insertDrop, meta.m_sUrl, ImageDrawType.ImageToCurrentPage);
+                classSession.Whiteborad().DrawImageURL(insertDrop, meta.m_sUrl, ImageDrawType.BOTH);
 
                 if (!isShowedSendMultipleChoiceAlet && meta.questionObj != null &&
-                    (meta.questionObj.QuesStyle == QuestionStyle.MultipleChoice ||
-                    meta.questionObj.QuesStyle == QuestionStyle.TrueOrFalse))
+                    (meta.questionObj.QuesStyle == QuestionStyle.SINGLE_CHOICE ||
+                    meta.questionObj.QuesStyle == QuestionStyle.MULTI_CHOICE))
                 {
                     //显示多选适合提示内容
                     UIMessageDisptcher.Instance.PushMessage("PictureTeacherSendQuestionHint");
@@ -1298,7 +1306,7 @@ namespace CaldeTix.Process.WhiteBoard
             }
             else
             {
-                classSession.Whiteborad().DrawImageURL(insertDrop, meta.m_sUrl, ImageDrawType.ImageToCurrentPage);
+                classSession.Whiteborad().DrawImageURL(insertDrop, meta.m_sUrl, ImageDrawType.BOTH);
             }
 
             whiteBoard.SetNextFocus();
@@ -1383,7 +1391,7 @@ namespace CaldeTix.Process.WhiteBoard
             bg.DoWork += new DoWorkEventHandler((s, e) =>
             {
                 ProcessResult pr = TeacherApi.Instance.GetClassTimeConfig();
-                if (pr.Code == ResultCode.Success && pr.AttachData != null)
+                if (pr.Code == ResultCode.Sucess && pr.AttachData != null)
                 {
                     TeacherClassTimeConfig ttc = (TeacherClassTimeConfig)pr.AttachData;
                     // Written from the worker thread and read by showEndClassTip on whatever
@@ -1414,7 +1422,7 @@ namespace CaldeTix.Process.WhiteBoard
             bg.DoWork += new DoWorkEventHandler((s, e) =>
             {
                 ProcessResult pr = StudentApi.Instance.GetClassTimeConfig();
-                if (pr.Code == ResultCode.Success && pr.AttachData != null)
+                if (pr.Code == ResultCode.Sucess && pr.AttachData != null)
                 {
                     StudentClassTimeConfig ttc = (StudentClassTimeConfig)pr.AttachData;
                     if (ttc != null && ttc.lessonReportNoticeTime != null)
@@ -1438,7 +1446,7 @@ namespace CaldeTix.Process.WhiteBoard
             // gap. 3,000,000 ms gives 50.
             int totalTime = (int)TimeHelper.GetTwoTimeDiffMS(Global.GetClassStartTime(), Global.GetClassEndTime()) / 60000;
             //非有无限剩余课时提示
-            if (Global.GetClassType() != LessonType.LessonFreeTrial &&
+            if (Global.GetClassType() != LessonType.TrialLesson &&
                 Global.GetUsertype() == UserType.Teacher && !classTipHelper.IsShowedClassTip())
             {
                 // This is an exact-minute match, so it fires only if the call arrives in that
@@ -1458,14 +1466,14 @@ namespace CaldeTix.Process.WhiteBoard
                 return;
             }
             //试听课提示
-            if (Global.GetClassType() == LessonType.LessonFreeTrial &&
+            if (Global.GetClassType() == LessonType.TrialLesson &&
                 Global.GetUsertype() == UserType.Teacher && !classTipHelper.IsShowedClassTip())
             {
                 // Trial lessons get one toast at minute 15, then the tip is marked so it is not
                 // shown again.
                 if (curTotalMintus == 15)
                 {
-                    ShowToast(EnumHelper.GetDescription(TeacherToastText.TostOsce, true));
+                    ShowToast(EnumHelper.GetDescription(TeacherToastText.TextQA15miniutes, true));
                     classTipHelper.UpdateClassTipConfig();
                 }
             }
@@ -1480,7 +1488,7 @@ namespace CaldeTix.Process.WhiteBoard
         {
             FreeClassBalance fcb = null;
             ProcessResult pr = TeacherApi.Instance.GetStuFreeClassBalance(Global.GetUserId());
-            if (pr.Code == ResultCode.Success && pr.AttachData != null)
+            if (pr.Code == ResultCode.Sucess && pr.AttachData != null)
             {
                 fcb = (FreeClassBalance)pr.AttachData;
             }
@@ -1530,25 +1538,25 @@ namespace CaldeTix.Process.WhiteBoard
             int totalPeriod = (int)e.Result;
             bool isPeriodEmpty = (totalPeriod == 0);
             int tpqcn = teacherQuitClassNoticeTime;
-            string freeClassResult = EnumHelper.GetDescription(TeacherToastText.TostAllFreeClass, true);
+            string freeClassResult = EnumHelper.GetDescription(TeacherToastText.TextTimeToClassOver2, true);
             // The four branches cover every pairing of an empty balance with a zero notice time. A
             // non-zero notice time is put in front of the text, e.g. "5" followed by the
             // remaining-periods description.
             if (isPeriodEmpty && tpqcn == 0)
             {
-                freeClassResult = EnumHelper.GetDescription(TeacherToastText.TostNoAlert, true);
+                freeClassResult = EnumHelper.GetDescription(TeacherToastText.TextTimeToClassOver, true);
             }
             else if (isPeriodEmpty && tpqcn != 0)
             {
-                freeClassResult = tpqcn.ToString() + EnumHelper.GetDescription(TeacherToastText.TostNoFreeClass, true);
+                freeClassResult = tpqcn.ToString() + EnumHelper.GetDescription(TeacherToastText.TextTimeToClassOverAfterMinutes, true);
             }
             else if (!isPeriodEmpty && tpqcn == 0)
             {
-                freeClassResult = EnumHelper.GetDescription(TeacherToastText.TostAllFreeClass, true);
+                freeClassResult = EnumHelper.GetDescription(TeacherToastText.TextTimeToClassOver2, true);
             }
             else if (!isPeriodEmpty && tpqcn != 0)
             {
-                freeClassResult = tpqcn.ToString() + EnumHelper.GetDescription(TeacherToastText.TostSurplusFreeClass, true);
+                freeClassResult = tpqcn.ToString() + EnumHelper.GetDescription(TeacherToastText.TextTimeToClassOver2AfterMinutes, true);
             }
             //非Osve类型的课程类型通知老师还有多少绑定课时数或者剩余课时数
             //显示Toast
@@ -1574,7 +1582,7 @@ namespace CaldeTix.Process.WhiteBoard
         {
             // Every toast is shown at the board's centre with a fixed value of 2, whatever seconds
             // ClassJoinLeaveToast was given.
-            WBToast.ShowToast(ToastType.Normal, tip, whiteBoard, ShowLocation.MiddleCenter, 2);
+            YxFudao_PC.View.ToastShowControl.ShowToast(YxFudao_PC.View.ToastType.None, tip, whiteBoard, YxFudao_PC.View.ShowLocation.CenterParent, 2);
         }
 
         /// <summary>

@@ -10,6 +10,7 @@ using TalveLix.Models;
 using TalveLix.Process.IM;
 using TalveLix.Util;
 using YxFudao_PC.Model;
+using YxFudao_PC.UtilityHelper;
 
 namespace YxFudao_PC.ComponentV2.IM
 {

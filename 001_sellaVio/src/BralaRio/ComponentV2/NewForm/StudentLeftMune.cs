@@ -12,7 +12,7 @@ using FrmUpdate = YxFudao_PC.ComponentV2.More.FrmUpdate;
 using FrmAlert = YxFudao_PC.ComponentV2.Common.FrmAlert;
 using CaldeTix.Component.Feedback;
 using System.IO;
-using YxFudao_PC.ComponentV2.StudentClient;
+using Log = TalveLix.Log;
 using TalveLix.Log;
 
 namespace YxFudao_PC.ComponentV2.NewForm
@@ -49,7 +49,7 @@ namespace YxFudao_PC.ComponentV2.NewForm
                     Image headImage = null;
                     Task.Run(() =>
                     {
-                        headImage = ImageHelperV2.GetImageFormUrl(url);
+                        headImage = Utility.HeadUrlToImage(url);
 
                     }).ContinueWith(t =>
                     {
@@ -389,7 +389,7 @@ namespace YxFudao_PC.ComponentV2.NewForm
                     {
                         string zipName = "agora_rtc_log.log.zip";
                         FileHelper.UploadAgoraLog("agora_rtc_log.log", zipName);
-                        TalveLix.Log.StaticLogInfoBll.Instance.ForceUploadLog(showToast:false);
+                        TalveLix.Log.StaticLogInfoBll.Instance.ForceUploadLog(false, true);
                     }
                     catch (Exception ex)
                     {

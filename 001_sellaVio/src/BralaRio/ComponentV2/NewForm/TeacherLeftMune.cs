@@ -42,7 +42,7 @@ namespace YxFudao_PC.ComponentV2.NewForm
                     // marshalled back with BeginInvoke. The queued call cannot run until this
                     // setter has returned, so the default image set below is shown first and the
                     // downloaded image replaces it afterwards.
-                    Task.Run(() => { headImage = ImageHelperV2.GetImageFormUrl(v); }).ContinueWith(t =>
+                    Task.Run(() => { headImage = Utility.HeadUrlToImage(v); }).ContinueWith(t =>
                     {
                         if (headImage != null)
                             this.BeginInvoke(new MethodInvoker(() => { hi_UserHeadImage.HeadImageIcon = headImage; }));

@@ -237,7 +237,7 @@ namespace YxFudao_PC.ComponentV2.StudentOnlineOrder
             Task.Run(() =>
             {
                 MethodInvoker mi = null;
-                info.Icon = ImageHelperV2.GetImageFormUrl(info.AvatarUrl);
+                info.Icon = Utility.HeadUrlToImage(info.AvatarUrl);
                 if (info.Icon != null)
                 {
                     if (mi == null)

@@ -35,7 +35,7 @@ namespace YxFudao_PC.View.ClassRoom_new
         /// </summary>
         private BackgroundShadow background_shadow;
         private System.Timers.Timer itemShowTimer = null;
-        private YxFudao_PC.Component.Popup curPopup = null;
+        private PopupTool.Popup curPopup = null;
         /// <summary>
         /// 显示的目标
         /// </summary>
@@ -212,7 +212,7 @@ namespace YxFudao_PC.View.ClassRoom_new
         /// </summary>
         public void StartShow(ShowLocation showlocate = ShowLocation.CenterParent)
         {
-            curPopup = new YxFudao_PC.Component.Popup(this);
+            curPopup = new PopupTool.Popup(this);
             curPopup.DropShadowEnabled = false;
             curPopup.VisibleChanged += new EventHandler(curPopup_VisibleChanged);
 

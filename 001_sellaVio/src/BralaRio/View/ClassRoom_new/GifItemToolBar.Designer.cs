@@ -22,7 +22,7 @@ namespace YxFudao_PC.View.ClassRoom_new
         /// </summary>
         public event PopupVisibleDelegate dlg_PopupVisibleDelegate;
 
-        private YxFudao_PC.Component.Popup curPopup;
+        private PopupTool.Popup curPopup;
         public bool PopupVisible
         {
             get
@@ -73,7 +73,7 @@ namespace YxFudao_PC.View.ClassRoom_new
             {
                 this.IsShowSkin = false;
                 this.IsSkinCanAddToMainParent = false;
-                curPopup = new YxFudao_PC.Component.Popup(this);
+                curPopup = new PopupTool.Popup(this);
                 curPopup.VisibleChanged += new EventHandler(curPopup_VisibleChanged);
                 curPopup.DropShadowEnabled = false;
             }

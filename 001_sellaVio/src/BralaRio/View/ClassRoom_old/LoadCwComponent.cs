@@ -842,7 +842,7 @@ namespace YxFudao_PC.View.ClassRoom_old
             this.Panel_percent.BackColor = System.Drawing.Color.White;
             this.Panel_percent.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(197)))), ((int)(((byte)(233)))), ((int)(((byte)(248)))));
             this.Panel_percent.BorderNoneColor = System.Drawing.Color.FromArgb(((int)(((byte)(197)))), ((int)(((byte)(233)))), ((int)(((byte)(248)))));
-            this.Panel_percent.BorderSideVisual = YxFudao_PC.Component.PanelEx.BorderVisualSide.Left | YxFudao_PC.Component.PanelEx.BorderVisualSide.Right;
+            this.Panel_percent.BorderSideVisual = 10;
             this.Panel_percent.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Panel_percent.BorderWidth = 1;
             this.Panel_percent.Controls.Add(this.label1);
@@ -1028,7 +1028,7 @@ namespace YxFudao_PC.View.ClassRoom_old
             // 
             this.panel_cb.BorderColor = System.Drawing.Color.Black;
             this.panel_cb.BorderNoneColor = System.Drawing.Color.Black;
-            this.panel_cb.BorderSideVisual = YxFudao_PC.Component.PanelEx.BorderVisualSide.Left | YxFudao_PC.Component.PanelEx.BorderVisualSide.Top | YxFudao_PC.Component.PanelEx.BorderVisualSide.Right | YxFudao_PC.Component.PanelEx.BorderVisualSide.Bottom;
+            this.panel_cb.BorderSideVisual = 15;
             this.panel_cb.BorderWidth = 1;
             this.panel_cb.Controls.Add(this.lbl_SeletedItemName);
             this.panel_cb.Controls.Add(this.pic_arrow);

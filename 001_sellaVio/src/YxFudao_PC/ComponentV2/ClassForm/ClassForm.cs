@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using YxFudao_PC.ComponentV2.Common;
 using YxFudao_PC.UtilityHelper;
-using TalveLix.Component.Old;
 using TalveLix.Log;
 using YxFudao_PC.VersionController;
 using YxFudao_PC.View;
@@ -109,7 +108,7 @@ namespace YxFudao_PC.ComponentV2.ClassForm
         {
             // Only 0 selects the old inner version. Every other value shows the new one.
             string version = flag == 0 ? VersionHelper.Instance.InnerOldVersion : VersionHelper.Instance.InnerNewVersion;
-            this.lbl_Version.Text = string.Format("好分数辅导 V{0}{1}-{2}", Utility.Utility.GetAppVersion(), Global.IsTestEnv() ? "-测试环境" : "", version);
+            this.lbl_Version.Text = string.Format("好分数辅导 V{0}{1}-{2}", Utility.GetAppVersion(), Global.IsTestEnv() ? "-测试环境" : "", version);
         }
 
         private void btn_CustService_MouseClick(object sender, MouseEventArgs e)

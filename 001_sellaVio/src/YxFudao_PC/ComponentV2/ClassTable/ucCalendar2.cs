@@ -248,7 +248,7 @@ namespace YxFudao_PC.ComponentV2.ClassTable
                     {
                         Common.FrmLoading.Instance.CloseLoading();
                     }
-                    if (rst.Code == Model.ResultCode.Sucess)
+                    if (rst.Code == TalveLix.Http.ResultCode.Sucess)
                     {
                         // Every cell's list is cleared first, so a reload replaces lessons instead
                         // of adding them a second time.

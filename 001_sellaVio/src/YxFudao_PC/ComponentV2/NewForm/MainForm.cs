@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using TalveLix;
 using TalveLix.Component;
-using TalveLix.Component.Old;
 using TalveLix.Log;
 using CaldeTix.Component;
 using FenvaTix.Core.Classroom.Helper;
@@ -23,6 +22,7 @@ using YxFudao_PC.ComponentV2.StudentOnlineOrder;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.ProcessV2.Common;
 using Constants = YxFudao_PC.ProcessV2.Common.Constants;
+using FrmAlert = YxFudao_PC.ComponentV2.Common.FrmAlert;
 using YxFudao_PC.ProcessV2.Main;
 using YxFudao_PC.Properties;
 using YxFudao_PC.UtilityHelper;
@@ -719,7 +719,7 @@ namespace YxFudao_PC.ComponentV2.NewForm
                 // message.
                 SizeF fontSize = g.MeasureString(msg, f);
 
-                TalveLix.Component.Old.ToastShowControl.ShowToast(TalveLix.Component.Old.ToastType.None, msg, fontSize, Color.FromArgb(100, 0, 0, 0), Color.Black, null, TalveLix.Component.Old.ShowLocation.CenterParent, 2);
+                YxFudao_PC.View.ToastShowControl.ShowToast(YxFudao_PC.View.ToastType.None, msg, fontSize, Color.FromArgb(100, 0, 0, 0), Color.Black, null, YxFudao_PC.View.ShowLocation.CenterParent, 2);
             }
         }
         #endregion

@@ -65,6 +65,47 @@ namespace YxFudao_PC.ComponentV2.Resource
         }
 
         /// <summary>
+        /// Selects top-level item index through the click path, or its first sub-item when it has
+        /// sub-items, so the subscriber loads that chapter. An index outside the list does nothing.
+        /// </summary>
+        public void SelectFirstItem(int index)
+        {
+            if (index < 0 || index >= list.Count) return;
+            ResJiangyiItemInfo info = list[index];
+            ResJiangyiItemInfo target = info.Subs.Count > 0 ? info.Subs[0] : info;
+            if (target.bindCrt != null)
+            {
+                JiangyiMenuItemEventHandle(target.bindCrt);
+            }
+        }
+
+        /// <summary>
+        /// Selects, through the click path, the item or sub-item whose pages (AttachData as
+        /// List&lt;LessonImgMeta&gt;) contain meta. Nothing happens when no item holds it or it is
+        /// already the selected one.
+        /// </summary>
+        public void SelectByMeta(YxFudao_PC.SynerelApi.LessonImgMeta meta)
+        {
+            if (meta == null) return;
+            foreach (ResJiangyiItemInfo info in list)
+            {
+                List<ResJiangyiItemInfo> candidates = info.Subs.Count > 0 ? info.Subs : new List<ResJiangyiItemInfo>() { info };
+                foreach (ResJiangyiItemInfo c in candidates)
+                {
+                    var pages = c.AttachData as List<YxFudao_PC.SynerelApi.LessonImgMeta>;
+                    if (pages != null && pages.Contains(meta) && c.bindCrt != null)
+                    {
+                        if (!c.bindCrt.Selected)
+                        {
+                            JiangyiMenuItemEventHandle(c.bindCrt);
+                        }
+                        return;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
         /// Each top-level control must be built before the loop reads Subs[..].bindCrt, because the
         /// item constructor is what sets those links.
         /// </summary>

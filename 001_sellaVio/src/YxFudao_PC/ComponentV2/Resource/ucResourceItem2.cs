@@ -11,7 +11,6 @@ using TalveLix.Models;
 using TalveLix.Http;
 using TalveLix.Common;
 using TalveLix.Process.Resource;
-using TalveLix.Component.Old;
 using CaldeTix.Component.DrawBoardTools;
 using TalveLix.Component;
 using TalveLix.Log;

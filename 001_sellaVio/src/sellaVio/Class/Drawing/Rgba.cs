@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 using sellaVio.UtilityHelper;
-using CSkin;
 using Newtonsoft.Json;
 
 namespace sellaVio.Class.Drawing

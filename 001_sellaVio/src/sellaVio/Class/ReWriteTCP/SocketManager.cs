@@ -52,11 +52,26 @@ namespace sellaVio.Class.ReWriteTCP
         #endregion
         #region Start
      
-        public void Start()
+        /// <summary>
+        /// 发起异步连接；连接无法发起时返回false
+        /// </summary>
+        public bool Start()
         {
-            
-            _socket.ConnectAsync(_saea);
-          
+            try
+            {
+                // ConnectAsync returns false when the connect completed at once; Completed is not
+                // raised then, so the completion handler runs here.
+                if (!_socket.ConnectAsync(_saea))
+                {
+                    OnConnectedCompleted(_socket, _saea);
+                }
+                return true;
+            }
+            catch (Exception ex)
+            {
+                LogManager.WriteError("SocketManager.Start发起连接失败 ex= " + ex.Message, ex);
+                return false;
+            }
         }
         #endregion
         #region Connected

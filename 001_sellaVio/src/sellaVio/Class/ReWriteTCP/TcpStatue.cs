@@ -23,7 +23,11 @@ namespace sellaVio.Class.ReWriteTCP
            /// <summary>
            /// 程序退出状态
            /// </summary>
-           End
+           End,
+           /// <summary>
+           /// 已发起TCP连接，等待连接和认证完成
+           /// </summary>
+           Connecting
        }
     }
 }

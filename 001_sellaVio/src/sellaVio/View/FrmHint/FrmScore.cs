@@ -1,4 +1,4 @@
-using YxFudao_PC.View.ClassRoom_old;
+using YxFudao_PC.View.ClassRoom_new;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
