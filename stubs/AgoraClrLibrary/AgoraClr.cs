@@ -267,7 +267,7 @@ namespace AgoraClrLibrary
             Post(() =>
             {
                 if (onLastmileQuality != null) onLastmileQuality(0);
-                if (probe && onLastmileProbeResult != null) onLastmileProbeResult(new ClrLastmileProbeResult { state = 3 });
+                if (probe && onLastmileProbeResult != null) onLastmileProbeResult(new ClrLastmileProbeResult { state = LASTMILE_PROBE_RESULT_STATE.LASTMILE_PROBE_RESULT_UNAVAILABLE });
             });
         }
 

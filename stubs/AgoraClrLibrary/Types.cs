@@ -76,10 +76,17 @@ namespace AgoraClrLibrary
     }
 
     /// <summary>state: 1 complete, 2 incomplete (no bandwidth estimate), 3 unavailable.</summary>
+    public enum LASTMILE_PROBE_RESULT_STATE
+    {
+        LASTMILE_PROBE_RESULT_COMPLETE = 1,
+        LASTMILE_PROBE_RESULT_INCOMPLETE_NO_BWE = 2,
+        LASTMILE_PROBE_RESULT_UNAVAILABLE = 3
+    }
+
     public class ClrLastmileProbeResult
     {
-        public int state;
-        public uint rtt;
+        public LASTMILE_PROBE_RESULT_STATE state;
+        public int rtt;
         public ClrLastmileProbeOneWayResult uplinkReport = new ClrLastmileProbeOneWayResult();
         public ClrLastmileProbeOneWayResult downlinkReport = new ClrLastmileProbeOneWayResult();
     }

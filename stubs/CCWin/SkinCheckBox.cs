@@ -17,6 +17,13 @@ namespace CCWin.SkinControl
             Graphics g = e.Graphics;
             Color back = c.BackColor.A == 0 && c.Parent != null ? c.Parent.BackColor : c.BackColor;
             using (SolidBrush b = new SolidBrush(Color.FromArgb(255, back))) g.FillRectangle(b, c.ClientRectangle);
+            if (c.BackColor.A < 255 && c.Parent != null && c.Parent.BackgroundImage != null)
+            {
+                // a transparent box shows the part of the parent's background image behind it
+                g.TranslateTransform(-c.Left, -c.Top);
+                g.DrawImage(c.Parent.BackgroundImage, c.Parent.ClientRectangle);
+                g.ResetTransform();
+            }
             g.SmoothingMode = SmoothingMode.AntiAlias;
             int w = boxWidth > 0 ? boxWidth : 14;
             Rectangle box = new Rectangle(1, (c.Height - w) / 2, w, w);

@@ -74,8 +74,28 @@ namespace LocalBackend
                 lock (Store.Lock) r.S.User["notifyRead"] = J.NowMs();
                 return Ok(new JsonObject());
             });
-            Map("GET", "/v1/user-center/today-credit-info", Auth.Session, r => Ok(ReadOnly("todayCreditInfo", new JsonArray())));
-            Map("POST", "/v1/user-center/learning-info", Auth.Session, r => Ok(new JsonObject { ["isSuccess"] = true }));
+            Map("GET", "/v1/user-center/today-credit-info", Auth.Session, r =>
+            {
+                var today = TodayTasks(r.S);
+                var ops = (r.Q["operation"] ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(o => { int n; int.TryParse(o, out n); return n; })
+                    .DefaultIfEmpty().Where(o => o != 0).ToList();
+                if (ops.Count == 0) ops = today.Select(t => J.I(t, "operation")).Distinct().ToList();
+                return Ok(J.ToArray(ops.Select(op => (JsonNode)new JsonObject
+                {
+                    ["taskId"] = "task" + op, ["operation"] = op, ["desc"] = J.S(Config("taskRewards")[op.ToString()], "desc"),
+                    ["count"] = today.Count(t => J.I(t, "operation") == op), ["creditSum"] = today.Where(t => J.I(t, "operation") == op).Sum(t => J.I(t, "rewardNum")),
+                })));
+            });
+            Map("POST", "/v1/user-center/learning-info", Auth.Session, r =>
+            {
+                JsonObject info = J.Clone(r.Json).AsObject();
+                info["id"] = Store.NewId("learn");
+                info["user"] = r.S.Username;
+                info["time"] = J.NowMs();
+                lock (Store.Lock) Store.Arr("learningInfo").Add(info);
+                Store.Save();
+                return Ok(new JsonObject { ["id"] = J.S(info, "id") });
+            });
             Map("POST", "/v1/users/close-window", Auth.Session, r => Ok(new JsonObject()));
             Map("POST", "/v1/users/message-token", Auth.Session, r => Ok(new JsonObject { ["code"] = 0, ["msg"] = "", ["data"] = new JsonObject { ["token"] = r.S.Token } }));
 
@@ -116,7 +136,7 @@ namespace LocalBackend
             Map("GET", "/v1/teachers/relationship/list", Auth.Session, r =>
             {
                 JsonObject st = StudentOf(r.S);
-                IEnumerable<string> ids = (st["teachers"] as JsonArray ?? new JsonArray()).Select(n => (string)n)
+                IEnumerable<string> ids = (st["teachers"] as JsonArray ?? new JsonArray()).Select(J.T)
                     .Concat(Store.Lessons.Where(l => J.S(l, "studentId") == J.S(st, "id")).Select(l => J.S(l, "teacherId"))).Distinct();
                 return Ok(J.ToArray(ids.Select(Store.UserById).Where(t => t != null).Select(t => (JsonNode)new JsonObject
                 {
@@ -138,7 +158,7 @@ namespace LocalBackend
             {
                 JsonArray ids = r.Json["sessionIds"] as JsonArray ?? new JsonArray();
                 JsonArray res = new JsonArray();
-                foreach (string id in ids.Select(n => (string)n))
+                foreach (string id in ids.Select(J.T))
                 {
                     JsonObject pb = Playback(id);
                     bool has = pb != null && !string.IsNullOrEmpty(J.S(pb, "url"));
@@ -190,8 +210,43 @@ namespace LocalBackend
             Map("GET", "/v1/payments/fees/records", Auth.Session, r => Records(r, "fees"));
             Map("GET", "/v2/payments/periods/records", Auth.Session, r => Records(r, "periodRecords"));
             Map("GET", "/v1/payments/assets-brief", Auth.Session, r => Ok(J.Clone(StudentOf(r.S)["assets"]) ?? new JsonObject()));
-            Map("POST", "/v1/tasks/task-operation", Auth.Session, r => Ok(new JsonArray()));
-            Map("POST", "/v1/tasks/class-task-operation", Auth.Session, r => Ok(new JsonObject()));
+            // Tasks: each operation code earns the credits config.taskRewards gives it, once per session and code.
+            Map("POST", "/v1/tasks/task-operation", Auth.Session, r =>
+            {
+                int op = r.AI("code");
+                if (op == 0) return Err(1001, "PARAM_ERR: code");
+                JsonObject st = StudentOf(r.S);
+                string sessionId = r.A("sessionId");
+                lock (Store.Lock)
+                {
+                    JsonArray log = st["taskLog"] as JsonArray;
+                    if (log == null) { log = new JsonArray(); st["taskLog"] = log; }
+                    if (sessionId.Length > 0 && log.Any(t => J.I(t, "operation") == op && J.S(t, "sessionId") == sessionId))
+                        return Ok(new JsonArray());
+                    JsonObject reward = Config("taskRewards")[op.ToString()] as JsonObject;
+                    JsonObject entry = new JsonObject
+                    {
+                        ["taskId"] = "task" + op, ["operation"] = op, ["stageName"] = J.S(reward, "desc"), ["rewardNum"] = J.I(reward, "credits", 1),
+                        ["sessionId"] = sessionId, ["time"] = J.NowMs(),
+                    };
+                    log.Add(entry);
+                    JsonObject assets = st["assets"] as JsonObject;
+                    if (assets == null) { assets = new JsonObject(); st["assets"] = assets; }
+                    assets["credits"] = J.I(assets, "credits") + J.I(entry, "rewardNum");
+                    Store.Save();
+                    return Ok(new JsonArray(new JsonObject { ["taskId"] = J.S(entry, "taskId"), ["operation"] = op, ["stageName"] = J.S(entry, "stageName"), ["rewardNum"] = J.I(entry, "rewardNum") }));
+                }
+            });
+            Map("POST", "/v1/tasks/class-task-operation", Auth.Session, r =>
+            {
+                string owner = LessonOwner(r.S);
+                DateTime today = DateTime.Today;
+                return Ok(new JsonObject
+                {
+                    ["dailyCredits"] = TodayTasks(r.S).Sum(t => J.I(t, "rewardNum")),
+                    ["dailyPeriods"] = Store.Lessons.Count(l => J.S(l, "studentId") == owner && J.FromMs(J.L(l, "startTime")).Date == today),
+                });
+            });
             Map("GET", "/v1/formal-lessons/teacher/video-auth", Auth.Session, r => Ok(new JsonObject { ["isOpenVideo"] = J.B(r.S.User, "videoOpen") }));
             Map("GET", "/v1/lessons/students/video-auth", Auth.Session, r =>
             {
@@ -243,34 +298,59 @@ namespace LocalBackend
             Map("GET", "/v1/students/{id}/free-periods", Auth.Session, r => Ok(J.Clone(Store.User(r.P[0])?["freePeriodBalance"]) ?? new JsonObject()));
             Map("POST", "/v1/students/{id}/free-periods", Auth.Session, r => Ok(J.Clone(Store.User(r.P[0])?["freePeriodBalance"]) ?? new JsonObject()));
 
+            // ---- the web pages the login form opens (register, forgot password): {this}/web
+            Map("GET", "/web/account/{page}", Auth.None, r => new Raw(200, "text/html;charset=UTF-8", System.Text.Encoding.UTF8.GetBytes(
+                "<html><body><h3>" + (r.P[0] == "register" ? "注册" : "找回密码") + "</h3><p>本地服务：账号由 seed.json 提供（userType=" +
+                System.Net.WebUtility.HtmlEncode(r.Q["userType"] ?? "") + "）。</p></body></html>")));
+
             // ---- captcha
             Map("POST", "/v3/slider-captcha", Auth.None, r => Ok(Captcha.New(r.AI("expire", 600))));
 
             // ---- log upload (the login token in the Token / Authorization header)
-            Map("POST", "/upload", Auth.None, r => LogUpload(r, r.R.Headers["Token"]));
-            Map("POST", "/fetch_upload", Auth.None, r => LogUpload(r, r.R.Headers["Token"]));
-            Map("POST", "/qos/upload", Auth.None, r => LogUpload(r, r.R.Headers["Authorization"]));
-            Map("POST", "/permission/action", Auth.None, r => LogUpload(r, r.R.Headers["Token"] ?? r.R.Headers["Authorization"]));
+            // (addresses: HFSFD_RT_LOG_URL = {this}/rt-log, HFSFD_RT_QOS_URL = {this}/qos, the event log service = {this}/log-serv)
+            Map("POST", "/rt-log/upload", Auth.None, r => LogUpload(r, r.R.Headers["Token"]));
+            Map("POST", "/rt-log/fetch_upload", Auth.None, r => LogUpload(r, r.R.Headers["Token"]));
+            Map("POST", "/qos", Auth.None, r => LogUpload(r, r.R.Headers["Authorization"]));
+            Map("POST", "/log-serv/permission", Auth.None, r =>
+            {
+                string device = r.A("deviceId");
+                if (device.Length == 0) return Err(1001, "PARAM_ERR: deviceId");
+                string key;
+                lock (Store.Lock)
+                {
+                    key = J.S(Store.Obj("eventLogKeys"), device);
+                    if (key.Length == 0) { key = Random(8); Store.Obj("eventLogKeys")[device] = key; }
+                }
+                return Ok(new JsonObject { ["permission"] = 1, ["uploadKey"] = key, ["degradationTime"] = 0 });
+            });
+            Map("POST", "/log-serv/action", Auth.None, r =>
+            {
+                string id = Store.NewId("ev");
+                string dir = System.IO.Path.Combine(Store.FilesDir, "events");
+                System.IO.Directory.CreateDirectory(dir);
+                System.IO.File.WriteAllBytes(System.IO.Path.Combine(dir, id + ".json"), r.Raw);
+                return Ok(new JsonObject { ["submitStatus"] = 1, ["msgId"] = id });
+            });
 
-            // ---- update service
-            Map("GET", "/release/releasePackageInfo", Auth.None, Release);
-            Map("POST", "/login", Auth.None, r =>
+            // ---- update service (address: {this}/fd-update for the client's update check and the publish tool)
+            Map("GET", "/fd-update/release/releasePackageInfo", Auth.None, Release);
+            Map("POST", "/fd-update/login", Auth.None, r =>
             {
                 JsonObject u = Store.UserByName(r.A("userName").Length > 0 ? r.A("userName") : r.A("username"));
                 if (u == null || J.S(u, "password") != r.A("password") || !J.B(u, "publisher")) return Err(1005, "AUTH_FAIL");
                 return Ok(new JsonObject { ["userName"] = J.S(u, "username") });
             });
-            Map("POST", "/package", Auth.Session, r => { lock (Store.Lock) Store.Arr("packages").Add(J.Clone(r.Json)); Store.Save(); return Ok(new JsonObject()); });
-            Map("POST", "/release", Auth.Session, r => { lock (Store.Lock) Store.Obj("versions")["release"] = J.Clone(r.Json); Store.Save(); return Ok(new JsonObject()); });
+            Map("POST", "/fd-update/package", Auth.Session, r => { lock (Store.Lock) Store.Arr("packages").Add(J.Clone(r.Json)); Store.Save(); return Ok(new JsonObject()); });
+            Map("POST", "/fd-update/release", Auth.Session, r => { lock (Store.Lock) Store.Obj("versions")["release"] = J.Clone(r.Json); Store.Save(); return Ok(new JsonObject()); });
 
-            // ---- notification centre (Token header = login token)
-            Map("GET", "/message/inbox", Auth.None, r =>
+            // ---- notification centre (address {this}/message-center; Token header = login token)
+            Map("GET", "/message-center/message/inbox", Auth.None, r =>
             {
                 Session s = SessionOfToken(r.R.Headers["Token"] ?? r.R.Headers["Authorization"]) ?? r.S;
                 if (s == null) return Err(1101, "INVALID_COOKIE");
                 return Ok(new JsonObject { ["list"] = J.Clone(s.User["inbox"]) ?? new JsonArray() });
             });
-            Map("GET", "/message/{id}", Auth.None, r =>
+            Map("GET", "/message-center/message/{id}", Auth.None, r =>
             {
                 Session s = SessionOfToken(r.R.Headers["Token"] ?? r.R.Headers["Authorization"]) ?? r.S;
                 if (s == null) return Err(1101, "INVALID_COOKIE");
@@ -351,7 +431,7 @@ namespace LocalBackend
             JsonObject st = StudentOf(r.S);
             var teachers = Store.Users.Where(u => J.S(u, "role") == "teacher")
                 .Where(u => subject <= 0 || J.I(u, "subject") == subject)
-                .Where(u => grade <= 0 || (u["gradeLevels"] as JsonArray ?? new JsonArray()).Any(g => (int)g == grade))
+                .Where(u => grade <= 0 || (u["gradeLevels"] as JsonArray ?? new JsonArray()).Any(g => J.T(g) == grade.ToString()))
                 .Where(u => search.Length == 0 || J.S(u, "familyName").Contains(search) || J.S(u, "name").Contains(search) || J.S(u, "username").Contains(search))
                 .ToList();
             return Ok(J.ToArray(teachers.Skip(start).Take(limit).Select(t => (JsonNode)new JsonObject
@@ -361,9 +441,16 @@ namespace LocalBackend
                 ["subjects"] = new JsonArray(J.S(t, "subject")), ["subjectTexts"] = new JsonArray(J.S(t, "subjectText")),
                 ["grades"] = J.Clone(t["grades"]) ?? new JsonArray(), ["periodTexts"] = J.Clone(t["periodTexts"]) ?? new JsonArray(),
                 ["levelText"] = J.S(t, "levelText"), ["locale"] = J.S(t, "locale"), ["judgementScore"] = J.L(t, "judgementScore", 5),
-                ["boundRelationship"] = (st["teachers"] as JsonArray ?? new JsonArray()).Any(n => (string)n == J.S(t, "id")) ? 1 : 3,
+                ["boundRelationship"] = (st["teachers"] as JsonArray ?? new JsonArray()).Any(n => J.T(n) == J.S(t, "id")) ? 1 : 3,
                 ["isTyTeacher"] = Store.Lessons.Any(l => J.S(l, "teacherId") == J.S(t, "id") && J.S(l, "studentId") == J.S(st, "id") && J.I(l, "lessonType") == 1),
             })));
+        }
+
+        private static List<JsonNode> TodayTasks(Session s)
+        {
+            DateTime today = DateTime.Today;
+            lock (Store.Lock)
+                return (StudentOf(s)["taskLog"] as JsonArray ?? new JsonArray()).Where(t => J.FromMs(J.L(t, "time")).Date == today).ToList();
         }
 
         // ================================================================ chat records

@@ -97,7 +97,8 @@ namespace LocalBackend
         /// <summary>Adds a route; "{x}" in the pattern matches one path segment, "{*x}" the rest of the path.</summary>
         public static void Map(string method, string pattern, Auth auth, Func<Req, object> handler)
         {
-            string rx = "^" + Regex.Replace(Regex.Escape(pattern).Replace(@"\{", "{"), @"\{\*?(\w+)}", m => m.Value.StartsWith("{*") ? "(.+)" : "([^/]+)") + "$";
+            string rx = "^" + string.Concat(Regex.Split(pattern, @"(\{\*?\w+\})").Select(part =>
+                part.StartsWith("{*") ? "(.+)" : part.StartsWith("{") ? "([^/]+)" : Regex.Escape(part))) + "$";
             routes.Add(new Route { Method = method, Pattern = new Regex(rx, RegexOptions.IgnoreCase), Auth = auth, Handler = handler });
         }
 

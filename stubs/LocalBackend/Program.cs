@@ -2,7 +2,8 @@
 // classroom core's RTC/room service, version/update services, captcha, log upload), the TCP chat gate, the UDP
 // time sync, the KS3 file store and the RTM relay, all answering from one store (seed.json, copied into the
 // data folder on the first start and kept there).
-// Usage: LocalBackend [--http-port 17080] [--gate-port 17081] [--udp-port 17080] [--data DIR] [--seed FILE]
+// Usage: LocalBackend [--http-port 17080] [--gate-port 17081] [--udp-port 17080] [--data DIR] [--seed FILE] [--reset]
+// (--reset starts again from the seed, dropping what the data folder holds.)
 using System;
 using System.IO;
 using System.Threading;
@@ -20,8 +21,11 @@ namespace LocalBackend
         {
             string seed = Path.Combine(AppContext.BaseDirectory, "seed.json");
             DataDir = Path.Combine(Environment.GetEnvironmentVariable("XDG_RUNTIME_DIR") ?? Path.GetTempPath(), "yxfudao-backend");
-            for (int i = 0; i + 1 < args.Length; i += 2)
+            bool reset = false;
+            for (int i = 0; i < args.Length; i += 2)
             {
+                if (args[i] == "--reset") { reset = true; i--; continue; }
+                if (i + 1 >= args.Length) { Console.Error.WriteLine("missing value for " + args[i]); return 2; }
                 switch (args[i])
                 {
                     case "--http-port": HttpPort = int.Parse(args[i + 1]); break;
@@ -33,6 +37,7 @@ namespace LocalBackend
                 }
             }
             Directory.CreateDirectory(DataDir);
+            if (reset && File.Exists(Path.Combine(DataDir, "data.json"))) File.Delete(Path.Combine(DataDir, "data.json"));
             Store.Load(seed, DataDir);
             Gate.Start(GatePort);
             TimeSync.Start(UdpPort);

@@ -50,13 +50,21 @@ namespace LocalBackend
         /// <summary>"day" (days from today) and "at" ("HH:mm", local time) and "minutes" become startTime/endTime (ms).</summary>
         private static void MaterializeTime(JsonObject o)
         {
-            if (o["startTime"] != null || o["day"] == null) return;
-            DateTime day = DateTime.Today.AddDays((int)o["day"]);
-            TimeSpan at = TimeSpan.ParseExact((string)o["at"] ?? "19:00", @"hh\:mm", CultureInfo.InvariantCulture);
-            long start = J.ToMs(day + at);
+            if (o["startTime"] != null || (o["day"] == null && o["inMinutes"] == null)) return;
+            long start;
+            if (o["inMinutes"] != null)
+            {
+                DateTime now = DateTime.Now;
+                start = J.ToMs(new DateTime(now.Year, now.Month, now.Day, now.Hour, now.Minute, 0).AddMinutes((int)o["inMinutes"]));
+            }
+            else
+            {
+                DateTime day = DateTime.Today.AddDays((int)o["day"]);
+                start = J.ToMs(day + TimeSpan.ParseExact((string)o["at"] ?? "19:00", @"hh\:mm", CultureInfo.InvariantCulture));
+            }
             o["startTime"] = start;
             o["endTime"] = start + ((int?)o["minutes"] ?? 45) * 60000L;
-            o.Remove("day"); o.Remove("at"); o.Remove("minutes");
+            o.Remove("day"); o.Remove("at"); o.Remove("minutes"); o.Remove("inMinutes");
         }
 
         public static void Save()
@@ -129,13 +137,24 @@ namespace LocalBackend
             return v.GetValueKind() == JsonValueKind.String ? (string)v : v.ToJsonString();
         }
 
+        /// <summary>A node's text (a string's value, else its JSON).</summary>
+        public static string T(JsonNode n)
+        {
+            return n == null ? "" : n.GetValueKind() == JsonValueKind.String ? (string)n : n.ToJsonString();
+        }
+
         public static long L(JsonNode n, string key, long dflt = 0)
         {
             JsonNode v = n == null ? null : n[key];
             if (v == null) return dflt;
-            if (v.GetValueKind() == JsonValueKind.Number) return (long)v.GetValue<double>();
-            long r;
-            return long.TryParse((string)v, out r) ? r : dflt;
+            JsonValue jv = v as JsonValue;
+            if (jv == null) return dflt;
+            long l; int i; double d; string str;
+            if (jv.TryGetValue(out l)) return l;
+            if (jv.TryGetValue(out i)) return i;
+            if (jv.TryGetValue(out d)) return (long)d;
+            if (jv.TryGetValue(out str)) return long.TryParse(str, out l) ? l : double.TryParse(str, NumberStyles.Float, CultureInfo.InvariantCulture, out d) ? (long)d : dflt;
+            return double.TryParse(jv.ToJsonString(), NumberStyles.Float, CultureInfo.InvariantCulture, out d) ? (long)d : dflt;
         }
 
         public static int I(JsonNode n, string key, int dflt = 0)

@@ -23,6 +23,12 @@ namespace PopupTool
             content.SizeChanged += delegate { host.Size = content.Size; Size = content.Size; };
         }
 
+        /// <summary>Shows the popup under target, left edges aligned.</summary>
+        public void Show(Control target)
+        {
+            Show(target, new Point(0, target.Height));
+        }
+
         /// <summary>Shows the popup with its right edge at the left edge of target, moved by offset.</summary>
         public void ShowAtLeft(Control target, Point offset)
         {

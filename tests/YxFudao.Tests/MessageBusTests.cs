@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using TalveLix.Component;
 using Xunit;
@@ -32,7 +33,8 @@ namespace YxFudao.Tests
                 UIMessageDisptcher.Instance.PushMessage("NEW_MSG", "hi");
                 Assert.True(resources.Done.WaitOne(5000));
                 Assert.True(chat.Done.WaitOne(5000));
-                Assert.Equal(new[] { "REFRESH_RES:1", "SHOW_LOADING:yes" }, resources.Got.ToArray());
+                // the two loops run side by side, so the order between them is free
+                Assert.Equal(new[] { "REFRESH_RES:1", "SHOW_LOADING:yes" }, resources.Got.OrderBy(x => x).ToArray());
                 Assert.Equal(new[] { "NEW_MSG:hi" }, chat.Got.ToArray());
 
                 UIMessageDisptcher.Instance.UnRegisterMessageHandler(chat);

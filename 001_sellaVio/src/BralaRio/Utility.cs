@@ -639,7 +639,9 @@ namespace YxFudao_PC.UtilityHelper
         {
             try
             {
-                Dns.GetHostEntry("www.baidu.com");
+                string checkHost = ConfigurationHelper.getSetting("NET_CHECK_HOST");
+                if (string.IsNullOrEmpty(checkHost)) checkHost = "www.baidu.com";
+                Dns.GetHostEntry(checkHost);
                 return true;
             }
             catch (Exception xp)

@@ -55,8 +55,8 @@ namespace YxFudao_PC
         /// <summary>
         /// 上课窗口
         /// </summary>
-        private static YxFudao_PC.View.ClassRoom_old.DrawBoardMainForm _g_OldDrawBoard = null;
-        public static YxFudao_PC.View.ClassRoom_old.DrawBoardMainForm g_OldDrawBoard
+        private static System.Windows.Forms.UserControl _g_OldDrawBoard = null;
+        public static System.Windows.Forms.UserControl g_OldDrawBoard
         {
             get { return _g_OldDrawBoard; }
             set { _g_OldDrawBoard = value; TalveLix.Common.Global.g_OldDrawBoard = value; }

@@ -822,7 +822,12 @@ namespace sellaVio
         {
             try
             {
-                System.Net.Dns.GetHostEntry("www.baidu.com");
+                string checkHost = ConfigurationHelper.getSetting("NET_CHECK_HOST");
+                if (string.IsNullOrEmpty(checkHost))
+                {
+                    checkHost = "www.baidu.com";
+                }
+                System.Net.Dns.GetHostEntry(checkHost);
                 return true;
             }
             catch (Exception ex)

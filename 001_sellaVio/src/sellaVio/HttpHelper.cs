@@ -17,7 +17,11 @@ namespace YxFudao_PC
 
         public static void GetLaststVersion(AsyncCallback callback,string currentVersion)
         {
-            string url = "http://appvm.example/version/YOUR_VERSION_APP_ID";
+            string url = ConfigurationHelper.getSetting("APPVM_VERSION_URL");
+            if (string.IsNullOrEmpty(url))
+            {
+                url = "http://appvm.example/version/YOUR_VERSION_APP_ID";
+            }
             string strparams = "appVersion="+ currentVersion + "&deviceType=pc";
             HttpHelper.AsyncGet(callback, url, strparams);
         }

@@ -66,7 +66,12 @@ namespace FenvaTix.Core.CoreApi
         [Description("学生")]Student = 2,
         [Description("家长")]Parent = 3,
         [Description("咨询师")]Consultan=11,
-        [Description("规划师")]Planner=12
+        [Description("规划师")]Planner=12,
+        /// <summary>
+        /// The room's media service member (not a person); the observer toasts leave it out. Its
+        /// number is not in the tree; 99 keeps it apart from the person roles.
+        /// </summary>
+        [Description("媒体服务")]MediaSevice=99
     }
 
     /// <summary>

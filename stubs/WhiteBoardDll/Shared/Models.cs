@@ -45,8 +45,9 @@ namespace WhiteBoardDll
         public InsertImagePositionType positionType;
         public PointYType pointyType;
         public SyncImageShowType imgShowType;
-        public float scaleX;
-        public float scaleY;
+        /// <summary>Width (scaleX) and height (scaleY) as parts of the page width; 0 = the target rectangle's size.</summary>
+        public double scaleX;
+        public double scaleY;
         public string imgLocalPath;
 
         public InsertImageMeta Clone()

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using FenvaTix.Core;
+using CoreApi = FenvaTix.Core.CoreApi;
 
 namespace YxFudao_PC.Component
 {
@@ -107,20 +108,20 @@ namespace YxFudao_PC.Component
         {
             switch (device)
             {
-                case CoreApi.Device.pc:
+                case CoreApi.Device.Windows:
                     this.panel_DeviceIcon.BackgroundImage = global::YxFudao_PC.Properties.Resources.device_windows;
                     break;
-                case CoreApi.Device.mobIOS:
-                case CoreApi.Device.mobAndroid:
+                case CoreApi.Device.iOSPhone:
+                case CoreApi.Device.AndroidPhone:
                     this.panel_DeviceIcon.BackgroundImage = global::YxFudao_PC.Properties.Resources.device_phone;
                     break;
-                case CoreApi.Device.padIOS:
-                case CoreApi.Device.padAndroid:
+                case CoreApi.Device.iOSPad:
+                case CoreApi.Device.AndroidPad:
                     this.panel_DeviceIcon.BackgroundImage = global::YxFudao_PC.Properties.Resources.device_pad;
                     break;
-                // wxapp reuses the PC icon; only the link colour turns grey, and clicks still
+                // Web reuses the PC icon; only the link colour turns grey, and clicks still
                 // reach the callback.
-                case CoreApi.Device.wxapp:
+                case CoreApi.Device.Web:
                     this.panel_DeviceIcon.BackgroundImage = global::YxFudao_PC.Properties.Resources.device_windows;
                     this.lbl_inviteMic.ForeColor = Color.FromArgb(147, 147, 147);
                     break;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using YxFudao_PC.UtilityHelper;
 
 namespace YxFudao_PC.Model
 {

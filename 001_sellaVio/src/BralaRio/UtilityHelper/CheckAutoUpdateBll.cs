@@ -13,7 +13,8 @@ namespace YxFudao_PC.UtilityHelper
         {
             get
             {
-                string p_FudaoUpdateUrl = "http://fd-update.example";
+                string p_FudaoUpdateUrl = ConfigurationHelper.getSetting("FD_UPDATE_URL");
+                if (string.IsNullOrEmpty(p_FudaoUpdateUrl)) p_FudaoUpdateUrl = "http://fd-update.example";
                 if (Global.IsTestEnv())
                 {
                     p_FudaoUpdateUrl = p_FudaoUpdateUrl.Replace("http://", "http://test");

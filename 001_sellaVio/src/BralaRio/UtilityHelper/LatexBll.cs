@@ -8,7 +8,6 @@ using System.Linq;
 using System.Security.Policy;
 using System.Text;
 using quaberia.controls;
-using YxFudao_PC.Bll;
 namespace YxFudao_PC.UtilityHelper
 {
     public class LatexBll

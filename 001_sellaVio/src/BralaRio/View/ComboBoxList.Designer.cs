@@ -33,7 +33,7 @@ namespace YxFudao_PC.View
 
         private void loadListItem_load(object sender, EventArgs e)
         {
-            CwSelectedFrm = new YxFudao_PC.Component.ItemSelectedFrm();
+            CwSelectedFrm = new ItemSelectedFrm();
             CwSelectedFrm.StartPosition = FormStartPosition.Manual;
             Point p = this.PointToScreen(panel_cb.Location);
             CwSelectedFrm.Location = new Point(p.X, p.Y + panel_cb.Height);

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using static YxFudao_PC.SynerelApi;
+using YxFudao_PC.SynerelApi;
 using YxFudao_PC.Component;
 
 namespace YxFudao_PC.View

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using System.Diagnostics;
 using TalveLix.Log;
+using YxFudao_PC.UtilityHelper;
 
 namespace YxFudao_PC.View
 {
@@ -24,7 +25,9 @@ namespace YxFudao_PC.View
             if (sender == null) return;
             // Keeps script errors from the chat page from raising dialogs.
             onLineWebBrowser.ScriptErrorsSuppressed = true;
-            onLineWebBrowser.Navigate("https://webchat.7moor.com/wapchat.html?accessId=YOUR_ACCESS_ID&fromUrl=设置您自己的来源");
+            string consultingUrl = ConfigurationHelper.getSetting("ONLINE_CONSULTING_URL");
+            if (string.IsNullOrEmpty(consultingUrl)) consultingUrl = "https://webchat.7moor.com/wapchat.html?accessId=YOUR_ACCESS_ID&fromUrl=设置您自己的来源";
+            onLineWebBrowser.Navigate(consultingUrl);
         }
 
         /// <summary>

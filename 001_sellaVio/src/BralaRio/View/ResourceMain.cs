@@ -1056,8 +1056,8 @@ namespace YxFudao_PC.View
                 // Releasing the mouse capture and sending SC_MOVE with HTCAPTION lets Windows drag
                 // the window as if it were grabbed by its caption.
                 Win32.ReleaseCapture();
-                Win32.SendMessage(this.Handle, WindowsMessage.WM_SYSCOMMAND,
-                    WindowsMessage.SC_MOVE + WindowsMessage.HTCAPTION, 0);
+                Win32.SendMessage(this.Handle, Win32.WM_SYSCOMMAND,
+                    Win32.SC_MOVE + Win32.HTCAPTION, 0);
             }
         }
 

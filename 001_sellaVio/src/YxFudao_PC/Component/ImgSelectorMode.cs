@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.UtilityHelper;
-using CSkin;
 namespace YxFudao_PC.Component
 {
     /// <summary>

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using CSkin;
 using TalveLix.Log;
 using YxFudao_PC.ComponentV2.IM;
 using YxFudao_PC.SynerelApi;

@@ -178,11 +178,11 @@ namespace YxFudao_PC.SynerelApi
                     // none makes it single choice.
                     if (answers.Count > 1)
                     {
-                        style = (int)QuestionStyle.MULTIPLE;
+                        style = (int)QuestionStyle.MULTI_CHOICE;
                     }
                     else
                     {
-                        style = (int)QuestionStyle.SINGLE;
+                        style = (int)QuestionStyle.SINGLE_CHOICE;
                     }
                 }
             }

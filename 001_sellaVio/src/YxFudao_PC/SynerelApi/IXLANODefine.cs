@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using TalveLix;
 using TalveLix.Log;
-using YxClientProto;
 using YxFudao_PC.UtilityHelper;
 
 namespace YxFudao_PC.SynerelApi
@@ -670,7 +669,7 @@ namespace YxFudao_PC.SynerelApi
                         return j;
                     }
                 }
-                return TalveLix.Subject.UNKNOWN;
+                return Subject.UNKNOWN;
             }
         }
 

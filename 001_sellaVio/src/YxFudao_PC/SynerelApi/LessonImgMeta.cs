@@ -6,9 +6,7 @@ namespace YxFudao_PC.SynerelApi
     using global::System.Drawing;
     using global::System.IO;
     using global::System.Threading;
-    using global::YxFudao_PC.FormCommon;
     using global::YxFudao_PC.UtilityHelper;
-    using global::YxFudao_PC.YxServerHelper.Model;
     using global::WhiteBoardDll;
     using global::TalveLix.Log;
 
@@ -284,8 +282,8 @@ namespace YxFudao_PC.SynerelApi
             else
             {
 
-                //是否是InsertImageMeta,是的话返回他自己的srcImg
-                if (m_eImgType == LessonImgType.InsertImageMeta && insertImgMeta != null && insertImgMeta.srcImg != null)
+                //带有InsertImageMeta(插入的图片)时,返回它自己的srcImg
+                if (insertImgMeta != null && insertImgMeta.srcImg != null)
                 {
                     m_bSaveingImgToLocal = false;
                     return insertImgMeta.srcImg;
@@ -298,13 +296,13 @@ namespace YxFudao_PC.SynerelApi
                         LogManager.WriteError(string.Format("【在线讲义】GetImage pptJsons is null"));
                         return null;
                     }
-                    // Only picture-type parts are joined. This branch returns on its own, so it
-                    // disposes the merged image itself when the caller did not ask for it.
+                    // Only the parts that carry a picture are joined. This branch returns on its
+                    // own, so it disposes the merged image itself when the caller did not ask for it.
                     m_bSaveingImgToLocal = true;
                     List<string> urlList = new List<string>();
                     for (int i = 0; i < pptJsons.Count; i++)
                     {
-                        if (pptJsons[i].getPptType() == (int)CoursewareType.PPTJSON_TYPE_PIC)
+                        if (!string.IsNullOrEmpty(pptJsons[i].image))
                         {
                             urlList.Add(pptJsons[i].image);
                         }
@@ -324,7 +322,7 @@ namespace YxFudao_PC.SynerelApi
                     m_bSaveingImgToLocal = true;
 
                     //首先是图片
-                    using (MemoryStream memoryStream = Utility.DownLoadFileToMemoryStream(m_sUrl, 10000))
+                    using (MemoryStream memoryStream = YxFudao_PC.UtilityHelper.Utility.DownLoadFileToMemoryStream(m_sUrl, 10000))
                     {
                         if (memoryStream == null)
                         {
@@ -461,7 +459,7 @@ namespace YxFudao_PC.SynerelApi
 
             foreach (string url in urls)
             {
-                using (MemoryStream memoryStream = Utility.DownLoadFileToMemoryStream(url, 10000))
+                using (MemoryStream memoryStream = YxFudao_PC.UtilityHelper.Utility.DownLoadFileToMemoryStream(url, 10000))
                 {
                     if (memoryStream != null)
                     {
@@ -470,7 +468,7 @@ namespace YxFudao_PC.SynerelApi
                 }
             }
 
-            Image returnImage = ImageHelper.JoinImage(images, ImageHelper.JoinMode.Vertical);
+            Image returnImage = YxFudao_PC.UtilityHelper.ImageHelper.JoinImage(images, YxFudao_PC.UtilityHelper.ImageHelper.JoinMode.Vertical);
             if (!string.IsNullOrEmpty(localSavePath))
             {
                 FileHelper.SafetySaveImg(returnImage, localSavePath, true);
@@ -514,9 +512,9 @@ namespace YxFudao_PC.SynerelApi
             WhiteBoardDll_old.InsertImageMeta oldData = new WhiteBoardDll_old.InsertImageMeta();
 
             oldData.imgLocalPath = newData.imgLocalPath;
-            oldData.imgShowType = newData.imgShowType;
-            oldData.imgType = newData.imgType;
-            oldData.pointyType = newData.pointyType;
+            oldData.imgShowType = (WhiteBoardDll_old.SyncImageShowType)(int)newData.imgShowType;
+            oldData.imgType = (WhiteBoardDll_old.InsertImageType)(int)newData.imgType;
+            oldData.pointyType = (WhiteBoardDll_old.PointYType)(int)newData.pointyType;
             oldData.scaleX = newData.scaleX;
             oldData.scaleY = newData.scaleY;
             oldData.targetRect = newData.targetRect;
@@ -533,9 +531,9 @@ namespace YxFudao_PC.SynerelApi
             InsertImageMeta newData = new InsertImageMeta();
 
             newData.imgLocalPath = oldData.imgLocalPath;
-            newData.imgShowType = oldData.imgShowType;
-            newData.imgType = oldData.imgType;
-            newData.pointyType = oldData.pointyType;
+            newData.imgShowType = (SyncImageShowType)(int)oldData.imgShowType;
+            newData.imgType = (InsertImageType)(int)oldData.imgType;
+            newData.pointyType = (PointYType)(int)oldData.pointyType;
             newData.scaleX = oldData.scaleX;
             newData.scaleY = oldData.scaleY;
             newData.targetRect = oldData.targetRect;

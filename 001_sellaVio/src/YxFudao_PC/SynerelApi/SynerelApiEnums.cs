@@ -247,6 +247,7 @@ namespace YxFudao_PC.SynerelApi
         KB = 1,
         CUSTOM_UPLOAD_PI = 2,
         HFS = 3,
+        SiliverQuestion = 4,//银卡题
     }
 
     /// <summary>

@@ -453,7 +453,7 @@ namespace YxFudao_PC.UtilityHelper
                 if (string.IsNullOrEmpty(ImgLocalPath)) {
                     // With no path given, a new GUID-named file under the temp data root is used,
                     // so the render or download is written there and found on the next load.
-                    ImgLocalPath = System.IO.Path.Combine(YxFudao_PC.SysSettingBll.g_TmpdataRootPath, System.Guid.NewGuid().ToString() + ".jpg");            
+                    ImgLocalPath = System.IO.Path.Combine(YxFudao_PC.UtilityHelper.SysSettingBll.g_TmpdataRootPath, System.Guid.NewGuid().ToString() + ".jpg");            
                 }
 
                 // For types other than Latex, Img and LatexImg nothing is loaded and null is
@@ -738,7 +738,7 @@ namespace YxFudao_PC.UtilityHelper
 
                             resitem.id = item.id;
                             // Each courseware gets its own folder named after its id.
-                            resitem.localpath = System.IO.Path.Combine(YxFudao_PC.SysSettingBll.g_PelrozoCoursewareImgPath, $"cw_{item.id}");
+                            resitem.localpath = System.IO.Path.Combine(YxFudao_PC.UtilityHelper.SysSettingBll.g_PelrozoCoursewareImgPath, $"cw_{item.id}");
                             retlist.Add(resitem);
                         }
                     }
@@ -760,7 +760,7 @@ namespace YxFudao_PC.UtilityHelper
 
                         if (item.ResType== ResourceType.DOCUMENT)
                         {
-                            resitem.localpath = System.IO.Path.Combine(YxFudao_PC.SysSettingBll.g_ResourceFileSavePath, resitem.id + resitem.title);
+                            resitem.localpath = System.IO.Path.Combine(YxFudao_PC.UtilityHelper.SysSettingBll.g_ResourceFileSavePath, resitem.id + resitem.title);
                         }else if (item.ResType == ResourceType.PICTURE)
                         {
                             resitem.localpath = System.IO.Path.Combine(Global.g_ImgSavePath,item.id+item.title+".jpg");

@@ -152,6 +152,14 @@ namespace YxFudao_PC.UtilityHelper
             DateTime time = startTime.AddMilliseconds(long.Parse(timestamp));
             return time;
         }
+        /// <summary>
+        /// Unix milliseconds of a local time (the inverse of convertMillisecondTimestampToDateTime).
+        /// </summary>
+        public static long convertDateTimeToMilliSecondTimeStamp(DateTime time)
+        {
+            DateTime startTime = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
+            return (long)(time - startTime).TotalMilliseconds;
+        }
         public static DateTime convertSecondTimestampToDateTime(string timestamp)
         {
             DateTime startTime = TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));

@@ -96,10 +96,18 @@ namespace YxFudao_PC.View
             Invalidate();
         }
 
-        /// <summary>Selects the first item whose text is text (nothing when none is).</summary>
-        public void SetSelectedItem(string text)
+        /// <summary>
+        /// Selects item: the same object when the list holds it, otherwise the first item with the
+        /// same text (nothing when none matches).
+        /// </summary>
+        public void SetSelectedItem(object item)
         {
-            selectedIndex = items.FindIndex(p => p != null && p.ToString() == text);
+            selectedIndex = items.IndexOf(item);
+            if (selectedIndex < 0 && item != null)
+            {
+                string text = item.ToString();
+                selectedIndex = items.FindIndex(p => p != null && p.ToString() == text);
+            }
             Invalidate();
         }
 

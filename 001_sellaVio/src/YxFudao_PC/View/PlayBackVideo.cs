@@ -22,7 +22,7 @@ namespace YxFudao_PC.View
     public class PlayBackVideo : UserControl
     {
         //播放速度选择菜单
-        Popup curPopup = null;      //当前菜单
+        PopupTool.Popup curPopup = null;      //当前菜单
         ItemSelectedFrm videoRateSelectFrm = null;
         /// <summary>
         /// Characters per drawn comment line. A comment is limited to three such lines.
@@ -585,7 +585,7 @@ namespace YxFudao_PC.View
             videoRateSelectFrm.SetSelectedItem(EnumHelper.GetDescription(VideoPlayRate.Rate_100, true));//设置选中项
             videoRateSelectFrm.AdjustShowWidth(50);
 
-            curPopup = new Popup(videoRateSelectFrm);
+            curPopup = new PopupTool.Popup(videoRateSelectFrm);
             curPopup.VisibleChanged += curPopup_VisibleChanged;
             curPopup.DropShadowEnabled = false;
         }

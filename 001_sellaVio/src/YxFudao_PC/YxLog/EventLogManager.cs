@@ -7,7 +7,6 @@ using System.Xml.Serialization;
 using TalveLix.Cache;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.UtilityHelper;
-using YxClientProto;
 using TalveLix.Log;
 
 namespace YxFudao_PC.YxLog

@@ -30,7 +30,11 @@ namespace YxFudao_PC.UtilityHelper
         {
             if (string.IsNullOrEmpty(strNetAddress))
             {
-                strNetAddress = pingAddress;
+                strNetAddress = ConfigurationHelper.getSetting("NET_CHECK_HOST");
+                if (string.IsNullOrEmpty(strNetAddress))
+                {
+                    strNetAddress = pingAddress;
+                }
             }
             NetWorkStatus oStatus = NetWorkStatus.OFF;
             int dwFlag = new int();
@@ -121,7 +125,11 @@ namespace YxFudao_PC.UtilityHelper
         public static string[] GetExtenalIpAddress()
         {
             string[] strRet = new string[] { "", "" };
-            string urlAddress = "http://1111.ip138.com/ic.asp"; //获取外网IP的站点
+            string urlAddress = ConfigurationHelper.getSetting("PUBLIC_IP_URL"); //获取外网IP的站点
+            if (string.IsNullOrEmpty(urlAddress))
+            {
+                urlAddress = "http://1111.ip138.com/ic.asp";
+            }
             string htmlInfo = GetWebStr(urlAddress);//从目标站点获取出口信息
             try
             {
@@ -209,11 +217,21 @@ namespace YxFudao_PC.UtilityHelper
             string strIp = defaultIp;
             if (Global.IsTestEnv())
             {
-                strIp = GetIpFromHost("test-signaling.tutoring.example");
+                string testHost = ConfigurationHelper.getSetting("SIGNALING_HOST_Test_Use");
+                if (string.IsNullOrEmpty(testHost))
+                {
+                    testHost = "test-signaling.tutoring.example";
+                }
+                strIp = GetIpFromHost(testHost);
             }
             else
             {
-                strIp = GetIpFromHost("signaling.tutoring.example");
+                string host = ConfigurationHelper.getSetting("SIGNALING_HOST");
+                if (string.IsNullOrEmpty(host))
+                {
+                    host = "signaling.tutoring.example";
+                }
+                strIp = GetIpFromHost(host);
             }
             // Falls back to the configured address when the host name does not resolve.
             if (strIp == "")
@@ -225,7 +243,10 @@ namespace YxFudao_PC.UtilityHelper
         public static int GetXingLingServicePort()
         {
             int Port = 0;
-            Port = 9800;
+            if (!int.TryParse(ConfigurationHelper.getSetting("SIGNALING_PORT"), out Port))
+            {
+                Port = 9800;
+            }
             return Port;
         }
 

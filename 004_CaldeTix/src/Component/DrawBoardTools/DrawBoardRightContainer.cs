@@ -5,6 +5,8 @@ using TalveLix.Common;
 using TalveLix.Component;
 using TalveLix.Models;
 using CaldeTix.Component.Resource;
+using CaldeTix.Component.IM;
+using CaldeTix.Component.More;
 
 namespace CaldeTix.Component.DrawBoardTools {
     /// <summary>

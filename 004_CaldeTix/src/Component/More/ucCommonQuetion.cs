@@ -13,7 +13,8 @@ namespace CaldeTix.Component.More
     /// Stand-in for the kit's "常见问题" page of the classroom right container
     /// (DrawBoardRightContainer). It lists the common classroom problems (FeedBackQuestion
     /// descriptions); choosing one opens the program's classroom feedback form (FrmClassFeedback)
-    /// so the problem can be reported. The pin and close buttons work as in FrmImDocker.
+    /// so the problem can be reported, or, outside a class, the general feedback (FrmFeedBack).
+    /// The pin and close buttons work as in FrmImDocker.
     /// </summary>
     public class ucCommonQuetion : UserControl
     {
@@ -80,7 +81,9 @@ namespace CaldeTix.Component.More
                 {
                     ResetUi();
                     item.BackColor = Color.FromArgb(225, 239, 254);
-                    FrmClassFeedback feedback = new FrmClassFeedback();
+                    // In class the problem goes to the classroom feedback of this lesson; outside
+                    // a class (the main window's help menu) to the general feedback.
+                    Form feedback = TalveLix.Common.Global.g_isInClassRooom ? (Form)new FrmClassFeedback() : new CaldeTix.Component.Feedback.FrmFeedBack();
                     feedback.StartPosition = FormStartPosition.CenterScreen;
                     feedback.ShowDialog();
                 };

@@ -176,8 +176,8 @@ namespace CaldeTix.Process.WhiteBoard
                         else if (meta.questionObj.type == 3) //试卷
                         {
                             postParam.pictureFrom = 6;
-                            postParam.paperId = meta.questionObj.hfsQuestion.paperId;
-                            postParam.examId = meta.questionObj.hfsQuestion.examId;
+                            postParam.paperId = meta.questionObj.ixlanoQuestion.paperId;
+                            postParam.examId = meta.questionObj.ixlanoQuestion.examId;
                         }
                     }
                     else if (meta.m_eImgType == LessonImgType.ObjectiveQuestionBank) //课堂目标
@@ -286,7 +286,7 @@ namespace CaldeTix.Process.WhiteBoard
                 CollectPicInfo curPostInfo = scoreHintModelDic[index].GetCollectPicInfo();
                 ProcessResult respMsg2 = TeacherApi.Instance.PatchCollectPicInfo(curPostInfo.picId,
                                                                                 curPostInfo.resolveStartTime,
-                                                                                curPostInfo.resolveEndTime);
+                                                                                curPostInfo.resolveEndTime, 0, "");
                 if (respMsg2.Code == ResultCode.Sucess)
                 {
                     scoreHintModelDic[index].hasPostTimeInfo = true;

@@ -18,6 +18,10 @@ namespace YxFudao_PC.ComponentV2.IM
     public partial class ucImContact : UserControl
     {
         private ChatUserData currentuser = null;
+        /// <summary>
+        /// 是否为当前打开的会话页（ucImMain 在切换会话时设置）
+        /// </summary>
+        public bool Selected { get; set; }
         private string PdfBase64Icon = null;
         private string ImageBase64Icon = null;
         /// <summary>

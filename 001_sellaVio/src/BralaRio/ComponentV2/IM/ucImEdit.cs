@@ -7,6 +7,9 @@ using TalveLix.Models;
 using YxFudao_PC.ComponentV2.Resource;
 using YxFudao_PC.ComponentV2.Common;
 using YxFudao_PC.Model;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.UtilityHelper;
+using ResourceType = YxFudao_PC.SynerelApi.ResourceType;
 
 namespace YxFudao_PC.ComponentV2.IM
 {
@@ -92,7 +95,7 @@ namespace YxFudao_PC.ComponentV2.IM
             {
                 ResItemData selectInfo = resourceForm.selectInfo;
                 TeacherResource resInfo = selectInfo.realResObj as TeacherResource;
-                if (resInfo.ResType == ResourceType.pdf)
+                if (resInfo.ResType == ResourceType.DOCUMENT)
                 {
                     //Pdf
                     if (SendResEvent != null)
@@ -100,7 +103,7 @@ namespace YxFudao_PC.ComponentV2.IM
                         SendResEvent(currentuser.account, resInfo.title, resInfo.url, false);
                     }
                 }
-                else if (resInfo.ResType == ResourceType.jpg)
+                else if (resInfo.ResType == ResourceType.PICTURE)
                 {
                     if (SendResEvent != null)
                     {

@@ -206,11 +206,11 @@ namespace YxFudao_PC.ComponentV2.IM
 
                     foreach (KeyValuePair<string, Control> kv in userTab)
                     {
-                        // The page under this key is a NoDataHint, not a ucImContact3, so it has
+                        // The page under this key is a NoDataHint, not a ucImContact, so it has
                         // no Selected flag.
                         if (kv.Key == "消息通知")
                             continue;
-                        ucImContact3 ctrl = kv.Value as ucImContact3;
+                        ucImContact ctrl = kv.Value as ucImContact;
                         if (kv.Key == user.account)
                         {
                             ctrl.Selected = true;
@@ -271,7 +271,7 @@ namespace YxFudao_PC.ComponentV2.IM
             }
             else
             {
-                ucImContact3 span = new ucImContact3(user);
+                ucImContact span = new ucImContact(user);
                 span.Dock = DockStyle.Fill;
                 userTabIndexs[user.account] = index;
                 userTab[user.account] = span;
@@ -347,7 +347,7 @@ namespace YxFudao_PC.ComponentV2.IM
                         }
                         // The indexer throws for a name without a page. The catch below swallows
                         // it, so that message is not shown.
-                        ucImContact3 chat = userTab[message.name] as ucImContact3;
+                        ucImContact chat = userTab[message.name] as ucImContact;
                         if (chat != null) chat.AppendMessage(message);
                     }
                     else

@@ -20,6 +20,7 @@ using YxFudao_PC.Model;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.UtilityHelper;
 using StudentClassTimeConfig = YxFudao_PC.SynerelApi.SubcribeConfig;
+using Subject = YxFudao_PC.SynerelApi.Subject;
 
 namespace YxFudao_PC.ComponentV2.OrderClass
 {
@@ -301,7 +302,7 @@ namespace YxFudao_PC.ComponentV2.OrderClass
                     item.State = 0;
                     return;
                 }
-                var teachertabs = teacherTimetables.FindAll(p => IsTodayOrderDay(p.StartTime, currentDate));
+                var teachertabs = teacherTimetables.FindAll(p => IsTodayOrderDay(TimeHelper.ConvertLongToDateTime(p.startTime), currentDate));
                 ismix = teachertabs.Exists(p => this.compareOrderTimeTableIsMix(p.startTime, p.endTime, item));
                 if (ismix)
                 {

@@ -117,7 +117,7 @@ namespace YxFudao_PC.ComponentV2.StudentOnlineOrder
                     // closes on a failed result.
                     if (showloading) FrmLoading.Instance.CloseLoading();
 
-                    if (pr.Code == Model.ResultCode.Sucess)
+                    if (pr.Code == TalveLix.Http.ResultCode.Sucess)
                     {
                         if (pr.AttachData != null)
                         {

@@ -19,7 +19,6 @@ using YxFudao_PC.UtilityHelper;
 using YxFudao_PC.VersionController;
 using YxFudao_PC.View;
 using YxFudao_PC.GaldaNo;
-using URLHelper = YxFudao_PC.SynerelApi.URLHelper;
 
 namespace YxFudao_PC.ProcessV2.Login
 {
@@ -143,7 +142,7 @@ namespace YxFudao_PC.ProcessV2.Login
                 Global.g_loginName = loginRequest.username;
                 Global.g_loginPwd = loginRequest.password;
                 Global.g_oLoginSessionData = loginRequest;
-                if (loginRequest.userType == (int)User_Type.Teacher)
+                if (loginRequest.userType == (int)UserType.teacher)
                 {//老师
                     if (TeacherFlatApi.SetTeacherFlatSession(loginRequest, ref loginResponse))
                     {
@@ -173,7 +172,7 @@ namespace YxFudao_PC.ProcessV2.Login
                 }
                 Global.g_oLoginResponseData = loginResponse;
                 CookieContainer cookiesContainer = BaseHttp.Cookies;
-                if (loginRequest.userType == (int)User_Type.Teacher)
+                if (loginRequest.userType == (int)UserType.teacher)
                 {//老师
                     TeacherApi.Instance.Cookies = cookiesContainer;
                 }
@@ -426,13 +425,19 @@ namespace YxFudao_PC.ProcessV2.Login
             //获取IP地址（根据环境变量获取）
             if (Global.IsTestEnv())
             {
-                UdpHelper.Instance.udpAddress = NetWorkHelper.GetIpFromHost("test-timeserver.example");
+                string ntpHost = ConfigurationHelper.getSetting("NTP_HOST_Test_Use");
+                if (string.IsNullOrEmpty(ntpHost)) ntpHost = "test-timeserver.example";
+                UdpHelper.Instance.udpAddress = NetWorkHelper.GetIpFromHost(ntpHost);
             }
             else
             {
-                UdpHelper.Instance.udpAddress = NetWorkHelper.GetIpFromHost("timeserver.example");
+                string ntpHost = ConfigurationHelper.getSetting("NTP_HOST");
+                if (string.IsNullOrEmpty(ntpHost)) ntpHost = "timeserver.example";
+                UdpHelper.Instance.udpAddress = NetWorkHelper.GetIpFromHost(ntpHost);
             }
-            UdpHelper.Instance.udoPort = 9651;
+            int ntpPort;
+            if (!int.TryParse(ConfigurationHelper.getSetting("NTP_PORT"), out ntpPort)) ntpPort = 9651;
+            UdpHelper.Instance.udoPort = ntpPort;
             if (string.IsNullOrEmpty(UdpHelper.Instance.udpAddress))
             {
                 return;
@@ -461,7 +466,9 @@ namespace YxFudao_PC.ProcessV2.Login
                         string zipFileName = System.IO.Path.Combine(SysSettingBll.g_FudaoMathFontSavePath,
                                                                     (Guid.NewGuid().ToString() + ".zip"));
                         //公式共享字体库
-                        string fontUrl = "http://fontstore.example" + SysSettingBll.g_FudaoMathLatexFontZipKey;
+                        string fontHost = ConfigurationHelper.getSetting("HFSFD_FONTS_URL");
+                        if (string.IsNullOrEmpty(fontHost)) fontHost = "http://fontstore.example";
+                        string fontUrl = fontHost + SysSettingBll.g_FudaoMathLatexFontZipKey;
 
                         MemoryStream stream = Utility.DownLoadFileToMemoryStream(fontUrl, 800000);//80*10000
                         using (stream)

@@ -71,7 +71,7 @@ namespace YxFudao_PC.ProcessV2.OnlineAnswer
             try
             {
                 TeacherDataRequestParam param = new TeacherDataRequestParam();
-                param.grade = (int)GradeStage.PrimarySchool;
+                param.grade = (int)Grade.XIAO_XUE;
                 param.start = start;
                 param.limit = requestLimitNumber;
                 result = getTeacherList(param);
@@ -96,7 +96,7 @@ namespace YxFudao_PC.ProcessV2.OnlineAnswer
             try
             {
                 TeacherDataRequestParam param = new TeacherDataRequestParam();
-                param.grade = (int)GradeStage.JuniorHighSchool;
+                param.grade = (int)Grade.CHU_ZHONG;
                 param.start = start;
                 param.limit = requestLimitNumber;
                 result = getTeacherList(param);
@@ -120,7 +120,7 @@ namespace YxFudao_PC.ProcessV2.OnlineAnswer
             try
             {
                 TeacherDataRequestParam param = new TeacherDataRequestParam();
-                param.grade = (int)GradeStage.HighSchool;
+                param.grade = (int)Grade.GAO_ZHONG;
                 param.start = start;
                 param.limit = requestLimitNumber;
                 result = getTeacherList(param);

@@ -68,7 +68,7 @@ namespace YxFudao_PC.View.ClassRoom_new
             this.btnZJTX = new System.Windows.Forms.Button();
             this.cbt_cancel = new CCWin.SkinControl.SkinButton();
             this.cbt_ok = new CCWin.SkinControl.SkinButton();
-            this.toastSend = new YxFudao_PC.View.ClassRoom_new.ToastShowImgInfoControl();
+            this.toastSend = new YxFudao_PC.View.ToastShowImgInfoControl();
             this.flp_ChartTool.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -5,7 +5,6 @@ using YxFudao_PC.UtilityHelper;
 using FenvaTix.Core.Classroom;
 using YxFudao_PC.Model;
 using TalveLix.Log;
-using Umeng;
 using Newtonsoft.Json;
 using FenvaTix.Core;
 

@@ -10,7 +10,6 @@ using TalveLix.Log;
 using CCWin.SkinControl;
 using CCWin.SkinClass;
 using CCWin;
-using YxFudao_PC.Interface;
 using YxFudao_PC.Properties;
 using System.IO;
 using System.Linq;

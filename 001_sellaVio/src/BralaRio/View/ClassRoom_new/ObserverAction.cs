@@ -1,4 +1,5 @@
 using FenvaTix.Core;
+using CoreApi = FenvaTix.Core.CoreApi;
 
 namespace YxFudao_PC.View.ClassRoom_new
 {

@@ -6,6 +6,7 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Threading;
 using FenvaTix.Core;
+using CoreApi = FenvaTix.Core.CoreApi;
 using YxFudao_PC.UtilityHelper;
 using System.Timers;
 
@@ -53,8 +54,8 @@ namespace YxFudao_PC.View.ClassRoom_new
             }
             // These RemoveAll calls change the caller's list. Entries named 未知 and admin, student,
             // teacher and TA roles never reach the queue.
-            observerList.RemoveAll(p => p.Name == "未知" || p.RoleType == CoreApi.AppUserType.ADMIN);
-            observerList.RemoveAll(p => p.RoleType == CoreApi.AppUserType.STUDENT || p.RoleType == CoreApi.AppUserType.TEACHER || p.RoleType == CoreApi.AppUserType.TA);
+            observerList.RemoveAll(p => p.Name == "未知" || p.RoleType == CoreApi.AppUserType.MediaSevice);
+            observerList.RemoveAll(p => p.RoleType == CoreApi.AppUserType.Student || p.RoleType == CoreApi.AppUserType.Teacher || p.RoleType == CoreApi.AppUserType.Parent);
 
             lock (this.waitForHandleList)
             {
@@ -135,11 +136,11 @@ namespace YxFudao_PC.View.ClassRoom_new
             else
             {
                 //非当前班级的规划师和咨询师（班级内只允许上、下线一个咨询师和一个规划师）
-                if (roleType == CoreApi.AppUserType.SEER && this.isRoleConsultanShowed)
+                if (roleType == CoreApi.AppUserType.Consultan && this.isRoleConsultanShowed)
                 {
                     return;
                 }
-                if (roleType == CoreApi.AppUserType.PLANNER && this.isRolePlannerShowed)
+                if (roleType == CoreApi.AppUserType.Planner && this.isRolePlannerShowed)
                 {
                     return;
                 }
@@ -150,11 +151,11 @@ namespace YxFudao_PC.View.ClassRoom_new
                 // After a planner or consultant leave has been shown, later events for that role
                 // are skipped for the life of this form. A skipped entry still holds its
                 // two-second slot in the queue.
-                if (roleType == CoreApi.AppUserType.PLANNER && !isEnter)
+                if (roleType == CoreApi.AppUserType.Planner && !isEnter)
                 {
                     this.isRolePlannerShowed = true;
                 }
-                if (roleType == CoreApi.AppUserType.SEER && !isEnter)
+                if (roleType == CoreApi.AppUserType.Consultan && !isEnter)
                 {
                     this.isRoleConsultanShowed = true;
                 }

@@ -5,7 +5,6 @@ using System.IO;
 using System.Threading;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.UtilityHelper;
-using YxFudao_PC.View.ClassRoom;
 
 namespace YxFudao_PC.View.ClassRoom_new
 {

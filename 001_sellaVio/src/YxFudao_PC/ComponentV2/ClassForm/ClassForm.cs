@@ -34,9 +34,9 @@ namespace YxFudao_PC.ComponentV2.ClassForm
 
         private void ClassForm_Load(object sender, EventArgs e)
         {
-            // classData must be an object[] whose [0] is a boxed int (0 = old board, 1 = new
-            // board) and whose [1] is the JoinRoomResult of the matching generation. Any other
-            // version leaves panelBody empty, but flag is still stored.
+            // classData must be an object[] whose [0] is a boxed int (1 = the board of the class
+            // core) and whose [1] is its JoinRoomResult. Any other version leaves panelBody empty,
+            // but flag is still stored.
             var offlineRoomInfo = classData as object[];
             int version = (int)offlineRoomInfo[0];
             // flag is read again by btn_uploadLog_MouseClick to pick the matching feedback form.
@@ -58,21 +58,6 @@ namespace YxFudao_PC.ComponentV2.ClassForm
                 Global.g_NewDrawBoard = drawBoardForm;
                 Global.g_NewDrawBoard.CloseNewDrwaBoardMainFormHandler += () => { classExitHandle(); };
                 Global.g_NewDrawBoard.KickOutNewDrwaBoardMainFormHandler += () => { classKickoutHandle(); };
-            }
-            else if (version == 0)
-            {
-                var oldDrawBoardForm = new YxFudao_PC.View.ClassRoom_old.DrawBoardMainForm(Global.utype, rtcLogPath);
-                panelBody.Controls.Add(oldDrawBoardForm);
-                oldDrawBoardForm.Dock = DockStyle.Fill;
-                var oldResult = offlineRoomInfo[1] as FenvaTix.Core.CoreApi.JoinRoomResult;
-                oldDrawBoardForm.SetServerinfo(oldResult);
-                if (!string.IsNullOrEmpty(YxFudao_PC.Global.g_coursewareId) && !string.IsNullOrEmpty(YxFudao_PC.Global.g_coursewareName))
-                {
-                    oldDrawBoardForm.SetClassCourseware(YxFudao_PC.Global.g_coursewareId, YxFudao_PC.Global.g_coursewareName);
-                }
-                Global.g_OldDrawBoard = oldDrawBoardForm;
-                Global.g_OldDrawBoard.CloseNewDrwaBoardMainFormHandler += () => { classExitHandle(); };
-                Global.g_OldDrawBoard.KickOutNewDrwaBoardMainFormHandler += () => { classKickoutHandle(); };
             }
         }
 

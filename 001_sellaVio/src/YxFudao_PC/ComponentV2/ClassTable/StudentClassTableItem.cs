@@ -507,7 +507,7 @@ namespace YxFudao_PC.ComponentV2.ClassTable
             authApiErrorString = EnumHelper.GetDescription(EnterClassStatue.GetAuthing);
             if (Global.utype == UserType.teacher)
             {
-                hrr = SynerelApi.TeacherFlatApi.CheckTeacherClassroomAuth(info.studentId, info.startTime);
+                hrr = SynerelApi.TeacherFlatApi.CheckTeacherClassroomAuth(info.studentId, (long)info.startTime);
             }
             else
             {
@@ -560,7 +560,7 @@ namespace YxFudao_PC.ComponentV2.ClassTable
                 tokenApiErrorString = EnumHelper.GetDescription(EnterClassStatue.GetTokenIng);
                 if (Global.utype == UserType.teacher)
                 {
-                    hrr = SynerelApi.TeacherFlatApi.GetClassroomToken(info.studentId, info.startTime);
+                    hrr = SynerelApi.TeacherFlatApi.GetClassroomToken(info.studentId, (long)info.startTime);
                 }
                 else
                 {

@@ -307,7 +307,7 @@ namespace YxFudao_PC.ComponentV2.ClassTable
             // endpoint is keyed by student id and start time; the other receives the whole lesson.
             if (Global.utype == UserType.teacher)
             {
-                resp = TeacherFlatApi.CheckTeacherClassroomAuth(info.studentId, info.startTime);
+                resp = TeacherFlatApi.CheckTeacherClassroomAuth(info.studentId, (long)info.startTime);
             }
             else
             {
@@ -351,7 +351,7 @@ namespace YxFudao_PC.ComponentV2.ClassTable
                 tokenApiErrorString = EnumHelper.GetDescription(EnterClassStatue.GetTokenIng);
                 if (Global.utype == UserType.teacher)
                 {
-                    resp = TeacherFlatApi.GetClassroomToken(info.studentId, info.startTime);
+                    resp = TeacherFlatApi.GetClassroomToken(info.studentId, (long)info.startTime);
                 }
                 else
                 {

@@ -26,7 +26,7 @@ namespace YxFudao_PC.ComponentV2.ClassTable
             this.btnFold = new YxFudao_PC.ComponentV2.Common.BaseButton2();
             this.btnNextMonth = new YxFudao_PC.ComponentV2.Common.BaseButton2();
             this.btnPreMonth = new YxFudao_PC.ComponentV2.Common.BaseButton2();
-            this.btn_today = new TalveLix.Component.BaseButton2();
+            this.btn_today = new YxFudao_PC.ComponentV2.Common.BaseButton2();
             this.pnlCalenderSmall.SuspendLayout();
             this.pnlCalenderBig.SuspendLayout();
             this.SuspendLayout();
@@ -269,6 +269,6 @@ namespace YxFudao_PC.ComponentV2.ClassTable
         private System.Windows.Forms.Panel pnlCalenderBig;
         private System.Windows.Forms.Label lblCalendarBigWeekDay;
         private System.Windows.Forms.Label lblCalendarBigDay;
-        private TalveLix.Component.BaseButton2 btn_today;
+        private YxFudao_PC.ComponentV2.Common.BaseButton2 btn_today;
     }
 }

@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using CSkin;
 using YxFudao_PC.Properties;
 
 namespace YxFudao_PC.ComponentV2.Common

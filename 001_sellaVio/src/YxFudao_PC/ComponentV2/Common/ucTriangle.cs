@@ -2,7 +2,6 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 using System.Security.Cryptography;
-using CSkin;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.UtilityHelper;
 

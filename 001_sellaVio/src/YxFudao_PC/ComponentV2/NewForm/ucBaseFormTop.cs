@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using CSkin;
 using YxFudao_PC.Properties;
 using YxFudao_PC.SynerelApi;
 using System.Drawing.Drawing2D;

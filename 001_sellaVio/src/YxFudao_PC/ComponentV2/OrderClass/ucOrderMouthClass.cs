@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using CSkin;
 using TalveLix.Log;
 using TalveLix.Models;
 using YxFudao_PC.ComponentV2.Common;

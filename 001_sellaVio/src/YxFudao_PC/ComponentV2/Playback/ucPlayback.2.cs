@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using CSkin;
 using TalveLix.Log;
 using YxFudao_PC.ComponentV2.Common;
 using YxFudao_PC.ComponentV2.IM;

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.UtilityHelper;
 using YxFudao_PC.ComponentV2.Common;
-using CSkin;
 using YxFudao_PC.ComponentV2.IM;
 using System.Drawing.Drawing2D;
 using YxFudao_PC.ComponentV2.Resource;

@@ -10,6 +10,8 @@ using YxFudao_PC.UtilityHelper;
 using YxFudao_PC.YxLog;
 using System.Drawing;
 using TalveLix.Log;
+using TalveLix.Process.IM;
+using YxFudao_PC.Model;
 
 namespace YxFudao_PC.View.ChatRefactor
 {
@@ -92,13 +94,13 @@ namespace YxFudao_PC.View.ChatRefactor
             }
         }
 
-        public void onReciveImageMessage(bool isPeer, string otherusername, string time, string imageName, string imageUrl, bool isHistoryRecords)
+        public void onReciveImageMessage(string msgId, bool isPeer, string otherusername, string time, string imageName, string imageUrl, bool isHistoryRecords)
         {
             if (this.InvokeRequired)
             {
                 MethodInvoker method = delegate()
                 {
-                    onReciveImageMessage(isPeer, otherusername, time, imageName, imageUrl, isHistoryRecords);
+                    onReciveImageMessage(msgId, isPeer, otherusername, time, imageName, imageUrl, isHistoryRecords);
                 };
                 this.Invoke(method);
             }
@@ -140,13 +142,13 @@ namespace YxFudao_PC.View.ChatRefactor
             }
         }
 
-        public void onReciveErrorMessage(string otherusername, string errorstring)
+        public void onReciveErrorMessage(string msgId, string otherusername, string errorstring)
         {
             if (this.InvokeRequired)
             {
                 MethodInvoker method = delegate()
                 {
-                    onReciveErrorMessage(otherusername, errorstring);
+                    onReciveErrorMessage(msgId, otherusername, errorstring);
                 };
                 this.Invoke(method);
             }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using YxFudao_PC.Model;
 using YxFudao_PC.UtilityHelper;
+using TalveLix.Process.IM;
 
 namespace YxFudao_PC.View.ChatRefactor
 {

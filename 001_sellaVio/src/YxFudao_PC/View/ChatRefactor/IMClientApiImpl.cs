@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Threading.Tasks;
+using TalveLix.Process.IM;
+using YxFudao_PC.Model;
 
 namespace YxFudao_PC.View.ChatRefactor
 {

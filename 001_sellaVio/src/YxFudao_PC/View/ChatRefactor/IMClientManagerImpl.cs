@@ -6,14 +6,12 @@ using System.Collections.Generic;
 using YxFudao_PC.SynerelApi;
 using System.Threading.Tasks;
 using YxFudao_PC.UtilityHelper;
-using DataCmdProxy;
 using System.IO;
 using Newtonsoft.Json;
 using YxFudao_PC;
-using LibTransDll;
 using WhiteBoardDll;
-using CommonDll;
-using Impstructure;
+using TalveLix.Process.IM;
+using YxFudao_PC.Model;
 
 namespace YxFudao_PC.View.ChatRefactor {
     /// <summary>
@@ -121,7 +119,7 @@ namespace YxFudao_PC.View.ChatRefactor {
                 this.imTransport.SendMessage(textItem);
                 lock (this.onIMRecordsListenersDict) {
                     if (this.onIMRecordsListenersDict.ContainsKey(receiver)) {
-                        this.onIMRecordsListenersDict[receiver].onReciveTextMessage(false, receiver, MessageCacheImpl.GetPrintFormatTime(textItem.SecondTimeStamp.ToString()), text);
+                        this.onIMRecordsListenersDict[receiver].onReciveTextMessage(false, receiver, MessageCacheImpl.GetPrintFormatTime(textItem.SecondTimeStamp.ToString()), text, false);
                     }
                 }
                 // Only an already-known contact is refreshed. A send to an unknown contact is not
@@ -134,16 +132,18 @@ namespace YxFudao_PC.View.ChatRefactor {
         /// </summary>
         /// <param name="remoteUsername">接收方的用户名</param>
         /// <param name="text">图片消息</param>
-        public void SendImageMessage(string receiver, string ImagePath) {
+        public string SendImageMessage(string receiver, string ImagePath) {
+            // The message id is its send time, fixed here so the caller can match later callbacks.
+            string sendMsgTime = TimeHelper.GetTimeStamp().ToString();
             if (CheckIsKickout() == true) { }
             else Task.Run(() => {
-                var ImageItem = this.imTransport.MessageCreater().CreateImageMessage(username, receiver, ImagePath);
+                var ImageItem = this.imTransport.MessageCreater().CreateImageMessage(username, receiver, ImagePath, sendMsgTime);
                 // A null image message means nothing is sent. The window gets an error with the
                 // image placeholder, and the contact list is left untouched.
                 if (ImageItem == null) {
                     lock (this.onIMRecordsListenersDict) {
                         if (this.onIMRecordsListenersDict.ContainsKey(receiver)) {
-                            this.onIMRecordsListenersDict[receiver].onReciveErrorMessage(receiver, "【图片】");
+                            this.onIMRecordsListenersDict[receiver].onReciveErrorMessage(sendMsgTime, receiver, "【图片】");
                         }
                     }
                 }
@@ -151,12 +151,13 @@ namespace YxFudao_PC.View.ChatRefactor {
                     this.imTransport.SendMessage(ImageItem);
                     lock (this.onIMRecordsListenersDict) {
                         if (this.onIMRecordsListenersDict.ContainsKey(receiver)) {
-                            this.onIMRecordsListenersDict[receiver].onReciveImageMessage(false, receiver, MessageCacheImpl.GetPrintFormatTime(ImageItem.SecondTimeStamp.ToString()), ImageItem.m_FileName, ImagePath, false);
+                            this.onIMRecordsListenersDict[receiver].onReciveImageMessage(ImageItem.msgId, false, receiver, MessageCacheImpl.GetPrintFormatTime(ImageItem.SecondTimeStamp.ToString()), ImageItem.m_FileName, ImagePath, false);
                         }
                     }
                     updateContact(ImageItem);
                 }
             });
+            return sendMsgTime;
         }
 
         /// <summary>
@@ -172,7 +173,7 @@ namespace YxFudao_PC.View.ChatRefactor {
                 lock (this.onIMRecordsListenersDict) {
                     if (this.onIMRecordsListenersDict.ContainsKey(receiver)) {
                         if (isResImage) {
-                            this.onIMRecordsListenersDict[receiver].onReciveImageMessage(false, receiver, MessageCacheImpl.GetPrintFormatTime(ImageItem.SecondTimeStamp.ToString()), ImageItem.m_FileName, resUrl, false);
+                            this.onIMRecordsListenersDict[receiver].onReciveImageMessage(ImageItem.msgId, false, receiver, MessageCacheImpl.GetPrintFormatTime(ImageItem.SecondTimeStamp.ToString()), ImageItem.m_FileName, resUrl, false);
                         }
                         else {
                             this.onIMRecordsListenersDict[receiver].onReciveDocMessage(false, receiver, MessageCacheImpl.GetPrintFormatTime(ImageItem.SecondTimeStamp.ToString()), ImageItem.m_FileName, resUrl, false);
@@ -526,7 +527,7 @@ namespace YxFudao_PC.View.ChatRefactor {
                 return;
             }
             lock (listener) {
-                listener.onReciveErrorMessage(remoteUsername, item.m_ShowContent);
+                listener.onReciveErrorMessage(item.msgId, remoteUsername, item.m_ShowContent);
             }
 
         }
@@ -730,7 +731,7 @@ namespace YxFudao_PC.View.ChatRefactor {
                         // is shown.
                         var imgFileName = string.IsNullOrEmpty(item.m_sFileLocalSavePath) == false && File.Exists(item.m_sFileLocalSavePath) ? item.m_sFileLocalSavePath : item.m_sFileUploadUrl;
 
-                        listener.onReciveImageMessage(isReceive, remoteUsername, time, item.m_FileName, imgFileName, isHistoryRecords);
+                        listener.onReciveImageMessage(item.msgId, isReceive, remoteUsername, time, item.m_FileName, imgFileName, isHistoryRecords);
                         doSavingMessage(item);
                         break;
                     case MsgType.doc:
@@ -742,7 +743,7 @@ namespace YxFudao_PC.View.ChatRefactor {
                         break;
                     // Unknown types are shown as an error and are never saved.
                     case MsgType.unknow:
-                        listener.onReciveErrorMessage(remoteUsername, item.Content);
+                        listener.onReciveErrorMessage(item.msgId, remoteUsername, item.Content);
                         break;
                 }
             }

@@ -7,6 +7,8 @@ using System.Drawing;
 using System.Timers;
 using System.Windows;
 using System.Windows.Forms;
+using TalveLix.Process.IM;
+using YxFudao_PC.Model;
 
 namespace YxFudao_PC.View.ChatRefactor
 {

@@ -3,6 +3,8 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using YxFudao_PC.GaldaNo;
+using TalveLix.Process.IM;
+using YxFudao_PC.Model;
 
 namespace YxFudao_PC.View.ChatRefactor
 {

@@ -920,7 +920,7 @@ namespace YxFudao_PC.View.ClassRoom_new
             insimg.pointType = 0;
             insimg.imgShowType = imgshowtype;
             // Sent on the TEMP layer.
-            insimg.layers = Liveroom.Layers.TEMP;
+            insimg.layers = (int)Liveroom.Layers.TEMP;
             insimg.image = img;
             classSession.Whiteborad().DrawImage(insimg, ImageDrawType.COMPRESS_IMAGE);
         }

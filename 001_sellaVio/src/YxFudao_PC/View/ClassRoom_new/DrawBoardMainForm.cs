@@ -19,7 +19,6 @@ using TalveLix.Log;
 using System.Reflection;
 using System.Management;
 using log4net;
-using YxClientProto;
 using KS3;
 using System.Collections.Concurrent;
 using YxFudao_PC.View.ClassRoom_old;
@@ -555,7 +554,7 @@ namespace YxFudao_PC.View.ClassRoom_new
 
         #region 公共属性
 
-        public void SetServerinfo(CoreApi.JoinRoomResult roomInfo)
+        public void SetServerinfo(FenvaTix.Core.CoreApi.JoinRoomResult roomInfo)
         {
             int gridW = 0;
             int cursorSpace = 18;

@@ -7,6 +7,7 @@ using CCWin.SkinControl;
 using TalveLix.Models;
 using TalveLix.Process.IM;
 using YxFudao_PC.View.ChatRefactor;
+using YxFudao_PC.Model;
 
 namespace YxFudao_PC.View.ClassRoom_new {
     public class IMRoomFrm : Form, IMClassRecordsListener {

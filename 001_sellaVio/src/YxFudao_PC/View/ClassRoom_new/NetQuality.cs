@@ -1,5 +1,4 @@
 using FenvaTix.Core.CoreApi;
-using YxClientProto.YxClient;
 using FenvaTix.Core.Classroom;
 
 namespace YxFudao_PC.View.ClassRoom_new

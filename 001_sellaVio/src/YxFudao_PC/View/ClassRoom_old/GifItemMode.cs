@@ -66,7 +66,7 @@ namespace YxFudao_PC.View.ClassRoom_old
         }
 
         private System.Timers.Timer itemShowTimer = null;
-        private YxFudao_PC.Component.Popup curPopup = null;
+        private PopupTool.Popup curPopup = null;
         private Control targetShowContrl = null;
 
         /// <summary>
@@ -178,7 +178,7 @@ namespace YxFudao_PC.View.ClassRoom_old
         }
         public void StartShow(ShowLocation showlocate = ShowLocation.CenterParent)
         {
-            this.curPopup = new YxFudao_PC.Component.Popup(this);
+            this.curPopup = new PopupTool.Popup(this);
             curPopup.DropShadowEnabled = false;
             // Subscribed before Show so that hiding the popup also closes the shaded background.
             curPopup.VisibleChanged += new EventHandler(curPopup_VisibleChanged);

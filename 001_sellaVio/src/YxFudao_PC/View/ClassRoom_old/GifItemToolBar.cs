@@ -20,7 +20,7 @@ namespace YxFudao_PC.View.ClassRoom_old
         public Point mDefaultLocation = new Point();
         public event PraiseThanksSelectSendHandle eventPraiseThanksSelectSendCallBack = null;
         public event PopupVisibleDelegate dlg_PopupVisibleDelegate;
-        private YxFudao_PC.Component.Popup curPopup;
+        private PopupTool.Popup curPopup;
 
         /// <summary>
         /// Always false when the toolbar was built without a popup.
@@ -64,7 +64,7 @@ namespace YxFudao_PC.View.ClassRoom_old
                 // switches it on and off.
                 this.IsShowSkin = false;
                 this.IsSkinCanAddToMainParent = false;
-                this.curPopup = new YxFudao_PC.Component.Popup(this);
+                this.curPopup = new PopupTool.Popup(this);
                 this.curPopup.VisibleChanged += new EventHandler(curPopup_VisibleChanged);
                 this.curPopup.DropShadowEnabled = false;
             }

@@ -6,6 +6,7 @@ using YxFudao_PC.Component;
 using TalveLix.Process.IM;
 using YxFudao_PC;
 using YxFudao_PC.View.ChatRefactor;
+using YxFudao_PC.Model;
 
 namespace YxFudao_PC.View.ClassRoom_old
 {

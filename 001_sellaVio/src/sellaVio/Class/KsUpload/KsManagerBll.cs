@@ -79,9 +79,11 @@ namespace YxFudao_PC.UtilityHelper
         /// <returns></returns>
         public static KsCloudStore GetNewInstance(string bucketname)
         {
-            // Creates a fresh instance on every call and always uses the default endpoint, never
-            // KsEndPointList.
-            KsCloudStore ksClouStoreInstance = new KsCloudStore(id, val, bucketname, "http://kss.ksyun.com");
+            // Creates a fresh instance on every call, at the first entry of the KsEndPointList
+            // setting (the default endpoint when it is empty).
+            string[] endpoints = ConfigurationHelper.getSetting("KsEndPointList").Split(new char[] { ',', ';' }, System.StringSplitOptions.RemoveEmptyEntries);
+            string endpoint = endpoints.Length > 0 ? endpoints[0] : "http://kss.ksyun.com";
+            KsCloudStore ksClouStoreInstance = new KsCloudStore(id, val, bucketname, endpoint);
             return ksClouStoreInstance;
         }
 

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using sellaVio.View.CommonContrls;
 using YxFudao_PC.Component;
 
 namespace sellaVio.View.PlayBackList

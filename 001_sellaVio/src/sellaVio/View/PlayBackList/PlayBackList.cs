@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using sellaVio.View.CommonContrls;
 using PopupTool;
 using YxFudao_PC.Properties;
 using System.Threading;
+using YxFudao_PC.View;
 
 namespace sellaVio.View.PlayBackList
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using sellaVio.View.CommonContrls;
 
 namespace sellaVio.View.Res
 {

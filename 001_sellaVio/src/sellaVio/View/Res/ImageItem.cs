@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using sellaVio.UtilityHelper;
 using System.IO;
-using sellaVio.View.CommonContrls;
 using YxFudao_PC.UtilityHelper;
 
 namespace sellaVio.View.Res

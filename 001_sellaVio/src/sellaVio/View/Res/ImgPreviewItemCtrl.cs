@@ -1,6 +1,5 @@
 using sellaVio.Class.TeacherFlat;
 using YxFudao_PC.Properties;
-using sellaVio.View.CommonContrls;
 using CCWin.SkinControl;
 using System;
 using System.ComponentModel;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using sellaVio.View.Res;
 using sellaVio.UtilityHelper;
-using sellaVio.View.CommonContrls;
 using YxFudao_PC;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.View;

@@ -1,0 +1,169 @@
+// Stands in for the missing ClassVersionManager of VersionController (written from its callers:
+// the timetable items start a lesson with CreateNormalCall, the student's Q&A list dials a teacher
+// with CreateDail/CancelDail, MainForm answers a student's dial with CreateReciveDail and
+// AcceptDail/RefuseDail). It drives the core's class calls (LorroRo.Join/Dial/Accept) and, when a
+// call succeeds, asks the main window to open the classroom (UI message NotifyEnterRoom).
+using System;
+using System.Windows.Forms;
+using FenvaTix.Core;
+using FenvaTix.Core.ClassCall;
+using FenvaTix.Core.CoreApi;
+using TalveLix.Component;
+using TalveLix.Log;
+using YxFudao_PC.ProcessV2.Common;
+
+namespace YxFudao_PC.VersionController
+{
+    public class ClassVersionManager
+    {
+        /// <summary>Classroom window versions of MainForm.NotifyEnterRoomHandle.</summary>
+        public const int ClassVersionOldUi = 1;
+        public const int ClassVersionNewUi = 2;
+        /// <summary>How long a call may take to start, in milliseconds.</summary>
+        private const int CallTimeoutMs = 60 * 1000;
+
+        private static ClassVersionManager instance = null;
+        private static readonly object lockObj = new object();
+
+        private Control mainControl = null;
+        /// <summary>The student's outgoing Q&A dial.</summary>
+        private IClassCall dialCall = null;
+        /// <summary>A student's incoming Q&A dial, until the teacher answers it.</summary>
+        private IClassCall receiveCall = null;
+
+        public static ClassVersionManager Instance
+        {
+            get
+            {
+                if (instance == null)
+                {
+                    lock (lockObj)
+                    {
+                        if (instance == null)
+                        {
+                            instance = new ClassVersionManager();
+                        }
+                    }
+                }
+                return instance;
+            }
+        }
+
+        /// <summary>The main window; the callbacks are raised on its UI thread.</summary>
+        public void SetMainControl(Control control)
+        {
+            mainControl = control;
+        }
+
+        private void RunOnUi(Action action)
+        {
+            if (action == null) return;
+            Control ctl = mainControl;
+            if (ctl != null && !ctl.IsDisposed && ctl.IsHandleCreated)
+            {
+                ctl.BeginInvoke(new MethodInvoker(() => action()));
+            }
+            else
+            {
+                action();
+            }
+        }
+
+        private void EnterRoom(int classVersion, JoinRoomResult roomInfo)
+        {
+            UIMessageDisptcher.Instance.PushMessage(Constants.NotifyEnterRoom, new object[] { classVersion, roomInfo });
+        }
+
+        private IClassCall StartCall(IClassCall call, int classVersion, Action onSuccess, Action<int, int> onFail, bool start = true)
+        {
+            call.SetOnStartSuccess((roomInfo) =>
+            {
+                YxStaticLoger.Instance.Log(string.Format("class call start success, version = {0}", classVersion));
+                RunOnUi(onSuccess);
+                EnterRoom(classVersion, roomInfo);
+            });
+            call.SetOnStartFail((code, reason) =>
+            {
+                YxStaticLoger.Instance.Log(string.Format("class call start fail, code = {0}, reason = {1}", code, reason));
+                RunOnUi(() => { if (onFail != null) onFail((int)code, reason); });
+            });
+            if (start)
+            {
+                call.Start(CallTimeoutMs);
+            }
+            return call;
+        }
+
+        /// <summary>
+        /// Joins the lesson of lessonToken. onVerifyPass runs when the join starts, onStartPass
+        /// when the room is joined (the classroom then opens: the older UI when
+        /// isOldVersionSelected, else the new one), onStartFailed(code, reason) when it fails.
+        /// </summary>
+        public void CreateNormalCall(object classInfo, string lessonToken, bool isOldVersionSelected,
+            Action onVerifyPass, Action onStartPass, Action<int, int> onStartFailed)
+        {
+            int classVersion = isOldVersionSelected ? ClassVersionOldUi : ClassVersionNewUi;
+            RunOnUi(onVerifyPass);
+            StartCall(LorroRo.Join(lessonToken), classVersion, onStartPass, onStartFailed);
+        }
+
+        /// <summary>
+        /// Student: dials teacher for a Q&A lesson. onCalling runs at once (the waiting window),
+        /// onSuccess when the teacher answered and the room is joined, onFail(code, reason) when
+        /// the call fails or is refused.
+        /// </summary>
+        public void CreateDail(string teacher, Action onCalling, Action onSuccess, Action<int, int> onFail)
+        {
+            CancelDail();
+            dialCall = LorroRo.Dial(teacher);
+            RunOnUi(onCalling);
+            StartCall(dialCall, ClassVersionOldUi, onSuccess, onFail);
+        }
+
+        /// <summary>Student: hangs up the outgoing dial.</summary>
+        public void CancelDail()
+        {
+            IClassCall call = dialCall;
+            dialCall = null;
+            if (call != null)
+            {
+                call.Stop();
+            }
+        }
+
+        /// <summary>
+        /// Teacher: a student dials. onRinging runs at once (the answer window); the call waits for
+        /// AcceptDail or RefuseDail. onSuccess runs when the room is joined, onFail(code, reason)
+        /// when the call fails or the student hangs up.
+        /// </summary>
+        public void CreateReciveDail(string student, QAContent content, Action onRinging, Action onSuccess, Action<int, int> onFail)
+        {
+            RefuseDail();
+            YxStaticLoger.Instance.Log(string.Format("receive dial from {0} ({1})", student, content == null ? "" : content.realname));
+            receiveCall = StartCall(LorroRo.Accept(student), ClassVersionOldUi, onSuccess, onFail, false);
+            RunOnUi(onRinging);
+        }
+
+        /// <summary>Teacher: answers the incoming dial.</summary>
+        public void AcceptDail()
+        {
+            IClassCall call = receiveCall;
+            receiveCall = null;
+            if (call != null)
+            {
+                call.Start(CallTimeoutMs);
+            }
+        }
+
+        /// <summary>Teacher: refuses the incoming dial.</summary>
+        public void RefuseDail()
+        {
+            IClassCall call = receiveCall;
+            receiveCall = null;
+            if (call != null)
+            {
+                call.Stop();
+            }
+        }
+    }
+}
