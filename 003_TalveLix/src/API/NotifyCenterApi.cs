@@ -18,12 +18,16 @@ namespace TalveLix.Api
         //获取消息中心url
         public static String GetMessageCenterUrl()
         {
-            // Production host by default. Only Global.IsTestEnv() switches to the test host, and
-            // it is read on every call, so a change takes effect at the next request.
-            String url = "https://message-center.example";
+            // Production host by default (HFSFD_MESSAGE_CENTER_URL setting, the built-in address when
+            // it is empty). Only Global.IsTestEnv() switches to the test host
+            // (HFSFD_MESSAGE_CENTER_URL_Test_Use), and it is read on every call, so a change takes
+            // effect at the next request.
+            String url = YxFudao_PC.UtilityHelper.ConfigurationHelper.getSetting("HFSFD_MESSAGE_CENTER_URL");
+            if (string.IsNullOrEmpty(url)) url = "https://message-center.example";
             if (YxFudao_PC.Global.IsTestEnv())
             {
-                url = "https://testmessage-center.example";
+                url = YxFudao_PC.UtilityHelper.ConfigurationHelper.getSetting("HFSFD_MESSAGE_CENTER_URL_Test_Use");
+                if (string.IsNullOrEmpty(url)) url = "https://testmessage-center.example";
             }            
             return url;
         }

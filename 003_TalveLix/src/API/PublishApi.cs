@@ -58,7 +58,8 @@ namespace TalveLix.API
         }
 
         private static String ServiceUrl() {
-            String url = "https://update-service.example"; //生产环境
+            String url = YxFudao_PC.UtilityHelper.ConfigurationHelper.getSetting("FD_PUBLISH_URL");
+            if (string.IsNullOrEmpty(url)) url = "https://update-service.example"; //生产环境
 
             if (isTestEnv)  //测试环境
             {

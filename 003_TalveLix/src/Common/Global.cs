@@ -16,8 +16,8 @@ namespace TalveLix.Common
         /// <summary>
         /// 上课窗口 (old and new drawing board)
         /// </summary>
-        public static Form g_OldDrawBoard = null;
-        public static Form g_NewDrawBoard = null;
+        public static UserControl g_OldDrawBoard = null;
+        public static UserControl g_NewDrawBoard = null;
 
         /// <summary>
         /// 已登录标识

@@ -53,5 +53,7 @@ namespace TalveLix.Log
         event5,
         桌面行为统计,
         统计事件,
+        active_login,
+        other_page_show,
     }
 }

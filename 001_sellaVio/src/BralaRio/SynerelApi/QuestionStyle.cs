@@ -8,6 +8,11 @@ namespace YxFudao_PC.SynerelApi
     public enum QuestionStyle
     {
         /// <summary>
+        /// 默认（未指明）
+        /// </summary>
+        UNKNOWN = 0,
+
+        /// <summary>
         /// 单选题
         /// </summary>
         [Description("单选")]

@@ -36,7 +36,7 @@ namespace YxFudao_PC.SynerelApi
         }
         public static string GetClientLogUploadUrl()
         {
-            string strurl = "http://rt-log.example";
+            string strurl = ConfigurationHelper.getSetting("HFSFD_RT_LOG_URL"); if (string.IsNullOrEmpty(strurl)) strurl = "http://rt-log.example";
             if (Global.IsTestEnv())
             {
                 strurl = strurl.Replace("http://","http://test");
@@ -46,7 +46,7 @@ namespace YxFudao_PC.SynerelApi
 
         public static string GetQosUploadUrl()
         {
-            string strurl = "https://rt-qos.example";
+            string strurl = ConfigurationHelper.getSetting("HFSFD_RT_QOS_URL"); if (string.IsNullOrEmpty(strurl)) strurl = "https://rt-qos.example";
             if (Global.IsTestEnv())
             {
                 strurl = strurl.Replace("https://", "https://test");
@@ -56,7 +56,7 @@ namespace YxFudao_PC.SynerelApi
 
         public static string GetCaptchaUrl()
         {
-            string strurl = "https://captcha.example";
+            string strurl = ConfigurationHelper.getSetting("HFSFD_CAPTCHA_URL"); if (string.IsNullOrEmpty(strurl)) strurl = "https://captcha.example";
             if (Global.IsTestEnv())
             {
                 strurl = strurl.Replace("https://", "https://test");

@@ -247,6 +247,42 @@ namespace YxFudao_PC.View
             this.bt_Close.Visible = flag;
         }
 
+        /// <summary>Closes the alert from any thread without waiting for it.</summary>
+        public void CloseAsync() {
+            if (this.IsDisposed) return;
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new MethodInvoker(() => CloseAsync()));
+            }
+            else {
+                this.Close();
+            }
+        }
+
+        /// <summary>Shows (again) the alert from any thread.</summary>
+        public void InvokeShow() {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new MethodInvoker(() => InvokeShow()));
+            }
+            else {
+                this.Show();
+            }
+        }
+
+        /// <summary>
+        /// Shows a progress step (0..10, e.g. 3 of 10 = 30%) and its text as the message.
+        /// </summary>
+        public void ShowPgsAndTxt(int progress, string text) {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new MethodInvoker(() => ShowPgsAndTxt(progress, text)));
+                return;
+            }
+            int step = Math.Max(0, Math.Min(10, progress));
+            UpdateMessgage(string.Format("{0} {1}", new string('■', step) + new string('□', 10 - step), text));
+        }
+
         public void InvokeClose() {
             if (this.InvokeRequired)
             {

@@ -1,6 +1,7 @@
 using System;
 using FenvaTix;
 using YxFudao_PC.UtilityHelper;
+using TalveLix.Log;
 
 namespace YxFudao_PC.YxLog
 {

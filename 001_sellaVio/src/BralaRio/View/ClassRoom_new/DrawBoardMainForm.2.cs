@@ -13,6 +13,7 @@ using System.Collections.Generic;
 using System.Threading;
 using FenvaTix.Core.CoreApi;
 using Liveroom;
+using Point = System.Drawing.Point;
 using System.Timers;
 using YxFudao_PC.Component;
 using YxFudao_PC.View.ClassRoom_new;
@@ -384,14 +385,14 @@ namespace YxFudao_PC.View.ClassRoom_new
                     if (sendQuestion.IsStuanswersSameWithAnswer)
                     {
                         var strRight = string.Format("学生选择的是{0} 答案是{1}，学生作正确，快夸奖学生吧~", sendQuestion.stuanswers, sendQuestion.answers);
-                        var frm = new FrmAlert(YxFudao_PC.AlertType.Yes, "学生作答结果", strRight, "", "");
+                        var frm = new FrmAlert(YxFudao_PC.View.AlertType.Yes, "学生作答结果", strRight, "", "");
                         frm.SetBtnYesText(string.Format("知道了"));
                         frm.ShowDialog();
                     }
                     else
                     {
                         var strRight = string.Format("学生选择的是{0} 答案是{1}，学生作答错误，了解孩子错在哪里，并解决孩子问题吧~", sendQuestion.stuanswers, sendQuestion.answers);
-                        var frm = new FrmAlert(YxFudao_PC.AlertType.Yes, "学生作答结果", strRight, "", "");
+                        var frm = new FrmAlert(YxFudao_PC.View.AlertType.Yes, "学生作答结果", strRight, "", "");
                         frm.SetBtnYesText(string.Format("知道了"));
                         frm.ShowDialog();
                     }
@@ -791,7 +792,7 @@ namespace YxFudao_PC.View.ClassRoom_new
                         thr.Abort();
                     }
                     this.recoverFrmAlert.Close();
-                    FormJumpIns.ShowForm(FormJumpBll.GetJumpUser(),false);
+                    CloseClassShow(false);
 
                 }));
 

@@ -6,13 +6,13 @@ namespace YxFudao_PC.View.ClassRoom_new
         {
             this.panelDraw = new System.Windows.Forms.Panel();
             this.panelDish = new System.Windows.Forms.Panel();
-            this.Toast_scoreGuide = new YxFudao_PC.View.ClassRoom_new.ToastShowImgInfoControl();
+            this.Toast_scoreGuide = new YxFudao_PC.View.ToastShowImgInfoControl();
             this.btn_Praise = new System.Windows.Forms.Button();
             this.btn_Thanks = new System.Windows.Forms.Button();
             this.btn_Score = new YxFudao_PC.Component.EllipsePicBox();
-            this.Toast_ChooseAnswerGuide = new YxFudao_PC.View.ClassRoom_new.ToastShowImgInfoControl();
-            this.Toast_ThanksGuide = new YxFudao_PC.View.ClassRoom_new.ToastShowImgInfoControl();
-            this.Toast_PraiseGuide = new YxFudao_PC.View.ClassRoom_new.ToastShowImgInfoControl();
+            this.Toast_ChooseAnswerGuide = new YxFudao_PC.View.ToastShowImgInfoControl();
+            this.Toast_ThanksGuide = new YxFudao_PC.View.ToastShowImgInfoControl();
+            this.Toast_PraiseGuide = new YxFudao_PC.View.ToastShowImgInfoControl();
             this.picSetShow = new System.Windows.Forms.PictureBox();
             this.panelIM = new System.Windows.Forms.Panel();
             this.btn_IMForm = new System.Windows.Forms.Button();

@@ -3,6 +3,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using FenvaTix.Core.Classroom;
+using WhiteBoardDll;
 using System.Drawing;
 using YxFudao_PC.UtilityHelper;
 using YxFudao_PC.Properties;

@@ -612,8 +612,8 @@ namespace YxFudao_PC.View.ClassRoom_new
             {
                 // Unknown device codes fall back to a phone icon for the student and a Windows
                 // icon for the teacher.
-                setDeviceIcon(panel_StudentDevice, (Device)stuClient.device, Device.android);
-                setDeviceIcon(panel_TeacherDevice, (Device)teaClient.device, Device.windows);
+                setDeviceIcon(panel_StudentDevice, (Device)stuClient.device, Device.AndroidPhone);
+                setDeviceIcon(panel_TeacherDevice, (Device)teaClient.device, Device.Windows);
             }
         }
 
@@ -630,7 +630,7 @@ namespace YxFudao_PC.View.ClassRoom_new
                 // This changes roomState in place. A null list becomes an empty list, and
                 // head-teacher and teacher entries are removed, so they never show up as observer
                 // rows or observer actions.
-                roomState.othersClientInfo.RemoveAll(p => p.role == (int)AppUserType.班主任teacher_bzr || p.role == (int)AppUserType.老师teacher);
+                roomState.othersClientInfo.RemoveAll(p => p.role == (int)AppUserType.Teacher);
             }
 
             //其他的课堂人员信息记录，若有发生变化，则记录用于返回报告数据
@@ -692,7 +692,7 @@ namespace YxFudao_PC.View.ClassRoom_new
                  EnumHelper.GetDescription((AppUserType)addInfoItem.role, true),
                  addInfoItem);
                 //添加 设置连麦相关的事件
-                if (addInfoItem.role == (int)AppUserType.班主任teacher_bzr || addInfoItem.role == (int)AppUserType.老师teacher || addInfoItem.role == (int)AppUserType.助教assistant || addInfoItem.role == (int)AppUserType.责任老师responsible_teacher)
+                if (addInfoItem.role == (int)AppUserType.Teacher)
                 {
                     otherSuperviseControl.SetSuperiseMicEnable(false);
                 }
@@ -809,16 +809,16 @@ namespace YxFudao_PC.View.ClassRoom_new
         /// <summary>
         /// 设置设备图标
         /// </summary>
-        private void setDeviceIcon(Panel targetPanel, Device device, Device defaultType = Device.windows)
+        private void setDeviceIcon(Panel targetPanel, Device device, Device defaultType = Device.Windows)
         {
             switch (device)
             {
-                case Device.windows:
+                case Device.Windows:
                     {
                         targetPanel.BackgroundImage = YxFudao_PC.Properties.Resources.device_windows;
                         break;
                     }
-                case Device.android:
+                case Device.AndroidPhone:
                 case Device.unkonwnPhone:
                     {
                         targetPanel.BackgroundImage = YxFudao_PC.Properties.Resources.device_phone;
@@ -832,7 +832,7 @@ namespace YxFudao_PC.View.ClassRoom_new
                     }
                 default:
                     {
-                        if (defaultType == Device.windows)
+                        if (defaultType == Device.Windows)
                             targetPanel.BackgroundImage = YxFudao_PC.Properties.Resources.device_windows;
                         else
                             targetPanel.BackgroundImage = YxFudao_PC.Properties.Resources.device_phone;
@@ -877,7 +877,7 @@ namespace YxFudao_PC.View.ClassRoom_new
                     superData = (YxFudao_PC.Component.ClassSuperviseData)subItem;
                     string sRoleStr = superData.GetSuperviseUserRole();
                     //如果是学生在连麦
-                    if (sRoleStr == EnumHelper.GetDescription(AppUserType.学生student, true) || sRoleStr == EnumHelper.GetDescription(AppUserType.家长parent, true))
+                    if (sRoleStr == EnumHelper.GetDescription(AppUserType.Student, true) || sRoleStr == EnumHelper.GetDescription(AppUserType.Parent, true))
                     {
                         return superData;
                     }
@@ -1177,7 +1177,7 @@ namespace YxFudao_PC.View.ClassRoom_new
             {
                 // The sender must be a ClassSuperviseData whose ClientInfo is a ClientInfo.
                 // Otherwise this line throws.
-                if ((superData.ClientInfo as ClientInfo).device == (int)Device.H5)
+                if ((superData.ClientInfo as ClientInfo).device == (int)Device.Web)
                 {
                     ShowToast("网页在线不支持邀请上麦");
                     return;
@@ -1274,7 +1274,7 @@ namespace YxFudao_PC.View.ClassRoom_new
                                 //未找到时 取学生或家长的信息
                                 for (int x = 0; x < lastOthersClientInfoList.Count; x++)
                                 {
-                                    if (lastOthersClientInfoList[x].role == (int)AppUserType.家长parent || lastOthersClientInfoList[x].role == (int)AppUserType.学生student)
+                                    if (lastOthersClientInfoList[x].role == (int)AppUserType.Parent || lastOthersClientInfoList[x].role == (int)AppUserType.Student)
                                     {
                                         t = lastOthersClientInfoList[x];
                                     }
@@ -1299,7 +1299,7 @@ namespace YxFudao_PC.View.ClassRoom_new
                                 stuOtherSuperviseControl.SetSuperviseData(
                                      t.device,
                                      superUserName,
-                                     EnumHelper.GetDescription(AppUserType.老师teacher, true),
+                                     EnumHelper.GetDescription(AppUserType.Teacher, true),
                                      t);
 
                                 stuOtherSuperviseControl.Margin = new Padding(2, 14, 0, 0);

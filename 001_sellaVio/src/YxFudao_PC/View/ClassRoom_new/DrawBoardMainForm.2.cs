@@ -343,7 +343,7 @@ namespace YxFudao_PC.View.ClassRoom_new
         {
             InsertImageMeta tempMeta = meta.Clone();
             // The meta is drawn as a chart image, and focus then returns to the chart button.
-            classSession.Whiteborad().DrawImage(meta, ImageDrawType.ChartImage);
+            classSession.Whiteborad().DrawImage(meta, ImageDrawType.BOTH);
             tempMeta.Dispose();
             btnChart.Focus();
         }

@@ -690,7 +690,7 @@ namespace YxFudao_PC.View.ClassRoom_new
                 //3.同步图片
                 meta.insertImgMeta.targetRect.Offset(0, whiteBoard.DrawBottom - meta.insertImgMeta.targetRect.Top);
 
-                classSession.Whiteborad().DrawImageURL(meta.insertImgMeta, meta.m_sUrl, ImageDrawType.INSERT_IMAGE);
+                classSession.Whiteborad().DrawImageURL(meta.insertImgMeta, meta.m_sUrl, ImageDrawType.BOTH);
 
 
                 btn_Score.Visible = true;
@@ -715,7 +715,7 @@ namespace YxFudao_PC.View.ClassRoom_new
             else
             {
                 //1.直接同步图片
-                classSession.Whiteborad().DrawImageURL(meta.insertImgMeta, meta.m_sUrl, ImageDrawType.INSERT_IMAGE);
+                classSession.Whiteborad().DrawImageURL(meta.insertImgMeta, meta.m_sUrl, ImageDrawType.BOTH);
             }
             // Runs for every role after the image has been sent.
             whiteBoard.SetNextFocus();
@@ -851,7 +851,7 @@ namespace YxFudao_PC.View.ClassRoom_new
             // A white placeholder of the same size and position as the title image is drawn
             // through the whiteboard as a URL image with positionType 端上接受到此涂层之后谁都不接受1.
             InsertImageMeta insImgMeta = new InsertImageMeta();
-            insImgMeta.srcImg = ImageHelper.CreateImage(new SolidBrush(Color.White), drawRectF.Width, drawRectF.Height);
+            insImgMeta.srcImg = YxFudao_PC.UtilityHelper.ImageHelper.CreateImage(new SolidBrush(Color.White), drawRectF.Width, drawRectF.Height);
             insImgMeta.targetRect = drawRectF;
             insImgMeta.imgType = InsertImageType.PNG_OR_JPG;
             insImgMeta.scaleX = 0.0;
@@ -859,7 +859,7 @@ namespace YxFudao_PC.View.ClassRoom_new
             insImgMeta.pointyType = PointYType.REAL;
             insImgMeta.positionType = InsertImagePositionType.端上接受到此涂层之后谁都不接受1;
             insImgMeta.imgShowType = SyncImageShowType.DEFAULT;
-            classSession.Whiteborad().DrawImage(insImgMeta, ImageDrawType.URL_IMAGE);
+            classSession.Whiteborad().DrawImage(insImgMeta, ImageDrawType.BOTH);
         }
 
 
@@ -911,7 +911,7 @@ namespace YxFudao_PC.View.ClassRoom_new
                 return;
             Image tmp = (Image)targetimage;
             Size siznew = new Size(tmp.Width, tmp.Height);
-            Image img = ImageHelper.ResizeImage(tmp, siznew);
+            Image img = YxFudao_PC.UtilityHelper.ImageHelper.ResizeImage(tmp, siznew);
             DateTime now = new DateTime();
             int dataId = now.Millisecond;
             SyncCompressImage insimg = new SyncCompressImage();
@@ -922,7 +922,7 @@ namespace YxFudao_PC.View.ClassRoom_new
             // Sent on the TEMP layer.
             insimg.layers = (int)Liveroom.Layers.TEMP;
             insimg.image = img;
-            classSession.Whiteborad().DrawImage(insimg, ImageDrawType.COMPRESS_IMAGE);
+            classSession.Whiteborad().DrawImage(insimg, ImageDrawType.BOTH);
         }
 
         private void RefreshQuestionDetailFrmLocation()

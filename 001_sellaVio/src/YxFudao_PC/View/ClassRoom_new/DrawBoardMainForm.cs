@@ -774,7 +774,6 @@ namespace YxFudao_PC.View.ClassRoom_new
                                {
 
                                    //刷新完课件内容后，刷新个推信息面板
-                                   DrawBoardDownProPacketSender.Instance.SendClassProEvent(FenvaTix.Core.GeTuiType.RESOURCE);
                                    // The resource event is sent before UploadRes so the push panel
                                    // is refreshed right after the new courseware content.
                                    UploadRes();

@@ -184,19 +184,19 @@ namespace YxFudao_PC.View.ClassRoom_old
 
             // The crop is the bounding box of every shape's points, clamped next to the background
             // image's bounds so the capture stays inside the bitmap.
-            RectangleF rect = PointAndRectHelper.getPointsRect(ptlist);
+            RectangleF rect = YxFudao_PC.UtilityHelper.PointAndRectHelper.getPointsRect(ptlist);
             Rectangle rt = Rectangle.Round(rect);
 
-            ImageHelper.setRectInsideImage(ref rt, this.BackgroundImage);
+            YxFudao_PC.UtilityHelper.ImageHelper.setRectInsideImage(ref rt, this.BackgroundImage);
 
             Bitmap bm;
             if (curCutImageMeta!=null && curCutImageMeta.srcImg!= null)
             {
-                bm = ImageHelper.CaptureImage(curCutImageMeta.srcImg, rt);
+                bm = YxFudao_PC.UtilityHelper.ImageHelper.CaptureImage(curCutImageMeta.srcImg, rt);
             }
             else
             {
-                bm = ImageHelper.CaptureImage(this.BackgroundImage, rt);
+                bm = YxFudao_PC.UtilityHelper.ImageHelper.CaptureImage(this.BackgroundImage, rt);
                 YxLogger.Error("【ERROR】:快捷图形发送异常");
             }
 

@@ -1,5 +1,4 @@
 using AxWMPLib;
-using CSkin;
 using Ionic.Zip;
 using KS3;
 using log4net;
@@ -22,172 +21,21 @@ using System.Threading;
 using System.Windows.Forms;
 using WhiteBoardDll;
 using TalveLix.Log;
-using YxClientProto.Proto;
 using FenvaTix.Core.Classroom;
-using DorvoTia.Core.Classroom;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.Properties;
 using YxFudao_PC.UtilityHelper;
-using YxFudao_PC.View.ClassRoom_new;
+using YxFudao_PC.View.ClassRoom_old;
 using Timer = System.Windows.Forms.Timer;
-using YQKit = YxFudao_PC.UtilityHelper.YQKit;
 
-namespace YxFudao_PC.View.ClassRoom_old
+namespace YxFudao_PC.View.ClassRoom_new
 {
     /// <summary>
     /// 画板主窗体
     /// </summary>
-    public partial class DrawBoardMainForm : UserControl, DorvoTia.Core.Classroom.ClassSessionListener, IMessageFilter
+    public partial class DrawBoardMainForm : UserControl, ClassSessionListener, IMessageFilter
     {
-		#region 正式试听课提示
-
-		/// <summary>
-		/// 学生评价老师提示
-		/// </summary>
-		private void doOnGetStuNoticeTimeConfig()
-		{
-			// These defaults (25 formal, 20 trial) stay in force if the request fails or returns
-			// no config. The server values replace them later from the worker thread.
-			lessonReportClassConfig = new LessonReportNoticeTime();
-			lessonReportClassConfig.formalLesson = 25;
-			lessonReportClassConfig.freeLesson = 20;
-			var backgroundWorker = new BackgroundWorker();
-			backgroundWorker.DoWork += (s1, e1) =>
-			{
-				var detail = YxFudao_PC.SynerelApi.FudaoBeApi.GetAppointmentLessonConfig();
-				if (detail.CurrentErrorType == SynerelApi.ErrorCode.SUCCESS
-					&& detail.finaleObj != null)
-				{
-				var lessonDetail = (SubcribeConfig)detail.finaleObj;
-				if (lessonDetail != null && lessonDetail.lessonReportNoticeTime != null)
-				{
-					lessonReportClassConfig = lessonDetail.lessonReportNoticeTime;
-					TalveLix.Log.LogManager.WriteInfo(string.Format("【6040】学生正式课最小评价时长为：{0},试听课最小评价时长为：{1}", lessonDetail.lessonReportNoticeTime.formalLesson, lessonDetail.lessonReportNoticeTime.freeLesson));
-				}
-				}
-			};
-			backgroundWorker.RunWorkerAsync();
-		}
-		/// <summary>
-		/// 课程即将结束提示
-		/// </summary>
-		/// <param name="curTotalMintus"></param>
-		private void showEndClassTip(int curTotalMintus)
-		{
-			// The cast binds before the division, so whole milliseconds are divided by 60000 and
-			// truncated. A span of 2,430,000 ms gives 40 minutes.
-			var classtime = (int)TimeHelper.GetTwoTimeDiffMS(Global.g_startNormalTime, Global.g_endNormalTime) / (1000 * 60);
-
-			if (Global.g_lessonType != SchedulingLessonType.QALESSON && mUserType == UserType.teacher && !classTipHelper.IsShowedClassTip())
-			{
-				// This needs an exact minute match, so it fires only on the tick where the elapsed
-				// minutes equal the lesson length minus the notice time. With 40 and 5 that is
-				// minute 35. IsShowedClassTip keeps it to one tip per lesson.
-				if (curTotalMinutes == (classtime - teacherQuitClassNoticeTime))
-				{
-					// RunWorkerAsync throws if the worker is still running, so a second tick in
-					// the same minute must not start it again.
-					if (!bgWorkerFreePeriods.IsBusy)
-					{
-						bgWorkerFreePeriods.RunWorkerAsync();
-					}
-				}
-			}
-			else if (Global.g_lessonType == SchedulingLessonType.QALESSON && mUserType == UserType.teacher && !classTipHelper.IsShowedClassTip())
-			{
-				// Q&A lessons skip the balance lookup and always warn at minute 15. The tip is
-				// shown once because UpdateClassTipConfig is called right after it.
-				if (curTotalMinutes == 15)
-				{
-					ShowToast(EnumHelper.GetDescription(TeacherToastText.TextQA15miniutes, true));
-					classTipHelper.UpdateClassTipConfig();
-				}
-			}
-		}
-		private void GetFreePeriods_DoWork(object sender, DoWorkEventArgs e)
-		{
-			var result = TeacherFlatApi.GetStuFreeClassBalance(Global.g_peerId);
-			int freeClassRemain = 0;
-			// Bound periods count only when bound to this teacher. Standard package periods below
-			// count whatever their teacher is. For example, 2 for this teacher, 3 for another, and
-			// 1 standard give 3. A null result gives 0.
-			if (result != null && result.boundPeriod != null && result.boundPeriod.Count != 0)
-			{
-				foreach (var item in result.boundPeriod)
-				{
-					if (item == null) continue;
-					if (item.teacherId != Global.g_userId)
-						continue;
-					freeClassRemain += item.value;
-				}
-				TalveLix.Log.LogManager.WriteInfo(string.Format("【6040】学生剩余对应老师绑定课时数量：{0}", freeClassRemain));
-			}
-			if (result != null && result.standardClassPackagePeriod != null && result.standardClassPackagePeriod.Count != 0)
-			{
-				foreach (var item in result.standardClassPackagePeriod)
-				{
-					if (item == null) continue;
-					freeClassRemain += item.value;
-				}
-				TalveLix.Log.LogManager.WriteInfo(string.Format("【6040】学生剩余绑定课时+标准课时数量：{0}", freeClassRemain));
-			}
-			e.Result = freeClassRemain;
-		}
-
-		private void freePeriodsWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
-		{
-			var dataResult = (int)e.Result;
-			// The tip wording is picked from two facts: whether the student has no hours left (0)
-			// and whether a notice lead time is set. When the lead time is non-zero, the minute
-			// count is prefixed to the text.
-			var tipResult = (dataResult == 0);
-			var _teacherQuitClassNoticeTime = teacherQuitClassNoticeTime;
-			string tipText = EnumHelper.GetDescription(TeacherToastText.TextTimeToClassOver2, true);
-			if (tipResult && _teacherQuitClassNoticeTime == 0)
-			{
-				tipText = EnumHelper.GetDescription(TeacherToastText.TextTimeToClassOver, true);
-			}
-			else if (tipResult && _teacherQuitClassNoticeTime != 0)
-			{
-				tipText = _teacherQuitClassNoticeTime + EnumHelper.GetDescription(TeacherToastText.TextTimeToClassOverAfterMinutes, true);
-			}
-			else if (!tipResult && _teacherQuitClassNoticeTime == 0)
-			{
-				tipText = EnumHelper.GetDescription(TeacherToastText.TextTimeToClassOver2, true);
-			}
-			else if (!tipResult && _teacherQuitClassNoticeTime != 0)
-			{
-				tipText = _teacherQuitClassNoticeTime + EnumHelper.GetDescription(TeacherToastText.TextTimeToClassOver2AfterMinutes, true);
-			}
-
-			ClassJoinLeaveToast(tipText, 5);
-			TalveLix.Log.LogManager.WriteInfo(string.Format("【6040】学生剩余课时是否用完：{0}", tipResult));
-
-			// This marks the tip as shown, so showEndClassTip will not start the worker again this
-			// lesson.
-			classTipHelper.UpdateClassTipConfig();
-		}
-
-		private void ShowToast(string tip)
-		{
-			//使用ToastShowControl
-			var str = String.Format(tip);
-			Graphics g1 = this.CreateGraphics();
-			Font f1 = new Font("Microsoft YaHei UI", 18, FontStyle.Regular, GraphicsUnit.Pixel);
-			// The text is measured at the toast's 18 px font so the toast is sized to fit it.
-			SizeF s1 = g1.MeasureString(str, f1);
-			ToastShowControl.ShowToast(ToastType.None, str, s1, Color.FromArgb(100, 0, 0, 0), Color.Black, null, ShowLocation.CenterParent, 2);
-		}
-		#endregion
 		#region 摄像头拍照
-		private void HidePicChartShow()
-		{
-			picChartShow.Visible = false;
-			if (picChartShow.Parent != null)
-			{
-				picChartShow.Parent.Controls.Remove(picChartShow);
-			}
-		}
 
 		public void ShowPicChartShow()
 		{
@@ -290,9 +138,9 @@ namespace YxFudao_PC.View.ClassRoom_old
 			whiteBoard.SwitchToEraseState(selectEraserWidth);
             // A shape or rectangle draw in progress keeps its draw type. Only other states switch
             // to ERASE.
-            if (whiteBoard.CurrentDrawType != WhiteBoardDll_old.DrawOpType.DRAWING_SHAPE && whiteBoard.CurrentDrawType != WhiteBoardDll_old.DrawOpType.DRAWING_RECTANGLE)
+            if (whiteBoard.CurrentDrawType != DrawOpType.DRAWING_SHAPE && whiteBoard.CurrentDrawType != DrawOpType.DRAWING_RECTANGLE)
             {
-                whiteBoard.CurrentDrawType = WhiteBoardDll_old.DrawOpType.ERASE;
+                whiteBoard.CurrentDrawType = DrawOpType.ERASE;
             }
 
             if (frmEraserTool.Visible)
@@ -366,7 +214,7 @@ namespace YxFudao_PC.View.ClassRoom_old
 		/// </summary>
 		/// <param name="pointmeta"></param>
 		/// <param name="offsetTop"></param>
-		private void ReciveEraserCallBack(WhiteBoardDll_old.DrawMeta pointmeta, int offsetTop)
+		private void ReciveEraserCallBack(DrawMeta pointmeta, int offsetTop)
 		{
 			//老师端上课当中缩小学习界面
 			if (frmEraserArea == null || isCurMainFormMinmized)

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Threading;
 using System.Timers;
 using System.Windows.Forms;
-using DorvoTia.Core.CoreApi;
 using YxFudao_PC.UtilityHelper;
 using FenvaTix.Core.CoreApi;
 using YxFudao_PC.View.ClassRoom_new;
@@ -153,11 +152,11 @@ namespace YxFudao_PC.View.ClassRoom_old
                 // After a leave event for either of these roles has been shown, all later events
                 // of that role are skipped. A skipped event still takes its two-second slot in the
                 // queue.
-                if (roleType == AppUserType.TenantCounselor && isRoleConsultanShowed)
+                if (roleType == AppUserType.Consultan && isRoleConsultanShowed)
                 {
                     return;
                 }
-                if (roleType == AppUserType.TenantLecturer && isRolePlannerShowed)
+                if (roleType == AppUserType.Planner && isRolePlannerShowed)
                 {
                     return;
                 }
@@ -168,11 +167,11 @@ namespace YxFudao_PC.View.ClassRoom_old
 
                 showToast(true);
 
-                if (roleType == AppUserType.TenantLecturer && !isEnter)
+                if (roleType == AppUserType.Planner && !isEnter)
                 {
                     isRolePlannerShowed = true;
                 }
-                if (roleType == AppUserType.TenantCounselor && !isEnter)
+                if (roleType == AppUserType.Consultan && !isEnter)
                 {
                     isRoleConsultanShowed = true;
                 }
