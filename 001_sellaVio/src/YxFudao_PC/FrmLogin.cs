@@ -124,13 +124,13 @@ namespace YxFudao_PC
                 //正式测试环境配置
                 if (Global.IsTestEnv())
                 {
-                    UtilityHelper.UdpHelper.Instance.udpAddress = UtilityHelper.NetWorkHelper.GetIpFromHost("ntp-test.example");
+                    UtilityHelper.UdpHelper.Instance.udpAddress = UtilityHelper.NetWorkHelper.GetIpFromHost(string.IsNullOrEmpty(ConfigurationHelper.getSetting("NTP_HOST_Test_Use")) ? "ntp-test.example" : ConfigurationHelper.getSetting("NTP_HOST_Test_Use"));
                 }
                 else
                 {
-                    UtilityHelper.UdpHelper.Instance.udpAddress = UtilityHelper.NetWorkHelper.GetIpFromHost("ntp.example");
+                    UtilityHelper.UdpHelper.Instance.udpAddress = UtilityHelper.NetWorkHelper.GetIpFromHost(string.IsNullOrEmpty(ConfigurationHelper.getSetting("NTP_HOST")) ? "ntp.example" : ConfigurationHelper.getSetting("NTP_HOST"));
                 }
-                UtilityHelper.UdpHelper.Instance.udoPort = 9651;
+                int ntpPort; UtilityHelper.UdpHelper.Instance.udoPort = int.TryParse(ConfigurationHelper.getSetting("NTP_PORT"), out ntpPort) ? ntpPort : 9651;
 
                 // If the host lookup returns nothing, nothing is sent or listened for.
                 if (string.IsNullOrEmpty(UtilityHelper.UdpHelper.Instance.udpAddress)) return;
@@ -1309,7 +1309,8 @@ namespace YxFudao_PC
             if (!File.Exists(SysSettingBll.g_FudaoMathFontZipSaveFullPath))
             {
                 string tempZipFileFullPath = Path.Combine(SysSettingBll.g_FudaoMathFontSavePath, Guid.NewGuid().ToString() + ".zip");
-                string url = "https://fonts-bucket.example" + SysSettingBll.g_FudaoMathLatexFontZipKey;
+                string url = ConfigurationHelper.getSetting("HFSFD_FONTS_URL"); if (string.IsNullOrEmpty(url)) url = "https://fonts-bucket.example";
+                url += SysSettingBll.g_FudaoMathLatexFontZipKey;
                 using (System.IO.MemoryStream ms = Utility.DownLoadFileToMemoryStream(url, 800000))
                 {
                     UtilityHelper.FileHelper.SafetySaveFile(ms, SysSettingBll.g_FudaoMathFontZipSaveFullPath, true);

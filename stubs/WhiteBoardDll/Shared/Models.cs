@@ -210,21 +210,38 @@ namespace WhiteBoardDll
         public string answers;
         public string stuanswers;
 
-        /// <summary>True when the student's answers are the same choices as the right answers (order and
-        /// separators aside).</summary>
+        /// <summary>True when the student's answers are the same choices as the right answers: both split on commas,
+        /// repeats dropped, sorted and upper-cased ("b,a,a" is "AB"); an empty answer never matches.</summary>
         public bool IsStuanswersSameWithAnswer
         {
-            get { return Normalize(stuanswers) == Normalize(answers) && !string.IsNullOrEmpty(Normalize(answers)); }
+            get
+            {
+                if (string.IsNullOrEmpty(stuanswers) || string.IsNullOrEmpty(answers)) return false;
+                return Normalize(stuanswers) == Normalize(answers);
+            }
+        }
+
+        /// <summary>Whether the student has answered; a "NULL" answer counts as none and is reset to "".</summary>
+        public bool HasSetStuAnswer
+        {
+            get
+            {
+                if (string.IsNullOrEmpty(stuanswers) || stuanswers == "NULL")
+                {
+                    stuanswers = "";
+                    return false;
+                }
+                return true;
+            }
         }
 
         private static string Normalize(string s)
         {
-            if (string.IsNullOrEmpty(s)) return string.Empty;
-            List<char> chars = new List<char>();
-            foreach (char c in s.ToUpperInvariant())
-                if (char.IsLetterOrDigit(c)) chars.Add(c);
-            chars.Sort();
-            return new string(chars.ToArray());
+            List<string> parts = new List<string>();
+            foreach (string p in s.Split(','))
+                if (!parts.Contains(p)) parts.Add(p);
+            parts.Sort(StringComparer.CurrentCulture);
+            return string.Join("", parts.ToArray()).ToUpper();
         }
     }
 

@@ -68,6 +68,18 @@ namespace YxFudao_PC.SynerelApi
         GEOGRAPHY = 9,
 
         /// <summary>
+        /// 奥数
+        /// </summary>
+        [Description("奥数")]
+        MATHEMATICAL_OLYMPIAD = 10,
+
+        /// <summary>
+        /// 科学
+        /// </summary>
+        [Description("科学")]
+        SCIENCE = 11,
+
+        /// <summary>
         /// 软件测试
         /// </summary>
         [Description("软测")]

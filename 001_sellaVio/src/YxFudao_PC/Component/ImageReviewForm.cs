@@ -381,7 +381,7 @@ namespace YxFudao_PC.Component
             }
 
             //读取缩略图以显示
-            this.slv_ImgList.View = View.LargeIcon;
+            this.slv_ImgList.View = System.Windows.Forms.View.LargeIcon;
             this.slv_ImgList.MultiSelect = false;//不允许用户选择多个项
             this.slv_ImgList.LargeImageList = imglist_thumb;
             this.slv_ImgList.LargeImageList.ImageSize = new Size(160, 90);

@@ -21,6 +21,7 @@ namespace YxFudao_PC.SynerelApi
             {
                 url = "http://tutoring-be.example";
             }
+            if (string.IsNullOrEmpty(url)) url = "http://tutoring-be.example";
             if (Global.IsTestEnv())
                 url = url.Replace("http://", "http://test");
             return url;

@@ -27,6 +27,7 @@ namespace YxFudao_PC.SynerelApi
             {
                 strurl = "http://teacher-api.example";
             }
+            if (string.IsNullOrEmpty(strurl)) strurl = "http://teacher-api.example";
             
             if (Global.IsTestEnv())
             {

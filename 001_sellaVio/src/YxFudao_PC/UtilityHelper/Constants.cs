@@ -63,6 +63,7 @@ namespace YxFudao_PC.UtilityHelper
                     uri = ConfigurationHelper.getSetting("BP_URL_PREFIX");
                 }
                 catch { uri = "http://www.tutorhub.example/"; }
+                if (string.IsNullOrEmpty(uri)) uri = "http://www.tutorhub.example/";
 
                 if (Global.IsTestEnv())
                 {

@@ -1,5 +1,6 @@
 // Stands in for the missing PrimaryScreen helper of UtilityHelper (written from its callers:
-// screen captures multiply the primary screen's logical bounds by ScaleX/ScaleY to get pixels).
+// screen captures multiply the primary screen's logical bounds by ScaleX/ScaleY to get pixels;
+// the picture selector sizes itself from the primary screen's WorkingArea).
 using System;
 using System.Drawing;
 
@@ -33,6 +34,12 @@ namespace YxFudao_PC.UtilityHelper
         public static float ScaleY
         {
             get { return DpiOf(false) / 96f; }
+        }
+
+        /// <summary>The primary screen less the task bar, in logical pixels.</summary>
+        public static Rectangle WorkingArea
+        {
+            get { return System.Windows.Forms.Screen.PrimaryScreen.WorkingArea; }
         }
     }
 }

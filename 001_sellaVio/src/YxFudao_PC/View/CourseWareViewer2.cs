@@ -802,9 +802,9 @@ namespace YxFudao_PC.View
             this.bt_close = new System.Windows.Forms.Button();
             this.btn_Cut = new System.Windows.Forms.Button();
             this.lbl_Title = new System.Windows.Forms.Label();
-            this.InfoHintCtrl = new YxFudao_PC.NoInfoHint();
+            this.InfoHintCtrl = new YxFudao_PC.View.NoInfoHint();
             this.Panel_Btn = new YxFudao_PC.Component.PanelEx();
-            this.coursewareStageControl = new YxFudao_PC.CoursewareStageControl2();
+            this.coursewareStageControl = new YxFudao_PC.View.CoursewareStageControl2();
             this.panel_Body.SuspendLayout();
             this.p_topBarForPreview.SuspendLayout();
             this.p_topBar.SuspendLayout();

@@ -120,6 +120,12 @@ namespace YxFudao_PC.View
             bt_Close.FlatAppearance.BorderColor = UIThemeColor.MainUIColor;
         }
 
+        /// <summary>Aligns the message text (a notice reads better left-aligned).</summary>
+        public void ChangeLabelTextAlign(ContentAlignment align)
+        {
+            l_smallFont.TextAlign = align;
+        }
+
         public void UpdateMessgage(string targetstr)
         {
             // This can be called from any thread. Invoke blocks the caller until the UI thread has

@@ -16,10 +16,10 @@ namespace YxFudao_PC.YxLog
         /// </summary>
         private static string getBaseUrl()
         {
-            string baseurl = "http://log-serv-v3.example";
+            string baseurl = ConfigurationHelper.getSetting("HFSFD_LOG_SERV_URL"); if (string.IsNullOrEmpty(baseurl)) baseurl = "http://log-serv-v3.example";
             if (Global.IsTestEnv())
             {
-                baseurl = "http://testlog-serv-v3.example";
+                baseurl = ConfigurationHelper.getSetting("HFSFD_LOG_SERV_URL_Test_Use"); if (string.IsNullOrEmpty(baseurl)) baseurl = "http://testlog-serv-v3.example";
             }
             return baseurl;
         }

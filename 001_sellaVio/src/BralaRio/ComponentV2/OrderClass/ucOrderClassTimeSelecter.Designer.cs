@@ -24,18 +24,18 @@ namespace YxFudao_PC.ComponentV2.OrderClass
 
         private void InitializeComponent()
         {
-            this.basebtn_Help = new TalveLix.Component.BaseButton();
-            this.basebtn_Regul = new TalveLix.Component.BaseButton();
+            this.basebtn_Help = new YxFudao_PC.ComponentV2.Common.BaseButton();
+            this.basebtn_Regul = new YxFudao_PC.ComponentV2.Common.BaseButton();
             this.pnlTop = new System.Windows.Forms.Panel();
             this.picLoading = new System.Windows.Forms.PictureBox();
-            this.btnSend = new TalveLix.Component.BaseButton2();
-            this.pnlBottom = new TalveLix.Component.BasePanel();
+            this.btnSend = new YxFudao_PC.ComponentV2.Common.BaseButton2();
+            this.pnlBottom = new YxFudao_PC.ComponentV2.Common.BasePanel();
             this.label1 = new System.Windows.Forms.Label();
-            this.btnClassHalfTime = new TalveLix.Component.BaseButton2();
-            this.btnClassOnTime = new TalveLix.Component.BaseButton2();
-            this.btnClassTotalTime3 = new TalveLix.Component.BaseButton2();
-            this.btnClassTotalTime2 = new TalveLix.Component.BaseButton2();
-            this.btnClassTotalTime1 = new TalveLix.Component.BaseButton2();
+            this.btnClassHalfTime = new YxFudao_PC.ComponentV2.Common.BaseButton2();
+            this.btnClassOnTime = new YxFudao_PC.ComponentV2.Common.BaseButton2();
+            this.btnClassTotalTime3 = new YxFudao_PC.ComponentV2.Common.BaseButton2();
+            this.btnClassTotalTime2 = new YxFudao_PC.ComponentV2.Common.BaseButton2();
+            this.btnClassTotalTime1 = new YxFudao_PC.ComponentV2.Common.BaseButton2();
             this.cboTeachers = new YxFudao_PC.ComponentV2.Common.BaseCombox();
             this.ucOrderClassCalendar = new ucOrderClassCalendar();
             this.pnlTop.SuspendLayout();
@@ -406,16 +406,16 @@ namespace YxFudao_PC.ComponentV2.OrderClass
         private YxFudao_PC.ComponentV2.Common.BaseCombox cboTeachers;
         private ucOrderClassCalendar ucOrderClassCalendar;
         private System.Windows.Forms.Panel pnlTop;
-        private TalveLix.Component.BaseButton2 btnClassHalfTime;
-        private TalveLix.Component.BaseButton2 btnClassOnTime;
-        private TalveLix.Component.BaseButton2 btnClassTotalTime3;
-        private TalveLix.Component.BaseButton2 btnClassTotalTime2;
-        private TalveLix.Component.BaseButton2 btnClassTotalTime1;
-        private TalveLix.Component.BasePanel pnlBottom;
+        private YxFudao_PC.ComponentV2.Common.BaseButton2 btnClassHalfTime;
+        private YxFudao_PC.ComponentV2.Common.BaseButton2 btnClassOnTime;
+        private YxFudao_PC.ComponentV2.Common.BaseButton2 btnClassTotalTime3;
+        private YxFudao_PC.ComponentV2.Common.BaseButton2 btnClassTotalTime2;
+        private YxFudao_PC.ComponentV2.Common.BaseButton2 btnClassTotalTime1;
+        private YxFudao_PC.ComponentV2.Common.BasePanel pnlBottom;
         private System.Windows.Forms.Label label1;
-        private TalveLix.Component.BaseButton2 btnSend;
+        private YxFudao_PC.ComponentV2.Common.BaseButton2 btnSend;
         private System.Windows.Forms.PictureBox picLoading;
-        private TalveLix.Component.BaseButton basebtn_Regul;
-        private TalveLix.Component.BaseButton basebtn_Help;
+        private YxFudao_PC.ComponentV2.Common.BaseButton basebtn_Regul;
+        private YxFudao_PC.ComponentV2.Common.BaseButton basebtn_Help;
     }
 }

@@ -20,7 +20,6 @@ using YxFudao_PC.Model;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.UtilityHelper;
 using StudentClassTimeConfig = YxFudao_PC.SynerelApi.SubcribeConfig;
-using Subject = YxFudao_PC.SynerelApi.Subject;
 
 namespace YxFudao_PC.ComponentV2.OrderClass
 {

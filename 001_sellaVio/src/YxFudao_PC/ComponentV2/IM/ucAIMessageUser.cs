@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using TalveLix.Models;
+using YxFudao_PC.Model;
 
 
 namespace YxFudao_PC.ComponentV2.IM

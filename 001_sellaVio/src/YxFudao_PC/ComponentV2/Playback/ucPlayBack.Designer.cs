@@ -408,7 +408,7 @@ namespace YxFudao_PC.ComponentV2.Playback
             // 
             // tabClassStyle
             // 
-            this.tabClassStyle.AnchorStyle = System.Windows.Forms.AnchorStyles.None;
+            this.tabClassStyle.AnchorStyle = (int)System.Windows.Forms.AnchorStyles.None;
             this.tabClassStyle.Font = new System.Drawing.Font("微软雅黑", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
             this.tabClassStyle.FontColor = System.Drawing.Color.FromArgb(((int)(((byte)(153)))), ((int)(((byte)(153)))), ((int)(((byte)(153)))));
             this.tabClassStyle.HoverfontColor = System.Drawing.Color.FromArgb(((int)(((byte)(153)))), ((int)(((byte)(153)))), ((int)(((byte)(153)))));

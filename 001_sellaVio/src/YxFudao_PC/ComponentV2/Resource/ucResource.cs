@@ -27,7 +27,7 @@ namespace YxFudao_PC.ComponentV2.Resource
         private BaseTabContainer3 tabMiddle;
         private ucDocumentDetail documentdetail = new ucDocumentDetail();
         private ucImageDetail imagedetail = new ucImageDetail();
-        private ucOnlineAnswerDetail jiangyidetail = new ucOnlineAnswerDetail();
+        private ucKeJianDetail jiangyidetail = new ucKeJianDetail();
 
         private BaseButton2 btnUpload;
 
@@ -81,6 +81,7 @@ namespace YxFudao_PC.ComponentV2.Resource
             // The three detail views sit beside pnlMain and fill the whole control. The goto*
             // methods show them by hiding pnlMain.
             documentdetail.Visible = false;
+            documentdetail.GotoReturnEvent += (s, e) => gotoList();
             this.Controls.Add(documentdetail);
             documentdetail.Width = this.Width;
             documentdetail.Height = this.Height;
@@ -93,6 +94,7 @@ namespace YxFudao_PC.ComponentV2.Resource
             imagedetail.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top | AnchorStyles.Bottom;
 
             jiangyidetail.Visible = false;
+            jiangyidetail.GotoReturnEvent += (s, e) => gotoList();
             this.Controls.Add(jiangyidetail);
             jiangyidetail.Width = this.Width;
             jiangyidetail.Height = this.Height;

@@ -95,7 +95,7 @@ namespace YxFudao_PC.ComponentV2.Resource
             // For lecture notes, localpath is a folder that counts as downloaded once it holds at
             // least one file, and the favourite icon is not updated. Other types treat localpath
             // as a single file and need realResObj to be a TeacherResource.
-            if (resInfo.resType == ResourceType.OfflineJiangyi)
+            if (resInfo.resType == ResourceType.ONLINEJIANGYI)
             {
                 if (Directory.Exists(resInfo.localpath) && Directory.GetFiles(resInfo.localpath).Length > 0)
                 {
@@ -114,15 +114,15 @@ namespace YxFudao_PC.ComponentV2.Resource
 
         Image GetIcon(int type)
         {
-            if (type == (int)ResourceType.PDF)
+            if (type == (int)ResourceType.DOCUMENT)
             {
                 return Properties.Resources.pointpower_icon_pdf_2x;
             }
-            else if (type == (int)ResourceType.Pic)
+            else if (type == (int)ResourceType.PICTURE)
             {
                 return Properties.Resources.pointpower_icon_pic_2x;
             }
-            else if (type == (int)ResourceType.OfflineJiangyi)
+            else if (type == (int)ResourceType.ONLINEJIANGYI)
             {
                 return Properties.Resources.pointpower_icon_ppt_2x;
             }
@@ -256,7 +256,7 @@ namespace YxFudao_PC.ComponentV2.Resource
 
             string resId = "";
 
-            if (resInfo.resType == ResourceType.PDF)
+            if (resInfo.resType == ResourceType.DOCUMENT)
             {
                 TeacherResource tr = resInfo.realResObj as TeacherResource;
                 resId = tr.id;
@@ -268,7 +268,7 @@ namespace YxFudao_PC.ComponentV2.Resource
                     Console.WriteLine("[ucResourceItem:excuteLoadDetail] GetOnlineJiangyiDetail Fail," + result.Message);
                 }
             }
-            else if (resInfo.resType == ResourceType.OfflineJiangyi)
+            else if (resInfo.resType == ResourceType.ONLINEJIANGYI)
             {
                 Courseware cs = resInfo.realResObj as Courseware;
                 resId = cs.id;
@@ -308,7 +308,7 @@ namespace YxFudao_PC.ComponentV2.Resource
                     Console.WriteLine("[ucResourceItem:excuteLoadDetail] GetOnlineJiangyiDetail Fail," + result.Message);
                 }
             }
-            else if (resInfo.resType == ResourceType.Pic)
+            else if (resInfo.resType == ResourceType.PICTURE)
             {
                 TeacherResource tr = resInfo.realResObj as TeacherResource;
                 result = ResProcessManager.Instance.GetImageDetail(tr); //统一下载图片管理
@@ -378,7 +378,7 @@ namespace YxFudao_PC.ComponentV2.Resource
 
                     // Each branch stores the result in resInfo.AttachData, which is what lets the
                     // cache check above skip loading on the next click.
-                    if (resInfo.resType == ResourceType.PDF)
+                    if (resInfo.resType == ResourceType.DOCUMENT)
                     {
                         //文档
                         resInfo.AttachData = result.AttachData;
@@ -409,13 +409,13 @@ namespace YxFudao_PC.ComponentV2.Resource
                             UIMessageDisptcher.Instance.PushMessage("gotoDocumentDetail", new object[] { resInfo });
                         }
                     }
-                    else if (resInfo.resType == ResourceType.OfflineJiangyi)
+                    else if (resInfo.resType == ResourceType.ONLINEJIANGYI)
                     {
                         //讲义
                         resInfo.AttachData = result.AttachData;
                         UIMessageDisptcher.Instance.PushMessage("gotoJiangyiDetail", new object[] { resInfo });
                     }
-                    else if (resInfo.resType == ResourceType.Pic)
+                    else if (resInfo.resType == ResourceType.PICTURE)
                     {
                         resInfo.AttachData = result.AttachData;
                         if (crtStyle == 0)

@@ -40,7 +40,7 @@ namespace YxFudao_PC.ComponentV2.Resource
                 }
                 else
                 {
-                    TalveLix.Models.Courseware cwa = resInfo.realResObj as TalveLix.Models.Courseware;
+                    Courseware cwa = resInfo.realResObj as Courseware;
                     return cwa.isFavorite;
                 }
             }
@@ -53,7 +53,7 @@ namespace YxFudao_PC.ComponentV2.Resource
                 }
                 else
                 {
-                    TalveLix.Models.Courseware cwa = resInfo.realResObj as TalveLix.Models.Courseware;
+                    Courseware cwa = resInfo.realResObj as Courseware;
                     cwa.isFavorite = value;
                 }
                 // Setting the flag also shows or hides the favourite star at once.
@@ -243,7 +243,7 @@ namespace YxFudao_PC.ComponentV2.Resource
                     ShowMark = false;
                     ShowTick = false;
                     btnStudentName.Visible = true;
-                    var cware = resInfo.realResObj as TalveLix.Models.Courseware;
+                    var cware = resInfo.realResObj as Courseware;
                     // Names longer than 5 characters keep the first 5 plus "...". For example, a
                     // 7-character name shows as 5 characters followed by "...".
                     btnStudentName.ButtonText = cware.studentUsername.Length > 5 ? cware.studentUsername.Substring(0, 5) + "..." : cware.studentUsername;
@@ -255,9 +255,9 @@ namespace YxFudao_PC.ComponentV2.Resource
                 }
             }
 
-            if (resInfo.realResObj != null && resInfo.realResObj is TalveLix.Models.Courseware)
+            if (resInfo.realResObj != null && resInfo.realResObj is Courseware)
             {
-                TalveLix.Models.Courseware cware = resInfo.realResObj as TalveLix.Models.Courseware;
+                Courseware cware = resInfo.realResObj as Courseware;
                 // The count label stays hidden, as set in the designer, unless a Courseware has
                 // PointCount above 0. For example, 3 gives "3个" with the tooltip "3个知识点".
                 if (cware.PointCount > 0)
@@ -267,14 +267,14 @@ namespace YxFudao_PC.ComponentV2.Resource
                     tipPoint.SetToolTip(lblPointCount, lblPointCount.Text + "知识点");
                 }
             }
-            if (resInfo.realResObj is TalveLix.Models.TeacherResource)
+            if (resInfo.realResObj is TeacherResource)
             {
-                TalveLix.Models.TeacherResource a = resInfo.realResObj as TalveLix.Models.TeacherResource;
+                TeacherResource a = resInfo.realResObj as TeacherResource;
                 IsTop = a.isTop;
             }
             else
             {
-                TalveLix.Models.Courseware b = resInfo.realResObj as TalveLix.Models.Courseware;
+                Courseware b = resInfo.realResObj as Courseware;
                 IsTop = b.isTop;
             }
             // Type values 1, 2 and 3 pick the icons named pdf, jpg and ppt. Every other value
@@ -338,9 +338,9 @@ namespace YxFudao_PC.ComponentV2.Resource
             // Resource types not handled below return this Fail result unchanged.
             ProcessResult pResult = new ProcessResult() { Code = ResultCode.Fail };
             string resid = "";//用于在循环中查找下载图片
-            if (resInfo.resType == TalveLix.Models.ResourceType.teacherResource_pdf)//pdf
+            if (resInfo.resType == ResourceType.DOCUMENT)//pdf
             {
-                var resObj = resInfo.realResObj as TalveLix.Models.TeacherResource;
+                var resObj = resInfo.realResObj as TeacherResource;
                 resid = resObj.id;
                 // PDF metadata goes in a folder named by the resource id under the courseware
                 // image path. Courseware uses resInfo.localpath instead.
@@ -351,9 +351,9 @@ namespace YxFudao_PC.ComponentV2.Resource
                     Console.WriteLine("[ucResourceItem:excuteLoadDetail] GetOnlineJiangyiDetail Fail," + pResult.Message);
                 }
             }
-            else if (resInfo.resType == TalveLix.Models.ResourceType.courseware)//课件
+            else if (resInfo.resType == ResourceType.ONLINEJIANGYI)//课件
             {
-                var resObj = resInfo.realResObj as TalveLix.Models.Courseware;
+                var resObj = resInfo.realResObj as Courseware;
                 resid = resObj.id;
                 string caMetaDataPath = resInfo.localpath;
                 pResult = ResProcessManager.Instance.GetOnlineJiangyiDetail(resObj, caMetaDataPath);
@@ -387,9 +387,9 @@ namespace YxFudao_PC.ComponentV2.Resource
                     Console.WriteLine("[ucResourceItem:excuteLoadDetail] GetOnlineJiangyiDetail Fail," + pResult.Message);
                 }
             }
-            else if (resInfo.resType == TalveLix.Models.ResourceType.teacherResource_image)//图片
+            else if (resInfo.resType == ResourceType.PICTURE)//图片
             {
-                var resObj = resInfo.realResObj as TalveLix.Models.TeacherResource;
+                var resObj = resInfo.realResObj as TeacherResource;
                 pResult = ResProcessManager.Instance.GetImageDetail(resObj);
             }
 
@@ -536,7 +536,7 @@ namespace YxFudao_PC.ComponentV2.Resource
                         // worker thread.
                         this.Invoke((MethodInvoker)delegate ()
                         {
-                            ToastShowControl.ShowToast(ToastType.Fail, itemname + "失败", this, ShowLocation.Bottom, 2);
+                            ToastShowControl.ShowToast(ToastType.Error, itemname + "失败", this, ShowLocation.CenterParent, 2);
                         });
                     }
                 });
@@ -546,8 +546,8 @@ namespace YxFudao_PC.ComponentV2.Resource
                 // ShowDialog is modal, so the flag is true exactly while the confirmation is open.
                 // The deletion task itself runs after the flag is cleared.
                 DrawBoardRightContainer.hasconfirmDialog = true;
-                FrmAlert alert = new FrmAlert();
-                string str = this.resInfo.resType == TalveLix.Models.ResourceType.teacherResource_image ? "您确认删除图片?" : "您确认删除课件?";
+                TalveLix.Component.FrmAlert alert = new TalveLix.Component.FrmAlert();
+                string str = this.resInfo.resType == ResourceType.PICTURE ? "您确认删除图片?" : "您确认删除课件?";
                 DialogResult dr = alert.ShowDialog("提示", str, null, MessageBoxButtons.OKCancel, MessageBoxIcon.None);
                 if (dr == DialogResult.OK)
                 {
@@ -558,14 +558,14 @@ namespace YxFudao_PC.ComponentV2.Resource
                         closeLoading();
                         if (pResult.Code == ResultCode.Sucess)
                         {
-                            ToastShowControl.ShowToast(ToastType.Success, "删除成功", this, ShowLocation.Bottom, 2);
+                            ToastShowControl.ShowToast(ToastType.Success, "删除成功", this, ShowLocation.CenterParent, 2);
                             UIMessageDisptcher.Instance.PushMessage("resDeleteStatus", new object[] { resInfo, resType });
                         }
                         else
                         {
                             this.Invoke((MethodInvoker)delegate ()
                             {
-                                ToastShowControl.ShowToast(ToastType.Fail, "删除数据失败", this, ShowLocation.Bottom, 2);
+                                ToastShowControl.ShowToast(ToastType.Error, "删除数据失败", this, ShowLocation.CenterParent, 2);
                             });
                         }
                     });
@@ -613,7 +613,7 @@ namespace YxFudao_PC.ComponentV2.Resource
 
                 if (pResult.Code == ResultCode.Sucess)
                 {
-                    if (resInfo.resType == TalveLix.Models.ResourceType.teacherResource_pdf)
+                    if (resInfo.resType == ResourceType.DOCUMENT)
                     {
                         //展示文档
                         resInfo.AttachData = pResult.AttachData;
@@ -640,24 +640,24 @@ namespace YxFudao_PC.ComponentV2.Resource
                             UIMessageDisptcher.Instance.PushMessage("gotoDocumentDetail", new object[] { resInfo });
                         }
                     }
-                    else if (resInfo.resType == TalveLix.Models.ResourceType.courseware)
+                    else if (resInfo.resType == ResourceType.ONLINEJIANGYI)
                     {
                         //展示课件
                         if (resInfo.realResObj != null)
                         {
-                            TalveLix.Models.Courseware courseware = (TalveLix.Models.Courseware)resInfo.realResObj;
+                            Courseware courseware = (Courseware)resInfo.realResObj;
                             // Returning here leaves AttachData unset, so the next click loads the
                             // details again.
-                            if (courseware.GenImageStageType != TalveLix.Models.GenImageStageType.DOWNLOAD)
+                            if (courseware.GenImageStageType != YxFudao_PC.SynerelApi.GenImageStageType.done)
                             {
-                                ToastShowControl.ShowToast(ToastType.Info2, "课件正在生成中，请稍等1-3分钟重试", Color.FromArgb(125, 0, 0, 0), Color.White, this);
+                                ToastShowControl.ShowToast_v2("课件正在生成中，请稍等1-3分钟重试", this);
                                 return;
                             }
                         }
                         resInfo.AttachData = pResult.AttachData;
                         UIMessageDisptcher.Instance.PushMessage("gotoJiangyiDetail", new object[] { resInfo });
                     }
-                    else if (resInfo.resType == TalveLix.Models.ResourceType.teacherResource_image)
+                    else if (resInfo.resType == ResourceType.PICTURE)
                     {
                         //展示图片
                         resInfo.AttachData = pResult.AttachData;
@@ -682,7 +682,7 @@ namespace YxFudao_PC.ComponentV2.Resource
                 {
                     try
                     {
-                        ToastShowControl.ShowToast(ToastType.Fail, "查看失败", this, ShowLocation.Top, 2);
+                        ToastShowControl.ShowToast(ToastType.Error, "查看失败", this, ShowLocation.CenterParent, 2);
                     }
                     catch(Exception ex)
                     {

@@ -8,6 +8,4 @@ namespace YxFudao_PC.ComponentV2.Resource
     /// Each callback passes the control itself, and handlers read the data from it.
     /// </summary>
     public delegate void SelectItemChangeDlg(ucResourceItem2 item);
-    public delegate void PreviewItemDlg(ucPreviewItem data);
-    public delegate void JiangyiMenuItemDlg(ucOnlineAnswerTitleItem info);
 }

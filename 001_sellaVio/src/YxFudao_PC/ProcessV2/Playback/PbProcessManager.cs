@@ -39,7 +39,7 @@ namespace YxFudao_PC.ProcessV2.Playback
             {
                 // ALL requests types 1 to 4 as a comma-separated list, and any other type sends
                 // its numeric value.
-                string lessonstr = lessonType == CourseType.ALL ? "1,2,3,4" : ((int)lessonType).ToString();
+                string lessonstr = lessonType == CourseType.AllLesson ? "1,2,3,4" : ((int)lessonType).ToString();
                 // Software check lessons always use subject RUANCHE, whatever subject was passed.
                 if (lessonType == CourseType.SOFTWARE_CHECK_LESSON)
                 {

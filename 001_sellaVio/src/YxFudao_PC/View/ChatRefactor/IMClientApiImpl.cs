@@ -286,7 +286,7 @@ namespace YxFudao_PC.View.ChatRefactor
                 // "a:b" is dropped but null stays.
                 localRecords.RemoveAll(p => p.msgId != null && (p.msgId.Contains(":") || p.msgId.Contains(" ")));
                 // A text message that also carries an upload URL is removed.
-                localRecords.RemoveAll(p => !string.IsNullOrEmpty(p.m_sFileUploadUrl) && p.MsgType == MsgType.text);
+                localRecords.RemoveAll(p => !string.IsNullOrEmpty(p.m_sFileUploadUrl) && p.MsgType == Model.MsgType.text);
             }
 
             //到webServer上拉取历史记录
@@ -373,7 +373,7 @@ namespace YxFudao_PC.View.ChatRefactor
                 // These are the same two filters as the first-page load: ids containing a colon or
                 // space, and text messages carrying an upload URL.
                 localRecords.RemoveAll(p => p.msgId != null && (p.msgId.Contains(":") || p.msgId.Contains(" ")));
-                localRecords.RemoveAll(p => !string.IsNullOrEmpty(p.m_sFileUploadUrl) && p.MsgType == MsgType.text);
+                localRecords.RemoveAll(p => !string.IsNullOrEmpty(p.m_sFileUploadUrl) && p.MsgType == Model.MsgType.text);
             }
 
 
@@ -471,7 +471,7 @@ namespace YxFudao_PC.View.ChatRefactor
                     // These filters are identical to the ones in startLoadContactRecord and must
                     // change together with them.
                     localRecords.RemoveAll(p => p.msgId != null && (p.msgId.Contains(":") || p.msgId.Contains(" ")));
-                    localRecords.RemoveAll(p => !string.IsNullOrEmpty(p.m_sFileUploadUrl) && p.MsgType == MsgType.text);
+                    localRecords.RemoveAll(p => !string.IsNullOrEmpty(p.m_sFileUploadUrl) && p.MsgType == Model.MsgType.text);
                 }
 
 

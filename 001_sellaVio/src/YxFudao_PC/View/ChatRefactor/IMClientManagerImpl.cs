@@ -722,11 +722,11 @@ namespace YxFudao_PC.View.ChatRefactor {
             var time = MessageCacheImpl.GetPrintFormatTime(item.SecondTimeStamp.ToString());
             lock (listener) {
                 switch (item.MsgType) {
-                    case MsgType.text:
+                    case Model.MsgType.text:
                         listener.onReciveTextMessage(isReceive, remoteUsername, time, item.Content, isHistoryRecords);
                         doSavingMessage(item);
                         break;
-                    case MsgType.image:
+                    case Model.MsgType.image:
                         // The local copy is shown when the file exists. Otherwise the upload URL
                         // is shown.
                         var imgFileName = string.IsNullOrEmpty(item.m_sFileLocalSavePath) == false && File.Exists(item.m_sFileLocalSavePath) ? item.m_sFileLocalSavePath : item.m_sFileUploadUrl;
@@ -734,7 +734,7 @@ namespace YxFudao_PC.View.ChatRefactor {
                         listener.onReciveImageMessage(item.msgId, isReceive, remoteUsername, time, item.m_FileName, imgFileName, isHistoryRecords);
                         doSavingMessage(item);
                         break;
-                    case MsgType.doc:
+                    case Model.MsgType.doc:
                         // A doc uses its local path only when it contains ".pdf" and the file
                         // exists.
                         var docFileName = string.IsNullOrEmpty(item.m_sFileLocalSavePath) == false && item.m_sFileLocalSavePath.Contains(".pdf") && File.Exists(item.m_sFileLocalSavePath) ? item.m_sFileLocalSavePath : item.m_sFileUploadUrl;
@@ -742,7 +742,7 @@ namespace YxFudao_PC.View.ChatRefactor {
                         doSavingMessage(item);
                         break;
                     // Unknown types are shown as an error and are never saved.
-                    case MsgType.unknow:
+                    case Model.MsgType.unknow:
                         listener.onReciveErrorMessage(item.msgId, remoteUsername, item.Content);
                         break;
                 }
@@ -756,14 +756,14 @@ namespace YxFudao_PC.View.ChatRefactor {
         /// <param name="listener"></param>
         private void parseClassMessage(MsgItem item, IMClassRecordsListener listener) {
             // The class chat drops unknown types and shows every non-text type as unsupported.
-            if (item.MsgType == MsgType.unknow) {
+            if (item.MsgType == Model.MsgType.unknow) {
                 return;
             }
             var isReceive = item.receiver == username;
             var remoteUsername = isReceive ? item.sender : item.receiver;
             var time = MessageCacheImpl.GetPrintFormatTime(item.SecondTimeStamp.ToString());
             lock (listener) {
-                if (item.MsgType == MsgType.text) {
+                if (item.MsgType == Model.MsgType.text) {
                     listener.onReciveTextMessage(isReceive, remoteUsername, time, item.Content);
                 }
                 else {
@@ -800,10 +800,10 @@ namespace YxFudao_PC.View.ChatRefactor {
                 MsgItem makeItem = (MsgItem)item;
                 // An image or doc without a usable local file goes through the type-specific save.
                 // Everything else, including files already on disk, is saved as a plain message.
-                if (makeItem.MsgType == MsgType.image && (string.IsNullOrEmpty(makeItem.m_sFileLocalSavePath) || File.Exists(makeItem.m_sFileLocalSavePath) == false)) {
+                if (makeItem.MsgType == Model.MsgType.image && (string.IsNullOrEmpty(makeItem.m_sFileLocalSavePath) || File.Exists(makeItem.m_sFileLocalSavePath) == false)) {
                     imRecordsCache.SaveImageMessage(makeItem);
                 }
-                else if (makeItem.MsgType == MsgType.doc && (string.IsNullOrEmpty(makeItem.m_sFileLocalSavePath) || !makeItem.m_sFileLocalSavePath.Contains(".pdf") || File.Exists(makeItem.m_sFileLocalSavePath) == false)) {
+                else if (makeItem.MsgType == Model.MsgType.doc && (string.IsNullOrEmpty(makeItem.m_sFileLocalSavePath) || !makeItem.m_sFileLocalSavePath.Contains(".pdf") || File.Exists(makeItem.m_sFileLocalSavePath) == false)) {
                     imRecordsCache.SaveDocMessage(makeItem);
                 }
                 else {

@@ -5,6 +5,7 @@ using System.Threading.Tasks;
 using YxFudao_PC.GaldaNo;
 using TalveLix.Process.IM;
 using YxFudao_PC.Model;
+using MsgItem = YxFudao_PC.Model.MsgItem;
 
 namespace YxFudao_PC.View.ChatRefactor
 {
@@ -41,7 +42,7 @@ namespace YxFudao_PC.View.ChatRefactor
             if (instance.GetType() == typeof(Im.MsgItem))
             {
                 Im.MsgItem serverInfo = (Im.MsgItem)instance;
-                YxFudao_PC.View.ChatRefactor.MsgItem localInfo = MessageConvert.ConvertMsgToLocalFormat(serverInfo);
+                YxFudao_PC.Model.MsgItem localInfo = MessageConvert.ConvertMsgToLocalFormat(serverInfo);
                 // The listener sees the message before its read receipt is queued.
                 listener.OnReciveMessage(localInfo);
                 doReciveNewMsg(serverInfo);
@@ -49,7 +50,7 @@ namespace YxFudao_PC.View.ChatRefactor
             else if (instance.GetType() == typeof(Im.MsgList))
             {
                 Im.MsgList serverInfo = (Im.MsgList)instance;
-                List<YxFudao_PC.View.ChatRefactor.MsgItem> localInfo = MessageConvert.ConvertMsgListToLocalFormat((Im.MsgList)instance);
+                List<YxFudao_PC.Model.MsgItem> localInfo = MessageConvert.ConvertMsgListToLocalFormat((Im.MsgList)instance);
                 listener.OnReciveMessageList(localInfo);
                 doReciveNewMsg(serverInfo);
             }
@@ -155,7 +156,7 @@ namespace YxFudao_PC.View.ChatRefactor
             {
                 return;
             }
-            YxFudao_PC.View.ChatRefactor.MsgItem item = null;
+            YxFudao_PC.Model.MsgItem item = null;
             Im.MsgResp resp = instance as Im.MsgResp;
             if (waitForResponseMsg.ContainsKey(resp.clientMsgID))
             {

@@ -819,13 +819,13 @@ namespace YxFudao_PC.View.ClassRoom_new
                         break;
                     }
                 case Device.AndroidPhone:
-                case Device.unkonwnPhone:
+                case Device.iOSPhone:
                     {
                         targetPanel.BackgroundImage = YxFudao_PC.Properties.Resources.device_phone;
                         break;
                     }
-                case Device.iOS:
-                case Device.unkonwnPad:
+                case Device.AndroidPad:
+                case Device.iOSPad:
                     {
                         targetPanel.BackgroundImage = YxFudao_PC.Properties.Resources.device_pad;
                         break;

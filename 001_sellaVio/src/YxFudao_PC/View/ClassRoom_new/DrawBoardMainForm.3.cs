@@ -46,7 +46,7 @@ namespace YxFudao_PC.View.ClassRoom_new
             // Global.g_peerName.
             if (mUserType == SynerelApi.UserType.teacher)
             {
-                FrmNotice notice = new FrmNotice(AlertType.Yes, "公告", "尊敬的老师：\n本次课堂已开启视频上课功能，为了给学生更好的上课体验，视频上课中需要注意您的上课环境和行为举止，谢谢配合！", "我知道了", "");
+                FrmAlert notice = new FrmAlert(AlertType.Yes, "公告", "尊敬的老师：\n本次课堂已开启视频上课功能，为了给学生更好的上课体验，视频上课中需要注意您的上课环境和行为举止，谢谢配合！", "我知道了", "");
                 notice.ChangeLabelTextAlign(ContentAlignment.MiddleLeft);
                 notice.YesHandler += (object sender, EventArgs e) =>
                 {
@@ -60,7 +60,7 @@ namespace YxFudao_PC.View.ClassRoom_new
             else
             {
                 string msg = "学生你好：\n为了给您更好的上课体验，" + Global.g_peerName + "开启了视频上课功能，上课中需要注意您的上课环境和行为举止，谢谢配合！";
-                FrmNotice notice = new FrmNotice(AlertType.Yes, "公告", msg, "我知道了", "");
+                FrmAlert notice = new FrmAlert(AlertType.Yes, "公告", msg, "我知道了", "");
                 notice.ChangeLabelTextAlign(ContentAlignment.MiddleLeft);
                 notice.YesHandler += (object sender, EventArgs e) =>
                 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using TalveLix.Log;
-using DorvoTia.Core.Classroom;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.Properties;
 using YxFudao_PC.UtilityHelper;
@@ -13,7 +12,7 @@ namespace YxFudao_PC.View.ClassRoom_old
 {
   public class AnswerSelectedComponent : System.Windows.Forms.Form
   {
-    public delegate void StuSendQuestionAnswerHandle(DorvoTia.Core.Classroom.SyncSendQuestion syncStuSendQuestion);
+    public delegate void StuSendQuestionAnswerHandle(WhiteBoardDll.SyncSendQuestion syncStuSendQuestion);
     public event AnswerSelectedComponent.StuSendQuestionAnswerHandle stuSendQuestionAnswerHandleCallBack;
     public delegate void StuClickedSubmitBtnHandle();
     public event AnswerSelectedComponent.StuClickedSubmitBtnHandle stuClickedSubmitBtnHandleCallBack;
@@ -98,7 +97,7 @@ namespace YxFudao_PC.View.ClassRoom_old
     private System.Drawing.Color unSelectedColor = System.Drawing.Color.White;
     public System.Drawing.Rectangle visualRect = new Rectangle(0, 0, 500, 500);
     private CompStyle _curStyle = CompStyle.Expand;
-    private DorvoTia.Core.Classroom.SyncSendQuestion _SendQuestion = null;
+    private WhiteBoardDll.SyncSendQuestion _SendQuestion = null;
     private bool isEmptyAnswer = false;
     private StuCollectPicInfo stuCollectPicInfo = new StuCollectPicInfo();
     private System.DateTime mouseDownTime = System.DateTime.Now;
@@ -114,7 +113,7 @@ namespace YxFudao_PC.View.ClassRoom_old
     /// which also removes the designer's A button. A null or empty option list hides the bar and
     /// disables submit.
     /// </summary>
-    public void SetQuestion(DorvoTia.Core.Classroom.SyncSendQuestion questionmeta)
+    public void SetQuestion(WhiteBoardDll.SyncSendQuestion questionmeta)
     {
       this._SendQuestion = questionmeta;
       this.flp_Options.Controls.Clear();

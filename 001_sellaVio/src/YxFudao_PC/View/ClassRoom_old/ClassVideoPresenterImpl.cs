@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Threading.Tasks;
-using DorvoTia.Core.Classroom;
 using YxFudao_PC.View;
 using System.Windows.Forms;
 using TalveLix.Cache;

@@ -357,7 +357,7 @@ namespace YxFudao_PC.View.ClassRoom_old
                 }
             }
 
-            DorvoTia.Core.CoreApi.Feedback feedbackData = new DorvoTia.Core.CoreApi.Feedback();
+            FenvaTix.Core.CoreApi.Feedback feedbackData = new FenvaTix.Core.CoreApi.Feedback();
 
             // The session id must parse as an int. Otherwise nothing is posted and e.Result stays
             // null.
@@ -381,7 +381,7 @@ namespace YxFudao_PC.View.ClassRoom_old
                 LogManager.WriteInfo(String.Format("【问题反馈】反馈截图url：{0}", uploadShotsUrl));
             }
 
-            DorvoTia.Core.CoreApi.SynerelHttpResult ret = DorvoTia.Core.CoreApi.SynerelRtcApi.PostFeedback(feedbackData);
+            FenvaTix.Core.CoreApi.HfsfdHttpResult ret = FenvaTix.Core.CoreApi.HfsfdRtcApi.PostFeedback(feedbackData);
 
             bool res2 = ret.Success();
 

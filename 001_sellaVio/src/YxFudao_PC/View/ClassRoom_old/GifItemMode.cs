@@ -102,7 +102,7 @@ namespace YxFudao_PC.View.ClassRoom_old
                 showtime = 3;
             }
 
-            background_shadow = new BackgroundShadow();
+            background_shadow = new YxFudao_PC.Component.BgShadow();
             background_shadow.ShowInTaskbar = false;
             background_shadow.BringToFront();
             background_shadow.Visible = true;
@@ -235,6 +235,6 @@ namespace YxFudao_PC.View.ClassRoom_old
                 this.Dispose();
         }
 
-        private BackgroundShadow background_shadow = null;
+        private YxFudao_PC.Component.BgShadow background_shadow = null;
     }
 }

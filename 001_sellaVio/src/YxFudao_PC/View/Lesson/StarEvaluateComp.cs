@@ -122,7 +122,7 @@ namespace YxFudao_PC.View.Lesson
                     {
                         Button btn = (Button)ctr;
                         btn.Image = Resources.starGrey;
-                        int iTag = ctr.Tag.ToString().ToInt32Default(-1);
+                        int iTag = StringUtility.ToInt32Default(ctr.Tag.ToString(), -1);
                         if (iTag <= value)
                         {
                             btn.Image = Resources.starYellow;
@@ -183,7 +183,7 @@ namespace YxFudao_PC.View.Lesson
                     if (ctr.GetType() == typeof(Button))
                     {
                         ctr.Visible = false;
-                        int iTag = ctr.Tag.ToString().ToInt32Default(-1);
+                        int iTag = StringUtility.ToInt32Default(ctr.Tag.ToString(), -1);
                         if (iTag <= num)
                         {
                             ctr.Visible = true;
@@ -207,7 +207,7 @@ namespace YxFudao_PC.View.Lesson
             // is set, and the clicked button's Tag becomes the rating.
             if (!StartCanClick) return;
             Button clickBtn = sender as Button;
-            int curClickTag = clickBtn.Tag.ToString().ToInt32Default(-1);
+            int curClickTag = StringUtility.ToInt32Default(clickBtn.Tag.ToString(), -1);
             SeletedStar = curClickTag;
         }
 
