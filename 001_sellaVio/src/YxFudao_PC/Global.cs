@@ -25,6 +25,11 @@ namespace YxFudao_PC
     {
         public const string IMG_SAVE_EXTENSION = ".jpg";
         /// <summary>
+        /// Log type of a manual rtc-log upload from the left menu ("上报问题"): the same type the
+        /// classroom's manual upload (ClassForm) logs under.
+        /// </summary>
+        public const int AgoraLogType_Manual = (int)StaticLogInfoBll.LogType.RtcLogUploadTrigger;
+        /// <summary>
         /// 当前客户端版本信息
         /// </summary>
 

@@ -90,8 +90,8 @@ namespace YxFudao_PC.PicVerification
                      // clears them again.
                      Global.captchaId = sliderCaptcha.captchaId;
                      Global.reCaptcha = sliderCaptcha.captchaText;
-                     var img = GraphicsHelper.Base64StringToImage(sliderCaptcha.originalImage);
-                     var sliderImg = GraphicsHelper.Base64StringToImage(sliderCaptcha.jigsawImage);
+                     var img = Utility.Base64ToImage(sliderCaptcha.originalImage);
+                     var sliderImg = Utility.Base64ToImage(sliderCaptcha.jigsawImage);
 
                      MethodInvoker method = null;
                      if (this.InvokeRequired)

@@ -1076,6 +1076,7 @@ namespace YxFudao_PC.SynerelApi
             if (oHttpResult.CurrentErrorType == ErrorCode.SUCCESS && !string.IsNullOrEmpty(oHttpResult.data.ToString()))
             {
                 oHttpResult.finaleObj = JsonHelper.DeserializeJsonObj<GetRandomTestQuestionResult>(oHttpResult.data.ToString());
+                TeacherVertifyBll.LastRandomQuestions = oHttpResult.finaleObj as GetRandomTestQuestionResult;
                 if (oHttpResult.finaleObj == null)
                 {
                     oHttpResult.code = -200;
@@ -1100,6 +1101,7 @@ namespace YxFudao_PC.SynerelApi
             if (oHttpResult.CurrentErrorType == ErrorCode.SUCCESS && !string.IsNullOrEmpty(oHttpResult.data.ToString()))
             {
                 oHttpResult.finaleObj = JsonHelper.DeserializeJsonObj<GetTestQuestionRecord>(oHttpResult.data.ToString());
+                TeacherVertifyBll.LastTestingRecords = oHttpResult.finaleObj as GetTestQuestionRecord;
                 if (oHttpResult.finaleObj == null)
                 {
                     oHttpResult.code = -200;

@@ -3,6 +3,12 @@ namespace YxFudao_PC.UtilityHelper
 {
     public class TimeHelper
     {
+        /// <summary>True when both times fall on the same calendar day.</summary>
+        public static bool CompareIsSameDay(DateTime first, DateTime second)
+        {
+            return first.Date == second.Date;
+        }
+
         /// <summary>
         /// The result is absolute, so argument order does not matter.
         /// </summary>

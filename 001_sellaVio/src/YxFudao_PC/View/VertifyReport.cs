@@ -214,7 +214,7 @@ namespace YxFudao_PC.View
         {
             if (sender == null)
                 return;
-            ucVertifyQuestionTest testagain = new ucVertifyQuestionTest();
+            VertifySetting testagain = new VertifySetting();
             testagain.Dock = DockStyle.Fill;
             // The new view is docked inside this control and brought to the front, so it covers
             // the report.

@@ -27,7 +27,7 @@ namespace YxFudao_PC.ComponentV2.IM
         private Panel pnlRightTop;
         private Label lbl_UserName;
         private Label lbl_Account;
-        private BaseTabContainer3 btcMiddle;
+        private Common.BaseTabContainer3 btcMiddle;
         /// <summary>
         /// Becomes true only after RefreshUserList has finished without an exception. OnLoad then
         /// leaves a list already built by ImUserInit alone.

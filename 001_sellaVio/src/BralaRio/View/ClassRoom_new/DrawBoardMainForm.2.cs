@@ -635,177 +635,39 @@ namespace YxFudao_PC.View.ClassRoom_new
                 question.questionId,question.answers));
         }
 
+        /// <summary>
+        /// The class session restores the board itself (its board sync replays the lesson's
+        /// strokes after the join); its progress, completion and errors come back through the
+        /// OnClassSessionSync* handlers below. This shows the waiting alert and covers the board
+        /// until then.
+        /// </summary>
         void RecoveryDrawBoard(int sessionId)
         {
             LogManager.WriteInfo(string.Format("开始恢复本地画板"));
-            string imgFilePath = Path.Combine(SysSettingBll.g_PelrozoBoardImgPath, sessionId.ToString());
-            string fileExtend = "png";
-            string preName = "board_BG";
-            int originNum = FileHelper.FindMaxNumFile(imgFilePath, fileExtend, preName);
-            // The local numbering base is never below 5. No matching file (-1) or a highest number
-            // under 5 both become 5, so downloaded snapshots are numbered from 5 upward.
-            if (originNum == -1 || originNum < 5)
-            {
-                originNum = 5;
-            }
 
             this.recoverFrmAlert = new FrmAlert(AlertType.Yes, "提示", "正在恢复本节课画板的历史内容，请稍等...", "退出课堂", "");
 
-            //开辟一个线程，下载远端画板图片，下载完成之后分页执行
-            Thread thr = new Thread(() =>
-            {
-                Dictionary<String, String> ret = ClassSession.GetBoardSnapshot(sessionId);
-                // An empty snapshot list ends recovery at once only while originNum is still the
-                // base 5. With higher local numbers it falls through and calls DownFile with an
-                // empty dictionary.
-                if (ret.Count == 0)
-                {
-                    LogManager.WriteInfo(string.Format("画板历史内容完全恢复"));
-                    //如果一个背景图都没有恢复，那么直接进入企划板的第一页进行绘画
-                    if (originNum == 5)
-                    {
-                        this.recoverFrmAlert.Close();
-                        //写入本地锁机制文件
-                        ClassSession.WriteLocalRecovedState();
-                        classSession.SyncComplished();
-                        OnClassSessionSyncCompleted();
-                        return;
-                    }
-                }
-                Dictionary<String, String> urlDic = new Dictionary<String, String>();
-                // Snapshots already present on disk are left out, so only missing files are
-                // downloaded.
-                foreach (String url in ret.Keys)
-                {
-                    String filePath = ret[url];
-                    if (ClassSession.CheckSnapShotFileExist(filePath))
-                    {
-                        continue;
-                    }
-                    urlDic.Add(url, filePath);
-                }
-                //异步回调，写纪录
-                ClassSession.DownFile(urlDic, (key, value) =>
-                {
-                    // A null value marks a failed download. The error is reported and the alert
-                    // closed, but this return only leaves this one callback.
-                    if (value == null)
-                    {
-                        LogManager.WriteInfo(string.Format("下载画板快照错误,url:{0}", key));
-                        classSession.SyncRecoverError();
-                        this.recoverFrmAlert.Close();
-                        return;
-                    }
-                    var dirpath = (string)value;
-                    // The snapshot number is the text after the last underscore up to the first
-                    // dot after it, then shifted by originNum. For example, "a_12.png" with
-                    // originNum 5 gives 12 + 5 = 17. A non-numeric part throws FormatException
-                    // inside the download callback.
-                    var orifilename = dirpath.Substring(dirpath.LastIndexOf('_') + 1);
-                    int num = Convert.ToInt32(orifilename.Substring(0, orifilename.IndexOf('.')));
-                    num += originNum;
-                    dirpath = dirpath.Substring(0, dirpath.LastIndexOf('_') + 1);
-                    var bakDestFileName = num + ".png";
-                    //省了序列化的过程，直接恢复过程
-                    this.BeginInvoke(new MethodInvoker(() =>
-                    {
-                        var sourceString = FileHelper.CutLast(classSession.DrawBoard().GetScreenImgFilePath(), '\\');//HF\img\classroom\0|1时间戳
-                        if (sourceString.IndexOf('\\') == -1) { sourceString = FileHelper.CutLast(sourceString, '/'); }
-                        sourceString = FileHelper.CutLast(sourceString, '\\');
-                        sourceString = FileHelper.CutLast(sourceString, '/');//HF\img\classroom\
-
-                        var bakFileName = FileHelper.CutLast(dirpath, '\\');
-                        bakFileName = FileHelper.CutLast(bakFileName, '/');//0|1时间戳
-                        bakDestFileName = string.Format("恢复画板背景{0}{1}\\bakDestFileName", sourceString, bakFileName);//HF\img\classroom\恢复画板背景\0|1时间戳\恢复画板背景9.png
-                        if (!File.Exists(bakDestFileName))
-                        {
-                            File.Copy((String)value, bakDestFileName, true);
-                        }
-                        else
-                        {
-                            File.Delete(bakDestFileName);
-                            File.Copy((String)value, bakDestFileName, true);
-                        }
-                    }));
-                    int count = Convert.ToInt32(num);
-                    // Page number is the shifted snapshot number divided by the page's item count,
-                    // plus one. For example, number 17 with 4 items per page gives 17 / 4 + 1 = 5.
-                    int currPageNum = count / whiteBoard.GetPPageManagerModel().DEFINE_ITEM_COUNT + 1;
-                    // The download callbacks do not run on the UI thread, so every control update
-                    // is posted with BeginInvoke.
-                    this.recoverFrmAlert.BeginInvoke(new MethodInvoker(() =>
-                    {
-                        this.recoverFrmAlert.Text = string.Format("正在恢复第" + currPageNum + "页...");
-                        this.recoverFrmAlert.Refresh();
-                    }));
-                }, (sCnt, tCnt) =>
-                {
-                    this.BeginInvoke(new MethodInvoker(() =>
-                    {
-                        opRecoveryCmd.ShowOpaqueLayer(whiteBoard, 100, true, "");
-                        // 设置主Form的Disable，否则还是可以点击到的其他的控件
-                        SetLeftBtnEnable(false);
-                    }));
-                    classSession.SyncProgress(sCnt, tCnt);
-                    LogManager.WriteInfo(string.Format("target_download,sCnt:{0},tCnt:{1}", sCnt, tCnt));
-                    this.recoverFrmAlert.BeginInvoke(new MethodInvoker(() =>
-                    {
-                        // The bar gets a value from 0 to 10 and the text a percentage. For
-                        // example, 1 of 4 gives 2.5, which Convert.ToInt32 rounds half-to-even to
-                        // 2, and the text shows 25%.
-                        this.recoverFrmAlert.ShowPgsAndTxt(Convert.ToInt32((float)sCnt*10/(float)tCnt),string.Format("正在恢复历史内容，当前进度: {0}%", (int)((float)sCnt / (float)tCnt * 100)));
-                        // The overlay is taken down only when the last file reports in.
-                        if (sCnt == tCnt)
-                        {
-                            this.BeginInvoke(new MethodInvoker(() =>
-                            {
-                                //画板模块配置图片隐藏
-                                this.opRecoveryCmd.HideOpaqueLayer(whiteBoard);
-                            }));
-                        }
-                    }));
-                }, sessionId);
-                //修改图片文件名,序列化
-                int newTotalNum = ret.Count + originNum - 1;
-                if (ret.Count > 0)
-                {
-                    FileHelper.RenameFilesInDir(imgFilePath, "png", "board_BG_cover", originNum - 1);
-                    if (newTotalNum > 5)
-                    {
-                        FileHelper.RenameFilesInDir(imgFilePath, "png", "board_BG_cover", newTotalNum);
-                    }
-                }
-                this.recoverFrmAlert.CloseAsync();
-
-            });
             // The alert has no close button. Its only way out is the Yes button, which leaves the
             // classroom.
             this.recoverFrmAlert.bt_Close_Visible(false);
             this.recoverFrmAlert.YesHandler += (sed, args) =>
             {
-                // The local recovered-state marker is removed before leaving, so recovery is not
-                // treated as done.
-                ClassSession.RemoveLocalRecovedState();
+                // The board sync is stopped before leaving, so it does not go on drawing on a
+                // closing board.
+                classSession.StopSync();
                 this.BeginInvoke(new MethodInvoker(() => {
-                    if (thr.ThreadState == ThreadState.Running)
-                    {
-                        thr.Abort();
-                    }
                     this.recoverFrmAlert.Close();
                     CloseClassShow(false);
 
                 }));
 
             };
-            // The overlay covers the board before the thread starts, so nothing can be drawn while
-            // history loads.
+            // The overlay covers the board while the history loads, so nothing can be drawn
+            // before it is restored.
             opRecoveryCmd.ShowOpaqueLayer(whiteBoard, 100, true, "");
             //再打开弹窗
             this.recoverFrmAlert.TopMost = true;
             this.recoverFrmAlert.Show();
-            // A background thread does not keep the process alive after the forms close.
-            thr.IsBackground = true;
-            thr.Start();
         }
         public void OnClassSessionSyncStart()
         {
@@ -860,11 +722,11 @@ namespace YxFudao_PC.View.ClassRoom_new
             {
                 this.Invoke(new MethodInvoker(() =>
                 {
-                    // Choosing to continue reopens the recovery alert and runs the whole recovery
-                    // again for the current session.
+                    // Choosing to continue reopens the recovery alert and has the class session
+                    // sync the board again.
                     this.recoverFrmAlert.InvokeShow();
                 }));
-                RecoveryDrawBoard(classSession.ClassSessionId);
+                classSession.RetrySync();
 
             };
             alert.TopMost = true;

@@ -33,7 +33,7 @@ namespace YxFudao_PC.View.ClassRoom_new
         /// <summary>
         /// 背景图
         /// </summary>
-        private BackgroundShadow background_shadow;
+        private YxFudao_PC.Component.BgShadow background_shadow;
         private System.Timers.Timer itemShowTimer = null;
         private PopupTool.Popup curPopup = null;
         /// <summary>
@@ -115,7 +115,7 @@ namespace YxFudao_PC.View.ClassRoom_new
                 showtime = 3;
             }
 
-            background_shadow = new BackgroundShadow();
+            background_shadow = new YxFudao_PC.Component.BgShadow();
             background_shadow.ShowInTaskbar = false;
             background_shadow.BringToFront();
             background_shadow.Visible = true;

@@ -801,9 +801,9 @@ namespace YxFudao_PC.View.ClassRoom_new
             {
                 if (sender == null)
                     return;
-                // sender is the panel whose maximise was requested; its content is loaded into the
-                // shared detail form.
-                _checkLessonImgDetailFrm.InitialViewPhase((QuestionDetailComponent)sender);
+                // sender is the panel whose maximise was requested; its page (meta) is loaded
+                // into the shared detail form.
+                _checkLessonImgDetailFrm.SetLessonMeta(meta);
                 _checkLessonImgDetailFrm.Visible = true;
                 _checkLessonImgDetailFrm.BringToFront();
             });

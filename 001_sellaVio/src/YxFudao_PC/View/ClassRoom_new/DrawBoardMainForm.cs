@@ -158,7 +158,7 @@ namespace YxFudao_PC.View.ClassRoom_new
         int indexItem = 0;
         bool isAlreadyEntered = false;
         bool bAppear = false;
-        FrmImportantTips frmImportantTip = new FrmImportantTips();
+        FrmAlert frmImportantTip = new FrmAlert(AlertType.Yes, "重要提示", "本题为选择题，学生可以在答题卡上直接作答，提交后您可以看到学生的答案和正误。", "我知道了");
         DateTime mouseDownTime = DateTime.Now;
         double clickTimeSlash = 500;
         double clickToMoveSlash = 1000;
@@ -335,7 +335,7 @@ namespace YxFudao_PC.View.ClassRoom_new
             frmEraserGuide.Parent = this;
             frmPenTool = new FrmPenTool();
             frmPenTool.BringToFront();
-            frmPenTool.frmPenSelectCallBack += new FrmPenTool.FrmPenSelect(frmPenTool_frmPenSelectCallBack);
+            frmPenTool.frmPenSelectCallBack += new FrmPenTool.FrmPenSelect(btn => frmPenTool_frmPenSelectCallBack(btn, penWidth));
             frmPenTool.TopLevel = true;
             frmPenTool.Owner = this.ParentForm;
             frmShield = new FrmShield();
@@ -684,13 +684,13 @@ namespace YxFudao_PC.View.ClassRoom_new
             {
                 try
                 {
-                    Image image = UtilityHelper.BitmapOperationHelper.LocationToImage(meta.FileLocation);
+                    Image image = meta.GetImage();
                     if (image == null)
                     {
                         YxLogger.Warn("image is null");
                         return;
                     }
-                    string localpath = UtilityHelper.XPathUtils.CombineFilePath(UtilityHelper.XPathUtils.GetAppDataCachePath, Guid.NewGuid().ToString());
+                    string localpath = Path.Combine(SysSettingBll.g_TmpdataRootPath, Guid.NewGuid().ToString());
                     // Images wider or taller than 2000 px are saved as JPEG, smaller ones as PNG.
                     // The extension is appended to the GUID name only after the format is chosen.
                     if (image.Width > 2000 || image.Height > 2000)
@@ -703,46 +703,25 @@ namespace YxFudao_PC.View.ClassRoom_new
                         image.Save(localpath + ".png", System.Drawing.Imaging.ImageFormat.Png);
                         localpath = localpath + ".png";
                     }
-                    // This fills imgurl, which is then DES-encrypted as resourceUrl for the
-                    // confirm request.
-                    UploadFileResCallBack(localpath, out imgurl, out errormsg);
-                    string updateOperation = URLForounder.Instance.ConfirmUploadInfoURL();
-                    Dictionary<string, string> param = new Dictionary<string, string>();
-                    // quavirixId is a keyed hash of "quavirix", the account and the lesson id. The other
-                    // fields are DES-encrypted one by one.
-                    param.Add("quavirixId", ("quavirix" + CacheGlobal.UserAccount + Global.g_quavirixId).MD5Encrypt(KeyHelper.DesKey));
-                    param.Add("resourceUrl", imgurl.EncryptStr(KeyHelper.DesKey));
-                    param.Add("sessionId", Global.g_sessionId.DesEncrypt(KeyHelper.DesKey));
-                    param.Add("cwId", meta.CourseWareId.DesEncrypt(KeyHelper.DesKey));
-                    param.Add("Status", "1".DesEncrypt(KeyHelper.DesKey));
-                    WebClientSchedule.SendAsyncPostRequest(updateOperation, param, (str) =>
+                    // The cached copy goes up through the program's cloud upload; imgurl is its
+                    // address. The temp file is removed and the next item loaded either way.
+                    if (!UtilityHelper.KsManagerBll.UploadImageAndGetUrl(localpath, ref imgurl, ref errormsg))
                     {
-                        SchedulingResult retinfo = new SchedulingResult();
-                        if (retinfo != null)
-                        {
-                            retinfo = JsonSerializerHelper.Deserialize<SchedulingResult>(str);
-                        }
-                        else
-                        {
-                            YxLogger.Warn("课堂内学生篡改讲义程: result is null");
-                        }
-                        // The cached copy is removed only in the post callback, so a failed upload
-                        // before this point leaves the file in the cache folder.
-                        FileHelper.DeleteFile(localpath);
-                        loadCourseImgComp.LoadNextImgItem();
-                    });
+                        YxLogger.Warn("课堂内讲义图片上传失败: " + errormsg);
+                    }
+                    FileHelper.DeleteFile(localpath);
+                    loadCourseImgComp.LoadNextImgItem();
                 }
                 catch (Exception ex)
                 {
                     YxLogger.Error("课堂内学生篡改讲义" + ex.ToString());
                 }
             };
-            // RunWorkerCompleted fires when DoWork returns, which is before the asynchronous post
-            // answers, so the overlay closes before the temp file is deleted and the next item
-            // starts loading.
+            // RunWorkerCompleted fires when DoWork returns, after the upload, the temp file's
+            // removal and the start of the next item.
             uploadworker.RunWorkerCompleted += delegate
             {
-                opcmd.CloseOpaqueLayer();
+                opcmd.HideOpaqueLayer();
             };
             // The overlay is shown before the worker starts so the panel is covered for the whole
             // upload.
@@ -773,10 +752,9 @@ namespace YxFudao_PC.View.ClassRoom_new
                                this.BeginInvoke((MethodInvoker)delegate
                                {
 
-                                   //刷新完课件内容后，刷新个推信息面板
-                                   // The resource event is sent before UploadRes so the push panel
-                                   // is refreshed right after the new courseware content.
-                                   UploadRes();
+                                   // The class courseware goes into the courseware bar like one the
+                                   // teacher picks from the resources.
+                                   _resPage_LessonImgShowItemSelectedCallBack(lessonImgMeta, null);
                                });
 
                            });

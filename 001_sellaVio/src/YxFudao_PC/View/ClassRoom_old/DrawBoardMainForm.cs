@@ -70,10 +70,12 @@ namespace YxFudao_PC.View.ClassRoom_new
 			frmEraserTool = new FrmEraserTool();
 
 			frmEraserTool.BringToFront();
-			// Choosing a width re-runs the eraser click with btnEraser as sender so that the new
-			// width is applied. That click also toggles the eraser popup's visibility.
-			frmEraserTool.SetEraserWidthEvent += delegate (int eraserWidth)
+			// Choosing a size (small 15, middle 30, big 60 px, told by the eraser button's name)
+			// re-runs the eraser click with btnEraser as sender so that the new width is applied.
+			// That click also toggles the eraser popup's visibility.
+			frmEraserTool.frmEraserSelectCallBack += delegate (Button eraserBtn)
 			{
+				int eraserWidth = eraserBtn.Name == "bigEraser" ? 60 : eraserBtn.Name == "middleEraser" ? 30 : 15;
 				selectEraserWidth = eraserWidth;
 				btnEraser_Click(btnEraser, null);
 				TalveLix.Log.YxLogger.Info("【画板Info】:橡皮擦宽度：" + selectEraserWidth);

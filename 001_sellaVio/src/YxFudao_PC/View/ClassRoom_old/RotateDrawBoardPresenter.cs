@@ -2,7 +2,8 @@ namespace YxFudao_PC.View.ClassRoom_old
 {
     using System;
     using System.Drawing;
-    using WhiteBoardDll_old;
+    using WhiteBoardDll;
+    using YxFudao_PC.View.ClassRoom_new;
     /// <summary>
     /// Drives rotate editing: renders the dimmed preview with the selected area turned, keeps the
     /// toolbar beside it, and reports the net rotation when the user sends.
@@ -11,7 +12,7 @@ namespace YxFudao_PC.View.ClassRoom_old
     {
         public delegate void LeaveRotateEditHandler();
         public LeaveRotateEditHandler LeaveRotateEidtEvent;
-        public delegate void finishRotateHandler(WhiteBoardDll_old.DrawMeta targetMeta, ImageRotateType rotateType);
+        public delegate void finishRotateHandler(DrawMeta targetMeta, ImageRotateType rotateType);
         public finishRotateHandler finishRotateEvent;
 
         IRotateDrawBoard rotateDrawBoardView;
@@ -81,7 +82,7 @@ namespace YxFudao_PC.View.ClassRoom_old
             Point toolControlLocation = new Point();
             // The first preview has no rotation: the selection at full brightness on the dimmed
             // picture.
-            Image curRotateIamge = CreateRotateImage(curBackgroundMeta.srcImg, darkBackgroundImage, ImageRotateType.NotRotate, srcRotateMeta, ref toolControlLocation);
+            Image curRotateIamge = CreateRotateImage(curBackgroundMeta.srcImg, darkBackgroundImage, ImageRotateType.c0, srcRotateMeta, ref toolControlLocation);
             rotateDrawBoardView.SetRotatedImage(curRotateIamge);
             // The toolbar's right edge lines up with the preview's bottom-right corner, 2 px below
             // it.
@@ -146,22 +147,22 @@ namespace YxFudao_PC.View.ClassRoom_old
             //创建图片
             Rectangle srcImageRect = Rectangle.Round(PointAndRectHelper.getPointsRect(meta.startPoint, meta.endPoint));
             Image img = ImageHelper.CaptureImage(srcImg, srcImageRect);
-            if (rotateDirection == ImageRotateType.RotateLeft)
+            if (rotateDirection == ImageRotateType.c270)
             {
                 // Rotate270FlipNone turns 270 degrees clockwise, which is 90 degrees to the left.
                 img.RotateFlip(RotateFlipType.Rotate270FlipNone);
             }
-            else if (rotateDirection == ImageRotateType.RotateRight)
+            else if (rotateDirection == ImageRotateType.c90)
             {
                 img.RotateFlip(RotateFlipType.Rotate90FlipNone);
             }
-            else if (rotateDirection == ImageRotateType.RotateHorizontal)
+            else if (rotateDirection == ImageRotateType.c180)
             {
                 img.RotateFlip(RotateFlipType.Rotate180FlipNone);
             }
 
             Rectangle rotatedAreaRect = srcImageRect;
-            if (rotateDirection == ImageRotateType.RotateLeft || rotateDirection == ImageRotateType.RotateRight)
+            if (rotateDirection == ImageRotateType.c270 || rotateDirection == ImageRotateType.c90)
             {
                 Point locationPoint = srcImageRect.Location;
                 // Quarter turns keep the top-left corner and swap width and height. A 100 x 40
@@ -206,15 +207,15 @@ namespace YxFudao_PC.View.ClassRoom_old
         {
             switch (rotateDirection)
             {
-                case ImageRotateType.RotateLeft:
+                case ImageRotateType.c270:
                     // Adding 270 is a left quarter turn modulo 360. From 0 it gives 270, and left
                     // followed by right returns to 0.
                     rotationAngle = (rotationAngle + 270) % 360;
                     break;
-                case ImageRotateType.RotateRight:
+                case ImageRotateType.c90:
                     rotationAngle = (rotationAngle + 90) % 360;
                     break;
-                case ImageRotateType.RotateHorizontal:
+                case ImageRotateType.c180:
                     rotationAngle = (rotationAngle + 180) % 360;
                     break;
             }
@@ -222,18 +223,18 @@ namespace YxFudao_PC.View.ClassRoom_old
 
         private ImageRotateType getDirectionFromRotationAngle(int rotationAngle)
         {
-            ImageRotateType rotateType = ImageRotateType.NotRotate;
+            ImageRotateType rotateType = ImageRotateType.c0;
             // Only 90, 180 and 270 map to a turn. 0 means no rotation.
             switch (rotationAngle)
             {
                 case 90:
-                    rotateType = ImageRotateType.RotateRight;
+                    rotateType = ImageRotateType.c90;
                     break;
                 case 180:
-                    rotateType = ImageRotateType.RotateHorizontal;
+                    rotateType = ImageRotateType.c180;
                     break;
                 case 270:
-                    rotateType = ImageRotateType.RotateLeft;
+                    rotateType = ImageRotateType.c270;
                     break;              
             }
             return rotateType;
@@ -250,7 +251,7 @@ namespace YxFudao_PC.View.ClassRoom_old
             Rectangle rotatedImgeRect = Rectangle.Round(PointAndRectHelper.getPointsRect(targetRotateMeta.startPoint, targetRotateMeta.endPoint));
             // Nothing is sent for an empty selection or when the turns cancel out, e.g. left then
             // right. Edit mode is still left.
-            if (rotatedImgeRect.Width > 0 && rotatedImgeRect.Height > 0&&rotateDirection != ImageRotateType.NotRotate)
+            if (rotatedImgeRect.Width > 0 && rotatedImgeRect.Height > 0&&rotateDirection != ImageRotateType.c0)
             {
                 if(null!= finishRotateEvent)
                 {

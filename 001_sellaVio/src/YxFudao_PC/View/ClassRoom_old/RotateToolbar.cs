@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using WhiteBoardDll_old;
+using WhiteBoardDll;
 using YxFudao_PC.YxLog;
 using TalveLix.Log;
 
@@ -67,7 +67,7 @@ namespace YxFudao_PC.View.ClassRoom_old
             StaticsBll.Instance.AddNewStaticsMeta(StaticsMetaType.Event, StaticsEvent.course_skjm_fztp_Bsszxz.ToString());
             if (null != rotateSelectImgEvent)
             {
-                rotateSelectImgEvent(ImageRotateType.RotateRight);
+                rotateSelectImgEvent(ImageRotateType.c90);
             }
         }
 
@@ -77,7 +77,7 @@ namespace YxFudao_PC.View.ClassRoom_old
             if (null != rotateSelectImgEvent)
             {
                 // Left reports RotateLeft, which the presenter accumulates as plus 270 degrees.
-                rotateSelectImgEvent(ImageRotateType.RotateLeft);
+                rotateSelectImgEvent(ImageRotateType.c270);
             }
         }
 
@@ -87,7 +87,7 @@ namespace YxFudao_PC.View.ClassRoom_old
             if (null != rotateSelectImgEvent)
             {
                 // The 180 button reports RotateHorizontal, a half turn rather than a mirror flip.
-                rotateSelectImgEvent(ImageRotateType.RotateHorizontal);
+                rotateSelectImgEvent(ImageRotateType.c180);
             }
         }
 
