@@ -21,7 +21,7 @@ namespace YxFudao_PC.Component
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmImgSelector));
             this.toolTipShowPercent = new System.Windows.Forms.ToolTip(this.components);
             this.panel1 = new System.Windows.Forms.Panel();
-            this.ipb_cut = new ImageProcessBox();
+            this.ipb_cut = new CCWin.SkinControl.ImageProcessBox();
             this.picBoxImg = new System.Windows.Forms.PictureBox();
             this.panel2 = new System.Windows.Forms.Panel();
             this.flp_tool = new System.Windows.Forms.FlowLayoutPanel();
@@ -285,7 +285,7 @@ namespace YxFudao_PC.Component
         #endregion
 
         private System.Windows.Forms.Panel panel1;
-        private ImageProcessBox ipb_cut;
+        private CCWin.SkinControl.ImageProcessBox ipb_cut;
         private System.Windows.Forms.PictureBox picBoxImg;
         private System.Windows.Forms.FlowLayoutPanel flp_tool;
         private CCWin.SkinControl.SkinTrackBar stb_scalex;

@@ -402,7 +402,7 @@ namespace YxFudao_PC.View.ClassRoom_new
                 //教师答疑课模块                             
                 if (mUserType != UserType.teacher)
                 {
-                    FrmEvaluateTeacher frmEvaluateTeacher = new FrmEvaluateTeacher();
+                    FrmStuEvaluateTeacher frmEvaluateTeacher = new FrmStuEvaluateTeacher();
                     frmEvaluateTeacher.ShowDialog();
                 }
             }

@@ -34,15 +34,15 @@ namespace YxFudao_PC.ComponentV2.ClassForm
 
         private void ClassForm_Load(object sender, EventArgs e)
         {
-            // classData must be an object[] whose [0] is a boxed int (1 = the board of the class
-            // core) and whose [1] is its JoinRoomResult. Any other version leaves panelBody empty,
-            // but flag is still stored.
+            // classData must be an object[] whose [0] is a boxed int (0 = old UI, 1 = new UI; both
+            // open the board of the one class core) and whose [1] is its JoinRoomResult. Any other
+            // version leaves panelBody empty, but flag is still stored.
             var offlineRoomInfo = classData as object[];
             int version = (int)offlineRoomInfo[0];
             // flag is read again by btn_uploadLog_MouseClick to pick the matching feedback form.
             this.flag = version;
             setTitle(version);
-            if (version == 1)
+            if (version == 0 || version == 1)
             {
                 TalveLix.Log.YxStaticLoger.Instance.Log("use old UI version");
                 var drawBoardForm = new DrawBoardMainForm(Global.utype, rtcLogPath);

@@ -1,16 +1,650 @@
-// Stands in for the missing ClassMainForm (classroom window of class version 2, opened by
-// MainForm.NotifyEnterRoomHandle with the room info and a config table holding "rtcLogPath").
-// Its new-UI pieces (004's classroom tool forms) have no host window in any part, so it opens the
-// classroom board the one core serves (ClassRoom_new.DrawBoardMainForm), as ClassForm does.
+// Stands in for the missing ClassMainForm (the classroom window of class version 2, written from
+// its caller MainForm.NotifyEnterRoomHandle, which opens it modally with the room info the join
+// returned and a config table holding "rtcLogPath", and expects DialogResult OK when the lesson is
+// left normally and Abort when the user was put out of it and must sign in again).
+// It hosts the new-UI classroom kit of 004 (CaldeTix): the whiteboard of the one core
+// (WhiteBoardDll.DrawBoard) under the kit's transparent tool layer DrawBoardToolForm, with the
+// class session of the one core (LorroRo.NewClassSesssion) handed to the kit's WhiteBoardManager
+// and MediaManager. As the session's listener it passes the core's callbacks on to the kit (board
+// sync, questions, gifts, video) and shows the tips the kit's tool layer draws ("ShowClassStateTip",
+// "ShowClassNetworkTip"); it shows the board-recovery progress the kit reports
+// ("RecoverDrawBoardData..."), and leaves the lesson on its exit button, on a core error and when
+// the kit reports a kick-out ("ShowClassKickoutHint").
+using System;
 using System.Collections;
+using System.Drawing;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using CaldeTix.Component.DrawBoardTools;
+using CaldeTix.Process.Media;
+using CaldeTix.Process.WhiteBoard;
+using FenvaTix.Core;
+using FenvaTix.Core.Classroom;
+using FenvaTix.Core.CoreApi;
+using TalveLix.Component;
+using TalveLix.Log;
+using WhiteBoardDll;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.VersionController;
+using YxFudao_PC.View;
+using YxFudao_PC.View.ClassRoom_new;
+using FrmAlert = YxFudao_PC.View.FrmAlert;
+using KitConstants = CaldeTix.Component.Constants;
+using KitGlobal = CaldeTix.Process.Common.Config.Global;
 
 namespace YxFudao_PC.ComponentV2.NewForm
 {
-    public class ClassMainForm : ClassForm.ClassForm
+    public class ClassMainForm : Form, ClassSessionListener, IUIMessageHandler
     {
+        private readonly JoinRoomResult roomInfo;
+        private readonly string rtcLogPath;
+
+        private Panel pnlTop;
+        private Label lblTitle;
+        private Button btnUploadLog;
+        private Button btnMin;
+        private Button btnExit;
+        private Panel panelBody;
+
+        private DrawBoard whiteBoard;
+        private ClassSession classSession;
+        private DrawBoardToolForm toolForm;
+        private FrmAlert recoverAlert;
+        private bool isLeaving = false;
+
         public ClassMainForm(object classInfo, Hashtable config)
-            : base(new object[] { 1, classInfo }, config == null ? "" : config["rtcLogPath"] as string)
         {
+            this.roomInfo = classInfo as JoinRoomResult;
+            this.rtcLogPath = config == null ? "" : config["rtcLogPath"] as string;
+            InitializeComponent();
+            UIMessageDisptcher.Instance.RegisterMessageHandler(this);
+        }
+
+        #region 进入课堂
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            if (roomInfo == null)
+            {
+                LogManager.WriteError("[ClassMainForm] no room info, the classroom is not opened");
+                leaveClass(DialogResult.OK);
+                return;
+            }
+            try
+            {
+                openClass();
+            }
+            catch (Exception ex)
+            {
+                LogManager.WriteError("[ClassMainForm] open classroom failed: " + ex.Message, ex);
+                leaveClass(DialogResult.OK);
+            }
+        }
+
+        /// <summary>
+        /// Builds the board, the class session on it and the kit's managers, lays the tool layer
+        /// over the board and starts the recovery, which opens the session once the pages exist.
+        /// </summary>
+        private void openClass()
+        {
+            KitGlobal.SetRoomInfo(roomInfo);
+            Global.g_isInClassRooom = true;
+
+            // The board keeps 18 px for its scroll bar and 1 px of margin, as the older board does.
+            Size boardSize = new Size(Math.Max(1, panelBody.ClientSize.Width - 18 - 1), Math.Max(1, panelBody.ClientSize.Height));
+            whiteBoard = new DrawBoard(boardSize, 0, WhiteBoardManager.GetInstance().DrawBoardImageSavePath);
+            whiteBoard.Dock = DockStyle.Fill;
+            panelBody.Controls.Add(whiteBoard);
+
+            classSession = LorroRo.NewClassSesssion(whiteBoard, roomInfo, new IFileUploaderImpl(), this);
+            WhiteBoardManager.GetInstance().Init(classSession, whiteBoard);
+            MediaManager.GetInstance().Init(classSession);
+
+            toolForm = new DrawBoardToolForm();
+            toolForm.Owner = this;
+            placeToolForm();
+            toolForm.Show();
+            toolForm.CheckVideoAuth();
+
+            showRecoverAlert();
+            WhiteBoardManager.GetInstance().StartRecoverData();
+        }
+
+        /// <summary>The tool layer lies exactly over the board; the top bar stays free.</summary>
+        private void placeToolForm()
+        {
+            if (toolForm == null || toolForm.IsDisposed) return;
+            toolForm.SetClientRectangle(panelBody.RectangleToScreen(panelBody.ClientRectangle));
+            toolForm.ClassMainFormTopBottonRectangle(pnlTop.RectangleToScreen(pnlTop.ClientRectangle));
+        }
+
+        protected override void OnMove(EventArgs e)
+        {
+            base.OnMove(e);
+            placeToolForm();
+        }
+
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            if (toolForm == null || toolForm.IsDisposed) return;
+            toolForm.OnFormMinimize(this.WindowState == FormWindowState.Minimized);
+            if (this.WindowState != FormWindowState.Minimized)
+            {
+                placeToolForm();
+            }
+        }
+
+        #endregion
+
+        #region 画板恢复
+
+        private void showRecoverAlert()
+        {
+            recoverAlert = new FrmAlert(AlertType.Yes, "提示", "正在恢复本节课画板的历史内容，请稍等...", "退出课堂", "");
+            // The alert has no close button: its only way out is leaving the classroom.
+            recoverAlert.bt_Close_Visible(false);
+            recoverAlert.YesHandler += (s, args) =>
+            {
+                WhiteBoardManager.GetInstance().StopRecoverData();
+                recoverAlert.InvokeClose();
+                leaveClass(DialogResult.OK);
+            };
+            recoverAlert.TopMost = true;
+            recoverAlert.Show(this);
+        }
+
+        private void onRecoverError(bool isLastTime)
+        {
+            FrmAlert alert;
+            if (isLastTime)
+            {
+                alert = new FrmAlert(AlertType.Yes, "提示", "画板历史内容多次同步失败，无法上课，建议您及时联系跟进老师，对本节课结算做合适处理", "退出课堂", "");
+            }
+            else
+            {
+                alert = new FrmAlert(AlertType.YesOrNo, "提示", "画板历史内容同步失败，请检查当前网络质量", "退出课堂", "继续同步");
+            }
+            alert.bt_Close_Visible(false);
+            alert.YesHandler += (s, args) =>
+            {
+                alert.InvokeClose();
+                leaveClass(DialogResult.OK);
+            };
+            alert.NoHandler += (s, args) =>
+            {
+                alert.InvokeClose();
+                if (recoverAlert != null && !recoverAlert.IsDisposed) recoverAlert.InvokeShow();
+                WhiteBoardManager.GetInstance().RetryRecoverData();
+            };
+            alert.TopMost = true;
+            alert.Show(this);
+        }
+
+        #endregion
+
+        #region 退出课堂
+
+        private void btnExit_Click(object sender, EventArgs e)
+        {
+            FrmAlert alert = new FrmAlert(AlertType.YesOrNo, "提示", "确定要退出课堂吗？", "退出课堂", "取消");
+            alert.YesHandler += (s, args) =>
+            {
+                alert.InvokeClose();
+                leaveClass(DialogResult.OK);
+            };
+            alert.NoHandler += (s, args) => { alert.InvokeClose(); };
+            alert.TopMost = true;
+            alert.ShowDialog(this);
+        }
+
+        /// <summary>
+        /// Closes the session and the kit's windows once, then ends the dialog with result (OK: the
+        /// lesson was left; Abort: the user was put out and must sign in again).
+        /// </summary>
+        private void leaveClass(DialogResult result)
+        {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new MethodInvoker(() => leaveClass(result)));
+                return;
+            }
+            if (isLeaving) return;
+            isLeaving = true;
+            YxLogger.Info(string.Format("[ClassMainForm] leave classroom, result={0}", result));
+            UIMessageDisptcher.Instance.UnRegisterMessageHandler(this);
+            try
+            {
+                if (classSession != null)
+                {
+                    if (result == DialogResult.Abort) classSession.SetCloseReason(FenvaTix.Core.Classroom.CloseReason.KickOut);
+                    classSession.Close();
+                }
+                if (recoverAlert != null && !recoverAlert.IsDisposed) recoverAlert.Close();
+                if (toolForm != null && !toolForm.IsDisposed)
+                {
+                    toolForm.Dispose();
+                    toolForm.Close();
+                }
+                WhiteBoardManager.GetInstance().DisposeWorkerFreePeriods();
+                WhiteBoardManager.GetInstance().Dispose(false);
+            }
+            catch (Exception ex)
+            {
+                LogManager.WriteError("[ClassMainForm] leave classroom: " + ex.Message, ex);
+            }
+            Global.g_isInClassRooom = false;
+            this.DialogResult = result;
+            this.Close();
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            // A close from the system menu or the task bar leaves the lesson like the exit button.
+            if (!isLeaving)
+            {
+                e.Cancel = true;
+                leaveClass(DialogResult.OK);
+                return;
+            }
+            base.OnFormClosing(e);
+        }
+
+        private void btnUploadLog_Click(object sender, EventArgs e)
+        {
+            // As in the older classroom window: the rtc log is zipped and uploaded on a worker
+            // thread while the feedback form is open.
+            Task.Run(() =>
+            {
+                YxStaticLoger.Instance.LogWithType(EnumHelper.GetDescription(StaticLogInfoBll.LogType.RtcLogUploadTrigger, true), "agora log file upload, mode = manual");
+                try
+                {
+                    if (!string.IsNullOrEmpty(rtcLogPath))
+                    {
+                        FileHelper.UploadAgoraLog(rtcLogPath, rtcLogPath + ".zip");
+                    }
+                    StaticLogInfoBll.Instance.ForceUploadLog(false, true);
+                }
+                catch (Exception ex)
+                {
+                    LogManager.WriteError(string.Format("手动上传日志出现异常:{0}", ex.Message));
+                }
+            });
+            FrmClassFeedback frm = new FrmClassFeedback();
+            frm.ShowDialog(this);
+        }
+
+        #endregion
+
+        #region 课堂提示
+
+        private void showStateTip(string tip, int seconds)
+        {
+            UIMessageDisptcher.Instance.PushMessage(KitConstants.SHOW_CLASS_STATE_TIP, new object[] { tip, seconds });
+        }
+
+        private bool isTeacher
+        {
+            get { return Global.utype == SynerelApi.UserType.teacher; }
+        }
+
+        private void runOnForm(Action action)
+        {
+            if (this.IsDisposed || !this.IsHandleCreated || isLeaving) return;
+            this.BeginInvoke(new MethodInvoker(() => action()));
+        }
+
+        #endregion
+
+        #region IUIMessageHandler
+
+        public bool IsInterestEvent(string eventname)
+        {
+            return eventname == KitConstants.RECOVERING_DRAWBOARD_DATA
+                || eventname == KitConstants.RECOVER_DRAWBOARD_DATA_COMPLETE
+                || eventname == KitConstants.RECOVER_DRAWBOARD_DATA_ERROR
+                || eventname == KitConstants.SHOW_CLASS_KICKOUT_HINT;
+        }
+
+        public void HandleMessage(string eventname, object data = null, CallBackDlg callback = null)
+        {
+            if (eventname == KitConstants.RECOVERING_DRAWBOARD_DATA)
+            {
+                runOnForm(() => { if (recoverAlert != null && !recoverAlert.IsDisposed) recoverAlert.UpdateMessgage(data as string); });
+            }
+            else if (eventname == KitConstants.RECOVER_DRAWBOARD_DATA_COMPLETE)
+            {
+                runOnForm(() => { if (recoverAlert != null && !recoverAlert.IsDisposed) recoverAlert.Close(); });
+            }
+            else if (eventname == KitConstants.RECOVER_DRAWBOARD_DATA_ERROR)
+            {
+                bool isLastTime = data is bool && (bool)data;
+                runOnForm(() => onRecoverError(isLastTime));
+            }
+            else if (eventname == KitConstants.SHOW_CLASS_KICKOUT_HINT)
+            {
+                leaveClass(DialogResult.Abort);
+            }
+        }
+
+        public string GetHandlerName()
+        {
+            return "ClassMainForm_" + this.GetHashCode();
+        }
+
+        #endregion
+
+        #region ClassSessionListener
+
+        public void OnClassSessionSyncStart()
+        {
+            WhiteBoardManager.GetInstance().OnSyncStart();
+        }
+
+        public void OnClassSessionSyncProgress(int curr, int total)
+        {
+            WhiteBoardManager.GetInstance().OnSyncProgress(curr, total);
+        }
+
+        public void OnClassSessionSyncCompleted()
+        {
+            WhiteBoardManager.GetInstance().OnSyncCompleted();
+        }
+
+        public void OnClassSessionSyncError()
+        {
+            WhiteBoardManager.GetInstance().OnSyncError();
+        }
+
+        public void OnClassSessionClassFinished()
+        {
+            YxLogger.Info("【ClassSession】课堂结束");
+            showStateTip(isTeacher ? EnumHelper.GetDescription(TeacherToastText.TextClassOver) : EnumHelper.GetDescription(StudentToastText.TextClassOver), -1);
+        }
+
+        /// <summary>
+        /// The core has already closed the session. A sign-in of the same account in another room
+        /// (RTM kick-out) ends the dialog with Abort; any other error is shown and ends it with OK.
+        /// </summary>
+        public void OnClassSessionError(ClassSessionErrorCode errorCode, int reason)
+        {
+            LogManager.WriteError(string.Format("【课堂错误】errorCode={0}, reason={1}", errorCode, reason));
+            if (errorCode == ClassSessionErrorCode.RTM_KICKOUT)
+            {
+                leaveClass(DialogResult.Abort);
+                return;
+            }
+            runOnForm(() =>
+            {
+                var alert = new FrmAlert(AlertType.Yes, "提示", string.Format("课堂出现异常（{0}:{1}），请退出课堂后重新进入", (int)errorCode, reason), "退出课堂", "");
+                alert.bt_Close_Visible(false);
+                alert.YesHandler += (s, args) =>
+                {
+                    alert.InvokeClose();
+                    leaveClass(DialogResult.OK);
+                };
+                alert.ShowDialog(this);
+            });
+        }
+
+        public void OnClassSessionWarning(ClassSessionWarningCode warningCode, int reason)
+        {
+            LogManager.WriteInfo(string.Format("【课堂警告】warningCode={0}, reason={1}", warningCode, reason));
+        }
+
+        public void OnClassSessionDisconnected()
+        {
+            UIMessageDisptcher.Instance.PushMessage(KitConstants.SHOW_CLASS_NETWORK_TIP, "网络断开，正在重连... 请稍等");
+        }
+
+        public void OnClassSessionReconnected()
+        {
+            UIMessageDisptcher.Instance.PushMessage(KitConstants.HIDE_CLASS_NETWORK_TIP, true);
+        }
+
+        public void OnClassSessionDisconnected(bool isOtherSide, bool isRtcDisconnect)
+        {
+            var description = ClassDisconnectTipHelper.GetDisconnectDescriptionType(ClassDisconnectTipHelper.GetDisconnectType(isOtherSide, isRtcDisconnect));
+            UIMessageDisptcher.Instance.PushMessage(KitConstants.SHOW_CLASS_NETWORK_TIP, EnumHelper.GetDescription(description, true));
+        }
+
+        public void OnClassSessionReconnected(bool isOtherSide, bool isRtcDisconnect)
+        {
+            UIMessageDisptcher.Instance.PushMessage(KitConstants.HIDE_CLASS_NETWORK_TIP, true);
+        }
+
+        /// <summary>Only a lost link on this side offers to leave; the other side's is only logged.</summary>
+        public void OnClassSessionConnectLost(bool isOtherSide, bool isRtcDisconnect)
+        {
+            LogManager.WriteInfo(string.Format("【网络提醒】连接超时 isOtherSide={0}, isRtc={1}", isOtherSide, isRtcDisconnect));
+            if (isOtherSide) return;
+            runOnForm(() =>
+            {
+                var description = ClassDisconnectTipHelper.GetConnectionStateChangeErrorDescriptionType(isOtherSide, isRtcDisconnect, true);
+                var alert = new FrmAlert(AlertType.YesOrNo, "提示", EnumHelper.GetDescription(description, true), "退出课堂", "稍后退出");
+                alert.bt_Close_Visible(false);
+                alert.YesHandler += (s, args) =>
+                {
+                    alert.InvokeClose();
+                    leaveClass(DialogResult.OK);
+                };
+                alert.NoHandler += (s, args) => { alert.InvokeClose(); };
+                alert.TopMost = true;
+                alert.ShowDialog(this);
+            });
+        }
+
+        public void OnClassSessionNotifyJoinRtcFail()
+        {
+            runOnForm(() =>
+            {
+                var alert = new FrmAlert(AlertType.YesOrNo, "提示", "链接失败，请检查网络后重试", "退出课堂", "重新连接");
+                alert.bt_Close_Visible(false);
+                alert.YesHandler += (s, args) =>
+                {
+                    alert.InvokeClose();
+                    leaveClass(DialogResult.OK);
+                };
+                alert.NoHandler += (s, args) =>
+                {
+                    alert.InvokeClose();
+                    classSession.RetryNotifyJoinRtc();
+                };
+                alert.TopMost = true;
+                alert.ShowDialog(this);
+            });
+        }
+
+        public void OnClassSessionOtherStateChanged(Liveroom.ClientStatus state)
+        {
+            switch (state)
+            {
+                case Liveroom.ClientStatus.LossNetwork:
+                    showStateTip(EnumHelper.GetDescription(UserStatusText.TextSix), 3);
+                    break;
+                case Liveroom.ClientStatus.Background:
+                    showStateTip(EnumHelper.GetDescription(UserStatusText.TextSeven), 3);
+                    break;
+                case Liveroom.ClientStatus.Online:
+                    showStateTip(EnumHelper.GetDescription(UserStatusText.TextEight), 3);
+                    break;
+                case Liveroom.ClientStatus.Offline:
+                    showStateTip(EnumHelper.GetDescription(UserStatusText.TextTen), 3);
+                    break;
+            }
+        }
+
+        public void OnClassSessionOtherJoinRoom(bool before)
+        {
+            YxLogger.Info(string.Format("【对方已在课堂】:{0}", before));
+            string tip;
+            if (before)
+            {
+                tip = isTeacher ? EnumHelper.GetDescription(TeacherToastText.TextStudnetAlreadyInClassroom) : EnumHelper.GetDescription(StudentToastText.TextTeacherAlreadyEnterClassRoom);
+            }
+            else
+            {
+                tip = isTeacher ? EnumHelper.GetDescription(TeacherToastText.TextStudentEnterClassroom) : EnumHelper.GetDescription(StudentToastText.TextTeacherEntered);
+            }
+            showStateTip(tip, 3);
+        }
+
+        public void OnClassSessionOtherLeaveRoom()
+        {
+            YxLogger.Info("【对方离开课堂】");
+            showStateTip(isTeacher ? EnumHelper.GetDescription(TeacherToastText.TextStudentExitClassroom) : EnumHelper.GetDescription(StudentToastText.TextTeacherExitClassRoom), 3);
+        }
+
+        public void OnClassSessionReceiveQuestion(SyncSendQuestion question)
+        {
+            WhiteBoardManager.GetInstance().OnReciveQuestion(question);
+        }
+
+        public void OnClassSessionReceiveGif(SyncSendReward gifInfo)
+        {
+            WhiteBoardManager.GetInstance().OnReciveGif(gifInfo);
+        }
+
+        public void OnClassSessionRemoteEnableVideo(bool enable)
+        {
+            var video = MediaManager.GetInstance().GetVideoManger();
+            if (video != null) runOnForm(() => video.UpdateRemoteVideoStatus(enable));
+        }
+
+        public void OnClassSessionRemoteEnableCamera(bool enable)
+        {
+            var video = MediaManager.GetInstance().GetVideoManger();
+            if (video != null) runOnForm(() => video.UpdateVideoCanvasStatus(enable));
+        }
+
+        public void OnClassSessionOtherEnableVideo(bool enable)
+        {
+            var video = MediaManager.GetInstance().GetVideoManger();
+            if (video != null) runOnForm(() => video.UpdateOtherVideoStatus(enable));
+        }
+
+        public void OnClassSessionOtherEnableCamera(bool enable)
+        {
+            LogManager.WriteInfo(string.Format("【第三方摄像头】enable={0}", enable));
+        }
+
+        // The kit's tool layer draws no link-quality meter, so the quality reports are not shown.
+        public void OnClassSessionLocalAudioQuality(AudioQuality quality)
+        {
+        }
+
+        public void OnClassSessionRemoteAudioQuality(AudioQuality quality)
+        {
+        }
+
+        public void OnClassSessionOtherAudioQuality(AudioQuality quality)
+        {
+        }
+
+        public void OnClassSessionRefreshRoomState(RoomStatusResult roomState)
+        {
+            LogManager.WriteInfo("【ClassSession】房间状态刷新");
+        }
+
+        /// <summary>The session's rtc token is about to expire: confirming renews it (ReAuth).</summary>
+        public void OnClassSessionWillExpire()
+        {
+            YxLogger.Info("【RTC Token】即将过期");
+            runOnForm(() =>
+            {
+                var alert = new FrmAlert(AlertType.Yes, "温馨提示", "您保持在课堂时间很久了，注意保护眼睛哦！", "我知道了", "");
+                alert.YesHandler += (s, args) =>
+                {
+                    alert.InvokeClose();
+                    classSession.ReAuth();
+                };
+                alert.TopMost = true;
+                alert.ShowDialog(this);
+            });
+        }
+
+        public void OnClassSessionUpMic(string realname, bool isUpMicSuccess)
+        {
+            LogManager.WriteInfo(string.Format("【上麦】{0}:{1}", realname, isUpMicSuccess));
+        }
+
+        public void OnClassSessionDownMic(string realname, bool isDownMicSuccess)
+        {
+            LogManager.WriteInfo(string.Format("【下麦】{0}:{1}", realname, isDownMicSuccess));
+        }
+
+        public void OnClassSessionInviteMicResult(string realname, bool isAgree)
+        {
+            LogManager.WriteInfo(string.Format("【邀请上麦】{0}:{1}", realname, isAgree));
+        }
+
+        public void OnClassSessionJoinRtc()
+        {
+            LogManager.WriteInfo("【RTC】加入音视频频道");
+        }
+
+        public void OnClassSessionLeaveRtc()
+        {
+            LogManager.WriteInfo("【RTC】离开音视频频道");
+        }
+
+        #endregion
+
+        private Button topButton(string text, int width, EventHandler click)
+        {
+            Button btn = new Button();
+            btn.Dock = DockStyle.Right;
+            btn.Width = width;
+            btn.Text = text;
+            btn.FlatStyle = FlatStyle.Flat;
+            btn.FlatAppearance.BorderSize = 0;
+            btn.ForeColor = Color.White;
+            btn.BackColor = Color.Transparent;
+            btn.Font = new Font("微软雅黑", 13F, FontStyle.Regular, GraphicsUnit.Pixel);
+            btn.Cursor = Cursors.Hand;
+            btn.Click += click;
+            return btn;
+        }
+
+        private void InitializeComponent()
+        {
+            this.pnlTop = new Panel();
+            this.lblTitle = new Label();
+            this.panelBody = new Panel();
+            this.btnExit = topButton("退出课堂", 90, btnExit_Click);
+            this.btnMin = topButton("—", 40, (s, e) => { this.WindowState = FormWindowState.Minimized; });
+            this.btnUploadLog = topButton("上报问题", 90, btnUploadLog_Click);
+            this.pnlTop.SuspendLayout();
+            this.SuspendLayout();
+            this.lblTitle.AutoSize = true;
+            this.lblTitle.BackColor = Color.Transparent;
+            this.lblTitle.Font = new Font("微软雅黑", 14F, FontStyle.Regular, GraphicsUnit.Pixel);
+            this.lblTitle.ForeColor = Color.White;
+            this.lblTitle.Location = new Point(12, 9);
+            this.lblTitle.Text = string.Format("好分数辅导 V{0}{1}-{2}", YxFudao_PC.UtilityHelper.Utility.GetAppVersion(), Global.IsTestEnv() ? "-测试环境" : "", VersionHelper.Instance.InnerNewVersion);
+            this.pnlTop.BackColor = Global.utype == SynerelApi.UserType.student ? Color.FromArgb(29, 173, 246) : Color.FromArgb(244, 102, 75);
+            this.pnlTop.Dock = DockStyle.Top;
+            this.pnlTop.Height = 38;
+            this.pnlTop.Controls.Add(this.lblTitle);
+            this.pnlTop.Controls.Add(this.btnUploadLog);
+            this.pnlTop.Controls.Add(this.btnMin);
+            this.pnlTop.Controls.Add(this.btnExit);
+            this.panelBody.BackColor = Color.White;
+            this.panelBody.Dock = DockStyle.Fill;
+            this.AutoScaleMode = AutoScaleMode.None;
+            this.BackColor = Color.White;
+            this.ClientSize = new Size(1280, 904);
+            this.Controls.Add(this.panelBody);
+            this.Controls.Add(this.pnlTop);
+            this.FormBorderStyle = FormBorderStyle.None;
+            this.StartPosition = FormStartPosition.Manual;
+            this.Location = Screen.PrimaryScreen.WorkingArea.Location;
+            this.Text = "好分数辅导";
+            this.pnlTop.ResumeLayout(false);
+            this.pnlTop.PerformLayout();
+            this.ResumeLayout(false);
         }
     }
 }

@@ -26,6 +26,17 @@ namespace YxFudao_PC.View.ClassRoom_new
         public void OnClassSessionError(ClassSessionErrorCode errorCode, int reason)
         {
             LogManager.WriteError(string.Format("【课堂错误】errorCode={0}, reason={1}", errorCode, reason));
+            // The same account joined the room elsewhere: the window closes with Abort (back to the
+            // login) and the class display ends.
+            if (errorCode == ClassSessionErrorCode.RTM_KICKOUT)
+            {
+                RunOnBoard(() =>
+                {
+                    if (KickOutNewDrwaBoardMainFormHandler != null) KickOutNewDrwaBoardMainFormHandler();
+                    CloseClassShow(false);
+                });
+                return;
+            }
             RunOnBoard(() =>
             {
                 var alert = new FrmAlert(AlertType.Yes, "提示", string.Format("课堂出现异常（{0}:{1}），请退出课堂后重新进入", (int)errorCode, reason), "退出课堂", "");

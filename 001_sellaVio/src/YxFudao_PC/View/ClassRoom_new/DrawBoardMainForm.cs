@@ -678,8 +678,8 @@ namespace YxFudao_PC.View.ClassRoom_new
             string imgurl = "";//上传返回的url
             string errormsg = "";
             BackgroundWorker uploadworker = new BackgroundWorker();
-            // If the image can't be loaded or an exception is thrown, LoadNextImgItem is never
-            // reached, so no further item is loaded from this callback.
+            // If the image can't be loaded or an exception is thrown, the page is not inserted
+            // into the board.
             uploadworker.DoWork += delegate
             {
                 try
@@ -703,14 +703,19 @@ namespace YxFudao_PC.View.ClassRoom_new
                         image.Save(localpath + ".png", System.Drawing.Imaging.ImageFormat.Png);
                         localpath = localpath + ".png";
                     }
-                    // The cached copy goes up through the program's cloud upload; imgurl is its
-                    // address. The temp file is removed and the next item loaded either way.
-                    if (!UtilityHelper.KsManagerBll.UploadImageAndGetUrl(localpath, ref imgurl, ref errormsg))
+                    // The cached copy goes up through the program's cloud upload; its address becomes
+                    // the page's URL, which the board sends to the other side. The temp file is
+                    // removed and the page inserted into the board either way.
+                    if (UtilityHelper.KsManagerBll.UploadImageAndGetUrl(localpath, ref imgurl, ref errormsg))
+                    {
+                        meta.m_sUrl = imgurl;
+                    }
+                    else
                     {
                         YxLogger.Warn("课堂内讲义图片上传失败: " + errormsg);
                     }
                     FileHelper.DeleteFile(localpath);
-                    loadCourseImgComp.LoadNextImgItem();
+                    this.Invoke(new MethodInvoker(() => InsertLessonImgData(meta)));
                 }
                 catch (Exception ex)
                 {
@@ -718,7 +723,7 @@ namespace YxFudao_PC.View.ClassRoom_new
                 }
             };
             // RunWorkerCompleted fires when DoWork returns, after the upload, the temp file's
-            // removal and the start of the next item.
+            // removal and the page's insertion.
             uploadworker.RunWorkerCompleted += delegate
             {
                 opcmd.HideOpaqueLayer();

@@ -589,7 +589,10 @@ namespace YxFudao_PC.View.ClassRoom_new
 				//回调事件
 				chatRoomFrm.SetKickoutCallback(new TalveLix.Process.IM.IMKickoutInClassHandler(() =>
 				{
-					// Being kicked out of the IM room ends the class display.
+					// The chat lost its sign-in and the user chose to log in again: the window is told
+					// first (it closes with Abort, which goes back to the login), then the class display ends.
+					if (KickOutNewDrwaBoardMainFormHandler != null)
+						KickOutNewDrwaBoardMainFormHandler();
 					CloseClassShow(false);
 				}));
 				chatRoomFrm.SetReciveNewMessageHintCallback(new IMRoomFrm.ReciveNewMessageHintHandler(() =>
