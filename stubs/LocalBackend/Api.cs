@@ -545,9 +545,10 @@ namespace LocalBackend
             JsonObject res = new JsonObject();
             foreach (string f in new[] { "sessionId", "type", "studentId", "teacherId", "startTime", "endTime", "url", "imageUrl", "lessonId", "lessonName", "subjectText", "reportGenerated" })
                 res[f] = J.S(p, f);
-            res["studentJudgementScore"] = J.S(p["studentJudgement"], "score");
+            // Not yet judged: score 0 (the client parses both scores as numbers).
+            res["studentJudgementScore"] = J.S(p["studentJudgement"], "score", "0");
             res["studentJudgementComment"] = J.S(p["studentJudgement"], "comment");
-            res["teacherJudgementScore"] = J.S(p["teacherJudgement"], "score");
+            res["teacherJudgementScore"] = J.S(p["teacherJudgement"], "score", "0");
             res["teacherJudgementComment"] = J.S(p["teacherJudgement"], "comment");
             res["studentName"] = J.S(st, "name");
             res["teacherFamilyName"] = J.S(t, "familyName");

@@ -46,16 +46,28 @@ typedef struct {
     const char *eol;  /* the file's line ending ("\r\n" for a new file, as Windows writes) */
 } IniFile;
 
+/* The program names ini files with Windows paths ("...\\pelrozo\\User.ini"): a backslash separates folders, as
+ * MONO_IOMAP=all does for the program's own file calls. */
+static const char *ini_path(const char *path, char *buf, size_t size)
+{
+    size_t i;
+    for (i = 0; path[i] && i + 1 < size; i++)
+        buf[i] = path[i] == '\\' ? '/' : path[i];
+    buf[i] = 0;
+    return buf;
+}
+
 static int ini_load(const char *path, IniFile *ini)
 {
     FILE *f;
     long size;
     char *p;
     int cap = 16;
+    char upath[4096];
 
     memset(ini, 0, sizeof(*ini));
     ini->eol = "\r\n";
-    f = fopen(path, "rb");
+    f = fopen(ini_path(path, upath, sizeof(upath)), "rb");
     if (!f)
         return 0;
     if (fseek(f, 0, SEEK_END) != 0 || (size = ftell(f)) < 0 || fseek(f, 0, SEEK_SET) != 0) {
@@ -301,7 +313,8 @@ EXPORT int GetPrivateProfileStringA(const char *section, const char *key, const 
 
 static int write_lines(const char *path, char **lines, int count, const char *eol)
 {
-    FILE *f = fopen(path, "wb");
+    char upath[4096];
+    FILE *f = fopen(ini_path(path, upath, sizeof(upath)), "wb");
     int i, ok = 1;
     if (!f)
         return 0;

@@ -408,6 +408,8 @@ namespace YxFudao_PC.UtilityHelper
         /// <param name="fsRights">权限类型</param>
         public static void AddpathAccess(string pathname, string username, FileSystemRights fsRights)
         {
+            // Mono on Linux has no NTFS ACLs (GetAccessControl throws PlatformNotSupportedException).
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) return;
             DirectoryInfo dir = new DirectoryInfo(pathname);//路径
 
             if ((dir.Attributes & FileAttributes.ReadOnly) != 0)

@@ -73,6 +73,8 @@ namespace YxFudao_PC
             string operatingSystem = "";
             string systemType = "";
 
+            // Mono on Linux has no WMI (ManagementObjectSearcher.Get throws NotImplementedException): both strings stay empty.
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
             using (ManagementObjectSearcher search = new ManagementObjectSearcher("select * from Win32_OperatingSystem"))
             {
                 // Only the first Win32_OperatingSystem instance is read. If the query returns

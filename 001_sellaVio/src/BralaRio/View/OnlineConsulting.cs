@@ -35,6 +35,8 @@ namespace YxFudao_PC.View
         /// </summary>
         public void setIEcomp()
         {
+            // Mono's WebBrowser is not Internet Explorer: there is no IE version to check and no IE emulation key.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) return;
             // The emulation value is looked up by the executable's file name, so it is written
             // under the process name plus ".exe".
             string fileName = Process.GetCurrentProcess().ProcessName + ".exe";

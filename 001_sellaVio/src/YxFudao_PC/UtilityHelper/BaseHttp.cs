@@ -36,6 +36,8 @@ namespace YxFudao_PC.UtilityHelper
 
         /// <summary>
         /// Adds (or replaces) a cookie that goes with every request from now on, whatever the host.
+        /// It is stored like a server's Set-Cookie without Domain, so the next login's Set-Cookie of
+        /// the same name replaces it rather than going beside it.
         /// </summary>
         public static void AddCookie(string name, string value)
         {
@@ -44,7 +46,7 @@ namespace YxFudao_PC.UtilityHelper
                 sessionCookies[name] = value ?? "";
                 foreach (string host in cookieHosts)
                 {
-                    cookies.Add(new Cookie(name, value ?? "", "/", host));
+                    cookies.Add(new Uri("http://" + host + "/"), new Cookie(name, value ?? "", "/"));
                 }
             }
         }
@@ -57,7 +59,7 @@ namespace YxFudao_PC.UtilityHelper
                 {
                     foreach (KeyValuePair<string, string> kv in sessionCookies)
                     {
-                        cookies.Add(new Cookie(kv.Key, kv.Value, "/", uri.Host));
+                        cookies.Add(new Uri("http://" + uri.Host + "/"), new Cookie(kv.Key, kv.Value, "/"));
                     }
                 }
             }

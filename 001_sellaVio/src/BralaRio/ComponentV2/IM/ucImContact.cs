@@ -57,6 +57,8 @@ namespace YxFudao_PC.ComponentV2.IM
         /// </summary>
         private void setIEcomp()
         {
+            // Mono's WebBrowser is not Internet Explorer: there is no IE version to check and no IE emulation key.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) return;
             string lpAppName = System.Diagnostics.Process.GetCurrentProcess().ProcessName + ".exe";
             Microsoft.Win32.RegistryKey registry = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BROWSER_EMULATION", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
             int ie9 = 9999;

@@ -311,6 +311,8 @@ namespace sellaVio.View.PlayBack
         }
         public  void setIEcomp()
         {
+            // Mono's WebBrowser is not Internet Explorer: there is no IE version to check and no IE emulation key.
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT) return;
             // 获取程序名称
             string appName = System.Diagnostics.Process.GetCurrentProcess().ProcessName + ".exe";
             // 获取写注册表写入点的对象
