@@ -162,11 +162,14 @@ namespace LocalBackend
                 {
                     JsonObject pb = Playback(id);
                     bool has = pb != null && !string.IsNullOrEmpty(J.S(pb, "url"));
+                    // A video stored on this host ("/ks3/..." in the seed): its full URL and the stored file's size.
+                    string url = J.S(pb, "url");
+                    bool local = url.StartsWith("/");
                     res.Add(new JsonObject
                     {
                         ["expire"] = J.NowMs() + 3600000, ["sessionId"] = id,
-                        ["status"] = pb == null ? 0 : has ? 4 : 5, ["videoSize"] = J.I(pb, "videoSize"),
-                        ["videoUrl"] = J.S(pb, "url"), ["webUrl"] = J.S(pb, "webUrl"),
+                        ["status"] = pb == null ? 0 : has ? 4 : 5, ["videoSize"] = local ? Files.StoredSize(url) : J.L(pb, "videoSize"),
+                        ["videoUrl"] = local ? r.Base + url : url, ["webUrl"] = J.S(pb, "webUrl"),
                     });
                 }
                 return Ok(res);
@@ -181,7 +184,9 @@ namespace LocalBackend
             Map("GET", "/v1/playbacks/{id}/recent-judgement", Auth.Session, r =>
             {
                 JsonObject pb = Playback(r.P[0]);
-                return Ok(J.Clone(pb == null ? null : pb[IsTeacher(r.S) ? "teacherJudgement" : "studentJudgement"]) ?? new JsonObject());
+                JsonNode note = pb == null ? null : pb[IsTeacher(r.S) ? "teacherJudgement" : "studentJudgement"];
+                // RecentJudgement's shape.
+                return Ok(note == null ? new JsonObject() : new JsonObject { ["judgementScore"] = J.I(note, "score"), ["judgementComment"] = J.S(note, "comment") });
             });
             foreach (string kind in new[] { "error-report", "feedback", "coursewares", "praise", "reward", "payoff" })
             {
@@ -209,7 +214,7 @@ namespace LocalBackend
             Map("GET", "/v1/payments/credits/records", Auth.Session, r => Records(r, "credits"));
             Map("GET", "/v1/payments/fees/records", Auth.Session, r => Records(r, "fees"));
             Map("GET", "/v2/payments/periods/records", Auth.Session, r => Records(r, "periodRecords"));
-            Map("GET", "/v1/payments/assets-brief", Auth.Session, r => Ok(J.Clone(StudentOf(r.S)["assets"]) ?? new JsonObject()));
+            Map("GET", "/v1/payments/assets-brief", Auth.Session, r => { lock (Store.Lock) return Ok(AssetsBrief(StudentOf(r.S))); });
             // Tasks: each operation code earns the credits config.taskRewards gives it, once per session and code.
             Map("POST", "/v1/tasks/task-operation", Auth.Session, r =>
             {
@@ -526,6 +531,32 @@ namespace LocalBackend
             }
         }
 
+        /// <summary>
+        /// The account summary as PaymentsAssetsBrief reads it: fee (fen), study beans, credits, the lesson balance left
+        /// (periods) and, per package level (a balance's "level", 1 basic by default), what is left and what booked
+        /// lessons still to come hold.
+        /// </summary>
+        private static JsonObject AssetsBrief(JsonObject st)
+        {
+            JsonObject assets = st["assets"] as JsonObject ?? new JsonObject();
+            List<JsonObject> balances = (st["periods"] as JsonArray ?? new JsonArray()).OfType<JsonObject>().ToList();
+            long now = J.NowMs();
+            JsonArray levels = new JsonArray();
+            foreach (var g in balances.GroupBy(p => J.I(p, "level", 1)).OrderBy(g => g.Key))
+            {
+                HashSet<string> teachers = new HashSet<string>(g.Select(p => J.S(p, "teacherId")));
+                int booked = Store.Lessons.Count(l => J.S(l, "studentId") == J.S(st, "id") && teachers.Contains(J.S(l, "teacherId")) && J.L(l, "startTime") > now);
+                levels.Add(new JsonObject { ["level"] = g.Key, ["value"] = g.Sum(p => J.I(p, "count")), ["freezeValue"] = booked });
+            }
+            return new JsonObject
+            {
+                ["fee"] = J.I(assets, "fee"), ["studyBean"] = J.I(assets, "studyBeans"), ["credit"] = J.I(assets, "credits"),
+                ["usedCredit"] = J.I(assets, "usedCredits"), ["expiredCredit"] = J.I(assets, "expiredCredits"),
+                ["remainValue"] = balances.Sum(p => J.I(p, "count")), ["standardClassPackagePeriod"] = levels,
+                ["otherRemainPeriod"] = 0, ["freezeOtherRemainPeriod"] = 0,
+            };
+        }
+
         // ================================================================ playbacks and records
 
         private static JsonObject Playback(string sessionId)
@@ -604,6 +635,12 @@ namespace LocalBackend
                 JsonNode note = J.Clone(r.Json);
                 note["by"] = r.S.Username;
                 note["time"] = J.NowMs();
+                // A judgement is posted as {teacher|student}JudgementScore/Comment and kept as score/comment (the seed's form).
+                if (field.EndsWith("Judgement"))
+                {
+                    note["score"] = J.S(note, field + "Score", J.S(note, "score"));
+                    note["comment"] = J.S(note, field + "Comment", J.S(note, "comment"));
+                }
                 if (field.EndsWith("Judgement") || field == "payoff") pb[field] = note;
                 else
                 {

@@ -116,6 +116,7 @@ namespace LocalBackend
                 JsonObject l = Lessons.LessonOfToken(r.A("lessonToken"));
                 if (l == null) return Err(1006, "NOT_FOUND: unknown lesson token");
                 if (!Member(r.S, l)) return Err(1003, "NO_RIGHTS: not in this lesson");
+                if (J.L(l, "closedTime") > 0) return Err(2003, "ROOM_CLOSED: the class is over");
                 int sid = J.I(l, "sessionId");
                 lock (rooms)
                 {
@@ -157,6 +158,7 @@ namespace LocalBackend
                 JsonObject l;
                 Room room = RoomOf(r, out l);
                 if (room == null || !Member(r.S, l)) return Err(1006, "NOT_FOUND: not in this room");
+                if (J.L(l, "closedTime") > 0) return Err(2003, "ROOM_CLOSED: the class is over");
                 lock (rooms)
                 {
                     if (!room.Clients.ContainsKey(r.S.Username)) room.Clients[r.S.Username] = ClientInfo(r);
@@ -182,7 +184,16 @@ namespace LocalBackend
                     room.RtcJoined.Remove(r.S.Username);
                     if (room.Clients.Count == 0) rooms.Remove(room.SessionId);
                 }
-                if (l != null) { lock (Store.Lock) { l["lastLeave"] = new JsonObject { ["user"] = r.S.Username, ["reason"] = r.AI("reason"), ["time"] = J.NowMs() }; } Store.Save(); }
+                if (l != null)
+                {
+                    lock (Store.Lock)
+                    {
+                        l["lastLeave"] = new JsonObject { ["user"] = r.S.Username, ["reason"] = r.AI("reason"), ["time"] = J.NowMs() };
+                        // A Q&A lesson ends when either side ends it (leave reason 1001, the user's own exit).
+                        if (J.I(l, "lessonType") == 3 && r.AI("reason") == 1001) l["closedTime"] = J.NowMs();
+                    }
+                    Store.Save();
+                }
                 return Ok(new JsonObject());
             });
             Map("POST", "/room/user-info", Auth.Core, r =>

@@ -107,8 +107,8 @@ namespace LocalBackend
             });
 
             // ---- teacher resources
-            Map("GET", "/v1/resources/list", Auth.Session, ResourceList);
-            Map("GET", "/v2/resources/list", Auth.Session, ResourceList);
+            Map("GET", "/v1/resources/list", Auth.Session, r => ResourceList(r));
+            Map("GET", "/v2/resources/list", Auth.Session, r => ResourceList(r, true));
             Map("GET", "/v1/resources/search-list", Auth.Session, r =>
             {
                 string search = r.Q["search"] ?? "";
@@ -116,14 +116,14 @@ namespace LocalBackend
                 return Ok(new JsonObject
                 {
                     ["total"] = items.Count,
-                    ["resources"] = J.ToArray(items.Skip(r.AI("start")).Take(r.AI("limit", 20)).Select(J.Clone)),
+                    ["resources"] = J.ToArray(items.Skip(r.AI("start")).Take(r.AI("limit", 20)).Select(x => WithUrl(r, x))),
                     ["coursewares"] = J.ToArray(MyCoursewares(r.S).Where(c => J.S(c, "name").Contains(search)).Select(J.Clone)),
                 });
             });
             Map("GET", "/v1/resources/{id}", Auth.Session, r =>
             {
                 JsonObject res = MyResources(r.S).FirstOrDefault(x => J.S(x, "id") == r.P[0]);
-                return res == null ? Err(1006, "NOT_FOUND") : Ok(J.Clone(res));
+                return res == null ? Err(1006, "NOT_FOUND") : Ok(WithUrl(r, res));
             });
             Map("PUT", "/v1/resources/{id}/favorite-status", Auth.Session, r => SetFlag(r, MyResources(r.S), "isFavorite", "isFavorite"));
             Map("PUT", "/v1/resources/{id}/topping-status", Auth.Session, r => SetFlag(r, MyResources(r.S), "isTop", "isTop"));
@@ -177,7 +177,7 @@ namespace LocalBackend
                 Map("GET", "/" + v + "/online-coursewares/{id}", Auth.Session, r =>
                 {
                     JsonObject c = Store.Arr("coursewares").OfType<JsonObject>().FirstOrDefault(x => J.S(x, "id") == r.P[0]);
-                    return c == null ? Err(1006, "NOT_FOUND") : Ok(J.Clone(c));
+                    return c == null ? Err(1006, "NOT_FOUND") : Ok(Absolute(r, J.Clone(c)));
                 });
             }
             Map("PUT", "/v1/online-coursewares/{id}/favorite", Auth.Session, r => SetFlag(r, MyCoursewares(r.S), "isFavorite", "isFavorite"));
@@ -195,10 +195,20 @@ namespace LocalBackend
             });
             Map("POST", "/v1/online-coursewares/questions", Auth.Session, r =>
             {
-                JsonArray ids = r.Json["questionIds"] as JsonArray ?? r.Json["ids"] as JsonArray ?? new JsonArray();
-                var wanted = new HashSet<string>(ids.Select(n => n.ToString()));
+                // {questions: [{id, type, examId, paperId}], fields, device}
+                JsonArray ids = r.Json["questions"] as JsonArray ?? new JsonArray();
+                var wanted = new HashSet<string>(ids.Select(n => J.S(n, "id")));
                 return Ok(J.ToArray(Store.Arr("questions").OfType<JsonObject>().Where(q => wanted.Count == 0 || wanted.Contains(J.S(q, "id"))).Select(J.Clone)));
             });
+        }
+
+        /// <summary>Page images stored as a path on this host ("/ks3/...") become full URLs.</summary>
+        private static JsonNode Absolute(Req r, JsonNode n)
+        {
+            foreach (JsonNode c in n is JsonObject o ? o.Select(p => p.Value) : n is JsonArray a ? a : Enumerable.Empty<JsonNode>())
+                if (c is JsonObject co && J.S(co, "image").StartsWith("/")) co["image"] = r.Base + J.S(co, "image");
+                else if (c != null) Absolute(r, c);
+            return n;
         }
 
         private static IEnumerable<JsonObject> MyResources(Session s)
@@ -220,18 +230,42 @@ namespace LocalBackend
             return o;
         }
 
-        private static object ResourceList(Req r)
+        /// <summary>A copy of a resource whose file is stored on this host ("/ks3/..." in the seed) with its full URL.</summary>
+        private static JsonObject WithUrl(Req r, JsonObject res)
+        {
+            JsonObject o = J.Clone(res).AsObject();
+            if (J.S(o, "url").StartsWith("/")) o["url"] = r.Base + J.S(o, "url");
+            return o;
+        }
+
+        /// <summary>The size of a file stored on this host, given by its path ("/ks3/bucket/key"); 0 when there is none.</summary>
+        public static long StoredSize(string path)
+        {
+            string[] parts = (path ?? "").Split(new[] { '/' }, 4);
+            if (parts.Length < 4 || parts[1] != "ks3") return 0;
+            string p = PathOf(parts[2], parts[3]);
+            return File.Exists(p) ? new FileInfo(p).Length : 0;
+        }
+
+        /// <summary>The resource list; v2 (withCoursewares) also lists the online coursewares, as type 3 items.</summary>
+        private static object ResourceList(Req r, bool withCoursewares = false)
         {
             int type = r.AI("type", -1);
             bool fav = r.Q["isFavorite"] == "true";
             string search = r.Q["searchContent"] ?? "";
             lock (Store.Lock)
             {
-                var list = MyResources(r.S).Where(x => (type < 0 || J.I(x, "type") == type) && (!fav || J.B(x, "isFavorite")) && J.S(x, "title").Contains(search))
+                var coursewares = !withCoursewares ? Enumerable.Empty<JsonObject>() : MyCoursewares(r.S).Select(c => new JsonObject
+                {
+                    ["id"] = J.S(c, "id"), ["type"] = 3, ["fileType"] = "courseware", ["url"] = "", ["title"] = J.S(c, "name"),
+                    ["subject"] = J.I(c, "subject"), ["grade"] = J.I(c, "grade"), ["isFavorite"] = J.B(c, "isFavorite"),
+                    ["createTime"] = J.L(c, "time"), ["isTop"] = J.B(c, "isTop"), ["status"] = 3, ["knInfos"] = J.Clone(c["points"]) ?? new JsonArray(),
+                });
+                var list = MyResources(r.S).Concat(coursewares).Where(x => (type < 0 || J.I(x, "type") == type) && (!fav || J.B(x, "isFavorite")) && J.S(x, "title").Contains(search))
                     .OrderByDescending(x => J.B(x, "isTop")).ThenByDescending(x => J.L(x, "createTime"));
                 return Ok(J.ToArray(list.Skip(r.AI("start")).Take(r.AI("limit", 20)).Select(x =>
                 {
-                    JsonObject o = J.Clone(x).AsObject();
+                    JsonObject o = WithUrl(r, x);
                     if (o["knInfos"] == null) o["knInfos"] = new JsonArray();
                     return (JsonNode)o;
                 })));

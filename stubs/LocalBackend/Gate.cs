@@ -51,6 +51,18 @@ namespace LocalBackend
                     new Thread(() => Serve(conn)) { IsBackground = true, Name = "gate " + conn.Peer }.Start();
                 }
             }) { IsBackground = true, Name = "gate-accept" }.Start();
+            // The gate's own heartbeat (type 104, both directions): the client's receive thread drops a link that
+            // stays silent for 7 s once it is past its first few frames, and the client itself beats only every 10 s.
+            new Thread(() =>
+            {
+                while (true)
+                {
+                    Thread.Sleep(5000);
+                    List<Conn> authed;
+                    lock (conns) authed = conns.Where(x => x.Session != null).ToList();
+                    foreach (Conn c in authed) Send(c, ServiceGate, 1, GateHeartbeat, new byte[0]);
+                }
+            }) { IsBackground = true, Name = "gate-heartbeat" }.Start();
         }
 
         private static bool ReadFully(Stream s, byte[] buf)

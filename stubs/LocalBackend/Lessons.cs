@@ -194,16 +194,18 @@ namespace LocalBackend
                     .FirstOrDefault(p => J.S(p, "teacherId", J.S(t, "id")) == J.S(t, "id") && J.I(p, "count") > 0);
                 int minutes = J.I(balance, "class_length", 45);
                 int needed = classes.Sum(c => Math.Max(1, J.I(c, "period", 1)));
-                if (balance == null || J.I(balance, "count") < needed) return Err(1010, "NOT_ENOUGH: not enough lessons left (" + J.I(balance, "count") + ")");
+                if (balance == null || J.I(balance, "count") < needed) return Err(3409, "剩余课时不足（剩" + J.I(balance, "count") + "节）");
                 List<JsonObject> created = new List<JsonObject>();
                 foreach (JsonNode c in classes)
                 {
                     long begin = J.AsMs(J.L(c, "begin"));
                     long end = begin + Math.Max(1, J.I(c, "period", 1)) * minutes * 60000L;
-                    if (begin < J.NowMs() + lead) return Err(1001, "PARAM_ERR: lessons must be booked " + lead / 60000 + " minutes ahead");
-                    if (!InFreePeriod(t, begin, end)) return Err(1008, "OCCUPIED: the teacher is not free at " + J.FromMs(begin).ToString("yyyy-MM-dd HH:mm"));
-                    if (Store.Lessons.Concat(created).Any(l => (J.S(l, "teacherId") == J.S(t, "id") || J.S(l, "studentId") == J.S(st, "id")) && Overlaps(l, begin, end)))
-                        return Err(1008, "OCCUPIED: another lesson at " + J.FromMs(begin).ToString("yyyy-MM-dd HH:mm"));
+                    if (begin < J.NowMs() + lead) return Err(3411, "需提前" + lead / 60000 + "分钟约课");
+                    if (!InFreePeriod(t, begin, end)) return Err(3408, "老师空闲时间不够");
+                    if (Store.Lessons.Concat(created).Any(l => J.S(l, "teacherId") == J.S(t, "id") && Overlaps(l, begin, end)))
+                        return Err(3406, "当前教师课时冲突");
+                    if (Store.Lessons.Concat(created).Any(l => J.S(l, "studentId") == J.S(st, "id") && Overlaps(l, begin, end)))
+                        return Err(3407, "当前学生课时冲突");
                     string id = Store.NewId("L");
                     created.Add(new JsonObject
                     {
@@ -230,7 +232,7 @@ namespace LocalBackend
                     && (J.S(x, "studentId") == owner || J.S(x, "teacherId") == owner));
                 if (l == null) return Err(1006, "NOT_FOUND: no such lesson");
                 long limit = J.L(Api.Config("appointmentLesson")["clConfig"], "after", 120) * 60000;
-                if (J.L(l, "startTime") - J.NowMs() < limit) return Err(1003, "NO_RIGHTS: too close to the lesson to cancel");
+                if (J.L(l, "startTime") - J.NowMs() < limit) return Err(3416, "距离课程上课时间已经很近了，无法请假");
                 Store.Arr("lessons").Remove(l);
                 JsonObject st = Store.UserById(J.S(l, "studentId"));
                 JsonObject balance = (st?["periods"] as JsonArray ?? new JsonArray()).OfType<JsonObject>()

@@ -3,6 +3,7 @@
 // time sync, the KS3 file store and the RTM relay, all answering from one store (seed.json, copied into the
 // data folder on the first start and kept there).
 // Usage: LocalBackend [--http-port 17080] [--gate-port 17081] [--udp-port 17080] [--data DIR] [--seed FILE] [--reset]
+//        [--fonts DIR] (the DejaVu fonts of the formula font pack, see MathFonts.cs)
 // (--reset starts again from the seed, dropping what the data folder holds.)
 using System;
 using System.IO;
@@ -33,12 +34,14 @@ namespace LocalBackend
                     case "--udp-port": UdpPort = int.Parse(args[i + 1]); break;
                     case "--data": DataDir = args[i + 1]; break;
                     case "--seed": seed = args[i + 1]; break;
+                    case "--fonts": MathFonts.FontDir = args[i + 1]; break;
                     default: Console.Error.WriteLine("unknown option " + args[i]); return 2;
                 }
             }
             Directory.CreateDirectory(DataDir);
             if (reset && File.Exists(Path.Combine(DataDir, "data.json"))) File.Delete(Path.Combine(DataDir, "data.json"));
             Store.Load(seed, DataDir);
+            MathFonts.Build(Store.FilesDir);
             Gate.Start(GatePort);
             TimeSync.Start(UdpPort);
             HttpServer.Start(HttpPort);

@@ -1,7 +1,7 @@
 // The backend's store: one JSON document (users, lessons, free periods, messages, playbacks, resources,
 // coursewares, versions, configuration). The seed file is its plainest form; on the first start it is copied into
 // the data folder (lesson times given as "day"/"at" relative to today become absolute times) and every change is
-// written back there. Uploaded files live beside it under files/.
+// written back there. Uploaded files live beside it under files/, where the seed's own files (seedfiles/) are copied.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -35,6 +35,18 @@ namespace LocalBackend
             foreach (JsonObject pb in Arr("playbacks").OfType<JsonObject>())
             {
                 MaterializeTime(pb);
+            }
+            // The files the seed names by their path on this host ("/ks3/bucket/key"): seedfiles/ beside the seed holds
+            // them as they lie under files/.
+            string seedFiles = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(seedFile)), "seedfiles");
+            if (Directory.Exists(seedFiles))
+            {
+                foreach (string f in Directory.GetFiles(seedFiles, "*", SearchOption.AllDirectories))
+                {
+                    string to = Path.Combine(FilesDir, Path.GetRelativePath(seedFiles, f));
+                    Directory.CreateDirectory(Path.GetDirectoryName(to));
+                    File.Copy(f, to, true);
+                }
             }
             int n = 0;
             foreach (JsonObject m in Arr("messages").OfType<JsonObject>())

@@ -8,6 +8,7 @@ namespace PopupTool
     public class Popup : ToolStripDropDown
     {
         private readonly Control content;
+        private readonly ToolStripControlHost host;
 
         public Popup(Control content)
         {
@@ -16,7 +17,7 @@ namespace PopupTool
             Padding = Padding.Empty;
             Margin = Padding.Empty;
             DropShadowEnabled = true;
-            ToolStripControlHost host = new ToolStripControlHost(content) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty };
+            host = new ToolStripControlHost(content) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty };
             host.Size = content.Size;
             Items.Add(host);
             Size = content.Size;
@@ -39,6 +40,21 @@ namespace PopupTool
         public void ShowAtTop(Control target, Point offset)
         {
             Show(target, new Point(offset.X, -Height + offset.Y));
+        }
+
+        /// <summary>The content is shown while the popup is open, in its host's place (as a ToolStripControlHost's control
+        /// follows its host; a content placed by screen point would else lie outside the popup).</summary>
+        protected override void OnOpened(System.EventArgs e)
+        {
+            content.Location = host.Bounds.Location;
+            content.Visible = true;
+            base.OnOpened(e);
+        }
+
+        protected override void OnClosed(ToolStripDropDownClosedEventArgs e)
+        {
+            content.Visible = false;
+            base.OnClosed(e);
         }
 
         protected override void Dispose(bool disposing)

@@ -647,8 +647,9 @@ namespace YxFudao_PC
             Global.g_frmMain = FmMain;
             FmMain.Show();
             YxLogger.Info($"登录成功:{DateTime.Now}");
-            // The kickout status is reset on every successful login.
+            // The kickout status is reset on every successful login, and the gate connection (chat) starts.
             SocketChannelManager.Instance.isKickoutStatus = FudaoKickout.KickoutStatus.UnKickout;
+            SocketChannelManager.Instance.Start();
             YxStaticLoger.Instance.LogWithType(EnumHelper.GetDescription(TalveLix.Log.StaticLogInfoBll.LogType.Login, true), "login success");
         }
 

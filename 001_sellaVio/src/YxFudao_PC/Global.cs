@@ -34,6 +34,8 @@ namespace YxFudao_PC
         /// </summary>
 
         public static SynerelApi.LaststVersionData laststVersion = null;
+        /// <summary>音频库模式 (the older classroom's AudioMananger picks its audio library by it)</summary>
+        public static sellaVio.Class.Audio.AudioMode AudioLibModule = sellaVio.Class.Audio.AudioMode.OldModule;
         private static bool _Allisend = false;
         /// <summary>
         /// Pattern shared by the properties below: the getter reads only the local field, and the
@@ -133,7 +135,7 @@ namespace YxFudao_PC
             set
             {
                 _utype = value;
-                TalveLix.Common.Global.utype = (TalveLix.Models.UserType)value;
+                TalveLix.Common.Global.utype = (FenvaTix.Core.CoreApi.AppUserType)value;
             }
         }
 

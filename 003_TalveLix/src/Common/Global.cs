@@ -4,6 +4,7 @@
 using System;
 using System.Windows.Forms;
 using TalveLix.Models;
+using UserType = FenvaTix.Core.CoreApi.AppUserType;
 
 namespace TalveLix.Common
 {

@@ -4,6 +4,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using TalveLix.Models;
+using UserType = FenvaTix.Core.CoreApi.AppUserType;
 using YxFudao_PC.Properties;
 using YxFudao_PC.ComponentV2.Common;
 

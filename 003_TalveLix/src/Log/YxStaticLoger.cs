@@ -10,7 +10,7 @@ namespace TalveLix.Log
     /// Log without a type files the line as a user log; LogWithType passes the caller's type
     /// (usually a LogType description) through unchanged.
     /// </summary>
-    public class YxStaticLoger : StaticLog, FenvaTix.StaticLog
+    public class YxStaticLoger : FenvaTix.StaticLog
     {
         private static readonly object lockObject = new object();
         private static YxStaticLoger instance;

@@ -1,5 +1,6 @@
 using System.Drawing;
 using TalveLix.Models;
+using FenvaTix.Core.CoreApi;
 using CaldeTix.Component.DrawBoardTools;
 using CaldeTix.Properties;
 namespace CaldeTix.Component

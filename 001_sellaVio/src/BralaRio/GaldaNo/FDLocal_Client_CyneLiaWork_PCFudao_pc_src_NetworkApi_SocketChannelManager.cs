@@ -542,6 +542,8 @@ namespace YxFudao_PC.GaldaNo
                             case Gate.Type.GateCmdService_KickoutNoti: //107
                                 TalveLix.Log.YxStaticLoger.Instance.LogWithType(TalveLix.Log.StaticLogInfoBll.LogType.Log.GetDescription(true), "gate kickout");
                                 TalveLix.Log.YxLogger.Info("收到BHKickout异常指令");
+                                // No reconnect with this login's token until the next login resets the status (FrmLogin).
+                                isKickoutStatus = FudaoKickout.KickoutStatus.Kickouted;
                                 string tempString = AbnormalCaseHint.HintConnectionException.GetDescription(true);
                                 string validMessage = "";
                                 string tempBtn = AbnormalCaseButton.ButtonLogBackIn.GetDescription(true);
@@ -579,7 +581,7 @@ namespace YxFudao_PC.GaldaNo
                                 // ShowDialog blocks this receive handler until the alert is
                                 // closed. Only after that, and only outside a classroom, is the
                                 // main form told to log out.
-                                Global.g_frmAlert.ShowDialog();
+                                form1.ShowDialog();
                                 if (!Global.g_isInClassRooom)
                                 {
                                     Global.g_frmMain.isLogout = true;

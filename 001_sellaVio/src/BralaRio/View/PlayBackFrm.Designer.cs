@@ -35,7 +35,7 @@ namespace YxFudao_PC.View
             this.skinLine1 = new CCWin.SkinControl.SkinLine();
             this.fpanel_dataBody = new System.Windows.Forms.FlowLayoutPanel();
             this.noInfoHint = new YxFudao_PC.View.NoInfoHint();
-            this.playBackListSelect = new YxFudao_PC.View.PlayBackList();
+            this.playBackListSelect = new sellaVio.View.PlayBackList.PlayBackList();
             this.panelForm.SuspendLayout();
             this.panel_top.SuspendLayout();
             this.SuspendLayout();
@@ -153,7 +153,7 @@ namespace YxFudao_PC.View
 
         private System.Windows.Forms.Panel panelForm;
         private System.Windows.Forms.Panel panel_top;
-        private YxFudao_PC.View.PlayBackList playBackListSelect;
+        private sellaVio.View.PlayBackList.PlayBackList playBackListSelect;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label playSumNum;
         private NoInfoHint noInfoHint;

@@ -9,6 +9,8 @@ using YxFudao_PC.UtilityHelper;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.Properties;
 using TalveLix.Log;
+using sellaVio.View.PlayBack;
+using sellaVio.View.PlayBackList;
 
 namespace YxFudao_PC.View
 {
@@ -318,7 +320,7 @@ namespace YxFudao_PC.View
                     // seconds that is 60 sleeps of one second each, so the credit request goes out
                     // about one minute after the click.
                     Judge(ref minutes, ref seconds);
-                    HttpResponseResult httpResult = FudaoBeApi.PostQUAVIRIXTaskOperation(QUAVIRIX_OPERATION_CODE.REVIEW_PLAYBACK);
+                    HttpResponseResult httpResult = FudaoBeApi.PostQUAVIRIXTaskOperation(TaskActionType.REVIEW_PLAYBACK);
                     List<TakeOperatioResult> takeList = (List<TakeOperatioResult>)httpResult.finaleObj;
                     try
                     {

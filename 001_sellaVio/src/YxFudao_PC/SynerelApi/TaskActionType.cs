@@ -14,5 +14,8 @@ namespace YxFudao_PC.SynerelApi
 
         /// <summary>学生在课堂上感谢老师</summary>
         public const int 课程感谢 = 2002;
+
+        /// <summary>看回放 (the older playback page reports it as REVIEW_PLAYBACK with 2007)</summary>
+        public const int REVIEW_PLAYBACK = 2007;
     }
 }

@@ -47,6 +47,15 @@ namespace sellaVio.Gui
             }
         }
 
+        /// <summary>
+        /// Mono's X11 driver only clips painting to Region and does not shape the window, so the ring would be
+        /// a whole window over the form it shadows (covering it and taking its clicks): there it stays hidden.
+        /// </summary>
+        protected override void SetVisibleCore(bool value)
+        {
+            base.SetVisibleCore(value && Environment.OSVersion.Platform == PlatformID.Win32NT);
+        }
+
         protected override void OnVisibleChanged(EventArgs e)
         {
             base.OnVisibleChanged(e);

@@ -3,6 +3,7 @@ using YxFudao_PC.ComponentV2.Common;
 namespace TalveLix.Component.Forms
 {
     using TalveLix.Models;
+    using UserType = FenvaTix.Core.CoreApi.AppUserType;
     using System;
     using System.ComponentModel;
     using System.Drawing;

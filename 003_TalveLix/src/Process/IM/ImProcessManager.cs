@@ -18,8 +18,8 @@ namespace TalveLix.Process.IM
     /// 消息中心: fronts the IMClientManager for the message tab. It keeps the contact list and the
     /// loaded messages per contact, and reports changes on the UI message bus:
     /// "ImUserInit" (List&lt;ChatUserData&gt;, the whole contact list), "ImUserAppend" (one new
-    /// ChatUserData) and "ImMessage" (one IMMessage; stage 0 is a message to show, any other
-    /// stage a failed send).
+    /// ChatUserData), "ImUserUpdate" (a known contact whose last message or unread count changed)
+    /// and "ImMessage" (one IMMessage; stage 0 is a message to show, any other stage a failed send).
     /// </summary>
     public class ImProcessManager : IMContactListener, IDisposable
     {
@@ -60,9 +60,10 @@ namespace TalveLix.Process.IM
         private Dictionary<string, RecordsListener> recordsListeners = new Dictionary<string, RecordsListener>();
         private Dictionary<string, ManualResetEvent> pendingContacts = new Dictionary<string, ManualResetEvent>();
         /// <summary>
-        /// Contacts with peer messages that arrived while another contact was shown.
+        /// Per contact, the new-message hints (the IM client's isTwinkle) that came while another
+        /// contact was shown: one per live message, one per batch of offline messages.
         /// </summary>
-        private HashSet<string> unreadAccounts = new HashSet<string>();
+        private Dictionary<string, int> unreadCounts = new Dictionary<string, int>();
 
         private ImProcessManager()
         {
@@ -122,7 +123,7 @@ namespace TalveLix.Process.IM
                 users.Clear();
                 userMessages.Clear();
                 recordsListeners.Clear();
-                unreadAccounts.Clear();
+                unreadCounts.Clear();
             }
             CurrentUser = null;
             lock (lockObject)
@@ -219,7 +220,16 @@ namespace TalveLix.Process.IM
             if (account == null) return;
             lock (dataLocker)
             {
-                unreadAccounts.Remove(account);
+                unreadCounts.Remove(account);
+            }
+        }
+
+        public int GetUnreadCount(string account)
+        {
+            lock (dataLocker)
+            {
+                int count;
+                return account != null && unreadCounts.TryGetValue(account, out count) ? count : 0;
             }
         }
 
@@ -283,7 +293,9 @@ namespace TalveLix.Process.IM
                 }
                 if (isTwinkle && (CurrentUser == null || CurrentUser.account != contactInfo.account))
                 {
-                    unreadAccounts.Add(contactInfo.account);
+                    int count;
+                    unreadCounts.TryGetValue(contactInfo.account, out count);
+                    unreadCounts[contactInfo.account] = count + 1;
                 }
                 ManualResetEvent wait;
                 if (pendingContacts.TryGetValue(contactInfo.account, out wait))
@@ -291,10 +303,7 @@ namespace TalveLix.Process.IM
                     wait.Set();
                 }
             }
-            if (appended)
-            {
-                UIMessageDisptcher.Instance.PushMessage("ImUserAppend", contactInfo);
-            }
+            UIMessageDisptcher.Instance.PushMessage(appended ? "ImUserAppend" : "ImUserUpdate", contactInfo);
         }
 
         public string GetCurSelectContact()
@@ -316,10 +325,6 @@ namespace TalveLix.Process.IM
                     userMessages[message.name] = list;
                 }
                 list.Add(message);
-                if (message.isOther && !message.isHistory && (CurrentUser == null || CurrentUser.account != message.name))
-                {
-                    unreadAccounts.Add(message.name);
-                }
             }
             UIMessageDisptcher.Instance.PushMessage("ImMessage", message);
         }

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using TalveLix.Common;
 using TalveLix.Component;
 using TalveLix.Models;
+using UserType = FenvaTix.Core.CoreApi.AppUserType;
 using CaldeTix.Component.Resource;
 using CaldeTix.Component.IM;
 using CaldeTix.Component.More;

@@ -7,6 +7,7 @@ using System.Timers;
 using System.Windows.Forms;
 using WhiteBoardDll;
 using TalveLix.Models;
+using UserType = FenvaTix.Core.CoreApi.AppUserType;
 using TalveLix.Component;
 using TalveLix.Util;
 using TalveLix.Log;
@@ -588,7 +589,7 @@ namespace CaldeTix.Component.DrawBoardTools
             this.ucToolBlackBoard1.Visible = false;
             this.ucToolTeacherThumbsup1.Visible = false;
             this.ucToolStudentThumbsup1.Visible = false;
-            if (Global.GetUsertype() == TalveLix.Models.UserType.Teacher)
+            if (Global.GetUsertype() == UserType.Teacher)
                 this.ucToolStrip1.InitToolStrip(true);
             else
                 this.ucToolStrip1.InitToolStrip(false);

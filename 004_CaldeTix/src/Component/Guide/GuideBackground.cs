@@ -4,6 +4,7 @@ using CaldeTix.Properties;
 using CaldeTix.Process.Common;
 using CaldeTix.Process.Common.Config;
 using TalveLix.Models;
+using UserType = FenvaTix.Core.CoreApi.AppUserType;
 
 namespace CaldeTix.Component.Guide
 {

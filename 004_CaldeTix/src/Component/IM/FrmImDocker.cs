@@ -77,7 +77,7 @@ namespace CaldeTix.Component.IM
                 tabHeader.TabItemClickEvent += TabItemClickDlg;
                 // Tab index 0 is always chat and index 1 is online. The Init names, ControlsAdd
                 // indices and header items must keep that order.
-                if (TalveLix.Common.Global.utype == TalveLix.Models.UserType.Teacher)
+                if (TalveLix.Common.Global.utype == FenvaTix.Core.CoreApi.AppUserType.Teacher)
                 {
                     //加入学员列表
                     TabItemInfo tiStudentList = new TabItemInfo();

@@ -82,7 +82,7 @@ namespace CaldeTix.Component.MemberList
             picDevice.Location = new Point(12, 10);
             picDevice.Size = new Size(20, 20);
             picDevice.SizeMode = PictureBoxSizeMode.Zoom;
-            picDevice.Image = UI.getMemberListDeviceIcon((TalveLix.Models.Device)info.device);
+            picDevice.Image = UI.getMemberListDeviceIcon((Device)info.device);
             Label lblName = new Label();
             lblName.AutoEllipsis = true;
             lblName.Location = new Point(40, 10);

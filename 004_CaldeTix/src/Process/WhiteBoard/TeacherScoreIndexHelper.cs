@@ -11,7 +11,7 @@ using YxFudao_PC.SynerelApi;
 using YxFudao_PC.UtilityHelper;
 using YxFudao_PC.Model;
 using YxFudao_PC.View.ClassRoom_new;
-using UserType = TalveLix.Models.UserType;
+using UserType = FenvaTix.Core.CoreApi.AppUserType;
 using ResourceType = YxFudao_PC.SynerelApi.ResourceType;
 
 namespace CaldeTix.Process.WhiteBoard

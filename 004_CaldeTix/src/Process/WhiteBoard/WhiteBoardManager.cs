@@ -22,7 +22,7 @@ using System.Threading.Tasks;
 using YxFudao_PC.Model;
 using TalveLix;
 using ImageHelper = WhiteBoardDll.ImageHelper;
-using UserType = TalveLix.Models.UserType;
+using UserType = FenvaTix.Core.CoreApi.AppUserType;
 using LessonType = FenvaTix.Core.CoreApi.LessonType;
 using QuestionStyle = YxFudao_PC.SynerelApi.QuestionStyle;
 using TeacherToastText = YxFudao_PC.SynerelApi.TeacherToastText;

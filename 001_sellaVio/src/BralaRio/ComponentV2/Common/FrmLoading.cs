@@ -98,6 +98,10 @@ namespace YxFudao_PC.ComponentV2.Common
                             {
                                 try
                                 {
+                                    // CloseLoading may already have closed (disposed) this form, or run before this queued
+                                    // show (it then cleared instance); Mono's ShowDialog then disables the other forms
+                                    // before it throws and leaves them disabled.
+                                    if (this.IsDisposed || instance != this) return;
                                     if (dialogstyle)
                                     {
                                         this.ShowDialog();

@@ -136,9 +136,9 @@ namespace YxFudao_PC.ComponentV2.IM
         private void txtEdit_TextChanged(object sender, EventArgs e)
         {
             // When Enter sends and clears the box in KeyDown, the newline is inserted afterwards
-            // and leaves only "\r\n". Resetting it raises this event again, and that pass disables
-            // Send.
-            if (this.txtEdit.Text == "\r\n")
+            // and leaves only a newline ("\r\n" on Windows, "\n" under Mono). Resetting it raises
+            // this event again, and that pass disables Send.
+            if (this.txtEdit.Text == Environment.NewLine)
             {
                 this.txtEdit.Text = string.Empty;
 

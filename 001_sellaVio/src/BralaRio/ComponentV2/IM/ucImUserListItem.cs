@@ -1,10 +1,13 @@
 // Stands in for the missing ucImUserListItem, one contact row of the IM tab's list (ucImUserList),
 // written from its caller: built from a ChatUserData, Id is the contact's account, Selected marks
 // the open conversation, lastMsg (the contact's last message) orders the list, Refresh redraws it
-// after the avatar changes.
+// after the avatar changes. It follows "ImUserUpdate" (ImProcessManager: the contact's last message
+// changed) and shows the contact's unread count (IMUIUserListItem.UnReadCount) until it is selected.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using TalveLix.Component;
+using TalveLix.Process.IM;
 using YxFudao_PC.ComponentV2.Common;
 using YxFudao_PC.Model;
 
@@ -13,11 +16,12 @@ namespace YxFudao_PC.ComponentV2.IM
     /// <summary>
     /// 联系人列表项
     /// </summary>
-    public class ucImUserListItem : UserControl
+    public class ucImUserListItem : UserControl, IUIMessageHandler
     {
         private HeadImage headImage;
         private Label lbl_name;
         private Label lbl_lastMsg;
+        private Label lbl_unread;
         private bool selected = false;
 
         /// <summary>
@@ -44,6 +48,7 @@ namespace YxFudao_PC.ComponentV2.IM
             set
             {
                 selected = value;
+                showUserInfo();
                 this.BackColor = selected ? Color.FromArgb(230, 238, 250) : Color.FromArgb(248, 251, 255);
             }
         }
@@ -52,19 +57,14 @@ namespace YxFudao_PC.ComponentV2.IM
         {
             InitializeComponent();
             UserInfo = user;
-            if (user != null && user.lastMsg != null)
-            {
-                lastMsg = new IMMessage();
-                lastMsg.name = user.account;
-                lastMsg.messageContent = user.lastMsg.Content;
-                lastMsg.timeStamp = user.lastMsg.SecondTimeStamp;
-            }
+            setLastMsg(user);
             // Clicks on the child controls count as clicks on the row.
             headImage.Click += child_Click;
             lbl_name.Click += child_Click;
             lbl_lastMsg.Click += child_Click;
+            lbl_unread.Click += child_Click;
             Selected = false;
-            showUserInfo();
+            UIMessageDisptcher.Instance.RegisterMessageHandler(this);
         }
 
         private void child_Click(object sender, EventArgs e)
@@ -82,6 +82,52 @@ namespace YxFudao_PC.ComponentV2.IM
                 headImage.HeadImageIcon = UserInfo.localavatar;
             }
             lbl_lastMsg.Text = lastMsg == null || lastMsg.messageContent == null ? "" : lastMsg.messageContent.ToString();
+            int unread = UserInfo == null ? 0 : ImProcessManager.Instance.GetUnreadCount(UserInfo.account);
+            lbl_unread.Text = unread > 99 ? "99+" : unread.ToString();
+            lbl_unread.Visible = unread > 0;
+        }
+
+        private void setLastMsg(ChatUserData user)
+        {
+            if (user != null && user.lastMsg != null && !string.IsNullOrEmpty(user.lastMsg.msgTime))
+            {
+                IMMessage msg = new IMMessage();
+                msg.name = user.account;
+                msg.messageContent = user.lastMsg.m_ShowContent;
+                msg.timeStamp = user.lastMsg.SecondTimeStamp;
+                lastMsg = msg;
+            }
+        }
+
+        public bool IsInterestEvent(string eventname)
+        {
+            return eventname == "ImUserUpdate";
+        }
+
+        /// <summary>
+        /// Runs on the dispatcher thread; the row is redrawn on the UI thread.
+        /// </summary>
+        public void HandleMessage(string eventname, object data = null, CallBackDlg callback = null)
+        {
+            ChatUserData user = data as ChatUserData;
+            if (user == null || user.account != Id)
+                return;
+            setLastMsg(user);
+            if (IsHandleCreated && !IsDisposed)
+            {
+                this.BeginInvoke(new MethodInvoker(showUserInfo));
+            }
+        }
+
+        public string GetHandlerName()
+        {
+            return this.GetHashCode().ToString();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            UIMessageDisptcher.Instance.UnRegisterMessageHandler(this);
+            base.Dispose(disposing);
         }
 
         public override void Refresh()
@@ -95,6 +141,7 @@ namespace YxFudao_PC.ComponentV2.IM
             this.headImage = new YxFudao_PC.ComponentV2.Common.HeadImage();
             this.lbl_name = new System.Windows.Forms.Label();
             this.lbl_lastMsg = new System.Windows.Forms.Label();
+            this.lbl_unread = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
             // headImage
@@ -124,8 +171,21 @@ namespace YxFudao_PC.ComponentV2.IM
             this.lbl_lastMsg.Size = new System.Drawing.Size(130, 18);
             this.lbl_lastMsg.TabIndex = 2;
             // 
+            // lbl_unread
+            // 
+            this.lbl_unread.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(77)))), ((int)(((byte)(43)))));
+            this.lbl_unread.Font = new System.Drawing.Font("微软雅黑", 8F);
+            this.lbl_unread.ForeColor = System.Drawing.Color.White;
+            this.lbl_unread.Location = new System.Drawing.Point(40, 6);
+            this.lbl_unread.Name = "lbl_unread";
+            this.lbl_unread.Size = new System.Drawing.Size(22, 16);
+            this.lbl_unread.TabIndex = 3;
+            this.lbl_unread.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lbl_unread.Visible = false;
+            // 
             // ucImUserListItem
             // 
+            this.Controls.Add(this.lbl_unread);
             this.Controls.Add(this.headImage);
             this.Controls.Add(this.lbl_name);
             this.Controls.Add(this.lbl_lastMsg);

@@ -22,6 +22,14 @@ namespace YxFudao_PC.ComponentV2.OrderClass
             // Registering makes HandleMessage receive "AllRefresh" broadcasts for as long as this
             // control stays registered.
             TalveLix.Component.UIMessageDisptcher.Instance.RegisterMessageHandler(this);
+
+            // Mono lays out a child that was hidden while this control grew from stale anchor
+            // distances (the time selector came out larger than the tab, its buttons off screen).
+            if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+            {
+                orderClassTimeSelecter.Dock = DockStyle.Fill;
+                ucOrderClassRule1.Dock = DockStyle.Fill;
+            }
         }
         /// <summary>
         /// 选择老师后进入约课时间选择

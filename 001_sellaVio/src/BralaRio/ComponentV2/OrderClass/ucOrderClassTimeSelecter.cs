@@ -184,6 +184,8 @@ namespace YxFudao_PC.ComponentV2.OrderClass
 
         private void reMakeTeacherOrderDatas()
         {
+            // No teacher chosen yet (the tab's Reset): selectTeacherChangeHandle loads once one is.
+            if (string.IsNullOrEmpty(currentTeacherid)) return;
             showLoading();
             // The lesson length and lead time are fetched only while perClassTime is still 0, i.e.
             // on the first load.

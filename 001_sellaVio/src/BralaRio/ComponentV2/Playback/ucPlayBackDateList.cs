@@ -63,8 +63,9 @@ namespace YxFudao_PC.ComponentV2.Playback
             lnk_play.Text = "回看";
             lnk_play.Font = new Font("微软雅黑", 9F);
             lnk_play.LinkColor = UIThemeColor.MainUIColor;
-            lnk_play.TextAlign = ContentAlignment.MiddleLeft;
-            lnk_play.SetBounds(700, 0, 60, RowHeight);
+            // Top-aligned text in a label centred on the row: Mono places a LinkLabel's link area (drawing and clicks) at
+            // the top whatever the TextAlign.
+            lnk_play.SetBounds(700, (RowHeight - 20) / 2, 60, 20);
             lnk_play.LinkClicked += (s, e) =>
             {
                 UIMessageDisptcher.Instance.PushMessage("PlayBack", new object[] { item, DateTime.Now });

@@ -668,6 +668,8 @@ namespace YxFudao_PC.View.ClassRoom_new
             //再打开弹窗
             this.recoverFrmAlert.TopMost = true;
             this.recoverFrmAlert.Show();
+            // Opening the session joins the room's RTM/RTC channels and starts the board sync.
+            classSession.Open();
         }
         public void OnClassSessionSyncStart()
         {

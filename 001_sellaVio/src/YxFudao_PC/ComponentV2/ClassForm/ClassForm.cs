@@ -24,7 +24,7 @@ namespace YxFudao_PC.ComponentV2.ClassForm
             this.classData = data;
             this.rtcLogPath = rtcLogPath;
             // Users who are not students get an orange-red top bar instead of the designer's blue.
-            if (TalveLix.Common.Global.utype != TalveLix.Models.UserType.Student)
+            if (TalveLix.Common.Global.utype != FenvaTix.Core.CoreApi.AppUserType.Student)
             {
                 pnlTop.BackColor = Color.FromArgb(244, 102, 75);
             }
@@ -166,7 +166,7 @@ namespace YxFudao_PC.ComponentV2.ClassForm
             });
             if (flag == 0)
             {
-                YxFudao_PC.View.ClassRoom_old.FrmClassFeedback frm = new YxFudao_PC.View.ClassRoom_old.FrmClassFeedback();
+                YxFudao_PC.View.ClassRoom_new.FrmClassFeedback frm = new YxFudao_PC.View.ClassRoom_new.FrmClassFeedback();
                 frm.ShowDialog();
             }
             else if (flag == 1)

@@ -687,6 +687,7 @@ namespace YxFudao_PC.ComponentV2.NewForm
             Global.g_frmMain = null;
             Global.g_isInClassRooom = false;
 
+            SocketChannelManager.Instance.Stop();
             SocketChannelManager.Instance.Dispose();
             // Instance is nulled after Dispose so nothing reuses the disposed channel manager
             // through it.
@@ -816,7 +817,7 @@ namespace YxFudao_PC.ComponentV2.NewForm
                         if (reason.ToString().EndsWith("1003"))
                             return;
 
-                        ClientErrorHint.ShowQACallErrorFrm(code, reason);
+                        ClientErrorHint.ShowAcceptQACallErrorFrm(code, reason);
                     }));
                 });
 

@@ -312,6 +312,15 @@ namespace YxFudao_PC.ComponentV2.Resource
                     // Names are added before the size check. This keeps filesName[i] aligned with
                     // files[i] for rejected files too.
                     filesName.Add(Path.GetFileName(files[i]));
+                    // multiInfoEdt_FormClosed reloads the lists of the file types given to the form.
+                    if (files[i].ToUpper().EndsWith(".PDF"))
+                    {
+                        multiInfoEdt.HasPdf = true;
+                    }
+                    else
+                    {
+                        multiInfoEdt.HasImage = true;
+                    }
                     // Files over the size limit are skipped with a warning. The remaining files
                     // still go to the form.
                     if (FileHelper.IsFileSizeTooBig(files[i]))

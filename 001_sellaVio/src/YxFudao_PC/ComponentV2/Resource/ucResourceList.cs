@@ -115,7 +115,9 @@ namespace YxFudao_PC.ComponentV2.Resource
                 case "图片":
                     return ResProcessManager.Instance.GetImageList(PageCount, start, search);
                 case "收藏":
-                    return ResProcessManager.Instance.GetMarkList(PageCount, start, search);
+                    // The v2 list gives each favourite the mode of its kind (file, picture, or a
+                    // courseware), which the rows' mark, pin and delete calls go by.
+                    return ResProcessManager.Instance.GetMarkList2(PageCount, start, search);
                 default:
                     return new ProcessResult() { Code = ResultCode.Fail, Message = "unknown list " + resType };
             }
@@ -131,6 +133,8 @@ namespace YxFudao_PC.ComponentV2.Resource
                     {
                         ucResourceItem2 item = new ucResourceItem2(res, resType, crtStyle);
                         item.ItemClickEvent += ItemClickHandle;
+                        // The row shows its more button while hovered; it clears Hovered itself.
+                        item.MouseEnter += (s, e) => { item.Hovered = true; };
                         ControlAdd(item);
                     }
                     catch (Exception ex)

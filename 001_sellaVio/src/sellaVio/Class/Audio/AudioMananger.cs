@@ -1,6 +1,8 @@
 using System;
 using System.ComponentModel;
 using System.Management;
+using TalveLix.Log;
+using YxFudao_PC;
 
 namespace sellaVio.Class.Audio
 {

@@ -1,6 +1,4 @@
-using sellaVio.Class.Other;
-using sellaVio.Class.OthersBll;
-using sellaVio.Class.SystemSetting;
+using YxFudao_PC.UtilityHelper;
 using sellaVio.Class.TeacherFlat;
 using sellaVio.UtilityHelper;
 using System;
@@ -14,6 +12,8 @@ using quaberia.controls;
 
 namespace sellaVio.Class.Res
 {
+    using BaseResultType = YxFudao_PC.UtilityHelper.BaseResultType;
+
     /// <summary>
     /// Background task that renders each queued LatexData: formulas become bitmap files, and
     /// pictures are downloaded, saved to disk and kept in memory.

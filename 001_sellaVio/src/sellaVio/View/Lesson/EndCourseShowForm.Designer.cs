@@ -65,7 +65,7 @@ namespace sellaVio.View.Lesson
             // 
             this.bt_close.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.bt_close.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(29)))), ((int)(((byte)(173)))), ((int)(((byte)(246)))));
-            this.bt_close.BackgroundImage = global::sellaVio.Properties.Resources.close;
+            this.bt_close.BackgroundImage = global::YxFudao_PC.Properties.Resources.close;
             this.bt_close.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.bt_close.Cursor = System.Windows.Forms.Cursors.Hand;
             this.bt_close.DialogResult = System.Windows.Forms.DialogResult.Cancel;

@@ -1,6 +1,8 @@
 using System;
 using System.Windows.Forms;
-using sellaVio.Class.Statics;
+using TalveLix.Log;
+using YxFudao_PC;
+using YxFudao_PC.Component;
 using sellaVio.Gui;
 
 namespace sellaVio.View.Lesson
@@ -35,7 +37,7 @@ namespace sellaVio.View.Lesson
             }
             // Both bt_close and cbt_cancel are wired to this handler, so either button logs the
             // same close event.
-            Class.Statics.StaticsBll.Instance.AddNewStaticsMeta(StaticsMetaType.Event, StaticsEvent.course_skjm_lxbc_Bgb.ToString());
+            StaticsBll.Instance.AddNewStaticsMeta(StaticsMetaType.Event, StaticsEvent.course_skjm_lxbc_Bgb.ToString());
 
             this.DialogResult = DialogResult.Cancel;
             this.Close();
@@ -48,8 +50,8 @@ namespace sellaVio.View.Lesson
             {
                 return;
             }
-            Class.Statics.StaticsBll.Instance.AddNewStaticsMeta(StaticsMetaType.Event, StaticsEvent.course_skjm_jslx_Bbc.ToString());
-            FudaoErrorFeedbackForm fdform = new FudaoErrorFeedbackForm();
+            StaticsBll.Instance.AddNewStaticsMeta(StaticsMetaType.Event, StaticsEvent.course_skjm_jslx_Bbc.ToString());
+            YxFudao_PC.View.ClassRoom_new.FrmClassFeedback fdform = new YxFudao_PC.View.ClassRoom_new.FrmClassFeedback();
             // The report dialog is modal, and this dialog stays open after it returns.
             fdform.ShowDialog();
         }

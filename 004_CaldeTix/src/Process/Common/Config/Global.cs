@@ -1,5 +1,6 @@
 using System;
 using TalveLix.Models;
+using UserType = FenvaTix.Core.CoreApi.AppUserType;
 using FenvaTix.Core.CoreApi;
 using YxFudao_PC.UtilityHelper;
 

@@ -1,0 +1,194 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Threading;
+using FenvaTix.Core;
+using FenvaTix.Core.ClassCall;
+using TalveLix.Component;
+using TalveLix.Http;
+using TalveLix.Process.Resource;
+using WhiteBoardDll;
+using Xunit;
+using YxFudao_PC;
+using YxFudao_PC.Model;
+using YxFudao_PC.ProcessV2.ClassTable;
+using YxFudao_PC.ProcessV2.OrderClass;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.VersionController;
+using ErrorCode = YxFudao_PC.SynerelApi.ErrorCode;
+
+namespace YxFudao.Tests
+{
+    // The rules, branches and error paths the jobs rest on, part by part.
+    [Collection("backend")]
+    public class RuleTests
+    {
+        private readonly Backend backend;
+        public RuleTests(Backend backend) { this.backend = backend; }
+
+        // ---- 001: login, session, booking, formula text
+
+        [Fact]
+        public void Login_WrongPasswordIsRefusedWithTheCodeTheFormExplains()
+        {
+            Assert.Null(Session.Login("teacher2", "wrong", UserType.teacher));
+            Assert.Equal(1007, Global.g_oLoginResponseData.code);
+            Assert.Equal("验证失败，密码不正确!", EnumHelper.GetDescription((LoginResult)Global.g_oLoginResponseData.code, true));
+            Assert.Null(Session.Login("teacher1", "teacher123", UserType.student)); // the role chosen on the form must be the account's
+            Assert.Equal(1006, Global.g_oLoginResponseData.code);
+        }
+
+        [Fact]
+        public void ExpiredSession_TheApiLogsInAgainAndRetries()
+        {
+            Session.Login("teacher1", "teacher123", UserType.teacher);
+            BaseHttp.AddCookie("sid", "expired");
+            var teacher = TeacherFlatApi.GetBasicInfo();
+            Assert.Equal(ErrorCode.SUCCESS, teacher.CurrentErrorType);
+            Assert.Equal("王芳", ((BasicInfo_Teacher)teacher.finaleObj).name);
+
+            Session.Login("student1", "student123", UserType.student);
+            BaseHttp.AddCookie("sid", "expired");
+            var student = FudaoBeApi.GetBasicInfo();
+            Assert.Equal(ErrorCode.SUCCESS, student.CurrentErrorType);
+            Assert.Equal("李明", ((BasicInfo_Be)student.finaleObj).name);
+        }
+
+        private static long Ms(DateTime t) { return TimeHelper.convertDateTimeToMilliSecondTimeStamp(t); }
+
+        [Fact]
+        public void Booking_OutsideTheTeachersFreePeriodsIsRefused_ALeaveGivesTheLessonBack()
+        {
+            Session.Login("student1", "student123", UserType.student);
+            DateTime night = DateTime.Today.AddDays(6).AddHours(23); // teacher1 teaches until 22:00
+            var refused = OcProcessManager.Instance.SubmitData("1001", new List<TimePeriod> { new TimePeriod(Ms(night), Ms(night.AddMinutes(45))) });
+            Assert.Equal(ResultCode.Fail, refused.Code);
+            Assert.NotEqual(0, refused.MessageCode);
+
+            DateTime begin = DateTime.Today.AddDays(6).AddHours(15);
+            Assert.Equal(ResultCode.Sucess, OcProcessManager.Instance.SubmitData("1001", new List<TimePeriod> { new TimePeriod(Ms(begin), Ms(begin.AddMinutes(45))) }).Code);
+            Func<List<TimeTableMeta>> day = () => (List<TimeTableMeta>)OcProcessManager.Instance.GetStudentTimeTable(begin.Date, begin.Date.AddDays(1)).AttachData;
+            TimeTableMeta lesson = day().Single(l => (long)l.startTime == Ms(begin));
+            Assert.Equal(ResultCode.Sucess, CtProcessManager.Instance.CancelClass(lesson).Code); // the timetable item's "ask for leave"
+            Assert.DoesNotContain(day(), l => (long)l.startTime == Ms(begin));
+        }
+
+        [Fact]
+        public void Formula_TextThatTheLocalPainterCannotDrawGivesNoPicture()
+        {
+            LatexBll.Inital();
+            Assert.Null(LatexBll.GetImageFromLatexData("向量$\\overrightarrow{AB}$", LatexBll.textFont, 800));
+        }
+
+        // ---- 002: LaTeX to MathML, the first step of every formula picture
+
+        [Fact]
+        public void Latex_ConvertsToTheMathMLTreeItsLayoutDraws()
+        {
+            Func<string, string> mathml = latex => Regex.Replace(new quaberia.MathMLFormula().convertLatexToMathML(latex), @">\s+<", "><");
+            Assert.Contains("<msqrt><mfrac><mi>a</mi><mi>b</mi></mfrac></msqrt>", mathml("$\\sqrt{\\frac{a}{b}}$")); // a fraction inside a root stays there
+            Assert.Contains("<mroot><mi>x</mi><mn>3</mn></mroot>", mathml("$\\sqrt[3]{x}$"));
+            Assert.Contains("<msup><mi>x</mi><mn>2</mn></msup><mo>+</mo><msub><mi>y</mi><mn>1</mn></msub>", mathml("$x^{2}+y_{1}$"));
+            Assert.Contains("<mtext>area is&nbsp;</mtext><mi>π</mi>", mathml("$\\text{area is } \\pi$")); // text keeps its space before a formula
+            Assert.Contains("<mo>≤</mo>", mathml("$a\\leq b$"));
+        }
+
+        // ---- 003: the resource library's marks, pins and deletes
+
+        [Fact]
+        public void Resources_MarkPinAndDeleteShowInTheLists()
+        {
+            Session.Login("teacher1", "teacher123", UserType.teacher);
+            Func<List<ResItemData>> images = () => (List<ResItemData>)ResProcessManager.Instance.GetImageList(50).AttachData;
+            Func<List<ResItemData>> marks = () => (List<ResItemData>)ResProcessManager.Instance.GetMarkList(50).AttachData;
+            ResItemData r2 = images().Single(r => r.id == "R2");
+            Assert.DoesNotContain(marks(), r => r.id == "R2");
+            Assert.Equal(ResultCode.Sucess, ResProcessManager.Instance.ChangeMarkState(r2).Code);
+            Assert.True(((TeacherResource)r2.realResObj).isFavorite);
+            Assert.Contains(marks(), r => r.id == "R2");
+            Assert.Equal(ResultCode.Sucess, ResProcessManager.Instance.ChangeTopState(r2).Code); // R2 was pinned: now it is not
+            Assert.False(((TeacherResource)images().Single(r => r.id == "R2").realResObj).isTop);
+            Assert.Equal(ResultCode.Sucess, ResProcessManager.Instance.DeleteResItem(r2).Code);
+            Assert.DoesNotContain(images(), r => r.id == "R2");
+        }
+
+        // ---- 004: the classroom kit's answer clicker
+
+        private class Clicker : UIMessageHandler
+        {
+            public readonly List<string> Got = new List<string>();
+            public Clicker()
+            {
+                AppendEvent("QuestionStudentRecive", d => { lock (Got) Got.Add("student:" + ((object[])d)[0]); });
+                AppendEvent("QuestionTeacherJudgeStudentAnswer", d => { lock (Got) Got.Add("teacher:" + d); });
+            }
+        }
+
+        [Fact]
+        public void AnswerClicker_QuestionsAndAnswersGoToTheRightSide()
+        {
+            var clicker = new Clicker();
+            var board = CaldeTix.Process.WhiteBoard.WhiteBoardManager.GetInstance();
+            try
+            {
+                Global.utype = UserType.student;
+                board.OnReciveQuestion(new SyncSendQuestion { questionId = "q0", options = "", answers = "" }); // the multiple-choice init: no dialog
+                board.OnReciveQuestion(new SyncSendQuestion { questionId = "q1", options = "A,B,C,D", answers = "A,C" });
+                Global.utype = UserType.teacher;
+                board.OnReciveQuestion(new SyncSendQuestion { questionId = "q1", options = "A,B,C,D", answers = "A,C", stuanswers = "A" });
+                Assert.True(Ui.Until(() => clicker.Got.Count == 2));
+                Thread.Sleep(200);
+                Assert.Equal("student:True", clicker.Got[0]); // two answers: multiple choice
+                Assert.Contains("学生作答错误", clicker.Got[1]);
+                Assert.Equal(2, clicker.Got.Count);
+            }
+            finally { UIMessageDisptcher.Instance.UnRegisterMessageHandler(clicker); }
+        }
+
+        // ---- 005-007: the core's Q&A call outcomes
+
+        private class Ringing : OnReceiveDialListener
+        {
+            public volatile string Student;
+            public void OnReceiveDial(string student, QAContent content) { Student = student; }
+        }
+
+        // The student's Q&A list dials and waits for the outcome: the class call's failure code, or "joined".
+        public static class Dialer
+        {
+            private static volatile string outcome;
+            public static object Dial(object teacher)
+            {
+                Session.Login("student1", "student123", UserType.student);
+                Session.StartCore();
+                outcome = null;
+                ClassVersionManager.Instance.CreateDail((string)teacher, null, () => outcome = "joined", (code, reason) => outcome = code.ToString());
+                return null;
+            }
+            public static object Outcome(object _) { Ui.Until(() => outcome != null); return outcome; }
+        }
+
+        [Fact]
+        public void QACall_RefusedByTheTeacher_OrToAnOfflineTeacher_FailsWithItsReason()
+        {
+            Session.Login("teacher1", "teacher123", UserType.teacher);
+            var ringing = new Ringing();
+            Session.StartCore(ringing);
+            try
+            {
+                backend.Student.Run(Dialer.Dial, "teacher1");
+                Assert.True(Ui.Until(() => ringing.Student == "student1"));
+                // MainForm: the answer window is closed without answering
+                ClassVersionManager.Instance.CreateReciveDail(ringing.Student, new QAContent(), null, null, null);
+                ClassVersionManager.Instance.RefuseDail();
+                Assert.Equal(((int)ClassCallStartErrorCode.CALLER_USER_REFUSED).ToString(), backend.Student.Run(Dialer.Outcome));
+
+                backend.Student.Run(Dialer.Dial, "teacher2"); // not signed in: the Q&A check refuses before any ringing
+                Assert.Equal(((int)ClassCallStartErrorCode.CHECK_CALL_ERROR).ToString(), backend.Student.Run(Dialer.Outcome));
+            }
+            finally { LorroRo.RemoveOnReceiveDialListener(ringing); }
+        }
+    }
+}
