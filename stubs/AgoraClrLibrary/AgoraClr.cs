@@ -1,10 +1,13 @@
 // Stand-in for AgoraClr of AgoraClrLibrary (the RTC engine wrapper): accepts the engine calls and keeps their
 // state (initialised, channel, role, audio/video switches); reports joining, rejoining, leaving, connection state,
-// volume indications, device lists and the camera through its events on a worker thread, as the engine does. It
+// volume indications, device lists, the camera and the last-mile probe (measured against the local service)
+// through its events on a worker thread, as the engine does. It
 // sends and receives no media, so no remote user ever joins through it.
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Diagnostics;
+using System.Net.Sockets;
 using System.Threading;
 
 namespace AgoraClrLibrary
@@ -67,6 +70,7 @@ namespace AgoraClrLibrary
         private bool previewing;
         private bool echoTest;
         private bool lastmileTest;
+        private bool lastmileProbe;
         private int playbackVolume = 100;
         private int recordingVolume = 100;
         private ClrVideoEncoderConfiguration encoderConfig;
@@ -254,20 +258,52 @@ namespace AgoraClrLibrary
         public int startEchoTest() { echoTest = true; return 0; }
         public int stopEchoTest() { echoTest = false; return 0; }
 
-        public int enableLastmileTest() { lastmileTest = true; ReportLastmileUnavailable(false); return 0; }
+        public int enableLastmileTest() { lastmileTest = true; ProbeLastmile(false); return 0; }
         public int disableLastmileTest() { lastmileTest = false; return 0; }
 
-        /// <summary>The network probe: this engine has no media server to measure against, so it reports the
-        /// quality as unknown (0) and the probe result as unavailable (state 3).</summary>
-        public int startLastmileProbeTest() { ReportLastmileUnavailable(true); return 0; }
-        public int stopLastmileProbeTest() { return 0; }
+        /// <summary>The network probe: this engine has no media server, so it measures the last mile to the local
+        /// service the client talks to (appSettings RtmRelayUrl): five TCP connects give the round trip and the loss,
+        /// the quality follows the engine's scale (1 excellent .. 5 very bad, 6 down), no bandwidth is estimated
+        /// (state 2; 3 when nothing answered).</summary>
+        public int startLastmileProbeTest() { lastmileProbe = true; ProbeLastmile(true); return 0; }
+        public int stopLastmileProbeTest() { lastmileProbe = false; return 0; }
 
-        private void ReportLastmileUnavailable(bool probe)
+        private void ProbeLastmile(bool probe)
         {
             Post(() =>
             {
-                if (onLastmileQuality != null) onLastmileQuality(0);
-                if (probe && onLastmileProbeResult != null) onLastmileProbeResult(new ClrLastmileProbeResult { state = LASTMILE_PROBE_RESULT_STATE.LASTMILE_PROBE_RESULT_UNAVAILABLE });
+                Uri target;
+                if (!Uri.TryCreate(ConfigurationManager.AppSettings["RtmRelayUrl"] ?? "http://127.0.0.1:17080/", UriKind.Absolute, out target)) return;
+                const int tries = 5;
+                int answered = 0;
+                long total = 0;
+                for (int i = 0; i < tries; i++)
+                {
+                    Stopwatch watch = Stopwatch.StartNew();
+                    using (TcpClient client = new TcpClient())
+                    {
+                        try
+                        {
+                            if (client.ConnectAsync(target.Host, target.Port).Wait(1000)) { answered++; total += watch.ElapsedMilliseconds; }
+                        }
+                        catch (Exception) { }
+                    }
+                }
+                int rtt = answered > 0 ? (int)(total / answered) : 0;
+                uint loss = (uint)((tries - answered) * 100 / tries);
+                int quality = answered == 0 ? 6 : loss == 0 && rtt < 100 ? 1 : loss <= 20 && rtt < 200 ? 2 : loss <= 20 && rtt < 400 ? 3 : loss <= 40 && rtt < 800 ? 4 : 5;
+                if ((lastmileTest || lastmileProbe) && onLastmileQuality != null) onLastmileQuality(quality);
+                if (probe && lastmileProbe && onLastmileProbeResult != null)
+                {
+                    ClrLastmileProbeResult result = new ClrLastmileProbeResult
+                    {
+                        state = answered == 0 ? LASTMILE_PROBE_RESULT_STATE.LASTMILE_PROBE_RESULT_UNAVAILABLE : LASTMILE_PROBE_RESULT_STATE.LASTMILE_PROBE_RESULT_INCOMPLETE_NO_BWE,
+                        rtt = rtt,
+                    };
+                    result.uplinkReport.packetLossRate = loss;
+                    result.downlinkReport.packetLossRate = loss;
+                    onLastmileProbeResult(result);
+                }
             });
         }
 

@@ -213,7 +213,9 @@ namespace LocalBackend
                             Proto.W n = new Proto.W();
                             foreach (JsonObject m in bySender) n.Str(1, J.S(m, "msgId"));
                             n.Varint(2, J.NowMs() / 1000).Str(3, bySender.Key).Str(4, c.Session.Username);
-                            foreach (Conn o in ImConnsOf(bySender.Key)) Send(o, ServiceIm, 2, ImRead, n.ToArray());
+                            List<Conn> senders = ImConnsOf(bySender.Key);
+                            foreach (Conn o in senders) Send(o, ServiceIm, 2, ImRead, n.ToArray());
+                            Program.Log("im: {0} read {1} of {2} (told {3} connection(s))", c.Session.Username, bySender.Count(), bySender.Key, senders.Count);
                         }
                         break;
                     }

@@ -17,6 +17,9 @@ namespace PopupTool
             Padding = Padding.Empty;
             Margin = Padding.Empty;
             DropShadowEnabled = true;
+            // The content's window is made before it is hosted: under Mono a hosted form whose window is made later
+            // inside the drop-down gets no paint.
+            if (!content.IsHandleCreated) content.Handle.ToString();
             host = new ToolStripControlHost(content) { AutoSize = false, Margin = Padding.Empty, Padding = Padding.Empty };
             host.Size = content.Size;
             Items.Add(host);

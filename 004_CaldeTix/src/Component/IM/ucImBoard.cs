@@ -37,6 +37,8 @@ namespace CaldeTix.Component.IM
             try
             {
                 chatRoomFrm = new IMRoomFrm(peer, TalveLix.Process.IM.ImProcessManager.Instance.imManager);
+                // The chat lost its sign-in and the user chose to log in again: the classroom window is told.
+                chatRoomFrm.SetKickoutCallback(() => TalveLix.Component.UIMessageDisptcher.Instance.PushMessage(CaldeTix.Component.Constants.SHOW_CLASS_KICKOUT_HINT));
                 chatRoomFrm.TopLevel = false;
                 chatRoomFrm.FormBorderStyle = FormBorderStyle.None;
                 chatRoomFrm.Dock = DockStyle.Fill;

@@ -38,6 +38,12 @@ namespace CaldeTix.Component.Resource
         public ucDocumentDetail()
         {
             InitializeComponent();
+            // In class (the classroom's resource panel) a page click opens the page preview, from
+            // which it is sent to the board; the main window's resource tab only selects the page.
+            this.ucPreviewList.PreviewItemEvent += (item) =>
+            {
+                if (TalveLix.Common.Global.g_isInClassRooom) new FrmDocumentPreview(item.info).Show(this.FindForm());
+            };
             // Registers at construction so that preview-page messages reach this instance.
             UIMessageDisptcher.Instance.RegisterMessageHandler(this);
         }

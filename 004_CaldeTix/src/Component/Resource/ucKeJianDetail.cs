@@ -47,6 +47,12 @@ namespace CaldeTix.Component.Resource
             InitializeComponent();
             // A menu click rebuilds the page list from that chapter's pages.
             ucMenuList.JiangyiMenuItemEvent = new JiangyiMenuItemDlg(JiangyiMenuItemEvent);
+            // In class (the classroom's resource panel) a page click opens the page preview, from
+            // which it is sent to the board; the main window's resource tab only selects the page.
+            this.ucPreviewList.PreviewItemEvent += (item) =>
+            {
+                if (TalveLix.Common.Global.g_isInClassRooom) new FrmKejianPreview2(item.info).Show(this.FindForm());
+            };
             UIMessageDisptcher.Instance.RegisterMessageHandler(this);
         }
 

@@ -125,6 +125,7 @@ namespace YxFudao_PC.ComponentV2.IM
             try
             {
                 ucImUserList.Init(datas);
+                users = datas.FindAll(p => p.account != "消息通知");
                 // With no current user, the first entry of the list becomes current.
                 if (ImProcessManager.Instance.CurrentUser == null && datas.Count > 0)
                 {
@@ -233,8 +234,8 @@ namespace YxFudao_PC.ComponentV2.IM
 
         public void SelectUserTab(string name)
         {
-            // users is filled only by AppendUserList. An account present only from RefreshUserList
-            // is not found here and goes through the contact lookup below.
+            // users holds the contacts of RefreshUserList and AppendUserList. An account not in it
+            // goes through the contact lookup below.
             ChatUserData user = users.Find(p => p.account == name);
             if (user != null)
             {

@@ -107,6 +107,8 @@ namespace YxFudao_PC.ComponentV2.NewForm
             placeToolForm();
             toolForm.Show();
             toolForm.CheckVideoAuth();
+            // The kit's first-time guide of the tool bar (shown until the user has gone through it once).
+            toolForm.Guideform();
 
             showRecoverAlert();
             WhiteBoardManager.GetInstance().StartRecoverData();
