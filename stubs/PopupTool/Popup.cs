@@ -1,6 +1,7 @@
 // Stand-in for PopupTool.Popup (popup helper): a drop-down that holds one control (its content, at its own size)
 // and shows it where asked: at a screen point, under a control, to the left of or above a control with an offset.
 using System.Drawing;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace PopupTool
@@ -45,6 +46,13 @@ namespace PopupTool
             Show(target, new Point(offset.X, -Height + offset.Y));
         }
 
+        /// <summary>Hides the popup by closing it: under Mono a drop-down only hidden stays the application's keyboard
+        /// capture, and a click after it is disposed throws in the message loop.</summary>
+        public new void Hide()
+        {
+            Close();
+        }
+
         /// <summary>The content is shown while the popup is open, in its host's place (as a ToolStripControlHost's control
         /// follows its host; a content placed by screen point would else lie outside the popup).</summary>
         protected override void OnOpened(System.EventArgs e)
@@ -62,6 +70,11 @@ namespace PopupTool
 
         protected override void Dispose(bool disposing)
         {
+            // Mono keeps the last shown drop-down as its keyboard capture (internal Application.KeyboardCapture) after
+            // it is hidden or closed, and the next click reads that drop-down's Handle: once disposed, the click would
+            // end the program. The capture is let go with the popup (there is no such property on .NET).
+            PropertyInfo capture = typeof(Application).GetProperty("KeyboardCapture", BindingFlags.NonPublic | BindingFlags.Static);
+            if (disposing && capture != null && capture.GetValue(null, null) == this) capture.SetValue(null, null, null);
             if (disposing && content != null && !content.IsDisposed) content.Dispose();
             base.Dispose(disposing);
         }

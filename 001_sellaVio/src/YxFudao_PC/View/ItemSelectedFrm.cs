@@ -18,6 +18,8 @@ namespace YxFudao_PC.View
     {
         private readonly List<object> items = new List<object>();
         private int hoverIndex = -1;
+        /// <summary>The first item shown: a list lower than its items scrolls with the mouse wheel.</summary>
+        private int topIndex = 0;
         private int selectedIndex = -1;
 
         /// <summary>Raised on a click on an item; sender is the item.</summary>
@@ -93,6 +95,7 @@ namespace YxFudao_PC.View
             items.Clear();
             hoverIndex = -1;
             selectedIndex = -1;
+            topIndex = 0;
             Invalidate();
         }
 
@@ -137,7 +140,7 @@ namespace YxFudao_PC.View
         private int IndexAt(Point p)
         {
             if (ItemHeight <= 0) return -1;
-            int index = p.Y / ItemHeight;
+            int index = topIndex + p.Y / ItemHeight;
             return (index >= 0 && index < items.Count) ? index : -1;
         }
 
@@ -169,7 +172,7 @@ namespace YxFudao_PC.View
                 sf.LineAlignment = StringAlignment.Center;
                 for (int i = 0; i < items.Count; i++)
                 {
-                    Rectangle rect = new Rectangle(0, i * ItemHeight, Width, ItemHeight);
+                    Rectangle rect = new Rectangle(0, (i - topIndex) * ItemHeight, Width, ItemHeight);
                     bool highlight = i == hoverIndex || (IsKeepSelectedBackColor && i == selectedIndex);
                     if (highlight)
                     {
@@ -194,6 +197,19 @@ namespace YxFudao_PC.View
             if (index != hoverIndex)
             {
                 hoverIndex = index;
+                Invalidate();
+            }
+        }
+
+        protected override void OnMouseWheel(MouseEventArgs e)
+        {
+            base.OnMouseWheel(e);
+            int shown = ItemHeight > 0 ? Math.Max(1, Height / ItemHeight) : items.Count;
+            int top = Math.Max(0, Math.Min(items.Count - shown, topIndex - Math.Sign(e.Delta)));
+            if (top != topIndex)
+            {
+                topIndex = top;
+                hoverIndex = IndexAt(e.Location);
                 Invalidate();
             }
         }

@@ -55,7 +55,7 @@ namespace YxFudao_PC.ComponentV2.Common
             var crt = parent;
             // Re-runs the whole call on parent's UI thread and returns at once. Nothing is
             // positioned or shown on the calling thread.
-            if (crt != null && crt.InvokeRequired)
+            if (crt != null && MarshalingControl(crt).InvokeRequired)
             {
                 crt.BeginInvoke(
                  new MethodInvoker(() =>
@@ -139,6 +139,21 @@ namespace YxFudao_PC.ComponentV2.Common
         }
 
         /// <summary>
+        /// The control whose thread a call about crt must run on: crt, or while crt has no window yet (a list on a
+        /// tab not shown) its nearest ancestor that has one, as .NET's InvokeRequired finds it. Mono's InvokeRequired
+        /// is false for a control without a window, so a worker closed the loader on its own thread while the UI
+        /// thread was showing it.
+        /// </summary>
+        static Control MarshalingControl(Control crt)
+        {
+            while (!crt.IsHandleCreated && crt.Parent != null)
+            {
+                crt = crt.Parent;
+            }
+            return crt;
+        }
+
+        /// <summary>
         /// 计算窗口相对parent的相对位置（关联父窗口）
         /// </summary>
         /// <param name="crt"></param>
@@ -184,7 +199,7 @@ namespace YxFudao_PC.ComponentV2.Common
             try
             {
                 // Requires ShowLoading to have stored parent earlier.
-                if (parent.InvokeRequired)
+                if (MarshalingControl(parent).InvokeRequired)
                 {
                     var df = DateTime.Now - showdt;
                     // On the cross-thread path only, closing within 300 ms of showing first sleeps
@@ -194,7 +209,7 @@ namespace YxFudao_PC.ComponentV2.Common
                     {
                         System.Threading.Thread.Sleep(300);
                     }
-                    parent.Invoke(
+                    MarshalingControl(parent).Invoke(
                      new MethodInvoker(() =>
                      {
                          try

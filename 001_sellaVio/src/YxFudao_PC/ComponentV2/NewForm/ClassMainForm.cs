@@ -45,6 +45,8 @@ namespace YxFudao_PC.ComponentV2.NewForm
         private Button btnUploadLog;
         private Button btnMin;
         private Button btnExit;
+        private Button btnChat;
+        private Button btnRes;
         private Panel panelBody;
 
         private DrawBoard whiteBoard;
@@ -618,6 +620,9 @@ namespace YxFudao_PC.ComponentV2.NewForm
             this.btnExit = topButton("退出课堂", 90, btnExit_Click);
             this.btnMin = topButton("—", 40, (s, e) => { this.WindowState = FormWindowState.Minimized; });
             this.btnUploadLog = topButton("上报问题", 90, btnUploadLog_Click);
+            // The kit's side panel (DrawBoardToolForm.ShowRightContainer) is opened from the top bar: chat and resources.
+            this.btnChat = topButton("聊天", 60, (s, e) => { if (toolForm != null && !toolForm.IsDisposed) toolForm.ShowRightContainer("聊天"); });
+            this.btnRes = topButton("资源", 60, (s, e) => { if (toolForm != null && !toolForm.IsDisposed) toolForm.ShowRightContainer("资源"); });
             this.pnlTop.SuspendLayout();
             this.SuspendLayout();
             this.lblTitle.AutoSize = true;
@@ -625,11 +630,13 @@ namespace YxFudao_PC.ComponentV2.NewForm
             this.lblTitle.Font = new Font("微软雅黑", 14F, FontStyle.Regular, GraphicsUnit.Pixel);
             this.lblTitle.ForeColor = Color.White;
             this.lblTitle.Location = new Point(12, 9);
-            this.lblTitle.Text = string.Format("好分数辅导 V{0}{1}-{2}", YxFudao_PC.UtilityHelper.Utility.GetAppVersion(), Global.IsTestEnv() ? "-测试环境" : "", VersionHelper.Instance.InnerNewVersion);
+            this.lblTitle.Text = string.Format(YxFudao_PC.UtilityHelper.Constants.ApplicationChineseName + " V{0}{1}-{2}", YxFudao_PC.UtilityHelper.Utility.GetAppVersion(), Global.IsTestEnv() ? "-测试环境" : "", VersionHelper.Instance.InnerNewVersion);
             this.pnlTop.BackColor = Global.utype == SynerelApi.UserType.student ? Color.FromArgb(29, 173, 246) : Color.FromArgb(244, 102, 75);
             this.pnlTop.Dock = DockStyle.Top;
             this.pnlTop.Height = 38;
             this.pnlTop.Controls.Add(this.lblTitle);
+            this.pnlTop.Controls.Add(this.btnChat);
+            this.pnlTop.Controls.Add(this.btnRes);
             this.pnlTop.Controls.Add(this.btnUploadLog);
             this.pnlTop.Controls.Add(this.btnMin);
             this.pnlTop.Controls.Add(this.btnExit);
@@ -643,7 +650,7 @@ namespace YxFudao_PC.ComponentV2.NewForm
             this.FormBorderStyle = FormBorderStyle.None;
             this.StartPosition = FormStartPosition.Manual;
             this.Location = Screen.PrimaryScreen.WorkingArea.Location;
-            this.Text = "好分数辅导";
+            this.Text = YxFudao_PC.UtilityHelper.Constants.ApplicationChineseName;
             this.pnlTop.ResumeLayout(false);
             this.pnlTop.PerformLayout();
             this.ResumeLayout(false);
