@@ -46,13 +46,6 @@ namespace PopupTool
             Show(target, new Point(offset.X, -Height + offset.Y));
         }
 
-        /// <summary>Hides the popup by closing it: under Mono a drop-down only hidden stays the application's keyboard
-        /// capture, and a click after it is disposed throws in the message loop.</summary>
-        public new void Hide()
-        {
-            Close();
-        }
-
         /// <summary>The content is shown while the popup is open, in its host's place (as a ToolStripControlHost's control
         /// follows its host; a content placed by screen point would else lie outside the popup).</summary>
         protected override void OnOpened(System.EventArgs e)

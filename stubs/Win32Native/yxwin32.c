@@ -678,6 +678,22 @@ static Window x_toplevel(Window w)
     return 0;
 }
 
+/* Whether hwnd is a top level's own window (the top level itself, or its client window right inside it) and not a
+ * child control somewhere inside it. */
+static int x_is_toplevel_handle(Window w, Window top)
+{
+    Window root = 0, parent = 0, *children = NULL;
+    unsigned int n = 0;
+    if (w == top)
+        return 1;
+    x_error = 0;
+    if (!X.QueryTree(dpy, w, &root, &parent, &children, &n) || x_error)
+        return 0;
+    if (children)
+        X.Free(children);
+    return parent == top;
+}
+
 static void msleep(int ms)
 {
     struct timespec ts;
@@ -860,6 +876,12 @@ EXPORT int AnimateWindow(void *hwnd, int time, int flags)
     if (!x_begin())
         return 0;
     top = x_toplevel((Window)(uintptr_t)hwnd);
+    if (top && !x_is_toplevel_handle((Window)(uintptr_t)hwnd, top)) {
+        /* A child window (a control shown or hidden inside a form): Windows animates that window only, and Mono
+         * has already shown or hidden it; the top level around it is left as it is. */
+        x_end();
+        return 1;
+    }
     if (top && X.GetWindowAttributes(dpy, top, &attr) && !x_error) {
         int mapped = attr.map_state == IsViewable;
         prop = X.InternAtom(dpy, "_NET_WM_WINDOW_OPACITY", 0);

@@ -292,11 +292,6 @@ namespace YxFudao_PC.View
                 rect = owner.RectangleToScreen(owner.ClientRectangle);
             rect.Inflate(ShadowSize, ShadowSize);
             this.Bounds = rect;
-            // Only the frame around the list: where the window system has no translucency, the shadow
-            // must not cover the list.
-            Region frame = new Region(new Rectangle(0, 0, rect.Width, rect.Height));
-            frame.Exclude(new Rectangle(ShadowSize, ShadowSize, rect.Width - 2 * ShadowSize, rect.Height - 2 * ShadowSize));
-            this.Region = frame;
         }
     }
 }
