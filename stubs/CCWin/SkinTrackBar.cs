@@ -28,6 +28,8 @@ namespace CCWin.SkinControl
         public SkinTrackBar()
         {
             SetStyle(ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer | ControlStyles.ResizeRedraw | ControlStyles.SupportsTransparentBackColor, true);
+            // The skin bar's range is 0..100 by default (designers set only Minimum and Value, e.g. FrmImgSelector 50/80).
+            Maximum = 100;
         }
 
         public Color BaseColor { get { return baseColor; } set { baseColor = value; Invalidate(); } }

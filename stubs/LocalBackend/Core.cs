@@ -168,7 +168,7 @@ namespace LocalBackend
                     return Ok(new JsonObject
                     {
                         ["duration"] = (int)(DateTime.Now - room.Opened).TotalSeconds, ["businessMcStatus"] = 0,
-                        ["clientInfo"] = Strip(room.Clients[r.S.Username]), ["otherClientInfo"] = others.Count > 0 ? Strip(others[0]) : null,
+                        ["clientInfo"] = Strip(room.Clients[r.S.Username]), ["otherClientInfo"] = others.Count > 0 ? Strip(others[0]) : NoClient(),
                         ["othersClientInfo"] = J.ToArray(others.Select(o => (JsonNode)Strip(o))),
                     });
                 }
@@ -278,6 +278,17 @@ namespace LocalBackend
                 Store.Save();
                 return Ok(new JsonObject());
             });
+        }
+
+        /// <summary>The other side's client info while nobody else is in the room: the same fields, empty (the client
+        /// reads them every heartbeat).</summary>
+        private static JsonObject NoClient()
+        {
+            return new JsonObject
+            {
+                ["role"] = 0, ["device"] = 0, ["model"] = "", ["appVersion"] = "", ["systemVersion"] = "", ["hardwareID"] = "",
+                ["network"] = "", ["appName"] = "", ["extraInfo"] = "", ["username"] = "",
+            };
         }
 
         private static JsonObject Strip(JsonObject c)

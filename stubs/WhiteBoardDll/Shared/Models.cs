@@ -144,7 +144,9 @@ namespace WhiteBoardDll
                 rect = r,
                 url = url,
                 layers = layers,
-                imgType = imgType,
+                // A picture with an alpha channel (a shape, a cover drawn with transparency) goes as PNG, so its
+                // transparent parts stay transparent on the other side; others keep the type asked for (JPEG by default).
+                imgType = imgType == SyncImageType.TypeJPG && image != null && Image.IsAlphaPixelFormat(image.PixelFormat) ? SyncImageType.TypePNG : imgType,
                 imgShowType = imgShowType,
                 pointType = pointType,
                 localFileSaveFullPath = localFileSaveFullPath

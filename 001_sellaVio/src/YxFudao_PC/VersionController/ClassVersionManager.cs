@@ -11,6 +11,7 @@ using FenvaTix.Core.CoreApi;
 using TalveLix.Component;
 using TalveLix.Log;
 using YxFudao_PC.ProcessV2.Common;
+using YxFudao_PC.SynerelApi;
 
 namespace YxFudao_PC.VersionController
 {
@@ -79,6 +80,10 @@ namespace YxFudao_PC.VersionController
             call.SetOnStartSuccess((roomInfo) =>
             {
                 YxStaticLoger.Instance.Log(string.Format("class call start success, version = {0}", classVersion));
+                // The joined room's session: the classroom's board folder, cover, feedback, judgement and statistics
+                // read it from these globals.
+                Global.g_sessionId = roomInfo.sessionId.ToString();
+                Global.g_quavirixId = roomInfo.sessionId.ToString();
                 RunOnUi(onSuccess);
                 EnterRoom(classVersion, roomInfo);
             });
@@ -103,8 +108,37 @@ namespace YxFudao_PC.VersionController
             Action onVerifyPass, Action onStartPass, Action<int, int> onStartFailed)
         {
             int classVersion = isOldVersionSelected ? ClassVersionOldUi : ClassVersionNewUi;
+            AssignLessonGlobals(classInfo as TimeTableMeta);
             RunOnUi(onVerifyPass);
             StartCall(LorroRo.Join(lessonToken), classVersion, onStartPass, onStartFailed);
+        }
+
+        /// <summary>
+        /// The lesson's globals that the classroom reads (type, times, the other side, courseware), set from the
+        /// timetable item's lesson as the timetable's AssignmentGlobalVariable does.
+        /// </summary>
+        private void AssignLessonGlobals(TimeTableMeta meta)
+        {
+            if (meta == null) return;
+            Global.g_EnterClassStatue = EnterClassStatue.None;
+            Global.g_startNormalTime = meta.StartTime;
+            Global.g_endNormalTime = meta.EndTime;
+            Global.g_lessonType = (SchedulingLessonType)meta.lessonType;
+            Global.g_lessonKey = meta.id;
+            if (Global.utype == UserType.teacher)
+            {
+                Global.g_peerUserName = meta.studentUsername;
+                Global.g_peerName = meta.studentName;
+                Global.g_peerId = meta.studentId;
+                Global.g_coursewareId = meta.courseware;
+                Global.g_coursewareName = meta.coursewareName;
+            }
+            else
+            {
+                Global.g_peerUserName = meta.teacherUsername;
+                Global.g_peerName = meta.teacherFamilyName + "老师";
+                Global.g_peerId = meta.teacherId;
+            }
         }
 
         /// <summary>
@@ -115,6 +149,7 @@ namespace YxFudao_PC.VersionController
         public void CreateDail(string teacher, Action onCalling, Action onSuccess, Action<int, int> onFail)
         {
             CancelDail();
+            Global.g_lessonType = SchedulingLessonType.QALESSON;
             dialCall = LorroRo.Dial(teacher);
             RunOnUi(onCalling);
             StartCall(dialCall, ClassVersionOldUi, onSuccess, onFail);
@@ -139,6 +174,7 @@ namespace YxFudao_PC.VersionController
         public void CreateReciveDail(string student, QAContent content, Action onRinging, Action onSuccess, Action<int, int> onFail)
         {
             RefuseDail();
+            Global.g_lessonType = SchedulingLessonType.QALESSON;
             YxStaticLoger.Instance.Log(string.Format("receive dial from {0} ({1})", student, content == null ? "" : content.realname));
             receiveCall = StartCall(LorroRo.Accept(student), ClassVersionOldUi, onSuccess, onFail, false);
             RunOnUi(onRinging);

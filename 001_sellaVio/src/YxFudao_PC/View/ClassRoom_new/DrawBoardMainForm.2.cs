@@ -652,6 +652,7 @@ namespace YxFudao_PC.View.ClassRoom_new
                 // touching the button state.
                 if (res.showMode == ResShowMode.RGBimg)//PDF文档显示方式，替换共享桌面显示
                 {
+                    if (btnAddRes.Visible) btnAddRes.Visible = false;
                     loadCourseImgComp.Visible = true;
                     CSItem csitem = new CSItem();
                     csitem.id = res.id;
