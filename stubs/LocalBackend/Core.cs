@@ -301,8 +301,12 @@ namespace LocalBackend
         private static object RoomNote(Req r, string field)
         {
             JsonObject l;
-            Room room = RoomOf(r, out l);
-            if (room == null || l == null || !Member(r.S, l)) return Err(1006, "NOT_FOUND: not in this room");
+            RoomOf(r, out l);
+            // The teacher's board upload comes as the session closes, possibly after the last one left the room:
+            // the lesson is found by its session then.
+            int sid = r.AI("sessionId");
+            if (l == null) lock (Store.Lock) l = Store.Lessons.FirstOrDefault(x => J.I(x, "sessionId") == sid && sid != 0);
+            if (l == null || !Member(r.S, l)) return Err(1006, "NOT_FOUND: not in this room");
             lock (Store.Lock) l[field] = r.A("url");
             Store.Save();
             return Ok(new JsonObject());

@@ -1,5 +1,5 @@
 /*
- * Stand-in for the Windows API entry points (user32.dll, kernel32.dll, wininet.dll) that the program's own code
+ * Stand-in for the Windows API entry points (user32.dll, kernel32.dll, gdi32.dll, wininet.dll) that the program's own code
  * declares with [DllImport] and reaches on its ordinary paths, for Mono on Linux/X11. The exe's config maps those
  * libraries to this one (see stubs/Win32Native/dllmap.config). What has a meaning on this machine is done for real:
  *   - kernel32 GetPrivateProfileString / WritePrivateProfileString read and write ini files as Windows does;
@@ -10,7 +10,8 @@
  *     (XTest); AnimateWindow fades a window in or out (_NET_WM_WINDOW_OPACITY) and hides it; GetWindowDC /
  *     ReleaseDC give a GDI+ drawing context on the whole window (libgdiplus, the context Mono's Graphics.FromHdc
  *     takes); Get/SetWindowLong keep a window's style values, and WS_EX_TRANSPARENT lets clicks fall through
- *     (X input shape).
+ *     (X input shape); SetWindowRgn shapes a top level (X SHAPE) with a region made by gdi32 CreateRectRgn /
+ *     CombineRgn (union, copy) / DeleteObject.
  *   - wininet InternetGetConnectedState tells whether a network interface other than loopback is up.
  * Window handles under Mono's X11 driver are X window ids. Other messages, scroll-bar queries and calls without an
  * X display are answered neutrally (0 / no scroll range / success with no effect).
@@ -525,6 +526,7 @@ typedef struct {
 #define IsViewable 2
 #define XA_CARDINAL ((Atom)6)
 #define PropModeReplace 0
+#define ShapeBounding 0
 #define ShapeInput 2
 #define ShapeSet 0
 
@@ -1054,4 +1056,125 @@ EXPORT int ShowScrollBar(void *hwnd, int bar, int show)
 {
     (void)hwnd; (void)bar; (void)show;
     return 1;
+}
+
+/* ------------------------------------------------------------------------------------------------------------ */
+/* gdi32 regions and user32 SetWindowRgn                                                                          */
+/* ------------------------------------------------------------------------------------------------------------ */
+
+/* A region is a list of rectangles (their union). CombineRgn does RGN_OR and RGN_COPY, the modes a window shape made
+ * of rectangles needs; SetWindowRgn shapes the top level (X SHAPE, what is drawn and what takes the pointer) and then
+ * owns the region, as on Windows. */
+#define RGN_OR 2
+#define RGN_COPY 5
+#define RGN_MAGIC 0x52474e31u
+
+typedef struct {
+    unsigned int magic;
+    int count, cap;
+    XRectangle *rects;
+} Rgn;
+
+static Rgn *rgn_of(void *h)
+{
+    Rgn *r = (Rgn *)h;
+    return r && r->magic == RGN_MAGIC ? r : NULL;
+}
+
+static int rgn_add(Rgn *r, const XRectangle *rects, int n)
+{
+    if (r->count + n > r->cap) {
+        int cap = (r->count + n) * 2 + 4;
+        XRectangle *more = realloc(r->rects, sizeof(XRectangle) * (size_t)cap);
+        if (!more)
+            return 0;
+        r->rects = more;
+        r->cap = cap;
+    }
+    memcpy(r->rects + r->count, rects, sizeof(XRectangle) * (size_t)n);
+    r->count += n;
+    return 1;
+}
+
+static int rgn_kind(const Rgn *r)
+{
+    return r->count == 0 ? 1 : r->count == 1 ? 2 : 3; /* NULLREGION, SIMPLEREGION, COMPLEXREGION */
+}
+
+EXPORT void *CreateRectRgn(int left, int top, int right, int bottom)
+{
+    Rgn *r = calloc(1, sizeof(Rgn));
+    if (!r)
+        return NULL;
+    r->magic = RGN_MAGIC;
+    if (right > left && bottom > top) {
+        XRectangle rect;
+        rect.x = (short)left;
+        rect.y = (short)top;
+        rect.width = (unsigned short)(right - left);
+        rect.height = (unsigned short)(bottom - top);
+        if (!rgn_add(r, &rect, 1)) {
+            free(r);
+            return NULL;
+        }
+    }
+    return r;
+}
+
+EXPORT int CombineRgn(void *dst, void *src1, void *src2, int mode)
+{
+    Rgn *d = rgn_of(dst), *a = rgn_of(src1), *b = rgn_of(src2);
+    Rgn tmp;
+    if (!d || !a || (mode == RGN_OR && !b) || (mode != RGN_OR && mode != RGN_COPY))
+        return 0; /* ERROR */
+    memset(&tmp, 0, sizeof(tmp));
+    tmp.magic = RGN_MAGIC;
+    if (!rgn_add(&tmp, a->rects, a->count) || (mode == RGN_OR && !rgn_add(&tmp, b->rects, b->count))) {
+        free(tmp.rects);
+        return 0;
+    }
+    free(d->rects);
+    d->rects = tmp.rects;
+    d->count = tmp.count;
+    d->cap = tmp.cap;
+    return rgn_kind(d);
+}
+
+EXPORT int DeleteObject(void *obj)
+{
+    Rgn *r = rgn_of(obj);
+    if (!r)
+        return 0;
+    r->magic = 0;
+    free(r->rects);
+    free(r);
+    return 1;
+}
+
+EXPORT int SetWindowRgn(void *hwnd, void *hrgn, int redraw)
+{
+    Rgn *r = rgn_of(hrgn);
+    Window top;
+    int ok = 0;
+    (void)redraw;
+    if (hrgn && !r)
+        return 0;
+    if (x_begin()) {
+        top = x_toplevel((Window)(uintptr_t)hwnd);
+        if (top && X.ShapeCombineRectangles && X.ShapeCombineMask) {
+            if (r) {
+                X.ShapeCombineRectangles(dpy, top, ShapeBounding, 0, 0, r->rects, r->count, ShapeSet, 0);
+                X.ShapeCombineRectangles(dpy, top, ShapeInput, 0, 0, r->rects, r->count, ShapeSet, 0);
+            } else {
+                X.ShapeCombineMask(dpy, top, ShapeBounding, 0, 0, 0, ShapeSet);
+                X.ShapeCombineMask(dpy, top, ShapeInput, 0, 0, 0, ShapeSet);
+            }
+            X.Flush(dpy);
+            ok = 1;
+        }
+        x_end();
+    }
+    if (r)
+        DeleteObject(r);
+    return ok;
 }

@@ -13,6 +13,7 @@
 using System;
 using System.Collections;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using CaldeTix.Component.DrawBoardTools;
@@ -108,6 +109,7 @@ namespace YxFudao_PC.ComponentV2.NewForm
             toolForm.Owner = this;
             placeToolForm();
             toolForm.Show();
+            watchToolFormControls();
             toolForm.CheckVideoAuth();
             // The kit's first-time guide of the tool bar (shown until the user has gone through it once).
             toolForm.Guideform();
@@ -122,6 +124,56 @@ namespace YxFudao_PC.ComponentV2.NewForm
             if (toolForm == null || toolForm.IsDisposed) return;
             toolForm.SetClientRectangle(panelBody.RectangleToScreen(panelBody.ClientRectangle));
             toolForm.ClassMainFormTopBottonRectangle(pnlTop.RectangleToScreen(pnlTop.ClientRectangle));
+        }
+
+        [DllImport("gdi32")]
+        private static extern IntPtr CreateRectRgn(int left, int top, int right, int bottom);
+        [DllImport("gdi32")]
+        private static extern int CombineRgn(IntPtr dest, IntPtr src1, IntPtr src2, int mode);
+        [DllImport("gdi32")]
+        private static extern bool DeleteObject(IntPtr obj);
+        [DllImport("user32")]
+        private static extern int SetWindowRgn(IntPtr hwnd, IntPtr region, bool redraw);
+        private const int RGN_OR = 2;
+
+        /// <summary>
+        /// The tool layer's TransparencyKey colour is see-through on Windows (a layered window); Mono cannot do that, so
+        /// there the layer is cut to the union of its visible controls (tool bars, page bar, ...) and the board under
+        /// it shows and takes the pen. Kept in step with those controls' visibility and bounds.
+        /// </summary>
+        private void watchToolFormControls()
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT) return;
+            EventHandler reshape = (s, e) => shapeToolForm();
+            foreach (Control c in toolForm.Controls)
+            {
+                c.VisibleChanged += reshape;
+                c.LocationChanged += reshape;
+                c.SizeChanged += reshape;
+            }
+            toolForm.ControlAdded += (s, e) =>
+            {
+                e.Control.VisibleChanged += reshape;
+                e.Control.LocationChanged += reshape;
+                e.Control.SizeChanged += reshape;
+                shapeToolForm();
+            };
+            toolForm.SizeChanged += reshape;
+            shapeToolForm();
+        }
+
+        private void shapeToolForm()
+        {
+            if (toolForm == null || toolForm.IsDisposed || !toolForm.IsHandleCreated) return;
+            IntPtr region = CreateRectRgn(0, 0, 0, 0);
+            foreach (Control c in toolForm.Controls)
+            {
+                if (!c.Visible) continue;
+                IntPtr part = CreateRectRgn(c.Left, c.Top, c.Right, c.Bottom);
+                CombineRgn(region, region, part, RGN_OR);
+                DeleteObject(part);
+            }
+            SetWindowRgn(toolForm.Handle, region, true);
         }
 
         protected override void OnMove(EventArgs e)
