@@ -123,7 +123,7 @@ namespace CaldeTix.Component.Resource
                 case "我的图片":
                     return ResProcessManager.Instance.GetImageList(PageCount, start, searchText);
                 case "我的收藏":
-                    return ResProcessManager.Instance.GetMarkList(PageCount, start, searchText);
+                    return ResProcessManager.Instance.GetMarkList2(PageCount, start, searchText);
                 case "搜索":
                     // An empty search only empties the list, without a request.
                     if (searchText.Length == 0)

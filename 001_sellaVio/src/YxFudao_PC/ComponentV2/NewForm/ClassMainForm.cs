@@ -75,15 +75,20 @@ namespace YxFudao_PC.ComponentV2.NewForm
                 leaveClass(DialogResult.OK);
                 return;
             }
-            try
+            // Opened from the message loop, as .NET raises Shown inside ShowDialog's loop: Mono raises it before its
+            // modal loop disables every other form, which then took the tool layer and the alerts opened here too.
+            this.BeginInvoke(new MethodInvoker(() =>
             {
-                openClass();
-            }
-            catch (Exception ex)
-            {
-                LogManager.WriteError("[ClassMainForm] open classroom failed: " + ex.Message, ex);
-                leaveClass(DialogResult.OK);
-            }
+                try
+                {
+                    openClass();
+                }
+                catch (Exception ex)
+                {
+                    LogManager.WriteError("[ClassMainForm] open classroom failed: " + ex.Message, ex);
+                    leaveClass(DialogResult.OK);
+                }
+            }));
         }
 
         /// <summary>
