@@ -219,9 +219,11 @@ namespace CaldeTix.Component.DrawBoardTools {
         #region 当(鼠标停留在窗体上)或(锁定状态)或(TopRectangle上的按钮)时
 
         private void mouseClickEvent() {
-            // Invoke blocks until the UI thread has run this.
-            if (this.InvokeRequired) {
-                this.Invoke(new MethodInvoker(mouseClickEvent));
+            // Invoke blocks until the UI thread has run this. Before this panel has a window (never shown), Mono's
+            // InvokeRequired is false and Invoke runs on the caller's thread, so the form under it is used, as .NET does.
+            Control ui = IsHandleCreated || Parent == null ? this : Parent;
+            if (ui.InvokeRequired) {
+                ui.Invoke(new MethodInvoker(mouseClickEvent));
             } else {
                 // The panel stays open if the cursor is over it or topRectangle, or if the board
                 // is locked.
