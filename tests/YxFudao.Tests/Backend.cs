@@ -10,6 +10,7 @@ using YxFudao_PC;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.UtilityHelper;
 using YxFudao_PC.GaldaNo;
+using TalveLix.Log;
 using TalveLix.Process.IM;
 using FenvaTix.Core;
 
@@ -61,6 +62,9 @@ namespace YxFudao.Tests
 
         public void Dispose()
         {
+            // Stops the statistics upload timer, as the program does when it exits: a post from it during the domain unload hung Mono.
+            StaticLogInfoBll.Instance.ForceUploadLog(true, false);
+            if (student != null) student.Run(_ => { StaticLogInfoBll.Instance.ForceUploadLog(true, false); return null; });
             if (student != null) student.Dispose();
             try { if (!process.HasExited) process.Kill(); process.WaitForExit(5000); } catch (Exception) { }
             try { Directory.Delete(Temp, true); } catch (Exception) { }
