@@ -56,9 +56,13 @@ namespace YxFudao.Tests
         }
     
         [Fact]
-        public void Chat_TextSentOverTheGateReachesTheOtherUser()
+        public void Chat_TextSentOverTheGateReachesTheOtherUser_AfterLoggingInAgain()
         {
             const string text = "王老师，第三题怎么做？";
+            Session.Login("teacher1", "teacher123", UserType.teacher);
+            Session.OpenChat();
+            Assert.True(Ui.Until(() => ImProcessManager.Instance.Users.Count > 0), "contacts");
+            Session.CloseChat(); // logs out; the teacher logs in again in the same client and still receives
             Session.Login("teacher1", "teacher123", UserType.teacher);
             Session.OpenChat();
             try

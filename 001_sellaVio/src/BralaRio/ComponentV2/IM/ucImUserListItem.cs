@@ -119,6 +119,15 @@ namespace YxFudao_PC.ComponentV2.IM
             }
         }
 
+        /// <summary>
+        /// Updates that came while the row had no window (its tab not shown yet) show once it has one.
+        /// </summary>
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            showUserInfo();
+        }
+
         public string GetHandlerName()
         {
             return this.GetHashCode().ToString();

@@ -824,6 +824,8 @@ namespace YxFudao_PC.View.ChatRefactor {
         /// 关闭IM管理器
         /// </summary>
         public void CloseIMManager() {
+            // The gate's IM data goes to the next session's manager only.
+            SocketChannelManager.dlg_SocketChannelManagerIm -= imTransport.ParseServerMessage;
             // On close every cached list is saved. Lists emptied after a records load save
             // nothing.
             foreach (KeyValuePair<string, List<MsgItem>> pair in cacheMessage) {
