@@ -668,9 +668,10 @@ namespace LocalBackend
 
         private static object LogUpload(Req r, string token)
         {
+            // Before a login the client sends its left-over logs with an empty token: kept under "_nologin".
             Session s = SessionOfToken(token);
-            if (s == null) return Err(1101, "INVALID_COOKIE: the login token is required");
-            string dir = System.IO.Path.Combine(Store.FilesDir, "logs", s.Username);
+            if (s == null && !string.IsNullOrEmpty(token)) return Err(1101, "INVALID_COOKIE: the login token has expired");
+            string dir = System.IO.Path.Combine(Store.FilesDir, "logs", s != null ? s.Username : "_nologin");
             System.IO.Directory.CreateDirectory(dir);
             System.IO.File.WriteAllBytes(System.IO.Path.Combine(dir, DateTime.Now.ToString("yyyyMMdd-HHmmss-fff") + r.Path.Replace('/', '_') + ".json"), r.Raw);
             return Ok(new JsonObject());

@@ -215,15 +215,16 @@ namespace YxFudao.Tests
         {
             Session.InitCore();
             string offered = null;
-            bool current = false, failed = false;
+            bool current = false, failed = false, forced = true;
             string own = LorroRo.fudaoConfig.appVersion;
             try
             {
                 LorroRo.fudaoConfig.appVersion = "0.9.0.0"; // the version service answers by the caller's version
-                VersionHelper.Instance.CheckVersion(false, () => current = true, (ignorable, desc) => offered = desc ?? "", () => failed = true);
+                VersionHelper.Instance.CheckVersion(false, () => current = true, (force, desc) => { forced = force; offered = desc ?? ""; }, () => failed = true);
                 Assert.NotNull(offered);
+                Assert.False(forced); // the seed's upgrade may be ignored ("ignore": 0): offered, not forced
                 LorroRo.fudaoConfig.appVersion = "1.0.0.0";
-                VersionHelper.Instance.CheckVersion(false, () => current = true, (ignorable, desc) => offered = null, () => failed = true);
+                VersionHelper.Instance.CheckVersion(false, () => current = true, (force, desc) => offered = null, () => failed = true);
                 Assert.True(current);
                 Assert.False(failed);
             }

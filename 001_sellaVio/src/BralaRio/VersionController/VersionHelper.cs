@@ -133,7 +133,7 @@ namespace YxFudao_PC.VersionController
                     // 用户是否可选择不升级
                     bool isIgnorable = data.ignore == 0;
 
-                    upgradeAction(isIgnorable, data.upgradeDesc);
+                    upgradeAction(!isIgnorable, data.upgradeDesc);
                 }
                 else
                 {
@@ -179,7 +179,7 @@ namespace YxFudao_PC.VersionController
                         bool isIgnorable = data.ignore == 0;
 
                         bool isC = data.version == 1;
-                        upgradeAction(isIgnorable, data.upgradeDesc, isC);
+                        upgradeAction(!isIgnorable, data.upgradeDesc, isC);
                     }
                     else
                     {
