@@ -266,14 +266,28 @@ namespace LocalBackend
                     .OrderByDescending(l => J.L(l, "startTime")).Select(l => (JsonNode)Lessons.Meta(l, IsTeacher(r.S))).ToList();
                 return Ok(new JsonObject { ["total"] = past.Count, ["lessons"] = J.ToArray(past) });
             });
-            Map("GET", "/v1/authentication/random-testing-questions", Auth.Session, r => Ok(ReadOnly("testingQuestions", new JsonObject())));
+            Map("GET", "/v1/authentication/random-testing-questions", Auth.Session, r =>
+            {
+                // The questions' pictures, stored as a path on this host ("/ks3/..."), as full URLs.
+                JsonNode set = ReadOnly("testingQuestions", new JsonObject());
+                foreach (JsonObject q in (set["questions"] as JsonArray ?? new JsonArray()).OfType<JsonObject>())
+                    if (J.S(q, "url").StartsWith("/")) q["url"] = r.Base + J.S(q, "url");
+                return Ok(set);
+            });
             Map("POST", "/v1/authentication/testing-questions-status", Auth.Session, r =>
             {
-                lock (Store.Lock) r.S.User["testingStatus"] = J.Clone(r.Json);
+                // Each answer sheet {accuracy, answers} is kept with its time, as one of the user's test records.
+                JsonObject sheet = J.Clone(r.Json).AsObject();
+                sheet["time"] = J.NowMs();
+                lock (Store.Lock)
+                {
+                    if (!(r.S.User["testingRecords"] is JsonArray records)) r.S.User["testingRecords"] = records = new JsonArray();
+                    records.Add(sheet);
+                }
                 Store.Save();
                 return Ok(new JsonObject());
             });
-            Map("GET", "/v1/authentication/testing-records", Auth.Session, r => Ok(J.Clone(r.S.User["testingStatus"]) ?? new JsonObject()));
+            Map("GET", "/v1/authentication/testing-records", Auth.Session, r => Ok(new JsonObject { ["records"] = J.Clone(r.S.User["testingRecords"]) ?? new JsonArray() }));
             Map("GET", "/v1/authentication/section-status", Auth.Session, r => Ok(J.Clone(r.S.User["sectionStatus"]) ?? new JsonObject()));
             Map("GET", "/v1/courses/id", Auth.Session, r => Ok(new JsonObject { ["courseId"] = "c-" + r.S.UserId + "-" + r.Q["studentId"] }));
             Map("GET", "/v1/courses/{id}/knowledge-progresses/list", Auth.Session, r => Ok(J.Clone(Store.Obj("knowledge")[r.P[0]]) ?? new JsonArray()));

@@ -106,7 +106,7 @@ namespace LocalBackend
                 ["startTime"] = J.L(l, "startTime"), ["endTime"] = J.L(l, "endTime"),
                 ["followers"] = J.Clone(st?["follower"]) is JsonObject f ? new JsonArray(f) : new JsonArray(),
                 ["courseware"] = J.S(l, "courseware"), ["coursewareName"] = J.S(l, "coursewareName"),
-                ["amount"] = J.I(l, "amount", 1), ["classLength"] = new JsonObject { ["scp45"] = 1 },
+                ["amount"] = J.I(l, "amount", 1), ["classLength"] = ClassLength(l),
             };
             if (forTeacher)
             {
@@ -118,6 +118,15 @@ namespace LocalBackend
                 m["teacherFamilyName"] = J.S(t, "familyName"); m["teacherOnlineStatus"] = Core.TeacherOnlineStatus(t);
             }
             return m;
+        }
+
+        /// <summary>The lesson's length from its start and end, as the number of 45-minute periods it spans ({scp45: n}),
+        /// or of 40-minute ones where it is a whole number of those only.</summary>
+        private static JsonObject ClassLength(JsonObject l)
+        {
+            long minutes = (J.L(l, "endTime") - J.L(l, "startTime")) / 60000;
+            if (minutes > 0 && minutes % 45 != 0 && minutes % 40 == 0) return new JsonObject { ["scp40"] = minutes / 40 };
+            return new JsonObject { ["scp45"] = Math.Max(1, (minutes + 22) / 45) };
         }
 
         private static object Timetable(Req r)
@@ -265,7 +274,10 @@ namespace LocalBackend
                 if (string.IsNullOrEmpty(J.S(l, "lessonToken")))
                 {
                     l["lessonToken"] = "LT" + Api.Random(12);
-                    l["sessionId"] = (int)(J.L(Store.Obj("sequences"), "session", 5000) + 1);
+                    // past the last one given and every session id the store holds (the seed's playbacks)
+                    long last = Store.Arr("playbacks").Concat(Store.Arr("lessons")).Select(n => J.L(n, "sessionId"))
+                        .Append(J.L(Store.Obj("sequences"), "session", 5000)).Max();
+                    l["sessionId"] = (int)(last + 1);
                     Store.Obj("sequences")["session"] = J.I(l, "sessionId");
                     Store.Save();
                 }

@@ -159,6 +159,29 @@ namespace YxFudao.Tests
         }
 
         [Fact]
+        public void QuestionTest_TeacherAnswersAndSubmits_TheRecordIsListed()
+        {
+            Session.Login("teacher1", "teacher123", UserType.teacher);
+            // 答题测试: the start button needs this status; the test page then asks for 20 questions and shows their pictures
+            var status = (GetTeacherVertifyStatusData)TeacherFlatApi.GetTeacherVertifyStatus().finaleObj;
+            Assert.True(status.authStatus == 2 && !status.examStatus);
+            Assert.Equal(ErrorCode.SUCCESS, TeacherFlatApi.GetRandomTestingQuestions(new GetRandomTestQuestion { questionsNum = 20 }).CurrentErrorType);
+            List<Questions> questions = TeacherVertifyBll.GetRadonTestQuestionInfo();
+            Assert.Equal(Enumerable.Range(1, 20), questions.Select(q => q.indexQuestion));
+            using (MemoryStream picture = YxFudao_PC.UtilityHelper.Utility.DownLoadFileToMemoryStream(questions[0].url)) Assert.NotNull(picture);
+
+            // all answered right but the first; the sheet is posted as the submit button does
+            questions.ForEach(q => q.teaAns = q == questions[0] ? new List<string> { "X" } : new List<string>(q.answers));
+            var sheet = new PostQuestionStatus { accuracy = 19 / 20.0, answers = questions.Select(q => q.GetUploadAnswer()).ToList() };
+            Assert.Equal(ErrorCode.SUCCESS, TeacherFlatApi.PostTestingQuestionStatus(sheet).CurrentErrorType);
+
+            Assert.Equal(ErrorCode.SUCCESS, TeacherFlatApi.GetTestingRecord().CurrentErrorType);
+            Records record = TeacherVertifyBll.GetTestingQuestionForTeacher().Last();
+            Assert.Equal(0.95f, record.accuracy);
+            Assert.True(record.time > 0);
+        }
+
+        [Fact]
         public void Resources_TeacherUploadsAPicture_ListedAndServedBack()
         {
             Session.Login("teacher1", "teacher123", UserType.teacher);
