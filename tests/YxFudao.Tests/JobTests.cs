@@ -99,12 +99,14 @@ namespace YxFudao.Tests
                 {
                     Session.Login("student1", "student123", UserType.student);
                     Session.StartCore();
+                    Global.g_peerId = null;
                     ClassVersionManager.Instance.CreateDail("teacher1", null, null, null); // the student's Q&A list
                     return null;
                 });
                 Assert.True(Ui.Until(() => dials.Student != null));
                 Assert.Equal("student1", dials.Student);
                 Assert.Equal("李明", dials.Name);
+                Assert.True((bool)backend.Student.Run(_ => Ui.Until(() => Global.g_peerId == "1001")), "the teacher's id, sent with the rating");
             }
             finally
             {

@@ -943,9 +943,10 @@ namespace YxFudao_PC.View
             this.lb_title.AutoEllipsis = true;
             this.lb_title.Font = new Font("宋体", 14F, FontStyle.Regular, GraphicsUnit.Pixel);
             this.lb_title.ForeColor = Color.FromArgb(51, 51, 51);
-            this.lb_title.Location = new Point(69, 14);
+            // As tall as a line of its font: Mono draws no line that the label cannot hold whole.
+            this.lb_title.Location = new Point(69, 11);
             this.lb_title.Name = "lb_title";
-            this.lb_title.Size = new Size(252, 14);
+            this.lb_title.Size = new Size(252, 20);
             this.lb_title.TabIndex = 4;
             this.lb_title.Text = "020 电学实验综合专题Ver2.pdf";
             this.lb_title.TextAlign = ContentAlignment.MiddleLeft;

@@ -4,6 +4,7 @@
 // AcceptDail/RefuseDail). It drives the core's class calls (LorroRo.Join/Dial/Accept) and, when a
 // call succeeds, asks the main window to open the classroom (UI message NotifyEnterRoom).
 using System;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using FenvaTix.Core;
 using FenvaTix.Core.ClassCall;
@@ -142,6 +143,22 @@ namespace YxFudao_PC.VersionController
         }
 
         /// <summary>
+        /// The other side of a Q&A call, as AssignLessonGlobals sets a lesson's: its username, and its id
+        /// (the student's rating sends it as teacherInfoId), looked up as the chat's contact info is while the call rings.
+        /// </summary>
+        private void AssignCallPeer(string peerUsername)
+        {
+            Global.g_peerUserName = peerUsername;
+            Global.g_peerId = null;
+            Task.Run(() =>
+            {
+                HttpResponseResult result = Global.utype == UserType.teacher ? TeacherFlatApi.GetUserNameInfo(peerUsername) : FudaoBeApi.GetUserNameInfo(peerUsername);
+                UsernameInfoConversion info = result == null ? null : result.finaleObj as UsernameInfoConversion;
+                if (info != null) Global.g_peerId = info.id;
+            });
+        }
+
+        /// <summary>
         /// Student: dials teacher for a Q&A lesson. onCalling runs at once (the waiting window),
         /// onSuccess when the teacher answered and the room is joined, onFail(code, reason) when
         /// the call fails or is refused.
@@ -150,6 +167,7 @@ namespace YxFudao_PC.VersionController
         {
             CancelDail();
             Global.g_lessonType = SchedulingLessonType.QALESSON;
+            AssignCallPeer(teacher);
             dialCall = LorroRo.Dial(teacher);
             RunOnUi(onCalling);
             StartCall(dialCall, ClassVersionOldUi, onSuccess, onFail);
@@ -175,6 +193,7 @@ namespace YxFudao_PC.VersionController
         {
             RefuseDail();
             Global.g_lessonType = SchedulingLessonType.QALESSON;
+            AssignCallPeer(student);
             YxStaticLoger.Instance.Log(string.Format("receive dial from {0} ({1})", student, content == null ? "" : content.realname));
             receiveCall = StartCall(LorroRo.Accept(student), ClassVersionOldUi, onSuccess, onFail, false);
             RunOnUi(onRinging);

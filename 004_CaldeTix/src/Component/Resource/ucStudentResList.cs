@@ -117,7 +117,8 @@ namespace CaldeTix.Component.Resource
                 case "在线讲义":
                     return ResProcessManager.Instance.GetOnlineJiangyi(PageCount, start, searchText);
                 case "学生课件":
-                    return ResProcessManager.Instance.GetOnlineJiangyi(PageCount, start, searchText, TalveLix.Common.Global.g_peerUserName);
+                    // The panel is built for students only (DrawBoardRightContainer): the student is the user.
+                    return ResProcessManager.Instance.GetOnlineJiangyi(PageCount, start, searchText, TalveLix.Common.Global.g_userName);
                 case "我的上传":
                     return ResProcessManager.Instance.GetDocList(PageCount, start, searchText);
                 case "我的图片":

@@ -115,6 +115,7 @@ namespace CaldeTix.Process.WhiteBoard
         /// 后台配置的下课课评评价时长配置
         /// </summary>
         private LessonReportNoticeTime lessonReportClassConfig;
+        public LessonReportNoticeTime LessonReportClassConfig { get { return lessonReportClassConfig; } }
         /// <summary>
         /// 处理获取免费课时信息的backgroundWorker
         /// </summary>

@@ -203,7 +203,7 @@ namespace YxFudao_PC.View.ClassRoom_new
 
         }
 
-        private void AsyncRealEndClass()
+        internal static void AsyncRealEndClass()
         {
             BackgroundWorker work = new BackgroundWorker();
             work.DoWork += (s, r) =>
@@ -382,6 +382,12 @@ namespace YxFudao_PC.View.ClassRoom_new
         #endregion
 
         private void StartRemark()
+        {
+            StartRemark(mUserType, classTotalSecond, lessonReportClassConfig);
+        }
+
+        /// <summary>The rating at the end of a lesson, also shown by version 2's ClassMainForm.</summary>
+        internal static void StartRemark(UserType mUserType, int classTotalSecond, LessonReportNoticeTime lessonReportClassConfig)
         {
             // These defaults apply when no notice-time config has been loaded: 25 minutes for
             // formal lessons and 20 for trial lessons.

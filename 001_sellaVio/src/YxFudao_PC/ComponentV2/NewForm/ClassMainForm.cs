@@ -9,7 +9,9 @@
 // sync, questions, gifts, video) and shows the tips the kit's tool layer draws ("ShowClassStateTip",
 // "ShowClassNetworkTip"); it shows the board-recovery progress the kit reports
 // ("RecoverDrawBoardData..."), and leaves the lesson on its exit button, on a core error and when
-// the kit reports a kick-out ("ShowClassKickoutHint").
+// the kit reports a kick-out ("ShowClassKickoutHint"). The exit button ends a lesson as the older
+// board does (DrawBoardMainForm.ExitClass): the teacher's 下课 sends the kit's "TryFinishClass",
+// which ends the lesson on the server; each side gets the older board's rating.
 using System;
 using System.Collections;
 using System.Drawing;
@@ -55,6 +57,8 @@ namespace YxFudao_PC.ComponentV2.NewForm
         private DrawBoardToolForm toolForm;
         private FrmAlert recoverAlert;
         private bool isLeaving = false;
+        private bool isClassFinished = false;
+        private int classTotalSecond = 0;
 
         public ClassMainForm(object classInfo, Hashtable config)
         {
@@ -248,17 +252,44 @@ namespace YxFudao_PC.ComponentV2.NewForm
 
         #region 退出课堂
 
+        /// <summary>
+        /// As the older board's exit for a timetable lesson (Q&A calls open the older board): the
+        /// teacher may end it (下课) once its scheduled length has passed, or leave for a while; others leave.
+        /// </summary>
         private void btnExit_Click(object sender, EventArgs e)
         {
-            FrmAlert alert = new FrmAlert(AlertType.YesOrNo, "提示", "确定要退出课堂吗？", "退出课堂", "取消");
-            alert.YesHandler += (s, args) =>
+            if (isTeacher && classTotalSecond / 60 >= (int)TimeHelper.GetTwoTimeDiffMS(Global.g_startNormalTime, Global.g_endNormalTime) / 60000)
             {
-                alert.InvokeClose();
-                leaveClass(DialogResult.OK);
-            };
-            alert.NoHandler += (s, args) => { alert.InvokeClose(); };
+                confirm("请选择并确认退出方式", "下课", "短暂退出", () => confirm("选择下课后，本节课将被终止，不能再进入课堂，请确认是否要下课", "确认要下课", "我再想一想",
+                    () => UIMessageDisptcher.Instance.PushMessage(KitConstants.TRY_FINISH_CLASS)), () => leaveClass(DialogResult.OK));
+            }
+            else
+            {
+                confirm("确定要退出课堂吗？", "退出课堂", "取消", () => { if (!isTeacher) startRemark(); leaveClass(DialogResult.OK); });
+            }
+        }
+
+        private void confirm(string message, string yes, string no, Action onYes, Action onNo = null)
+        {
+            FrmAlert alert = new FrmAlert(AlertType.YesOrNo, "提示", message, yes, no);
+            alert.YesHandler += (s, args) => { alert.InvokeClose(); onYes(); };
+            alert.NoHandler += (s, args) => { alert.InvokeClose(); if (onNo != null) onNo(); };
             alert.TopMost = true;
             alert.ShowDialog(this);
+        }
+
+        /// <summary>The teacher's 下课, as the older board's: the rating, the end-class request, then leaving.</summary>
+        private void finishClass()
+        {
+            isClassFinished = true;
+            startRemark();
+            DrawBoardMainForm.AsyncRealEndClass();
+            leaveClass(DialogResult.OK);
+        }
+
+        private void startRemark()
+        {
+            DrawBoardMainForm.StartRemark(Global.utype, classTotalSecond, WhiteBoardManager.GetInstance().LessonReportClassConfig);
         }
 
         /// <summary>
@@ -290,7 +321,7 @@ namespace YxFudao_PC.ComponentV2.NewForm
                     toolForm.Close();
                 }
                 WhiteBoardManager.GetInstance().DisposeWorkerFreePeriods();
-                WhiteBoardManager.GetInstance().Dispose(false);
+                WhiteBoardManager.GetInstance().Dispose(isClassFinished);
             }
             catch (Exception ex)
             {
@@ -366,7 +397,8 @@ namespace YxFudao_PC.ComponentV2.NewForm
             return eventname == KitConstants.RECOVERING_DRAWBOARD_DATA
                 || eventname == KitConstants.RECOVER_DRAWBOARD_DATA_COMPLETE
                 || eventname == KitConstants.RECOVER_DRAWBOARD_DATA_ERROR
-                || eventname == KitConstants.SHOW_CLASS_KICKOUT_HINT;
+                || eventname == KitConstants.SHOW_CLASS_KICKOUT_HINT
+                || eventname == KitConstants.TRY_FINISH_CLASS;
         }
 
         public void HandleMessage(string eventname, object data = null, CallBackDlg callback = null)
@@ -387,6 +419,10 @@ namespace YxFudao_PC.ComponentV2.NewForm
             else if (eventname == KitConstants.SHOW_CLASS_KICKOUT_HINT)
             {
                 leaveClass(DialogResult.Abort);
+            }
+            else if (eventname == KitConstants.TRY_FINISH_CLASS)
+            {
+                runOnForm(finishClass);
             }
         }
 
@@ -422,6 +458,7 @@ namespace YxFudao_PC.ComponentV2.NewForm
         public void OnClassSessionClassFinished()
         {
             YxLogger.Info("【ClassSession】课堂结束");
+            isClassFinished = true;
             showStateTip(isTeacher ? EnumHelper.GetDescription(TeacherToastText.TextClassOver) : EnumHelper.GetDescription(StudentToastText.TextClassOver), -1);
         }
 
@@ -607,6 +644,10 @@ namespace YxFudao_PC.ComponentV2.NewForm
         public void OnClassSessionRefreshRoomState(RoomStatusResult roomState)
         {
             LogManager.WriteInfo("【ClassSession】房间状态刷新");
+            if (isLeaving) return;
+            // The lesson's length so far, for the kit's end-of-lesson tips and the rating.
+            classTotalSecond = roomState.duration;
+            WhiteBoardManager.GetInstance().showEndClassTip(roomState.duration / 60);
         }
 
         /// <summary>The session's rtc token is about to expire: confirming renews it (ReAuth).</summary>
