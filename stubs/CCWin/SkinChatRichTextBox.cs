@@ -32,7 +32,7 @@ namespace CCWin.SkinControl
             Select(TextLength, 0);
             if (string.IsNullOrEmpty(rtf)) return;
             if (rtf.TrimStart().StartsWith("{\\rtf", StringComparison.Ordinal)) SelectedRtf = rtf;
-            else SelectedText = rtf;
+            else SelectedRtf = "{\\rtf1\\ansi " + rtf + "}";   // an RTF fragment (escaped text)
         }
 
         public void InsertImage(Image image)
@@ -53,16 +53,13 @@ namespace CCWin.SkinControl
             SelectedRtf = rtf.ToString();
         }
 
+        // text is an RTF fragment (escaped text); it is shown blue and underlined, followed by the url.
         public void InsertLink(string text, string url)
         {
             Select(TextLength, 0);
             DetectUrls = true;
-            Color old = SelectionColor;
-            SelectionColor = Color.Blue;
-            SelectionFont = new Font(Font, FontStyle.Underline);
-            SelectedText = string.IsNullOrEmpty(url) ? text : text + " " + url;
-            SelectionColor = old;
-            SelectionFont = Font;
+            SelectedRtf = "{\\rtf1\\ansi{\\colortbl ;\\red0\\green0\\blue255;}\\cf1\\ul " + text + "\\ulnone\\cf0"
+                + (string.IsNullOrEmpty(url) ? "" : " " + url.Replace("\\", "\\\\").Replace("{", "\\{").Replace("}", "\\}")) + "}";
         }
     }
 }

@@ -836,6 +836,58 @@ namespace YxFudao_PC
         #region 扩展功能
 
         /// <summary>
+        /// 展示提示框
+        /// </summary>
+        /// <param name="type"></param>
+        /// <param name="message"></param>
+        public static void ShowAlertForm(Control target, AlertType type, string title, string message, string sureInfo = "", string cancelInfo = "")
+        {
+            if (target == null)
+            {
+                return;
+            }
+            if (target.InvokeRequired)
+            {
+                target.Invoke(new MethodInvoker(() => { ShowAlertForm(target, type, title, message, sureInfo, cancelInfo); }));
+                return;
+            }
+            closeAlertNode();
+            g_frmAlert = new FrmAlert(type, title, message, sureInfo, cancelInfo);
+            g_frmAlert.BringToFront();
+            g_frmAlert.Show();
+        }
+
+        public static void closeAlertNode()
+        {
+            if (g_frmAlert != null)
+            {
+                try
+                {
+                    g_frmMain.Controls.Remove(g_frmAlert);
+                    g_frmAlert.Close();
+                    g_frmAlert.Dispose();
+                    g_frmAlert = null;
+                }
+                catch
+                {
+                }
+            }
+
+            if (g_frmConnecting != null)
+            {
+                try
+                {
+                    g_frmConnecting.Close();
+                    g_frmConnecting.Dispose();
+                    g_frmConnecting = null;
+                }
+                catch
+                {
+                }
+            }
+        }
+
+        /// <summary>
         /// 获取全局session的ID
         /// </summary>
         /// <returns></returns>

@@ -1,14 +1,10 @@
 using sellaVio.Class;
-using sellaVio.Class.LessonToTeacherFormFile;
-using sellaVio.Class.MathML2Picture;
-using sellaVio.Class.Statics;
-using sellaVio.Class.StudentFlat;
 using sellaVio.Class.TeacherFlat;
-using sellaVio.Class.TipsHelper;
-using sellaVio.Control.DouBi;
-using sellaVio.Properties;
-using sellaVio.timer;
-using sellaVio.View;
+using TalveLix.Log;
+using YxFudao_PC;
+using YxFudao_PC.Properties;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.View;
 using CCWin;
 using Newtonsoft.Json;
 using System;
@@ -31,7 +27,7 @@ namespace sellaVio
         /// Read once when the form object is built, before the constructor body runs, so a later
         /// change to the room type does not affect this dialog.
         /// </summary>
-        private Signalingproto.LessonType curLessonType = Global.g_xingLingToFudaoData.roomInfo.Type;
+        private Signalingproto.LessonType curLessonType = (Signalingproto.LessonType)Global.g_lessonType;
         private BackgroundWorker subWorker = new BackgroundWorker();
 
         public FrmEvaluateStudent()
@@ -139,7 +135,7 @@ namespace sellaVio
                 // at least 5 characters.
                 if (textBoxFirstFlag || String.IsNullOrEmpty(textBoxEvalution.Text) || textBoxEvalution.Text.Length < 5)
                 {
-                    ToastShowControl.ShowToast(ToastType.Error, "评论字数不足5字，请重新输入！", null, ShowLocation.CenterParent, 2);
+                    ToastShowControl.ShowToast(YxFudao_PC.View.ToastType.Error, "评论字数不足5字，请重新输入！", null, YxFudao_PC.View.ShowLocation.CenterParent, 2);
                     return;
                 }
             }
@@ -237,7 +233,7 @@ namespace sellaVio
             }
 
             StaticsBll.Instance.AddNewStaticsMeta(StaticsMetaType.Event, StaticsEvent.course_skjm_jslx_Bbc.ToString(), false);
-            View.Lesson.FudaoErrorFeedbackForm ff = new View.Lesson.FudaoErrorFeedbackForm();
+            YxFudao_PC.View.ClassRoom_new.FrmClassFeedback ff = new YxFudao_PC.View.ClassRoom_new.FrmClassFeedback();
             ff.ShowDialog();
 
         }
@@ -275,8 +271,8 @@ namespace sellaVio
             // returns nothing.
             RecentJudgement judgement = new RecentJudgement();
 
-            HttpResponseResult httpResult = TeacherFlatApi.GetTeacherRecentJudgement(Global.g_xingLingToFudaoData.sessionInfo.sessionId);
-            if (httpResult.CurrentErrorType == TeacherFlatError.NoErrors && httpResult.finaleObj != null)
+            HttpResponseResult httpResult = TeacherFlatApi.GetTeacherRecentJudgement(Global.g_quavirixId);
+            if (httpResult.CurrentErrorType == ErrorCode.SUCCESS && httpResult.finaleObj != null)
             {
                 judgement = (RecentJudgement)httpResult.finaleObj;
 

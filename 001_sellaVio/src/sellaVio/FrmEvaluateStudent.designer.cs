@@ -90,7 +90,7 @@ namespace sellaVio
             this.btnStarFifth.FlatAppearance.MouseDownBackColor = System.Drawing.Color.White;
             this.btnStarFifth.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnStarFifth.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnStarFifth.Image = global::sellaVio.Properties.Resources.starGrey;
+            this.btnStarFifth.Image = global::YxFudao_PC.Properties.Resources.starGrey;
             this.btnStarFifth.Location = new System.Drawing.Point(80, 4);
             this.btnStarFifth.Name = "btnStarFifth";
             this.btnStarFifth.Size = new System.Drawing.Size(13, 13);
@@ -105,7 +105,7 @@ namespace sellaVio
             this.btnStarFourth.FlatAppearance.MouseDownBackColor = System.Drawing.Color.White;
             this.btnStarFourth.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnStarFourth.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnStarFourth.Image = global::sellaVio.Properties.Resources.starGrey;
+            this.btnStarFourth.Image = global::YxFudao_PC.Properties.Resources.starGrey;
             this.btnStarFourth.Location = new System.Drawing.Point(61, 4);
             this.btnStarFourth.Name = "btnStarFourth";
             this.btnStarFourth.Size = new System.Drawing.Size(13, 13);
@@ -120,7 +120,7 @@ namespace sellaVio
             this.btnStarThird.FlatAppearance.MouseDownBackColor = System.Drawing.Color.White;
             this.btnStarThird.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnStarThird.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnStarThird.Image = global::sellaVio.Properties.Resources.starYellow;
+            this.btnStarThird.Image = global::YxFudao_PC.Properties.Resources.starYellow;
             this.btnStarThird.Location = new System.Drawing.Point(42, 4);
             this.btnStarThird.Name = "btnStarThird";
             this.btnStarThird.Size = new System.Drawing.Size(13, 13);
@@ -135,7 +135,7 @@ namespace sellaVio
             this.btnStarSecond.FlatAppearance.MouseDownBackColor = System.Drawing.Color.White;
             this.btnStarSecond.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnStarSecond.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnStarSecond.Image = global::sellaVio.Properties.Resources.starYellow;
+            this.btnStarSecond.Image = global::YxFudao_PC.Properties.Resources.starYellow;
             this.btnStarSecond.Location = new System.Drawing.Point(23, 4);
             this.btnStarSecond.Name = "btnStarSecond";
             this.btnStarSecond.Size = new System.Drawing.Size(13, 13);
@@ -150,7 +150,7 @@ namespace sellaVio
             this.btnStarFirst.FlatAppearance.MouseDownBackColor = System.Drawing.Color.White;
             this.btnStarFirst.FlatAppearance.MouseOverBackColor = System.Drawing.Color.White;
             this.btnStarFirst.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.btnStarFirst.Image = global::sellaVio.Properties.Resources.starYellow;
+            this.btnStarFirst.Image = global::YxFudao_PC.Properties.Resources.starYellow;
             this.btnStarFirst.Location = new System.Drawing.Point(4, 4);
             this.btnStarFirst.Name = "btnStarFirst";
             this.btnStarFirst.Size = new System.Drawing.Size(13, 13);

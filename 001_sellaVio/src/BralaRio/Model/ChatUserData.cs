@@ -25,6 +25,11 @@ namespace YxFudao_PC.Model
 
         public MsgItem lastMsg;
 
+        /// <summary>
+        /// 未读消息数（sellaVio 旧聊天面板 ChatForm 用）
+        /// </summary>
+        public int msgnotreadnum;
+
         public string showName
         {
             get

@@ -25,6 +25,10 @@ namespace YxFudao_PC.Model
         /// 文件名  图片 或者 文档的文件名
         /// </summary>
         public string m_FileName = "文件";
+        /// <summary>
+        /// 发送人的显示名（sellaVio 旧聊天面板 ChatForm 用）
+        /// </summary>
+        public string name;
 
 
         /// <summary>

@@ -430,5 +430,11 @@ namespace YxFudao_PC.UtilityHelper
             if (string.IsNullOrEmpty(name)) return name;
             return Regex.Replace(name, "[\\\\/:*?\"<>|\r\n\t]", "");
         }
+
+        /// <summary>Orders files by name (chat history files are named by date, so by date too).</summary>
+        public static int CompareFileItemByName(FileInfo x, FileInfo y)
+        {
+            return string.CompareOrdinal(x.Name, y.Name);
+        }
     }
 }

@@ -121,7 +121,7 @@ namespace YxFudao_PC.View
         }
 
         /// <summary>Makes the list as wide as its widest item text plus extra pixels.</summary>
-        public void AdjustShowWidth(int extra)
+        public void AdjustShowWidth(int extra = 0)
         {
             int max = 0;
             using (Graphics g = this.CreateGraphics())
@@ -133,6 +133,16 @@ namespace YxFudao_PC.View
                 }
             }
             this.Width = max + extra;
+        }
+
+        /// <summary>Raises the shadow (when it is shown) so that it sits right behind the list.</summary>
+        public void BringSkinToFront()
+        {
+            if (IsShowSkin && skin.Visible)
+            {
+                skin.SetLocation();
+                skin.BringToFront();
+            }
         }
         #endregion
 

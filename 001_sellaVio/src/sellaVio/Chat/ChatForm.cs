@@ -1,8 +1,13 @@
 using sellaVio.Class;
 using sellaVio.Class.IM;
-using sellaVio.Class.Statics;
+using TalveLix.Log;
 using sellaVio.Class.TeacherFlat;
-using sellaVio.Properties;
+using YxFudao_PC.Properties;
+using YxFudao_PC;
+using YxFudao_PC.GaldaNo;
+using YxFudao_PC.Model;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.UtilityHelper;
 using CCWin.SkinControl;
 using System;
 using System.Collections.Generic;
@@ -15,6 +20,9 @@ using System.Windows.Forms;
 
 namespace sellaVio.Chat
 {
+    using UserType = YxFudao_PC.SynerelApi.UserType;
+    using MsgType = YxFudao_PC.Model.MsgType;
+
     /// <summary>
     /// Chat panel: the contact list is on the left and one ChatMsgBox per contact account is on the
     /// right. Incoming and outgoing IM objects both pass through HandleIMMessage, which keeps the
@@ -30,6 +38,11 @@ namespace sellaVio.Chat
         /// </summary>
         private const int LEAST_SAVE_Interval = 3000;
         public EventHandler ReceiveNewIMMsgHandler;
+        /// <summary>
+        /// 课中聊天窗口（ChatRoomFrm）收取新消息的回调，由最近创建的窗口登记。
+        /// </summary>
+        public delegate void ReciveNewMsg(object instance);
+        public static ReciveNewMsg reciveNewMsg;
         private bool m_bIsNoneMsgHintExist = false;
         /// <summary>
         /// Keyed by contact account, with one conversation box per account. CreateMsgShowBox uses
@@ -79,7 +92,7 @@ namespace sellaVio.Chat
             this.ssc_main.SplitterDistance = 250;
             // The static delegate is assigned with "=", not "+=", so only the most recently loaded
             // ChatForm receives service messages.
-            IMServiceManager.dlg_IMServiceReciveBasicNewMsg = new IMServiceManager.IMServiceReciveBasicDelegate(dlg_IMServiceReciveBasicNewMsg);
+            SocketChannelManager.dlg_SocketChannelManagerIm = new SocketChannelManager.SocketChannelManagerIm(dlg_IMServiceReciveBasicNewMsg);
         }
 
         /// <summary>
@@ -158,7 +171,7 @@ namespace sellaVio.Chat
                         // The read receipt goes out as soon as each incoming message arrives,
                         // whether or not that conversation is open. Each receipt carries a single
                         // server message id.
-                        IMServiceManager.Instance.SendMsgDirectly(IMServiceCommand.GetmsgReadCmdBytes(ctrl));
+                        SocketChannelManager.Instance.SendMsgDirectly(IMServiceCommand.GetmsgReadCmdBytes(ctrl));
 
                     }
                     //如果发消息来的是自己，那么chatingwith应该是msg.receiver
@@ -200,7 +213,7 @@ namespace sellaVio.Chat
                                 {
                                     jsonobj = FudaoBeApi.GetUserNameInfo(chatingUserData.account);
                                 }
-                                if (jsonobj != null && jsonobj.CurrentErrorType == ErrorType.None && jsonobj.finaleObj != null)
+                                if (jsonobj != null && jsonobj.CurrentErrorType == ErrorCode.SUCCESS && jsonobj.finaleObj != null)
                                 {
                                     UsernameInfoConversion empty = (UsernameInfoConversion)jsonobj.finaleObj;
                                     chatingUserData.avatar = empty.avatar;
@@ -223,15 +236,15 @@ namespace sellaVio.Chat
                     // and every other name, including new ones, is shown as text.
                     if (mi.msgType == "Image")
                     {
-                        mi.m_Type = MsgType.image;
+                        mi.MsgType = MsgType.image;
                     }
                     else if (mi.msgType == "Document")
                     {
-                        mi.m_Type = MsgType.doc;
+                        mi.MsgType = MsgType.doc;
                     }
                     else
                     {
-                        mi.m_Type = MsgType.text;
+                        mi.MsgType = MsgType.text;
                     }
                     mi.Content = item.Content;
                     mi.receiver = item.Receiver;
@@ -240,7 +253,7 @@ namespace sellaVio.Chat
                     mi.msgId = item.serverMsgID;
 
                     m_ChatControlDic[chatingwith].PerformNewIMMsg(mi, false);
-                    m_ChatControlDic[chatingwith].ChatingUserData.lastmsg = mi;
+                    m_ChatControlDic[chatingwith].ChatingUserData.lastMsg = mi;
 
                     if (bNewMsg)
                     {
@@ -274,7 +287,7 @@ namespace sellaVio.Chat
                     if (diffms > LEAST_SAVE_Interval)
                     {
                         List<ChatUserData> alldata = GetAllChatUserData();
-                        if (JsonHelper.SerializeObjectToJsonFile<List<ChatUserData>>(alldata, Global.g_ContactListFilePath))
+                        if (JsonHelper.SerializeObjectToJsonFile(alldata, Global.g_ContactListFilePath))
                         {
                             m_LastSaveUserListFileTime = curdt;
                         }
@@ -307,7 +320,7 @@ namespace sellaVio.Chat
                             ctrl.serverTimestamp = itemlist.Items[i].serverTimestamp;
                             ctrl.msgItemSender = itemlist.Items[i].Sender;
                             ctrl.msgItemReceiver = itemlist.Items[i].Receiver;
-                            IMServiceManager.Instance.SendMsgDirectly(IMServiceCommand.GetmsgReadCmdBytes(ctrl));
+                            SocketChannelManager.Instance.SendMsgDirectly(IMServiceCommand.GetmsgReadCmdBytes(ctrl));
                         }
                         //如果发消息来的是自己，那么chatingwith应该是msg.receiver
                         else if (itemlist.Items[i].Sender == Global.g_userName && itemlist.Items[i].Receiver != Global.g_userName)
@@ -345,7 +358,7 @@ namespace sellaVio.Chat
                                     {
                                         jsonobj = FudaoBeApi.GetUserNameInfo(chatingUserData.account);
                                     }
-                                    if (jsonobj != null && jsonobj.CurrentErrorType == ErrorType.None && jsonobj.finaleObj != null)
+                                    if (jsonobj != null && jsonobj.CurrentErrorType == ErrorCode.SUCCESS && jsonobj.finaleObj != null)
                                     {
                                         UsernameInfoConversion empty = (UsernameInfoConversion)jsonobj.finaleObj;
                                         chatingUserData.avatar = empty.avatar;
@@ -366,15 +379,15 @@ namespace sellaVio.Chat
                         mi.msgType = itemlist.Items[i].Type.ToString();
                         if (mi.msgType == "Image")
                         {
-                            mi.m_Type = MsgType.image;
+                            mi.MsgType = MsgType.image;
                         }
                         else if (mi.msgType == "Document")
                         {
-                            mi.m_Type = MsgType.doc;
+                            mi.MsgType = MsgType.doc;
                         }
                         else
                         {
-                            mi.m_Type = MsgType.text;
+                            mi.MsgType = MsgType.text;
                         }
                         mi.Content = itemlist.Items[i].Content;
                         mi.receiver = itemlist.Items[i].Receiver;
@@ -384,7 +397,7 @@ namespace sellaVio.Chat
                         mi.msgType = itemlist.Items[i].Type.ToString();
 
                         m_ChatControlDic[chatingwith].PerformNewIMMsg(mi, false);
-                        m_ChatControlDic[chatingwith].ChatingUserData.lastmsg = mi;
+                        m_ChatControlDic[chatingwith].ChatingUserData.lastMsg = mi;
 
                         if (bNewMsg)
                         {
@@ -410,7 +423,7 @@ namespace sellaVio.Chat
                         if (diffms > LEAST_SAVE_Interval)
                         {
                             List<ChatUserData> alldata = GetAllChatUserData();
-                            if (JsonHelper.SerializeObjectToJsonFile<List<ChatUserData>>(alldata, Global.g_ContactListFilePath))
+                            if (JsonHelper.SerializeObjectToJsonFile(alldata, Global.g_ContactListFilePath))
                             {
                                 m_LastSaveUserListFileTime = curdt;
                             }
@@ -589,7 +602,7 @@ namespace sellaVio.Chat
             // Entries converted before an exception are still saved here. The contact file is
             // written even when the list is empty, so later starts read it instead of scanning for
             // .txt files.
-            if (JsonHelper.SerializeObjectToJsonFile<List<ChatUserData>>(alldata, Global.g_ContactListFilePath))
+            if (JsonHelper.SerializeObjectToJsonFile(alldata, Global.g_ContactListFilePath))
             {
                 m_LastSaveUserListFileTime = DateTime.Now;
             }
@@ -644,7 +657,7 @@ namespace sellaVio.Chat
             // Sorted ascending because each update inserts at the top, so the latest message ends
             // up first. With times "100" and "200", "200" ends on top. msgTime is a string, so
             // this is numeric order only for timestamps with the same number of digits.
-            datalist = datalist.OrderBy(p => p.lastmsg.msgTime).ToList();
+            datalist = datalist.OrderBy(p => p.lastMsg.msgTime).ToList();
 
             foreach (ChatUserData value in datalist)
             {
@@ -679,7 +692,7 @@ namespace sellaVio.Chat
                         jsonResult = FudaoBeApi.GetContactsStudentRPC(now, 20);
                     }
 
-                    if (jsonResult != null && jsonResult.finaleObj != null && jsonResult.CurrentErrorType == ErrorType.None)
+                    if (jsonResult != null && jsonResult.finaleObj != null && jsonResult.CurrentErrorType == ErrorCode.SUCCESS)
                     {
                         if (Global.utype == UserType.teacher)
                         {
@@ -787,7 +800,7 @@ namespace sellaVio.Chat
             if (data.msgnotreadnum > 0)
             {
                 subitem.IsTwinkle = true;
-                if (string.IsNullOrEmpty(data.lastmsg.Content))
+                if (string.IsNullOrEmpty(data.lastMsg.Content))
                 {
                     subitem.IsTwinkle = false;
                 }
@@ -820,7 +833,7 @@ namespace sellaVio.Chat
                         item = new ChatListSubItem();
                     }
 
-                    item.PersonalMsg = data.GetLatestMsgShowContent();
+                    item.PersonalMsg = data.lastMsg.m_ShowContent;
                     item.Tag = data;
 
                     item.DisplayName = data.displayname;
@@ -871,7 +884,7 @@ namespace sellaVio.Chat
                 {
                     jsonobj = FudaoBeApi.GetUserNameInfo(userdata.account);
                 }
-                if (jsonobj != null && jsonobj.CurrentErrorType == ErrorType.None && jsonobj.finaleObj != null)
+                if (jsonobj != null && jsonobj.CurrentErrorType == ErrorCode.SUCCESS && jsonobj.finaleObj != null)
                 {
                     UsernameInfoConversion empty = (UsernameInfoConversion)jsonobj.finaleObj;
                     userdata.avatar = empty.avatar;
@@ -895,9 +908,9 @@ namespace sellaVio.Chat
             }
 
             Image targetheadimg = null;
-            if (!string.IsNullOrEmpty(userdata.m_FaceIconLink))
+            if (!string.IsNullOrEmpty(userdata.avatar))
             {
-                targetheadimg = Utility.HeadUrlToImage(userdata.m_FaceIconLink);
+                targetheadimg = Utility.HeadUrlToImage(userdata.avatar);
             }
             if (targetheadimg == null)
             {
@@ -970,7 +983,7 @@ namespace sellaVio.Chat
         /// </summary>
         private void ShowNoMsgHint()
         {
-            FrmHint.NoInfoHint hint = new FrmHint.NoInfoHint("你还没消息哦!  ");
+            YxFudao_PC.View.NoInfoHint hint = new YxFudao_PC.View.NoInfoHint("你还没消息哦!  ");
             hint.Tag = "noMsgHintPanel";
             hint.Dock = DockStyle.Fill;
             this.panel_Body.Controls.Add(hint);

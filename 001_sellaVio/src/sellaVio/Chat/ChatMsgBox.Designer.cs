@@ -44,7 +44,7 @@ namespace sellaVio.Chat
             // bt_sendFile
             // 
             this.bt_sendFile.BackColor = System.Drawing.Color.Transparent;
-            this.bt_sendFile.BackgroundImage = global::sellaVio.Properties.Resources.fileDefault;
+            this.bt_sendFile.BackgroundImage = global::YxFudao_PC.Properties.Resources.fileDefault;
             this.bt_sendFile.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.bt_sendFile.Cursor = System.Windows.Forms.Cursors.Hand;
             this.bt_sendFile.Location = new System.Drawing.Point(3, 3);
@@ -58,7 +58,7 @@ namespace sellaVio.Chat
             // bt_sendImg
             // 
             this.bt_sendImg.BackColor = System.Drawing.Color.Transparent;
-            this.bt_sendImg.BackgroundImage = global::sellaVio.Properties.Resources.pictureDefault;
+            this.bt_sendImg.BackgroundImage = global::YxFudao_PC.Properties.Resources.pictureDefault;
             this.bt_sendImg.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.bt_sendImg.Cursor = System.Windows.Forms.Cursors.Hand;
             this.bt_sendImg.Location = new System.Drawing.Point(34, 3);
@@ -139,7 +139,7 @@ namespace sellaVio.Chat
             // linklbl_checkmore
             // 
             this.linklbl_checkmore.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.linklbl_checkmore.Image = global::sellaVio.Properties.Resources.snapIncrease;
+            this.linklbl_checkmore.Image = global::YxFudao_PC.Properties.Resources.snapIncrease;
             this.linklbl_checkmore.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.linklbl_checkmore.Location = new System.Drawing.Point(522, 3);
             this.linklbl_checkmore.Name = "linklbl_checkmore";

@@ -1,12 +1,14 @@
-using sellaVio.Chat.MsgInfo;
 using sellaVio.Class.IM;
-using sellaVio.Class.KsUpload;
-using sellaVio.Class.PersonalInfo;
-using sellaVio.Class.Statics;
-using sellaVio.Class.SystemSetting;
+using TalveLix.Log;
 using sellaVio.Class.TeacherFlat;
-using sellaVio.Properties;
+using YxFudao_PC.Properties;
 using sellaVio.View.Res;
+using YxFudao_PC;
+using YxFudao_PC.GaldaNo;
+using YxFudao_PC.Model;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.View;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -18,6 +20,10 @@ using System.Windows.Forms;
 
 namespace sellaVio.Chat
 {
+    using UserType = YxFudao_PC.SynerelApi.UserType;
+    using MsgType = YxFudao_PC.Model.MsgType;
+    using AlertType = YxFudao_PC.View.AlertType;
+
     public partial class ChatMsgBox : UserControl
     {
         /// <summary>
@@ -72,7 +78,7 @@ namespace sellaVio.Chat
             {
                 data = new ChatUserData();
                 data.displayname = "";
-                data.lastmsg = new MsgItem();
+                data.lastMsg = new MsgItem();
             }
             m_CurChatingUserData = data;
         }
@@ -145,13 +151,13 @@ namespace sellaVio.Chat
             {
                 // Content is the Base64 title and the Base64 URL joined by '#'.
                 item.Content = Utility.ToBase64String(title) + "#" + Utility.ToBase64String(res.url);
-                item.m_Type = MsgType.doc;
+                item.MsgType = MsgType.doc;
                 item.msgTime =DateTime.Now.ToShortDateString();
             }
             else if (res.ResType == ResourceType.PICTURE)
             {
                 item.Content = Utility.ToBase64String(title) + "#" + Utility.ToBase64String(res.url);
-                item.m_Type = MsgType.image;
+                item.MsgType = MsgType.image;
                 item.msgTime =DateTime.Now.ToShortDateString();
                 //统计
                 StaticsBll.Instance.AddNewStaticsMeta(StaticsMetaType.Event, StaticsEvent.news_wdxx_dktp_Bsc.ToString(), false);
@@ -308,7 +314,7 @@ namespace sellaVio.Chat
             }
             MsgItem item = new MsgItem();
             item.Content = textBoxInput.Text;
-            item.m_Type = MsgType.text;
+            item.MsgType = MsgType.text;
             item.msgTime = DateTime.Now.ToString();
             SendOutImMsgDirectly(item);
             // The box is cleared whatever the send result. A failure shows only as a notice in the
@@ -418,8 +424,8 @@ namespace sellaVio.Chat
                 if (item.sender == Global.g_userName)
                 {
                     tb_history.AppendRichText("我  ", new System.Drawing.Font(this.Font, System.Drawing.FontStyle.Regular), System.Drawing.Color.Blue);
-                    tb_history.AppendRichText(item.GetTimeFormatStr() + "\r\n", new System.Drawing.Font(this.Font, System.Drawing.FontStyle.Regular), System.Drawing.Color.Gray);
-                    Console.WriteLine(string.Format("自己发消息时间:{0}", item.GetTimeFormatStr()));
+                    tb_history.AppendRichText(MessageCacheImpl.GetPrintFormatTime(item.SecondTimeStamp.ToString()) + "\r\n", new System.Drawing.Font(this.Font, System.Drawing.FontStyle.Regular), System.Drawing.Color.Gray);
+                    Console.WriteLine(string.Format("自己发消息时间:{0}", MessageCacheImpl.GetPrintFormatTime(item.SecondTimeStamp.ToString())));
                 }
                 else
                 {
@@ -440,9 +446,9 @@ namespace sellaVio.Chat
                         frmaccount = item.sender;
                     }
                     tb_history.AppendRichText(frmaccount + "  ", new System.Drawing.Font(this.Font, System.Drawing.FontStyle.Regular), System.Drawing.Color.Green);
-                    tb_history.AppendRichText(item.GetTimeSendStr() + "\r\n", new System.Drawing.Font(this.Font, System.Drawing.FontStyle.Regular), System.Drawing.Color.Gray);
+                    tb_history.AppendRichText(MessageCacheImpl.GetPrintFormatTime(item.SecondTimeStamp.ToString()) + "\r\n", new System.Drawing.Font(this.Font, System.Drawing.FontStyle.Regular), System.Drawing.Color.Gray);
                 }
-                switch (item.m_Type)
+                switch (item.MsgType)
                 {
                     case MsgType.text:
                         tb_history.AppendRtf(new RtfString(item.Content).value);
@@ -641,7 +647,7 @@ namespace sellaVio.Chat
             {
                 string responsekey = "";
                 string url = "";
-                bool res = KsManagerBll.UploadFileAndGetUrl(imgfullpath, ref responsekey, ref url);
+                bool res = KsManagerBll.UploadImageAndGetUrl(imgfullpath, ref responsekey, ref url);
                 if (res)
                 {
                     string finalfilename = Path.GetFileName(imgfullpath);
@@ -649,7 +655,7 @@ namespace sellaVio.Chat
                     string item_cotent = Utility.ToBase64String(finalfilename) + "#" + Utility.ToBase64String(responsekey);
                     MsgItem item = new MsgItem(Global.g_userName, Global.g_userName, m_CurChatingUserData.account, item_cotent, Utility.GetTimeStamp().ToString(), MsgType.image);
                     item.m_sFileLocalSavePath = imgfullpath;
-                    item.m_Type = MsgType.image;
+                    item.MsgType = MsgType.image;
                     item.msgTime = DateTime.Now.ToShortDateString();
                     SendOutImMsgDirectly(item);
                 }
@@ -672,7 +678,7 @@ namespace sellaVio.Chat
             //目标账号
             itemitem.Receiver = m_CurChatingUserData.account;
             itemitem.Content = item.Content;
-            switch (item.m_Type)
+            switch (item.MsgType)
             {
                 case MsgType.text:
                     itemitem.Type = Im.MsgItem.ContentType.Text;
@@ -692,7 +698,7 @@ namespace sellaVio.Chat
             itemitem.isRead = false;//发送到服务器时默认未读，因为对方需要阅读和检测此项
             item.sender = Global.g_userName;			//填补发送方信息
             //发送出去
-            if (IMServiceManager.Instance.SendMsgDirectly(IMServiceCommand.GetmsgItemCmdBytes(itemitem)))
+            if (SocketChannelManager.Instance.SendMsgDirectly(IMServiceCommand.GetmsgItemCmdBytes(itemitem)))
             {
                 //调用外部委托，是为了在运营场合使用，保证ui正确，且外部不用再调用打印界面就
                 if (opSendMessageHandle != null)
@@ -711,7 +717,7 @@ namespace sellaVio.Chat
                 // On failure nothing is saved. The item is turned into an unknow notice, with {0}
                 // as the kind and {1} as the text or file name, and is only printed.
                 string tip = "【系统消息】 您发送的【{0}】:{1}发送失败！可稍后重试";
-                switch (item.m_Type)
+                switch (item.MsgType)
                 {
                     case MsgType.text:
                         tip = string.Format(tip, "文本", item.Content);
@@ -726,7 +732,7 @@ namespace sellaVio.Chat
                         break;
                 }
                 item.Content = tip;
-                item.m_Type = MsgType.unknow;
+                item.MsgType = MsgType.unknow;
                 PrintOneIMMsg(item);
             }
         }

@@ -27,7 +27,7 @@ namespace sellaVio.Chat
             this.skinLine1 = new CCWin.SkinControl.SkinLine();
             this.panel_Body = new CCWin.SkinControl.SkinPanel();
             this.panel2 = new System.Windows.Forms.Panel();
-            this.noinfohint = new sellaVio.FrmHint.NoInfoHint();
+            this.noinfohint = new YxFudao_PC.View.NoInfoHint();
             this.panel_top.SuspendLayout();
             this.panel_Body.SuspendLayout();
             this.SuspendLayout();
@@ -174,7 +174,7 @@ namespace sellaVio.Chat
         private CCWin.SkinControl.SkinDateTimePicker sdtp_startday;
         private CCWin.SkinControl.SkinDateTimePicker sdt_endday;
         private CCWin.SkinControl.SkinButton btn_check;
-        private sellaVio.FrmHint.NoInfoHint noinfohint;
+        private YxFudao_PC.View.NoInfoHint noinfohint;
         private CCWin.SkinControl.SkinPanel panel_Body;
         private System.Windows.Forms.Panel panel2;
     }

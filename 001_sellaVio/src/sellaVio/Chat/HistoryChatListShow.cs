@@ -3,12 +3,18 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using sellaVio.FrmHint;
+using YxFudao_PC;
+using YxFudao_PC.Component;
+using YxFudao_PC.Model;
+using YxFudao_PC.UtilityHelper;
+using TalveLix.Log;
 using CCWin.SkinClass;
 using System.IO;
 
 namespace sellaVio.Chat
 {
+    using MsgType = YxFudao_PC.Model.MsgType;
+
     public partial class HistoryChatListShow : CCWin.CCSkinMain
     {
         private ChatUserData m_CurChatingUserData;
@@ -99,7 +105,7 @@ namespace sellaVio.Chat
                 if (item.msgType == MsgType.unknow.ToString())//未知消息
                 {
                     tb_history.AppendText("\r\n     ");
-                    tb_history.InsertImage(global::sellaVio.Properties.Resources.rotateIconClose);
+                    tb_history.InsertImage(global::YxFudao_PC.Properties.Resources.rotateIconClose);
                     tb_history.AppendRichText(item.Content, new Font(this.Font, FontStyle.Bold), Color.Red);
                     tb_history.AppendText("\r\n");
                     tb_history.Select(tb_history.Text.Length, 0);
@@ -110,9 +116,9 @@ namespace sellaVio.Chat
                 if (item.sender == Global.g_userName)
                 {
                     tb_history.AppendRichText("我  ", new Font(this.Font, FontStyle.Regular), Color.Blue);
-                    tb_history.AppendRichText(item.GetTimeFormatStr() + "\r\n", new Font(this.Font, FontStyle.Regular), Color.Gray);
+                    tb_history.AppendRichText(MessageCacheImpl.GetPrintFormatTime(item.SecondTimeStamp.ToString()) + "\r\n", new Font(this.Font, FontStyle.Regular), Color.Gray);
 
-                    Console.WriteLine(string.Format("自己发消息时间:{0}", item.GetTimeFormatStr()));
+                    Console.WriteLine(string.Format("自己发消息时间:{0}", MessageCacheImpl.GetPrintFormatTime(item.SecondTimeStamp.ToString())));
                 }
                 else
                 {
@@ -121,9 +127,9 @@ namespace sellaVio.Chat
                         displayname = item.sender;
 
                     tb_history.AppendRichText(displayname + "  ", new Font(this.Font, FontStyle.Regular), Color.Green);
-                    tb_history.AppendRichText(item.GetTimeSendStr() + "\r\n", new Font(this.Font, FontStyle.Regular), Color.Gray);
+                    tb_history.AppendRichText(MessageCacheImpl.GetPrintFormatTime(item.SecondTimeStamp.ToString()) + "\r\n", new Font(this.Font, FontStyle.Regular), Color.Gray);
                 }
-                switch (item.m_Type)
+                switch (item.MsgType)
                 {
                     case MsgType.text:
                         tb_history.AppendRtf(new RtfString(item.Content).value);
@@ -229,7 +235,7 @@ namespace sellaVio.Chat
                             // Only lines that are valid JSON are turned into messages. If a file
                             // can't be read, the catch skips it and the remaining files are still
                             // shown.
-                            if (line.IsValidJson())
+                            if (Utility.IsValidJson(line))
                             {
                                 MsgItem item = JsonHelper.DeserializeJsonToObject<MsgItem>(line);
                                 items.Add(item);

@@ -29,8 +29,8 @@ namespace sellaVio.View.Res
             this.lbl_Title = new System.Windows.Forms.Label();
             this.bt_close = new System.Windows.Forms.Button();
             this.btn_Cut = new System.Windows.Forms.Button();
-            this.InfoHintCtrl = new sellaVio.FrmHint.NoInfoHint();
-            this.Panel_Btn = new sellaVio.View.CommonContrls.PanelEx();
+            this.InfoHintCtrl = new YxFudao_PC.View.NoInfoHint();
+            this.Panel_Btn = new YxFudao_PC.Component.PanelEx();
             this.checkBtn_ExameOrExercise = new sellaVio.View.CommonContrls.CheckButton();
             this.panel_btnCategory = new System.Windows.Forms.Panel();
             this.pic_arrow = new System.Windows.Forms.PictureBox();
@@ -161,7 +161,7 @@ namespace sellaVio.View.Res
             // 
             this.bt_close.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.bt_close.BackColor = System.Drawing.Color.FromArgb(29, 173, 246);
-            this.bt_close.BackgroundImage = sellaVio.Properties.Resources.close;
+            this.bt_close.BackgroundImage = YxFudao_PC.Properties.Resources.close;
             this.bt_close.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.bt_close.Cursor = System.Windows.Forms.Cursors.Hand;
             this.bt_close.DialogResult = System.Windows.Forms.DialogResult.OK;
@@ -180,7 +180,7 @@ namespace sellaVio.View.Res
             // 
             this.btn_Cut.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.btn_Cut.BackColor = System.Drawing.Color.FromArgb(29, 173, 246);
-            this.btn_Cut.BackgroundImage = sellaVio.Properties.Resources.screenshot;
+            this.btn_Cut.BackgroundImage = YxFudao_PC.Properties.Resources.screenshot;
             this.btn_Cut.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.btn_Cut.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btn_Cut.FlatAppearance.BorderSize = 0;
@@ -227,7 +227,7 @@ namespace sellaVio.View.Res
             this.checkBtn_ExameOrExercise.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.checkBtn_ExameOrExercise.BackColor = System.Drawing.Color.Transparent;
             this.checkBtn_ExameOrExercise.Checked = true;
-            this.checkBtn_ExameOrExercise.CheckStyleX = sellaVio.View.CommonContrls.CheckStyle.style0;
+            this.checkBtn_ExameOrExercise.CheckStyleX = YxFudao_PC.Component.CheckStyle.style0;
             this.checkBtn_ExameOrExercise.Cursor = System.Windows.Forms.Cursors.Hand;
             this.checkBtn_ExameOrExercise.Location = new System.Drawing.Point(610, 14);
             this.checkBtn_ExameOrExercise.Margin = new System.Windows.Forms.Padding(3, 3, 1, 3);
@@ -250,7 +250,7 @@ namespace sellaVio.View.Res
             // 
             this.pic_arrow.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Right)));
             this.pic_arrow.BackColor = System.Drawing.Color.FromArgb(29, 174, 248);
-            this.pic_arrow.Image = sellaVio.Properties.Resources.down_copy;
+            this.pic_arrow.Image = YxFudao_PC.Properties.Resources.down_copy;
             this.pic_arrow.Location = new System.Drawing.Point(124, 13);
             this.pic_arrow.Name = "pic_arrow";
             this.pic_arrow.Size = new System.Drawing.Size(8, 7);
@@ -376,7 +376,7 @@ namespace sellaVio.View.Res
         private System.Windows.Forms.Label lbl_Title;
         private System.Windows.Forms.Button bt_close;
         private System.Windows.Forms.Button btn_Cut;
-        private sellaVio.View.CommonContrls.PanelEx Panel_Btn;
+        private YxFudao_PC.Component.PanelEx Panel_Btn;
         private System.Windows.Forms.Panel panel_Body;
         private CCWin.SkinControl.SkinLine skinLine1;
         private CCWin.SkinControl.SkinButton btn_Definition;
@@ -390,6 +390,6 @@ namespace sellaVio.View.Res
         private System.Windows.Forms.Label lbl_back;
         private CCWin.SkinControl.SkinLine skinLine2;
         private sellaVio.View.CommonContrls.CheckButton checkBtn_ExameOrExercise;
-        private sellaVio.FrmHint.NoInfoHint InfoHintCtrl;
+        private YxFudao_PC.View.NoInfoHint InfoHintCtrl;
     }
 }

@@ -8,13 +8,21 @@ using System.Drawing;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using sellaVio.View.CommonContrls;
-using sellaVio.Class.Statics;
+using YxFudao_PC.Component;
+using TalveLix.Log;
 using sellaVio.Gui;
 using System.Linq;
+using YxFudao_PC;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.View;
 
 namespace sellaVio.View.Res
 {
+    using AlertType = YxFudao_PC.View.AlertType;
+    using ToastType = YxFudao_PC.View.ToastType;
+    using ImgSelectorMode = YxFudao_PC.Component.ImgSelectorMode;
+
     public partial class CourseWareViewer : GuiMain
     {
         /// <summary>
@@ -106,7 +114,7 @@ namespace sellaVio.View.Res
         {
             get
             {
-                return sellaVio.Class.SystemSetting.SysSettingBll.g_PelrozoCoursewareImgPath;
+                return SysSettingBll.g_PelrozoCoursewareImgPath;
             }
         }
 
@@ -146,7 +154,7 @@ namespace sellaVio.View.Res
         /// 用于缩放大小
         /// </summary>
         ResourceMain _resMain;
-        CommonContrls.ItemSelectedFrm CategorySelectedFrm = null;
+        ItemSelectedFrm CategorySelectedFrm = null;
         LatexDataMultiTask mLatexDataMutliTaskWorker;
 
         /// <summary>
@@ -277,7 +285,7 @@ namespace sellaVio.View.Res
             // already has metas is displayed directly.
             if (imgShowItem == null || imgShowItem.imgMetaList == null || imgShowItem.imgMetaList.Count == 0)
             {
-                mLatexDataMutliTaskWorker = new LatexDataMultiTask();
+                mLatexDataMutliTaskWorker = new LatexDataMultiTask(null);
                 DownloadCwWorker.DoWork += new DoWorkEventHandler(DownloadCwWorker_DoWork);
                 DownloadCwWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(DownloadCwWorker_RunWorkCompleted);
                 DownloadCwWorker.WorkerSupportsCancellation = true;
@@ -297,7 +305,7 @@ namespace sellaVio.View.Res
             }
             //初始化显示无课提示层
             InfoHintCtrl.Visible = false;
-            this.InfoHintCtrl.SetShowImg(sellaVio.Properties.Resources.无例题);
+            this.InfoHintCtrl.SetShowImg(YxFudao_PC.Properties.Resources.无例题);
             this.InfoHintCtrl.InfoShow = "";
         }
         /// <summary>
@@ -305,7 +313,7 @@ namespace sellaVio.View.Res
         /// </summary>
         private void InitialCombox()
         {
-            CategorySelectedFrm = new CommonContrls.ItemSelectedFrm();
+            CategorySelectedFrm = new ItemSelectedFrm();
             CategorySelectedFrm.ItemForeColor = Color.FromArgb(255, 51, 51, 51);
             CategorySelectedFrm.ItemOverForeColor = Color.FromArgb(110, 115, 121);
             CategorySelectedFrm.ItemHeight = 38;
@@ -340,17 +348,17 @@ namespace sellaVio.View.Res
         {
             if (CategorySelectedFrm.Visible)
             {
-                this.pic_arrow.Image = sellaVio.Properties.Resources.up_copy;
+                this.pic_arrow.Image = YxFudao_PC.Properties.Resources.up_copy;
             }
             else
             {
                 if (CurBtnSelectedMeta.selectedType == BtnSelectecdType.Definition)
                 {
-                    this.pic_arrow.Image = sellaVio.Properties.Resources.down;
+                    this.pic_arrow.Image = YxFudao_PC.Properties.Resources.down;
                 }
                 else
                 {
-                    pic_arrow.Image = sellaVio.Properties.Resources.down_copy;
+                    pic_arrow.Image = YxFudao_PC.Properties.Resources.down_copy;
                 }
 
             }
@@ -518,7 +526,7 @@ namespace sellaVio.View.Res
         private void RunOnlineImgPaintWork(string savedir)
         {
             //执行课件数据转换为图片的获取的动作
-            imgShowItem.imgMetaList = CoursewareBll.GetImageMetaListFromCourseware(CurCourseware, savedir, IMG_SAVE_EXTENSION);
+            imgShowItem.imgMetaList = CoursewareBll.ParseListFromCoursewareStruct(CoursewareBll.GetCoursewareStructs(CurCourseware.id, savedir, IMG_SAVE_EXTENSION));
             // Every freshly built list starts at the first image.
             imgShowItem.curShowIndex = 0;
             imgShowItem.imgMetaList.ForEach(p =>
@@ -565,7 +573,7 @@ namespace sellaVio.View.Res
                 {
                     mLatexDataMutliTaskWorker.ThrNum = 1;
                 }
-                mLatexDataMutliTaskWorker.Start();
+                mLatexDataMutliTaskWorker.Start(null);
             }
         }
         private void RunLocalPaintWork(string savedir)
@@ -581,7 +589,7 @@ namespace sellaVio.View.Res
 
             List<LatexData> allImgLatexData = new List<LatexData>();
             //执行课件数据转换为图片的获取的动作
-            imgShowItem.imgMetaList = CoursewareBll.GetImageMetaListFromCourseware(CurCourseware, savedir, IMG_SAVE_EXTENSION);
+            imgShowItem.imgMetaList = CoursewareBll.ParseListFromCoursewareStruct(CoursewareBll.GetCoursewareStructs(CurCourseware.id, savedir, IMG_SAVE_EXTENSION));
             imgShowItem.curShowIndex = 0;
             imgShowItem.imgMetaList.ForEach(p =>
             {
@@ -628,7 +636,7 @@ namespace sellaVio.View.Res
                 {
                     mLatexDataMutliTaskWorker.ThrNum = 1;
                 }
-                mLatexDataMutliTaskWorker.Start();
+                mLatexDataMutliTaskWorker.Start(null);
             }
 
         }
@@ -1153,7 +1161,7 @@ namespace sellaVio.View.Res
                 StaticsBll.Instance.AddNewStaticsMeta(StaticsMetaType.Event, StaticsEvent.kf_wdzy_zxjyyl_Bzsdkp.ToString(), false);
 
             }
-            else if (_resMain != null && _resMain.CurOpResourceFormType == ResourceMain.OpResourceForm.新上课)
+            else if (_resMain != null && _resMain.CurOpResourceFormType == ResourceMain.OpResourceForm.DrawBoard)
             {
                 StaticsBll.Instance.AddNewStaticsMeta(StaticsMetaType.Event, StaticsEvent.course_skjm_zxjyyl_Bzsdkp.ToString(), false);
             }
@@ -1167,7 +1175,7 @@ namespace sellaVio.View.Res
             {
                 CategorySelectedFrm.Visible = false;
             }
-            this.pic_arrow.Image = sellaVio.Properties.Resources.down;
+            this.pic_arrow.Image = YxFudao_PC.Properties.Resources.down;
             RefreshFlp();
         }
         /// <summary>
@@ -1182,7 +1190,7 @@ namespace sellaVio.View.Res
                 StaticsBll.Instance.AddNewStaticsMeta(StaticsMetaType.Event, StaticsEvent.kf_wdzy_zxjyyl_Bkf.ToString(), false);
 
             }
-            else if (_resMain != null && _resMain.CurOpResourceFormType == ResourceMain.OpResourceForm.新上课)
+            else if (_resMain != null && _resMain.CurOpResourceFormType == ResourceMain.OpResourceForm.DrawBoard)
             {
                 StaticsBll.Instance.AddNewStaticsMeta(StaticsMetaType.Event, StaticsEvent.course_skjm_zxjyyl_Bkf.ToString(), false);
             }
@@ -1213,13 +1221,13 @@ namespace sellaVio.View.Res
         private CourseWareViewer.BtnSelectecdType GetCheckBtnType()
         {
             var selctedStatus = this.checkBtn_ExameOrExercise.GetCheckButtonStatus();
-            if (selctedStatus == CheckStatus.EXAME)
+            if (selctedStatus == CheckStatus.EXAMPLE)
             {
                 if (_resMain != null && _resMain.CurOpResourceFormType == ResourceMain.OpResourceForm.Preview)
                 {
                     StaticsBll.Instance.AddNewStaticsMeta(StaticsMetaType.Event, StaticsEvent.kf_wdzy_zxjyyl_Blt.ToString(), false);
                 }
-                else if (_resMain != null && _resMain.CurOpResourceFormType == ResourceMain.OpResourceForm.新上课)
+                else if (_resMain != null && _resMain.CurOpResourceFormType == ResourceMain.OpResourceForm.DrawBoard)
                 {
                     StaticsBll.Instance.AddNewStaticsMeta(StaticsMetaType.Event, StaticsEvent.course_skjm_zxjyyl_Blt.ToString(), false);
                 }
@@ -1232,7 +1240,7 @@ namespace sellaVio.View.Res
                 {
                     StaticsBll.Instance.AddNewStaticsMeta(StaticsMetaType.Event, StaticsEvent.kf_wdzy_zxjyyl_Bxt.ToString(), false);
                 }
-                else if (_resMain != null && _resMain.CurOpResourceFormType == ResourceMain.OpResourceForm.新上课)
+                else if (_resMain != null && _resMain.CurOpResourceFormType == ResourceMain.OpResourceForm.DrawBoard)
                 {
                     StaticsBll.Instance.AddNewStaticsMeta(StaticsMetaType.Event, StaticsEvent.course_skjm_zxjyyl_Bxt.ToString(), false);
                 }
@@ -1462,7 +1470,7 @@ namespace sellaVio.View.Res
             checkBtn_ExameOrExercise.ClickedHander += (s, r) =>
                 {
                     //切换
-                    if (this.checkBtn_ExameOrExercise.GetCheckButtonStatus() == CheckStatus.EXAME)
+                    if (this.checkBtn_ExameOrExercise.GetCheckButtonStatus() == CheckStatus.EXAMPLE)
                     {
                         CurBtnSelectedMeta.selectedType = CourseWareViewer.BtnSelectecdType.CategoryQuestion;
                     }

@@ -13,7 +13,7 @@ namespace sellaVio.View.DrawBoard.ChatRoom
         private CCWin.SkinControl.SkinButton bt_send;
         private CCWin.SkinControl.SkinLine skinLine1;
         private System.Windows.Forms.Panel panel1;
-        private sellaVio.View.CommonContrls.ScrollBar textboxScrollBar;
+        private YxFudao_PC.Component.ScrollBar textboxScrollBar;
         
         #region Windows Form Designer generated code
 
@@ -44,7 +44,7 @@ namespace sellaVio.View.DrawBoard.ChatRoom
             this.bt_send = new CCWin.SkinControl.SkinButton();
             this.skinLine1 = new CCWin.SkinControl.SkinLine();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.textboxScrollBar = new sellaVio.View.CommonContrls.ScrollBar();
+            this.textboxScrollBar = new YxFudao_PC.Component.ScrollBar();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
             // 

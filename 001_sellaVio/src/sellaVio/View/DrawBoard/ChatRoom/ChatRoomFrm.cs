@@ -1,8 +1,14 @@
 using sellaVio.Chat;
-using sellaVio.Class.ClassMode;
+using YxFudao_PC.GaldaNo;
 using sellaVio.Class.TeacherFlat;
-using sellaVio.Properties;
+using YxFudao_PC.Properties;
 using sellaVio.UtilityHelper;
+using TalveLix.Log;
+using YxFudao_PC;
+using YxFudao_PC.Model;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.View;
 using CCWin;
 using System;
 using System.Collections.Generic;
@@ -11,10 +17,14 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using sellaVio.View.CommonContrls;
+using YxFudao_PC.Component;
 
 namespace sellaVio.View.DrawBoard.ChatRoom
 {
+    using UserType = YxFudao_PC.SynerelApi.UserType;
+    using MsgType = YxFudao_PC.Model.MsgType;
+    using AlertType = YxFudao_PC.View.AlertType;
+
     public partial class ChatRoomFrm : Form
     {
         public delegate void SendMessageInClassHandler(object item, bool isMsgSend);
@@ -104,7 +114,7 @@ namespace sellaVio.View.DrawBoard.ChatRoom
                         PrintOneIMMsg(item);
                         // The list is ascending by msgTime, so lastmsg ends as the last item in
                         // that order.
-                        CurChatUser.lastmsg = item;
+                        CurChatUser.lastMsg = item;
                     }
 
                     if (this.Disposing || this.IsDisposed)
@@ -122,6 +132,19 @@ namespace sellaVio.View.DrawBoard.ChatRoom
             {
                 Console.WriteLine("In Function bgGetMsgRecords_RunWorkerCompleted:{0}", ex.Message);
             }
+        }
+
+        // 收到新消息：只打印与当前聊天对象往来的消息，并记为最近一条
+        private void dlg_reciveNewMsg(object instance)
+        {
+            Im.MsgItem msg = instance as Im.MsgItem;
+            if (msg == null || (msg.Sender != curChatUser.account && msg.Receiver != curChatUser.account))
+            {
+                return;
+            }
+            MsgItem item = MessageConvert.ConvertMsgToLocalFormat(msg);
+            PrintOneIMMsg(item);
+            CurChatUser.lastMsg = item;
         }
 
         // 通过访问native服务接口获取用户的账户信息
@@ -342,7 +365,7 @@ namespace sellaVio.View.DrawBoard.ChatRoom
             
             MsgItem item = new MsgItem();
             item.msgType = ((MsgType.text).ToString());
-            item.m_Type = MsgType.text;
+            item.MsgType = MsgType.text;
             item.Content = this.textBoxInput.Text;
             SendOutImMsgDirectly(item);
 
@@ -373,7 +396,7 @@ namespace sellaVio.View.DrawBoard.ChatRoom
             newmsg.Sender = Global.g_userName;
             newmsg.Receiver = curChatUser.account;
             newmsg.Content = item.Content;
-            newmsg.Type = Im.MsgItem.ContentType.CONTENT_SAY;
+            newmsg.Type = Im.MsgItem.ContentType.Text;
             
             newmsg.serverTimestamp = (int)(DateTime.Now - new DateTime(1970, 1, 1, 0, 0, 0)).TotalSeconds;
             newmsg.isRead = false;
@@ -388,7 +411,7 @@ namespace sellaVio.View.DrawBoard.ChatRoom
             if (SocketChannelManager.Instance.SendMsgDirectly(IMServiceCommand.GetmsgItemCmdBytes(newmsg)))
             {
                 PrintOneIMMsg(item);
-                CurChatUser.lastmsg = item;
+                CurChatUser.lastMsg = item;
 
                 if (SendMsgInClassEvent != null)
                 {
@@ -398,7 +421,7 @@ namespace sellaVio.View.DrawBoard.ChatRoom
             else      // 消息发送失败
             {
                 string failtips = "【系统消息】 您发送的【{0}】:{1}发送失败！可稍后重试";
-                switch (item.m_Type)
+                switch (item.MsgType)
                 {
                     case MsgType.text:
                         failtips = String.Format(failtips, "文本",item.Content);
@@ -407,7 +430,7 @@ namespace sellaVio.View.DrawBoard.ChatRoom
                 // Turning the item into the unknow type makes PrintOneIMMsg draw it as a bold red
                 // line with an icon instead of a normal message.
                 item.Content = failtips;
-                item.m_Type = MsgType.unknow;
+                item.MsgType = MsgType.unknow;
                 item.msgType = (MsgType.unknow).ToString();
                 PrintOneIMMsg(item);
             }
@@ -551,7 +574,7 @@ namespace sellaVio.View.DrawBoard.ChatRoom
                 }
 
                 // Types other than text, image and doc print only the name and time line.
-                switch (item.m_Type)
+                switch (item.MsgType)
                 {
                     case MsgType.text:
                         this.tb_history.AppendRichText(item.Content, new Font(this.Font, FontStyle.Regular),
