@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading;
+using System.Windows.Forms;
 using FenvaTix.Core;
 using FenvaTix.Core.ClassCall;
 using TalveLix.Component;
@@ -11,6 +12,7 @@ using TalveLix.Process.Resource;
 using WhiteBoardDll;
 using Xunit;
 using YxFudao_PC;
+using YxFudao_PC.ComponentV2.Common;
 using YxFudao_PC.Model;
 using YxFudao_PC.ProcessV2.ClassTable;
 using YxFudao_PC.ProcessV2.OrderClass;
@@ -80,6 +82,28 @@ namespace YxFudao.Tests
         {
             LatexBll.Inital();
             Assert.Null(LatexBll.GetImageFromLatexData("向量$\\overrightarrow{AB}$", LatexBll.textFont, 800));
+        }
+
+        [Fact]
+        public void LoadingOverlay_TwoListsLoadingAtOnce_EachShownOverlayIsClosed()
+        {
+            // ucResource reloads two lists at once, each list's worker showing and closing the one overlay
+            Control ui = Ui.Start();
+            var host = (Form)ui.Invoke(new Func<Form>(() => { var f = new Form(); var h = f.Handle; return f; }));
+            var go = new Barrier(2);
+            var other = System.Threading.Tasks.Task.Run(() => { go.SignalAndWait(); return FrmLoading.Instance; });
+            go.SignalAndWait();
+            FrmLoading first = FrmLoading.Instance;
+            Assert.Same(first, other.Result); // both workers ask at once: the overlay one shows is the one the other closes
+            first.ShowLoading(host);
+            Assert.True(Ui.Until(() => first.Visible));
+            first.CloseLoading(); // one list is done
+            FrmLoading next = FrmLoading.Instance;
+            next.ShowLoading(host); // its next load
+            Assert.True(Ui.Until(() => next.Visible));
+            first.CloseLoading(); // the other list's close, which took the first overlay before it ended
+            FrmLoading.Instance.CloseLoading();
+            Assert.True(Ui.Until(() => !next.Visible, 3000));
         }
 
         // ---- 002: LaTeX to MathML, the first step of every formula picture

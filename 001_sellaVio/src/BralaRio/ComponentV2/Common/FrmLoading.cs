@@ -16,11 +16,15 @@ namespace YxFudao_PC.ComponentV2.Common
         {
             get
             {
-                if (instance == null)
+                // Loaders on two workers ask at once: one form, else the one shown is replaced and never closed.
+                lock (typeof(FrmLoading))
                 {
-                    instance = new FrmLoading();
+                    if (instance == null)
+                    {
+                        instance = new FrmLoading();
+                    }
+                    return instance;
                 }
-                return instance;
             }
         }
 
@@ -215,6 +219,9 @@ namespace YxFudao_PC.ComponentV2.Common
                          try
                          {
                              this.Close();
+                             // Two loaders at once each close this form; the later close may run after the next form is
+                             // shown, whose state it must leave, else that form stays modal with no close to reach it.
+                             if (instance != this) return;
                              isshow = false;
                              // Clearing instance makes the next Instance access build a fresh form
                              // instead of reusing the closed one.
