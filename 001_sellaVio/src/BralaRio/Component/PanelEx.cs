@@ -18,6 +18,22 @@ namespace YxFudao_PC.Component
         private int _borderSideVisualVal = 0x0F;//0x01:下,0x02:右,0x04:上,0x8:左 没有显示值为0
         private bool _isRedrawBorder = true;//是否重绘边框
 
+        /// <summary>
+        /// The sides of BorderSideVisual by name, for designers that combine them with |; a
+        /// combination converts to the int value BorderSideVisual takes.
+        /// </summary>
+        public struct BorderSideStyle
+        {
+            private readonly int value;
+            private BorderSideStyle(int value) { this.value = value; }
+            public static readonly BorderSideStyle LeftBottuomVisual = new BorderSideStyle(0x01);
+            public static readonly BorderSideStyle RightBottomVisual = new BorderSideStyle(0x02);
+            public static readonly BorderSideStyle RightTopVisual = new BorderSideStyle(0x04);
+            public static readonly BorderSideStyle LeftTopVisual = new BorderSideStyle(0x08);
+            public static BorderSideStyle operator |(BorderSideStyle a, BorderSideStyle b) { return new BorderSideStyle(a.value | b.value); }
+            public static implicit operator int(BorderSideStyle s) { return s.value; }
+        }
+
         public PanelEx()
         {
             this.SetStyle(ControlStyles.DoubleBuffer, false);

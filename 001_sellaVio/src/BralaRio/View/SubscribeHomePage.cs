@@ -20,11 +20,11 @@ namespace YxFudao_PC.View
     /// </summary>
     public class SubscribeHomePage : UserControl
     {
-        public delegate void FinishSubmitAppointmentHandle();
+        public delegate void FinishSubmitAppointment();
         /// <summary>
         /// 预约申请提交成功
         /// </summary>
-        public event FinishSubmitAppointmentHandle finishSubmitAppointment;
+        public event FinishSubmitAppointment finishSubmitAppointment;
 
         private Label lbl_title;
         private Label lbl_name;

@@ -660,7 +660,7 @@ namespace YxFudao_PC.View
 
                 // This overwrites the TokenNo description set two lines above. The alert shows the
                 // API error text for hrr.code.
-                tokenApiErrorString = YxErrorCode.GetEnterClassApiErrorDescription(hrr.code);
+                tokenApiErrorString = YxErrorCode.GetEnterClassApiErrorDescription(hrr.code, false);
 
                 TalveLix.Log.LogManager.WriteInfo(string.Format("获取进入课堂token:失败，Code：{0}", hrr.code));
 

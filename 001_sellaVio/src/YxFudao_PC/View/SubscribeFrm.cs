@@ -441,7 +441,7 @@ namespace YxFudao_PC.View
                 // Backing out resets the calendar to today.
                 if (Global.g_frmMain._CanlendarCtrl != null)
                 {
-                    Global.g_frmMain._CanlendarCtrl._SeletectDayTime = DateTime.Now;
+                    Global.g_frmMain._CanlendarCtrl.SelectDate = DateTime.Now;
                     Global.g_frmMain._CanlendarCtrl.RefreshStartAndEndTimeByAnchorTime();
                 }
                 StaticsBll.Instance.AddNewStaticsMeta(TalveLix.Log.StaticsMetaType.aEventClick, ((int)TalveLix.Log.StaticsEvent.SelectTeacher_cancel).ToString());
@@ -1051,7 +1051,7 @@ namespace YxFudao_PC.View
                         Global.g_frmMain.ShowTargetForm(ShowFrmType.Calendar);
                         if (Global.g_frmMain._CanlendarCtrl != null)
                         { 
-                            Global.g_frmMain._CanlendarCtrl._SeletectDayTime = uploadlist[0].beginTime;
+                            Global.g_frmMain._CanlendarCtrl.SelectDate = uploadlist[0].beginTime;
                             Global.g_frmMain._CanlendarCtrl.RefreshStartAndEndTimeByAnchorTime();
                         }
                         if (refreshSubcribeFreezeCallBack != null)

@@ -304,6 +304,39 @@ namespace YxFudao_PC.ComponentV2.ClassTable
             });
             tshow.Start();
         }
+        /// <summary>
+        /// Shows the month of SelectDate (the anchor day), unfolded, and loads its lessons.
+        /// </summary>
+        public void RefreshStartAndEndTimeByAnchorTime()
+        {
+            currentDate = SelectDate;
+            InitDate();
+            RefreshData(true);
+            Fold = false;
+        }
+
+        private EnterClassConfig enterconfig = null;
+        /// <summary>
+        /// How long before its start and after its end a lesson may be entered; asked of the
+        /// service on the first read, null while it fails.
+        /// </summary>
+        public EnterClassConfig enterClassConfig
+        {
+            get
+            {
+                if (enterconfig == null)
+                {
+                    YxFudao_PC.Model.ProcessResult pr = Global.utype == UserType.teacher ? CtProcessManager.Instance.GetTeacherTimeConfig() : CtProcessManager.Instance.GetStudentTimeConfig();
+                    if (pr.Code == TalveLix.Http.ResultCode.Sucess)
+                    {
+                        int[] window = (int[])pr.AttachData;
+                        enterconfig = new EnterClassConfig() { before = window[0], after = window[1] };
+                    }
+                }
+                return enterconfig;
+            }
+        }
+
         private void InitDate()
         {
             days.Clear();

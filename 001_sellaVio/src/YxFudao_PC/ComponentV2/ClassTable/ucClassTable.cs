@@ -11,6 +11,14 @@ namespace YxFudao_PC.ComponentV2.ClassTable
     {
         private dayInfo2 selectDay = null;
 
+        /// <summary>
+        /// 日历控件
+        /// </summary>
+        public ucCalendar2 Calendar
+        {
+            get { return calendar; }
+        }
+
         public ucClassTable()
         {
             this.InitializeComponent();

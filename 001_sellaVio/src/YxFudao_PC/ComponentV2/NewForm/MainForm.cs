@@ -723,6 +723,39 @@ namespace YxFudao_PC.ComponentV2.NewForm
                 YxFudao_PC.View.ToastShowControl.ShowToast(YxFudao_PC.View.ToastType.None, msg, fontSize, Color.FromArgb(100, 0, 0, 0), Color.Black, null, YxFudao_PC.View.ShowLocation.CenterParent, 2);
             }
         }
+
+        /// <summary>
+        /// The timetable tab's calendar, the old main window's calendar control; null before the
+        /// tabs are built.
+        /// </summary>
+        public ucCalendar2 _CanlendarCtrl
+        {
+            get
+            {
+                ucClassTable classTable = tabNames.ContainsKey(0) ? modules[tabNames[0]] as ucClassTable : null;
+                return classTable == null ? null : classTable.Calendar;
+            }
+        }
+
+        /// <summary>
+        /// Shows the tab of an old main window's screen; Calendar is the timetable tab.
+        /// </summary>
+        public void ShowTargetForm(ShowFrmType type)
+        {
+            if (type == ShowFrmType.Calendar && tabNames.ContainsKey(0))
+            {
+                menuSelectByTabname(tabNames[0]);
+            }
+        }
+
+        /// <summary>
+        /// Whether the first-time guide is still to be shown: the booking screen writes
+        /// userGuide.file into the data folder once its guide is closed.
+        /// </summary>
+        public bool CheckNeedToShowGuide(ShowFrmType type)
+        {
+            return !System.IO.File.Exists(System.IO.Path.Combine(Global.g_PelrozoDataRootPath, "userGuide.file"));
+        }
         #endregion
 
         private void pnl_TopTitle_MouseDown(object sender, MouseEventArgs e)
