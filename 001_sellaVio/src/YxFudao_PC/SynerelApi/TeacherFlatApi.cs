@@ -483,6 +483,35 @@ namespace YxFudao_PC.SynerelApi
             return oHttpResult;
         }
 
+        // The lesson reports of the old lesson screen (sellaVio LessonReportFrm through LessonBLL).
+        public static HttpResponseResult GetFreeLessonDetail(string freelessonid)
+        {
+            if (string.IsNullOrEmpty(freelessonid)) return new HttpResponseResult();
+            string cmdtype = string.Format("{0}/v1/free-lessons/{1}", GetTeacherFlatUrl(), freelessonid);
+            return TeacherFlatSyncHttpRequest(cmdtype, "", HttpRequestType.Get);
+        }
+
+        public static HttpResponseResult PostFreeLessonReport(FreeLessonReport report, string freelessonid)
+        {
+            if (report == null || string.IsNullOrEmpty(freelessonid)) return new HttpResponseResult();
+            string cmdtype = string.Format("{0}/v1/free-lessons/{1}/post-lesson-report", GetTeacherFlatUrl(), freelessonid);
+            return TeacherFlatSyncHttpRequest(cmdtype, JsonHelper.SerializeObject(report), HttpRequestType.PostJson);
+        }
+
+        public static HttpResponseResult GetCourseLessonDetail(string coursePlanId, string lessonId, bool withnextlesson = true)
+        {
+            if (string.IsNullOrEmpty(coursePlanId) || string.IsNullOrEmpty(lessonId)) return new HttpResponseResult();
+            string cmdtype = string.Format("{0}/v1/course-plans/{1}/lessons/{2}", GetTeacherFlatUrl(), coursePlanId, lessonId);
+            return TeacherFlatSyncHttpRequest(cmdtype, string.Format("withNextLesson={0}", withnextlesson), HttpRequestType.Get);
+        }
+
+        public static HttpResponseResult PostCourseLessonReport(LessonReport report, string coursePlanId, string lessonId)
+        {
+            if (string.IsNullOrEmpty(coursePlanId) || string.IsNullOrEmpty(lessonId) || report == null) return new HttpResponseResult();
+            string cmdtype = string.Format("{0}/v1/course-plans/{1}/lessons/{2}/post-lesson-report", GetTeacherFlatUrl(), coursePlanId, lessonId);
+            return TeacherFlatSyncHttpRequest(cmdtype, JsonHelper.SerializeObject(report), HttpRequestType.PostJson);
+        }
+
         public static HttpResponseResult PostErrorReport(ErrorReportBody errorreport)
         {
             // The playback posts in this file return a fresh result without any request when the

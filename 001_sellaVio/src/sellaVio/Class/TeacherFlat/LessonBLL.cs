@@ -1,6 +1,9 @@
-using sellaVio.Properties;
-using sellaVio.View;
-using sellaVio.View.DrawBoard;
+using YxFudao_PC;
+using YxFudao_PC.Properties;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.UtilityHelper;
+using TalveLix.Log;
+using TalveLix.Models;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -11,7 +14,6 @@ using System.Drawing.Drawing2D;
 using System.IO;
 
 using Ionic.Zip;
-using sellaVio.Class.SystemSetting;
 
 namespace sellaVio.Class.TeacherFlat
 {
@@ -366,7 +368,7 @@ namespace sellaVio.Class.TeacherFlat
             // the previous value is kept and returned.
             if (m_CurCoursePlanLesson != null && !refresh) return m_CurCoursePlanLesson;
             HttpResponseResult result = TeacherFlatApi.GetCourseLessonDetail(m_oLessonData.coursePlanId, m_oLessonData.lessonId, true);
-            if (result != null && result.data != null && result.CurrentErrorType == MyEnums.CurrentHttpErrorType.NONE)
+            if (result != null && result.data != null && result.CurrentErrorType == ErrorCode.SUCCESS)
             {
                 m_CurCoursePlanLesson = JsonHelper.DeserializeToObject<CoursePlanLessonDetail>(result.data.ToString());
             }
@@ -396,7 +398,7 @@ namespace sellaVio.Class.TeacherFlat
             if (m_oLessonData.type == 1)
             {
                 HttpResponseResult result = TeacherFlatApi.GetFreeLessonDetail(m_oLessonData.lessonId);
-                if (result != null && result.data != null && result.CurrentErrorType == MyEnums.CurrentHttpErrorType.NONE)
+                if (result != null && result.data != null && result.CurrentErrorType == ErrorCode.SUCCESS)
                 {
                     m_CurFreeLessonData = JsonHelper.DeserializeToObject<FreeLesson>(result.data.ToString());
                     if (m_CurFreeLessonData != null && m_CurFreeLessonData.knowledgePoints != null)
@@ -427,7 +429,7 @@ namespace sellaVio.Class.TeacherFlat
         {
             StuBasicInfo stuInfo = null;
             HttpResponseResult result = TeacherFlatApi.GetStuBasicInfo(m_oLessonData.studentId);
-            if (result != null && result.CurrentErrorType == MyEnums.CurrentHttpErrorType.NONE && result.data != null)
+            if (result != null && result.CurrentErrorType == ErrorCode.SUCCESS && result.data != null)
             {
                 stuInfo = JsonHelper.DeserializeToObject<StuBasicInfo>(result.data.ToString());
             }

@@ -1,5 +1,7 @@
 namespace sellaVio.View.Lesson
 {
+    using YxFudao_PC.View.Lesson;
+
     partial class LessonReportFrm
     {
         private System.ComponentModel.IContainer components = null;
@@ -412,7 +414,7 @@ namespace sellaVio.View.Lesson
             // 
             // pictureBox1
             // 
-            this.pictureBox1.Image = global::sellaVio.Properties.Resources.prompt_default;
+            this.pictureBox1.Image = global::YxFudao_PC.Properties.Resources.prompt_default;
             this.pictureBox1.Location = new System.Drawing.Point(13, 13);
             this.pictureBox1.Name = "pictureBox1";
             this.pictureBox1.Size = new System.Drawing.Size(12, 16);

@@ -4,9 +4,15 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using YxFudao_PC;
+using YxFudao_PC.SynerelApi;
+using YxFudao_PC.View;
+using YxFudao_PC.View.Lesson;
 
 namespace sellaVio.View.Lesson
 {
+    using AlertType = YxFudao_PC.View.AlertType;
+
     public partial class LessonReportFrm : CCWin.CCSkinMain
     {
         public const int Min_Evaluate_Val = 30;
@@ -200,7 +206,7 @@ namespace sellaVio.View.Lesson
                 errmsg = "您已经填写过课后报告了";
                 return true;
             }
-            else if (resu.CurrentErrorType != ErrorCode.NONE)
+            else if (resu.CurrentErrorType != ErrorCode.SUCCESS)
             {
                 // Any other server error fails with an empty message, so the failure alert has no
                 // detail text.
@@ -223,7 +229,7 @@ namespace sellaVio.View.Lesson
             report.positiveDegree = positiveDegreeComp.SeletedStar;
             report.suggestion = tb_suggestion.Text;
             var resu = TeacherFlatApi.PostCourseLessonReport(report, _lessonBLL.CurLessonData.coursePlanId, _lessonBLL.CurLessonData.lessonId);
-            if (resu != null && resu.CurrentErrorType == ErrorCode.NONE)
+            if (resu != null && resu.CurrentErrorType == ErrorCode.SUCCESS)
             {
                 return true;
             }
