@@ -170,6 +170,7 @@ namespace YxFudao.Tests
         }
 
         private static Control core;
+        public static Control Core { get { return core; } } // the UI thread (one per domain, as the program's): the core's callbacks, the classroom's board
         private static string coreUser;
         // As FrmLogin's constructor: the classroom core, once per process (domain).
         public static void InitCore()

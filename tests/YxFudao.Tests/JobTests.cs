@@ -249,6 +249,14 @@ namespace YxFudao.Tests
                 }));
                 Classroom.Board.Stroke(300); // drawn while both are in: it reaches the student live over the room's channel
                 Assert.True((bool)backend.Student.Run(_ => Ui.Until(() => Classroom.Board.HasInk(300))));
+                // a picture (上传图片: the file goes to the store and its address onto the board), drawn by the student's board on its own thread
+                string file = Path.Combine(Backend.Temp, Guid.NewGuid() + ".png"), url = "", msg = "";
+                var picture = new Bitmap(200, 100);
+                using (var g = Graphics.FromImage(picture)) g.Clear(Color.Red);
+                picture.Save(file, ImageFormat.Png);
+                Assert.True(KsManagerBll.UploadImageAndGetUrl(file, ref url, ref msg), msg);
+                Classroom.Lesson.Whiteborad().DrawImageURL(new InsertImageMeta { srcImg = picture, targetRect = new Rectangle(100, 400, 200, 100) }, url, ImageDrawType.BOTH);
+                Assert.True((bool)backend.Student.Run(_ => Ui.Until(() => Classroom.Board.Pixel(200, 450) == Color.Red.ToArgb()) && !Classroom.Board.OffThread));
             }
             finally
             {
@@ -262,7 +270,7 @@ namespace YxFudao.Tests
     public static class Classroom
     {
         public static Board Board;
-        private static ClassSession session;
+        public static ClassSession Lesson;
         private static readonly Room room = new Room();
 
         private class Entry : UIMessageHandler
@@ -284,18 +292,18 @@ namespace YxFudao.Tests
             ClassVersionManager.Instance.CreateNormalCall(lesson, Global.g_lessonToken, false, null, null, null);
             Assert.True(entry.Entered.WaitOne(15000), "room joined");
             UIMessageDisptcher.Instance.UnRegisterMessageHandler(entry);
-            Board = new Board();
+            Board = (Board)Session.Core.Invoke(new Func<Board>(() => new Board())); // the board's window lives on the UI thread, as the classroom form's
             room.Synced = false;
-            session = LorroRo.NewClassSesssion(Board, entry.Room, new IFileUploaderImpl(), room);
-            session.Open();
+            Lesson = LorroRo.NewClassSesssion(Board, entry.Room, new IFileUploaderImpl(), room);
+            Lesson.Open();
             Assert.True(Ui.Until(() => room.Synced), "board synced");
         }
 
         public static void Leave()
         {
-            if (session == null) return;
-            session.Close();
-            session = null;
+            if (Lesson == null) return;
+            Lesson.Close();
+            Lesson = null;
             Thread.Sleep(500); // the leave is reported in the background: till then the teacher counts as in a lesson (busy for Q&A)
         }
     }
@@ -303,13 +311,16 @@ namespace YxFudao.Tests
     // The board with the user's pen on it.
     public class Board : DrawBoard
     {
-        public Board() : base(new Size(960, 720), 0, null) { Size = new Size(960, 720); SwitchToDrawLineState(Color.Black, 6); }
+        public volatile bool OffThread; // changed from another thread than its window's
+        public Board() : base(new Size(960, 720), 0, null) { Size = new Size(960, 720); SwitchToDrawLineState(Color.Black, 6); CreateHandle(); }
         private static MouseEventArgs At(int x, int y) { return new MouseEventArgs(MouseButtons.Left, 1, x, y, 0); }
-        public void Stroke(int y) { OnMouseDown(At(100, y)); OnMouseMove(At(300, y)); OnMouseUp(At(300, y)); }
-        public bool HasInk(int y)
+        public void Stroke(int y) { Invoke(new Action(() => { OnMouseDown(At(100, y)); OnMouseMove(At(300, y)); OnMouseUp(At(300, y)); })); }
+        public bool HasInk(int y) { return Color.FromArgb(Pixel(200, y, CaptureCanvasLevel.UIPenCacheCanvas)).A > 0; }
+        public int Pixel(int x, int y, CaptureCanvasLevel level = CaptureCanvasLevel.ALLLevel)
         {
-            using (var shot = (Bitmap)GetCurVisibleBoardImageMeta(CaptureCanvasLevel.UIPenCacheCanvas).srcImg) return shot.GetPixel(200, y).A > 0;
+            return (int)Invoke(new Func<int>(() => { using (var shot = (Bitmap)GetCurVisibleBoardImageMeta(level).srcImg) return shot.GetPixel(x, y - ScrollValue).ToArgb(); }));
         }
+        protected override void OnInvalidated(InvalidateEventArgs e) { if (InvokeRequired) OffThread = true; base.OnInvalidated(e); }
     }
 
     public class Room : ClassSessionListener
