@@ -24,6 +24,8 @@ using YxFudao_PC.ProcessV2.OrderClass;
 using YxFudao_PC.ProcessV2.Playback;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.UtilityHelper;
+using YxFudao_PC.ComponentV2.VertifyQuestion;
+using YxFudao_PC.View;
 using YxFudao_PC.VersionController;
 using Constants = YxFudao_PC.ProcessV2.Common.Constants;
 using ErrorCode = YxFudao_PC.SynerelApi.ErrorCode;
@@ -165,21 +167,32 @@ namespace YxFudao.Tests
         }
 
         [Fact]
-        public void QuestionTest_TeacherAnswersAndSubmits_TheRecordIsListed()
+        public void QuestionTest_TeacherAnswersAndSubmits_TheReportShowsAndTheRecordIsListed()
         {
             Session.Login("teacher1", "teacher123", UserType.teacher);
-            // 答题测试: the start button needs this status; the test page then asks for 20 questions and shows their pictures
-            var status = (GetTeacherVertifyStatusData)TeacherFlatApi.GetTeacherVertifyStatus().finaleObj;
-            Assert.True(status.authStatus == 2 && !status.examStatus);
-            Assert.Equal(ErrorCode.SUCCESS, TeacherFlatApi.GetRandomTestingQuestions(new GetRandomTestQuestion { questionsNum = 20 }).CurrentErrorType);
-            List<Questions> questions = TeacherVertifyBll.GetRadonTestQuestionInfo();
-            Assert.Equal(Enumerable.Range(1, 20), questions.Select(q => q.indexQuestion));
-            using (MemoryStream picture = YxFudao_PC.UtilityHelper.Utility.DownLoadFileToMemoryStream(questions[0].url)) Assert.NotNull(picture);
-
-            // all answered right but the first; the sheet is posted as the submit button does
-            questions.ForEach(q => q.teaAns = q == questions[0] ? new List<string> { "X" } : new List<string>(q.answers));
-            var sheet = new PostQuestionStatus { accuracy = 19 / 20.0, answers = questions.Select(q => q.GetUploadAnswer()).ToList() };
-            Assert.Equal(ErrorCode.SUCCESS, TeacherFlatApi.PostTestingQuestionStatus(sheet).CurrentErrorType);
+            // 更多 → 答题测试: 开始测试 shows for the status that lets the teacher start; the test page asks for 20
+            // questions and their pictures; all answered right but the first, 提交 shows the report in the same window
+            var form = new VertifyQuestionTestForm();
+            bool reportShown = false;
+            int ticks = 0;
+            var poll = new System.Windows.Forms.Timer { Interval = 100 };
+            poll.Tick += (s, e) =>
+            {
+                var test = (VertifyControl)form.Controls.Find("VertifyControl", true).FirstOrDefault();
+                if (form.Controls.Find("VertifyReport", true).Any()) { reportShown = form.Visible; form.Close(); }
+                else if (test == null) form.Controls.Find("startTestList", true)[0].Controls.OfType<Button>().Single().PerformClick();
+                else if (test.Controls.Find("tb_questionId", true)[0].Controls.Count == 20
+                    && ((PictureBox)test.Controls.Find("QuestionPic", true)[0]).Image != null)
+                {
+                    test.questionMetaList.ForEach(q => q.teaAns = q.indexQuestion == 1 ? new List<string> { "X" } : new List<string>(q.answers));
+                    ((Button)test.Controls.Find("btnSubmit", true)[0]).PerformClick();
+                }
+                if (++ticks > 300) form.Close();
+            };
+            form.Shown += (s, e) => poll.Start();
+            form.ShowDialog();
+            poll.Dispose();
+            Assert.True(reportShown);
 
             Assert.Equal(ErrorCode.SUCCESS, TeacherFlatApi.GetTestingRecord().CurrentErrorType);
             Records record = TeacherVertifyBll.GetTestingQuestionForTeacher().Last();

@@ -1,6 +1,8 @@
 // Stands in for the missing VertifyQuestionTestForm, the "答题测试" (teacher qualification test) window
 // of the teacher left menu, written from its caller (TeacherLeftMune: new, StartPosition,
-// ShowDialog): a dialog hosting the test pages, which start at VertifySetting.
+// ShowDialog): a dialog hosting the test pages, which start at VertifySetting. The pages follow one another
+// inside it (提交 puts the report over the test, 再次测试 a new test), so a button of the pages
+// doesn't end the dialog: 提交 and 再次测试 carry DialogResult.Cancel from their designers.
 using System.Windows.Forms;
 using YxFudao_PC.View;
 
@@ -15,7 +17,17 @@ namespace YxFudao_PC.ComponentV2.VertifyQuestion
 
         public VertifyQuestionTestForm()
         {
+            this.ControlAdded += keepPagesOpen;
             InitializeComponent();
+        }
+
+        private void keepPagesOpen(object sender, ControlEventArgs e)
+        {
+            if (e.Control is IButtonControl button)
+                button.DialogResult = DialogResult.None;
+            e.Control.ControlAdded += keepPagesOpen;
+            foreach (Control child in e.Control.Controls)
+                keepPagesOpen(e.Control, new ControlEventArgs(child));
         }
 
         private void InitializeComponent()
