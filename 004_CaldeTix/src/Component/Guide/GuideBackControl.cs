@@ -1,4 +1,6 @@
+using System;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using TalveLix.Component;
 
@@ -8,7 +10,9 @@ namespace CaldeTix.Component.Guide
     /// Stand-in for the kit's bubble layer of the general classroom guide (GuideBackground). It is a
     /// transparent window laid over the dim overlay, with the same location and size, that shows a
     /// GeneralBubleCtrl next to the area the overlay highlights at each stage. Clicks on the
-    /// transparent part fall through to the overlay, which advances the stages.
+    /// transparent part fall through to the overlay, which advances the stages. Mono neither hides the
+    /// TransparencyKey colour nor lets clicks through it, and keeps an owned form above its owner only through a
+    /// window manager: there the layer is cut to its bubble (SetWindowRgn) and raised over the overlay.
     /// </summary>
     public class GuideBackControl : Form
     {
@@ -33,6 +37,32 @@ namespace CaldeTix.Component.Guide
             buble.ShowCloseBtn = false;
             buble.Size = new Size(227, 63);
             this.Controls.Add(buble);
+            buble.LocationChanged += (s, e) => fitToBuble();
+            buble.VisibleChanged += (s, e) => fitToBuble();
+        }
+
+        [DllImport("gdi32")]
+        private static extern IntPtr CreateRectRgn(int left, int top, int right, int bottom);
+        [DllImport("user32")]
+        private static extern int SetWindowRgn(IntPtr hwnd, IntPtr region, bool redraw);
+
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            fitToBuble();
+        }
+
+        /// <summary>Run once the overlay has handled its show or click, so the layer ends above it.</summary>
+        private void fitToBuble()
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT || !IsHandleCreated) return;
+            BeginInvoke((MethodInvoker)delegate
+            {
+                if (IsDisposed) return;
+                Rectangle r = buble.Visible ? buble.Bounds : Rectangle.Empty;
+                SetWindowRgn(Handle, CreateRectRgn(r.Left, r.Top, r.Right, r.Bottom), true);
+                BringToFront();
+            });
         }
 
         /// <summary>
