@@ -690,6 +690,8 @@ namespace YxFudao_PC.View.ClassRoom_new
                         YxLogger.Warn("image is null");
                         return;
                     }
+                    // The board draws the page's own image; a courseware page comes with its file path only.
+                    meta.insertImgMeta.srcImg = image;
                     string localpath = Path.Combine(SysSettingBll.g_TmpdataRootPath, Guid.NewGuid().ToString());
                     // Images wider or taller than 2000 px are saved as JPEG, smaller ones as PNG.
                     // The extension is appended to the GUID name only after the format is chosen.
