@@ -210,9 +210,8 @@ namespace LocalBackend
             {
                 JsonObject t = Store.User(r.A("teacher"));
                 if (t == null || J.S(t, "role") != "teacher") return Err(1006, "NOT_FOUND: no such teacher");
-                int status = TeacherOnlineStatus(t);
-                if (status == 0) return Err(1009, "the teacher is offline");
-                if (status == 3) return Err(1008, "OCCUPIED: the teacher is in a lesson");
+                // An offline teacher is the RTM invitation's to tell (peer offline); a teacher in a lesson clashes (3005).
+                if (TeacherOnlineStatus(t) == 3) return Err(3005, "QA_SESSION_CONFLICT: the teacher is in a lesson");
                 return Ok(new JsonObject());
             });
             Map("POST", "/qa/create-lesson", Auth.Core, r =>

@@ -195,7 +195,7 @@ namespace YxFudao.Tests
         }
 
         [Fact]
-        public void QACall_RefusedByTheTeacher_OrToAnOfflineTeacher_FailsWithItsReason()
+        public void QACall_RefusedByTheTeacher_OrToABusyOrOfflineTeacher_FailsWithItsReason()
         {
             Session.Login("teacher1", "teacher123", UserType.teacher);
             var ringing = new Ringing();
@@ -209,8 +209,16 @@ namespace YxFudao.Tests
                 ClassVersionManager.Instance.RefuseDail();
                 Assert.Equal(((int)ClassCallStartErrorCode.CALLER_USER_REFUSED).ToString(), backend.Student.Run(Dialer.Outcome));
 
-                backend.Student.Run(Dialer.Dial, "teacher2"); // not signed in: the Q&A check refuses before any ringing
-                Assert.Equal(((int)ClassCallStartErrorCode.CHECK_CALL_ERROR).ToString(), backend.Student.Run(Dialer.Outcome));
+                Classroom.Enter(); // in a lesson: the Q&A check refuses before any ringing
+                try
+                {
+                    backend.Student.Run(Dialer.Dial, "teacher1");
+                    Assert.Equal(((int)ClassCallStartErrorCode.QA_SESSION_CONFLICT).ToString(), backend.Student.Run(Dialer.Outcome));
+                }
+                finally { Classroom.Leave(); }
+
+                backend.Student.Run(Dialer.Dial, "teacher2"); // not signed in: the invitation finds no peer
+                Assert.Equal(((int)ClassCallStartErrorCode.CALLER_USER_NOT_RESPONDING).ToString(), backend.Student.Run(Dialer.Outcome));
             }
             finally { LorroRo.RemoveOnReceiveDialListener(ringing); }
         }
