@@ -268,10 +268,11 @@ namespace LocalBackend
             });
             Map("GET", "/v1/authentication/random-testing-questions", Auth.Session, r =>
             {
-                // The questions' pictures, stored as a path on this host ("/ks3/..."), as full URLs.
+                // The questions' and their analyses' pictures, stored as a path on this host ("/ks3/..."), as full URLs.
                 JsonNode set = ReadOnly("testingQuestions", new JsonObject());
                 foreach (JsonObject q in (set["questions"] as JsonArray ?? new JsonArray()).OfType<JsonObject>())
-                    if (J.S(q, "url").StartsWith("/")) q["url"] = r.Base + J.S(q, "url");
+                    foreach (string k in new[] { "url", "analysis" })
+                        if (J.S(q, k).StartsWith("/")) q[k] = r.Base + J.S(q, k);
                 return Ok(set);
             });
             Map("POST", "/v1/authentication/testing-questions-status", Auth.Session, r =>

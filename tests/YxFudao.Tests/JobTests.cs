@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using FenvaTix.Core;
@@ -171,15 +172,26 @@ namespace YxFudao.Tests
         {
             Session.Login("teacher1", "teacher123", UserType.teacher);
             // 更多 → 答题测试: 开始测试 shows for the status that lets the teacher start; the test page asks for 20
-            // questions and their pictures; all answered right but the first, 提交 shows the report in the same window
+            // questions and their pictures; all answered right but the first, 提交 shows the report in the same window;
+            // a click on the report's first question shows its analysis' picture (题目解析)
             var form = new VertifyQuestionTestForm();
-            bool reportShown = false;
+            bool reportShown = false, analysisShown = false;
             int ticks = 0;
             var poll = new System.Windows.Forms.Timer { Interval = 100 };
             poll.Tick += (s, e) =>
             {
                 var test = (VertifyControl)form.Controls.Find("VertifyControl", true).FirstOrDefault();
-                if (form.Controls.Find("VertifyReport", true).Any()) { reportShown = form.Visible; form.Close(); }
+                var report = form.Controls.Find("VertifyReport", true).FirstOrDefault();
+                if (report != null)
+                {
+                    if (((PictureBox)report.Controls.Find("picBox_AnswerDetail", true)[0]).Image != null) { analysisShown = true; form.Close(); }
+                    else if (!reportShown)
+                    {
+                        reportShown = form.Visible;
+                        var first = report.Controls.Find("tb_ReportQuestionId", true)[0].Controls["1"].Controls["panel_qid"];
+                        typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(first, new object[] { EventArgs.Empty });
+                    }
+                }
                 else if (test == null) form.Controls.Find("startTestList", true)[0].Controls.OfType<Button>().Single().PerformClick();
                 else if (test.Controls.Find("tb_questionId", true)[0].Controls.Count == 20
                     && ((PictureBox)test.Controls.Find("QuestionPic", true)[0]).Image != null)
@@ -193,6 +205,7 @@ namespace YxFudao.Tests
             form.ShowDialog();
             poll.Dispose();
             Assert.True(reportShown);
+            Assert.True(analysisShown);
 
             Assert.Equal(ErrorCode.SUCCESS, TeacherFlatApi.GetTestingRecord().CurrentErrorType);
             Records record = TeacherVertifyBll.GetTestingQuestionForTeacher().Last();
