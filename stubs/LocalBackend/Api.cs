@@ -276,13 +276,15 @@ namespace LocalBackend
             });
             Map("POST", "/v1/authentication/testing-questions-status", Auth.Session, r =>
             {
-                // Each answer sheet {accuracy, answers} is kept with its time, as one of the user's test records.
+                // Each answer sheet {accuracy, answers} is kept with its time, as one of the user's test records;
+                // a sheet whose accuracy (right / total) reaches the client's pass mark 0.8 (已过关) passes the test.
                 JsonObject sheet = J.Clone(r.Json).AsObject();
                 sheet["time"] = J.NowMs();
                 lock (Store.Lock)
                 {
                     if (!(r.S.User["testingRecords"] is JsonArray records)) r.S.User["testingRecords"] = records = new JsonArray();
                     records.Add(sheet);
+                    if ((double?)sheet["accuracy"] >= 0.8) (r.S.User["sectionStatus"] ??= new JsonObject())["examStatus"] = true;
                 }
                 Store.Save();
                 return Ok(new JsonObject());
