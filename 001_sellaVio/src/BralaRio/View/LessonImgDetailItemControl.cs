@@ -234,6 +234,9 @@ namespace YxFudao_PC.View
             this.flp_body.Visible = true;
             this.lbl_Body.Text = "图片加载中...";
             this.pic_box.Visible = false;
+            // A viewer sets its first page while still hidden. The handle is made here, on the UI
+            // thread, so the worker's SetImage sees InvokeRequired and does not run on its own thread.
+            IntPtr handle = this.Handle;
             //工作线程下载图片
             BackgroundWorker bg = new BackgroundWorker();
             bg.DoWork += delegate (object s, DoWorkEventArgs r)
