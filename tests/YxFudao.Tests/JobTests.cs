@@ -176,7 +176,7 @@ namespace YxFudao.Tests
             // a click on the report's first question shows its analysis' picture (题目解析)
             var form = new VertifyQuestionTestForm();
             bool reportShown = false, analysisShown = false;
-            int ticks = 0;
+            int ticks = 0, submitted = 0;
             var poll = new System.Windows.Forms.Timer { Interval = 100 };
             poll.Tick += (s, e) =>
             {
@@ -184,7 +184,8 @@ namespace YxFudao.Tests
                 var report = form.Controls.Find("VertifyReport", true).FirstOrDefault();
                 if (report != null)
                 {
-                    if (((PictureBox)report.Controls.Find("picBox_AnswerDetail", true)[0]).Image != null) { analysisShown = true; form.Close(); }
+                    // closed once the submit's 2 s toast has closed itself on this thread
+                    if (((PictureBox)report.Controls.Find("picBox_AnswerDetail", true)[0]).Image != null) { analysisShown = true; if (ticks > submitted + 25) form.Close(); }
                     else if (!reportShown)
                     {
                         reportShown = form.Visible;
@@ -198,6 +199,7 @@ namespace YxFudao.Tests
                 {
                     test.questionMetaList.ForEach(q => q.teaAns = q.indexQuestion == 1 ? new List<string> { "X" } : new List<string>(q.answers));
                     ((Button)test.Controls.Find("btnSubmit", true)[0]).PerformClick();
+                    submitted = ticks;
                 }
                 if (++ticks > 300) form.Close();
             };
