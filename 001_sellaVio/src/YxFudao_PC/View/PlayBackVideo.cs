@@ -1076,7 +1076,7 @@ namespace YxFudao_PC.View
         {
             System.Drawing.Brush curBrush = System.Drawing.Brushes.White;
             // An empty comment is replaced by the gray default text before painting.
-            if (teaJudgement == "")
+            if (teaJudgement == "" || teaJudgement == teaJudgementDefault)
             {
                 teaJudgement = teaJudgementDefault;
                 curBrush = brushDefault;
@@ -1097,7 +1097,7 @@ namespace YxFudao_PC.View
         private void updateStuJudegement()
         {
             System.Drawing.Brush curBrush = System.Drawing.Brushes.White;
-            if (stuJudgement == "")
+            if (stuJudgement == "" || stuJudgement == stuJudgementDefault)
             {
                 stuJudgement = stuJudgementDefault;
                 curBrush = brushDefault;
@@ -1111,6 +1111,17 @@ namespace YxFudao_PC.View
             System.Drawing.Graphics g = panelStu.CreateGraphics();
             paintJudegment(stuJudgement, g, curBrush);
             g.Dispose();
+        }
+
+        private void panelTea_Paint(object sender, PaintEventArgs e)
+        {
+            // The panel's own paint clears what was drawn before it was shown; the comment is drawn again.
+            updateTeaJudegement();
+        }
+
+        private void panelStu_Paint(object sender, PaintEventArgs e)
+        {
+            updateStuJudegement();
         }
         /// <summary>
         /// 绘制备注/评价文字
@@ -1756,6 +1767,7 @@ namespace YxFudao_PC.View
             this.panelTea.Name = "panelTea";
             this.panelTea.Size = new System.Drawing.Size(305, 54);
             this.panelTea.TabIndex = 9;
+            this.panelTea.Paint += new System.Windows.Forms.PaintEventHandler(this.panelTea_Paint);
             // 
             // panelStu
             // 
@@ -1765,6 +1777,7 @@ namespace YxFudao_PC.View
             this.panelStu.Name = "panelStu";
             this.panelStu.Size = new System.Drawing.Size(306, 54);
             this.panelStu.TabIndex = 10;
+            this.panelStu.Paint += new System.Windows.Forms.PaintEventHandler(this.panelStu_Paint);
             // 
             // tableLayoutPanel1
             // 
