@@ -206,9 +206,9 @@ namespace YxFudao_PC.ComponentV2.NewForm
             currentSelectTabIndex = index;
             tabMiddle.TabSelectPage(index);
 
-            // Index 1 of the student menu is the order-class tab (tabNames[1]), which is reset
-            // every time it is chosen. This index must follow the tab order in initStudentLayout.
-            if(userType == UserType.student && index == 1)
+            // Index 1 of the student menu (the parent's too) is the order-class tab (tabNames[1]),
+            // which is reset every time it is chosen. This index must follow the tab order in initStudentLayout.
+            if(userType != UserType.teacher && index == 1)
             {
                 ucOrderClass oc = modules[Constants.StudentOrderClass] as ucOrderClass;
                 oc.Reset();
