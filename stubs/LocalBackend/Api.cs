@@ -197,12 +197,19 @@ namespace LocalBackend
             {
                 PlaybackNote(r, "usedPictures");
                 JsonObject pic = J.Clone(r.Json).AsObject();
-                pic["picId"] = Store.NewId("pic");
+                // InfoModePicture's shape: the clients keep its id as the picture id of the later picture-info PATCH.
+                pic["id"] = Store.NewId("pic");
                 return Ok(pic);
             });
             Map("PATCH", "/v1/session-resource/{picId}/picture-info", Auth.Session, r =>
             {
-                lock (Store.Lock) Store.Obj("pictureInfo")[r.P[0]] = J.Clone(r.Json);
+                lock (Store.Lock)
+                {
+                    // A PATCH changes only the fields it sends: the teacher's time range and score come in separate requests.
+                    JsonObject info = Store.Obj("pictureInfo")[r.P[0]] as JsonObject;
+                    if (info == null) Store.Obj("pictureInfo")[r.P[0]] = info = new JsonObject();
+                    foreach (var kv in J.Clone(r.Json).AsObject().ToList()) info[kv.Key] = J.Clone(kv.Value);
+                }
                 Store.Save();
                 JsonObject res = J.Clone(r.Json).AsObject();
                 res["picId"] = r.P[0];

@@ -40,7 +40,7 @@ namespace CaldeTix.Component.Score
             {
                 RadioButton rb = new RadioButton();
                 rb.AutoSize = false;
-                rb.Size = new Size(300, 26);
+                rb.Size = new Size(300, 22);
                 rb.Text = ScoreTexts[i];
                 rb.Tag = i;
                 rb.CheckedChanged += (s, e) =>

@@ -896,7 +896,7 @@ namespace CaldeTix.Process.WhiteBoard
             // stamps endTime.
             if (index == -1)
             {
-                currentScoreIndexMode.endTime = (int)TimeHelper.GetTimeStampMs(DateTime.Now);
+                currentScoreIndexMode.endTime = TimeHelper.GetTimeStampMs(DateTime.Now);
                 currentScoreIndexMode.hasScore = true;
                 currentScoreIndexMode.teacherScoreValue = scoreValue;
                 currentScoreIndexMode.teacherMarkInfo = mark;

@@ -14,6 +14,7 @@
 // which ends the lesson on the server; each side gets the older board's rating.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Threading.Tasks;
@@ -647,6 +648,12 @@ namespace YxFudao_PC.ComponentV2.NewForm
             if (isLeaving) return;
             // The lesson's length so far, for the kit's end-of-lesson tips and the rating.
             classTotalSecond = roomState.duration;
+            // The teacher's 在线 list (the kit's ucMemberList) follows the room's members.
+            List<ClientInfo> members = new List<ClientInfo> { roomState.clientInfo };
+            if (roomState.othersClientInfo != null) members.AddRange(roomState.othersClientInfo);
+            foreach (string name in new[] { roomInfo.lessonInfo.teacherUsername, roomInfo.lessonInfo.studentUsername })
+                if (!members.Exists(m => m != null && m.username == name)) UIMessageDisptcher.Instance.PushMessage(KitConstants.LIST_REMOVE_USER, name);
+            foreach (ClientInfo m in members) UIMessageDisptcher.Instance.PushMessage(KitConstants.LIST_UPDATE_USER, m);
             WhiteBoardManager.GetInstance().showEndClassTip(roomState.duration / 60);
         }
 
@@ -734,7 +741,8 @@ namespace YxFudao_PC.ComponentV2.NewForm
             this.pnlTop.Height = 38;
             this.pnlTop.Controls.Add(this.lblTitle);
             this.pnlTop.Controls.Add(this.btnChat);
-            this.pnlTop.Controls.Add(this.btnRes);
+            // The kit builds its resource board for students only (DrawBoardRightContainer).
+            if (Global.utype == SynerelApi.UserType.student) this.pnlTop.Controls.Add(this.btnRes);
             this.pnlTop.Controls.Add(this.btnUploadLog);
             this.pnlTop.Controls.Add(this.btnMin);
             this.pnlTop.Controls.Add(this.btnExit);
