@@ -24,6 +24,10 @@ namespace YxFudao_PC.ComponentV2.IM
         {
             InitializeComponent();
             resourceMain.ResourceSelectedCallBack += ResourceMain_ResourceSelectedCallBack;
+            // The picker's own close button ends the dialog, as a choice does.
+            resourceMain.CloseHanlder += (s, e) => this.DialogResult = DialogResult.Cancel;
+            // Mono's ShowDialog disables every other form, the hosted picker (TopLevel = false) too.
+            this.Shown += (s, e) => resourceMain.Enabled = true;
         }
 
         private void ResourceMain_ResourceSelectedCallBack(TeacherResource res)
