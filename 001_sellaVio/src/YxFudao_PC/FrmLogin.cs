@@ -395,9 +395,18 @@ namespace YxFudao_PC
                         }
                     }
                     // Only the picture-check success callback in this class sets DialogResult, and
-                    // it sets OK. Processing of the result stops here only when the form's
-                    // DialogResult is No; every other value falls through to the code checks
-                    // below.
+                    // it sets OK: the login is then sent again with the captcha answer, and that
+                    // run's result is handled instead. Processing of the result stops here only
+                    // when the form's DialogResult is No; every other value falls through to the
+                    // code checks below.
+                    if(DialogResult == DialogResult.OK) //验证通过，继续登录
+                    {
+                        DialogResult = DialogResult.None;
+                        Global.g_oLoginSessionData.reCaptcha = Global.reCaptcha;
+                        Global.g_oLoginSessionData.captchaId = Global.captchaId;
+                        LoginWorker.RunWorkerAsync(_loginParam);
+                        return;
+                    }
                     if(DialogResult == DialogResult.No) //取消验证
                     {
                         return;
@@ -693,8 +702,8 @@ namespace YxFudao_PC
                 else
                 {
                     BtnLoginStateSetCancel();
-                    // Setting OK here keeps the completion handler from stopping at its
-                    // DialogResult.No check.
+                    // Setting OK here makes the completion handler send the login again with
+                    // the captcha answer.
                     DialogResult = DialogResult.OK;
                 }
 
