@@ -462,6 +462,7 @@ namespace LocalBackend
                 .Where(u => subject <= 0 || J.I(u, "subject") == subject)
                 .Where(u => grade <= 0 || (u["gradeLevels"] as JsonArray ?? new JsonArray()).Any(g => J.T(g) == grade.ToString()))
                 .Where(u => search.Length == 0 || J.S(u, "familyName").Contains(search) || J.S(u, "name").Contains(search) || J.S(u, "username").Contains(search))
+                .Where(u => r.Q["isTYTeacher"] != "true" || Store.Lessons.Any(l => J.S(l, "teacherId") == J.S(u, "id") && J.S(l, "studentId") == J.S(st, "id") && J.I(l, "lessonType") == 1))
                 .ToList();
             return Ok(J.ToArray(teachers.Skip(start).Take(limit).Select(t => (JsonNode)new JsonObject
             {

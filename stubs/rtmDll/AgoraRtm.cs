@@ -53,6 +53,7 @@ namespace rtmDll
         private long nextMsgId;
         private string remoteCaller;
         private string remoteChannel;
+        private Timer remoteExpire;
         private volatile bool disposed;
 
         public int init(string appId)
@@ -283,7 +284,7 @@ namespace rtmDll
                     bool expired;
                     lock (sync) expired = pendingInvitations.Remove(calleeId);
                     t.Dispose();
-                    if (expired && onLocalInvitationFailure != null) onLocalInvitationFailure(calleeId, ch, T_LOCAL_INVITATION_ERR_CODE.LOCAL_INVITATION_ERR_PEER_NO_RESPONSE);
+                    if (expired && onLocalInvitationFailure != null) onLocalInvitationFailure(calleeId, ch, T_LOCAL_INVITATION_ERR_CODE.LOCAL_INVITATION_ERR_INVITATION_EXPIRE);
                 }, null, InvitationExpireMs, Timeout.Infinite);
                 pendingInvitations[calleeId] = t;
                 pendingChannels[calleeId] = ch;
@@ -374,7 +375,17 @@ namespace rtmDll
             switch (type)
             {
                 case "invitation":
-                    lock (sync) { remoteCaller = from; remoteChannel = ch; }
+                    // The callee's side of the expiry: the invitation nobody answered fails here too.
+                    Timer expire = null;
+                    expire = new Timer(delegate
+                    {
+                        bool expired;
+                        lock (sync) { expired = remoteExpire == expire && remoteCaller == from; if (expired) { remoteCaller = null; remoteChannel = null; } }
+                        expire.Dispose();
+                        if (expired && onRemoteInvitationFailure != null) onRemoteInvitationFailure(from, ch, T_REMOTE_INVITATION_ERR_CODE.REMOTE_INVITATION_ERR_INVITATION_EXPIRE);
+                    }, null, Timeout.Infinite, Timeout.Infinite);
+                    lock (sync) { remoteCaller = from; remoteChannel = ch; remoteExpire = expire; }
+                    expire.Change(InvitationExpireMs, Timeout.Infinite);
                     if (onRemoteInvitationReceived != null) onRemoteInvitationReceived(from, ch, content);
                     break;
                 case "invitation_cancel":

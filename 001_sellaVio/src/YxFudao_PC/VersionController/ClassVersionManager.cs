@@ -23,6 +23,8 @@ namespace YxFudao_PC.VersionController
         public const int ClassVersionNewUi = 2;
         /// <summary>How long a call may take to start, in milliseconds.</summary>
         private const int CallTimeoutMs = 60 * 1000;
+        /// <summary>A Q&A dial's: the check and the join besides the invitation's 60 s ring, after which the teacher has not answered.</summary>
+        private const int DialTimeoutMs = 90 * 1000;
 
         private static ClassVersionManager instance = null;
         private static readonly object lockObj = new object();
@@ -170,7 +172,7 @@ namespace YxFudao_PC.VersionController
             AssignCallPeer(teacher);
             dialCall = LorroRo.Dial(teacher);
             RunOnUi(onCalling);
-            StartCall(dialCall, ClassVersionOldUi, onSuccess, onFail);
+            StartCall(dialCall, ClassVersionOldUi, onSuccess, onFail, false).Start(DialTimeoutMs);
         }
 
         /// <summary>Student: hangs up the outgoing dial.</summary>
