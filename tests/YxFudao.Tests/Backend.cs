@@ -30,6 +30,8 @@ namespace YxFudao.Tests
         public Backend()
         {
             Session.KeepTestConfig();
+            // as Program.Main has it: an exception on a UI thread (Mono's paint fails now and then) is logged and the form goes on
+            Application.ThreadException += (s, e) => Console.WriteLine(e.Exception);
             // another test run on this machine holds the ports: wait for it to end (CI runs one at a time)
             for (int i = 0; i < 600 && Answers(); i++) Thread.Sleep(200);
             string dll = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory,

@@ -180,8 +180,10 @@ namespace YxFudao.Tests
             var poll = new System.Windows.Forms.Timer { Interval = 100 };
             poll.Tick += (s, e) =>
             {
-                var test = (VertifyControl)form.Controls.Find("VertifyControl", true).FirstOrDefault();
-                var report = form.Controls.Find("VertifyReport", true).FirstOrDefault();
+                // a search that meets the program's workers changing the controls waits for the next tick
+                VertifyControl test; Control report;
+                try { test = (VertifyControl)form.Controls.Find("VertifyControl", true).FirstOrDefault(); report = form.Controls.Find("VertifyReport", true).FirstOrDefault(); }
+                catch (InvalidOperationException) { return; }
                 if (report != null)
                 {
                     // closed once the submit's 2 s toast has closed itself on this thread
