@@ -449,7 +449,7 @@ namespace YxFudao_PC.View.ClassRoom_new
             // request; its result is not used.
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += delegate {
-                SynerelApi.FudaoBeApi.PostQUAVIRIXTaskOperation(SynerelApi.TaskActionType.课程表扬);
+                SynerelApi.TeacherFlatApi.PostQUAVIRIXSessionIdPraise(sessionPraise);
             };
             worker.RunWorkerAsync();
         }
@@ -612,7 +612,7 @@ namespace YxFudao_PC.View.ClassRoom_new
             sessionIdThanks.rewardType = gifitem.rewardType;
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += delegate {
-                SynerelApi.HttpResponseResult apiresult = SynerelApi.FudaoBeApi.PostQUAVIRIXTaskOperation(SynerelApi.TaskActionType.课程感谢);
+                SynerelApi.HttpResponseResult apiresult = SynerelApi.FudaoBeApi.PostQUAVIRIXSessionIdThanks(sessionIdThanks);
             };
             worker.RunWorkerAsync();
         }
