@@ -85,6 +85,17 @@ namespace YxFudao.Tests
         }
 
         [Fact]
+        public void QuestionTest_ASecondSubmitOfOneSheetCountsItsRightAnswersOnce()
+        {
+            // 答题测试's confirm box stays open after 提交, so one sheet can be submitted twice: 10 of 20 right is 50% both times
+            var test = (YxFudao_PC.View.VertifyControl)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(YxFudao_PC.View.VertifyControl));
+            test.questionMetaList = Enumerable.Range(1, 20).Select(i => new Questions { indexQuestion = i, answers = new List<string> { "A" }, teaAns = new List<string> { i <= 10 ? "A" : "B" } }).ToList();
+            var calculate = typeof(YxFudao_PC.View.VertifyControl).GetMethod("CalculateAccuracy", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            calculate.Invoke(test, null);
+            Assert.Equal(0.5, (double)calculate.Invoke(test, null));
+        }
+
+        [Fact]
         public void LoadingOverlay_TwoListsLoadingAtOnce_EachShownOverlayIsClosed()
         {
             // ucResource reloads two lists at once, each list's worker showing and closing the one overlay

@@ -417,6 +417,7 @@ namespace YxFudao_PC.View {
 		/// </summary>
 		private double CalculateAccuracy() {
 			Questions question;
+			rightNum = 0;
 			for (int i = 1; i <= 20; i++) {
 				question = questionMetaList.Find(p => (p.indexQuestion == i));
 				string ans1;

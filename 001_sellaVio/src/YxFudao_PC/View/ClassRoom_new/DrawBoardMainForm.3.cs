@@ -715,6 +715,7 @@ namespace YxFudao_PC.View.ClassRoom_new
             else
             {
                 //1.直接同步图片
+                meta.insertImgMeta.targetRect.Offset(0, whiteBoard.DrawBottom - meta.insertImgMeta.targetRect.Top);
                 classSession.Whiteborad().DrawImageURL(meta.insertImgMeta, meta.m_sUrl, ImageDrawType.BOTH);
             }
             // Runs for every role after the image has been sent.
