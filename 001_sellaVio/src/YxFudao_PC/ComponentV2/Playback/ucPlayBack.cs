@@ -68,6 +68,7 @@ namespace YxFudao_PC.ComponentV2.Playback
             tabClassStyle.SelectIndex = 0;
             currentLessonType = CourseType.AllLesson;
             currentSubject = Subject.CHINESE;
+            currentPage = 1;
             // Every control in pnlSubject is a BaseButton2. The selection goes back to Chinese to
             // match currentSubject.
             for (int i = 0; i < pnlSubject.Controls.Count; i++)
