@@ -65,6 +65,7 @@ namespace YxFudao_PC.ComponentV2.Playback
             }
 
             pnlSubject.Visible = true;
+            hideSubject(false);
             tabClassStyle.SelectIndex = 0;
             currentLessonType = CourseType.AllLesson;
             currentSubject = Subject.CHINESE;
