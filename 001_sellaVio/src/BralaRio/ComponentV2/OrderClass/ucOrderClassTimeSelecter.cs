@@ -761,7 +761,7 @@ namespace YxFudao_PC.ComponentV2.OrderClass
                     }
                 }
             }
-            if (item.Index < currentorderTimeItems.Count - 2)
+            if (item.Index < currentorderTimeItems.Count - 1)
             {
                 if (currentorderTimeItems[item.Index + 1].State == 2)
                 {
