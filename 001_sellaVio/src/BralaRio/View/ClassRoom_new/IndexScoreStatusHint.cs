@@ -134,6 +134,17 @@ namespace YxFudao_PC.View.ClassRoom_new
 			{
 				FrmScore frmScore = new FrmScore();
 				frmScore.SetFrmScoreIndex(scoreHint);
+				// The picked score goes on the page's model and to the server, as the board's own
+				// score button does.
+				frmScore.ScoreValDelegateCallBack += (int val) =>
+				{
+					scoreHint.hasScore = true;
+					scoreHint.teacherScoreValue = val;
+					if (scoreHint.CanPostSocreVal() && TeacherFlatApi.PatchCollectPicInfo(scoreHint.GetCollectPicInfo()).CurrentErrorType == ErrorCode.SUCCESS)
+					{
+						scoreHint.hasPostScoreInfo = true;
+					}
+				};
 				// Only an OK result counts as scored; cancelling leaves the text and button as
 				// they were.
 				if (frmScore.ShowDialog() == DialogResult.OK)
