@@ -174,8 +174,8 @@ namespace YxFudao_PC.ComponentV2.StudentOnlineOrder
             if (isClick)
                 return;
             isClick = true;
-            // "老师" is appended to the teacher name before it is stored.
-            Global.g_peerName = info.Teacher + "老师";
+            // info.Teacher is the list's TeacherShowName, which already ends in "老师".
+            Global.g_peerName = info.Teacher;
             FrmConnecting QAConnectingFrm = new FrmConnecting(Global.utype, info.TeacherAccout, "正在连线老师", "正在建立与老师的连接，等待老师的应答可能需要几分钟，请稍后...");
 
             // Each callback posts through BeginInvoke so the form is touched on the UI thread, and
