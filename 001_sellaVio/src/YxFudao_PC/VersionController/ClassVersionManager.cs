@@ -196,6 +196,7 @@ namespace YxFudao_PC.VersionController
             RefuseDail();
             Global.g_lessonType = SchedulingLessonType.QALESSON;
             AssignCallPeer(student);
+            if (content != null) Global.g_peerName = content.realname;
             YxStaticLoger.Instance.Log(string.Format("receive dial from {0} ({1})", student, content == null ? "" : content.realname));
             receiveCall = StartCall(LorroRo.Accept(student), ClassVersionOldUi, onSuccess, onFail, false);
             RunOnUi(onRinging);
