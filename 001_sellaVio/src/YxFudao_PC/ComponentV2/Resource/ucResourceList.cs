@@ -111,6 +111,9 @@ namespace YxFudao_PC.ComponentV2.Resource
                 case "我的上传":
                     return ResProcessManager.Instance.GetDocList(PageCount, start, search);
                 case "我的讲义":
+                    // A search asks for every match at once (no start/limit is sent): it has no next page.
+                    if (start > 0 && search.Length > 0)
+                        return new ProcessResult() { Code = ResultCode.Sucess, AttachData = new List<ResItemData>() };
                     return ResProcessManager.Instance.GetOnlineJiangyi(PageCount, start, search);
                 case "图片":
                     return ResProcessManager.Instance.GetImageList(PageCount, start, search);
