@@ -1,7 +1,7 @@
 // The chat gate (TCP): frames of an 8-byte header [service 1][group 1][type 2, big-endian][body length 4, big-endian]
 // and a protobuf body. Service 4 (gate): Auth{1 token} -> AuthAck, Heartbeat -> HeartbeatAck, Logout; a second login of
 // the same account elsewhere gets the older connection a KickoutNoti. Service 3 (IM): Auth{1 version, 2 token,
-// 3 deviceInfo, 4 userInfo} -> AuthAck{1 result} and then the messages kept while the user was offline (MsgList);
+// 3 deviceInfo, 4 userInfo} -> AuthAck{1 result} and then the messages kept while the user was offline (a MsgList per sender);
 // MsgItem{1 sender, 2 receiver, 3 content, 4 type, 5 serverTimestamp, 6 serverMsgID, 7 clientMsgID, 8 isRead} is stored,
 // answered with MsgResp{1 res, 2 serverMsgID, 3 clientMsgID, 4 serverTimestamp} and passed to the receiver's
 // connections; MsgDelivered/MsgRead{1 serverMsgIDs} mark the records and are answered (MsgRead also reaches the sender).
@@ -255,7 +255,8 @@ namespace LocalBackend
             Program.Log("im: {0} -> {1} ({2} online connection(s)): {3}", c.Session.Username, J.S(to, "username"), targets.Count, J.S(m, "msgId"));
         }
 
-        /// <summary>The messages to the user that no client of theirs has confirmed yet, as one MsgList.</summary>
+        /// <summary>The messages to the user that no client of theirs has confirmed yet, one MsgList per sender (the client
+        /// files a list under the conversation of its last message).</summary>
         private static void SendPending(Conn c)
         {
             List<JsonObject> pending;
@@ -263,9 +264,12 @@ namespace LocalBackend
                 pending = Store.Arr("messages").OfType<JsonObject>().Where(m => string.Equals(J.S(m, "receiver"), c.Session.Username, StringComparison.OrdinalIgnoreCase) && !J.B(m, "delivered"))
                     .OrderBy(m => J.L(m, "time")).ToList();
             if (pending.Count == 0) return;
-            Proto.W list = new Proto.W();
-            foreach (JsonObject m in pending) list.Bytes(1, MsgItem(m));
-            Send(c, ServiceIm, 2, ImMsgList, list.ToArray());
+            foreach (var bySender in pending.GroupBy(m => J.S(m, "sender"), StringComparer.OrdinalIgnoreCase))
+            {
+                Proto.W list = new Proto.W();
+                foreach (JsonObject m in bySender) list.Bytes(1, MsgItem(m));
+                Send(c, ServiceIm, 2, ImMsgList, list.ToArray());
+            }
             // The client confirms single messages (MsgDelivered), not lists: a list sent counts as delivered.
             lock (Store.Lock) foreach (JsonObject m in pending) m["delivered"] = true;
             Store.Save();
