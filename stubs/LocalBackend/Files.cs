@@ -247,7 +247,8 @@ namespace LocalBackend
             return File.Exists(p) ? new FileInfo(p).Length : 0;
         }
 
-        /// <summary>The resource list; v2 (withCoursewares) also lists the online coursewares, as type 3 items.</summary>
+        /// <summary>The resource list; v2 (withCoursewares) also lists the user's own online coursewares, as type 3 items (a
+        /// student's courseware carries its teacher's favourite and pin).</summary>
         private static object ResourceList(Req r, bool withCoursewares = false)
         {
             int type = r.AI("type", -1);
@@ -255,7 +256,7 @@ namespace LocalBackend
             string search = r.Q["searchContent"] ?? "";
             lock (Store.Lock)
             {
-                var coursewares = !withCoursewares ? Enumerable.Empty<JsonObject>() : MyCoursewares(r.S).Select(c => new JsonObject
+                var coursewares = !withCoursewares ? Enumerable.Empty<JsonObject>() : MyCoursewares(r.S).Where(c => J.S(c, "owner") == r.S.UserId || J.S(c, "owner") == "*").Select(c => new JsonObject
                 {
                     ["id"] = J.S(c, "id"), ["type"] = 3, ["fileType"] = "courseware", ["url"] = "", ["title"] = J.S(c, "name"),
                     ["subject"] = J.I(c, "subject"), ["grade"] = J.I(c, "grade"), ["isFavorite"] = J.B(c, "isFavorite"),
