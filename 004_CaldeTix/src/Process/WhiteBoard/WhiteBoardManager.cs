@@ -1307,6 +1307,7 @@ namespace CaldeTix.Process.WhiteBoard
             }
             else
             {
+                insertDrop.targetRect.Offset(0, whiteBoard.DrawBottom - insertDrop.targetRect.Top);
                 classSession.Whiteborad().DrawImageURL(insertDrop, meta.m_sUrl, ImageDrawType.BOTH);
             }
 
