@@ -33,12 +33,13 @@ namespace YxFudao_PC.View.ClassRoom_old
 
         public void onLoadContactInfoCompleted(YxFudao_PC.Model.ChatUserData contactInfo)
         {
-            // Manager callbacks may arrive off the UI thread, so the call is repeated
-            // synchronously on the UI thread before any control is touched.
+            // Manager callbacks may arrive off the UI thread, so the call is repeated on the UI
+            // thread before any control is touched; not waited for, as the caller holds the
+            // manager's locks that the UI thread's class-record load takes.
             if (this.InvokeRequired)
             {
                 MethodInvoker chatInvoke = () => { onLoadContactInfoCompleted(contactInfo); };
-                Invoke(chatInvoke);
+                BeginInvoke(chatInvoke);
                 return;
             }
 
