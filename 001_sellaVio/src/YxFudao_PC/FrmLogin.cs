@@ -472,6 +472,7 @@ namespace YxFudao_PC
 
 
                     //异步获取配置mqs地址
+                    bgLoginComplete = new BackgroundWorker();
                     bgLoginComplete.DoWork += (s, r) =>
                     {
                         //从文档中解析出最优的网关地址
