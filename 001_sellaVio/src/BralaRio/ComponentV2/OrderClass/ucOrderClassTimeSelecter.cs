@@ -673,10 +673,10 @@ namespace YxFudao_PC.ComponentV2.OrderClass
             // is used to find the day.
             string tt = key.Substring(0, 13);
             var date = TimeHelper.convertMillisecondTimestampToDateTime(tt);
-            // A slot starting exactly at midnight is the last cell of the previous day's grid, so
-            // it is filed under that day. For example, the on-hour slot at index 19 starts at
-            // 00:00 of the next day.
-            if (date.Hour == 0 && date.Minute == 0 && date.Second == 0)
+            // A slot starting after midnight is the last cell of the previous day's grid, so it is
+            // filed under that day. For example, the slot at index 19 starts at 00:00 (on the
+            // hour) or 00:30 (half hour) of the next day.
+            if (date.Hour == 0)
             {
                 date = date.AddDays(-1);
             }
