@@ -259,9 +259,8 @@ namespace YxFudao_PC.ComponentV2.OrderClass
         }
 
         /// <summary>
-        /// True for the same calendar day, or when starttime is exactly one whole day after date.
-        /// This lets timetables that start at the next midnight count against slots that run past
-        /// midnight.
+        /// True for the same calendar day or the next one. This lets timetables that start after
+        /// the next midnight count against slots that run past midnight.
         /// </summary>
         private bool IsTodayOrderDay(DateTime starttime, DateTime date)
         {
@@ -269,7 +268,7 @@ namespace YxFudao_PC.ComponentV2.OrderClass
             {
                 return true;
             }
-            else if ((starttime - date).TotalDays == 1)
+            else if (TimeHelper.CompareIsSameDay(starttime, date.AddDays(1)))
             {
                 return true;
             }
