@@ -172,12 +172,18 @@ namespace LocalBackend
             return TimeSpan.ParseExact(hhmm, @"hh\:mm", CultureInfo.InvariantCulture);
         }
 
+        /// <summary>The slot lies in free time that runs on without a gap (a day's period ending at 24:00 goes on into the next
+        /// day's period from 00:00, as the client joins them).</summary>
         private static bool InFreePeriod(JsonObject t, long start, long end)
         {
             DateTime s = J.FromMs(start);
-            JsonObject periods = FreePeriods(t, s.Date, 1);
-            return periods.Select(kv => kv.Value).OfType<JsonArray>().SelectMany(a => a.OfType<JsonObject>())
-                .Any(p => J.L(p, "startOfDay") + J.L(p, "startOffsetMilliseconds") <= start && J.L(p, "startOfDay") + J.L(p, "endOffsetMilliseconds") >= end);
+            JsonObject periods = FreePeriods(t, s.Date, 2);
+            long reach = start;
+            foreach (JsonObject p in periods.Select(kv => kv.Value).OfType<JsonArray>().SelectMany(a => a.OfType<JsonObject>())
+                .OrderBy(p => J.L(p, "startOfDay") + J.L(p, "startOffsetMilliseconds")))
+                if (J.L(p, "startOfDay") + J.L(p, "startOffsetMilliseconds") <= reach && J.L(p, "startOfDay") + J.L(p, "endOffsetMilliseconds") > reach)
+                    reach = J.L(p, "startOfDay") + J.L(p, "endOffsetMilliseconds");
+            return reach >= end;
         }
 
         private static bool Overlaps(JsonObject l, long start, long end)
