@@ -173,6 +173,7 @@ namespace YxFudao_PC.ComponentV2.OrderClass
             this.Reset(false);
             RelationshipInfo unit = data as RelationshipInfo;
             currentTeacherid = unit.id;
+            perClassTime = 0;
             currentTeacherName = EnumHelper.GetDescription((Subject)unit.subject, true) + unit.familyName + "老师";
             Thread th = new Thread(() =>
             {
@@ -188,7 +189,7 @@ namespace YxFudao_PC.ComponentV2.OrderClass
             if (string.IsNullOrEmpty(currentTeacherid)) return;
             showLoading();
             // The lesson length and lead time are fetched only while perClassTime is still 0, i.e.
-            // on the first load.
+            // on the first load after a teacher is chosen.
             bool realodclasstime = perClassTime == 0;
             ProcessResult pr = makeOrderDayData(realodclasstime);
             this.closeLoading();
