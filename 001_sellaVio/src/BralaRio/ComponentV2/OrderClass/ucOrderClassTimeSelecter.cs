@@ -983,7 +983,8 @@ namespace YxFudao_PC.ComponentV2.OrderClass
                 {
                     this.Reset(false);
                     OrderClassTotalTimeStyle = selectStyle;
-                    this.markOrderTimeItem();
+                    // Reset took the calendar back to this week, whose timetables may not be loaded.
+                    this.occDaySelectedChange(this.ucOrderClassCalendar.CurrentDate, true);
                 }
                 else
                 {
