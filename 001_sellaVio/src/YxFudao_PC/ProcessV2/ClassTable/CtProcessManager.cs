@@ -35,14 +35,15 @@ namespace YxFudao_PC.ProcessV2.ClassTable
         }
 
         /// <summary>
-        /// The calendar grid shows the days of the month plus the neighbouring weeks, so the range
-        /// asked for is the month widened by a week on each side (Unix ms, local time).
+        /// The calendar grid shows the days of the month plus the neighbouring weeks (42 cells, up
+        /// to 6 days before and 14 days after), so the range asked for is the month widened by a
+        /// week before and two weeks after (Unix ms, local time).
         /// </summary>
         private static void MonthRange(int year, int month, out long start, out long end)
         {
             DateTime first = new DateTime(year, month, 1);
             start = TimeHelper.convertDateTimeToMilliSecondTimeStamp(first.AddDays(-7));
-            end = TimeHelper.convertDateTimeToMilliSecondTimeStamp(first.AddMonths(1).AddDays(7));
+            end = TimeHelper.convertDateTimeToMilliSecondTimeStamp(first.AddMonths(1).AddDays(14));
         }
 
         private static ProcessResult ToProcessResult(HttpResponseResult http)
