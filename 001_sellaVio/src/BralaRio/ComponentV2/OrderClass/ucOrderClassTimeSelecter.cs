@@ -689,14 +689,9 @@ namespace YxFudao_PC.ComponentV2.OrderClass
             this.pnlBottom.ControlRemove(yyy);
             composeItems.Remove(yyy);
             // Long slots in modes 2 and 3 overlap their neighbours, e.g. 10:00–11:30 overlaps the
-            // 11:00 slot, so every State must be recomputed. Single-lesson slots of 40 or 45
-            // minutes, one hour apart, never overlap, so a repaint is enough.
-            if (this.btnClassTotalTime2.IsSelectd || this.btnClassTotalTime3.IsSelectd)
-            {
-                this.refreshOrderItemState();
-                return;
-            }
-            this.ucOrderClassCalendar.Refresh();
+            // 11:00 slot, and a selection kept from the other start time overlaps two slots, e.g.
+            // 15:00–15:45 overlaps 14:30 and 15:30, so every State must be recomputed.
+            this.refreshOrderItemState();
         }
 
         /// <summary>
