@@ -173,6 +173,7 @@ namespace YxFudao_PC.ComponentV2.OrderClass
             this.Reset(false);
             RelationshipInfo unit = data as RelationshipInfo;
             currentTeacherid = unit.id;
+            perClassTime = 0;
             currentTeacherName = EnumHelper.GetDescription((Subject)unit.subject, true) + unit.familyName + "老师";
             Thread th = new Thread(() =>
             {
@@ -188,7 +189,7 @@ namespace YxFudao_PC.ComponentV2.OrderClass
             if (string.IsNullOrEmpty(currentTeacherid)) return;
             showLoading();
             // The lesson length and lead time are fetched only while perClassTime is still 0, i.e.
-            // on the first load.
+            // on the first load after a teacher is chosen.
             bool realodclasstime = perClassTime == 0;
             ProcessResult pr = makeOrderDayData(realodclasstime);
             this.closeLoading();
@@ -259,9 +260,8 @@ namespace YxFudao_PC.ComponentV2.OrderClass
         }
 
         /// <summary>
-        /// True for the same calendar day, or when starttime is exactly one whole day after date.
-        /// This lets timetables that start at the next midnight count against slots that run past
-        /// midnight.
+        /// True for the same calendar day or the next one. This lets timetables that start after
+        /// the next midnight count against slots that run past midnight.
         /// </summary>
         private bool IsTodayOrderDay(DateTime starttime, DateTime date)
         {
@@ -269,7 +269,7 @@ namespace YxFudao_PC.ComponentV2.OrderClass
             {
                 return true;
             }
-            else if ((starttime - date).TotalDays == 1)
+            else if (TimeHelper.CompareIsSameDay(starttime, date.AddDays(1)))
             {
                 return true;
             }
@@ -673,10 +673,10 @@ namespace YxFudao_PC.ComponentV2.OrderClass
             // is used to find the day.
             string tt = key.Substring(0, 13);
             var date = TimeHelper.convertMillisecondTimestampToDateTime(tt);
-            // A slot starting exactly at midnight is the last cell of the previous day's grid, so
-            // it is filed under that day. For example, the on-hour slot at index 19 starts at
-            // 00:00 of the next day.
-            if (date.Hour == 0 && date.Minute == 0 && date.Second == 0)
+            // A slot starting after midnight is the last cell of the previous day's grid, so it is
+            // filed under that day. For example, the slot at index 19 starts at 00:00 (on the
+            // hour) or 00:30 (half hour) of the next day.
+            if (date.Hour == 0)
             {
                 date = date.AddDays(-1);
             }
@@ -689,14 +689,9 @@ namespace YxFudao_PC.ComponentV2.OrderClass
             this.pnlBottom.ControlRemove(yyy);
             composeItems.Remove(yyy);
             // Long slots in modes 2 and 3 overlap their neighbours, e.g. 10:00–11:30 overlaps the
-            // 11:00 slot, so every State must be recomputed. Single-lesson slots of 40 or 45
-            // minutes, one hour apart, never overlap, so a repaint is enough.
-            if (this.btnClassTotalTime2.IsSelectd || this.btnClassTotalTime3.IsSelectd)
-            {
-                this.refreshOrderItemState();
-                return;
-            }
-            this.ucOrderClassCalendar.Refresh();
+            // 11:00 slot, and a selection kept from the other start time overlaps two slots, e.g.
+            // 15:00–15:45 overlaps 14:30 and 15:30, so every State must be recomputed.
+            this.refreshOrderItemState();
         }
 
         /// <summary>
@@ -983,7 +978,8 @@ namespace YxFudao_PC.ComponentV2.OrderClass
                 {
                     this.Reset(false);
                     OrderClassTotalTimeStyle = selectStyle;
-                    this.markOrderTimeItem();
+                    // Reset took the calendar back to this week, whose timetables may not be loaded.
+                    this.occDaySelectedChange(this.ucOrderClassCalendar.CurrentDate, true);
                 }
                 else
                 {
