@@ -1088,6 +1088,8 @@ namespace YxFudao_PC.View
 
             //创建Graphics并开始绘制
             System.Drawing.Graphics g = panelTea.CreateGraphics();
+            // The previous playback's comment is cleared first: a session switch draws over it.
+            g.Clear(panelTea.BackColor);
             paintJudegment(teaJudgement, g, curBrush);
             g.Dispose();
         }
@@ -1109,6 +1111,7 @@ namespace YxFudao_PC.View
 
             //创建Graphics并开始绘制
             System.Drawing.Graphics g = panelStu.CreateGraphics();
+            g.Clear(panelStu.BackColor);
             paintJudegment(stuJudgement, g, curBrush);
             g.Dispose();
         }
