@@ -655,6 +655,14 @@ namespace LocalBackend
                 if (pb == null)
                 {
                     pb = new JsonObject { ["sessionId"] = r.P[0] };
+                    // A lesson held here: its playback names the lesson's people, name, type, subject and times, which the lists select by.
+                    JsonObject l = Store.Lessons.FirstOrDefault(x => J.S(x, "sessionId") == r.P[0]);
+                    if (l != null)
+                    {
+                        JsonObject t = Store.UserById(J.S(l, "teacherId"));
+                        foreach (string f in new[] { "teacherId", "studentId", "lessonName", "startTime", "endTime" }) pb[f] = J.Clone(l[f]);
+                        pb["lessonId"] = J.S(l, "id"); pb["type"] = J.S(l, "lessonType"); pb["subject"] = J.I(t, "subject"); pb["subjectText"] = J.S(t, "subjectText");
+                    }
                     Store.Arr("playbacks").Add(pb);
                 }
                 JsonNode note = J.Clone(r.Json);
