@@ -24,15 +24,10 @@ namespace YxFudao_PC.ComponentV2.Playback
         BaseButton2 rigthArrowButton = new BaseButton2();
         private List<BaseButton2> pageButtonRects = new List<BaseButton2>();
         /// <summary>
-        /// Rebuilds the page buttons. With zero pages it returns at once and leaves the existing
-        /// buttons in place.
+        /// Rebuilds the page buttons. With zero pages it removes them and adds none.
         /// </summary>
         public void ReLayout()
         {
-            if (totalcount == 0)
-            {
-                return;
-            }
             int itemspacing = 5;
             for (int i = 0; i < this.pageButtonRects.Count; i++)
             {
@@ -41,6 +36,11 @@ namespace YxFudao_PC.ComponentV2.Playback
                 this.Controls.Remove(pageButtonRects[i]);
             }
             pageButtonRects.Clear();
+            // With zero pages no button is left: the previous list's page buttons are removed above.
+            if (totalcount == 0)
+            {
+                return;
+            }
             int ylocation = (this.Height - itemsizeheight) / 2;
             // Up to seven pages get one button each. Beyond that there are always seven slots:
             // pages 1-5, "...", and the last page.
