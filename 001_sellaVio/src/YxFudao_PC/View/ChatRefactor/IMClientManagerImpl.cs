@@ -102,9 +102,14 @@ namespace YxFudao_PC.View.ChatRefactor {
                         this.onIMClassRecordsListener.onReciveTextMessage(false, receiver, MessageCacheImpl.GetPrintFormatTime(textItem.SecondTimeStamp.ToString()), text);
                     }
                 }
-                // The sent class message goes through the same path as incoming ones. Since the
-                // sender is the local user, it does not top the contact or raise the unread hint.
-                receiveMessageInMain(textItem);
+                // As SendTextMessage: the conversation page shows it and the contact is updated; the
+                // message is saved once, with the server's time, when the send succeeds.
+                lock (this.onIMRecordsListenersDict) {
+                    if (this.onIMRecordsListenersDict.ContainsKey(receiver)) {
+                        this.onIMRecordsListenersDict[receiver].onReciveTextMessage(false, receiver, MessageCacheImpl.GetPrintFormatTime(textItem.SecondTimeStamp.ToString()), text, false);
+                    }
+                }
+                updateContact(textItem);
             });
         }
         /// <summary>
