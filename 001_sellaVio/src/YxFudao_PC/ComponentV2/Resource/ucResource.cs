@@ -303,6 +303,7 @@ namespace YxFudao_PC.ComponentV2.Resource
 
             // One edit form collects every accepted file from this selection.
             MultiInfoEdition multiInfoEdt = new MultiInfoEdition(ResourceMain.OpResourceForm.Preview);
+            multiInfoEdt.FormClosed += new FormClosedEventHandler(multiInfoEdt_FormClosed);
             if (openfile.ShowDialog() == DialogResult.OK)
             {
                 string[] files = openfile.FileNames;
@@ -333,7 +334,6 @@ namespace YxFudao_PC.ComponentV2.Resource
                         multiInfoEdt.SetMultiInfoListName(files[i], filesName[i]);
                         multiInfoEdt.Show();
                         multiInfoEdt.BringToFront();
-                        multiInfoEdt.FormClosed += new FormClosedEventHandler(multiInfoEdt_FormClosed);
                     }
                 }
             }
