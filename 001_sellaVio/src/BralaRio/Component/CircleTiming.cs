@@ -24,6 +24,9 @@ namespace YxFudao_PC.Component
         private Timer rotateTimer;//圆形进度条计时器
         private Graphics g;//画对象Graphics
         private object lockObj = new object();
+        private Image frontOrigin;//未旋转的原图
+        private Image frontFrame;//当前显示的旋转帧
+        private float frontAngle = 0;//累计旋转角度
 
         private bool isWaitStatus = false;//倒计时初始化状态是否为等待状态
 
@@ -124,12 +127,26 @@ namespace YxFudao_PC.Component
             {
                 lock (lockObj)
                 {
-                    // Each frame is rotated from the previous one, which is then disposed; the
+                    // Each frame is rotated from the unrotated image by the accumulated angle,
+                    // and the previous frame is then disposed on the UI thread; the
                     // lock keeps overlapping ticks from disposing an image another tick is still
                     // reading.
-                    Image bitmap = this.panel_frontImg.BackgroundImage;
-                    this.panel_frontImg.BackgroundImage = Rotate(bitmap, 30);
-                    bitmap.Dispose();
+                    this.Invoke(new MethodInvoker(() =>
+                    {
+                        Image bitmap = this.panel_frontImg.BackgroundImage;
+                        if (bitmap != frontFrame)
+                        {
+                            frontOrigin = bitmap;
+                            frontAngle = 0;
+                        }
+                        frontAngle = (frontAngle + 30) % 360;
+                        frontFrame = Rotate(frontOrigin, frontAngle);
+                        this.panel_frontImg.BackgroundImage = frontFrame;
+                        if (bitmap != frontOrigin)
+                        {
+                            bitmap.Dispose();
+                        }
+                    }));
                 }
                 //这是间隔控制，每执行10次，TimingSecond--一次
                 TimingInterval++;
@@ -218,6 +235,7 @@ namespace YxFudao_PC.Component
 
             //将图片经过上述坐标变化后在绘制到原点
             g.DrawImage(b, new Point(0, 0));
+            g.Dispose();
 
             //返回空白画布，该空白画布上是旋转后的位图
             return returnBitmap;
