@@ -69,6 +69,7 @@ namespace YxFudao_PC.ComponentV2.Common
         private void reLayout()
         {
             int spacing = 5;
+            pageButtonRects.Clear();
             leftArrowButton.Rect = new Rectangle(0, 0, itemsize, itemsize);
             if (totalcount <= 7)
             {
