@@ -271,13 +271,13 @@ namespace YxFudao_PC.ComponentV2.Common
                 {
                     // Track 200, thumb 50, top 75 gives px 0.5. With content 1000 and visible 400
                     // the scroll is 300, and the position is 300 + 400*0.5 = 500.
-                    double px = (double)flowbuttonrect.Top / (double)(this.Height - flowbuttonrect.Height);
+                    double px = (this.Height - flowbuttonrect.Height) > 0 ? (double)flowbuttonrect.Top / (double)(this.Height - flowbuttonrect.Height) : 0;
                     currentScroll = (containerOrientlong - displayOrientlong) * px;
                     printPostion = currentScroll + (displayOrientlong) * px;
                 }
                 else
                 {
-                    double px = (double)flowbuttonrect.Left / (double)(this.Width - flowbuttonrect.Width);
+                    double px = (this.Width - flowbuttonrect.Width) > 0 ? (double)flowbuttonrect.Left / (double)(this.Width - flowbuttonrect.Width) : 0;
                     currentScroll = (containerOrientlong - displayOrientlong) * px;
                     printPostion = currentScroll + (displayOrientlong) * px;
                 }
@@ -319,7 +319,7 @@ namespace YxFudao_PC.ComponentV2.Common
             if (Orientation == ScrollOrientation.VerticalScroll)
             {
                 int left = flowbuttonrect.X;
-                int top = (int)(px * (this.Height - flowbuttonrect.Height));
+                int top = (int)(px * (this.Height - this.Height * displayOrientlong / containerOrientlong));
                 // Thumb length is the track scaled by visible/content, for example 200*400/1000 =
                 // 80. Thickness is the bar width minus padding on both sides.
                 int w = this.Height * displayOrientlong / containerOrientlong;
@@ -329,7 +329,7 @@ namespace YxFudao_PC.ComponentV2.Common
             }
             else
             {
-                int left = (int)(px * (this.Width - flowbuttonrect.Width));
+                int left = (int)(px * (this.Width - this.Width * displayOrientlong / containerOrientlong));
                 int top = flowbuttonrect.Y;
                 // Horizontally the length is scaled from Width and the thickness is taken from
                 // Height.
