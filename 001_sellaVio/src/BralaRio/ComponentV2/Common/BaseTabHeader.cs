@@ -87,7 +87,7 @@ namespace YxFudao_PC.ComponentV2.Common
             set
             {
                 innerpadding = value;
-                refreshTabItems(false);
+                tabitemszone.Clear();
                 this.Invalidate();
             }
         }
@@ -98,7 +98,7 @@ namespace YxFudao_PC.ComponentV2.Common
             set
             {
                 anchorstyle = value;
-                refreshTabItems(false);
+                tabitemszone.Clear();
                 this.Invalidate();
             }
         }
@@ -151,6 +151,7 @@ namespace YxFudao_PC.ComponentV2.Common
             set
             {
                 _tabTextFont = value;
+                tabitemszone.Clear();
                 this.Invalidate();
             }
         }
@@ -163,7 +164,8 @@ namespace YxFudao_PC.ComponentV2.Common
         {
             if (!force)
             {
-                if (tabItems == null || tabItems.Count == 0 || tabitemszone.Count == this.TabItems.Count) return;
+                if (tabItems == null || tabItems.Count == 0) { tabitemszone.Clear(); return; }
+                if (tabitemszone.Count == this.TabItems.Count) return;
             }
             try
             {
@@ -213,6 +215,12 @@ namespace YxFudao_PC.ComponentV2.Common
             {
                 Console.WriteLine(err.Message);
             }
+        }
+
+        protected override void OnResize(EventArgs e)
+        {
+            base.OnResize(e);
+            tabitemszone.Clear();
         }
 
         protected override void OnPaint(PaintEventArgs e)
