@@ -347,6 +347,7 @@ namespace YxFudao_PC.ComponentV2.Common
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(358, 273);
+            this.Controls.Add(this.picTitle);
             this.Controls.Add(this.pnlTop);
             this.Controls.Add(this.lbl_MainMessage);
             this.Controls.Add(this.lbl_DeputyMessage);
