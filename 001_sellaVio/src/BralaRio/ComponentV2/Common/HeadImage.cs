@@ -104,17 +104,21 @@ namespace YxFudao_PC.ComponentV2.Common
             int w = img.Width > img.Height ? img.Height : img.Width;
             Rectangle tmpsrcRect = new Rectangle((img.Width - w) / 2, (img.Height - w) / 2, w, w);
             // The square side is dstrect.Width; the height is not used.
-            Bitmap tmpImg = new Bitmap(dstrect.Width, dstrect.Width);
-            using (Graphics tmpg = Graphics.FromImage(tmpImg))
+            using (Bitmap tmpImg = new Bitmap(dstrect.Width, dstrect.Width))
             {
-                tmpg.DrawImage(img, new Rectangle(0, 0, tmpImg.Width, tmpImg.Height), tmpsrcRect, GraphicsUnit.Pixel);
-            }
+                using (Graphics tmpg = Graphics.FromImage(tmpImg))
+                {
+                    tmpg.DrawImage(img, new Rectangle(0, 0, tmpImg.Width, tmpImg.Height), tmpsrcRect, GraphicsUnit.Pixel);
+                }
 
-            TextureBrush tmpBrush = new TextureBrush(tmpImg);
-            // A TextureBrush tiles from the origin, so the translate lines the bitmap up with
-            // dstrect before filling the ellipse.
-            tmpBrush.TranslateTransform(dstrect.X, dstrect.Y);
-            g.FillEllipse(tmpBrush, dstrect);
+                using (TextureBrush tmpBrush = new TextureBrush(tmpImg))
+                {
+                    // A TextureBrush tiles from the origin, so the translate lines the bitmap up with
+                    // dstrect before filling the ellipse.
+                    tmpBrush.TranslateTransform(dstrect.X, dstrect.Y);
+                    g.FillEllipse(tmpBrush, dstrect);
+                }
+            }
         }
 
         protected override void OnPaint(PaintEventArgs e)
