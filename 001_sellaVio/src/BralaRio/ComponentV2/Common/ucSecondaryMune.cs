@@ -15,8 +15,8 @@ namespace YxFudao_PC.ComponentV2.Common
         {
             get
             {
-                // Item rectangles are rebuilt only here or in a layout property setter. After
-                // adding items, read this property again or set a layout property before painting.
+                // Item rectangles are rebuilt here, in a layout property setter, and in OnPaint
+                // when the item count has changed.
                 // OnPaint indexes smItemsRectangle by item position and needs both lists to be the
                 // same length.
                 if (_addSecondaryMuneItems.Count > 0 )
@@ -185,6 +185,10 @@ namespace YxFudao_PC.ComponentV2.Common
         protected override void OnPaint(PaintEventArgs e)
         {
             {
+                if (smItemsRectangle.Count != _addSecondaryMuneItems.Count)
+                {
+                    ReLayoutItem();
+                }
                 e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
                 e.Graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;
                 e.Graphics.CompositingQuality = CompositingQuality.HighQuality;
