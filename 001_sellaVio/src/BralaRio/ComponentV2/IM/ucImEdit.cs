@@ -74,6 +74,10 @@ namespace YxFudao_PC.ComponentV2.IM
                 {
                     userUnSends[currentuser.account] = txtEdit.Text;
                 }
+                else if (currentuser != null)
+                {
+                    userUnSends.Remove(currentuser.account);
+                }
                 currentuser = user;
                 if (userUnSends.ContainsKey(user.account))
                 {
@@ -81,6 +85,10 @@ namespace YxFudao_PC.ComponentV2.IM
                     {
                         txtEdit.Text = userUnSends[user.account];
                     }
+                }
+                else
+                {
+                    txtEdit.Clear();
                 }
             }
         }
@@ -155,9 +163,12 @@ namespace YxFudao_PC.ComponentV2.IM
 
         private void pnlTools_Paint(object sender, PaintEventArgs e)
         {
-            Graphics paper = this.pnlTools.CreateGraphics();
             var linecolor = Global.utype == SynerelApi.UserType.teacher ? Color.FromArgb(213, 224, 241) : Color.FromArgb(235, 235, 235);
-            paper.DrawLine(new Pen(linecolor, 2), new Point(0, 0), new Point(this.pnlTools.Width, 0));
+            using (Graphics paper = this.pnlTools.CreateGraphics())
+            using (Pen pen = new Pen(linecolor, 2))
+            {
+                paper.DrawLine(pen, new Point(0, 0), new Point(this.pnlTools.Width, 0));
+            }
         }
 
         private void btnSend_MouseClick(object sender, MouseEventArgs e)
