@@ -268,7 +268,8 @@ namespace YxFudao_PC.ComponentV2.IM
                 userTabIndexs[user.account] = index;
                 userTab[user.account] = noMsg;
                 btcMiddle.ControlsAdd(index, noMsg);
-                ucImEdit.Height = 0;
+                if (ImProcessManager.Instance.CurrentUser == null || ImProcessManager.Instance.CurrentUser.account == user.account)
+                    ucImEdit.Height = 0;
             }
             else
             {
@@ -306,7 +307,7 @@ namespace YxFudao_PC.ComponentV2.IM
             {
                 // A duplicate account is ignored. The notification entry is kept out of users but
                 // still gets a list item and a page.
-                bool ok = users.Exists(p => p.account == data.account);
+                bool ok = users.Exists(p => p.account == data.account) || userTabIndexs.ContainsKey(data.account);
                 if (ok) return;
                 if (data.account != "消息通知")
                     users.Add(data);
