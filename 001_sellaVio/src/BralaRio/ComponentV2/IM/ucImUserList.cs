@@ -181,17 +181,21 @@ namespace YxFudao_PC.ComponentV2.IM
                         return;
 
                     // Rows are moved on the UI thread, each at i times the first item's height (60
-                    // gives 0, 60, 120). The collection below is reordered at once, before the
-                    // move runs.
+                    // gives 0, 60, 120). The collection is reordered there too, after the move.
                     this.BeginInvoke(new MethodInvoker(() =>
                     {
-                        for (int i = 0; i < sortCollect.Count; i++)
+                        lock (dataLocker)
                         {
-                            sortCollect[i].Location = new Point(0, i * sortCollect[0].Height);
+                            if (sortCollect.Count != controlCollect.Count || !sortCollect.TrueForAll(controlCollect.Contains))
+                                return;
+                            for (int i = 0; i < sortCollect.Count; i++)
+                            {
+                                sortCollect[i].Location = new Point(0, i * sortCollect[0].Height);
+                            }
+                            controlCollect.Clear();
+                            controlCollect.AddRange(sortCollect);
                         }
                     }));
-                    controlCollect.Clear();
-                    controlCollect.AddRange(sortCollect);
                 }
                 catch(Exception e)
                 {
