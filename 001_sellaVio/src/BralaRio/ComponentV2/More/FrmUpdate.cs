@@ -231,9 +231,9 @@ namespace YxFudao_PC.ComponentV2.More
 
                     StaticsBll.Instance.AddNewStaticsMeta(StaticsMetaType.Button, StaticsEvent.UpdateYes.ToString());
 
-                    if (_laststVersionData.rollback == "true")
+                    if (_laststVersionData?.rollback == "true")
                         Global.g_rollback = "true";
-                    else if (_laststVersionData.rollback == "false")
+                    else if (_laststVersionData?.rollback == "false")
                         Global.g_rollback = "false";
                     Close();
                 }
