@@ -36,7 +36,7 @@ namespace YxFudao_PC.ComponentV2.NewForm
             {
                 if (_addLeftMenuItems.Count > 0)
                 {
-                    // Rebuilt rows start unselected, while selectIndex keeps its value.
+                    // Rebuilt rows keep the row at selectIndex marked selected.
                     ReLayoutItem();
                 }
                 return _addLeftMenuItems;
@@ -146,6 +146,7 @@ namespace YxFudao_PC.ComponentV2.NewForm
         private void ReLayoutItem()
         {
             this.Controls.Clear();
+            leftMuneItemList.ForEach(p => p.Dispose());
             leftMuneItemList.Clear();
             for (int i = 0; i < _addLeftMenuItems.Count; i++)
             {
@@ -172,6 +173,7 @@ namespace YxFudao_PC.ComponentV2.NewForm
                 _leftMuneItem.TextSelectedColor = System.Drawing.Color.White;
                 _leftMuneItem.TextString = _addLeftMenuItems[i].LeftMuneItemText;
                 _leftMuneItem.MouseClick += new MouseEventHandler(leftMuneItem_MouseClick);
+                _leftMuneItem.Selected = (i == selectIndex);
                 leftMuneItemList.Add(_leftMuneItem);
                 this.Controls.Add(_leftMuneItem);
             }
