@@ -30,6 +30,10 @@ namespace YxFudao_PC.ComponentV2.OrderClass
         /// </summary>
         private List<TeacherChoiceItem> crtlist = new List<TeacherChoiceItem>();
         /// <summary>
+        /// 当前显示的预约申请页
+        /// </summary>
+        private View.SubscribeHomePage subscribeHomePage;
+        /// <summary>
         /// 约课助教选择
         /// </summary>
         public ucOrderClassTeacherSelecter()
@@ -86,6 +90,11 @@ namespace YxFudao_PC.ComponentV2.OrderClass
                 crtlist.Clear();
                 Teacherlist.Clear();
                 pnlMiddle.ControlRemoveAll();
+                if (subscribeHomePage != null)
+                {
+                    subscribeHomePage.Dispose();
+                    subscribeHomePage = null;
+                }
 
 
                 // Loading runs on its own thread so the service calls do not block the UI; every
@@ -145,6 +154,7 @@ namespace YxFudao_PC.ComponentV2.OrderClass
                                     // it reports a submitted application, the same "submitted"
                                     // hint as the reserved case appears.
                                     View.SubscribeHomePage ucSubscribeHomePage = new View.SubscribeHomePage();
+                                    subscribeHomePage = ucSubscribeHomePage;
                                     ucSubscribeHomePage.finishSubmitAppointment += (() =>
                                     {
                                         noDataHint.ImageSize = new Size(400, 342);
