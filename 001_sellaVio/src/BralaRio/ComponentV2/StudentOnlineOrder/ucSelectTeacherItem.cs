@@ -107,6 +107,8 @@ namespace YxFudao_PC.ComponentV2.StudentOnlineOrder
             // the ellipse.
             pbrush.TranslateTransform(dstrect.X, dstrect.Y);
             g.FillEllipse(pbrush, dstrect);
+            pbrush.Dispose();
+            bm.Dispose();
         }
 
         private void painOnlineStatus(Graphics g, bool isOnline, Rectangle dstrect)
@@ -199,6 +201,7 @@ namespace YxFudao_PC.ComponentV2.StudentOnlineOrder
             {
                 this.BeginInvoke(new MethodInvoker(() =>
                 {
+                    if (!QAConnectingFrm.Visible) isClick = false;
                     QAConnectingFrm.Close();
                     // A reason ending in "1003" closes the dialog without showing the error hint.
                     if (reason.ToString().EndsWith("1003"))
