@@ -16,6 +16,7 @@ namespace YxFudao_PC.Model
     {
         private SizeQueue<object> msgSaveQue = new SizeQueue<object>(1000);
         private BackgroundWorker saveMsgWorker = new BackgroundWorker();
+        private readonly object saveMsgStartLock = new object();
 
         private SizeQueue<object> imageSaveQue = new SizeQueue<object>(1000);
         private BackgroundWorker imageSaveWorker = new BackgroundWorker();
@@ -32,6 +33,13 @@ namespace YxFudao_PC.Model
             // Handlers are attached once here. RunWorkerAsync is only called when the worker is
             // idle, so each queue has a single consumer at a time.
             saveMsgWorker.DoWork += saveMsgWorker_DoWork;
+            saveMsgWorker.RunWorkerCompleted += (s, args) =>
+            {
+                if (msgSaveQue.Count > 0)
+                {
+                    StartSaveMsgWorker();
+                }
+            };
 
             if (imageSaveWorker == null)
             {
@@ -47,15 +55,23 @@ namespace YxFudao_PC.Model
 
         }
 
+        private void StartSaveMsgWorker()
+        {
+            lock (saveMsgStartLock)
+            {
+                if (!saveMsgWorker.IsBusy)
+                {
+                    saveMsgWorker.RunWorkerAsync();
+                }
+            }
+        }
+
         public void SaveMessageToLocal(MsgItem item)
         {
             msgSaveQue.Enqueue(item);
             // RunWorkerAsync throws InvalidOperationException while the worker is running, hence
             // the IsBusy check.
-            if (!saveMsgWorker.IsBusy)
-            {
-                saveMsgWorker.RunWorkerAsync();
-            }
+            StartSaveMsgWorker();
         }
 
         /// <summary>
@@ -67,10 +83,7 @@ namespace YxFudao_PC.Model
             {
                 msgSaveQue.Enqueue(item);
             }
-            if (!saveMsgWorker.IsBusy)
-            {
-                saveMsgWorker.RunWorkerAsync();
-            }
+            StartSaveMsgWorker();
         }
 
         public void SaveImageMessage(MsgItem item)
@@ -149,7 +162,7 @@ namespace YxFudao_PC.Model
 
             if (loadNum < files.Count)
             {
-                files.OrderBy(x => Convert.ToInt32(x.Name.Substring(0, x.Name.Length - 4)));
+                files = files.OrderBy(x => Convert.ToUInt64(x.Name.Substring(0, x.Name.Length - 4))).ToList();
                 // Keeps the last loadNum entries of the list. For example, 45 files with loadNum
                 // 30 remove the first 15.
                 files.RemoveRange(0, files.Count - loadNum);
@@ -221,7 +234,7 @@ namespace YxFudao_PC.Model
 
             if (loadNum < files.Count)
             {
-                files.OrderBy(x => Convert.ToInt32(x.Name.Substring(0, x.Name.Length - 4)));
+                files = files.OrderBy(x => Convert.ToUInt64(x.Name.Substring(0, x.Name.Length - 4))).ToList();
                 files.RemoveRange(0, files.Count - loadNum);
             }
 
@@ -303,7 +316,7 @@ namespace YxFudao_PC.Model
                         if (savestream == null)
                         {
                             SaveMessageToLocal(item);
-                            return;
+                            continue;
                         }
 
                         // The extension is the text after the last dot, and ".jpeg" is used when
@@ -348,7 +361,7 @@ namespace YxFudao_PC.Model
                         if (savestream == null)
                         {
                             SaveMessageToLocal(item);
-                            return;
+                            continue;
                         }
 
                         string[] splits = item.m_FileName.Split(new char[] { '.' }, StringSplitOptions.RemoveEmptyEntries);
