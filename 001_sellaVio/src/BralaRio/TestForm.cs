@@ -97,7 +97,7 @@ namespace YxFudao_PC
         {
             // The pop-out is built once and reused, so later clicks only move it and show it
             // again.
-            if (sm == null)
+            if (sm == null || sm.IsDisposed)
             {
                 sm = new SecondaryMune();
                 sm.StartPosition = FormStartPosition.Manual;
