@@ -103,6 +103,13 @@ namespace YxFudao_PC.UtilityHelper
                 using (var response = httpWebRequest.GetResponse())
                 using (Stream stream = response.GetResponseStream())
                 {
+                    if (response.ContentLength < 0)
+                    {
+                        var copy = new MemoryStream();
+                        stream.CopyTo(copy);
+                        copy.Position = 0;
+                        return copy;
+                    }
                     byte[] buffer = new byte[response.ContentLength];
                     int offset = 0;
                     int actuallyRead = 0;
@@ -165,9 +172,10 @@ namespace YxFudao_PC.UtilityHelper
                         return null;
                     }
                     var bytes = Convert.FromBase64String(str[1]);
-                    using (var ms = new MemoryStream(bytes))
+                    var ms = new MemoryStream(bytes);
                     {
                         ms.Write(bytes, 0, bytes.Length);
+                        ms.Position = 0;
                         return Image.FromStream(ms);
                     }
                 }
@@ -528,7 +536,7 @@ namespace YxFudao_PC.UtilityHelper
         public static string ConvertStringToDateTime(string timeStamp, string format = "")
         {
             long ticks = long.Parse(timeStamp);
-            DateTime dt = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Local);
+            DateTime dt = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
             DateTime date = dt.AddSeconds(ticks).ToLocalTime();
             if (string.IsNullOrEmpty(format))
             {
@@ -760,7 +768,7 @@ namespace YxFudao_PC.UtilityHelper
         public static string get_uft8(string unicodeString)
         {
             string res;
-            byte[] bt = Encoding.GetEncoding("GB2312").GetBytes(unicodeString);
+            byte[] bt = Encoding.UTF8.GetBytes(unicodeString);
             res = Encoding.UTF8.GetString(bt);
             return res;
         }
