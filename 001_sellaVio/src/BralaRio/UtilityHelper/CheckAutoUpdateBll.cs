@@ -233,7 +233,7 @@ namespace YxFudao_PC.UtilityHelper
             upinfo.filename = info.Name;
             upinfo.filesize = info.Length;
             upinfo.folderrule = filefullpath.Replace(rootpath, "").Replace("\\", "/");
-            upinfo.filekey = SysSettingBll.g_PublishFileRootKey + curversion + "/" + info.Name;
+            upinfo.filekey = SysSettingBll.g_PublishFileRootKey + curversion + "/" + upinfo.folderrule.TrimStart('/');
             upinfo.md5 = FileHelper.GetMD5Base64StringFromFile(filefullpath);
             upinfo.localFullPath = filefullpath;
 
