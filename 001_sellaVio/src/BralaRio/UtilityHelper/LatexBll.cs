@@ -175,9 +175,9 @@ namespace YxFudao_PC.UtilityHelper
                 return null;
             }
             float totalhei = 100;
-            // Wrapping always uses MaxImageWidth, while the bitmap width is imgwid plus one
-            // padding, e.g. imgwid 1600 gives 1640 px.
-            Dictionary<int, List<LatexData>> dic = CalculatePaintValDetails(datalist, xPaddingWithImgThr, yPaddingWithImgThr, ref totalhei, MaxImageWidth);
+            // Wrapping uses imgwid, and the bitmap width is imgwid plus one padding, e.g. imgwid
+            // 1600 gives 1640 px.
+            Dictionary<int, List<LatexData>> dic = CalculatePaintValDetails(datalist, xPaddingWithImgThr, yPaddingWithImgThr, ref totalhei, imgwid);
             // Content height plus top and bottom padding: 500 becomes 580.
             float hei = totalhei + yPaddingWithImgThr * 2;
             var tdatalist = new List<LatexData>();
@@ -430,6 +430,13 @@ namespace YxFudao_PC.UtilityHelper
                 {
                     linesDic.Add(linenum, new List<LatexData>());
                     curlinewidtotal = xoffset;
+                    foreach (var imgitem in checkbottomimgdatalist)
+                    {
+                        if (imgitem.ImgAlign == ImgAlign.Left && offsety < imgitem.paintY + imgitem.paintHeight && imgitem.paintX + imgitem.paintWid + xPaddingWithImgThr > curlinewidtotal)
+                        {
+                            curlinewidtotal = imgitem.paintX + imgitem.paintWid + xPaddingWithImgThr;
+                        }
+                    }
                     curlinemaxheight = 0;
                 }
                 if (curdatald.dataType == DataStringType.BrNewLine)
@@ -452,6 +459,8 @@ namespace YxFudao_PC.UtilityHelper
                         offsety += curlinemaxheight;
                         curlinewidtotal = xoffset;
                         curlinemaxheight = 0;
+                        linenum++;
+                        linesDic.Add(linenum, new List<LatexData>());
                     }
 
                     var nextpoint = CalculateInputImageLocateAndGetNextDrawPoint(curdatald, new PointF(curlinewidtotal, offsety),maxwid);
@@ -616,7 +625,7 @@ namespace YxFudao_PC.UtilityHelper
 
 
                     // Closes the final row when the last item is text, a formula or a table.
-                    if (i == tempdatalist.Count - 1) //last one
+                    if (i == tempdatalist.Count - 1 && linesDic.ContainsKey(linenum)) //last one
                     {
                         CalculateOneLineLatexDrawRectInfo(linesDic[linenum], curlinemaxheight, offsety);
                         offsety += curlinemaxheight;
@@ -961,12 +970,16 @@ namespace YxFudao_PC.UtilityHelper
                 // closer.
                 int nextindext = tempcurstr.IndexOf(endlabel, beginlabel.Length, StringComparison.OrdinalIgnoreCase);
                 //if not find,nextindext=-1
+                if (nextindext < 0)
+                {
+                    nextindex = startindex;
+                    return false;
+                }
 
                 string temp = tempcurstr.Substring(0, nextindext + endlabel.Length);
                 lablecontent = temp;
                 nextindex = lablecontent.Length - 1 + startindex;
-                // An unmatched "$" or "<img" yields an empty slice, so the index falls below the
-                // start and the character stays text.
+                // An empty slice puts the index below the start, and the character stays text.
                 if (nextindex < startindex)
                 {
                     nextindex = startindex;
@@ -1238,7 +1251,7 @@ namespace YxFudao_PC.UtilityHelper
             {
                 // The marked content ends at the first '}' after it, so nested braces are not
                 // followed.
-                int endindex = ldsrc.originval.IndexOf('}', indexval + label.Length + 1);        
+                int endindex = ldsrc.originval.IndexOf('}', indexval + label.Length);        
                 string beforestr = ldsrc.originval.Substring(0, indexval);
                 string labelstr = ldsrc.originval.Substring(indexval, endindex - indexval + 1);
                 string afterstr = ldsrc.originval.Substring(endindex + 1);
