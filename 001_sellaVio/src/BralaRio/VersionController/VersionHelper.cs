@@ -272,6 +272,8 @@ namespace YxFudao_PC.VersionController
             string tmpUnzipPath = Path.Combine(SysSettingBll.g_PelrozoUpdateRootPath, Guid.NewGuid().ToString());
             FileHelper.CreateDir(tmpUnzipPath);
 
+            try
+            {
             HttpWebRequest testHttpRequest = (HttpWebRequest)WebRequest.Create(url);
             HttpWebResponse httpWebResponse = (HttpWebResponse)testHttpRequest.GetResponse();
 
@@ -306,8 +308,6 @@ namespace YxFudao_PC.VersionController
             stream2.Close();
             stream.Close();
 
-            try
-            {
                 Compress.ZipExtract(packagePath, tmpUnzipPath);
 
                 profileArgs = tmpUnzipPath + ";" + SysSettingBll.g_PelrozoRunningRootPath;
