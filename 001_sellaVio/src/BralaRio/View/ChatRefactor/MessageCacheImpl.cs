@@ -20,6 +20,8 @@ namespace YxFudao_PC.View.ChatRefactor
 
         SizeQueue<object> msgSaveQue = new SizeQueue<object>(1000);
         private BackgroundWorker saveMsgWorker = new BackgroundWorker();
+        private readonly object saveMsgLock = new object();
+        private bool saveMsgRunning;
         SizeQueue<object> imageSaveQue = new SizeQueue<object>(1000);
         private BackgroundWorker imageSaveWorker = new BackgroundWorker();
 
@@ -28,7 +30,7 @@ namespace YxFudao_PC.View.ChatRefactor
 
         /// <summary>
         /// Each worker's drain method is attached once here. Every later RunWorkerAsync call reuses
-        /// that handler.
+        /// that handler, and a replacement save worker is given the same one.
         /// </summary>
         public MessageCacheImpl()
         {
@@ -53,13 +55,17 @@ namespace YxFudao_PC.View.ChatRefactor
 
         public void SaveMessageToLocal(MsgItem item)
         {
-            // The item is queued before the IsBusy check, so a worker already draining picks it
+            // The item is queued before the running check, so a worker already draining picks it
             // up. A new run starts only when no worker is running.
             msgSaveQue.Enqueue(item);
 
-            if (!saveMsgWorker.IsBusy)
+            lock (saveMsgLock)
             {
-                saveMsgWorker.RunWorkerAsync();
+                if (!saveMsgRunning)
+                {
+                    saveMsgRunning = true;
+                    StartSaveMsgWorker();
+                }
             }
         }
 
@@ -70,10 +76,24 @@ namespace YxFudao_PC.View.ChatRefactor
                 msgSaveQue.Enqueue(item);
             }
 
-            if (!saveMsgWorker.IsBusy)
+            lock (saveMsgLock)
             {
-                saveMsgWorker.RunWorkerAsync();
+                if (!saveMsgRunning)
+                {
+                    saveMsgRunning = true;
+                    StartSaveMsgWorker();
+                }
             }
+        }
+
+        private void StartSaveMsgWorker()
+        {
+            if (saveMsgWorker.IsBusy)
+            {
+                saveMsgWorker = new BackgroundWorker();
+                saveMsgWorker.DoWork += new DoWorkEventHandler(this.saveMsgWorker_DoWork);
+            }
+            saveMsgWorker.RunWorkerAsync();
         }
 
         public void SaveImageMessage(MsgItem item)
@@ -149,7 +169,7 @@ namespace YxFudao_PC.View.ChatRefactor
             // Keeps the last loadNum entries of the list and drops the rest from the front.
             if (loadNum < list.Count)
             {
-                list.OrderBy(x => Convert.ToInt32(x.Name.Substring(0, x.Name.Length - 4)));
+                list = list.OrderBy(x => Convert.ToUInt64(x.Name.Substring(0, x.Name.Length - 4))).ToList();
                 list.RemoveRange(0, list.Count - loadNum);
             }
             for (int i = list.Count - 1; i >= 0; i--)
@@ -213,7 +233,7 @@ namespace YxFudao_PC.View.ChatRefactor
             }
             if (loadNum < list.Count)
             {
-                list.OrderBy(x => Convert.ToInt32(x.Name.Substring(0, x.Name.Length - 4)));
+                list = list.OrderBy(x => Convert.ToUInt64(x.Name.Substring(0, x.Name.Length - 4))).ToList();
                 list.RemoveRange(0, list.Count - loadNum);
             }
             for (int i = list.Count - 1; i >= 0; i--)
@@ -248,8 +268,16 @@ namespace YxFudao_PC.View.ChatRefactor
         /// </summary>
         private void saveMsgWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            while (msgSaveQue.Count > 0)
+            while (true)
             {
+                lock (saveMsgLock)
+                {
+                    if (msgSaveQue.Count == 0)
+                    {
+                        saveMsgRunning = false;
+                        return;
+                    }
+                }
                 try
                 {
                     object cacheMsg = msgSaveQue.Dequeue();
@@ -286,11 +314,11 @@ namespace YxFudao_PC.View.ChatRefactor
                     using (MemoryStream mst = Utility.DownLoadFileToMemoryStream(msg.m_sFileUploadUrl, 30000))
                     {
                         // When the download gives no stream, the message is still stored without a
-                        // local path. The return ends this worker run.
+                        // local path. The loop then moves on to the next queued picture.
                         if (mst == null)
                         {
                             SaveMessageToLocal(msg);
-                            return;
+                            continue;
                         }
 
                         // The extension is the last dot-separated part of the name: "a.b.png"
@@ -333,8 +361,8 @@ namespace YxFudao_PC.View.ChatRefactor
                         if (mst == null)
                         {
                             SaveMessageToLocal(msg);
-                            // Ends this worker run after storing the message without a local file.
-                            return;
+                            // Moves on to the next queued document after storing the message without a local file.
+                            continue;
                         }
                         string[] spFileName = msg.m_FileName.Split(new char[] { '.' }, StringSplitOptions.RemoveEmptyEntries);
                         // Documents fall back to ".pdf" when the name has no extension. They are
