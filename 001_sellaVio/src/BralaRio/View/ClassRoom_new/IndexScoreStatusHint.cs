@@ -92,6 +92,7 @@ namespace YxFudao_PC.View.ClassRoom_new
 				else
 				{
 					lbl_tipstring.Text = string.Format("第{0}张内容讲解结束，但你还没给学生打分，", scoreHintIndex.index.ToString());
+					lbl_btnScore.Visible = true;
 				}
 			}
 			lbl_tipstring.Refresh();
@@ -200,7 +201,7 @@ namespace YxFudao_PC.View.ClassRoom_new
 			if (brush != null)
 			{
 				int angle = 30;
-				GraphicsPath roundPath = GetRoundPath(angle);
+				GraphicsPath roundPath = BuildRoundPath(angle, width, height);
 				_drawGraphics.FillPath(brush, roundPath);
 				roundPath.Dispose();
 			}
@@ -212,11 +213,14 @@ namespace YxFudao_PC.View.ClassRoom_new
 		/// </summary>
 		public GraphicsPath GetRoundPath(int angle = 30)
 		{
+			return BuildRoundPath(angle, base.Width, base.Height);
+		}
+
+		private GraphicsPath BuildRoundPath(int angle, int width, int height)
+		{
 			GraphicsPath graphicsPath = new GraphicsPath();
 			int x = 0;
 			int y = 0;
-			int width = base.Width;
-			int height = base.Height;
 			if (angle > 0)
 			{
 				graphicsPath.AddArc(x, y, angle, angle, 180f, 90f);
