@@ -238,7 +238,16 @@ namespace YxFudao_PC.View.ClassRoom_new
                 }
                 if (tempstream != null)
                 {
-                    PDFFile pdfdoc = PDFFile.Open(tempstream);
+                    PDFFile pdfdoc = null;
+                    try
+                    {
+                        pdfdoc = PDFFile.Open(tempstream);
+                    }
+                    catch (Exception ex)
+                    {
+                        LogManager.WriteError(ex.Message, ex);
+                        return;
+                    }
                     int pagebeginindex = 0;
                     int pageendindex = pdfdoc.PageCount - 1;
                     int resizew = 3092;//解决直接上课字迹模糊问题
@@ -706,7 +715,10 @@ namespace YxFudao_PC.View.ClassRoom_new
                             pdfviwer.Visible = false;
                         };
                         pdfviwer.TopLevel = false;
-                        Parent.Parent.Controls.Add(pdfviwer);
+                        if (Parent.Parent != null)
+                        {
+                            Parent.Parent.Controls.Add(pdfviwer);
+                        }
                         FrmManangerHelper.SetCenterScreen(pdfviwer);
                         AdjustCtrlSize(pdfviwer);
                     }
@@ -756,7 +768,10 @@ namespace YxFudao_PC.View.ClassRoom_new
                             cwviewer.Visible = false;
                         };
                         cwviewer.TopLevel = false;
-                        Parent.Parent.Controls.Add(cwviewer);
+                        if (Parent.Parent != null)
+                        {
+                            Parent.Parent.Controls.Add(cwviewer);
+                        }
                         FrmManangerHelper.SetCenterScreen(cwviewer);
                         AdjustCtrlSize(cwviewer);
                     }
