@@ -112,7 +112,10 @@ namespace YxFudao_PC.View.ClassRoom_new
             }
             // Find returns the queue head, the entry consumeObserverAction showed, so the earliest
             // of any entries sharing that name is the one removed.
-            this.waitForHandleList.Remove(this.waitForHandleList.Find(p => p.Name == this.curShowName));
+            lock (this.waitForHandleList)
+            {
+                this.waitForHandleList.Remove(this.waitForHandleList.Find(p => p.Name == this.curShowName));
+            }
             if (this.waitForHandleList == null || this.waitForHandleList.Count <= 0)
             {
                 this.showToast(false);
