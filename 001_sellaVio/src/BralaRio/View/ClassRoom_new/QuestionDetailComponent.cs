@@ -22,10 +22,9 @@ namespace YxFudao_PC.View.ClassRoom_new
             get
             {
                 bool res = false;
-                // Style 1 or 2 counts as an on-screen choice question. Needs _curImgMeta set,
-                // which the parameterless constructor never does, so reading this there throws
-                // NullReferenceException.
-                if (_curImgMeta.newQuestionObj != null && (_curImgMeta.newQuestionObj.style==2 || _curImgMeta.newQuestionObj.style==1))
+                // Style 1 or 2 counts as an on-screen choice question. Without _curImgMeta set,
+                // as with the parameterless constructor or null meta, this reads as false.
+                if (_curImgMeta != null && _curImgMeta.newQuestionObj != null && (_curImgMeta.newQuestionObj.style==2 || _curImgMeta.newQuestionObj.style==1))
                 {
                     res = true;
                 }
