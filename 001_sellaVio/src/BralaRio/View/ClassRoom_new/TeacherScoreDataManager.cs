@@ -211,6 +211,7 @@ namespace YxFudao_PC.View.ClassRoom_new
 			}
 			// Snapshot taken now; later changes to the model are not in this request.
 			CollectPicInfo resolvePicTime = scoreHintModelDic[index].GetCollectPicInfo();
+			ScoreIndexHintModel timeModel = scoreHintModelDic[index];
 			if (usebg)
 			{
 				BackgroundWorker backgroundWorker = new BackgroundWorker();
@@ -221,7 +222,7 @@ namespace YxFudao_PC.View.ClassRoom_new
 					{
 						// Set only on success, so a failed request is retried by
 						// CheckAllAndUploadAgain.
-						scoreHintModelDic[index].hasPostTimeInfo = true;
+						timeModel.hasPostTimeInfo = true;
 					}
 				};
 				backgroundWorker.RunWorkerAsync();
@@ -243,6 +244,7 @@ namespace YxFudao_PC.View.ClassRoom_new
 				return;
 			}
 			CollectPicInfo picinfo = scoreHintModelDic[index].GetCollectPicInfo();
+			ScoreIndexHintModel scoreModel = scoreHintModelDic[index];
 			if (usebg)
 			{
 				BackgroundWorker backgroundWorker = new BackgroundWorker();
@@ -251,7 +253,7 @@ namespace YxFudao_PC.View.ClassRoom_new
 					HttpResponseResult httpResponseResult = TeacherFlatApi.PatchCollectPicInfo(picinfo);
 					if (httpResponseResult.CurrentErrorType == ErrorCode.SUCCESS)
 					{
-						scoreHintModelDic[index].hasPostScoreInfo = true;
+						scoreModel.hasPostScoreInfo = true;
 					}
 				};
 				backgroundWorker.RunWorkerAsync();
