@@ -153,7 +153,7 @@ namespace YxFudao_PC.View.ClassRoom_old
             ErrorReportBody errorInfo = new ErrorReportBody();
             errorInfo.quavirixId = Global.g_quavirixId;
             errorInfo.errReportPoints = new List<int>();
-            errorInfo.errReportDescription = textBox_exception.Text.Trim();
+            errorInfo.errReportDescription = errorTextBoxFirstFlag ? string.Empty : textBox_exception.Text.Trim();
             // Every control in this panel is cast to CheckBox, so the panel may hold nothing else.
             foreach (CheckBox chk in panel_fudaoErrorInfo.Controls)
             {
@@ -185,8 +185,8 @@ namespace YxFudao_PC.View.ClassRoom_old
         private void doOnUploadErrorInfo()
         {
             ErrorReportBody errorInfo = getFeedbackErrorInfo();
-            // While errorTextBoxFirstFlag is true, the description still holds the placeholder, so
-            // it is treated as empty.
+            // While errorTextBoxFirstFlag is true, the box still holds the placeholder, so the
+            // description is treated as empty.
             if (errorInfo.errReportPoints.Count == 0 && (errorTextBoxFirstFlag || string.IsNullOrEmpty(errorInfo.errReportDescription)))
             {
                 //如果课中异常为未选中则不上传；
