@@ -38,13 +38,13 @@ namespace YxFudao_PC.View.ClassRoom_old
 
         /// <summary>
         /// Counts as a choice question only when newQuestionObj exists and its style is 1 or 2. It
-        /// reads _curImgMeta without a null check, and only the two-argument constructor sets
+        /// is false when _curImgMeta is null, and only the two-argument constructor sets
         /// _curImgMeta.
         /// </summary>
         public bool IsSelectedQuestion
         {
             get { bool a = false;
-                if (_curImgMeta.newQuestionObj!=null&&(_curImgMeta.newQuestionObj.style == 2||_curImgMeta.newQuestionObj.style==1))
+                if (_curImgMeta != null && _curImgMeta.newQuestionObj!=null&&(_curImgMeta.newQuestionObj.style == 2||_curImgMeta.newQuestionObj.style==1))
                 {
                     a = true;
                 }
