@@ -28,6 +28,8 @@ namespace YxFudao_PC.View
 
         private void pic_arrow_Click(object sender, EventArgs e)
         {
+            if (curPopup == null)
+                return;
             curPopup.Show(this);
         }
 
