@@ -80,6 +80,7 @@ namespace YxFudao_PC.View
 
         private void bt_update_Click(object sender, EventArgs e)
         {
+            isUpgrading = true;
             panel_upgrade.Visible = false;
             panel_upgrading.Visible = true;
             // panel_upgrade and panel_upgrading share the same bounds, so whichever is in front is
@@ -153,6 +154,7 @@ namespace YxFudao_PC.View
             }
             else
             {
+                isUpgrading = false;
                 lbl_upgrading.Visible = false;
                 panel_upgradeFinish.Visible = true;
                 btn_restart.Visible = true;
