@@ -378,7 +378,7 @@ namespace YxFudao_PC.View
             if (this.Disposing || this.IsDisposed)
             {
                 // The control is gone, so the finished image is only released.
-                if (e.Result != null)
+                if (e.Error == null && e.Result != null)
                 {
                     Image bigimg = (Image)e.Result;
                     bigimg.Dispose();
@@ -388,7 +388,7 @@ namespace YxFudao_PC.View
             {
                 // A null result shows the failure text but leaves the hidden pic_box image in
                 // place.
-                if (e.Result == null)
+                if (e.Error != null || e.Result == null)
                 {
                     //碰到一个题目图片加载失败的
                     this.flp_body.Visible = true;
