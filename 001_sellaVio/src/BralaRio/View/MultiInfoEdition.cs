@@ -64,6 +64,7 @@ namespace YxFudao_PC.View
             else if (CurUploadFileType == "gif" ||
                 CurUploadFileType == "bmp" ||
                 CurUploadFileType == "jpg" ||
+                CurUploadFileType == "jpeg" ||
                 CurUploadFileType == "png")
             {
                 ftype = 2;
