@@ -41,8 +41,8 @@ namespace YxFudao_PC.View
             // under the process name plus ".exe".
             string fileName = Process.GetCurrentProcess().ProcessName + ".exe";
 
-            // OpenSubKey returns null when the key is absent, and then nothing is written.
-            RegistryKey regkey = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BROWSER_EMULATION", RegistryKeyPermissionCheck.ReadWriteSubTree);
+            // CreateSubKey opens the key, or creates it when it is absent.
+            RegistryKey regkey = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BROWSER_EMULATION", RegistryKeyPermissionCheck.ReadWriteSubTree);
 
             int BrowserVer = 9999;
             int BrowserVerOld = 8888;
