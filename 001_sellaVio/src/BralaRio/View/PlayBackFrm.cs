@@ -138,11 +138,11 @@ namespace YxFudao_PC.View
 
                 // Keeps requesting pages until the panel holds loadNumAtOneTime controls or the
                 // server reports everything fetched, so a short first page is topped up without
-                // scrolling. Controls.Count includes month labels, and start is taken from it.
+                // scrolling. Controls.Count includes month labels, so start leaves them out.
                 if ((fpanel_dataBody.Controls.Count < loadNumAtOneTime) && (!pram.HasQueryAll))
                 {
                     pram.PlayBackResult = null;
-                    pram.start = fpanel_dataBody.Controls.Count;
+                    pram.start = fpanel_dataBody.Controls.Count - LabelNumber.Count;
                     RunGetPlayBackWork(pram);
                 }
 
@@ -548,7 +548,7 @@ namespace YxFudao_PC.View
                     {
 
                         curRequestParam.PlayBackResult = null;
-                        curRequestParam.start = fpanel_dataBody.Controls.Count;
+                        curRequestParam.start = fpanel_dataBody.Controls.Count - LabelNumber.Count;
                         RunGetPlayBackWork(curRequestParam);
                     }
                 }
