@@ -517,7 +517,7 @@ namespace YxFudao_PC.View
                 if (stream != null)
                 {
                     FileHelper.SafetySaveFile(stream, imageFileSaveFullPath, true);
-                    img = Image.FromStream(stream);
+                    img = FileHelper.GetImageFromLocalFile(imageFileSaveFullPath);
                     e.Result = img;
                 }
                 // Cancellation is checked only after the download and decode finish.
@@ -533,6 +533,7 @@ namespace YxFudao_PC.View
             // Must return before e.Result is read: RunWorkerCompletedEventArgs.Result throws
             // InvalidOperationException when the work was cancelled.
             if (e.Cancelled) { return; }
+            if (e.Error != null) { ShowToast("该图片已失效，请重新上传后使用", ToastType.Error); return; }
             if (e.Result == null)
             {
                 ShowToast("该图片已失效，请重新上传后使用", ToastType.Error);
@@ -618,6 +619,11 @@ namespace YxFudao_PC.View
         /// <param name="e"></param>
         private void DownloadDocumentWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null || !File.Exists(documentFileSaveFullPath))
+            {
+                if (!this.IsDisposed) { ShowToast("下载失败！"); }
+                return;
+            }
             DownLoadFinishedState();
         }
 
