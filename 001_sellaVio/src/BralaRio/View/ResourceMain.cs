@@ -539,7 +539,15 @@ namespace YxFudao_PC.View
             try
             {
                 GetResourceRes resourcedata = new GetResourceRes();
-                if (e.Result != null)
+                if (e.Error != null)
+                {
+                    resourcedata.mode = sender == GetMarkResourceWorker ? ResouceMode.Mark
+                        : sender == GetImageResourceWorker ? ResouceMode.Image
+                        : sender == GetMyCoursewareWorker ? ResouceMode.PPT
+                        : sender == GetSomeOneCourseWareWorker ? ResouceMode.CertainPPT
+                        : ResouceMode.File;
+                }
+                else if (e.Result != null)
                 {
                     resourcedata = (GetResourceRes)e.Result;
                 }
