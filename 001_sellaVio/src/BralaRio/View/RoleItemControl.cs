@@ -283,6 +283,7 @@ namespace YxFudao_PC.View
 
             this.MouseEnter += new System.EventHandler(this.RoleItemControl_MouseEnter);
             this.MouseLeave += new System.EventHandler(this.RoleItemControl_MouseLeave);
+            this.Click += new System.EventHandler(this.RoleItemControl_Click);
         }
 
         #endregion
