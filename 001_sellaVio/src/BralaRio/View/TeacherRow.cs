@@ -145,6 +145,7 @@ namespace YxFudao_PC.View
                 {
                     this.BeginInvoke((MethodInvoker)delegate
                     {
+                        if (!QAConnectingFrm.Visible) isClick = false;
                         QAConnectingFrm.Close();
                         // A failure whose reason ends with "1003" closes the dialog without
                         // showing an error hint.
