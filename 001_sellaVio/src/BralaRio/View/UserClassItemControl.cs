@@ -274,7 +274,7 @@ namespace YxFudao_PC.View
                 haveClicked = false;
             };
             //异步验证token
-            new Thread(() =>
+            Thread worker = new Thread(() =>
             {
                 string res = "";
                 if (!CheckEnterClassAuthNew(ref res))
@@ -320,9 +320,10 @@ namespace YxFudao_PC.View
                     });
                 });
 
-            }) { IsBackground = true }.Start();
+            }) { IsBackground = true };
             alert.HideAllButton();
             alert.ShowInTaskbar = false;
+            alert.Shown += (object s, EventArgs ea) => { worker.Start(); };
             alert.ShowDialog();
         }
 
@@ -712,6 +713,8 @@ namespace YxFudao_PC.View
 
             Global.g_EnterClassStatue = EnterClassStatue.AuthNo;
             authApiErrorString = EnumHelper.GetDescription(EnterClassStatue.AuthNo, true);
+            if (checkResult == null)
+                return false;
 
             // As with the token call, the API error text replaces the AuthNo description and is
             // what the alert shows.
