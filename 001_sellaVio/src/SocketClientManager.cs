@@ -33,6 +33,7 @@ public class SocketClientManager
     private readonly Socket _socket;
     private readonly EndPoint _endPoint;
     private readonly SocketAsyncEventArgs _saea;
+    private readonly Decoder _decoder = Encoding.Default.GetDecoder();
 
     public SocketClientManager(string ip, int port)
     {
@@ -53,8 +54,11 @@ public class SocketClientManager
     public void Start()
     {
         // If ConnectAsync completes synchronously it returns false and Completed is not raised, so
-        // OnConnectedCompleted would not run for that case.
-        _socket.ConnectAsync(_saea);
+        // OnConnectedCompleted is called directly for that case.
+        if (!_socket.ConnectAsync(_saea))
+        {
+            OnConnectedCompleted(_socket, _saea);
+        }
     }
 
     #region OnConnectedComplete
@@ -78,12 +82,15 @@ public class SocketClientManager
             newreceivesaea.SetBuffer(recbuf, 0, recbuf.Length);
             newreceivesaea.Completed += this.OnReceiveCompleted;
             newreceivesaea.RemoteEndPoint = this._endPoint;
-            _socket.ReceiveAsync(newreceivesaea);
-
             // Send and receive workers are started only on a successful connect, so AddNewSendMsg
             // before then silently drops messages.
             StartSendMsgThread();
             StartReceiveThread();
+
+            if (!_socket.ReceiveAsync(newreceivesaea))
+            {
+                OnReceiveCompleted(_socket, newreceivesaea);
+            }
 
         }
         else
@@ -155,9 +162,11 @@ public class SocketClientManager
                 byte[] temparray = new byte[recnum];
                 Buffer.BlockCopy(resultBytes, 0, temparray, 0, recnum);
 
-                // Decoded per chunk with the system ANSI code page; a multibyte character split
-                // across two reads becomes garbled.
-                msgFormat.msgStr = Encoding.Default.GetString(temparray);
+                // Decoded with the system ANSI code page; the decoder keeps a multibyte character
+                // split across two reads until its remaining bytes arrive.
+                char[] tempchars = new char[_decoder.GetCharCount(temparray, 0, recnum)];
+                _decoder.GetChars(temparray, 0, recnum, tempchars, 0);
+                msgFormat.msgStr = new string(tempchars);
                 msgFormat.ipStr = tservername;
                 msgFormat.tag = MsgType.Receive;
 
@@ -165,7 +174,10 @@ public class SocketClientManager
 
                 // Reposts the same args and buffer, so resultBytes must be copied before this
                 // call, as done above.
-                _mysocket.ReceiveAsync(e);
+                if (!_mysocket.ReceiveAsync(e))
+                {
+                    ThreadPool.QueueUserWorkItem(delegate { OnReceiveCompleted(sender, e); });
+                }
             }
             else
             {
@@ -314,9 +326,10 @@ public class SocketClientManager
             {
                 // Blocks until AddNewSendMsg or OnDisConnect sets the handle; the null check
                 // covers OnDisConnect having cleared it.
-                if (SendQCount == 0 && _sendWaitHandle != null)
+                AutoResetEvent tsendHandle = _sendWaitHandle;
+                if (SendQCount == 0 && tsendHandle != null)
                 {
-                    _sendWaitHandle.WaitOne();
+                    tsendHandle.WaitOne();
                 }
 
                 MessageFormat tsendMsgFormat = null;
@@ -439,9 +452,10 @@ public class SocketClientManager
         {
             while (_receivedEnabled)
             {
-                if (ReceivedQCount == 0 && _receivedwaitHandle != null)
+                AutoResetEvent treceiveHandle = _receivedwaitHandle;
+                if (ReceivedQCount == 0 && treceiveHandle != null)
                 {
-                    _receivedwaitHandle.WaitOne();
+                    treceiveHandle.WaitOne();
                 }
 
                 string receivestr = null;
