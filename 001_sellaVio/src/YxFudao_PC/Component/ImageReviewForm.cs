@@ -404,7 +404,13 @@ namespace YxFudao_PC.Component
                         // positions stay aligned with imgMetaList.
                         image = Properties.Resources.pictureDefault;
                     }
-                    this.imglist_thumb.Images.Add((i + 1).ToString(), image);//用索引（第几个位置）作为匹配图片的键
+                    this.imglist_thumb.Images.Add((i + 1).ToString(), new Bitmap(image, this.imglist_thumb.ImageSize));//用索引（第几个位置）作为匹配图片的键
+                    // An inserted picture's srcImg is returned as is and stays owned by its meta.
+                    var insertMeta = this.curItem.imgMetaList[i].insertImgMeta;
+                    if (insertMeta == null || image != insertMeta.srcImg)
+                    {
+                        image.Dispose();
+                    }
 
                     if (this.InvokeRequired)
                     {
@@ -451,6 +457,18 @@ namespace YxFudao_PC.Component
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                if (this.pB_page != null && this.pB_page.BackgroundImage != null)
+                {
+                    this.pB_page.BackgroundImage.Dispose();
+                    this.pB_page.BackgroundImage = null;
+                }
+                if (this.imglist_thumb != null)
+                {
+                    this.imglist_thumb.Dispose();
+                }
             }
             base.Dispose(disposing);
         }
