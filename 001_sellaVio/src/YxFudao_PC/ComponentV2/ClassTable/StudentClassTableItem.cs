@@ -481,13 +481,13 @@ namespace YxFudao_PC.ComponentV2.ClassTable
                 }
             });
             t.IsBackground = true;
-            t.Start();
 
             // The buttons are hidden before ShowDialog. Closing then depends on the worker:
             // InvokeClose on success or failure of the call, or the cancel button revealed on an
             // auth or token error.
             alert.HideAllButton();
             alert.ShowInTaskbar = false;
+            alert.Shown += (s, ea) => { t.Start(); };
             alert.ShowDialog();
         }
 
@@ -527,6 +527,12 @@ namespace YxFudao_PC.ComponentV2.ClassTable
             {
                 Global.g_EnterClassStatue = EnterClassStatue.AuthNo;
                 authApiErrorString = EnumHelper.GetDescription(EnterClassStatue.AuthNo);
+
+                if (hrr == null)
+                {
+                    LogManager.WriteInfo("检查进入课堂限制:失败，无返回");
+                    return false;
+                }
 
                 // 获取错误描述
                 authApiErrorString = YxErrorCode.GetEnterClassApiErrorDescription(hrr.code, true, false);
