@@ -117,12 +117,16 @@ namespace YxFudao_PC.ComponentV2.ClassTable
         private void initTimeConfig()
         {
             // Re-evaluates every 3 s (3*1000 ms) because the enter window depends on the current
-            // time. With no SynchronizingObject set, Elapsed is raised on a thread-pool thread.
+            // time. With no SynchronizingObject set, Elapsed is raised on a thread-pool thread, so
+            // the update is posted to the UI thread.
             timer = new System.Timers.Timer(3*1000);
             timer.AutoReset = true;
             timer.Elapsed += new System.Timers.ElapsedEventHandler((object s, ElapsedEventArgs e) =>
             {
-                updateEnterClassEnable();
+                if (this.IsHandleCreated && !this.IsDisposed)
+                {
+                    this.BeginInvoke(new MethodInvoker(updateEnterClassEnable));
+                }
             });
             timer.Start();
 
