@@ -50,6 +50,7 @@ namespace YxFudao_PC.ComponentV2.Common
                     else
                     {
                         selectindex = value;
+                        this.Invalidate();
                     }
                 }
             }
