@@ -482,6 +482,8 @@ namespace YxFudao_PC.ComponentV2.NewForm
                 catch (Exception e)
                 {
                     YxLogger.Error("[MainForm:NotifyEnterRoomHandle] {0}", e);
+                    isInClass = false;
+                    this.Show();
                 }
             }
         }
