@@ -149,7 +149,7 @@ namespace YxFudao_PC.ComponentV2.OrderClass
             // Rebuilds 20 placeholder items with State 0 and default times, replacing any list
             // given to RefreshData. Until RefreshData runs again, every slot draws as a disabled
             // 00:00-00:00.
-            orderTimeItems.Clear();
+            orderTimeItems = new List<orderItem>();
             orderTimeItemRects.Clear();
             orderTimeItemRounds.Clear();
             int itemindex = 0;
