@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using TalveLix.Api;
@@ -30,6 +31,7 @@ namespace YxFudao_PC.ComponentV2.OrderClass
         /// </summary>
         private void InitText()
         {
+            var uiContext = SynchronizationContext.Current;
             Task.Run(() =>
             {
                 ProcessResult retMsg;
@@ -52,14 +54,14 @@ namespace YxFudao_PC.ComponentV2.OrderClass
                     config.ecrConfig.before = 30;
                 }
                 // The request runs on a thread-pool thread, so label updates go back to the UI
-                // thread through BeginInvoke.
-                this.BeginInvoke(new MethodInvoker(delegate
+                // thread through the captured synchronization context.
+                uiContext.Post(delegate
                 {
                     lbl_content1.Text = string.Format("用户可通过平台自主预约{0}分钟以后的课程。", config.alConfig.after);
                     // One cancel limit fills both bullets, allowed beyond it, refused within it.
                     lbl_content2.Text = string.Format(" · 距离当前{0}分钟以后的课程，用户可以无限制在平台请假取消；\r\n · 距离当前{1}分钟以内的课程，由于距离上课时间过近，用户不可以请假取消。", config.clConfig.after, config.clConfig.after);
                     lbl_content3.Text = string.Format("课程开始前{0}分钟至结束后{1}分钟内，用户可进入课堂。", (double)config.ecrConfig.before, config.ecrConfig.after);
-                }));
+                }, null);
             });
         }
     }
