@@ -33,6 +33,9 @@ namespace YxFudao_PC.ComponentV2.Playback
 
         int currentPage = 1;
 
+        int bindVersion = 0;
+        readonly object bindLock = new object();
+
         Dictionary<int, int> subjectcount = new Dictionary<int, int>();
         public ucPlayBack()
         {
@@ -191,16 +194,21 @@ namespace YxFudao_PC.ComponentV2.Playback
 
         void BindNextData(bool showloading = true)
         {
+            int version;
+            lock (bindLock) { version = ++bindVersion; }
+            int page = currentPage;
+            CourseType lessonType = currentLessonType;
+            Subject subject = currentSubject;
             Thread thread = new Thread(new ThreadStart(delegate
             {
                 try
                 {
                     // Offset of the first record on the page. Page 3 starts at (3 - 1) * 30 = 60.
-                    int start = (currentPage - 1) * maxPageCount;
+                    int start = (page - 1) * maxPageCount;
 
                     if (showloading)
                         FrmLoading.Instance.ShowLoading(this, true);
-                    ProcessResult procResult = PbProcessManager.Instance.GetPlaybacklist(currentLessonType, currentSubject, start, maxPageCount);
+                    ProcessResult procResult = PbProcessManager.Instance.GetPlaybacklist(lessonType, subject, start, maxPageCount);
 
                     if (showloading)
                         FrmLoading.Instance.CloseLoading();
@@ -208,14 +216,20 @@ namespace YxFudao_PC.ComponentV2.Playback
                     {
                         PlayBackDataRequestParam param = procResult.AttachData as PlayBackDataRequestParam;
 
-                        // The total arrives as a string and is parsed here.
-                        currrentDataSrcTotal = int.Parse(param.total);
+                        lock (bindLock)
+                        {
+                            if (version != bindVersion)
+                                return;
 
-                        // Stored under the page number. BindPageData and gotoPlayVideo both read
-                        // the entry for currentPage.
-                        currentDataslist[currentPage] = param.PlayBackResult;
+                            // The total arrives as a string and is parsed here.
+                            currrentDataSrcTotal = int.Parse(param.total);
 
-                        BindPageData(currentPage);
+                            // Stored under the page number. BindPageData and gotoPlayVideo both read
+                            // the entry for currentPage.
+                            currentDataslist[page] = param.PlayBackResult;
+                        }
+
+                        BindPageData(page);
 
                         updateCount();
 
