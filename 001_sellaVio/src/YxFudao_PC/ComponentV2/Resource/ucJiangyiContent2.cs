@@ -162,6 +162,7 @@ namespace YxFudao_PC.ComponentV2.Resource
 
         void btnJiedaImageFix_Click(object sender, EventArgs e)
         {
+            if (resInfo.relatedAnalysisMeta == null) return;
             if (btnJiedaImageFix.IsSelectd)
             {
                 btnJiedaImageFix.IsSelectd = false;
