@@ -28,8 +28,8 @@ namespace YxFudao_PC.ComponentV2.Resource
 
 
         /// <summary>
-        /// True means expanded. Height grows to one row per sub-item plus the item's own row, e.g.
-        /// 52 * (3 + 1) = 208. False shrinks it back to a single row, which hides the children
+        /// True means expanded. Height grows to the item's own row plus the height of each sub-item,
+        /// e.g. 52 * (3 + 1) = 208 when none is expanded. False shrinks it back to a single row, which hides the children
         /// inside its bounds.
         /// </summary>
         public bool Fold {
@@ -46,7 +46,18 @@ namespace YxFudao_PC.ComponentV2.Resource
                 }
                 else
                 {
-                    this.Height = minItemHeight * (subItems.Count + 1);
+                    int h = minItemHeight;
+                    foreach (ucOnlineAnswerTitleItem sub in subItems)
+                    {
+                        sub.Top = h;
+                        h += sub.Height;
+                    }
+                    this.Height = h;
+                }
+                ucOnlineAnswerTitleItem owner = this.Parent as ucOnlineAnswerTitleItem;
+                if (owner != null && owner.Fold)
+                {
+                    owner.Fold = true;
                 }
                 if (fold)
                 {
@@ -123,7 +134,7 @@ namespace YxFudao_PC.ComponentV2.Resource
             this.lblTitle.Location = new Point((this.Width - this.lblTitle.Width) / 2 - 5, (this.Height - this.lblTitle.Height) / 2);
 
             this.picArrow.Location = new Point(this.lblTitle.Right + 2, (this.Height - picArrow.Height) / 2);
-            this.picArrow.Visible = info.Subs.Count > 0 ? true : false;
+            this.picArrow.Visible = info.Subs != null && info.Subs.Count > 0 ? true : false;
             // Captured before any child is added, so it stays the designer row height (52) and
             // serves as the unit for folding and child placement.
             this.minItemHeight = this.Height;
