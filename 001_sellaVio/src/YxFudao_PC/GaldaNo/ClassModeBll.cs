@@ -129,6 +129,10 @@ namespace YxFudao_PC.GaldaNo
                 string[] hostAndPort;
                 // Each address is expected as "host:port". Only the host part is pinged.
                 hostAndPort = curGateObjList[i].address.Split(':');  //第0是 域名，第1位是端口
+                if (hostAndPort.Length != 2)
+                {
+                    return;
+                }
                 LogManager.WriteInfoAndPrintConsole(string.Format("Gate服务列表:第{0}个服务器域名：{1},端口号port:{2}", i, hostAndPort[0], hostAndPort[1]));
 
                 curGateObjList[i].pingTime = NetWorkHelper.PingGateIpAddress(hostAndPort[0]);
