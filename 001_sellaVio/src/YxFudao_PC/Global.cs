@@ -786,7 +786,7 @@ namespace YxFudao_PC
             }
             lock (lockObj)
             {
-                YxFudao_PC.UtilityHelper.Utility.WriteIniData("User", "password", Global.g_loginPwd, path);
+                YxFudao_PC.UtilityHelper.Utility.WriteIniData("User", "password", (b_remPwd || b_autoLogin) ? Global.g_loginPwd : "", path);
             }
             lock (lockObj)
             {
