@@ -67,8 +67,9 @@ namespace YxFudao_PC
             }
             catch (AbandonedMutexException ex)
             {
-                // After this exception ret stays false, so the "already running" message follows
-                // and the process exits.
+                // The previous owner ended without releasing the mutex; this process now owns it
+                // and starts normally.
+                ret = true;
                 MessageBox.Show("程序异常退出!" + ex.ToString(), "System Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             if (ret)
