@@ -225,6 +225,7 @@ namespace YxFudao_PC.SynerelApi
             HttpResponseResult finalreuslt = FudaoBeSyncHttpRequest(turl, param, HttpRequestType.PostJson, 3);
             if (finalreuslt.CurrentErrorType == ErrorCode.SUCCESS && !string.IsNullOrEmpty(finalreuslt.data.ToString()))
             {
+                finalreuslt.finaleObj = finalreuslt.data;
                 if (finalreuslt.finaleObj == null)
                     finalreuslt.code = -200;
             }
@@ -261,6 +262,8 @@ namespace YxFudao_PC.SynerelApi
             if (thttpresult.CurrentErrorType == ErrorCode.SUCCESS && !string.IsNullOrEmpty(thttpresult.data.ToString()))
             {
                 RootObject trootdata = Newtonsoft.Json.JsonConvert.DeserializeObject<RootObject>(thttpresult.data.ToString());
+                if (trequestparam == null)
+                    trequestparam = new PlayBackDataRequestParam(0, 0, null);
                 trequestparam.total = trootdata.total;
                 for (int i = 0; i < trootdata.playbacks.Count; i++)
                 {
