@@ -934,7 +934,7 @@ namespace YxFudao_PC.SynerelApi
                 meta.m_sUrl = itemObj.QuestionPic;
                 meta.m_sLocalSaveFullPath = System.IO.Path.Combine(saverootpath, meta.id + imgextention);
                 meta.m_QuestionKbStr = itemObj.QuesitonKbStr;
-                meta.questionObj.SetSelectedQuesitonRelatedInfo();
+                itemObj.SetSelectedQuesitonRelatedInfo();
                 // A question is kept when it has a picture, parsed text or a ixlanoQuestion.
                 // Having any one of them is enough.
                 if (!string.IsNullOrEmpty(meta.m_sUrl) || !string.IsNullOrEmpty(meta.m_QuestionKbStr) || itemObj.ixlanoQuestion != null)
