@@ -463,7 +463,10 @@ namespace YxFudao_PC.SynerelApi
                 {
                     if (memoryStream != null)
                     {
-                        images.Add(new Bitmap(memoryStream));
+                        using (Bitmap srcBitmap = new Bitmap(memoryStream))
+                        {
+                            images.Add(new Bitmap(srcBitmap));
+                        }
                     }
                 }
             }
@@ -501,6 +504,8 @@ namespace YxFudao_PC.SynerelApi
             {
                 insertImgMeta.Dispose();
             }
+            CacheImage = null;
+            CacheComposeImage = null;
         }
 
         /// <summary>
