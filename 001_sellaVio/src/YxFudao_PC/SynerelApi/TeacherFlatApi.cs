@@ -469,14 +469,15 @@ namespace YxFudao_PC.SynerelApi
                 oHttpResult = new HttpResponseResult();
                 oHttpResult.code = -100;
             }
-            oHttpResult.finaleObj = JsonHelper.DeserializeJsonObj<TeacherResource>(oHttpResult.data.ToString());
-            // The code comes only from the parse outcome: 0 when a TeacherResource is read, -200
-            // otherwise. Any code from the server is replaced.
+            if (oHttpResult.CurrentErrorType == ErrorCode.SUCCESS && oHttpResult.data != null)
+                oHttpResult.finaleObj = JsonHelper.DeserializeJsonObj<TeacherResource>(oHttpResult.data.ToString());
+            // On success the code comes from the parse outcome: 0 when a TeacherResource is read,
+            // -200 otherwise. An error code from the server is kept.
             if (oHttpResult.finaleObj != null)
             {
                 oHttpResult.code = 0;
             }
-            else
+            else if (oHttpResult.CurrentErrorType == ErrorCode.SUCCESS)
             {
                 oHttpResult.code = -200;
             }
@@ -739,6 +740,7 @@ namespace YxFudao_PC.SynerelApi
             HttpResponseResult oHttpResult = TeacherFlatSyncHttpRequest(cmdtype,postData,HttpRequestType.PostJson);
             if (oHttpResult.CurrentErrorType == ErrorCode.SUCCESS && !string.IsNullOrEmpty(oHttpResult.data.ToString()))
             {
+                oHttpResult.finaleObj = oHttpResult.data;
                 if (oHttpResult.finaleObj == null)
                 {
                     oHttpResult.code = -200;
