@@ -517,15 +517,23 @@ namespace YxFudao_PC.UtilityHelper
                         using (response = request.GetResponse() as HttpWebResponse)
                         {
                             instream = response.GetResponseStream();
-                            result = new byte[response.ContentLength];
-                            instream.Read(result, 0, result.Length);
+                            using (var rms = new MemoryStream())
+                            {
+                                byte[] rbuffer = new byte[1024];
+                                int rread = 0;
+                                while ((rread = instream.Read(rbuffer, 0, rbuffer.Length)) > 0)
+                                {
+                                    rms.Write(rbuffer, 0, rread);
+                                }
+                                result = rms.ToArray();
+                            }
                         }
                     }
                 }
             }
             catch (Exception ex)
             {
-                Console.WriteLine("upload fail,file:{0},total bytescount:{1}", formdata[6].value, SendBytes);
+                Console.WriteLine("upload fail,file:{0},total bytescount:{1}", formdata != null && formdata.Count > 6 ? formdata[6].value : null, SendBytes);
                 throw ex;
             }
             finally
