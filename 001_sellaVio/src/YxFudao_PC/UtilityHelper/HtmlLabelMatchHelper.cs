@@ -115,21 +115,22 @@ namespace YxFudao_PC.UtilityHelper
                     int targetindex = -1;
                     targetindex = tempstr.IndexOf("color", StringComparison.OrdinalIgnoreCase);
                     int findedindex = tempstr.IndexOf("#", targetindex);//防止 background 里的过滤掉
-                    // Only six-digit "#rrggbb" values are read. The '#' must come after "color"
-                    // and have six more characters after it, so Substring(findedindex, 7) stays in
-                    // range.
-                    if (findedindex > targetindex && findedindex + 6 < tempstr.Length)
+                    int nextcolorindex = tempstr.IndexOf("color", targetindex + 5, StringComparison.OrdinalIgnoreCase);
+                    // Six-digit "#rrggbb" and three-digit "#rgb" values are read. The '#' must
+                    // come after this "color", before the next "color", and have six more
+                    // characters after it.
+                    if (findedindex > targetindex && findedindex + 6 < tempstr.Length && (nextcolorindex < 0 || findedindex < nextcolorindex))
                     {
                         // A '-' just before "color" means "background-color". Example:
                         // "color:#ff0000;background-color:#00ff00" sets TextColor to red on the
                         // first pass and BackgroundColor to green on the second.
                         if (targetindex == 0 || tempstr[targetindex-1] != '-')
                         {
-                            TextColor = ColorTranslator.FromHtml(tempstr.Substring(findedindex, 7));
+                            TextColor = ColorTranslator.FromHtml(GetHexColorStr(tempstr, findedindex));
                             eCharTextTypelist.Add(TextType.HasNewColor);
                         }else
                         {
-                            BackgroundColor = ColorTranslator.FromHtml(tempstr.Substring(findedindex, 7));
+                            BackgroundColor = ColorTranslator.FromHtml(GetHexColorStr(tempstr, findedindex));
                             eCharTextTypelist.Add(TextType.HasBackgourndColor);
                         }
                     }
@@ -347,6 +348,16 @@ namespace YxFudao_PC.UtilityHelper
             return bsrc.ToString();
         }
 
+        private static string GetHexColorStr(string str, int sharpindex)
+        {
+            int end = sharpindex + 1;
+            while (end < str.Length && end - sharpindex <= 6 && Uri.IsHexDigit(str[end]))
+            {
+                end++;
+            }
+            return str.Substring(sharpindex, end - sharpindex);
+        }
+
     }
 
     public class LatexData:IDisposable
@@ -497,7 +508,10 @@ namespace YxFudao_PC.UtilityHelper
                         // call tries again.
                         if (fs != null)
                         {
-                            bi = new Bitmap(fs);
+                            using (var srcbmp = new Bitmap(fs))
+                            {
+                                bi = new Bitmap(srcbmp);
+                            }
                             FileHelper.SafetySaveFile(fs, ImgLocalPath, true);
                         }
                     }
