@@ -107,7 +107,7 @@ namespace YxFudao_PC.UtilityHelper
             }
             else if (nPenStatus == 17)
             {
-                if (curPenStatus == PenStatus.Drawing || curPenStatus == PenStatus.DrawEnd || curPenStatus == PenStatus.DrawBegin)
+                if (curPenStatus == PenStatus.Drawing || curPenStatus == PenStatus.DrawBegin)
                 {
                     meta.ePenStatus = PenStatus.Drawing;
 
