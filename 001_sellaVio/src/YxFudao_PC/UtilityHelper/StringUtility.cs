@@ -162,10 +162,10 @@ namespace YxFudao_PC.UtilityHelper
         /// <returns></returns>  
         public static string FromBase64(string str)
         {
-            // Throws FormatException on invalid Base64. The bytes are then read with
-            // Encoding.Default, the system ANSI code page.
+            // Throws FormatException on invalid Base64. The bytes are then read as UTF-8,
+            // matching ToBase64Str.
             byte[] outputb = Convert.FromBase64String(str);
-            str = Encoding.Default.GetString(outputb);
+            str = Encoding.UTF8.GetString(outputb);
             return str;
         }
 
