@@ -91,10 +91,9 @@ namespace YxFudao_PC.UtilityHelper
             for (int m_i = 0; m_i < mtcollect.Count; m_i++)
             {
                 Match m = mtcollect[m_i];
-                // Only bare "<th>" tags become cells. A th that carries attributes keeps "<th" and
-                // is not picked up by the td pattern.
-                string strmtcVal = m.Value.Replace("<th>", "<td>");
-                strmtcVal = strmtcVal.Replace("</th>", "</td>");
+                // Header cells, with or without attributes and in any case, are read as td cells.
+                string strmtcVal = Regex.Replace(m.Value, "<th(?=[\\s>])", "<td", RegexOptions.IgnoreCase);
+                strmtcVal = Regex.Replace(strmtcVal, "</th>", "</td>", RegexOptions.IgnoreCase);
                 if (!retdic.ContainsKey(m_i))
                 {
                     retdic.Add(m_i, new List<TableTDMeta>());
@@ -107,7 +106,7 @@ namespace YxFudao_PC.UtilityHelper
                     Match m1 = mtc[i];
                     string once_m1_StrVal = m1.Value;
                     int index = once_m1_StrVal.IndexOf(">");
-                    int endIndex = once_m1_StrVal.IndexOf("</td>");
+                    int endIndex = once_m1_StrVal.IndexOf("</td>", StringComparison.OrdinalIgnoreCase);
                     string updateVal = once_m1_StrVal.Substring(index + 1,endIndex-index-1);
                     //查看额外属性里是否存在 行合并 和 列合并额外标签。
                     TableTDMeta ttdmeta = new TableTDMeta();
@@ -119,7 +118,7 @@ namespace YxFudao_PC.UtilityHelper
                         // The cell text is replaced with "text" before attributes are read, so
                         // words such as "rowspan" inside the content cannot be taken as
                         // attributes.
-                        tmpStrVal=once_m1_StrVal.Replace(updateVal, "text");
+                        tmpStrVal=once_m1_StrVal.Substring(0, index + 1) + "text" + once_m1_StrVal.Substring(endIndex);
                     }
                     string rowspan = HtmlLabelMatchHelper.GetHtmlLabelPropertyContent(tmpStrVal, "td",
                                         "rowspan");
@@ -141,12 +140,12 @@ namespace YxFudao_PC.UtilityHelper
                     ttdmeta.originval= updateVal;
                     ttdmeta.latexDataList = LatexBll.GetLatexDataList(updateVal, LatexBll.textFont);
                     ttdmeta.metaId = Guid.NewGuid().ToString();
-                    retdic[m_i].Add(ttdmeta);
                     ttdmeta.startRowIndex = m_i;
-                    // The column index is the cell's position in its row list, placeholders
-                    // included. Placeholders for later rows are appended before those rows are
-                    // parsed, so they sit ahead of that row's own cells.
-                    ttdmeta.startColIndex = retdic[m_i].Count - 1;
+                    // The column index is the first position in the row not yet taken by a
+                    // placeholder or an earlier cell; each row list is sorted by column at the end.
+                    ttdmeta.startColIndex = 0;
+                    while (retdic[m_i].Exists(t => t.startColIndex == ttdmeta.startColIndex)) ttdmeta.startColIndex++;
+                    retdic[m_i].Add(ttdmeta);
 
                     List<TableTDMeta> rowsMetaList = new List<TableTDMeta>();
                     // A rowspan of N adds N-1 placeholder cells, one in each following row,
@@ -167,7 +166,7 @@ namespace YxFudao_PC.UtilityHelper
                             retdic.Add(insertmeta.startRowIndex,new List<TableTDMeta>());
                         }
                         retdic[insertmeta.startRowIndex].Add(insertmeta);
-                        insertmeta.startColIndex = retdic[insertmeta.startRowIndex].Count - 1;
+                        insertmeta.startColIndex = ttdmeta.startColIndex;
                     }
 
                     rowsMetaList.Add(ttdmeta);
@@ -192,13 +191,17 @@ namespace YxFudao_PC.UtilityHelper
                                 retdic.Add(insertmeta.startRowIndex, new List<TableTDMeta>());
                             }
                             retdic[insertmeta.startRowIndex].Add(insertmeta);
-                            insertmeta.startColIndex = retdic[insertmeta.startRowIndex].Count - 1;
+                            insertmeta.startColIndex = ttdj.startColIndex + j_i;
                         }
                     }
                     
                 }
             }
 
+            foreach (var rowlist in retdic.Values)
+            {
+                rowlist.Sort((a, b) => a.startColIndex.CompareTo(b.startColIndex));
+            }
             return retdic;
         }
 
