@@ -56,10 +56,10 @@ namespace YxFudao_PC.UtilityHelper
         /// <returns></returns>
         public static long GetTimeStampMs(DateTime targettime)
         {
-            // The epoch is shifted to local time, so targettime is taken as local time. The result
+            // targettime is converted to UTC, an unspecified kind being taken as local time. The result
             // is Unix milliseconds.
-            System.DateTime time = System.TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
-            long t = (long)(targettime - time).TotalMilliseconds;
+            System.DateTime time = new System.DateTime(1970, 1, 1, 0, 0, 0, System.DateTimeKind.Utc);
+            long t = (long)(targettime.ToUniversalTime() - time).TotalMilliseconds;
             return t;
         }
         public static long GetTimeStamp(DateTime targettime)
@@ -86,10 +86,10 @@ namespace YxFudao_PC.UtilityHelper
 
         public static DateTime ConvertLongToDateTime(long d)
         {
-            DateTime time = System.TimeZone.CurrentTimeZone.ToLocalTime(new System.DateTime(1970, 1, 1));
+            DateTime time = new System.DateTime(1970, 1, 1, 0, 0, 0, System.DateTimeKind.Utc);
             long lTime = long.Parse(d + "0000");
             TimeSpan toNow = new TimeSpan(lTime);
-            DateTime targetdt = time.Add(toNow);
+            DateTime targetdt = time.Add(toNow).ToLocalTime();
             return targetdt;
         }
         public static DateTime ConvertLongToDateTimeOnSecond(long unixTimeStamp)
