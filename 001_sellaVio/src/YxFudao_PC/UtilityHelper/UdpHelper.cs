@@ -136,8 +136,8 @@ namespace YxFudao_PC.UtilityHelper
                     //计算服务器到客户端的延时
                     byte[] clientsend = new byte[8];
                     // The packet holds two big-endian Int64 values: bytes 0-7 the client value and
-                    // bytes 8-15 the server value. Packets shorter than 16 bytes throw and end the
-                    // loop.
+                    // bytes 8-15 the server value. Packets shorter than 16 bytes throw and are
+                    // skipped.
                     Array.Copy(receiveBytes, 0, clientsend, 0, 8);
                     long l1 = BitConverter.ToInt64(clientsend, 0);
                     long fc = BigLittleEnd(l1);
@@ -154,9 +154,10 @@ namespace YxFudao_PC.UtilityHelper
                 catch (Exception ex)
                 {
                     Console.WriteLine($"udp接收异常：{ex}" + ex.Message);
-                    // Any exception, including the abort or a closed socket, ends the receive
-                    // thread.
-                    return;
+                    // The abort or a closed socket ends the receive thread; other errors skip the
+                    // packet.
+                    if (ex is ThreadAbortException || ex is ObjectDisposedException)
+                        return;
                 }
             }
 
