@@ -248,6 +248,10 @@ namespace YxFudao_PC.View.ChatRefactor
                     FrmAlert al = new FrmAlert(AlertType.Toast, "发送失败", "截图保存失败，无法发送", "","");
                     return;
                 }
+                if (SendImageEvent != null)
+                {
+                    SendImageEvent(otherUsername, tempPath);
+                }
             };
             resMainPage.ResourceSelectedCallBack += (TeacherResource teaRes) =>
             {
@@ -336,8 +340,8 @@ namespace YxFudao_PC.View.ChatRefactor
 
         /// <summary>
         /// Enter sends even with Shift held, since only the key value is checked. Suppressing the
-        /// key press stops the multiline box from adding a newline and from beeping. The box is
-        /// cleared even when the send was rejected, for example for being over 300 characters.
+        /// key press stops the multiline box from adding a newline and from beeping. A text over
+        /// 300 characters is refused and stays in the box for editing.
         /// </summary>
         private void textBoxInput_KeyDown(object sender, KeyEventArgs e)
         {
@@ -348,7 +352,8 @@ namespace YxFudao_PC.View.ChatRefactor
                 // Passes the button as sender, because bt_send_Click returns early on a null
                 // sender.
                 this.bt_send_Click(this.bt_send, null);
-                this.textBoxInput.Clear(); // 清空输入框
+                if (this.textBoxInput.Text.Length <= 300)
+                    this.textBoxInput.Clear(); // 清空输入框
                 e.Handled = e.SuppressKeyPress = true;//抑制响铃
             }
         }
