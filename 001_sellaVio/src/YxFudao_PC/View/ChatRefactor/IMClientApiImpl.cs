@@ -537,7 +537,7 @@ namespace YxFudao_PC.View.ChatRefactor
             // from the background thread.
             worker.RunWorkerCompleted += delegate(object s, RunWorkerCompletedEventArgs e)
             {
-                if(e.Result == null) { return; }
+                if(e.Error != null || e.Result == null) { return; }
 
                 // DoWork always stores a List<MsgItem>, so this cast matches it.
                 List<MsgItem> chatRecords = (List<MsgItem>)e.Result;
