@@ -259,8 +259,8 @@ namespace YxFudao_PC.View.ChatRefactor {
             else {
                 foreach (string key in cacheMessage.Keys) {
                     var item = cacheContact.Find(p => p.account == key);
-                    if (item == null) {
-                        return;
+                    if (item == null || cacheMessage[key].Count == 0) {
+                        continue;
                     }
                     var topIndex = false;
                     var isNew = false;
@@ -299,7 +299,7 @@ namespace YxFudao_PC.View.ChatRefactor {
             var isNew = true;
             // If messages were cached while this contact was unknown, the last one becomes the
             // preview and the contact is not marked new. It is topped unless it is the class peer.
-            if (cacheMessage.ContainsKey(contactInfo.account)) {
+            if (cacheMessage.ContainsKey(contactInfo.account) && cacheMessage[contactInfo.account].Count > 0) {
                 contactInfo.lastMsg = cacheMessage[contactInfo.account].Last();
                 if (contactInfo.account != classPeerUsername) {
                     topIndex = true;
@@ -360,7 +360,7 @@ namespace YxFudao_PC.View.ChatRefactor {
                 }
                 // Only the newest loaded record is compared, and the contact preview is replaced
                 // and saved only when it is newer than the current lastMsg.
-                if (RecordsList.Last().SecondTimeStamp > item.lastMsg.SecondTimeStamp) {
+                if (item != null && (item.lastMsg == null || RecordsList.Last().SecondTimeStamp > item.lastMsg.SecondTimeStamp)) {
                     item.lastMsg = RecordsList.Last();
                     onIMContactlistener.onUpdateContact(item, false, false, false, false);
                     doSavingContact();
