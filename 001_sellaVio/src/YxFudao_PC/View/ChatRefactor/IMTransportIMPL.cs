@@ -79,7 +79,10 @@ namespace YxFudao_PC.View.ChatRefactor
             {
                 // The entry is stored before sending so a fast acknowledgement finds it.
                 // Dictionary.Add throws if a msgId is already pending.
-                waitForResponseMsg.Add(item.msgId, item);
+                lock (waitForResponseMsg)
+                {
+                    waitForResponseMsg.Add(item.msgId, item);
+                }
                 Im.MsgItem serverinfo = creater.CreateServerMsgItem(item);
                 if (!sender.SendMsgDirectly(encoder.EncodeMessageItem(serverinfo)))
                 {
@@ -158,6 +161,8 @@ namespace YxFudao_PC.View.ChatRefactor
             }
             YxFudao_PC.Model.MsgItem item = null;
             Im.MsgResp resp = instance as Im.MsgResp;
+            lock (waitForResponseMsg)
+            {
             if (waitForResponseMsg.ContainsKey(resp.clientMsgID))
             {
                 item = waitForResponseMsg[resp.clientMsgID];
@@ -171,6 +176,7 @@ namespace YxFudao_PC.View.ChatRefactor
                 // The entry is removed only after the success callback. An acknowledgement for an
                 // unknown id does nothing.
                 waitForResponseMsg.Remove(resp.clientMsgID);
+            }
             }
         }
     }
