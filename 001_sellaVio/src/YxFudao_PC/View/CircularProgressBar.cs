@@ -113,10 +113,10 @@ namespace YxFudao_PC.View
                     // keeps the stroke inside the area: 100x100 with width 8 gives a 91x91
                     // rectangle at (4,4).
                     e.Graphics.FillEllipse(new SolidBrush(Color.FromArgb(29, 134, 248)),
-                        new Rectangle(new Point(e.ClipRectangle.X + circularWidth / 2,
-                                e.ClipRectangle.Y + circularWidth / 2),
-                            new Size(e.ClipRectangle.Width - 1 - circularWidth,
-                                e.ClipRectangle.Height - 1 - circularWidth)));
+                        new Rectangle(new Point(ClientRectangle.X + circularWidth / 2,
+                                ClientRectangle.Y + circularWidth / 2),
+                            new Size(ClientRectangle.Width - 1 - circularWidth,
+                                ClientRectangle.Height - 1 - circularWidth)));
                     var valueSize = e.Graphics.MeasureString(value + "",
                         new System.Drawing.Font("Microsoft YaHei UI", 20, FontStyle.Bold));
                     e.Graphics.DrawString(value + "",
@@ -140,7 +140,7 @@ namespace YxFudao_PC.View
                     progressPen.StartCap = LineCap.Round;
                     progressPen.EndCap = LineCap.Round;
                     progressPen.LineJoin = LineJoin.Round;
-                    e.Graphics.DrawArc(progressPen, new Rectangle(new Point(e.ClipRectangle.X + circularWidth / 2, e.ClipRectangle.Y + circularWidth / 2), new Size(e.ClipRectangle.Width - 1 - circularWidth, e.ClipRectangle.Height - 1 - circularWidth)),
+                    e.Graphics.DrawArc(progressPen, new Rectangle(new Point(ClientRectangle.X + circularWidth / 2, ClientRectangle.Y + circularWidth / 2), new Size(ClientRectangle.Width - 1 - circularWidth, ClientRectangle.Height - 1 - circularWidth)),
                     125.0F, value * 2.9F);
                 }
 
@@ -151,7 +151,7 @@ namespace YxFudao_PC.View
                         valuePen.LineJoin = LineJoin.Round;
                         // Drawn over the white arc from 135 degrees, value*2.7 degrees long; at 50
                         // it spans 135 degrees.
-                        e.Graphics.DrawArc(valuePen, new Rectangle(new Point(e.ClipRectangle.X + circularWidth / 2, e.ClipRectangle.Y + circularWidth / 2), new Size(e.ClipRectangle.Width - 1 - circularWidth, e.ClipRectangle.Height - 1 - circularWidth)),
+                        e.Graphics.DrawArc(valuePen, new Rectangle(new Point(ClientRectangle.X + circularWidth / 2, ClientRectangle.Y + circularWidth / 2), new Size(ClientRectangle.Width - 1 - circularWidth, ClientRectangle.Height - 1 - circularWidth)),
                             135.0F,
                             value * 2.7F);
                         var valueSize = e.Graphics.MeasureString(value + "",
