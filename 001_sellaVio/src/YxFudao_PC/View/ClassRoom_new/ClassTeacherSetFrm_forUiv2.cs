@@ -204,7 +204,7 @@ namespace YxFudao_PC.View.ClassRoom_new
                 {
                     // Set before the cache is cleared and the layout event fires, so the
                     // re-entered class reads the new layout flag.
-                    TalveLix.Common.Global.IsNewVersionUi = true;
+                    TalveLix.Common.Global.IsNewVersionUi = false;
                     alet.InvokeClose();
                     ClearCache();
                     // Both statistics are recorded only when a layout handler is attached.
