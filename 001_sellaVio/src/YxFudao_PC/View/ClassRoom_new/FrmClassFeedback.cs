@@ -119,7 +119,7 @@ namespace YxFudao_PC.View.ClassRoom_new
                 showToast("正在上传，请稍候");
                 return;
             }
-            uploadWorker.RunWorkerAsync();
+            uploadWorker.RunWorkerAsync(textBox_description.Text);
         }
 
         /// <summary>
@@ -380,7 +380,7 @@ namespace YxFudao_PC.View.ClassRoom_new
             feedback.questions = parseBtns();
             // If the box was never clicked, the placeholder is still the Text. Every occurrence of
             // it is removed here, so it is never sent as the description.
-            feedback.description = textBox_description.Text.Replace("请输入问题的具体描述", "");
+            feedback.description = ((string)e.Argument).Replace("请输入问题的具体描述", "");
             if (!string.IsNullOrEmpty(uploadShotsUrl))
             {
                 // screenshots is assigned only when a URL exists, so a report without an image
