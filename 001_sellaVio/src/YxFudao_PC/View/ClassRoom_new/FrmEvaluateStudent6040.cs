@@ -192,7 +192,7 @@ namespace YxFudao_PC.View.ClassRoom_new
             ErrorReportBody errorRe = new ErrorReportBody();
             errorRe.quavirixId = Global.g_quavirixId;
             errorRe.errReportPoints = new List<int>();
-            errorRe.errReportDescription = this.textBox_exception.Text.Trim();
+            errorRe.errReportDescription = this.errorTextBoxFirstFlag ? "" : this.textBox_exception.Text.Trim();
             //处理错误信息
             foreach (CheckBox cb in this.panel_fudaoErrorInfo.Controls)
             {
@@ -343,7 +343,7 @@ namespace YxFudao_PC.View.ClassRoom_new
             if (e.Button == MouseButtons.Left && e.Clicks == 1)
             {
                 Win32.ReleaseCapture();
-                Win32.SendMessage(this.Handle, 0x0112, 0xF000 | 2, 0);
+                Win32.SendMessage(this.Handle, 0x0112, 0xF010 | 2, 0);
             }
         }
 
