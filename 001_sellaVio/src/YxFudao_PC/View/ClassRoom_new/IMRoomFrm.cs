@@ -62,6 +62,11 @@ namespace YxFudao_PC.View.ClassRoom_new {
         }
 
         public void onLoadRecordsCompleted() {
+            if (this.InvokeRequired) {
+                this.Invoke(new MethodInvoker(() => onLoadRecordsCompleted()));
+                return;
+            }
+
             this.isLoadRecordsCompleted = true;
 
             // 16 pixels per line plus one spare line, e.g. 10 lines gives (10 + 1) * 16 = 176.
@@ -129,7 +134,6 @@ namespace YxFudao_PC.View.ClassRoom_new {
             // the send.
             if (e.KeyValue == 13) {
                 this.bt_send_Click(this.bt_send, null);
-                this.textBoxInput.Clear();
                 e.Handled = e.SuppressKeyPress = true;
             }
         }
