@@ -599,6 +599,7 @@ namespace YxFudao_PC.View.ClassRoom_old
                 {
                     MethodInvoker invoker = () => this.ansSelectedComp_stuSendQuestionAnswerHandleCallBack(syncStuSendQuestion);
                     base.Invoke(invoker);
+                    return;
                 }
                 else
                 {
@@ -822,7 +823,7 @@ namespace YxFudao_PC.View.ClassRoom_old
                     // itemReadJson is a field that ReadJsonFile fills. When it is null, the slot
                     // is restored from the numbered board_BG files. When it is already set, its
                     // BorQId names the next json to read.
-                    if (itemReadJson == null)
+                    if ((itemReadJson == null) && File.Exists(string.Format(@"{0}\{1}.json", BgPath, "board_BG" + i)))
                     {
                         using (StreamReader reader = File.OpenText(string.Format(@"{0}\{1}.json", BgPath, "board_BG" + i)))
                         {
