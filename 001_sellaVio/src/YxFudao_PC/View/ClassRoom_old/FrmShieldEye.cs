@@ -19,16 +19,16 @@ namespace YxFudao_PC.View.ClassRoom_old
 
         //转为弹出窗口方式1：设定扩展窗口样式的DLL函数声明   
         // SetWindowLong to change window styles
-        [DllImport("user32.dll", CallingConvention = CallingConvention.Cdecl)]
-        public static extern long GetWindowLong(IntPtr hwnd, int nIndex);
+        [DllImport("user32.dll", CallingConvention = CallingConvention.StdCall)]
+        public static extern int GetWindowLong(IntPtr hwnd, int nIndex);
 
-        [DllImport("user32.dll", CallingConvention = CallingConvention.Cdecl)]
-        public static extern long SetWindowLong(IntPtr hwnd, int nIndex, long dwNewLong);
+        [DllImport("user32.dll", CallingConvention = CallingConvention.StdCall)]
+        public static extern int SetWindowLong(IntPtr hwnd, int nIndex, int dwNewLong);
 
 
         //转为弹出窗口方式2：设定窗口不透明的DLL函数声明   
         //SetLayeredWindowAttributes to change transparence
-        [DllImport("user32", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport("user32", CallingConvention = CallingConvention.StdCall)]
         public static extern int SetLayeredWindowAttributes(IntPtr Handle, int crKey, byte bAlpha, int dwFlags);
         private IContainer components = null;
 
