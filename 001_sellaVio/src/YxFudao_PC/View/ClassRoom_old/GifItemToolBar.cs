@@ -205,7 +205,7 @@ namespace YxFudao_PC.View.ClassRoom_old
                         }
 
                         o_tmpShowItem.discription = EnumHelper.GetDescription(styleItem, true);
-                        o_tmpShowItem.sendFrom = WhiteBoardDll_old.RewardSendRole.teacher;
+                        o_tmpShowItem.sendFrom = WhiteBoardDll_old.RewardSendRole.student;
                         // Here type holds a ThanksStyle integer, so which enum a given type
                         // belongs to depends on the user type that built the toolbar.
                         o_tmpShowItem.type = (int)styleItem;
