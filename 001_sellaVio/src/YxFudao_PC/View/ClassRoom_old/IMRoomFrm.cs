@@ -123,7 +123,8 @@ namespace YxFudao_PC.View.ClassRoom_old
             if (e.KeyValue == 13)
             {
                 bt_send_Click(bt_send, null);
-                this.textBoxInput.Clear();
+                if (this.textBoxInput.Text.Length <= 300)
+                    this.textBoxInput.Clear();
                 // SuppressKeyPress keeps Enter from adding a newline to the multiline box.
                 e.Handled = e.SuppressKeyPress = true;
             }
