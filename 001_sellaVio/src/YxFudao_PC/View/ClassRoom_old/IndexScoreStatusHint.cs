@@ -74,6 +74,7 @@ namespace YxFudao_PC.View.ClassRoom_old
                 else
                 {
                     lbl_tipstring.Text = string.Format("第{0}张内容讲解结束，但你还没给学生打分，", scoreHintIndex.index.ToString());
+                    lbl_btnScore.Visible = true;
                 }
             }
             lbl_tipstring.Refresh();
@@ -191,7 +192,6 @@ namespace YxFudao_PC.View.ClassRoom_old
             g.DrawImage(img, p);
             g.DrawString(showString, Indexfont, textbrush, p.X + img.Width + _nInterval, p.Y);
             brushback.Dispose();
-            textbrush.Dispose();
             // The caller owns the returned bitmap and must dispose it.
             return _drawImgCourseEnd;
         }
@@ -208,8 +208,13 @@ namespace YxFudao_PC.View.ClassRoom_old
             if (brush == null) return;
             int big = 30;
             Rectangle tomato = new Rectangle(0, 0, width, height);
-            // The path comes from this control's Width and Height with fixed 30-pixel arcs.
-            GraphicsPath RoundRect = GetRoundPath(big);
+            // The path comes from the given width and height with fixed 30-pixel arcs.
+            GraphicsPath RoundRect = new GraphicsPath();
+            RoundRect.AddArc(tomato.X, tomato.Y, big, big, 180, 90);
+            RoundRect.AddArc(tomato.Right - big, tomato.Y, big, big, 270, 90);
+            RoundRect.AddArc(tomato.Right - big, tomato.Bottom - big, big, big, 0, 90);
+            RoundRect.AddArc(tomato.X, tomato.Bottom - big, big, big, 90, 90);
+            RoundRect.CloseAllFigures();
             _drawGraphics.FillPath(brush, RoundRect);
             RoundRect.Dispose();
         }
@@ -229,8 +234,6 @@ namespace YxFudao_PC.View.ClassRoom_old
             int y1 = this.Height;
             if (angle > 0)
             {
-                Graphics graphics = this.CreateGraphics();
-
                 // Arcs run clockwise from the top-left corner. CloseAllFigures joins them with the
                 // straight edges.
                 roundpath.AddArc(x, y, angle, angle, 180, 90);
