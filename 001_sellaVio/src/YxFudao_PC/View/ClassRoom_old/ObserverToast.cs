@@ -125,7 +125,10 @@ namespace YxFudao_PC.View.ClassRoom_old
 
             // The shown entry was the queue's first, so the first name match is that entry. With
             // no match, Remove gets null and the queue is left as it was.
-            waitForHandleList.Remove(waitForHandleList.Find(p => p.Name == curShowName));
+            lock (waitForHandleList)
+            {
+                waitForHandleList.Remove(waitForHandleList.Find(p => p.Name == curShowName));
+            }
 
             if (waitForHandleList == null || waitForHandleList.Count <= 0)
             {
