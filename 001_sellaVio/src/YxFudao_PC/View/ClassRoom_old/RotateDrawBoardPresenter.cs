@@ -79,6 +79,7 @@ namespace YxFudao_PC.View.ClassRoom_old
             // selection starting at (130, 80) becomes (30, 30).
             srcRotateMeta.startPoint = new PointF(srcRotateMeta.startPoint.X - curOffset.X, srcRotateMeta.startPoint.Y - curOffset.Y);
             srcRotateMeta.endPoint = new PointF(srcRotateMeta.endPoint.X - curOffset.X, srcRotateMeta.endPoint.Y - curOffset.Y);
+            if (null == curBackgroundMeta) return;
             Point toolControlLocation = new Point();
             // The first preview has no rotation: the selection at full brightness on the dimmed
             // picture.
@@ -187,6 +188,7 @@ namespace YxFudao_PC.View.ClassRoom_old
         }
         private void ShowRotateImage(ImageRotateType rotateDirection)
         {
+            if (null == curBackgroundMeta) return;
             Point toolControlLocation = new Point();
             // The angle accumulates over clicks, and the preview is always rebuilt from the
             // original selection. Three right turns show as one left turn, and nothing compounds.
@@ -287,10 +289,12 @@ namespace YxFudao_PC.View.ClassRoom_old
             if (null != curBackgroundMeta)
             {
                 curBackgroundMeta.Dispose();
+                curBackgroundMeta = null;
             }
             if (null != darkBackgroundImage)
             {
                 darkBackgroundImage.Dispose();
+                darkBackgroundImage = null;
             }
         }
 
