@@ -349,8 +349,8 @@ namespace YxFudao_PC.View
         /// </summary>
         private void SetMetaList()
         {
-            // Any exception is swallowed, and it skips the rest of the block, including hiding the
-            // loading overlay.
+            // Any exception is swallowed and skips the rest of the block, but the loading overlay
+            // is still hidden.
             try
             {
                 if (imgShowItem.imgMetaList == null || imgShowItem.imgMetaList.Count == 0)
@@ -369,7 +369,10 @@ namespace YxFudao_PC.View
                 // This lets the form repaint right after the overlay is hidden.
                 Application.DoEvents();
             }
-            catch { }
+            catch
+            {
+                try { this.opcmd.HideOpaqueLayer(null); } catch { }
+            }
         }
 
         public void ShowAndHideCw(bool show = true)
@@ -423,7 +426,7 @@ namespace YxFudao_PC.View
         /// <returns></returns>
         private ImgPreviewItemCtrl getPreviewItemBymeta(string courseStage, LessonImgMeta meta)
         {
-            if (meta == null) return null;
+            if (meta == null || courseStage == null) return null;
             string key = courseStage;
             if (imgPreviewItemCtrlDic.ContainsKey(key))
             {
