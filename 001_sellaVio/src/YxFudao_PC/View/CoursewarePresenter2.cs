@@ -43,6 +43,8 @@ namespace YxFudao_PC.View
             // nothing is downloaded.
             if (imgShowItem.imgMetaList == null || imgShowItem.imgMetaList.Count == 0)
             {
+                downloadCwWorker.DoWork -= new DoWorkEventHandler(downloadCwWorker_DoWork);
+                downloadCwWorker.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(downloadCwWorker_RunWorkerCompleted);
                 downloadCwWorker.DoWork += new DoWorkEventHandler(downloadCwWorker_DoWork);
                 downloadCwWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(downloadCwWorker_RunWorkerCompleted);
                 downloadCwWorker.WorkerSupportsCancellation = true;
@@ -150,6 +152,7 @@ namespace YxFudao_PC.View
                     imgShowItem.imgMetaList.Clear();
                 }
             }
+            coursewareImgMetaDic.Clear();
         }
 
         /// <summary>
@@ -198,7 +201,11 @@ namespace YxFudao_PC.View
         {
             // Runs on the thread that called RunWorkerAsync. structs stays null when no courseware
             // was set.
-            if (SetCourseStageAction != null)
+            if (e.Error != null)
+            {
+                TalveLix.Log.LogManager.WriteError(string.Format("CoursewarePresenter2 courseware download failed: {0}", e.Error));
+            }
+            else if (SetCourseStageAction != null)
             {
                 SetCourseStageAction(this.structs);
             }
@@ -213,7 +220,7 @@ namespace YxFudao_PC.View
         {
             string rootPath = Path.Combine(SysSettingBll.g_PelrozoCoursewareImgPath, lessonImgShowItem.id);
             //拿到数据
-            if (cw != null&&lessonImgShowItem.imgMetaList==null)
+            if (cw != null&&(lessonImgShowItem.imgMetaList==null||lessonImgShowItem.imgMetaList.Count==0))
             {
                 FileHelper.CreateDir(rootPath);
 
@@ -255,8 +262,8 @@ namespace YxFudao_PC.View
         /// <summary>
         /// Collects leaf stages at the first two levels only, in stage order, so the flat list
         /// follows page order; deeper levels are ignored. Each leaf's list is also stored under its
-        /// stage id. Dictionary.Add throws on a repeated id, including when the same stages are
-        /// parsed twice on one presenter.
+        /// stage id. A repeated id replaces the list stored earlier under it, including when the
+        /// same stages are parsed twice on one presenter.
         /// </summary>
         private List<LessonImgMeta> parseListFromCoursewareStruct(List<CoursewareStruct> coursewareStructs)
         {
@@ -274,7 +281,7 @@ namespace YxFudao_PC.View
                 {
                     var list = (List<LessonImgMeta>)courseStruct.AttachData;
                     resultMetas.AddRange(list);
-                    coursewareImgMetaDic.Add(courseStruct.Id, list);
+                    coursewareImgMetaDic[courseStruct.Id] = list;
                 }
 
                 if (courseStruct.Subs != null && courseStruct.Subs.Count > 0)
@@ -286,7 +293,7 @@ namespace YxFudao_PC.View
                         {
                             var list = (List<LessonImgMeta>)courseStruct.Subs[subIndex].AttachData;
                             resultMetas.AddRange(list);
-                            coursewareImgMetaDic.Add(subStructs[subIndex].Id, list);
+                            coursewareImgMetaDic[subStructs[subIndex].Id] = list;
                         }
                     }
                 }
