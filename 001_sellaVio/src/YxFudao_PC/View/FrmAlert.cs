@@ -450,7 +450,7 @@ namespace YxFudao_PC.View
             this.cbt_ok.BaseColor = System.Drawing.Color.FromArgb(((int)(((byte)(29)))), ((int)(((byte)(174)))), ((int)(((byte)(248)))));
             this.cbt_ok.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(29)))), ((int)(((byte)(174)))), ((int)(((byte)(248)))));
             this.cbt_ok.ControlState = CCWin.SkinClass.ControlState.Normal;
-            this.cbt_ok.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.cbt_ok.DialogResult = System.Windows.Forms.DialogResult.None;
             this.cbt_ok.DownBack = null;
             this.cbt_ok.FadeGlow = false;
             this.cbt_ok.ForeColor = System.Drawing.Color.White;
