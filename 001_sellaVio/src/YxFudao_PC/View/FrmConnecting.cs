@@ -267,7 +267,10 @@ namespace YxFudao_PC.View
                         frmTimer.Dispose();
                         frmTimer = null;
                     }
-                    Close();
+                    if (this.InvokeRequired)
+                        this.BeginInvoke(new MethodInvoker(Close));
+                    else
+                        Close();
                 }
             };
             this.frmTimer.Start();
