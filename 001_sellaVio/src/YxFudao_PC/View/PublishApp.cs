@@ -253,7 +253,19 @@ namespace YxFudao_PC.View
                 {
                     // This must run before the list is cleared below, since PostPublishInfo looks
                     // up the exe and zip entries in uplateFileMetaList.
-                    this.PostPublishInfo();
+                    if (this.PostPublishInfo() == false)
+                    {
+                        this.UpdateProgress(finishnum, metalist.Count, false);
+                        if (this.InvokeRequired)
+                        {
+                            this.Invoke(new MethodInvoker(() => { this.btn_Publish.Enabled = true; }));
+                        }
+                        else
+                        {
+                            this.btn_Publish.Enabled = true;
+                        }
+                        return;
+                    }
                     this.UpdateProgress(finishnum, metalist.Count, false);
                     // Control changes must run on the UI thread, so the handler marshals when
                     // raised from the upload thread. Folder cleanup and the list reset happen only
