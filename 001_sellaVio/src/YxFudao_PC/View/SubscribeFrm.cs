@@ -421,6 +421,7 @@ namespace YxFudao_PC.View
 
         private void bgShowSelectTeaFrm_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
+            opCmd.HideOpaqueLayer(null);
             string rstString = (string)e.Result;
             List<string> rstlist = new List<string>(rstString.Split('_'));
             if (rstlist[0] == "OK" && rstlist.Count == 2)
@@ -1956,9 +1957,8 @@ namespace YxFudao_PC.View
             {
                 List<TeaTimeTable> listTablemeta = new List<TeaTimeTable>();
                 listTablemeta = (List<TeaTimeTable>)httpRst.finaleObj;           //获得时间表
-                if (listTablemeta == null || listTablemeta.Count <= 0) return;
-
                 TeaTimeTableDic.Clear();
+                if (listTablemeta == null || listTablemeta.Count <= 0) return;
                 // This uses the same grouping as the student table, with start times converted
                 // from their numeric form.
                 DateTime tableday = TimeHelper.ConvertLongToDateTime(listTablemeta[0].startTime);                   //时间表的第一天日期 
@@ -1997,8 +1997,8 @@ namespace YxFudao_PC.View
             if (httpRst.CurrentErrorType == ErrorCode.SUCCESS && httpRst.finaleObj != null)
             {
                 Dictionary<string, List<TeaFreeTime>> dicTeaFreeTime = httpRst.finaleObj as Dictionary<string, List<TeaFreeTime>>;
-                if (dicTeaFreeTime == null || dicTeaFreeTime.Count <= 0) return;
                 TeaFreeTimeDic.Clear();
+                if (dicTeaFreeTime == null || dicTeaFreeTime.Count <= 0) return;
                 foreach (KeyValuePair<string, List<TeaFreeTime>> itemDic in dicTeaFreeTime)
                 {
                     List<TeaFreeTime> tt = new List<TeaFreeTime>();
@@ -2093,9 +2093,9 @@ namespace YxFudao_PC.View
         //将包装在字典内的老师空闲表拷贝到listtime
         private void getCurDateTeaFreeTime(DateTime dt)
         {
-            // If no free-time data is loaded at all, the list is left as it was.
-            if (TeaFreeTimeDic == null || TeaFreeTimeDic.Count == 0) return;
+            // If no free-time data is loaded at all, the list is left empty.
             if (teaFreeTimeList != null) teaFreeTimeList.Clear();
+            if (TeaFreeTimeDic == null || TeaFreeTimeDic.Count == 0) return;
 
             if (TeaFreeTimeDic.ContainsKey(dt))
             {
