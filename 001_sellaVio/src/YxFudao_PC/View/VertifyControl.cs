@@ -173,8 +173,9 @@ namespace YxFudao_PC.View {
 					try {
 						if (this.InvokeRequired && !this.IsDisposed) {
 							Invoke(new MethodInvoker(() => {
-								if (ms != null)
-									QuestionPic.Image = new Bitmap(ms);
+								if (ms != null && object.ReferenceEquals(ansQuestionCtrl, answerQuestion))
+									using (Bitmap tmp = new Bitmap(ms))
+										QuestionPic.Image = new Bitmap(tmp);
 							}));
 						}
 					}
@@ -237,6 +238,7 @@ namespace YxFudao_PC.View {
 		/// </summary>
 		private bool GetVertifyTestQuestion() {
 			tb_questionId.SuspendLayout();
+			ClearQuestionIdCells();
 			for (int r = 0; r < tb_questionId.RowCount; r++) {
 				for (int c = 0; c < tb_questionId.ColumnCount; c++) {
 					QuestionIdControl qidControl = new QuestionIdControl();
@@ -251,6 +253,8 @@ namespace YxFudao_PC.View {
 
 					Questions metaQuestion = (questionMetaList.Find(p => p.indexQuestion == key));
 					if (metaQuestion == null) {
+						ClearQuestionIdCells();
+						tb_questionId.ResumeLayout();
 						if (File.Exists(VertifyDataBll.VertifyDataTestQuestionsJsonFile)) {
 							File.Delete(VertifyDataBll.VertifyDataTestQuestionsJsonFile);
 							RefreshQuestionList();
@@ -288,6 +292,14 @@ namespace YxFudao_PC.View {
 			tb_questionId.ResumeLayout();
 			return true;
 		}
+
+		private void ClearQuestionIdCells() {
+			foreach (QuestionIdControl old in _questionIdCtrlList) {
+				tb_questionId.Controls.Remove(old);
+				old.Dispose();
+			}
+			_questionIdCtrlList.Clear();
+		}
 		/// <summary>
 		/// 提交
 		/// </summary>
@@ -313,7 +325,6 @@ namespace YxFudao_PC.View {
 			}
 			else {//答题数等于20，直接显示报告
 				PostQestionTestingAnswerDetail();
-				File.Delete(VertifyDataBll.VertifyDataTestQuestionsJsonFile);
 			}
 		}
 
@@ -331,7 +342,11 @@ namespace YxFudao_PC.View {
 			}
 			postresult.answers = lisAns;
 			HttpResponseResult result = TeacherFlatApi.PostTestingQuestionStatus(postresult);
-
+			if (result.CurrentErrorType != ErrorCode.SUCCESS) {
+				FrmAlert f = new FrmAlert(AlertType.Toast, "上传题目作答情况", "网络异常，请稍后再试...");
+				f.ShowDialog();
+				return;
+			}
 			
 			VertifyReport report = new VertifyReport(questionMetaList, postresult.accuracy, postresult);
 			report.SetStaticsInformation(questionMetaList.Count(), rightNum);
@@ -356,6 +371,7 @@ namespace YxFudao_PC.View {
 			}
 			report.Show();
 			report.BringToFront();
+			File.Delete(VertifyDataBll.VertifyDataTestQuestionsJsonFile);
 		}
 
 		private void submitConfirm_submitOclickHandleCallBack() {
