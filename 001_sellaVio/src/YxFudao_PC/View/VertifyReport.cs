@@ -161,6 +161,7 @@ namespace YxFudao_PC.View
         {
             // Each image is downloaded on a worker thread so the UI stays responsive. The two
             // downloads run independently, so either image may appear first.
+            int qid = reportQid;
             BackgroundWorker downloadCurAnsPicWorker = new BackgroundWorker();
             downloadCurAnsPicWorker.DoWork += (s, e) =>
             {
@@ -173,9 +174,12 @@ namespace YxFudao_PC.View
                     {
                         Invoke(new MethodInvoker(delegate
                         {
-                            if (ms != null)
+                            if (ms != null && qid == reportQid)
                             {
-                                QuestionPic.Image = new Bitmap(ms);
+                                using (Bitmap tmp = new Bitmap(ms))
+                                {
+                                    QuestionPic.Image = new Bitmap(tmp);
+                                }
                             }
                         }));
                     }
@@ -191,9 +195,12 @@ namespace YxFudao_PC.View
                     {
                         Invoke(new MethodInvoker(delegate
                         {
-                            if (ms != null)
+                            if (ms != null && qid == reportQid)
                             {
-                                picBox_AnswerDetail.Image = new Bitmap(ms);
+                                using (Bitmap tmp = new Bitmap(ms))
+                                {
+                                    picBox_AnswerDetail.Image = new Bitmap(tmp);
+                                }
                             }
                         }));
                     }
