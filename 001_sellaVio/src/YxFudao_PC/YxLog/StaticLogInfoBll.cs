@@ -386,6 +386,8 @@ namespace TalveLix.Log
             // overlapping ticks return at once.
             if(Interlocked.Exchange(ref inTimer,1)==0)
             {
+                try
+                {
                 //阻塞操作外移，队列出队操作无阻塞外移影响
                 //1.进行静态日志采集,本地缓存文件落盘
                 while (metaQueue.Count > 0)
@@ -413,9 +415,13 @@ namespace TalveLix.Log
                     }
 
                 }
+                }
+                finally
+                {
                 // Without this reset every later tick would skip, and nothing would be saved or
                 // uploaded until restart.
                 Interlocked.Exchange(ref inTimer, 0);
+                }
             }
         }
         private void SetStaticsMeta(LogStaticsMeta meta)
