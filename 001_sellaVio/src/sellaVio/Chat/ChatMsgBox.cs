@@ -122,7 +122,7 @@ namespace sellaVio.Chat
 
             if (FileHelper.SafetySaveImg(targetImage, chatImgTargetPath, true))
             {
-                return;
+                SendImgDirect(chatImgTargetPath);
             }
             else
             {
@@ -542,8 +542,9 @@ namespace sellaVio.Chat
                 {
                     //先按照时间找到存放的目录
                     //获取文件标示，首先确定目录
-                    string fulltargetpath = Path.Combine(Global.g_CurrentUserMessageDic, m_CurChatingUserData.account, item.msgTime + ".msg");
-                    // The target file is named after msgTime, so all messages with the same
+                    string fulltargetpath = Path.Combine(Global.g_CurrentUserMessageDic, m_CurChatingUserData.account, string.Join("-", item.msgTime.Split(Path.GetInvalidFileNameChars())) + ".msg");
+                    // The target file is named after msgTime, with characters not allowed in file
+                    // names replaced by '-', so all messages with the same
                     // msgTime value append to one file. Each line holds one JSON object, which is
                     // the format LoadHistoryChatInfo reads back.
                     File.AppendAllText(fulltargetpath, item.ToJson() + "\r\n");
