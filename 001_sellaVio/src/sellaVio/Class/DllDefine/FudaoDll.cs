@@ -484,7 +484,7 @@ int len
         /// </summary>
         [DllImport("PelrozoLibDLL.dll", CallingConvention = CallingConvention.Cdecl)]
         public static extern void SyncCompressImageGetImageData(IntPtr obj, ref byte dest, int size);
-        [DllImport("PelrozoLibDLL.dll", EntryPoint = "SyncCompressImageGetImageData", CallingConvention = CallingConvention.Cdecl)]
+        [DllImport("PelrozoLibDLL.dll", EntryPoint = "SyncCompressImageSplit", CallingConvention = CallingConvention.Cdecl)]
         public static extern int SyncCompressImageSplit(IntPtr obj, IntPtr objs, int size);
 
         [DllImport("PelrozoLibDLL.dll", CallingConvention = CallingConvention.Cdecl)]
