@@ -149,12 +149,12 @@ namespace sellaVio.Class.Drawing
                         GraphicsUnit.Pixel);
                 var cmd = new SyncCompressImage();
                 cmd.image = block;
-                // The rectangle bottoms are inclusive, so the next strip starts at Bottom + 1 and
+                // The rectangle bottoms are exclusive, so the next strip starts at Bottom and
                 // strips never overlap.
                 cmd.rect = System.Drawing.Rectangle.FromLTRB(drawingRect.Left,
                     ctargetY,
                     drawingRect.Right,
-                    ctargetY + blockAllowHeight - 1);
+                    ctargetY + blockAllowHeight);
                 cmd.dataId = dataId;
                 cmd.imgShowType = imgShowType;
                 cmdList.AddRange(cmd.split());
@@ -165,22 +165,22 @@ namespace sellaVio.Class.Drawing
                     break;
                 }
                 currYIndex += blockRealHeight;
-                ctargetY = cmd.rect.Bottom + 1;
+                ctargetY = cmd.rect.Bottom;
                 // When fewer than 5 units would be left after the next strip, that strip absorbs
                 // the remainder instead of leaving a tiny sliver.
                 if (drawingRect.Bottom - ctargetY - blockAllowHeight < 5)
                 {
                     blockRealHeight = bt.Size.Height - currYIndex;
-                    blockAllowHeight = drawingRect.Bottom - ctargetY + 1;
+                    blockAllowHeight = drawingRect.Bottom - ctargetY;
                 }
                 // The last strip takes whatever image rows are left, and its rectangle extends to
                 // the bottom of the target.
                 if (currYIndex + blockRealHeight >= bt.Size.Height)
                 {
                     blockRealHeight = bt.Size.Height - currYIndex;
-                    ctargetY = cmd.rect.Bottom + 1;
+                    ctargetY = cmd.rect.Bottom;
 
-                    blockAllowHeight = drawingRect.Bottom - ctargetY + 1;
+                    blockAllowHeight = drawingRect.Bottom - ctargetY;
                 }
 
             }
