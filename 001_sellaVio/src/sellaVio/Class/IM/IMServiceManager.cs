@@ -370,15 +370,15 @@ namespace sellaVio.Class.IM
                     case Im.MessageTypeCode.TypeMsgItem:
                         {
                             Im.MsgItem msgItem = IMServiceCommand.GetMsgItemFromBytes(cmdBytes);
-                            if (msgItem.Type == Im.MsgItem.ContentType.Text)
+                            if (msgItem != null && msgItem.Type == Im.MsgItem.ContentType.Text)
                             {
                                 System.Console.WriteLine("收到消息文本：{0}", msgItem.Content);
                             }
-                            if (msgItem.Type == Im.MsgItem.ContentType.Image)
+                            if (msgItem != null && msgItem.Type == Im.MsgItem.ContentType.Image)
                             {
                                 System.Console.WriteLine("收到消息图片：{0}", msgItem.Content);
                             }
-                            if (msgItem.Type == Im.MsgItem.ContentType.Document)
+                            if (msgItem != null && msgItem.Type == Im.MsgItem.ContentType.Document)
                             {
                                 System.Console.WriteLine("收到消息文档：{0}", msgItem.Content);
                             }
