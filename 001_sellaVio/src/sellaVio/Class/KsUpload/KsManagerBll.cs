@@ -177,10 +177,9 @@ namespace YxFudao_PC.UtilityHelper
                 return false;
             }
 
-            // The name has one-second resolution plus the user name and always ends in ".jpeg",
-            // whatever the source format. Two uploads by the same user within one second get the
-            // same key.
-            string filename = DateTime.Now.ToString("yyyyMMddHHmmss") + "-" + Global.g_userName + ".jpeg";
+            // The name has one-second resolution plus the user name and a new GUID, and always ends
+            // in ".jpeg", whatever the source format. Each upload gets its own key.
+            string filename = DateTime.Now.ToString("yyyyMMddHHmmss") + "-" + Global.g_userName + "-" + Guid.NewGuid().ToString("N") + ".jpeg";
             // keyPrefix is joined with no slash check, unlike the resource uploads below.
             string filekey = ksconfig.keyPrefix + filename;
 
@@ -632,6 +631,10 @@ namespace YxFudao_PC.UtilityHelper
                     }
                     Console.WriteLine(response);
 
+                }
+                else
+                {
+                    return false;
                 }
             }
             catch (Exception ex)
