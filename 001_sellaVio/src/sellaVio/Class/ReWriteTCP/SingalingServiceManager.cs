@@ -310,6 +310,8 @@ namespace sellaVio.Class.ReWriteTCP
                         _socketManager.OnDisConnect();
                         _socketManager = null;
                     }
+                    // Set before connecting, so a connect result that arrives at once is not overwritten.
+                    singalingTcpStatueNow = TcpStatue.TcpWorkStatue.ConnectEnd;
                     StartConnectSingnalingServer(NetWorkHelper.GetXingLingServiceIP(), NetWorkHelper.GetXingLingServicePort());
                     break;
                 case TcpStatue.TcpWorkStatue.End:
