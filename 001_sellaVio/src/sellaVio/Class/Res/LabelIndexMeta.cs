@@ -82,22 +82,32 @@ namespace sellaVio.Class.Res
                     lastcolorindex = -1;
                     lastcolorindex = substlv.IndexOf("color", StringComparison.OrdinalIgnoreCase);
                     tmpcolorindex = substlv.IndexOf("#", lastcolorindex);
+                    int semicolonindex = substlv.IndexOf(";", lastcolorindex);
+                    if (semicolonindex >= 0 && tmpcolorindex > semicolonindex)
+                    {
+                        tmpcolorindex = -1;
+                    }
                     if (tmpcolorindex > lastcolorindex)
                     {
-                        // A value is read only when seven characters ("#rrggbb") are available
-                        // after '#'.
-                        if(tmpcolorindex+6<substlv.Length)
+                        // A value is read only when '#' is followed by three or six hex digits
+                        // ("#rgb" or "#rrggbb").
+                        int colorlen = 1;
+                        while (colorlen < 7 && tmpcolorindex + colorlen < substlv.Length && Uri.IsHexDigit(substlv[tmpcolorindex + colorlen]))
+                        {
+                            colorlen++;
+                        }
+                        if(colorlen == 4 || colorlen == 7)
                         {
                             // A '-' before "color" means "background-color", which sets the
                             // background; otherwise it sets the text color.
                             if (lastcolorindex == 0 || substlv[lastcolorindex - 1] != '-')
                             {
-                                this.TextColor = ColorTranslator.FromHtml(substlv.Substring(tmpcolorindex, 7));
+                                this.TextColor = ColorTranslator.FromHtml(substlv.Substring(tmpcolorindex, colorlen));
                                 this.eCharTextTypelist.Add(TextType.HasNewColor);
                             }
                             else
                             {
-                                this.BackgroundColor = ColorTranslator.FromHtml(substlv.Substring(tmpcolorindex, 7));
+                                this.BackgroundColor = ColorTranslator.FromHtml(substlv.Substring(tmpcolorindex, colorlen));
                                 eCharTextTypelist.Add(TextType.HasBackgourndColor);
                             }
                         }
