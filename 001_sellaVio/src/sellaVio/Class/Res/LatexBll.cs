@@ -216,7 +216,7 @@ namespace sellaVio.Class.Res{
             float finalheihgt = 100;
             // Fills paintX, paintY, paintWid and paintHeight on every entry and returns the
             // entries grouped by row. finalheihgt receives the content height without padding.
-            Dictionary<int, List<LatexData>> linesdic = LatexBll.CalculatePaintValDetails(datalist, LatexBll.xPaddingWithImgThr, LatexBll.yPaddingWithImgThr, ref finalheihgt, LatexBll.MaxImageWidth);
+            Dictionary<int, List<LatexData>> linesdic = LatexBll.CalculatePaintValDetails(datalist, LatexBll.xPaddingWithImgThr, LatexBll.yPaddingWithImgThr, ref finalheihgt, imgwid);
             // A top and bottom margin of yPaddingWithImgThr each is added to the content height.
             int hei = (int)(finalheihgt + LatexBll.yPaddingWithImgThr * 2);
             List<LatexData> linedataprocess = new List<LatexData>();
@@ -486,6 +486,13 @@ namespace sellaVio.Class.Res{
                 {
                     linesDic.Add(linenum, new List<LatexData>());
                     curlinewidtotal = xoffset;
+                    foreach (var imgitem in ImgLdList)
+                    {
+                        if (imgitem.ImgAlign == ImgAlign.Left && heightoffset < imgitem.paintY + imgitem.paintHeight && imgitem.paintX + imgitem.paintWid + xPaddingWithImgThr > curlinewidtotal)
+                        {
+                            curlinewidtotal = imgitem.paintX + imgitem.paintWid + xPaddingWithImgThr;
+                        }
+                    }
                     curlinemaxheight = 0;
                 }
                 //检测是否是回车换行符号b
@@ -508,6 +515,8 @@ namespace sellaVio.Class.Res{
                         heightoffset += curlinemaxheight;
                         curlinewidtotal = xoffset;
                         curlinemaxheight = 0;
+                        linenum++;
+                        linesDic.Add(linenum, new List<LatexData>());
                     }
                     // Floating pictures are placed by
                     // CalculateInputImageLocateAndGetNextDrawPoint, and text continues from the
@@ -577,7 +586,7 @@ namespace sellaVio.Class.Res{
                     heightoffset += table.paintHeight;//不用增加高度的空隙,更新表格的函数中已经添加了
                     // A closing row after the last entry keeps finalheihgt correct when the list
                     // ends with a table.
-                    if (i == process.Count - 1)
+                    if (i == process.Count - 1 && linesDic.ContainsKey(linenum))
                     {
                         LatexBll.CalculateOneLineLatexDrawRectInfo(linesDic[linenum], curlinemaxheight, heightoffset);
                         heightoffset += curlinemaxheight;
