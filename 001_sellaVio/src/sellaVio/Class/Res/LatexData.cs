@@ -124,7 +124,10 @@ namespace sellaVio.Class.Res
                     {
                         if (mstream != null)
                         {
-                            this.bi = new Bitmap(mstream);
+                            using (var tmpBmp = new Bitmap(mstream))
+                            {
+                                this.bi = new Bitmap(tmpBmp);
+                            }
                             FileHelper.SafetySaveFile(mstream, this.ImgLocalPath, true);
                         }
                     }
