@@ -80,7 +80,11 @@ namespace sellaVio.Class.Res
                         using (var mstream = Utility.DownLoadFileToMemoryStream(meta.ImgUrl, 300000))
                         {
                             FileHelper.SafetySaveFile(mstream, meta.ImgLocalPath, true);
-                            meta.bi = new Bitmap(mstream);
+                            mstream.Position = 0;
+                            using (var streamBitmap = new Bitmap(mstream))
+                            {
+                                meta.bi = new Bitmap(streamBitmap);
+                            }
                         }
                     }
                     result.type = BaseResultType.Success;
