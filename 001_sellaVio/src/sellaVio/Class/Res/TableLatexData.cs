@@ -25,7 +25,7 @@ namespace sellaVio.Class.Res
         }
 
         /// <summary>
-        /// Spanned cells add placeholder metas that share the cell's metaId, appended to the end of
+        /// Spanned cells add placeholder metas that share the cell's metaId, kept at their column in
         /// each affected row list. Example: rowspan=2 colspan=2 in row 0 gives row 0 the cell plus
         /// one placeholder and row 1 two placeholders.
         /// </summary>
@@ -39,8 +39,8 @@ namespace sellaVio.Class.Res
             {
                 var trstr = mts[i];
                 //过滤掉表头th
-                var removeth = trstr.Value.Replace("<th>", "<td>");
-                removeth = removeth.Replace("</th>", "</td>");
+                var removeth = Regex.Replace(trstr.Value, @"<th(?=[\s>])", "<td", RegexOptions.IgnoreCase);
+                removeth = Regex.Replace(removeth, @"</th>", "</td>", RegexOptions.IgnoreCase);
                 if (!mTdMetaDic.ContainsKey(i))
                 {
                     mTdMetaDic.Add(i, new List<TableTDMeta>());
@@ -51,7 +51,7 @@ namespace sellaVio.Class.Res
                     var tdstr = mts2[j];
                     string val = tdstr.Value;
                     int srcindex = val.IndexOf(">");
-                    int targetindex = val.IndexOf("</td>");
+                    int targetindex = val.IndexOf("</td>", StringComparison.OrdinalIgnoreCase);
                     var result = val.Substring(srcindex + 1, (targetindex - srcindex - 1));
                     TableTDMeta meta = new TableTDMeta();
                     string latexconlabl = val;
@@ -59,7 +59,7 @@ namespace sellaVio.Class.Res
                     {
                         // Content is replaced with "text" before reading attributes, so markup
                         // inside the cell does not disturb the attribute search.
-                        latexconlabl = val.Replace(result, "text");
+                        latexconlabl = val.Substring(0, srcindex + 1) + "text" + val.Substring(targetindex);
                     }
 
                     var rsstr = HtmlLabelMatchHelper.GetHtmlLabelPropertyContent(latexconlabl, "td", "rowspan");
@@ -82,9 +82,12 @@ namespace sellaVio.Class.Res
                     meta.originval = result;
                     meta.latexDataList = LatexBll.GetLatexDataList(result, LatexBll.textFont);
                     meta.metaId = Guid.NewGuid().ToString();
-                    mTdMetaDic[i].Add(meta);
                     meta.startRowIndex = i;
-                    meta.startColIndex = mTdMetaDic[i].Count - 1;
+                    // The column is the first one in the row not taken by a placeholder or an
+                    // earlier cell; each row list is sorted by column at the end.
+                    meta.startColIndex = 0;
+                    while (mTdMetaDic[i].Exists(t => t.startColIndex == meta.startColIndex)) meta.startColIndex++;
+                    mTdMetaDic[i].Add(meta);
                     List<TableTDMeta> tmplist = new List<TableTDMeta>();
                     for (int t = 1; t < meta.RowspanNum; t++)
                     {
@@ -100,7 +103,7 @@ namespace sellaVio.Class.Res
                             mTdMetaDic.Add(tmpmeta.startRowIndex, new List<TableTDMeta>());
                         }
                         mTdMetaDic[tmpmeta.startRowIndex].Add(tmpmeta);
-                        tmpmeta.startColIndex = mTdMetaDic[tmpmeta.startRowIndex].Count - 1;
+                        tmpmeta.startColIndex = meta.startColIndex;
 
 
                     }
@@ -124,13 +127,17 @@ namespace sellaVio.Class.Res
                                 mTdMetaDic.Add(subtmpmeta.startRowIndex, new List<TableTDMeta>());
                             }
                             mTdMetaDic[subtmpmeta.startRowIndex].Add(subtmpmeta);
-                            subtmpmeta.startColIndex = mTdMetaDic[subtmpmeta.startRowIndex].Count - 1;
+                            subtmpmeta.startColIndex = tmpp.startColIndex + x;
                         }
                     }
                 }
 
             }
 
+            foreach (var rowlist in mTdMetaDic.Values)
+            {
+                rowlist.Sort((a, b) => a.startColIndex.CompareTo(b.startColIndex));
+            }
             return mTdMetaDic;
         }
 
