@@ -82,9 +82,9 @@ namespace sellaVio.Class.Statics
 
 
         private int inTimer = 0;
+        private long curtime = 0;
         private void staticTicker_Tick(object sender, ElapsedEventArgs e)
         {
-            long curtime = 0;
             // A tick that arrives while the previous one is still running is dropped, not queued.
             if (Interlocked.Exchange(ref inTimer, 1) == 0)
             {
@@ -167,6 +167,7 @@ namespace sellaVio.Class.Statics
             if (curWorkingMeta == null)
             {
                 curWorkingMeta = new AuditoStaticsMeta(sid, ut);
+                curtime = 0;
 
 
 
