@@ -222,7 +222,7 @@ namespace sellaVio.Class.Tcp
             }
 
             // A null list shows a toast and returns without touching _isFudaoServerRunning.
-            if (Global.teaServerList == null)
+            if (Global.teaServerList == null || Global.teaServerList.Length == 0)
             {
                 Global.ShowAlertForm(Global.g_frmMain, AlertType.Toast, "连线错误", "老师的辅导地址列表为空，无法连线。", "", "");
                 return false;
