@@ -143,8 +143,8 @@ namespace sellaVio.Class.TeacherFlat
 
             HttpResponseResult httpresponse = FudaoBeSyncHttpRequest(url, data, HttpRequestType.Get, 3);
 
-            // The check reads httpresponse.data.ToString(), so a SUCCESS result whose data is null
-            // would throw here. This same check appears in most methods below.
+            // The check reads httpresponse.data.ToString(); a null data field is returned as an
+            // empty string by FudaoBeSyncHttpRequest. This same check appears in most methods below.
             if (httpresponse.CurrentErrorType == ErrorCode.SUCCESS && !string.IsNullOrEmpty(httpresponse.data.ToString()))
             {
                 httpresponse.finaleObj = JsonHelper.DeserializeJsonObj<BasicInfo_Be>(httpresponse.data.ToString());
@@ -349,8 +349,8 @@ namespace sellaVio.Class.TeacherFlat
 
             if (httpresponse.CurrentErrorType == ErrorCode.SUCCESS && !string.IsNullOrEmpty(httpresponse.data.ToString()))
             {
-                // finaleObj is never assigned in this method, so any SUCCESS reply with a
-                // non-empty data field is turned into -200.
+                // finaleObj carries the raw data field, as this reply has no typed model here.
+                httpresponse.finaleObj = httpresponse.data;
                 if (httpresponse.finaleObj == null)
                 {
                     httpresponse.code = -200;
@@ -408,8 +408,8 @@ namespace sellaVio.Class.TeacherFlat
                     PlayBackResultData model = new PlayBackResultData();
                     model.sessionId = baseplayback.playbacks[i].sessionId;
                     // The type, times and scores arrive as strings and are parsed. A missing or
-                    // non-numeric value throws out of the method, because there is no try block
-                    // around the loop.
+                    // non-numeric type or time throws out of the method, because there is no try
+                    // block around the loop; a missing score is read as 0.
                     model.type = int.Parse(baseplayback.playbacks[i].type);
                     model.studentId = baseplayback.playbacks[i].studentId;
                     model.studentName = baseplayback.playbacks[i].studentName;
@@ -419,9 +419,12 @@ namespace sellaVio.Class.TeacherFlat
                     model.endTime =long.Parse( baseplayback.playbacks[i].endTime);
                     model.url = baseplayback.playbacks[i].url;
                     model.imageUrl = baseplayback.playbacks[i].imageUrl;
-                    model.studentJudgementScore =int.Parse( baseplayback.playbacks[i].studentJudgementScore);
+                    int judgementScore;
+                    int.TryParse(baseplayback.playbacks[i].studentJudgementScore, out judgementScore);
+                    model.studentJudgementScore = judgementScore;
                     model.studentJudgementComment = baseplayback.playbacks[i].studentJudgementComment;
-                    model.teacherJudgementScore = int.Parse(baseplayback.playbacks[i].teacherJudgementScore);
+                    int.TryParse(baseplayback.playbacks[i].teacherJudgementScore, out judgementScore);
+                    model.teacherJudgementScore = judgementScore;
                     model.teacherJudgementComment = baseplayback.playbacks[i].teacherJudgementComment;
                     model.lessonId = baseplayback.playbacks[i].lessonId;
                     model.lessonName = baseplayback.playbacks[i].lessonName;
@@ -850,6 +853,11 @@ namespace sellaVio.Class.TeacherFlat
                     // succeeded or not.
                     flag = true;
                 }
+            }
+
+            if (httpresponse.data == null)
+            {
+                httpresponse.data = "";
             }
 
             return httpresponse;
