@@ -145,6 +145,10 @@ namespace sellaVio.Class.TeacherFlat
             {
                 string questionStr = "";
                 string splitStr = "<br/>";
+                if (stems == null)
+                {
+                    return questionStr;
+                }
                 foreach (KbStemItem item in stems)
                 {
                     questionStr += item.stem + splitStr;
