@@ -361,9 +361,12 @@ namespace sellaVio.Class.TeacherFlat
             public void SetSelectedQuesitonRelatedInfo()
             {
                 style = (int)QuestionStyle.SUBJECTIVE;//主观题
-                // The parsed KB object is checked here without triggering a parse. Unless
-                // QuesitonKbStr or AnalysisKbStr ran first, a KB question with no custom or HFS
-                // data ends up as NONE2.
+                if (QuestionTypeFstObj == null && type == (int)QuestionSource.KB && question != null)
+                {
+                    QuestionTypeFstObj = JsonHelper.DeserializeJsonObj<KbQuestion>(question.ToString());
+                }
+                // The KB question is parsed above if it was not already cached. A question with no
+                // parsed KB, custom or HFS data ends up as NONE2.
                 if (QuestionTypeFstObj == null && customQuestion == null && hfsQuestion == null)
                 {
                     style = (int)QuestionStyle.NONE2;
