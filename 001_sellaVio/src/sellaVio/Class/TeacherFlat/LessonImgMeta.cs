@@ -199,7 +199,7 @@ namespace sellaVio.Class.TeacherFlat
                     // HFS questions always merge their urls, whatever the requested type.
                     res = DownLoadAndMergeFromUrls(questionObj.hfsQuestion.urls, m_sLocalSaveFullPath);
                     // res may be null here if downloading produced no image.
-                    if(!returnimg)
+                    if(!returnimg && res != null)
                     {
                         res.Dispose();
                         res = null;
@@ -220,7 +220,11 @@ namespace sellaVio.Class.TeacherFlat
                         FileHelper.SafetySaveFile(ms, m_sLocalSaveFullPath, true);
                         if (returnimg)
                         {
-                            res = Image.FromStream(ms);
+                            ms.Position = 0;
+                            using (Image tmp = Image.FromStream(ms))
+                            {
+                                res = new Bitmap(tmp);
+                            }
                         }
                     }
                     m_bSaveingImgToLocal = false;
