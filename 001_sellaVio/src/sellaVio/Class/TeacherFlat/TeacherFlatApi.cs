@@ -120,7 +120,7 @@ namespace sellaVio.Class.TeacherFlat
             string url =string.Format("{0}/v1/user-center/basic-info",GetTeacherFlatUrl());
             string args = "";
             HttpResponseResult hresult = TeacherFlatSyncHttpRequest(url, args, HttpRequestType.Get);
-            if (hresult.CurrentErrorType == ErrorCode.NoError && !string.IsNullOrEmpty(hresult.data.ToString()))
+            if (hresult.CurrentErrorType == ErrorCode.NoError && hresult.data != null && !string.IsNullOrEmpty(hresult.data.ToString()))
             {
                 // A data block that does not fit BasicInfo_Teacher turns the success into
                 // PARSE_JSON_ERROR, and finaleObj is left null.
@@ -603,16 +603,19 @@ namespace sellaVio.Class.TeacherFlat
                 hresult = new HttpResponseResult();
                 hresult.code = ErrorCode.CANT_CONNECT_TO_SERVER;
             }
-            // The data block is parsed even when the request failed. The code is then set from the
-            // parse alone, so a successful parse overrides the earlier CANT_CONNECT_TO_SERVER.
-            hresult.finaleObj = JsonHelper.DeserializeJsonObj<TeacherResource>(hresult.data.ToString());
-            if (hresult.finaleObj != null)
+            // The data block is parsed only when the request succeeded with data. The code is then
+            // set from the parse.
+            if (hresult.CurrentErrorType == ErrorCode.NoError && hresult.data != null)
             {
-                hresult.code = ErrorCode.NoError;
-            }
-            else
-            {
-                hresult.code = ErrorCode.PARSE_JSON_ERROR;
+                hresult.finaleObj = JsonHelper.DeserializeJsonObj<TeacherResource>(hresult.data.ToString());
+                if (hresult.finaleObj != null)
+                {
+                    hresult.code = ErrorCode.NoError;
+                }
+                else
+                {
+                    hresult.code = ErrorCode.PARSE_JSON_ERROR;
+                }
             }
             return hresult;
         }
@@ -900,8 +903,9 @@ namespace sellaVio.Class.TeacherFlat
             HttpResponseResult hresult = TeacherFlatSyncHttpRequest(url,jsondata, HttpRequestType.PostJson);
             if (hresult.CurrentErrorType == ErrorCode.NoError && !string.IsNullOrEmpty(hresult.data.ToString()))
             {
-                // No deserialization happens before this check, so a successful reply with data
-                // always ends up as PARSE_JSON_ERROR.
+                // The reply data is kept as it came, so a successful reply with data is not
+                // turned into PARSE_JSON_ERROR.
+                hresult.finaleObj = hresult.data;
                 if (hresult.finaleObj == null)
                     hresult.code = ErrorCode.PARSE_JSON_ERROR;
             }
@@ -1343,11 +1347,11 @@ namespace sellaVio.Class.TeacherFlat
                 args = getCourseParam.GetHistoryCourseParamStr;
             }
             HttpResponseResult hresult = TeacherFlatSyncHttpRequest(url, args, HttpRequestType.Get);
-            if (hresult.CurrentErrorType == ErrorCode.NoError && !string.IsNullOrEmpty(hresult.data.ToString()))
+            if (getCourseParam != null && hresult.CurrentErrorType == ErrorCode.NoError && !string.IsNullOrEmpty(hresult.data.ToString()))
             {
                 RootHistoryCourseObj Rootdata = JsonConvert.DeserializeObject<RootHistoryCourseObj>(hresult.data.ToString());
-                // getCourseParam receives the total and the lessons, so it must be non-null
-                // whenever the request succeeds with data.
+                // getCourseParam receives the total and the lessons, so the reply is parsed only
+                // when one was passed in.
                 getCourseParam.total = Rootdata.total;
                 for (int i = 0; Rootdata.lessons != null && i < Rootdata.lessons.Count; i++)
                 {
@@ -1562,8 +1566,9 @@ namespace sellaVio.Class.TeacherFlat
             if (hresult.CurrentErrorType == ErrorCode.NoError && !string.IsNullOrEmpty(hresult.data.ToString()))
             {
                 
-                // No deserialization runs before this check, so a successful reply with data ends
-                // up as PARSE_JSON_ERROR.
+                // The reply data is kept as it came, so a successful reply with data reaches the
+                // success branch.
+                hresult.finaleObj = hresult.data;
                 if (hresult.finaleObj == null)
                 {
                     hresult.code = ErrorCode.PARSE_JSON_ERROR;
@@ -1662,18 +1667,13 @@ namespace sellaVio.Class.TeacherFlat
            HttpResponseResult hresult = TeacherFlatSyncHttpRequest(url, jsondata, HttpRequestType.PostJson);
            if (hresult.CurrentErrorType == ErrorCode.NoError)
            {
-               // No deserialization runs before this check, so finaleObj is null on every
-               // successful reply, and this branch sets PARSE_JSON_ERROR on each success.
-               if (hresult.finaleObj == null)
-               {
-                   hresult.code = ErrorCode.PARSE_JSON_ERROR;
-                   LogManager.WriteInfo("系统信息上报成功...");
-                   System.Console.WriteLine("系统信息上报POST成功....");
-               }
-               else
-               {
-                   LogManager.WriteInfo("系统信息上报POST失败....");
-               }
+               // Success is judged on the error code alone. The data block is not read.
+               LogManager.WriteInfo("系统信息上报成功...");
+               System.Console.WriteLine("系统信息上报POST成功....");
+           }
+           else
+           {
+               LogManager.WriteInfo("系统信息上报POST失败....");
            }
            return hresult;
         }
