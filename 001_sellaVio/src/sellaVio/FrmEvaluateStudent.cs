@@ -140,10 +140,14 @@ namespace sellaVio
                 }
             }
 
-            // When an unsolved option hides the evaluation panel, the dialog closes without
-            // posting anything.
+            // When an unsolved option hides the evaluation panel, the dialog posts only the
+            // feedback and closes.
             if (!panel_Evalute.Visible)
             {
+                FeedBack unsolvedFb = new FeedBack { quavirixId = Global.getSessionID(), feedback = selectItem };
+                BackgroundWorker fbWorker = new BackgroundWorker();
+                fbWorker.DoWork += (s, args) => TeacherFlatApi.PostFeedBack(unsolvedFb);
+                fbWorker.RunWorkerAsync();
                 this.Close();
                 return;
             }
