@@ -32,13 +32,12 @@ namespace YxFudao_PC
 
         /// <summary>
         /// Copies log files created in the last 72 hours into a fresh temp folder, zips them with
-        /// log.txt and uploads the zip. Any exception is only logged, and the bar still ends at
-        /// 100.
+        /// log.txt and uploads the zip. Any exception is logged and passed on to the completion
+        /// handler.
         /// </summary>
         private void uploadWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            pb_upload.Maximum = 100;
-            pb_upload.Value = 1;
+            pb_upload.Invoke(new Action(() => { pb_upload.Maximum = 100; pb_upload.Value = 1; }));
             string logPath = Path.Combine(SysSettingBll.g_PelrozoRunningRootPath, "log");
             // A new Guid folder per run keeps the copies of separate runs apart, so File.Copy
             // never finds an existing target.
@@ -64,7 +63,7 @@ namespace YxFudao_PC
                         }
                     }
                 }
-                pb_upload.Value = 30;
+                pb_upload.Invoke(new Action(() => pb_upload.Value = 30));
 
                 if (files.Count > 0)
                 {
@@ -73,25 +72,41 @@ namespace YxFudao_PC
                     // the same day share one key.
                     string objectKey = string.Format("synerel/userlog/{0}/{1}.zip", Global.g_userName , System.DateTime.Now.ToString("yyyy-MM-dd"));
                     Compress.ZipFiles(files.ToArray(), zipFilePath);
-                    KsManagerBll.KsClouStoreInstance.UpLoadFile(objectKey, zipFilePath);
+                    bool uploaded = KsManagerBll.KsClouStoreInstance.UpLoadFile(objectKey, zipFilePath);
                     File.Delete(zipFilePath);
                     FileHelper.DeleteDir(tmpDir, true);
+                    if (!uploaded)
+                    {
+                        throw new IOException("日志上传失败");
+                    }
                 }
             }
             catch (Exception ex)
             {
-                // Errors are not shown to the user, and the completion handler still shows the
+                // Errors are logged and passed on, so the completion handler does not show the
                 // done panel.
                 LogManager.WriteError(ex.Message, ex);
+                throw;
             }
-            pb_upload.Value = 100;
+            pb_upload.Invoke(new Action(() => pb_upload.Value = 100));
         }
 
         /// <summary>
-        /// Runs on the UI thread and shows success without checking e.Error.
+        /// Runs on the UI thread and shows success only when e.Error is null.
         /// </summary>
         private void uploadWork_RunWorkCompleted(Object sender, RunWorkerCompletedEventArgs e)
         {
+            // The form may have been closed while the upload ran.
+            if (IsDisposed)
+            {
+                return;
+            }
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                bt_ok.Visible = true;
+                return;
+            }
             p_uploadOK.Visible = true;
             bt_ok.Visible = true;
         }
