@@ -100,6 +100,11 @@ namespace sellaVio
 
         private void UpdateUI(UpdateStatus flag = UpdateStatus.toNotUpdate)
         {
+            if (InvokeRequired)
+            {
+                this.Invoke((MethodInvoker)delegate { UpdateUI(flag); });
+                return;
+            }
             switch (flag)
             {
                 case UpdateStatus.toNotUpdate:
