@@ -344,7 +344,7 @@ namespace sellaVio
             }
             lock (new object())
             {
-                Utility.WriteIniData("User", "password", g_loginPwd, filepath);
+                Utility.WriteIniData("User", "password", (b_remPwd || b_autoLogin) ? g_loginPwd : "", filepath);
             }
             lock (new object())
             {
@@ -461,7 +461,10 @@ namespace sellaVio
             {
                 try
                 {
-                    g_frmMain.Controls.Remove(g_frmAlert);
+                    if (g_frmMain != null)
+                    {
+                        g_frmMain.Controls.Remove(g_frmAlert);
+                    }
                     g_frmAlert.Close();
                     g_frmAlert.Dispose();
                     g_frmAlert = null;
