@@ -205,6 +205,7 @@ namespace YxFudao_PC
         protected override void OnClosing(CancelEventArgs e)
         {
             base.OnClosing(e);
+            if (e.Cancel) return;
 
             if (skin != null)
             {
@@ -269,7 +270,7 @@ namespace YxFudao_PC
                     base.WndProc(ref m);
                     // LParam carries screen coordinates, x in the low word and y in the high word,
                     // converted here to client coordinates.
-                    Point vPoint = new Point((int)m.LParam & 0xFFFF, (int)m.LParam >> 16 & 0xFFFF);
+                    Point vPoint = new Point((short)(m.LParam.ToInt64() & 0xFFFF), (short)(m.LParam.ToInt64() >> 16 & 0xFFFF));
                     vPoint = PointToClient(vPoint);
                     // Corners are tested before edges. With a 284×262 client area, the point
                     // (280,3) gives HTTOPRIGHT.
