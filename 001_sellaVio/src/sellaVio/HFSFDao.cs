@@ -563,8 +563,8 @@ namespace sellaVio
                 case FileSystemRights.FullControl:
                     dSecurity.AddAccessRule(new FileSystemAccessRule(username,
                                                             FileSystemRights.FullControl,
-                                                            InheritanceFlags.ContainerInherit,
-                                                            PropagationFlags.InheritOnly,
+                                                            InheritanceFlags.ContainerInherit | InheritanceFlags.ObjectInherit,
+                                                            PropagationFlags.None,
                                                             AccessControlType.Allow));
                     break;
                 case FileSystemRights.Read:
