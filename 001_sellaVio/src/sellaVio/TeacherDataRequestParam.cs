@@ -93,6 +93,10 @@ namespace sellaVio
                 {
                     retStr += string.Format("&grade={0}", grade);
                 }
+                if (subject != -1)
+                {
+                    retStr += string.Format("&subject={0}", subject);
+                }
                 if (!string.IsNullOrEmpty(search))
                 {
                     retStr += string.Format("&search={0}", search);
