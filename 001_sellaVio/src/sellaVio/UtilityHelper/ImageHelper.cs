@@ -383,8 +383,10 @@ namespace YxFudao_PC.UtilityHelper
         public static Bitmap CaptureImage(string sFromFilePath, int width, int height, int spaceX, int spaceY)
         {
             // Image.FromFile keeps the file locked until the returned source image is disposed.
-            System.Drawing.Image fromImage = System.Drawing.Image.FromFile(sFromFilePath);
-            return CaptureImage(fromImage, width, height, spaceX, spaceY);
+            using (System.Drawing.Image fromImage = System.Drawing.Image.FromFile(sFromFilePath))
+            {
+                return CaptureImage(fromImage, width, height, spaceX, spaceY);
+            }
         }
 
         /// <summary>
