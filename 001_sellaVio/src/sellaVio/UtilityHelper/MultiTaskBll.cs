@@ -179,7 +179,15 @@ namespace YxFudao_PC.UtilityHelper
                     BaseResult taskResult = new BaseResult();
                     // Preset to Success; DoWork downgrades it on failure.
                     taskResult.type = BaseResultType.Success;
-                    object d = DoWork(val, ref taskResult);
+                    object d;
+                    try
+                    {
+                        d = DoWork(val, ref taskResult);
+                    }
+                    catch
+                    {
+                        continue;
+                    }
                     
                     //并发线程，需要使用线程执行完成之后数据更新的回调操作
                     if (taskResult.type == BaseResultType.Success && dlg_OneTaskFinished != null)
