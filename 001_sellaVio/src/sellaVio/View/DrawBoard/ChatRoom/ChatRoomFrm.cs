@@ -151,8 +151,9 @@ namespace sellaVio.View.DrawBoard.ChatRoom
         private ChatUserData getChatUserInfo(string useraccount)
         {
             // On failure, or for user types other than teacher, student and parent, the caller
-            // gets a new ChatUserData with no fields set by this method.
+            // gets a new ChatUserData with only the account set by this method.
             ChatUserData chatUser = new ChatUserData();
+            chatUser.account = useraccount;
             try
             {
                 HttpResponseResult result = null;
