@@ -206,7 +206,7 @@ namespace sellaVio.View.DrawBoard
 									Global.CurrentFudaoData.stuRealName = usernameInfoConversion.ShowName;
 								}
 								Global.CurrentFudaoData.teaRealName = Global.g_oLoginResponseData.RealName_ADD;
-								this.lbl_Other.Text = string.Format("学生", new object[0]);
+								this.SetOtherLabelText(string.Format("学生", new object[0]));
 							}
 							else
 							{
@@ -218,7 +218,7 @@ namespace sellaVio.View.DrawBoard
 									Global.CurrentFudaoData.teaFamilyName = usernameInfoConversion2.familyName;
 								}
 								Global.CurrentFudaoData.stuRealName = Global.g_oLoginResponseData.RealName_ADD;
-								this.lbl_Other.Text = string.Format("老师", new object[0]);
+								this.SetOtherLabelText(string.Format("老师", new object[0]));
 							}
 							break;
 						}
@@ -234,6 +234,20 @@ namespace sellaVio.View.DrawBoard
 			};
 			base.Height -= 3;
 			this.loadCourseExtenWork.RunWorkerAsync();
+		}
+
+		private void SetOtherLabelText(string text)
+		{
+			if (base.InvokeRequired)
+			{
+				MethodInvoker method = delegate()
+				{
+					this.SetOtherLabelText(text);
+				};
+				base.Invoke(method);
+				return;
+			}
+			this.lbl_Other.Text = text;
 		}
 
 		private void CourseDetailForm_Load(object sender, EventArgs e)
