@@ -827,6 +827,10 @@ namespace sellaVio.View.DrawBoard
         /// </summary>
         private bool CheckAndCreateDrawPage(float endpointy, int addnum = 5)
         {
+            if (this.InvokeRequired)
+            {
+                return (bool)this.Invoke(new Func<bool>(() => CheckAndCreateDrawPage(endpointy, addnum)));
+            }
             lock (LockDataObject)
             {
                 // addnum is only accepted between 1 and 19. Any other value is treated as 5.
@@ -1986,6 +1990,8 @@ namespace sellaVio.View.DrawBoard
             res.ConvertPoint(this.realPageSize, this.serverPageSize, CoordinateType.Local);
             Thread t = new Thread(() =>
             {
+                try
+                {
                 if (filestream == null)
                 {
                     if (!string.IsNullOrEmpty(res.resourceLocalSavePath) && System.IO.File.Exists(res.resourceLocalSavePath))
@@ -2052,7 +2058,16 @@ namespace sellaVio.View.DrawBoard
                     default:
                         break;
                 }
-                cmd.HideOpaqueLayer(null);
+                }
+                catch (Exception ex)
+                {
+                    sellaVio.Utility.PrintInfo("SynResourceData加载资源失败：" + ex.ToString(), false);
+                }
+                finally
+                {
+                    isLoadingPDF = false;
+                    cmd.HideOpaqueLayer(null);
+                }
                 // A forced collection after loading frees the large page bitmaps the load created.
                 GC.Collect();
             });
@@ -3436,6 +3451,7 @@ namespace sellaVio.View.DrawBoard
                 {
                     ansSelectedComp_stuSendQuestionAnswerHandleCallBack(syncStuSendQuestion);
                 }));
+                return;
             }
             else
             {
@@ -3445,8 +3461,7 @@ namespace sellaVio.View.DrawBoard
                     Toast_ChooseAnswerGuide.Visible = false;
                 }
             }
-            // The student's feedback runs on the calling thread after the UI-thread part, so the
-            // Invoke path also reaches it.
+            // The student's feedback runs on the UI thread after the answer has been sent.
             if (this.mUserType == UserType.student || this.mUserType == UserType.parent)
             {
                 #region 作答结果判断代码
