@@ -1633,12 +1633,13 @@ namespace sellaVio.View.DrawBoard
         /// board is then removed from its parent and the global reference is cleared. Audio shuts
         /// down, the main form goes back to the calendar, the audio mode returns to OldModule, and
         /// the eye-care overlay is zeroed, closed and released. After this frmShieldEye is null.
-        /// Anything that reads it afterwards throws, including a second call to this method through
-        /// frmShield_shieldTransparentValueCallBack.
+        /// Anything else that reads it afterwards throws; a second call to this method skips the
+        /// overlay steps.
         /// </summary>
         public void CloseClassShow()
         {
             ClearAll();
+            Application.RemoveMessageFilter(this);
 
             if (Global.g_CurDrawBoard != null && Global.g_CurDrawBoard.Parent != null)
             {
@@ -1654,9 +1655,12 @@ namespace sellaVio.View.DrawBoard
             Global.AudioLibModule = AudioMode.OldModule;
             // This must run before frmShieldEye is closed and set to null below, because the
             // callback dereferences frmShieldEye.
-            this.frmShield_shieldTransparentValueCallBack(0);
+            if (frmShieldEye != null)
+            {
+                this.frmShield_shieldTransparentValueCallBack(0);
+            }
             this.frmShield.Visible = false;
-            if (frmShield != null)
+            if (frmShieldEye != null)
             {
                 this.frmShieldEye.Visible = false;
                 this.frmShieldEye.Close();
@@ -2751,7 +2755,7 @@ namespace sellaVio.View.DrawBoard
                     int offX = 2;
 
                     //画笔
-                    Rectangle penFrmwithRect = new Rectangle(this.flp_LeftTool.Right, top, frmPenTool.Width, frmPenTool.Height);
+                    Rectangle penFrmwithRect = this.RectangleToScreen(new Rectangle(this.flp_LeftTool.Right, top, frmPenTool.Width, frmPenTool.Height));
                     Rectangle btnBlackRect = btnBlack.RectangleToScreen(btnBlack.ClientRectangle);
                     // The zone is 80×56 from the button's screen origin, wider than any tool
                     // button (75 or 60 px). For a 60 px button it reaches 20 px past the right
@@ -3321,6 +3325,7 @@ namespace sellaVio.View.DrawBoard
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            Application.RemoveMessageFilter(this);
             loadCourseImgComp.ClearAll();
             if (disposing && (components != null))
             {
