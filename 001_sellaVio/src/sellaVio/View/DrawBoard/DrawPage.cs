@@ -114,6 +114,11 @@ namespace sellaVio.View.DrawBoard
         private DateTime mouseRightDownTime = DateTime.Now;
 
         /// <summary>
+        /// 右键拖动的笔画是否已开始
+        /// </summary>
+        private bool rightStrokeStarted = false;
+
+        /// <summary>
         /// 判断是单击还是移动的时间
         /// </summary>
         private double cliclToMoveSlash = 1;
@@ -215,7 +220,8 @@ namespace sellaVio.View.DrawBoard
                         Image bitImg = null;
                         if (_imgFileMs != null)
                         {
-                            bitImg = Image.FromStream(_imgFileMs);
+                            using (Image srcImg = Image.FromStream(_imgFileMs))
+                                bitImg = new Bitmap(srcImg);
                             _imgFileMs.Dispose();
                             _imgFileMs = null;
                         }
@@ -224,7 +230,8 @@ namespace sellaVio.View.DrawBoard
                             _imgFileMs = FileHelper.ReadTargetFileToStream(_localSavePath);
                             if (_imgFileMs != null)
                             {
-                                bitImg = Image.FromStream(_imgFileMs);
+                                using (Image srcImg = Image.FromStream(_imgFileMs))
+                                    bitImg = new Bitmap(srcImg);
                                 _imgFileMs.Dispose();
                                 _imgFileMs = null;
                             }
@@ -643,6 +650,7 @@ namespace sellaVio.View.DrawBoard
                 return;
             }
 
+            if (DrawGraphic == null) return;
             DrawGraphic.CompositingMode = CompositingMode.SourceOver;
             DrawGraphic.CompositingQuality = CompositingQuality.Default;
 
@@ -658,7 +666,7 @@ namespace sellaVio.View.DrawBoard
             // erasing strokes alone leaves them.
             if (imgmeta.imgShowType == ImgShowType.Backgound)
             {
-                BgDrawGraphic.DrawImage(imgmeta.srcImg, imgmeta.targetRect);
+                if (BgDrawGraphic != null) BgDrawGraphic.DrawImage(imgmeta.srcImg, imgmeta.targetRect);
             }
             else
             {
@@ -865,7 +873,9 @@ namespace sellaVio.View.DrawBoard
 
                 if (CurDrawManangerBll == null) return;
                 if (CurDrawManangerBll.CurrentDrawType == DrawOpType.None) return;
-                // Every right-drag move then starts a fresh stroke: a new id, a Begin meta at the
+                if (rightStrokeStarted) return;
+                rightStrokeStarted = true;
+                // The first right-drag move then starts a fresh stroke: a new id, a Begin meta at the
                 // cursor and, for the eraser, eraserPointsList restarted with this point.
                 lastPoint = new Point(e.X, e.Y);
                 drawLineMetaId = Guid.NewGuid().ToString();
@@ -924,6 +934,7 @@ namespace sellaVio.View.DrawBoard
                 // The right button only records the time and sets drawing here. The stroke starts
                 // on the first move past the click threshold.
                 mouseRightDownTime = DateTime.Now;
+                rightStrokeStarted = false;
                 CurDrawManangerBll.isDrawing = true;
             }
         }
