@@ -59,6 +59,7 @@ namespace sellaVio.View.DrawBoard
                 {
                     lbl_tipstring.Text = string.Format("第{0}张内容讲解结束，但你还没给学生打分，",
                         scoreHintIndex.index.ToString());
+                    lbl_btnScore.Visible = true;
                 }
             }
             lbl_tipstring.Refresh();
@@ -166,7 +167,12 @@ namespace sellaVio.View.DrawBoard
         {
             if (brush == null) { return; }
             int angle = 30;
-            GraphicsPath path= GetRoundPath(angle);
+            GraphicsPath path = new GraphicsPath();
+            path.AddArc(0, 0, angle, angle, 180, 90);
+            path.AddArc(width - angle, 0, angle, angle, 270, 90);
+            path.AddArc(width - angle, height - angle, angle, angle, 0, 90);
+            path.AddArc(0, height - angle, angle, angle, 90, 90);
+            path.CloseAllFigures();
             _drawGraphics.FillPath(brush, path);
             path.Dispose();
         }
@@ -185,6 +191,7 @@ namespace sellaVio.View.DrawBoard
             if (angle > 0)
             {
                Graphics g= CreateGraphics();
+               g.Dispose();
                 rectPath.AddArc(x, y, angle, angle, 180, 90);
                 rectPath.AddArc(w-angle, y, angle, angle, 270, 90);
                 rectPath.AddArc(w - angle, h - angle, angle, angle, 0, 90);
