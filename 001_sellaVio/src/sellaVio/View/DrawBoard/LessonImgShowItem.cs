@@ -72,6 +72,8 @@ namespace sellaVio.View.DrawBoard
             newItem.id = this.id;
             newItem.curShowIndex = this.curShowIndex;
             newItem.showTitle = this.showTitle;
+            newItem.type = this.type;
+            newItem.dataItem = this.dataItem;
             newItem.imgMetaList = new List<LessonImgMeta>();
             newItem.imgMetaList.AddRange(this.imgMetaList);
 
