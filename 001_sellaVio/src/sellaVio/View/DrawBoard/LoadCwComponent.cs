@@ -146,6 +146,7 @@ namespace sellaVio.View.DrawBoard
                         viewer.Dispose();
                     }
                 }
+                pdfViewList.Clear();
             }
         }
 
@@ -208,9 +209,18 @@ namespace sellaVio.View.DrawBoard
                 }
                 if (pdfstream != null)
                 {
-                    PDFFile pDFFile = PDFFile.Open(pdfstream);
+                    PDFFile pDFFile = null;
                     int minindex = 0;
-                    int maxindex = pDFFile.PageCount - 1;
+                    int maxindex = -1;
+                    try
+                    {
+                        pDFFile = PDFFile.Open(pdfstream);
+                        maxindex = pDFFile.PageCount - 1;
+                    }
+                    catch (Exception ex)
+                    {
+                        LogManager.WriteError(ex.Message, ex);
+                    }
                     // Wider pages are scaled down with aspect kept. A 4000×3000 page becomes
                     // 3092×2319. Multiplying before dividing keeps integer precision.
                     int maximgWidht = 3092;
