@@ -73,6 +73,7 @@ namespace sellaVio.View.DrawBoard.PraiseThanks
         public GifItemMode(Image img, string name, RewardSendRole role, int type)
         {
             this.InitializeComponent();
+            this.sendFrom = role;
             // With a null image or name, the control stays blank and rewardType, gifModeImg and
             // discripition keep their defaults.
             if (img == null || name == null)
