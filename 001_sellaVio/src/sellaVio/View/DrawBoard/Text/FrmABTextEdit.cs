@@ -125,7 +125,7 @@ namespace sellaVio.View.DrawBoard.Text
                     base.WndProc(ref m);
                     // The low word of LParam is the screen x and the high word is the screen y.
                     // They are converted to client coordinates before the edge tests.
-                    Point vPoint = new Point((int)m.LParam & 0xFFFF, (int)m.LParam >> 16 & 0xFFFF);
+                    Point vPoint = new Point((short)((int)m.LParam & 0xFFFF), (short)((int)m.LParam >> 16 & 0xFFFF));
                     vPoint = PointToClient(vPoint);
                     // Corners are tested before the plain edges, so each 5x5 corner area resizes
                     // in both directions.
@@ -259,10 +259,10 @@ namespace sellaVio.View.DrawBoard.Text
 
             //窗口为子窗口时设置子窗口的坐标值相对于父窗口的位置
             if (this.Parent != null)
-                location = this.Parent.PointToClient(screenLocation);
+                screenLocation = this.Parent.PointToClient(screenLocation);
 
             //窗口实际坐标值发生变化时，移动窗口
-            if (location.X != screenLocation.X || location.Y != screenLocation.Y)
+            if (this.Location.X != screenLocation.X || this.Location.Y != screenLocation.Y)
                 this.Location = screenLocation;
         }
     }
