@@ -76,6 +76,7 @@ namespace sellaVio.View.DrawBoard.Text
             Button btn = (Button)sender;
             SetPenUI(this.curSeletedPenBtn, 0);
             SetPenUI(btn, 1);
+            this.curSeletedPenBtn = btn;
             if (btn != font20)
             {
                 font20.Image = global::YxFudao_PC.Properties.Resources._20号字未选;
