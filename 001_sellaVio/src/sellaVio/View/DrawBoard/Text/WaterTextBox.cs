@@ -281,7 +281,6 @@ namespace sellaVio.View.DrawBoard.Text
                 myGraphics.FillRectangle(myBrush, backgroundRectangle);
             }
             myBrush.Dispose();
-            myGraphics.Dispose();
             // The base paint runs last, so the skin's text is drawn over the fill and the frame.
             base.OnPaint(e);
 
