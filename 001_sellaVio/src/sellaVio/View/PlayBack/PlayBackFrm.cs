@@ -73,14 +73,13 @@ namespace sellaVio.View.PlayBack
                 //记录回放总数
                 if (param.total != null && param.total != "0")
                 {
-                    // This runs on the worker thread and writes a label directly, and it reads
-                    // param.total, not the response. It depends on cross-thread checks being
-                    // turned off elsewhere.
-                    this.playSumNum.Text = param.total;
+                    // This runs on the worker thread, so the label is written on the UI thread
+                    // through Invoke. It reads param.total, not the response.
+                    this.Invoke(new MethodInvoker(() => this.playSumNum.Text = param.total));
                 }
                 else
                 {
-                    this.playSumNum.Text = "0";
+                    this.Invoke(new MethodInvoker(() => this.playSumNum.Text = "0"));
                 }
 
                 if (response.CurrentErrorType == EnumHttpResponseError.Ok && response.finaleObj != null)
