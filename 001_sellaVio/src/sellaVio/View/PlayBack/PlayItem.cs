@@ -90,8 +90,11 @@ namespace sellaVio.View.PlayBack
                     return;
                 try
                 {
-                    Bitmap imageObj = new Bitmap(imageStream);
-                    e.Result = imageObj;
+                    using (Bitmap decoded = new Bitmap(imageStream))
+                    {
+                        Bitmap imageObj = new Bitmap(decoded);
+                        e.Result = imageObj;
+                    }
                 }
                 catch
                 {
