@@ -98,8 +98,14 @@ namespace sellaVio.View.PlayBackList
         protected override void OnPaint(PaintEventArgs pe)
         {
             base.OnPaint(pe);
-            Round(this.Region);
+            if (this.Size != roundedRegionSize)
+            {
+                roundedRegionSize = this.Size;
+                Round(this.Region);
+            }
         }
+
+        private Size roundedRegionSize = Size.Empty;
 
         #region 实现控件的圆角化
         public void Round(Region region)
