@@ -259,7 +259,7 @@ namespace sellaVio.View.Res
             }
             DownloadCwWorker.Dispose();
 
-            if (imgShowItem != null)
+            if (imgShowItem != null && imgShowItem.imgMetaList != null)
             {
                 foreach (LessonImgMeta meta in imgShowItem.imgMetaList)
                 {
