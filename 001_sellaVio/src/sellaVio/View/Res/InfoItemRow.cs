@@ -97,7 +97,7 @@ namespace sellaVio.View.Res
                 // is written there.
                 worker.RunWorkerCompleted += (object s, System.ComponentModel.RunWorkerCompletedEventArgs e) =>
                 {
-                    if (e.Result != null)
+                    if (e.Error == null && e.Result != null)
                     {
                         this.url = e.Result.ToString();
                     }
