@@ -240,7 +240,7 @@ namespace sellaVio.View.Res
         {
             // A null result (a stale load, or a load that gave nothing) returns here. The loading
             // text stays and the picture box stays hidden.
-            if (e.Result == null)
+            if (e.Error != null || e.Result == null)
             {
                 return;
             }
@@ -588,7 +588,7 @@ namespace sellaVio.View.Res
                     // The new image is written back to the local save path so later loads find it.
                     // When nothing was produced, nothing is written, and the file deleted by the
                     // caller stays absent.
-                    FileHelper.SafetySaveImg(newImg, curImgMeta.m_sLocalSaveFullPath, true);
+                    FileHelper.SafetySaveImg(newImg, meta.m_sLocalSaveFullPath, true);
                 }
                 r.Result = newImg;
             };
