@@ -150,9 +150,23 @@ namespace sellaVio.View.Res
             }
             Console.WriteLine(string.Format("文件数目：{0}",multiInfoList.itemlist.Count));
             int fileNum = multiInfoList.itemlist.Count;
-            // Each entry is checked and submitted in turn, so when a blank title or url stops the
-            // loop, the earlier entries have already been sent and the dialog stays open. With no
+            // Every entry is checked before any is submitted, so a blank title or url stops the
+            // upload with nothing sent and the dialog stays open. With no
             // entries the loop is skipped and the dialog closes without any message.
+            for (int j = 0; j < fileNum; j++)
+            {
+                if (multiInfoList.itemlist[j].title == "")
+                {
+                    ToastShowControl.ShowToast(ToastType.Error, "文件名不能为空", this, ShowLocation.CenterParent);
+                    return;
+                }
+                else if (multiInfoList.itemlist[j].url == "")
+                {
+                    ToastShowControl.ShowToast(ToastType.Error, string.Format("文件{0}的Url不能为空", multiInfoList.itemlist[j].title),
+                        this, ShowLocation.CenterParent);
+                    return;
+                }
+            }
             for (int i = 0; i < fileNum; i++)
             {
                 //文件的标题、文件的Url、文件的类型、文件的学科、文件的年级、文件类型 都不能为空
