@@ -592,6 +592,10 @@ namespace sellaVio.View.Res
         /// </summary>
         private void DownloadCwWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null || e.Cancelled)
+            {
+                return;
+            }
             lb_downloadWords.Text = "已下载";
             lb_download.Image = Resources.已下载;
 
@@ -693,6 +697,10 @@ namespace sellaVio.View.Res
 
         private void DownloadDocumentWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null || e.Cancelled)
+            {
+                return;
+            }
             lb_downloadWords.Text = "已下载";
             lb_download.Image = Resources.已下载;
 
