@@ -89,7 +89,20 @@ namespace sellaVio.View.Res
             // Progress is reported from the upload worker thread. Invoke waits for the UI thread,
             // so the upload is held until each report is drawn.
             if (this.InvokeRequired)
-                Invoke(new MethodInvoker(() => Rate(r)));
+            {
+                try
+                {
+                    Invoke(new MethodInvoker(() => Rate(r)));
+                }
+                catch (ObjectDisposedException)
+                {
+                }
+                catch (InvalidOperationException)
+                {
+                    if (!IsDisposed && !Disposing)
+                        throw;
+                }
+            }
             else
             {
                 System.Threading.Thread.Sleep(200);
@@ -201,6 +214,7 @@ namespace sellaVio.View.Res
 
             // The worker fills this through ref, and it becomes the worker's result.
             string fileurl = "";
+            SubmitResource targetRes = curSubmitRes;
             BackgroundWorker bw = new BackgroundWorker();
             bw.DoWork += (s, args) =>
             {
@@ -213,9 +227,9 @@ namespace sellaVio.View.Res
             bw.RunWorkerCompleted += (s, e) =>
             {
 
-                // Runs on the UI thread after the upload. If the file was removed or the resource
-                // type switched meanwhile, curSubmitRes is null and the returned URL is dropped.
-                if (e.Result != null && curSubmitRes != null)
+                // Runs on the UI thread after the upload. If the upload failed, or the file was
+                // removed, replaced or the resource type switched meanwhile, the returned URL is dropped.
+                if (e.Error == null && !e.Cancelled && e.Result != null && curSubmitRes != null && curSubmitRes == targetRes)
                 {
                     curSubmitRes.url = e.Result.ToString();
                 }
