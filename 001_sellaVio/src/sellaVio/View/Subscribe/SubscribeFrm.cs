@@ -393,25 +393,29 @@ namespace sellaVio.View.Subscribe
 
         private void bgShowSelectTeaFrm_DoWork(object sender, DoWorkEventArgs e)
         {
-            SubscribeInfoFrm comfirm = new SubscribeInfoFrm();
-            comfirm.ShowSelectTea(teaDic);
-            comfirm.ShowDialog(this);
-            if (comfirm.DialogResult == DialogResult.OK)
+            this.Invoke((MethodInvoker)delegate
             {
-                string data = "OK_" + comfirm.selectTeaName.ToString();
-                e.Result = data;
-            }
-            else
-            {
-                string data = "NO_X";
-                e.Result = data;
-            }
+                SubscribeInfoFrm comfirm = new SubscribeInfoFrm();
+                comfirm.ShowSelectTea(teaDic);
+                comfirm.ShowDialog(this);
+                if (comfirm.DialogResult == DialogResult.OK)
+                {
+                    string data = "OK_" + comfirm.selectTeaName.ToString();
+                    e.Result = data;
+                }
+                else
+                {
+                    string data = "NO_X";
+                    e.Result = data;
+                }
+            });
         }
 
         private void bgShowSelectTeaFrm_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // The dialog result travels as "OK_<name>" or "NO_X". A name containing '_' splits
             // into more than two parts and is then ignored, since neither branch matches.
+            opCmd.HideOpaqueLayer(null);
             string retStr = (string)e.Result;
             List<string> strSplitList = new List<string>(retStr.Split('_'));
             if (strSplitList[0] == "OK" && strSplitList.Count == 2)
@@ -982,6 +986,9 @@ namespace sellaVio.View.Subscribe
                         getTeaTableTimeDictionary(curSelectTeaID);
                         getTeaFreeTimeDictionary(curSelectTeaID);
                         ResetList();
+                        getCurDatetStuTableTime(curSelectDate);
+                        getCurDateTeaTableTime(curSelectDate);
+                        getCurDateTeaFreeTime(curSelectDate);
                         refreshTimeTable();
                         Global.g_frmMain.ShowTargetForm(ShowFrmType.Calendar);
                         if (Global.g_frmMain._CanlendarCtrl != null)
@@ -1283,11 +1290,12 @@ namespace sellaVio.View.Subscribe
                     return;
                 }
                 stuTimeTableDic.Clear();
+                stuTimeTable.Sort((p1, p2) => { return p1.StartTime.CompareTo(p2.StartTime); });
                 DateTime dt_d = stuTimeTable[0].StartTime;
                 List<timePeriod> tp = new List<timePeriod>();
-                // Entries are gathered into one list while the date stays the same, so entries of
-                // one day must arrive next to each other. A day that shows up again after another
-                // day makes Dictionary.Add throw for the repeated key.
+                // Entries are sorted by start time first and then gathered into one list while the
+                // date stays the same, so entries of one day arrive next to each other and each
+                // day is added once.
                 for (int i = 0; i < stuTimeTable.Count; i++)//整理数据到字典
                 {
                     if (stuTimeTable[i].StartTime.Date == dt_d.Date)
@@ -1335,6 +1343,7 @@ namespace sellaVio.View.Subscribe
                 teaTimeTable = (List<TeaTimeTable>)tableRes.finaleObj;
                 if (teaTimeTable == null || teaTimeTable.Count <= 0)
                 {
+                    TeaTimeTableDic.Clear();
                     return;
                 }
                 TeaTimeTableDic.Clear();
@@ -1370,8 +1379,7 @@ namespace sellaVio.View.Subscribe
 
         private void getTeaFreeTimeDictionary(string teaId)
         {
-            // An empty or failed response returns before Clear, so TeaFreeTimeDic keeps what it
-            // held.
+            // A failed response returns before Clear, so TeaFreeTimeDic keeps what it held.
             HttpResponseResult res = FudaoBeApi.GetTeacherFreeperiod(teaId);
             if (res.CurrentErrorType == HttpResponseResult.EnumErrorType.kNoError && res.finaleObj != null)
             {
@@ -1379,6 +1387,7 @@ namespace sellaVio.View.Subscribe
                 // key is date ,value is timeperiod ,initial by [2017,8,2]
                 if (tftmp == null || tftmp.Count <= 0)
                 {
+                    TeaFreeTimeDic.Clear();
                     return;
                 }
 
@@ -1470,10 +1479,10 @@ namespace sellaVio.View.Subscribe
         }
         private void getCurDateTeaFreeTime(DateTime dt)
         {
-            // With no free-time data at all, the method returns before clearing, so
-            // teaFreeTimeList keeps what it held.
+            // With no free-time data at all, teaFreeTimeList is emptied and the method returns.
             if (TeaFreeTimeDic == null || TeaFreeTimeDic.Count == 0)
             {
+                teaFreeTimeList.Clear();
                 return;
             }
             if (teaFreeTimeList != null)
@@ -1655,7 +1664,10 @@ namespace sellaVio.View.Subscribe
                         dateTimePeriod dtptmp = new dateTimePeriod();
                         dtptmp.beginTime = saveHalfTimeList[i].beginTime;
                         dtptmp.endTime = saveHalfTimeList[i].endTime;
-                        dtpList.Add(saveHalfTimeList[i]);
+                        if (dtptmp.beginTime.AddMinutes(45) == dtptmp.endTime)
+                        {
+                            dtpList.Add(dtptmp);
+                        }
                     }
                 }
             }
