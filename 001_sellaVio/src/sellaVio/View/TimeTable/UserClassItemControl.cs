@@ -79,7 +79,10 @@ namespace sellaVio.View.TimeTable
                             {
                                 if (ms != null)
                                 {
-                                    this.pic_Head.Image = new Bitmap(ms);
+                                    using (var loaded = new Bitmap(ms))
+                                    {
+                                        this.pic_Head.Image = new Bitmap(loaded);
+                                    }
                                 }
                                 else
                                 {
