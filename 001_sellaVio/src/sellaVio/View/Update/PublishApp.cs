@@ -210,11 +210,27 @@ namespace sellaVio.View.Update
             UpdateProgress(0, metalist.Count,true);
             // This runs after every upload task has finished, and it may run off the UI thread.
             // The package is registered on the server only here, so clients are never pointed at
-            // files that are still uploading. The success message is shown even when
-            // PostPublishInfo returns false.
+            // files that are still uploading. The success message and the cleanup happen only
+            // when PostPublishInfo returns true.
             up.dlg_AllTaskFinished += () => {
                 bool rt = PostPublishInfo();
                 UpdateProgress(finishnum, metalist.Count, false);
+                if (!rt)
+                {
+                    MethodInvoker onFail = () => {
+                        btn_Publish.Enabled = true;
+                        MessageBox.Show(string.Format("版本{0} 发布失败", versiondata.versionStr));
+                    };
+                    if (InvokeRequired)
+                    {
+                        this.Invoke(onFail);
+                    }
+                    else
+                    {
+                        onFail();
+                    }
+                    return;
+                }
                 if (InvokeRequired)
                 {
                     this.Invoke((MethodInvoker)(() => {
