@@ -185,7 +185,8 @@ namespace sellaVio.View.Vertify
                         if (!this.IsDisposed)
                         {
                             if (dele == null) dele = delegate {
-                                if (ms != null) { this.QuestionPic.Image = new Bitmap(ms); }
+                                // Only the image of the question still shown is applied; a copy keeps it independent of the stream.
+                                if (ms != null && object.ReferenceEquals(ansQuestionCtrl, answerQuestion)) { using (Bitmap tmp = new Bitmap(ms)) { this.QuestionPic.Image = new Bitmap(tmp); } }
                             };
                             this.Invoke(dele);
                         }
@@ -265,6 +266,7 @@ namespace sellaVio.View.Vertify
         {
             // Suspended while the 20 cells are added to avoid a relayout per cell.
             tb_questionId.SuspendLayout();
+            ClearQuestionIdCells();
 
             for (int row = 0; row < tb_questionId.RowCount; row++)
             {
@@ -296,6 +298,8 @@ namespace sellaVio.View.Vertify
                             File.Delete(VertifyDataBll.VertifyDataTestQuestionsJsonFile);
                             RefreshQuestionList();
                         }
+                        ClearQuestionIdCells();
+                        tb_questionId.ResumeLayout();
                         return false;
                     }
                     ques.indexQuestion = key;
@@ -331,6 +335,16 @@ namespace sellaVio.View.Vertify
             }
             tb_questionId.ResumeLayout();
             return true;
+        }
+
+        private void ClearQuestionIdCells()
+        {
+            foreach (QuestionIdControl old in _questionIdCtrlList)
+            {
+                tb_questionId.Controls.Remove(old);
+                old.Dispose();
+            }
+            _questionIdCtrlList.Clear();
         }
         #endregion
 
