@@ -951,11 +951,18 @@ namespace sellaVio
                 // 800000 is passed to the download helper as the timeout, without any retry.
                 int downLoadFileTimeOut = 800000;
 
-                // This part has no try, so a failed download throws out of the background thread
+                // A failed download is only logged, so it never ends the background thread
                 // started in CheckVersion.
-                using (MemoryStream ms = Utility.DownLoadFileToMemoryStream(url, downLoadFileTimeOut))
+                try
                 {
-                    FileHelper.SafetySaveFile(ms, SysSettingBll.g_FudaoMathFontZipSaveFullPath, true);
+                    using (MemoryStream ms = Utility.DownLoadFileToMemoryStream(url, downLoadFileTimeOut))
+                    {
+                        FileHelper.SafetySaveFile(ms, SysSettingBll.g_FudaoMathFontZipSaveFullPath, true);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    LogManager.WriteError(string.Concat("DownLoadMathFontFiles下载公式字体失败:", ex.Message), ex);
                 }
             }
             try
