@@ -512,7 +512,7 @@ namespace quaberia
 
 			if (uval != null)
 			{
-				uval2 = Convert.ToString(munderover.mD());
+				uval2 = Convert.ToString(munderover.mD()).ToLowerInvariant();
 				if (!uval.Equals(uval2))
 				{
 					keyVal += "accentunder=\"" + uval2 + "\" ";
@@ -520,7 +520,7 @@ namespace quaberia
 			}
 			else if (munderover.mD() && !munderover.Qx().Xw())
 			{
-				keyVal += "accentunder=\"" + munderover.mD() + "\" ";
+				keyVal += "accentunder=\"" + Convert.ToString(munderover.mD()).ToLowerInvariant() + "\" ";
 			}
 
 			// accent follows the same rule as accentunder, but checks the overscript, Uy().
@@ -528,7 +528,7 @@ namespace quaberia
 			string oval2;
 			if (oval != null)
 			{
-				oval2 = Convert.ToString(munderover.Xw());
+				oval2 = Convert.ToString(munderover.Xw()).ToLowerInvariant();
 				if (!oval.Equals(oval2))
 				{
 					keyVal += "accent=\"" + oval2 + "\" ";
@@ -536,7 +536,7 @@ namespace quaberia
 			}
 			else if (munderover.Xw() && !munderover.Uy().Xw())
 			{
-				keyVal += "accent=\"" + munderover.Xw() + "\" ";
+				keyVal += "accent=\"" + Convert.ToString(munderover.Xw()).ToLowerInvariant() + "\" ";
 			}
 
 			keyVal = AppendIfNotDefault(keyVal, "align", munderover.ox(), munderover.Rw().ox());
@@ -560,7 +560,7 @@ namespace quaberia
 			string oval = mover.Rw().Hy();
 			if (oval != null)
 			{
-				string oval2 = Convert.ToString(mover.Xw());
+				string oval2 = Convert.ToString(mover.Xw()).ToLowerInvariant();
 				if (!oval.Equals(oval2))
 				{
 					keyVal += "accent=\"" + oval2 + "\" ";
@@ -568,7 +568,7 @@ namespace quaberia
 			}
 			else if (mover.Xw() && !mover.Uy().Xw())
 			{
-				keyVal += "accent=\"" + mover.Xw() + "\" ";
+				keyVal += "accent=\"" + Convert.ToString(mover.Xw()).ToLowerInvariant() + "\" ";
 			}
 
 			keyVal = AppendIfNotDefault(keyVal, "align", mover.ox(), mover.Rw().ox());
@@ -590,7 +590,7 @@ namespace quaberia
 			string uval = munder.Rw().cA();
 			if (uval != null)
 			{
-				string uval2 = Convert.ToString(munder.mD());
+				string uval2 = Convert.ToString(munder.mD()).ToLowerInvariant();
 				if (!uval.Equals(uval2))
 				{
 					keyVal += "accentunder=\"" + uval2 + "\" ";
@@ -598,7 +598,7 @@ namespace quaberia
 			}
 			else if (munder.mD() && !munder.Qx().Xw())
 			{
-				keyVal += "accentunder=\"" + munder.mD() + "\" ";
+				keyVal += "accentunder=\"" + Convert.ToString(munder.mD()).ToLowerInvariant() + "\" ";
 			}
 
 			keyVal = AppendIfNotDefault(keyVal, "align", munder.ox(), munder.Rw().ox());
@@ -814,12 +814,12 @@ namespace quaberia
 			keyVal = AppendIfNotDefault(keyVal, "lineCapMargin", mfrac.bw(), settings.vI());
 			keyVal = AppendIfNotDefault(keyVal, "space", mfrac.fw(), settings.xI());
 			// bevelled is compared as text against the inherited style value. With no inherited
-			// value, it is written only when true. Convert.ToString(bool) gives "True" or "False",
-			// so an inherited "true" never equals it and is always written again.
+			// value, it is written only when true. The bool is written in lower case, as "true" or
+			// "false".
 			string oval = mfrac.Rw().gA();
 			if (oval != null)
 			{
-				string oval2 = Convert.ToString(mfrac.dw());
+				string oval2 = Convert.ToString(mfrac.dw()).ToLowerInvariant();
 				if (!oval.Equals(oval2))
 				{
 					keyVal += "bevelled=\"" + oval2 + "\" ";
@@ -827,7 +827,7 @@ namespace quaberia
 			}
 			else if (mfrac.dw())
 			{
-				keyVal += "bevelled=\"" + mfrac.dw() + "\" ";
+				keyVal += "bevelled=\"" + Convert.ToString(mfrac.dw()).ToLowerInvariant() + "\" ";
 			}
 			keyVal = AppendIfNotDefault(keyVal, "numalign", mfrac.Vv(), mfrac.Rw().Vv());
 			keyVal = AppendIfNotDefault(keyVal, "denomalign", mfrac.Xv(), mfrac.Rw().Xv());
