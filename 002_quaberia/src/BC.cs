@@ -21,12 +21,15 @@ namespace quaberia
 						LC function = (LC)differential.us().@get(1);
 						builder.append(WJ.rL(options) + "<mfrac" + WJ.sL(">", options));
 						builder.append(WJ.rL(options.pK(1)) + "<mrow" + WJ.sL(">", options));
-						builder.append(WJ.rL(options.pK(2)) + "<mi>d</mi" + WJ.sL(">", options));
+						builder.append(WJ.rL(options.pK(2)) + "<msup" + WJ.sL(">", options));
+						builder.append(WJ.rL(options.pK(3)) + "<mi>d</mi" + WJ.sL(">", options));
+						builder.append(order.qD(options.pK(3)));
+						builder.append(WJ.rL(options.pK(2)) + "</msup" + WJ.sL(">", options));
 						builder.append(function.qD(options.pK(2)));
 						builder.append(WJ.rL(options.pK(1)) + "</mrow" + WJ.sL(">", options));
 						builder.append(WJ.rL(options.pK(1)) + "<mrow" + WJ.sL(">", options));
 						builder.append(WJ.rL(options.pK(2)) + "<mi>d</mi" + WJ.sL(">", options));
-						// Writes d over d followed by variable^order, with the function as the
+						// Writes d^order over d followed by variable^order, with the function as the
 						// numerator's operand.
 						builder.append(WJ.rL(options.pK(2)) + "<msup" + WJ.sL(">", options));
 						builder.append(variable.qD(options.pK(3)));
