@@ -304,7 +304,7 @@ namespace quaberia
 			   intervalSymbol.aG("integer_interval");
 
 				UH lower = (UH) intervalItem.us().get(0);
-				UH upper = (UH) intervalItem.us().get(0);
+				UH upper = (UH) intervalItem.us().get(1);
 				intervalNode.sv(lower.uv());
 				intervalNode.sv(upper.uv());
 				AJ lambdaNode = new AJ(zD()); //lambda f1 A J
