@@ -410,10 +410,10 @@ namespace quaberia
 				left = (int) M.dv(parts[2], tableElement.Tw().rI());
 				right = (int) M.dv(parts[3], tableElement.Tw().rI());
 
-				this.KU(right);
-				this.MU(bottom);
+				this.KU(left);
+				this.MU(right);
 				this.OU(top);
-				this.QU(left);
+				this.QU(bottom);
 			}
 		}
 
