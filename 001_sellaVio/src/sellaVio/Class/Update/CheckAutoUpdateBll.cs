@@ -382,14 +382,14 @@ namespace sellaVio.Class.Update
             }
             string versionname = Utility.GetAppVersion().ToString();
             // folderrule removes every occurrence of rootpath and turns backslashes into slashes,
-            // e.g. root "C:\app" and file "C:\app\bin\a.dll" give "/bin/a.dll". filekey uses only
-            // the running version and the file name, not the subfolder.
+            // e.g. root "C:\app" and file "C:\app\bin\a.dll" give "/bin/a.dll". filekey uses the
+            // running version and that relative path, so same-named files keep separate keys.
             UpdateFileInfo result = new UpdateFileInfo()
             {
                 filename = fileinfo.Name,
                 filesize = fileinfo.Length,
                 folderrule = filefullpath.Replace(rootpath, "").Replace("\\", "/"),
-                filekey = SysSettingBll.g_PublishFileRootKey + versionname + "/" + fileinfo.Name,
+                filekey = SysSettingBll.g_PublishFileRootKey + versionname + "/" + filefullpath.Replace(rootpath, "").Replace("\\", "/").TrimStart('/'),
                 md5 = FileHelper.GetMD5Base64StringFromFile(filefullpath),
                 localFullPath = filefullpath
             };
