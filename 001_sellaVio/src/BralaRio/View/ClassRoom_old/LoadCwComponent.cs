@@ -222,7 +222,16 @@ namespace YxFudao_PC.View.ClassRoom_old
             }
             if (stream != null)
             {
-                O2S.Components.PDFRender4NET.PDFFile pDFFile = O2S.Components.PDFRender4NET.PDFFile.Open(stream);
+                O2S.Components.PDFRender4NET.PDFFile pDFFile = null;
+                try
+                {
+                    pDFFile = O2S.Components.PDFRender4NET.PDFFile.Open(stream);
+                }
+                catch (Exception ex)
+                {
+                    LogManager.WriteError(ex.Message, ex);
+                    return;
+                }
                 int num = 0;
                 int num2 = pDFFile.PageCount - 1;
                 // Pages wider than this many pixels are scaled down to this width with the aspect
@@ -607,7 +616,10 @@ namespace YxFudao_PC.View.ClassRoom_old
                             pDFViewer.Visible = false;
                         };
                         pDFViewer.TopLevel = false;
-                        base.Parent.Parent.Controls.Add(pDFViewer);
+                        if (base.Parent.Parent != null)
+                        {
+                            base.Parent.Parent.Controls.Add(pDFViewer);
+                        }
                         FrmManangerHelper.SetCenterScreen(pDFViewer);
                         this.AdjustCtrlSize(pDFViewer);
                     }
@@ -653,7 +665,10 @@ namespace YxFudao_PC.View.ClassRoom_old
                         cwviewer.Visible = false;
                     };
                     cwviewer.TopLevel = false;
-                    base.Parent.Parent.Controls.Add(cwviewer);
+                    if (base.Parent.Parent != null)
+                    {
+                        base.Parent.Parent.Controls.Add(cwviewer);
+                    }
                     FrmManangerHelper.SetCenterScreen(cwviewer);
                     this.AdjustCtrlSize(cwviewer);
                 }
