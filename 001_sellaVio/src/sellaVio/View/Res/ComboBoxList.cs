@@ -97,6 +97,8 @@ namespace sellaVio.View.Res
 
         private void pic_arrow_Click(object sender, System.EventArgs e)
         {
+            if (curPopup == null)
+                return;
             curPopup.Show(this);
         }
         /// <summary>
