@@ -52,7 +52,7 @@ namespace YxFudao_PC.ComponentV2.IM
         /// <summary>
         /// Writes this exe's name under FEATURE_BROWSER_EMULATION in the current user's hive. The
         /// value is 8888 by default, 10000 once a nonzero major version is parsed, and 9999 if
-        /// parsing throws. If the key is absent nothing is written, and a write failure is only
+        /// parsing throws. The key is created if absent, and a write failure is only
         /// logged to the console.
         /// </summary>
         private void setIEcomp()
@@ -60,7 +60,7 @@ namespace YxFudao_PC.ComponentV2.IM
             // Mono's WebBrowser is not Internet Explorer: there is no IE version to check and no IE emulation key.
             if (Environment.OSVersion.Platform != PlatformID.Win32NT) return;
             string lpAppName = System.Diagnostics.Process.GetCurrentProcess().ProcessName + ".exe";
-            Microsoft.Win32.RegistryKey registry = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BROWSER_EMULATION", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
+            Microsoft.Win32.RegistryKey registry = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BROWSER_EMULATION", Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
             int ie9 = 9999;
             int ie8 = 8888;
             int version = 10000;
