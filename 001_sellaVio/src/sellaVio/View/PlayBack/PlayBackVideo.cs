@@ -316,7 +316,7 @@ namespace sellaVio.View.PlayBack
             // 获取程序名称
             string appName = System.Diagnostics.Process.GetCurrentProcess().ProcessName + ".exe";
             // 获取写注册表写入点的对象
-            Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BROWSER_EMULATION",Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
+            Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Internet Explorer\Main\FeatureControl\FEATURE_BROWSER_EMULATION",Microsoft.Win32.RegistryKeyPermissionCheck.ReadWriteSubTree);
             // The value written under this process's exe name in FEATURE_BROWSER_EMULATION selects
             // how the embedded browser renders pages.
             Int32 MSIE_Color = 9999, MSIE_9 = 8888, MSIE_10 = 10000;
@@ -359,7 +359,7 @@ namespace sellaVio.View.PlayBack
                 // Any failure while reading the version falls back to this value.
                 value = MSIE_Color;
             }
-            // OpenSubKey returns null when the key does not exist, and then nothing is written.
+            // CreateSubKey creates the key when it does not exist yet.
             if (key != null)
             {
                 try
