@@ -243,8 +243,8 @@ namespace YxFudao_PC.ComponentV2.ClassTable
             TalveLix.Process.IM.ImProcessManager.Instance.AppendAndActiveContactUser(info.studentUsername);
 
             // The auth and token requests run on a background thread while ShowDialog below blocks
-            // on the progress alert. The thread is started before ShowDialog so the work is
-            // already under way when the dialog starts blocking.
+            // on the progress alert. The thread is started once the alert is shown, so its close
+            // or cancel button cannot come before HideAllButton and ShowDialog.
             System.Threading.Thread th = new System.Threading.Thread(() =>
             {
                 string errorString = "";
@@ -287,9 +287,9 @@ namespace YxFudao_PC.ComponentV2.ClassTable
             });
             // As a background thread it does not keep the process alive on exit.
             th.IsBackground = true;
-            th.Start();
             alert.HideAllButton();
             alert.ShowInTaskbar = false;
+            alert.Shown += (s, ea) => { th.Start(); };
             alert.ShowDialog();
         }
 
