@@ -316,6 +316,7 @@ namespace sellaVio.Class
             // The snapshot is taken before the worker starts, so later edits to the record are not
             // part of this post.
             CollectPicInfo resolvePicTime = scoreHintModelDic[index].GetCollectPicInfo();
+            ScoreIndexHintModel timeModel = scoreHintModelDic[index];
 
             // With usebg false, the caller blocks for the whole HTTP call.
             if (usebg)
@@ -328,7 +329,7 @@ namespace sellaVio.Class
                     // after a failure.
                     if (hr.CurrentErrorType == EnumHttpResponseErrorType.NO_ERROR)
                     {
-                        scoreHintModelDic[index].hasPostTimeInfo = true;
+                        timeModel.hasPostTimeInfo = true;
                     }
                 }
                 );
@@ -375,6 +376,7 @@ namespace sellaVio.Class
             }
 
             CollectPicInfo picinfo = scoreHintModelDic[index].GetCollectPicInfo();
+            ScoreIndexHintModel scoreModel = scoreHintModelDic[index];
 
             if (usebg)
             {
@@ -384,7 +386,7 @@ namespace sellaVio.Class
                     HttpResponseResult hr = TeacherFlatApi.PatchCollectPicInfo(picinfo);
                     if (hr.CurrentErrorType == EnumHttpResponseErrorType.NO_ERROR)
                     {
-                        scoreHintModelDic[index].hasPostScoreInfo = true;
+                        scoreModel.hasPostScoreInfo = true;
                     }
 
 
