@@ -239,6 +239,7 @@ namespace YxFudao_PC.View.ClassRoom_old
             // The payload is built here, before the worker starts, so later changes to the record
             // are not included.
             CollectPicInfo resolvePicTime = scoreHintModelDic[index].GetCollectPicInfo();
+            ScoreIndexHintModel timeModel = scoreHintModelDic[index];
             if (usebg)
             {
                 BackgroundWorker thdBef = new BackgroundWorker();
@@ -249,7 +250,7 @@ namespace YxFudao_PC.View.ClassRoom_old
                     {
                         // On failure the flag stays false, so CheckAllAndUploadAgain retries this
                         // index.
-                        scoreHintModelDic[index].hasPostTimeInfo = true;
+                        timeModel.hasPostTimeInfo = true;
                     }
                 };
                 thdBef.RunWorkerAsync();
@@ -289,6 +290,7 @@ namespace YxFudao_PC.View.ClassRoom_old
                 return;
             }
             CollectPicInfo picinfo = scoreHintModelDic[index].GetCollectPicInfo();
+            ScoreIndexHintModel scoreModel = scoreHintModelDic[index];
             if (usebg)
             {
                 BackgroundWorker thdBef = new BackgroundWorker();
@@ -297,7 +299,7 @@ namespace YxFudao_PC.View.ClassRoom_old
                     HttpResponseResult result = TeacherFlatApi.PatchCollectPicInfo(picinfo);
                     if (result.CurrentErrorType == ErrorCode.SUCCESS)
                     {
-                        scoreHintModelDic[index].hasPostScoreInfo = true;
+                        scoreModel.hasPostScoreInfo = true;
                     }
                 };
                 thdBef.RunWorkerAsync();
