@@ -348,7 +348,13 @@ namespace sellaVio.View.CommonContrls
                         }
                         // Image keys are 1-based strings, while item Names below hold the 0-based
                         // index that the selection handler reads back.
-                        this.imglist_thumb.Images.Add((i + 1).ToString(), image);
+                        this.imglist_thumb.Images.Add((i + 1).ToString(), new Bitmap(image, this.imglist_thumb.ImageSize));
+                        // An inserted picture's srcImg is returned as is and stays owned by its meta.
+                        var insertMeta = this.curItem.imgMetaList[i].insertImgMeta;
+                        if (insertMeta == null || image != insertMeta.srcImg)
+                        {
+                            image.Dispose();
+                        }
                         if (base.InvokeRequired)
                         {
                             MethodInvoker method = null;
@@ -395,6 +401,18 @@ namespace sellaVio.View.CommonContrls
             if (disposing && this.components != null)
             {
                 this.components.Dispose();
+            }
+            if (disposing)
+            {
+                if (this.pB_page != null && this.pB_page.BackgroundImage != null)
+                {
+                    this.pB_page.BackgroundImage.Dispose();
+                    this.pB_page.BackgroundImage = null;
+                }
+                if (this.imglist_thumb != null)
+                {
+                    this.imglist_thumb.Dispose();
+                }
             }
             base.Dispose(disposing);
         }
