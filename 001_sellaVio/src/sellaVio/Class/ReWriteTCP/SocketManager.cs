@@ -93,10 +93,13 @@ namespace sellaVio.Class.ReWriteTCP
                 saea.SetBuffer(bytebuffer, 0, bytebuffer.Length);
                 saea.Completed += OnReceiveCompleted;
                 saea.RemoteEndPoint = _endPoint;
-                _socket.ReceiveAsync(saea);
                 _socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReceiveTimeout, 1);
                 StartSendMsgThread();
                 StartReceiveThread();
+                if (!_socket.ReceiveAsync(saea))
+                {
+                    OnReceiveCompleted(_socket, saea);
+                }
               
             }
             else
@@ -157,7 +160,10 @@ namespace sellaVio.Class.ReWriteTCP
                     obj.tag = ReWriteMsgFormat.ReWriteMsgType.Receive;
                     AddNewReceiveMsg(obj.msgBytes);
                     //继续监听服务器消息
-                    sktRecvived.ReceiveAsync(e);
+                    if (!sktRecvived.ReceiveAsync(e))
+                    {
+                        ThreadPool.QueueUserWorkItem(delegate { OnReceiveCompleted(sender, e); });
+                    }
                 }
                 else
                 {
@@ -329,9 +335,10 @@ namespace sellaVio.Class.ReWriteTCP
             {
                 while (_sendEnabled)
                 {
-                    if (SendQCount == 0 && _sendWaitHandle != null)
+                    AutoResetEvent sendHandle = _sendWaitHandle;
+                    if (SendQCount == 0 && sendHandle != null)
                     {
-                        _sendWaitHandle.WaitOne();
+                        sendHandle.WaitOne();
                     }
                     
                     ReWriteMsgFormat frmObj = null;
@@ -486,14 +493,15 @@ namespace sellaVio.Class.ReWriteTCP
             {
                 while (_receivedEnabled)
                 {
-                    if (ReceivedQCount == 0 && _receivedwaitHandle != null)
+                    AutoResetEvent receivedHandle = _receivedwaitHandle;
+                    if (ReceivedQCount == 0 && receivedHandle != null)
                     {//需要接受指令
                         bool noTimeOut=true;
                         int timeOutVal = 25000;//如果恢复期，心跳周期只有10秒，就缩短异常等待时间
                         firstCmd++;
                         if (firstCmd >= 6)
                             timeOutVal = 7000;//之该当发送第10秒时，没有接收过指令，那么远端电脑连接已经断开了
-                        noTimeOut = _receivedwaitHandle.WaitOne(timeOutVal);
+                        noTimeOut = receivedHandle.WaitOne(timeOutVal);
                         if (!noTimeOut)
                         {
                             //长时间（25秒）没有来收发送端指令
