@@ -122,7 +122,7 @@ namespace YxFudao_PC.ComponentV2.Resource
                 {
                     maxwidth = crt.Width;
                 }
-                if (list[i].Subs.Count > 0)
+                if (list[i].Subs != null && list[i].Subs.Count > 0)
                 {
                     list[i].Subs.ForEach(p => {
                         ucOnlineAnswerTitleItem crt2 = p.bindCrt;
@@ -141,7 +141,7 @@ namespace YxFudao_PC.ComponentV2.Resource
                 p.bindCrt.Width = maxwidth;
                 // Only leaves get the handler. A parent with children folds on click instead of
                 // reporting itself.
-                if (p.Subs.Count > 0)
+                if (p.Subs != null && p.Subs.Count > 0)
                 {
                     p.Subs.ForEach(m =>
                     {
