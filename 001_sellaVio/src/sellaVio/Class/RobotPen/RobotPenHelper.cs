@@ -107,7 +107,7 @@ namespace sellaVio.Class.RobotPen
             else if (nStatus == 17)
             {
                 //重悬浮状态进入的第一笔
-                if (curPenStatus != PenStatus.Drawing && curPenStatus!=PenStatus.DrawEnd && curPenStatus!=PenStatus.DrawBegin)
+                if (curPenStatus != PenStatus.Drawing && curPenStatus!=PenStatus.DrawBegin)
                 {
                     meta.ePenStatus = PenStatus.DrawBegin;//第一笔需要发送到上层做初始化
                 }
