@@ -110,7 +110,7 @@ namespace YxFudao_PC.View.ClassRoom_old
                 return;
             }
       
-            uploadWorker.RunWorkerAsync();
+            uploadWorker.RunWorkerAsync(textBox_description.Text);
         }
 
        /// <summary>
@@ -371,7 +371,7 @@ namespace YxFudao_PC.View.ClassRoom_old
             feedbackData.questions = parseBtns();
             // The preset text is still there if the box was never clicked. Stripping it here keeps
             // it out of the report.
-            feedbackData.description = textBox_description.Text.Replace("请输入问题的具体描述","");
+            feedbackData.description = ((string)e.Argument).Replace("请输入问题的具体描述","");
             
             // screenshots stays unset when there is no screenshot URL.
             if(!string.IsNullOrEmpty(uploadShotsUrl))
