@@ -73,9 +73,9 @@ namespace sellaVio
         /// <returns></returns>
         public static long GetTimeStampMs(DateTime targettime)
         {
-            // The epoch is shifted to local time, so targettime is expected as local time.
-            DateTime dt = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
-            long iresult = (long)(targettime - dt).TotalMilliseconds;
+            // targettime is converted to UTC, an unspecified kind being taken as local time.
+            DateTime dt = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
+            long iresult = (long)(targettime.ToUniversalTime() - dt).TotalMilliseconds;
             return iresult;
         }
 
