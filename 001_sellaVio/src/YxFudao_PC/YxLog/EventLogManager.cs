@@ -182,6 +182,8 @@ namespace YxFudao_PC.YxLog
             // is skipped instead of overlapping it.
             if (Interlocked.Exchange(ref inTimer, 1) == 0)
             {
+                try
+                {
                 #region 将事件队列的事件添加到curLog中
 
                 ActionEvent outActionEvent;
@@ -219,9 +221,13 @@ namespace YxFudao_PC.YxLog
                     uploadFile(logFile);
                 }
 
+                }
+                finally
+                {
                 // inTimer is reset only after every upload attempt has returned, so the next tick
                 // can run.
                 Interlocked.Exchange(ref inTimer, 0);
+                }
             }
         }
 
