@@ -423,13 +423,14 @@ namespace YxFudao_PC.View.ClassRoom_new
             });
             if (this.InvokeRequired)
             {
-                this.Invoke(tempDonethingFunc);
+                this.Invoke(new MethodInvoker(() => ansSelectedComp_stuSendQuestionAnswerHandleCallBack(syncStuSendQuestion)));
+                return;
             }
             else
             {
                 tempDonethingFunc();
             }
-            // This feedback runs after the send, on whichever thread raised the callback.
+            // This feedback runs after the send, on the UI thread.
             if (this.mUserType == UserType.student || this.mUserType == UserType.parent)
             {
                 if (syncStuSendQuestion.IsStuanswersSameWithAnswer)
