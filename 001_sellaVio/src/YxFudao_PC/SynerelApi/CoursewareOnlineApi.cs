@@ -156,14 +156,18 @@ namespace YxFudao_PC.SynerelApi
         public List<List<string>> xbAnswers;//下标答案
 
         /// <summary>
-        /// Reads QuestionTypeFstObj, which only the QuesitonKbStr and AnalysisKbStr getters fill
-        /// in, so read one of them first or a type 1 question ends up UNKNOWN.
+        /// Reads QuestionTypeFstObj, parsing a type 1 question here when the QuesitonKbStr and
+        /// AnalysisKbStr getters have not filled it in yet.
         /// </summary>
         public void SetSelectedQuesitonRelatedInfo()
         {
             // Starts as SUBJECTIVE so a type 1 question that is not a choice question keeps that
             // style.
             style = (int)QuestionStyle.SUBJECTIVE;
+            if (QuestionTypeFstObj == null && type == 1 && question != null)
+            {
+                QuestionTypeFstObj = JsonHelper.DeserializeJsonObj<KbQuestion>(question.ToString());
+            }
 
             if (QuestionTypeFstObj == null && customQuestion == null && ixlanoQuestion == null)
             {
