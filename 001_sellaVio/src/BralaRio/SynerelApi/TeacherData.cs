@@ -13,7 +13,7 @@ namespace YxFudao_PC.SynerelApi
     public class TeacherDataRequestParam
     {
         /// <summary>
-        /// -1 marks "not set". GetParamStr only sends start, limit, grade, search and isTYTeacher.
+        /// -1 marks "not set". GetParamStr sends start, limit, grade, subject, search and isTYTeacher.
         /// </summary>
         public int grade=-1;   //年级  grade=1 小学 grade=2 初中 grade=3 高中
         public int subject=-1;    //科目  subject 数值与kSubject表示一致
@@ -116,6 +116,10 @@ namespace YxFudao_PC.SynerelApi
                 if (grade == 1 || grade == 2 || grade == 3)
                 {
                     str += string.Format("&grade={0}", grade);
+                }
+                if (subject != -1)
+                {
+                    str += string.Format("&subject={0}", subject);
                 }
                 if (!string.IsNullOrEmpty(search))
                 {
