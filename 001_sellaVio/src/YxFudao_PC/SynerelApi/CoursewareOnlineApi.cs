@@ -307,8 +307,7 @@ namespace YxFudao_PC.SynerelApi
         }
 
         /// <summary>
-        /// The clone gets a new guid from the constructor, and dataItem, type and AttachData are
-        /// not copied.
+        /// The clone gets a new guid from the constructor, and AttachData is not copied.
         /// </summary>
         public LessonImgShowItem Clone()
         {
@@ -316,6 +315,8 @@ namespace YxFudao_PC.SynerelApi
             newLessonShowItem.id = this.id;
             newLessonShowItem.curShowIndex = this.curShowIndex;
             newLessonShowItem.showTitle = this.showTitle;
+            newLessonShowItem.type = this.type;
+            newLessonShowItem.dataItem = this.dataItem;
 
             // New list holding the same LessonImgMeta objects; imgMetaList must not be null, since
             // AddRange throws on null.
