@@ -66,6 +66,7 @@ namespace YxFudao_PC.View.ClassRoom_new
         public GifItemMode(Image img, string name, WhiteBoardDll.RewardSendRole role, int type)
         {
             InitializeComponent();
+            sendFrom = role;
             if (img == null || name == null)
                 return;
             picBox_Gif.Image = img;
