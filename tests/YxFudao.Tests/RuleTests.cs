@@ -85,6 +85,45 @@ namespace YxFudao.Tests
         }
 
         [Fact]
+        public void Formula_AnUnclosedDoubleDollarOrTableStaysText()
+        {
+            var split = typeof(LatexBll).GetMethod("SplitData", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+            foreach (string text in new[] { "x$$y", "a<table b" })
+            {
+                var pieces = (List<LatexData>)split.Invoke(null, new object[] { text, LatexBll.textFont });
+                Assert.Equal(text, string.Concat(pieces.Select(p => p.originval)));
+                Assert.All(pieces, p => Assert.Equal(DataStringType.Text, p.dataType));
+            }
+        }
+
+        [Fact]
+        public void Download_AServerSendingNoContentLength_StillGivesTheFile()
+        {
+            // courseware pictures come through this download; a chunked answer has no Content-Length
+            var server = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            server.Start();
+            var answer = System.Threading.Tasks.Task.Run(() =>
+            {
+                using (var client = server.AcceptTcpClient())
+                using (var stream = client.GetStream())
+                {
+                    var request = new System.IO.StreamReader(stream);
+                    while (!string.IsNullOrEmpty(request.ReadLine())) { }
+                    byte[] reply = System.Text.Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nTransfer-Encoding: chunked\r\nConnection: close\r\n\r\n5\r\nhello\r\n0\r\n\r\n");
+                    stream.Write(reply, 0, reply.Length);
+                }
+            });
+            int port = ((System.Net.IPEndPoint)server.LocalEndpoint).Port;
+            using (var file = YxFudao_PC.UtilityHelper.Utility.DownLoadFileToMemoryStream("http://127.0.0.1:" + port + "/page.png", 5000))
+            {
+                Assert.NotNull(file);
+                Assert.Equal("hello", System.Text.Encoding.ASCII.GetString(file.ToArray()));
+            }
+            answer.Wait(5000);
+            server.Stop();
+        }
+
+        [Fact]
         public void QuestionTest_ASecondSubmitOfOneSheetCountsItsRightAnswersOnce()
         {
             // 答题测试's confirm box stays open after 提交, so one sheet can be submitted twice: 10 of 20 right is 50% both times
