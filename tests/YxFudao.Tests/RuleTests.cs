@@ -156,6 +156,26 @@ namespace YxFudao.Tests
             Assert.True(Ui.Until(() => !next.Visible, 3000));
         }
 
+        [Fact]
+        public void UploadDialog_AJpegFileIsSubmittedAsAPicture()
+        {
+            // the upload dialog's picker offers *.jpeg: such a file becomes a picture resource (type 2), as .jpg does
+            Session.Login("teacher1", "teacher123", UserType.teacher);
+            string file = System.IO.Path.Combine(Backend.Temp, Guid.NewGuid() + ".jpeg");
+            using (var bmp = new System.Drawing.Bitmap(20, 10)) bmp.Save(file, System.Drawing.Imaging.ImageFormat.Jpeg);
+            Control ui = Ui.Start();
+            var type = (int)ui.Invoke(new Func<int>(() =>
+            {
+                using (var dialog = new YxFudao_PC.View.MultiInfoEdition(YxFudao_PC.View.ResourceMain.OpResourceForm.Preview))
+                {
+                    dialog.SetMultiInfoListName(file, "photo.jpeg");
+                    var list = (YxFudao_PC.View.MultiInfoList)typeof(YxFudao_PC.View.MultiInfoEdition).GetField("multiInfoList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(dialog);
+                    return list.itemlist.Single().type;
+                }
+            }));
+            Assert.Equal(2, type);
+        }
+
         // ---- 002: LaTeX to MathML, the first step of every formula picture
 
         [Fact]
