@@ -176,6 +176,24 @@ namespace YxFudao.Tests
             Assert.Equal(2, type);
         }
 
+        [Fact]
+        public void QuestionPanel_AnotherAnswerThatFailsToLoad_ShowsTheFailureText()
+        {
+            // the question panel's 换一个答案: the worker fetching the other answer's picture fails (e.g. no network)
+            Control ui = Ui.Start();
+            var text = (string)ui.Invoke(new Func<string>(() =>
+            {
+                using (var panel = new YxFudao_PC.View.LessonImgDetailItemControl())
+                {
+                    var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                    var failed = new System.ComponentModel.RunWorkerCompletedEventArgs(null, new System.Net.WebException("no network"), false);
+                    typeof(YxFudao_PC.View.LessonImgDetailItemControl).GetMethod("bg_RunWorkerCompleted", flags).Invoke(panel, new object[] { null, failed });
+                    return ((Label)typeof(YxFudao_PC.View.LessonImgDetailItemControl).GetField("lbl_Body", flags).GetValue(panel)).Text;
+                }
+            }));
+            Assert.Equal("题目图片加载失败!", text);
+        }
+
         // ---- 002: LaTeX to MathML, the first step of every formula picture
 
         [Fact]
