@@ -194,6 +194,28 @@ namespace YxFudao.Tests
             Assert.Equal("题目图片加载失败!", text);
         }
 
+        [Fact]
+        public void UpgradeDialog_CloseWhileDownloading_KeepsTheDialog_AfterTheDownloadItCloses()
+        {
+            // the class table's upgrade dialog: 立即升级 starts the download; closing then only warns, until the download ends
+            Control ui = Ui.Start();
+            var closed = (bool[])ui.Invoke(new Func<bool[]>(() =>
+            {
+                var dialog = new YxFudao_PC.View.FrmUpgrade();
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                Action close = () => typeof(YxFudao_PC.View.FrmUpgrade).GetMethod("bt_closeApp_Click", flags).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                dialog.Show();
+                dialog.UpgradeImmediately();
+                close();
+                bool duringDownload = dialog.IsDisposed || !dialog.Visible;
+                dialog.OnUpgradeFinish();
+                close();
+                return new[] { duringDownload, dialog.IsDisposed || !dialog.Visible };
+            }));
+            Assert.False(closed[0]);
+            Assert.True(closed[1]);
+        }
+
         // ---- 002: LaTeX to MathML, the first step of every formula picture
 
         [Fact]
