@@ -78,6 +78,25 @@ namespace YxFudao.Tests
         }
 
         [Fact]
+        public void UserFile_ThePasswordIsKeptOnlyWhenTheUserAskedToRememberIt()
+        {
+            // FrmLogin and MainForm save the user file at login and logout (Global.SaveInitData)
+            bool rem = Global.b_remPwd, auto = Global.b_autoLogin;
+            string pwd = Global.g_loginPwd;
+            string file = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\pelrozo\\User.ini";
+            try
+            {
+                Global.b_remPwd = true; Global.b_autoLogin = false; Global.g_loginPwd = "student123"; // 记住密码
+                Global.SaveUserDataWhenExit();
+                Assert.Equal("student123", YxFudao_PC.UtilityHelper.Utility.ReadIniData("User", "password", "0", file));
+                Global.b_remPwd = false;
+                Global.SaveUserDataWhenExit();
+                Assert.Equal("", YxFudao_PC.UtilityHelper.Utility.ReadIniData("User", "password", "0", file));
+            }
+            finally { Global.b_remPwd = rem; Global.b_autoLogin = auto; Global.g_loginPwd = pwd; }
+        }
+
+        [Fact]
         public void Formula_TextThatTheLocalPainterCannotDrawGivesNoPicture()
         {
             LatexBll.Inital();
