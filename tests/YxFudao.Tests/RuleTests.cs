@@ -235,6 +235,17 @@ namespace YxFudao.Tests
             Assert.True(closed[1]);
         }
 
+        [Fact]
+        public void FormulaTable_UpperCaseCellsAndASpanInTheSecondColumnKeepEachCellInItsColumn()
+        {
+            LatexBll.Inital();
+            Func<TableLatexData, Dictionary<int, List<TableTDMeta>>> rows = t => (Dictionary<int, List<TableTDMeta>>)typeof(TableLatexData)
+                .GetField("mTdMetaDic", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(t);
+            Assert.Equal("a", rows(new TableLatexData("<table><TR><TD>a</TD></TR></table>"))[0][0].originval);
+            var table = rows(new TableLatexData("<table><tr><td>a</td><td rowspan=\"2\">b</td></tr><tr><td>c</td></tr></table>"));
+            Assert.Equal(new[] { "c", "" }, table[1].Select(c => c.originval)); // the second row's own cell stays first, under "a"
+        }
+
         // ---- 002: LaTeX to MathML, the first step of every formula picture
 
         [Fact]
