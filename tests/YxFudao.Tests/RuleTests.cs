@@ -246,6 +246,20 @@ namespace YxFudao.Tests
             Assert.Equal(new[] { "c", "" }, table[1].Select(c => c.originval)); // the second row's own cell stays first, under "a"
         }
 
+        [Fact]
+        public void Courseware_ShownAgainFromItsKeptPages_ItsStagesStillLeadToThePages()
+        {
+            // a downloaded courseware keeps its pages and stage structs; showing it again rebuilds the stage map, and clearing it forgets the disposed pages
+            var page = new LessonImgMeta { id = "p1" };
+            var item = new LessonImgShowItem { imgMetaList = new List<LessonImgMeta> { page }, AttachData = new List<CoursewareStruct> { new CoursewareStruct { Id = "s1", AttachData = new List<LessonImgMeta> { page } } } };
+            var presenter = new YxFudao_PC.View.CoursewarePresenter2();
+            presenter.SetCoursewareInfo(item, null);
+            presenter.SetCoursewareInfo(item, null);
+            Assert.Equal("s1", presenter.GetLinkByImgMeta(page));
+            presenter.ClearAll();
+            Assert.Null(presenter.GetDataByLink("s1"));
+        }
+
         // ---- 002: LaTeX to MathML, the first step of every formula picture
 
         [Fact]
