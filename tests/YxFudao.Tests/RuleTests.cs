@@ -260,6 +260,18 @@ namespace YxFudao.Tests
             Assert.Null(presenter.GetDataByLink("s1"));
         }
 
+        [Fact]
+        public void ChatImages_TwoSentInOneSecondGetTheirOwnLinks_AMissingFileGetsNone()
+        {
+            Session.Login("student1", "student123", UserType.student);
+            string file = System.IO.Path.Combine(Backend.Temp, Guid.NewGuid() + ".png"), first = "", second = "", msg = "";
+            using (var picture = new System.Drawing.Bitmap(20, 20)) picture.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+            Assert.True(KsManagerBll.UploadImageAndGetUrl(file, ref first, ref msg), msg);
+            Assert.True(KsManagerBll.UploadImageAndGetUrl(file, ref second, ref msg), msg);
+            Assert.NotEqual(first, second); // the second upload must not replace the first one's picture
+            Assert.False(KsManagerBll.UploadImageAndGetUrl(file + ".missing", ref first, ref msg)); // nothing sent, so no link
+        }
+
         // ---- 002: LaTeX to MathML, the first step of every formula picture
 
         [Fact]
