@@ -285,6 +285,16 @@ namespace YxFudao.Tests
             Assert.Contains("<mo>≤</mo>", mathml("$a\\leq b$"));
         }
 
+        [Fact]
+        public void Formula_FourFrameSpacingsGoToTopBottomLeftRight()
+        {
+            // framespacing "top bottom left right" sets the table box's insets: left 30, right 40, top 1, bottom 2
+            var settings = new quaberia.QJ(); var options = new quaberia.RJ(); options.nJ(settings);
+            quaberia.HO box = quaberia.KP.wW(quaberia.A.Parse("<math><mtable framespacing=\"1px 2px 30px 40px\"><mtr><mtd><mi>x</mi></mtd></mtr></mtable></math>", settings, options), null);
+            while (!(box is quaberia.BP)) box = (quaberia.HO)box.GU().zT().@get(0);
+            Assert.Equal(new[] { 30, 40, 1, 2 }, new[] { box.JU(), box.LU(), box.NU(), box.PU() });
+        }
+
         // ---- 003: the resource library's marks, pins and deletes
 
         [Fact]
