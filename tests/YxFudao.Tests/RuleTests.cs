@@ -78,10 +78,68 @@ namespace YxFudao.Tests
         }
 
         [Fact]
+        public void UserFile_ThePasswordIsKeptOnlyWhenTheUserAskedToRememberIt()
+        {
+            // FrmLogin and MainForm save the user file at login and logout (Global.SaveInitData)
+            bool rem = Global.b_remPwd, auto = Global.b_autoLogin;
+            string pwd = Global.g_loginPwd;
+            string file = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\pelrozo\\User.ini";
+            try
+            {
+                Global.b_remPwd = true; Global.b_autoLogin = false; Global.g_loginPwd = "student123"; // 记住密码
+                Global.SaveUserDataWhenExit();
+                Assert.Equal("student123", YxFudao_PC.UtilityHelper.Utility.ReadIniData("User", "password", "0", file));
+                Global.b_remPwd = false;
+                Global.SaveUserDataWhenExit();
+                Assert.Equal("", YxFudao_PC.UtilityHelper.Utility.ReadIniData("User", "password", "0", file));
+            }
+            finally { Global.b_remPwd = rem; Global.b_autoLogin = auto; Global.g_loginPwd = pwd; }
+        }
+
+        [Fact]
         public void Formula_TextThatTheLocalPainterCannotDrawGivesNoPicture()
         {
             LatexBll.Inital();
             Assert.Null(LatexBll.GetImageFromLatexData("向量$\\overrightarrow{AB}$", LatexBll.textFont, 800));
+        }
+
+        [Fact]
+        public void Formula_AnUnclosedDoubleDollarOrTableStaysText()
+        {
+            var split = typeof(LatexBll).GetMethod("SplitData", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+            foreach (string text in new[] { "x$$y", "a<table b" })
+            {
+                var pieces = (List<LatexData>)split.Invoke(null, new object[] { text, LatexBll.textFont });
+                Assert.Equal(text, string.Concat(pieces.Select(p => p.originval)));
+                Assert.All(pieces, p => Assert.Equal(DataStringType.Text, p.dataType));
+            }
+        }
+
+        [Fact]
+        public void Download_AServerSendingNoContentLength_StillGivesTheFile()
+        {
+            // courseware pictures come through this download; a chunked answer has no Content-Length
+            var server = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            server.Start();
+            var answer = System.Threading.Tasks.Task.Run(() =>
+            {
+                using (var client = server.AcceptTcpClient())
+                using (var stream = client.GetStream())
+                {
+                    var request = new System.IO.StreamReader(stream);
+                    while (!string.IsNullOrEmpty(request.ReadLine())) { }
+                    byte[] reply = System.Text.Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nTransfer-Encoding: chunked\r\nConnection: close\r\n\r\n5\r\nhello\r\n0\r\n\r\n");
+                    stream.Write(reply, 0, reply.Length);
+                }
+            });
+            int port = ((System.Net.IPEndPoint)server.LocalEndpoint).Port;
+            using (var file = YxFudao_PC.UtilityHelper.Utility.DownLoadFileToMemoryStream("http://127.0.0.1:" + port + "/page.png", 5000))
+            {
+                Assert.NotNull(file);
+                Assert.Equal("hello", System.Text.Encoding.ASCII.GetString(file.ToArray()));
+            }
+            answer.Wait(5000);
+            server.Stop();
         }
 
         [Fact]
@@ -117,6 +175,103 @@ namespace YxFudao.Tests
             Assert.True(Ui.Until(() => !next.Visible, 3000));
         }
 
+        [Fact]
+        public void UploadDialog_AJpegFileIsSubmittedAsAPicture()
+        {
+            // the upload dialog's picker offers *.jpeg: such a file becomes a picture resource (type 2), as .jpg does
+            Session.Login("teacher1", "teacher123", UserType.teacher);
+            string file = System.IO.Path.Combine(Backend.Temp, Guid.NewGuid() + ".jpeg");
+            using (var bmp = new System.Drawing.Bitmap(20, 10)) bmp.Save(file, System.Drawing.Imaging.ImageFormat.Jpeg);
+            Control ui = Ui.Start();
+            var type = (int)ui.Invoke(new Func<int>(() =>
+            {
+                using (var dialog = new YxFudao_PC.View.MultiInfoEdition(YxFudao_PC.View.ResourceMain.OpResourceForm.Preview))
+                {
+                    dialog.SetMultiInfoListName(file, "photo.jpeg");
+                    var list = (YxFudao_PC.View.MultiInfoList)typeof(YxFudao_PC.View.MultiInfoEdition).GetField("multiInfoList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(dialog);
+                    return list.itemlist.Single().type;
+                }
+            }));
+            Assert.Equal(2, type);
+        }
+
+        [Fact]
+        public void QuestionPanel_AnotherAnswerThatFailsToLoad_ShowsTheFailureText()
+        {
+            // the question panel's 换一个答案: the worker fetching the other answer's picture fails (e.g. no network)
+            Control ui = Ui.Start();
+            var text = (string)ui.Invoke(new Func<string>(() =>
+            {
+                using (var panel = new YxFudao_PC.View.LessonImgDetailItemControl())
+                {
+                    var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                    var failed = new System.ComponentModel.RunWorkerCompletedEventArgs(null, new System.Net.WebException("no network"), false);
+                    typeof(YxFudao_PC.View.LessonImgDetailItemControl).GetMethod("bg_RunWorkerCompleted", flags).Invoke(panel, new object[] { null, failed });
+                    return ((Label)typeof(YxFudao_PC.View.LessonImgDetailItemControl).GetField("lbl_Body", flags).GetValue(panel)).Text;
+                }
+            }));
+            Assert.Equal("题目图片加载失败!", text);
+        }
+
+        [Fact]
+        public void UpgradeDialog_CloseWhileDownloading_KeepsTheDialog_AfterTheDownloadItCloses()
+        {
+            // the class table's upgrade dialog: 立即升级 starts the download; closing then only warns, until the download ends
+            Control ui = Ui.Start();
+            var closed = (bool[])ui.Invoke(new Func<bool[]>(() =>
+            {
+                var dialog = new YxFudao_PC.View.FrmUpgrade();
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                Action close = () => typeof(YxFudao_PC.View.FrmUpgrade).GetMethod("bt_closeApp_Click", flags).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                dialog.Show();
+                dialog.UpgradeImmediately();
+                close();
+                bool duringDownload = dialog.IsDisposed || !dialog.Visible;
+                dialog.OnUpgradeFinish();
+                close();
+                return new[] { duringDownload, dialog.IsDisposed || !dialog.Visible };
+            }));
+            Assert.False(closed[0]);
+            Assert.True(closed[1]);
+        }
+
+        [Fact]
+        public void FormulaTable_UpperCaseCellsAndASpanInTheSecondColumnKeepEachCellInItsColumn()
+        {
+            LatexBll.Inital();
+            Func<TableLatexData, Dictionary<int, List<TableTDMeta>>> rows = t => (Dictionary<int, List<TableTDMeta>>)typeof(TableLatexData)
+                .GetField("mTdMetaDic", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(t);
+            Assert.Equal("a", rows(new TableLatexData("<table><TR><TD>a</TD></TR></table>"))[0][0].originval);
+            var table = rows(new TableLatexData("<table><tr><td>a</td><td rowspan=\"2\">b</td></tr><tr><td>c</td></tr></table>"));
+            Assert.Equal(new[] { "c", "" }, table[1].Select(c => c.originval)); // the second row's own cell stays first, under "a"
+        }
+
+        [Fact]
+        public void Courseware_ShownAgainFromItsKeptPages_ItsStagesStillLeadToThePages()
+        {
+            // a downloaded courseware keeps its pages and stage structs; showing it again rebuilds the stage map, and clearing it forgets the disposed pages
+            var page = new LessonImgMeta { id = "p1" };
+            var item = new LessonImgShowItem { imgMetaList = new List<LessonImgMeta> { page }, AttachData = new List<CoursewareStruct> { new CoursewareStruct { Id = "s1", AttachData = new List<LessonImgMeta> { page } } } };
+            var presenter = new YxFudao_PC.View.CoursewarePresenter2();
+            presenter.SetCoursewareInfo(item, null);
+            presenter.SetCoursewareInfo(item, null);
+            Assert.Equal("s1", presenter.GetLinkByImgMeta(page));
+            presenter.ClearAll();
+            Assert.Null(presenter.GetDataByLink("s1"));
+        }
+
+        [Fact]
+        public void ChatImages_TwoSentInOneSecondGetTheirOwnLinks_AMissingFileGetsNone()
+        {
+            Session.Login("student1", "student123", UserType.student);
+            string file = System.IO.Path.Combine(Backend.Temp, Guid.NewGuid() + ".png"), first = "", second = "", msg = "";
+            using (var picture = new System.Drawing.Bitmap(20, 20)) picture.Save(file, System.Drawing.Imaging.ImageFormat.Png);
+            Assert.True(KsManagerBll.UploadImageAndGetUrl(file, ref first, ref msg), msg);
+            Assert.True(KsManagerBll.UploadImageAndGetUrl(file, ref second, ref msg), msg);
+            Assert.NotEqual(first, second); // the second upload must not replace the first one's picture
+            Assert.False(KsManagerBll.UploadImageAndGetUrl(file + ".missing", ref first, ref msg)); // nothing sent, so no link
+        }
+
         // ---- 002: LaTeX to MathML, the first step of every formula picture
 
         [Fact]
@@ -128,6 +283,16 @@ namespace YxFudao.Tests
             Assert.Contains("<msup><mi>x</mi><mn>2</mn></msup><mo>+</mo><msub><mi>y</mi><mn>1</mn></msub>", mathml("$x^{2}+y_{1}$"));
             Assert.Contains("<mtext>area is&nbsp;</mtext><mi>π</mi>", mathml("$\\text{area is } \\pi$")); // text keeps its space before a formula
             Assert.Contains("<mo>≤</mo>", mathml("$a\\leq b$"));
+        }
+
+        [Fact]
+        public void Formula_FourFrameSpacingsGoToTopBottomLeftRight()
+        {
+            // framespacing "top bottom left right" sets the table box's insets: left 30, right 40, top 1, bottom 2
+            var settings = new quaberia.QJ(); var options = new quaberia.RJ(); options.nJ(settings);
+            quaberia.HO box = quaberia.KP.wW(quaberia.A.Parse("<math><mtable framespacing=\"1px 2px 30px 40px\"><mtr><mtd><mi>x</mi></mtd></mtr></mtable></math>", settings, options), null);
+            while (!(box is quaberia.BP)) box = (quaberia.HO)box.GU().zT().@get(0);
+            Assert.Equal(new[] { 30, 40, 1, 2 }, new[] { box.JU(), box.LU(), box.NU(), box.PU() });
         }
 
         // ---- 003: the resource library's marks, pins and deletes

@@ -156,14 +156,18 @@ namespace YxFudao_PC.SynerelApi
         public List<List<string>> xbAnswers;//下标答案
 
         /// <summary>
-        /// Reads QuestionTypeFstObj, which only the QuesitonKbStr and AnalysisKbStr getters fill
-        /// in, so read one of them first or a type 1 question ends up UNKNOWN.
+        /// Reads QuestionTypeFstObj, parsing a type 1 question here when the QuesitonKbStr and
+        /// AnalysisKbStr getters have not filled it in yet.
         /// </summary>
         public void SetSelectedQuesitonRelatedInfo()
         {
             // Starts as SUBJECTIVE so a type 1 question that is not a choice question keeps that
             // style.
             style = (int)QuestionStyle.SUBJECTIVE;
+            if (QuestionTypeFstObj == null && type == 1 && question != null)
+            {
+                QuestionTypeFstObj = JsonHelper.DeserializeJsonObj<KbQuestion>(question.ToString());
+            }
 
             if (QuestionTypeFstObj == null && customQuestion == null && ixlanoQuestion == null)
             {
@@ -303,8 +307,7 @@ namespace YxFudao_PC.SynerelApi
         }
 
         /// <summary>
-        /// The clone gets a new guid from the constructor, and dataItem, type and AttachData are
-        /// not copied.
+        /// The clone gets a new guid from the constructor, and AttachData is not copied.
         /// </summary>
         public LessonImgShowItem Clone()
         {
@@ -312,6 +315,8 @@ namespace YxFudao_PC.SynerelApi
             newLessonShowItem.id = this.id;
             newLessonShowItem.curShowIndex = this.curShowIndex;
             newLessonShowItem.showTitle = this.showTitle;
+            newLessonShowItem.type = this.type;
+            newLessonShowItem.dataItem = this.dataItem;
 
             // New list holding the same LessonImgMeta objects; imgMetaList must not be null, since
             // AddRange throws on null.
