@@ -190,8 +190,8 @@ namespace quaberia
 				System.String name = "";
 				bool containsName = false;
 				// Numeric indices are added together, and a non-numeric one switches to a symbolic
-				// sum: "1","2" gives 3, while "n","2" gives n alone, because numbers are dropped
-				// once a name is present.
+				// sum: "1","2" gives 3, while "n","2" gives n + 2, with the numeric total added
+				// after the names.
 				for (int i = 0; i < indices.Eba(); i++)
 				{
 					System.String ssi = (System.String) indices.get(i);
@@ -212,7 +212,7 @@ namespace quaberia
 				}
 				if (containsName)
 				{
-					return "<mrow>" + name + "</mrow";
+					return "<mrow>" + name + (si != 0 ? "<mo>+</mo><mi>" + si + "</mi>" : "") + "</mrow";
 				}
 				else
 				{
