@@ -111,6 +111,9 @@ namespace quaberia {
 					headText += item.kq();
 				}
 			}
+			if (splitItem == null) {
+				return null;
+			}
 			string firstPart = "";
 			string restPart = splitItem.kq();
 			if (canSplit) {
