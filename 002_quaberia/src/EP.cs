@@ -136,6 +136,7 @@ namespace quaberia
 				else if (child.CU() + child.Ou() > bba)
 				{
 					bool canBreak = this.CanBreakInside(child, bba - child.CU());
+					splitIndex = i + 1;
 					if (!canBreak)
 					{
 						moved.@add(child);
