@@ -24,9 +24,9 @@ namespace quaberia
 			for (int index = 0; index < children.Eba(); index++)
 			{
 				XK child = (XK)children.get(index);
-				// Only RK children with at least three siblings after them are examined, so index
+				// Only RK children with at least one sibling after them are examined, so index
 				// + 1 always exists.
-				if (index < children.Eba() - 3 && child is RK)
+				if (index < children.Eba() - 1 && child is RK)
 				{
 					string text = child.kq();
 					if (text != null && text.Equals(hardcodedPrefix + "bar"))
