@@ -54,8 +54,9 @@ namespace quaberia
 				{
 					previousSpan = (TO) previous;
 					// A placeholder with yV() set adds no spacing of its own; the next real cell
-					// adds the spacing of the column before it.
-					if (previousSpan.yV() && !(cell is TO))
+					// adds the spacing of the column before it. In rtl that cell is the spanning
+					// cell itself, which adds its spacing after it instead.
+					if (previousSpan.yV() && !(cell is TO) && !"rtl".Equals(rA()))
 					{
 						offset += oca[column - 1];
 					}
@@ -72,7 +73,7 @@ namespace quaberia
 				{
 					// A cell spanning several columns is aligned inside their joined width, with
 					// the spacings included.
-					int spanWidth = spannedWidth(index, nca, cellBox.OV());
+					int spanWidth = spannedWidth(column, nca, cellBox.OV());
 					if (isStartAligned(align))
 					{
 						cell.MU(spanWidth - cell.Ou());
@@ -107,7 +108,7 @@ namespace quaberia
 				// spacing.
 				if (cellBox.OV() > 1)
 				{
-					offset += cell.Ou();
+					offset += cell.Ou() + ("rtl".Equals(rA()) ? oca[column] : 0);
 				}
 				else if (cell is TO)
 				{
