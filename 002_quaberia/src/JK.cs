@@ -42,16 +42,15 @@ namespace quaberia
 				// gives flag T.
 				if (environment.IndexOf("*") > -1)
 				{
-					// Assumes at least one character follows the key; if the key ends the string,
-					// this index is out of range.
-					if (latex[position + key.Length + 1] == '[')
+					// Reads the character after the key only when the key does not end the string.
+					if (position + key.Length + 1 < latex.Length && latex[position + key.Length + 1] == '[')
 					{
 						text = "T";
 						latex = WJ.gL(latex, position, "[", "{");
 						latex = WJ.gL(latex, position, "]", "}");
 					}
 				}
-				else if (latex[position + key.Length + 1] == '{')
+				else if (position + key.Length + 1 < latex.Length && latex[position + key.Length + 1] == '{')
 				{
 					text = "T";
 				}
