@@ -15,9 +15,9 @@ public class K {
 				string entity=StringEx.JavaSubstring( text, start, end + 1);
 				string replacement=replaceEntity( entity);
 				text=text.Substring( 0,  start) + replacement + text.Substring( end + 1);
-				// Resuming at the old semicolon index keeps the scan ahead of the replacement when
-				// it is shorter.
-				start=end;
+				// Resuming just past the replacement keeps the scan from reading the inserted text
+				// again.
+				start=start + replacement.Length;
 			} else {
 				start++;
 			}
