@@ -111,7 +111,7 @@ namespace quaberia
                 CB cell = (CB)element;
                 if (!cell.xC())
                 {
-                    box = new BP(element, null);
+                    box = new BP(element, parent);
                 }
                 else
                 {
