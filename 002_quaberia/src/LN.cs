@@ -21,7 +21,16 @@ namespace quaberia
 			if (ns == 1)
 			{
 				// If we have just one child, it gets infix setting
-				HO dchild = (HO) base_noder.zT().get(0);
+				HO dchild = null;
+				for (int i = 0; i < base_noder.zT().Eba(); i++)
+				{
+					HO child = (HO) base_noder.zT().get(i);
+					if (!isRez(child))
+					{
+						dchild = child;
+						break;
+					}
+				}
 				if ((dchild is DO) || (dchild is YO) || (dchild is ZO) || (dchild is FO) || (dchild is JP) || (dchild is IP))
 				{
 					setPostfix(dchild);
