@@ -33,7 +33,7 @@ namespace quaberia
 			// Stores tried names as ",a,b," so that a lookup for ",name," cannot match part of a
 			// longer name.
 			tried = "," + config.wS() + ",";
-			if (!family.Equals(defaultFamily))
+			if (family != null && !family.Equals(defaultFamily))
 			{
 				config = FindFamily(defaultFamily);
 				font = FindFont(config, style, character);
@@ -69,7 +69,7 @@ namespace quaberia
 			string[] names = fallbackFamilies.Split(',');
 			for (int i = 0; i < names.Length; i++)
 			{
-				if (tried.IndexOf("," + names[i] + ",") == -1)
+				if (names[i].Length > 0 && tried.IndexOf("," + names[i] + ",") == -1)
 				{
 					return FindFamily(names[i]);
 				}
