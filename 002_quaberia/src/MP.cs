@@ -233,9 +233,9 @@ namespace quaberia
 
 		public static void JW(QN W9, OP b, RJ uX, string dir)
 		{
-			// The glyph box is 11 percent wider than b and starts at the origin rather than at b.
+			// The glyph box is 11 percent wider than b and starts at b.
 			string glyph = E.Ft("644");
-			OP box = new OP(0, 0, b.Ou() * 1.11, b.Pu());
+			OP box = new OP(b.CU(), b.EU(), b.Ou() * 1.11, b.Pu());
 			GW(W9, glyph, box, uX, dir);
 		}
 	}
