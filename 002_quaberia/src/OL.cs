@@ -35,7 +35,7 @@ namespace quaberia
 			{
 				// Zero line thickness is written as an array with the numerator above the
 				// denominator.
-				kumikomi = "\\begin{array}" + num_sub + " \\\\ " + den_sub + "\\end{array}";
+				kumikomi = "\\begin{array}{c}" + num_sub + " \\\\ " + den_sub + "\\end{array}";
 			}
 			else
 			{
