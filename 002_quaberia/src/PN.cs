@@ -7,6 +7,8 @@ namespace quaberia
 	/// </summary>
 	public class PN : HO
 	{
+		private bool hasChild;		// 表示中の子がfTで追加されたか
+
 		public PN(Z E1, HO raa) : base(E1, raa)
 		{
 		}
@@ -41,6 +43,7 @@ namespace quaberia
 					var child	= KP.wW(nextNode, this);
 
 					container.zT().add(child);
+					hasChild	= true;
 
 					return;
 				}
@@ -59,6 +62,7 @@ namespace quaberia
 					var child	= KP.wW(nextNode, this);
 
 					container.zT().add(child);
+					hasChild	= true;
 
 					return;
 				}
@@ -81,6 +85,7 @@ namespace quaberia
 			var container	= GU();		// 格納場所
 			// This expects fT to have added the displayed child at position 0, and the decision is
 			// passed on to it.
+			if(!hasChild)	return false;
 			var first	= (HO)container.zT().get(0);
 
 			return	first.Py();
@@ -88,6 +93,7 @@ namespace quaberia
 
 		public override void gT(int aba)
 		{
+			if(!hasChild)	return;
 			QN container	= GU();		// 格納場所
 			var first	= (HO)container.zT().get(0);
 
