@@ -458,7 +458,7 @@ namespace quaberia
 				{
 					return "bold";
 				}
-				else if (C7.Equals("bold") || C7.Equals("bold-italic") || C7.Equals("bold-double-struck") || C7.Equals("double-struck-bold-italic") || C7.Equals("bold-fraktur") || C7.Equals("bold-script") || C7.Equals("sans-serif-bold-italic") || C7.Equals("monospace"))
+				else if (C7.Equals("bold") || C7.Equals("bold-italic") || C7.Equals("bold-double-struck") || C7.Equals("double-struck-bold-italic") || C7.Equals("bold-fraktur") || C7.Equals("bold-script") || C7.Equals("bold-sans-serif") || C7.Equals("sans-serif-bold-italic") || C7.Equals("monospace"))
 				{
 					return C7;
 				}
