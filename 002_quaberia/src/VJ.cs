@@ -50,6 +50,8 @@ namespace quaberia
             {
                 int start = xml.IndexOf(" xmlns:");
                 int urlStart = xml.IndexOf("http", start);
+                if (urlStart == -1 || urlStart > xml.IndexOf(">", start))
+                    urlStart = start + 1;
                 int end = start;
                 // If no space or ">" follows, end stays at start and nothing is cut, so the loop
                 // would not end.
@@ -58,7 +60,7 @@ namespace quaberia
                     end = candidate;
                 candidate = xml.IndexOf(">", urlStart);
                 // The closing ">" is kept because the cut stops just before it.
-                if (candidate > -1 && candidate < end)
+                if (candidate > -1 && (end == start || candidate < end))
                     end = candidate;
                 xml = xml.Substring(0, start) + xml.Substring(end);
             }
@@ -110,6 +112,12 @@ namespace quaberia
             // The attribute prefix from the last space before the colon up to the colon is
             // dropped, and the method repeats until no colon is left after a space.
             int space = tag.LastIndexOf(" ", colon);
+            while (colon > -1 && space > -1
+                   && tag.IndexOfAny(new char[] { '=', '"', '\'' }, space, colon - space) > -1)
+            {
+                colon = tag.IndexOf(":", colon + 1);
+                space = colon > -1 ? tag.LastIndexOf(" ", colon) : -1;
+            }
 
             if (space == -1)
             {
