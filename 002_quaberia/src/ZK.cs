@@ -156,7 +156,7 @@ namespace quaberia
 					
 					// The empty cell takes the next column's alignment, since index was already
 					// advanced by the call above.
-					sb.append(fw(start + 1) + "<mtd" + this.cellWidthString(index) + ">" + "\n");
+					sb.append(fw(start + 1) + "<mtd" + this.cellWidthString(index++) + ">" + "\n");
 					sb.append(fw(start + 1) + "</mtd>" + "\n");
 				}
 				
