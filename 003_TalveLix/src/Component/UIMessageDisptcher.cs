@@ -126,11 +126,16 @@ namespace TalveLix.Component
                 for (int k = 0; k < msgs.Count; k++)
                 {
                     MessageEvent msg = msgs[k];
-                    // The handler list is read here without the lock, while registration changes
-                    // happen under it.
-                    for (int j = 0; j < messagehandlers.Count; j++)
+                    // A copy of the handler list is taken under the lock, so registration changes
+                    // during dispatch do not disturb this pass.
+                    List<IUIMessageHandler> handlers;
+                    lock (lockObject)
                     {
-                        IUIMessageHandler handler = messagehandlers[j];
+                        handlers = new List<IUIMessageHandler>(messagehandlers);
+                    }
+                    for (int j = 0; j < handlers.Count; j++)
+                    {
+                        IUIMessageHandler handler = handlers[j];
                         if (handler.IsInterestEvent(msg.EventName))
                         {
                             Console.WriteLine("handler:" + handler.GetHandlerName() + " message:" + msg.EventName + " start, " + DateTime.Now.Ticks / 10000);
