@@ -63,9 +63,12 @@ namespace TalveLix.Component
 
         public virtual void HandleMessage(string eventname, object data = null, CallBackDlg callback = null)
         {
-            // The event is enqueued without taking messageHandleLock, while the worker dequeues
-            // under it.
-            uieventsqueue.Enqueue(new eventkeyvalue() { eventname = eventname, data = data});
+            // The event is enqueued under messageHandleLock, the same lock the worker dequeues
+            // under.
+            lock (messageHandleLock)
+            {
+                uieventsqueue.Enqueue(new eventkeyvalue() { eventname = eventname, data = data});
+            }
         }
 
         public virtual string GetHandlerName()
