@@ -70,11 +70,19 @@ namespace TalveLix.Process.Resource
         }
 
         /// <summary>
-        /// Only clears the shared reference. The next Instance access builds a new manager, which
-        /// starts another worker.
+        /// Stops the preload workers and clears the shared reference. The next Instance access
+        /// builds a new manager, which starts another worker.
         /// </summary>
         public void Dispose()
         {
+            lock (downloadLocker)
+            {
+                for (int i = 0; i < downloadThreads.Count; i++)
+                {
+                    downloadThreads[i].Abort();
+                }
+                downloadThreads.Clear();
+            }
             instance = null;
         }
 
@@ -391,10 +399,7 @@ namespace TalveLix.Process.Resource
                         {
                             int num1 = int.Parse(p1.Replace(savedir, "").Replace(".jpg", "").Replace("\\", "").Replace("/", ""));
                             int num2 = int.Parse(p2.Replace(savedir, "").Replace(".jpg", "").Replace("\\", "").Replace("/", ""));
-                            if (num1 > num2)
-                                return 1;
-                            else
-                                return -1;
+                            return num1.CompareTo(num2);
                         });
                         for (int i = 0; i < jpgfiles.Count; i++)
                         {
@@ -513,10 +518,7 @@ namespace TalveLix.Process.Resource
                         {
                             int num1 = int.Parse(p1.Replace(savedir, "").Replace(".jpg", "").Replace("\\", "").Replace("/", ""));
                             int num2 = int.Parse(p2.Replace(savedir, "").Replace(".jpg", "").Replace("\\", "").Replace("/", ""));
-                            if (num1 > num2)
-                                return 1;
-                            else
-                                return -1;
+                            return num1.CompareTo(num2);
                         });
                         for (int i = 0; i < jpgfiles.Count; i++)
                         {
@@ -682,6 +684,7 @@ namespace TalveLix.Process.Resource
                             downloadThreads[i].Abort();
                         }
                         downloadThreads.Clear();
+                        downloadImageQueue.ForEach(p => { if (p.state == 1) p.state = 0; });
 
                         StartLoopImageDownloader(1);
                     }
@@ -721,6 +724,7 @@ namespace TalveLix.Process.Resource
             {
                 Thread d = new Thread(excuteImageDownload);
                 d.Name = i.ToString();
+                d.IsBackground = true;
                 d.Start();
                 downloadThreads.Add(d);
             }
