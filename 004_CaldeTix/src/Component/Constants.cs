@@ -99,11 +99,11 @@ namespace CaldeTix.Component
         /// <summary>
         /// 第三方请求下麦成功
         /// </summary>
-        public const string LIST_THIRDPARTY_DOWNMIC_SUCC = "ListThirdPartyUpMicRefuse";
+        public const string LIST_THIRDPARTY_DOWNMIC_SUCC = "ListThirdPartyDownMicSucc";
         /// <summary>
         /// 第三方请求下麦失败
         /// </summary>
-        public const string LIST_THIRDPARTY_DOWNMIC_FAIL = "ListThirdPartyUpMicFail";
+        public const string LIST_THIRDPARTY_DOWNMIC_FAIL = "ListThirdPartyDownMicFail";
         /// <summary>
         /// 课程界面成员进入房间
         /// </summary>
