@@ -22,7 +22,7 @@ namespace CaldeTix.Component.DrawBoardTools {
                 if (boardType == "聊天")
                     return imBoard.IsLook;
                 else if (boardType == "资源")
-                    return resBoard.IsLook;
+                    return resBoard != null && resBoard.IsLook;
                 else if (boardType == "常见问题")
                     return questionBoard.IsLook;
                 else
