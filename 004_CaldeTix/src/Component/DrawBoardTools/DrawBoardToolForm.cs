@@ -1195,12 +1195,14 @@ namespace CaldeTix.Component.DrawBoardTools
         {
             // The toast fields are nulled or closed first, so late messages find nothing to show.
             // The chart board, video windows and combo box are released after that.
+            UIMessageDisptcher.Instance.UnRegisterMessageHandler(this);
             closeClassToastHint();
             closeClassNetworkTipToast();
             closeObserverToast();
             closeChartDrawBoard();
             closeVideoFrm();
             DisposeUsedCoursewaresInClassComboBox();
+            base.Dispose();
         }
 
         private void ucNextPage1_VisibleChanged(object sender, EventArgs e)
@@ -1215,13 +1217,14 @@ namespace CaldeTix.Component.DrawBoardTools
         {
             // A guide is shown only while showGuideTimes stays above zero and the guide manager
             // still asks for the answer-click guide.
-            if (this.showGuideTimes <= 0)
+            if (this.showGuideTimes <= 0 || (gb2 != null && !gb2.IsDisposed))
                 return;
             bool isneedguide = GuideManager.GetInstance().IsNeedClassGuide(GuideType.StudentAnswerClickGuide);
             if (isneedguide)
             {
                 // gb2 always refers to the latest guide built here, and closeguide2 closes only
                 // that one.
+                this.showGuideTimes--;
                 gb2 = new GuideBackground2();
                 gb2.StartPosition = FormStartPosition.Manual;
                 gb2.Location = new Point(0, 0);
