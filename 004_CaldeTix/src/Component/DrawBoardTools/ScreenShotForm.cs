@@ -155,7 +155,7 @@ namespace CaldeTix.Component.DrawBoardTools
             sfd.Filter = "PNG|*.png|BMP|*.bmp|JPEG|*.jpeg;*.jpg";
             if (sfd.ShowDialog() == DialogResult.OK)
             {
-                bitSrc = getSelectZoneImg();
+                bitSrc = rotateImg != null ? (Bitmap)rotateImg : getSelectZoneImg();
                 fileName = sfd.FileName;
                 if (rotateImg != null)
                 {
@@ -463,7 +463,9 @@ namespace CaldeTix.Component.DrawBoardTools
                 fixStartEndPos(ref start, ref end);
                 // Normalising lets a handle be dragged past the opposite edge without a negative
                 // size. For example, (50,80) and (20,10) give (20,10,30,70).
-                selectZone = getPointRect(start, end);
+                Rectangle resized = getPointRect(start, end);
+                if (resized.Width > 0 && resized.Height > 0)
+                    selectZone = resized;
                 refreshAnchorZone();
                 Invalidate();
             }
