@@ -17,7 +17,7 @@ namespace CaldeTix.Component.DrawBoardTools
         /// </summary>
         private bool nowMuteState = false;
         /// <summary>
-        /// The volume restored on unmute, kept equal to the last slider value.
+        /// The volume restored on unmute, kept equal to the last nonzero slider value.
         /// </summary>
         private int beforeMuteValue = 100;
         private bool isMediaBtnEnable = true;
@@ -59,8 +59,9 @@ namespace CaldeTix.Component.DrawBoardTools
         #region 事件处理方法
         private void slideBarValueChangeHandle(int percentage, int valueNumber)
         {
-            beforeMuteValue = valueNumber;
-            lbl_PerNumber.Text = beforeMuteValue.ToString();
+            if (valueNumber > 0)
+                beforeMuteValue = valueNumber;
+            lbl_PerNumber.Text = valueNumber.ToString();
 
             // Any type other than Lou sets the microphone volume.
             if (mdtype == MediaType.Lou)
