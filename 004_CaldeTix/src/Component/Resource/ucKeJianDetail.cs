@@ -81,6 +81,7 @@ namespace CaldeTix.Component.Resource
                     // When there are no chapters, the preview is cleared and the empty hint shown.
                     if (dataList.Count > 0)
                     {
+                        this.showDefault(0);
                         ucMenuList.SelectFirstItem(0);
                     }
                     else
