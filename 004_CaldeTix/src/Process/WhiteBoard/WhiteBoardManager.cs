@@ -1210,7 +1210,7 @@ namespace CaldeTix.Process.WhiteBoard
                         imgdata.scaleX = 0;
                         imgdata.scaleY = 0;
 
-                        FileHelper.SafetySaveImg(imgdata.srcImg, meta.m_sLocalCompressedSavePath, true);
+                        FileHelper.SafetySaveImg(imgdata.srcImg, meta.m_sLocalSaveFullPath, true);
                         ImageHelper.LosslessCompressImage(meta.m_sLocalSaveFullPath, meta.m_sLocalCompressedSavePath, 70);
                     }
                     catch (Exception)
