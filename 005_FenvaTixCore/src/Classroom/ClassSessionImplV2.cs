@@ -308,8 +308,7 @@ namespace FenvaTix.Core.Classroom
             FenvaTixLogger.Info(String.Format("{0} drawFrontCoverAndSyncBoard", TAG));
 
             // Drawing and uploading run off the UI thread. Every exit path below calls
-            // StartSyncBoard except the early return when closed and the path where the cover URL
-            // is null, which returns before it.
+            // StartSyncBoard except the early return when closed.
             System.Threading.Tasks.Task.Run(delegate ()
             {
                 // The session may have closed between scheduling and running, for example after a
@@ -374,11 +373,12 @@ namespace FenvaTix.Core.Classroom
                                 }
                             }
                             catch { }
-                            // Without a URL the method returns before StartSyncBoard, so the board
-                            // does not start syncing on this path.
+                            // Without a URL the upload is skipped, but the board still starts
+                            // syncing.
                             if (coverUrl == null)
                             {
                                 FenvaTixLogger.Error(String.Format("{0} GetFrontCoverURL error", TAG));
+                                this.classTransport.StartSyncBoard();
                                 return;
                             }
 
