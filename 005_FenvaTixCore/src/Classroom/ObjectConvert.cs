@@ -92,6 +92,7 @@ namespace FenvaTix.Core.Classroom
         {
             SyncDrawLinesCmd linecmd = new SyncDrawLinesCmd();
             linecmd.width = erase.Lines.Width;
+            linecmd.pointType = WhiteBoardDll.CoordinateType.Mixed;
 
             for (int i = 0; i < erase.Lines.Points.Count; i++)
             {
