@@ -390,7 +390,7 @@ namespace FenvaTix.Core.CoreApi
             if (httpres.Success())
             {
                 httpres.finaleObj = ValvadorJsonHelper.DeserializeJsonObj<VersionResult>(httpres.data.ToString());
-                res = (VersionResult)(httpres.finaleObj);
+                res = (VersionResult)(httpres.finaleObj) ?? new VersionResult { version = 1 };
                 FenvaTixLogger.Info(string.Format("dispatchVersion Api success, version = {0}", res.version));
                 FenvaTixStaticLog.Log(string.Format("dispatchVersion Api success, version = {0}", res.version));
             }
