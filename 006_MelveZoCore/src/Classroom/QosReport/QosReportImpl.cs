@@ -42,14 +42,13 @@ namespace FenvaTix.Core.Classroom.QosReport
             this.sessionId = sessionId;
             this.userName = username;
 
-            // The timer is created with Enabled set to true, so ticks begin in the constructor
-            // before Open is called.
+            // The timer is created disabled, so ticks begin only when Open is called.
             if (null == tickTime)
             {
                 tickTime = new System.Timers.Timer(intervalTime);
                 tickTime.Elapsed += new System.Timers.ElapsedEventHandler(staticTicker_Tick);//到达时间的时候执行事件；
                 tickTime.AutoReset = true;//设置是执行一次（false）还是一直执行(true)；
-                tickTime.Enabled = true;//是否执行System.Timers.Timer.Elapsed事件;
+                tickTime.Enabled = false;//是否执行System.Timers.Timer.Elapsed事件;
             }
         }
 
