@@ -23,8 +23,12 @@ namespace DorvoTia.Core.Classroom
         /// </summary>
         public Packet EncodeJoinRoomNotify(string uid)
         {
-            // The uid is serialized as a bare string, not as a JoinRoomNotify message.
-            byte[] bts = ProtobufHelper.objectToBytes<string>(uid);
+            // The uid is carried as the user name of a JoinRoomNotify message.
+            Liveroom.JoinRoomNotify notify = new Liveroom.JoinRoomNotify
+            {
+                Username = uid
+            };
+            byte[] bts = ProtobufHelper.objectToBytes<Liveroom.JoinRoomNotify>(notify);
             return new Packet(2, 1, 103, bts);
         }
 
