@@ -392,6 +392,11 @@ namespace quaberia
 						inner.cV(bba - child.CU(), cba);
 						cutIndex = i + 1;
 					}
+					// A breakable child that gave no part stays on this line; only what follows moves.
+					if(cutIndex == -1)
+					{
+						cutIndex = i + 1;
+					}
 					splitFound = true;
 				}
 			}
