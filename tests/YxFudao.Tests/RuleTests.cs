@@ -399,4 +399,68 @@ namespace YxFudao.Tests
             finally { LorroRo.RemoveOnReceiveDialListener(ringing); }
         }
     }
+
+    // ---- 002: the formula renderer's mends of issue 33 (bar, right-to-left spans, line breaks)
+    [Collection("backend")]
+    public class QuaberiaMendTestsA
+    {
+        // Lays a MathML formula out as MathMLFormula.drawFormula does, with the fonts JobTests uses (loaded once per run).
+        private static quaberia.HO Layout(string mathml)
+        {
+            string dir = System.IO.Path.Combine(Backend.Temp, "mathfont-a"), family = System.IO.Path.Combine(dir, "fonts", "dejavu");
+            if (!System.IO.Directory.Exists(family))
+            {
+                System.IO.Directory.CreateDirectory(family);
+                System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "fonts", "fonts.properties"), "availableFontFamilies=dejavu\ndefaultFontFamily=dejavu\nsearchSymbolInAllFonts=true\nfont.dejavu.urlFolder=dejavu\n");
+                System.IO.File.WriteAllText(System.IO.Path.Combine(family, "descriptor.properties"), "load_order=normal\nnormal=DejaVuSerif.ttf|41|DejaVu Serif;0:20-7E;\n");
+                System.IO.File.Copy("/usr/share/fonts/truetype/dejavu/DejaVuSerif.ttf", System.IO.Path.Combine(family, "DejaVuSerif.ttf"));
+            }
+            quaberia.controls.MathMLFormulaControl.setFolderUrlForFonts(System.IO.Path.Combine(dir, "fonts"));
+            var settings = new quaberia.QJ(); var options = new quaberia.RJ(); options.nJ(settings);
+            quaberia.Z root = quaberia.A.Parse(mathml, settings, options);
+            quaberia.GN.UR(root);
+            quaberia.HO box = quaberia.KP.wW(root, null);
+            box.oU();
+            return box;
+        }
+
+        // The text of every text box, in box order: what the lines show.
+        private static string Text(quaberia.HO box)
+        {
+            string text = box is quaberia.DP ? box.ex() : "";
+            for (int i = 0; i < box.GU().zT().Eba(); i++) text += Text((quaberia.HO)box.GU().zT().@get(i));
+            return text;
+        }
+
+        [Fact]
+        public void Latex_BarIsDrawnOverItsLetter()
+        {
+            string mathml = Regex.Replace(new quaberia.MathMLFormula().convertLatexToMathML("$\\bar{x}$"), @">\s+<", "><");
+            Assert.Contains("<mover><mi>x</mi><mo accent='true'>&oline;</mo></mover>", mathml); // not the text "\latexHardcodedbar" before x
+        }
+
+        [Fact]
+        public void Table_RightToLeft_ACellSpanningTheFirstTwoColumnsCoversBoth()
+        {
+            quaberia.HO table = Layout("<math dir=\"rtl\"><mtable><mtr><mtd columnspan=\"2\"><mspace width=\"30px\" height=\"10px\"/></mtd></mtr>"
+                + "<mtr><mtd><mspace width=\"10px\" height=\"10px\"/></mtd><mtd><mspace width=\"10px\" height=\"10px\"/></mtd></mtr></mtable></math>");
+            while (!(table is quaberia.BP)) table = (quaberia.HO)table.GU().zT().@get(0);
+            Func<int, int, quaberia.HO> cell = (row, column) => (quaberia.HO)((quaberia.HO)table.GU().zT().@get(row)).GU().zT().@get(column);
+            Assert.Equal(cell(1, 1).CU(), cell(0, 0).CU()); // right to left: the second column is on the left
+            Assert.Equal(cell(1, 0).CU() + cell(1, 0).Ou(), cell(0, 0).CU() + cell(0, 0).Ou());
+        }
+
+        [Fact]
+        public void LineBreak_AQuotedWordTooLongToCut_KeepsItsTextOnTheLine()
+        {
+            // "ab " is the only cut and lies before the break point, so the text stays whole and only the closing quote moves on
+            Assert.Equal("\"ab cdefghijklmnopqrstuvwxyz\"", Text(Layout("<math maxwidth=\"150px\"><ms>ab cdefghijklmnopqrstuvwxyz</ms></math>")));
+        }
+
+        [Fact]
+        public void LineBreak_AfterATextTooLongToCut_TheFollowingItemsAppearOnce()
+        {
+            Assert.Equal("ab cdefghijklmnopqrstuvwxyzxy", Text(Layout("<math maxwidth=\"150px\"><mtext>ab cdefghijklmnopqrstuvwxyz</mtext><mi>x</mi><mi>y</mi></math>")));
+        }
+    }
 }
