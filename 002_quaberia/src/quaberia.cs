@@ -1544,7 +1544,7 @@ namespace quaberia
 			spec = AddColumnLines(table, spec);
 			if (spec.Length == 0)
 			{
-				return "";
+				return "{c}";
 			}
 			return "{" + spec + "}";
 		}
