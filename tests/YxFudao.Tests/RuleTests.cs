@@ -463,4 +463,57 @@ namespace YxFudao.Tests
             Assert.Equal("ab cdefghijklmnopqrstuvwxyzxy", Text(Layout("<math maxwidth=\"150px\"><mtext>ab cdefghijklmnopqrstuvwxyz</mtext><mi>x</mi><mi>y</mi></math>")));
         }
     }
+
+    // ---- 002: issue 33's mends in the formula library (arrays, OMML namespaces, maction, font lookup)
+    [Collection("backend")]
+    public class QuaberiaMendTestsB
+    {
+        // a hang shows as a failure, not as a test run that never ends
+        private static T Within<T>(Func<T> work)
+        {
+            var task = System.Threading.Tasks.Task.Run(work);
+            Assert.True(task.Wait(10000), "no result after 10 s");
+            return task.Result;
+        }
+
+        [Fact]
+        public void Formula_ArraysKeepTheirColumnSpecs()
+        {
+            // "&&" writes an empty middle cell: the cell after it is the third column, right-aligned
+            Assert.Contains("<mtd></mtd><mtd columnalign='right'><mi>c</mi>", Regex.Replace(new quaberia.MathMLFormula().convertLatexToMathML("$\\begin{array}{lcr}a&&c\\end{array}$"), @">\s+<", "><"));
+            // MathML to LaTeX: an array's first group is its column spec, so one must be written
+            Assert.Equal("\\begin{array}{c}a \\\\ b\\end{array}", quaberia.ZJ.vL("<math><mfrac linethickness=\"0\"><mi>a</mi><mi>b</mi></mfrac></math>"));
+            Assert.Equal("\\begin{array}{c}a & b\\end{array}", quaberia.ZJ.vL("<math><mtable><mtr><mtd><mi>a</mi></mtd><mtd><mi>b</mi></mtd></mtr></mtable></math>"));
+        }
+
+        [Fact]
+        public void Omml_AnyNamespaceDeclarationIsRemoved()
+        {
+            Func<string, string> mathml = omml => Regex.Replace(Within(() => quaberia.BN.DQ(omml)), @"\s+", "");
+            Assert.Equal("<mathmathvariant='italic'><mi>x</mi></math>", mathml("<m:oMath xmlns:m=\"urn:m\"><m:r><m:t>x</m:t></m:r></m:oMath>"));
+            Assert.Equal("<mathmathvariant='italic'><mi>x</mi></math>", mathml("<m:oMath xmlns:m=\"http://schemas.openxmlformats.org/officeDocument/2006/math\"><m:r><m:t>x</m:t></m:r></m:oMath>"));
+            Assert.Equal("<oMath><r><t>x y</t></r></oMath>", quaberia.VJ.yK("<m:oMath xmlns:m=\"urn:m\"><m:r xmlns:w=\"http://w\"><m:t>x y</m:t></m:r></m:oMath>"));
+            Assert.Equal("<r><t href=\"http://b\">x</t></r>", quaberia.VJ.yK("<m:r><m:t href=\"http://b\">x</m:t></m:r>")); // a colon in a value is no prefix
+        }
+
+        [Fact]
+        public void Formula_ActionWithoutActionTypeIsLaidOut()
+        {
+            var settings = new quaberia.QJ(); var options = new quaberia.RJ(); options.nJ(settings);
+            quaberia.HO box = quaberia.KP.wW(quaberia.A.Parse("<math><mrow><maction><mi>x</mi></maction><mo>(</mo><mi>y</mi><mo>)</mo></mrow></math>", settings, options), null);
+            box.oU(); // the action shows no child: nothing to lay out, nothing to throw
+        }
+
+        [Fact]
+        public void Font_LookupOfAMissingBoldItalicCharacterEnds()
+        {
+            // a family without the character: the lookup steps bold-italic, bold, normal, then the (empty) fallback list
+            string family = quaberia.MN.CS(), fallback = quaberia.MN.AS(); bool searchAll = quaberia.MN.ES();
+            var empty = new quaberia.NN(); empty.GS("quaberia-test-empty"); empty.PS(new quaberia.WP());
+            quaberia.MN.zS(empty);
+            quaberia.MN.DS("quaberia-test-empty"); quaberia.MN.BS(""); quaberia.MN.FS(true);
+            try { Assert.Null(Within(() => quaberia.MN.tS("quaberia-test-empty", "bold-italic", "a"))); }
+            finally { quaberia.MN.DS(family); quaberia.MN.BS(fallback); quaberia.MN.FS(searchAll); }
+        }
+    }
 }
