@@ -516,4 +516,81 @@ namespace YxFudao.Tests
             finally { quaberia.MN.DS(family); quaberia.MN.BS(fallback); quaberia.MN.FS(searchAll); }
         }
     }
+
+    // Issue 33, part C: the message hub that the classroom's panels talk through, and the page
+    // preload of the courseware opened in class.
+    [Collection("backend")]
+    public class ClassroomMendTestsC
+    {
+        private class Once : IUIMessageHandler
+        {
+            public int Got;
+            private readonly bool leaves;
+            public Once(bool leaves) { this.leaves = leaves; }
+            public bool IsInterestEvent(string eventname) { return eventname == "MendC_Once"; }
+            public string GetHandlerName() { return "MendC_" + GetHashCode(); }
+            public void HandleMessage(string eventname, object data = null, CallBackDlg callback = null)
+            {
+                Interlocked.Increment(ref Got);
+                if (leaves) UIMessageDisptcher.Instance.UnRegisterMessageHandler(this); // a one-shot listener
+            }
+        }
+
+        [Fact]
+        public void MessageHub_AHandlerLeavingInsideItsHandler_TheNextHandlerStillGetsTheMessage()
+        {
+            var first = new Once(true);
+            var next = new Once(false);
+            UIMessageDisptcher.Instance.RegisterMessageHandler(first);
+            UIMessageDisptcher.Instance.RegisterMessageHandler(next);
+            try
+            {
+                UIMessageDisptcher.Instance.PushMessage("MendC_Once", 1);
+                Assert.True(Ui.Until(() => first.Got == 1, 3000));
+                Assert.True(Ui.Until(() => next.Got == 1, 3000));
+            }
+            finally
+            {
+                UIMessageDisptcher.Instance.UnRegisterMessageHandler(first);
+                UIMessageDisptcher.Instance.UnRegisterMessageHandler(next);
+            }
+        }
+
+        [Fact]
+        public void PagePreload_ACoursewareOpenedWhileAnotherIsLoading_TheFirstOnesPagesStillFinish()
+        {
+            // a slow image server: the first request gets no answer, later ones are closed at once
+            var server = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            server.Start();
+            var held = new List<System.Net.Sockets.TcpClient>();
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        var c = server.AcceptTcpClient();
+                        lock (held) { if (held.Count == 0) held.Add(c); else c.Close(); }
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
+            Func<string, LessonImgMeta> page = url => new LessonImgMeta { m_sUrl = url, m_sLocalSaveFullPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".jpg") };
+            try
+            {
+                var first = page("http://127.0.0.1:" + ((System.Net.IPEndPoint)server.LocalEndpoint).Port + "/1.jpg");
+                ResProcessManager.Instance.StartDownloadMetaImage(Guid.NewGuid().ToString(), new List<LessonImgMeta> { first });
+                Assert.True(Ui.Until(() => { lock (held) return held.Count == 1; }, 5000)); // its page is loading
+                var second = page(""); // opened with reset, as the classroom's resource list does
+                ResProcessManager.Instance.StartDownloadMetaImage(Guid.NewGuid().ToString(), new List<LessonImgMeta> { second }, true);
+                Assert.True(Ui.Until(() => second.CacheimageState == 3, 5000));
+                Assert.True(Ui.Until(() => first.CacheimageState >= 2, 5000)); // loaded again: 3, the server gives nothing now
+            }
+            finally
+            {
+                server.Stop();
+                lock (held) held.ForEach(c => c.Close());
+            }
+        }
+    }
 }
