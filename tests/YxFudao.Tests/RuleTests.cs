@@ -593,4 +593,51 @@ namespace YxFudao.Tests
             }
         }
     }
+
+    // The classroom tool layer (004 DrawBoardTools): its right panel and the screenshot selection.
+    [Collection("backend")]
+    public class DrawBoardToolMendTestsD
+    {
+        [Fact]
+        public void RightPanel_ATeachersResourcePanelHidesWhenThePreviewCloses()
+        {
+            // a teacher's page turn opens the panel on "资源" (DocPreviewPage), though only students have that board
+            UserType was = Global.utype;
+            Global.utype = UserType.teacher;
+            var panel = new CaldeTix.Component.DrawBoardTools.DrawBoardRightContainer();
+            try
+            {
+                panel.Visible = true;
+                panel.SelectBoard("资源");
+                panel.HandleMessage("DocPreviewInfo");
+                Assert.False(panel.Visible);
+            }
+            finally { UIMessageDisptcher.Instance.UnRegisterMessageHandler(panel); panel.Dispose(); Global.utype = was; }
+        }
+
+        private class Shot : CaldeTix.Component.DrawBoardTools.ScreenShotForm
+        {
+            public Shot() : base(new System.Drawing.Bitmap(400, 300), false, CaldeTix.Component.DrawBoardTools.ScreenShotType.dockboard) { OnLoad(EventArgs.Empty); }
+            public void Drag(int x, int y, int toX, int toY)
+            {
+                OnMouseMove(new MouseEventArgs(MouseButtons.None, 0, x, y, 0)); // the hover picks the handle
+                OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+                OnMouseMove(new MouseEventArgs(MouseButtons.Left, 0, toX, toY, 0));
+                OnMouseUp(new MouseEventArgs(MouseButtons.Left, 1, toX, toY, 0));
+            }
+        }
+
+        [Fact]
+        public void Screenshot_DraggingTheRightEdgeOntoTheLeftEdge_StillConfirms()
+        {
+            using (var shot = new Shot()) // selection (100,75,200,150): its right edge handle is at (298,150)
+            {
+                shot.Drag(298, 150, 100, 150);
+                typeof(CaldeTix.Component.DrawBoardTools.ScreenShotForm).GetMethod("btnConfirm_MouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(shot, new object[] { null, null });
+                Assert.Equal(DialogResult.OK, shot.DialogResult);
+                Assert.True(shot.ClipImg.Width > 0 && shot.ClipImg.Height > 0);
+            }
+        }
+    }
 }
