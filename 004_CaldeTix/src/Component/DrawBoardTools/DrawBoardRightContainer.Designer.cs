@@ -16,6 +16,8 @@ namespace CaldeTix.Component.DrawBoardTools {
         /// </summary>
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing) {
+            if (disposing)
+                TalveLix.Component.UIMessageDisptcher.Instance.UnRegisterMessageHandler(this);
             if (disposing && components != null) {
                 components.Dispose();
             }
