@@ -640,4 +640,62 @@ namespace YxFudao.Tests
             }
         }
     }
+
+    // ---- 005-006: the classroom core's mends (issue 33, part E)
+    [Collection("backend")]
+    public class CoreMendTestsE
+    {
+        private readonly Backend backend;
+        public CoreMendTestsE(Backend backend) { this.backend = backend; }
+
+        private class Uploads : FenvaTix.Core.IFileUploader
+        {
+            public volatile int Logs;
+            public string Upload(string filePath, string fileName) { return ""; }
+            public void UploadRTCLog(string data) { Logs++; }
+        }
+
+        [Fact]
+        public void QosReport_UploadsOnlyOnceOpened()
+        {
+            // the session makes its reporter when it is made; one closed without being opened sends nothing
+            var unopened = new Uploads();
+            new FenvaTix.Core.Classroom.QosReport.QosReportImpl(50, 1, "teacher1", unopened).Close();
+            Thread.Sleep(300);
+            Assert.Equal(0, unopened.Logs);
+            var opened = new Uploads();
+            var report = new FenvaTix.Core.Classroom.QosReport.QosReportImpl(50, 1, "teacher1", opened);
+            report.Open();
+            Assert.True(Ui.Until(() => opened.Logs > 0));
+            report.Close();
+        }
+
+        private class CoverWithoutAddress : FenvaTix.Core.Classroom.FrontCoverProvider
+        {
+            public System.Drawing.Image OnClassSessionGetFrontCover() { return new System.Drawing.Bitmap(96, 72); }
+            public string OnClassSessionGetFrontCoverURL(System.Drawing.Image image) { return null; }
+        }
+
+        [Fact]
+        public void Classroom_TeachersCoverGetsNoAddress_TheBoardStillSyncs()
+        {
+            Session.Login("teacher1", "teacher123", UserType.teacher);
+            Session.StartCore();
+            Classroom.Enter();
+            try
+            {
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                var lesson = (FenvaTix.Core.Classroom.ClassSessionImplV2)Classroom.Lesson;
+                var cache = (FenvaTix.Core.Classroom.ClassCache)typeof(FenvaTix.Core.Classroom.ClassSessionImplV2).GetField("classCache", flags).GetValue(lesson);
+                cache.SetDrewFrontCover(false); // a room whose cover is not drawn yet
+                cache.SetLstOpsId(-1);
+                lesson.SetFrontCoverProvider(new CoverWithoutAddress());
+                var room = (Room)typeof(Classroom).GetField("room", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
+                room.Synced = false;
+                lesson.OnRTMStateLoginSuccess(); // RTM back: the cover is drawn, its upload gives no address
+                Assert.True(Ui.Until(() => room.Synced), "board synced");
+            }
+            finally { Classroom.Leave(); }
+        }
+    }
 }
