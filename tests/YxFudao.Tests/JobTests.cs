@@ -174,40 +174,46 @@ namespace YxFudao.Tests
             // 更多 → 答题测试: 开始测试 shows for the status that lets the teacher start; the test page asks for 20
             // questions and their pictures; all answered right but the first, 提交 shows the report in the same window;
             // a click on the report's first question shows its analysis' picture (题目解析)
-            var form = new VertifyQuestionTestForm();
+            // the dialog runs on the program's one UI thread, where the core lives: Mono posts every worker's
+            // completion to the first UI thread, so a dialog on another thread would be built from two threads
             bool reportShown = false, analysisShown = false;
-            int ticks = 0, submitted = 0;
-            var poll = new System.Windows.Forms.Timer { Interval = 100 };
-            poll.Tick += (s, e) =>
+            Session.InitCore();
+            Session.Core.Invoke(new Action(() =>
             {
-                // a search that meets the program's workers changing the controls waits for the next tick
-                VertifyControl test; Control report;
-                try { test = (VertifyControl)form.Controls.Find("VertifyControl", true).FirstOrDefault(); report = form.Controls.Find("VertifyReport", true).FirstOrDefault(); }
-                catch (InvalidOperationException) { return; }
-                if (report != null)
+                var form = new VertifyQuestionTestForm();
+                int ticks = 0, submitted = 0;
+                var poll = new System.Windows.Forms.Timer { Interval = 100 };
+                poll.Tick += (s, e) =>
                 {
-                    // closed once the submit's 2 s toast has closed itself on this thread
-                    if (((PictureBox)report.Controls.Find("picBox_AnswerDetail", true)[0]).Image != null) { analysisShown = true; if (ticks > submitted + 25) form.Close(); }
-                    else if (!reportShown)
+                    // a search that meets the program's workers changing the controls waits for the next tick
+                    VertifyControl test; Control report;
+                    try { test = (VertifyControl)form.Controls.Find("VertifyControl", true).FirstOrDefault(); report = form.Controls.Find("VertifyReport", true).FirstOrDefault(); }
+                    catch (InvalidOperationException) { return; }
+                    if (report != null)
                     {
-                        reportShown = form.Visible;
-                        var first = report.Controls.Find("tb_ReportQuestionId", true)[0].Controls["1"].Controls["panel_qid"];
-                        typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(first, new object[] { EventArgs.Empty });
+                        // closed once the submit's 2 s toast has closed itself on this thread
+                        if (((PictureBox)report.Controls.Find("picBox_AnswerDetail", true)[0]).Image != null) { analysisShown = true; if (ticks > submitted + 25) form.Close(); }
+                        else if (!reportShown)
+                        {
+                            reportShown = form.Visible;
+                            var first = report.Controls.Find("tb_ReportQuestionId", true)[0].Controls["1"].Controls["panel_qid"];
+                            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(first, new object[] { EventArgs.Empty });
+                        }
                     }
-                }
-                else if (test == null) form.Controls.Find("startTestList", true)[0].Controls.OfType<Button>().Single().PerformClick();
-                else if (test.Controls.Find("tb_questionId", true)[0].Controls.Count == 20
-                    && ((PictureBox)test.Controls.Find("QuestionPic", true)[0]).Image != null)
-                {
-                    test.questionMetaList.ForEach(q => q.teaAns = q.indexQuestion == 1 ? new List<string> { "X" } : new List<string>(q.answers));
-                    ((Button)test.Controls.Find("btnSubmit", true)[0]).PerformClick();
-                    submitted = ticks;
-                }
-                if (++ticks > 300) form.Close();
-            };
-            form.Shown += (s, e) => poll.Start();
-            form.ShowDialog();
-            poll.Dispose();
+                    else if (test == null) form.Controls.Find("startTestList", true)[0].Controls.OfType<Button>().Single().PerformClick();
+                    else if (test.Controls.Find("tb_questionId", true)[0].Controls.Count == 20
+                        && ((PictureBox)test.Controls.Find("QuestionPic", true)[0]).Image != null)
+                    {
+                        test.questionMetaList.ForEach(q => q.teaAns = q.indexQuestion == 1 ? new List<string> { "X" } : new List<string>(q.answers));
+                        ((Button)test.Controls.Find("btnSubmit", true)[0]).PerformClick();
+                        submitted = ticks;
+                    }
+                    if (++ticks > 300) form.Close();
+                };
+                form.Shown += (s, e) => poll.Start();
+                form.ShowDialog();
+                poll.Dispose();
+            }));
             Assert.True(reportShown);
             Assert.True(analysisShown);
 
