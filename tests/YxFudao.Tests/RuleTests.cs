@@ -399,4 +399,303 @@ namespace YxFudao.Tests
             finally { LorroRo.RemoveOnReceiveDialListener(ringing); }
         }
     }
+
+    // ---- 002: the formula renderer's mends of issue 33 (bar, right-to-left spans, line breaks)
+    [Collection("backend")]
+    public class QuaberiaMendTestsA
+    {
+        // Lays a MathML formula out as MathMLFormula.drawFormula does, with the fonts JobTests uses (loaded once per run).
+        private static quaberia.HO Layout(string mathml)
+        {
+            string dir = System.IO.Path.Combine(Backend.Temp, "mathfont-a"), family = System.IO.Path.Combine(dir, "fonts", "dejavu");
+            if (!System.IO.Directory.Exists(family))
+            {
+                System.IO.Directory.CreateDirectory(family);
+                System.IO.File.WriteAllText(System.IO.Path.Combine(dir, "fonts", "fonts.properties"), "availableFontFamilies=dejavu\ndefaultFontFamily=dejavu\nsearchSymbolInAllFonts=true\nfont.dejavu.urlFolder=dejavu\n");
+                System.IO.File.WriteAllText(System.IO.Path.Combine(family, "descriptor.properties"), "load_order=normal\nnormal=DejaVuSerif.ttf|41|DejaVu Serif;0:20-7E;\n");
+                System.IO.File.Copy("/usr/share/fonts/truetype/dejavu/DejaVuSerif.ttf", System.IO.Path.Combine(family, "DejaVuSerif.ttf"));
+            }
+            quaberia.controls.MathMLFormulaControl.setFolderUrlForFonts(System.IO.Path.Combine(dir, "fonts"));
+            var settings = new quaberia.QJ(); var options = new quaberia.RJ(); options.nJ(settings);
+            quaberia.Z root = quaberia.A.Parse(mathml, settings, options);
+            quaberia.GN.UR(root);
+            quaberia.HO box = quaberia.KP.wW(root, null);
+            box.oU();
+            return box;
+        }
+
+        // The text of every text box, in box order: what the lines show.
+        private static string Text(quaberia.HO box)
+        {
+            string text = box is quaberia.DP ? box.ex() : "";
+            for (int i = 0; i < box.GU().zT().Eba(); i++) text += Text((quaberia.HO)box.GU().zT().@get(i));
+            return text;
+        }
+
+        [Fact]
+        public void Latex_BarIsDrawnOverItsLetter()
+        {
+            string mathml = Regex.Replace(new quaberia.MathMLFormula().convertLatexToMathML("$\\bar{x}$"), @">\s+<", "><");
+            Assert.Contains("<mover><mi>x</mi><mo accent='true'>&oline;</mo></mover>", mathml); // not the text "\latexHardcodedbar" before x
+        }
+
+        [Fact]
+        public void Table_RightToLeft_ACellSpanningTheFirstTwoColumnsCoversBoth()
+        {
+            quaberia.HO table = Layout("<math dir=\"rtl\"><mtable><mtr><mtd columnspan=\"2\"><mspace width=\"30px\" height=\"10px\"/></mtd></mtr>"
+                + "<mtr><mtd><mspace width=\"10px\" height=\"10px\"/></mtd><mtd><mspace width=\"10px\" height=\"10px\"/></mtd></mtr></mtable></math>");
+            while (!(table is quaberia.BP)) table = (quaberia.HO)table.GU().zT().@get(0);
+            Func<int, int, quaberia.HO> cell = (row, column) => (quaberia.HO)((quaberia.HO)table.GU().zT().@get(row)).GU().zT().@get(column);
+            Assert.Equal(cell(1, 1).CU(), cell(0, 0).CU()); // right to left: the second column is on the left
+            Assert.Equal(cell(1, 0).CU() + cell(1, 0).Ou(), cell(0, 0).CU() + cell(0, 0).Ou());
+        }
+
+        [Fact]
+        public void LineBreak_AQuotedWordTooLongToCut_KeepsItsTextOnTheLine()
+        {
+            // "ab " is the only cut and lies before the break point, so the text stays whole and only the closing quote moves on
+            Assert.Equal("\"ab cdefghijklmnopqrstuvwxyz\"", Text(Layout("<math maxwidth=\"150px\"><ms>ab cdefghijklmnopqrstuvwxyz</ms></math>")));
+        }
+
+        [Fact]
+        public void LineBreak_AfterATextTooLongToCut_TheFollowingItemsAppearOnce()
+        {
+            Assert.Equal("ab cdefghijklmnopqrstuvwxyzxy", Text(Layout("<math maxwidth=\"150px\"><mtext>ab cdefghijklmnopqrstuvwxyz</mtext><mi>x</mi><mi>y</mi></math>")));
+        }
+    }
+
+    // ---- 002: issue 33's mends in the formula library (arrays, OMML namespaces, maction, font lookup)
+    [Collection("backend")]
+    public class QuaberiaMendTestsB
+    {
+        // a hang shows as a failure, not as a test run that never ends
+        private static T Within<T>(Func<T> work)
+        {
+            var task = System.Threading.Tasks.Task.Run(work);
+            Assert.True(task.Wait(10000), "no result after 10 s");
+            return task.Result;
+        }
+
+        [Fact]
+        public void Formula_ArraysKeepTheirColumnSpecs()
+        {
+            // "&&" writes an empty middle cell: the cell after it is the third column, right-aligned
+            Assert.Contains("<mtd></mtd><mtd columnalign='right'><mi>c</mi>", Regex.Replace(new quaberia.MathMLFormula().convertLatexToMathML("$\\begin{array}{lcr}a&&c\\end{array}$"), @">\s+<", "><"));
+            // MathML to LaTeX: an array's first group is its column spec, so one must be written
+            Assert.Equal("\\begin{array}{c}a \\\\ b\\end{array}", quaberia.ZJ.vL("<math><mfrac linethickness=\"0\"><mi>a</mi><mi>b</mi></mfrac></math>"));
+            Assert.Equal("\\begin{array}{c}a & b\\end{array}", quaberia.ZJ.vL("<math><mtable><mtr><mtd><mi>a</mi></mtd><mtd><mi>b</mi></mtd></mtr></mtable></math>"));
+        }
+
+        [Fact]
+        public void Omml_AnyNamespaceDeclarationIsRemoved()
+        {
+            Func<string, string> mathml = omml => Regex.Replace(Within(() => quaberia.BN.DQ(omml)), @"\s+", "");
+            Assert.Equal("<mathmathvariant='italic'><mi>x</mi></math>", mathml("<m:oMath xmlns:m=\"urn:m\"><m:r><m:t>x</m:t></m:r></m:oMath>"));
+            Assert.Equal("<mathmathvariant='italic'><mi>x</mi></math>", mathml("<m:oMath xmlns:m=\"http://schemas.openxmlformats.org/officeDocument/2006/math\"><m:r><m:t>x</m:t></m:r></m:oMath>"));
+            Assert.Equal("<oMath><r><t>x y</t></r></oMath>", quaberia.VJ.yK("<m:oMath xmlns:m=\"urn:m\"><m:r xmlns:w=\"http://w\"><m:t>x y</m:t></m:r></m:oMath>"));
+            Assert.Equal("<r><t href=\"http://b\">x</t></r>", quaberia.VJ.yK("<m:r><m:t href=\"http://b\">x</m:t></m:r>")); // a colon in a value is no prefix
+        }
+
+        [Fact]
+        public void Formula_ActionWithoutActionTypeIsLaidOut()
+        {
+            var settings = new quaberia.QJ(); var options = new quaberia.RJ(); options.nJ(settings);
+            quaberia.HO box = quaberia.KP.wW(quaberia.A.Parse("<math><mrow><maction><mi>x</mi></maction><mo>(</mo><mi>y</mi><mo>)</mo></mrow></math>", settings, options), null);
+            box.oU(); // the action shows no child: nothing to lay out, nothing to throw
+        }
+
+        [Fact]
+        public void Font_LookupOfAMissingBoldItalicCharacterEnds()
+        {
+            // a family without the character: the lookup steps bold-italic, bold, normal, then the (empty) fallback list
+            string family = quaberia.MN.CS(), fallback = quaberia.MN.AS(); bool searchAll = quaberia.MN.ES();
+            var empty = new quaberia.NN(); empty.GS("quaberia-test-empty"); empty.PS(new quaberia.WP());
+            quaberia.MN.zS(empty);
+            quaberia.MN.DS("quaberia-test-empty"); quaberia.MN.BS(""); quaberia.MN.FS(true);
+            try { Assert.Null(Within(() => quaberia.MN.tS("quaberia-test-empty", "bold-italic", "a"))); }
+            finally { quaberia.MN.DS(family); quaberia.MN.BS(fallback); quaberia.MN.FS(searchAll); }
+        }
+    }
+
+    // Issue 33, part C: the message hub that the classroom's panels talk through, and the page
+    // preload of the courseware opened in class.
+    [Collection("backend")]
+    public class ClassroomMendTestsC
+    {
+        private class Once : IUIMessageHandler
+        {
+            public int Got;
+            private readonly bool leaves;
+            public Once(bool leaves) { this.leaves = leaves; }
+            public bool IsInterestEvent(string eventname) { return eventname == "MendC_Once"; }
+            public string GetHandlerName() { return "MendC_" + GetHashCode(); }
+            public void HandleMessage(string eventname, object data = null, CallBackDlg callback = null)
+            {
+                Interlocked.Increment(ref Got);
+                if (leaves) UIMessageDisptcher.Instance.UnRegisterMessageHandler(this); // a one-shot listener
+            }
+        }
+
+        [Fact]
+        public void MessageHub_AHandlerLeavingInsideItsHandler_TheNextHandlerStillGetsTheMessage()
+        {
+            var first = new Once(true);
+            var next = new Once(false);
+            UIMessageDisptcher.Instance.RegisterMessageHandler(first);
+            UIMessageDisptcher.Instance.RegisterMessageHandler(next);
+            try
+            {
+                UIMessageDisptcher.Instance.PushMessage("MendC_Once", 1);
+                Assert.True(Ui.Until(() => first.Got == 1, 3000));
+                Assert.True(Ui.Until(() => next.Got == 1, 3000));
+            }
+            finally
+            {
+                UIMessageDisptcher.Instance.UnRegisterMessageHandler(first);
+                UIMessageDisptcher.Instance.UnRegisterMessageHandler(next);
+            }
+        }
+
+        [Fact]
+        public void PagePreload_ACoursewareOpenedWhileAnotherIsLoading_TheFirstOnesPagesStillFinish()
+        {
+            // a slow image server: the first request gets no answer, later ones are closed at once
+            var server = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            server.Start();
+            var held = new List<System.Net.Sockets.TcpClient>();
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        var c = server.AcceptTcpClient();
+                        lock (held) { if (held.Count == 0) held.Add(c); else c.Close(); }
+                    }
+                }
+                catch (Exception) { }
+            }) { IsBackground = true }.Start();
+            Func<string, LessonImgMeta> page = url => new LessonImgMeta { m_sUrl = url, m_sLocalSaveFullPath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".jpg") };
+            try
+            {
+                var first = page("http://127.0.0.1:" + ((System.Net.IPEndPoint)server.LocalEndpoint).Port + "/1.jpg");
+                ResProcessManager.Instance.StartDownloadMetaImage(Guid.NewGuid().ToString(), new List<LessonImgMeta> { first });
+                Assert.True(Ui.Until(() => { lock (held) return held.Count == 1; }, 5000)); // its page is loading
+                var second = page(""); // opened with reset, as the classroom's resource list does
+                ResProcessManager.Instance.StartDownloadMetaImage(Guid.NewGuid().ToString(), new List<LessonImgMeta> { second }, true);
+                Assert.True(Ui.Until(() => second.CacheimageState == 3, 5000));
+                Assert.True(Ui.Until(() => first.CacheimageState >= 2, 5000)); // loaded again: 3, the server gives nothing now
+            }
+            finally
+            {
+                server.Stop();
+                lock (held) held.ForEach(c => c.Close());
+            }
+        }
+    }
+
+    // The classroom tool layer (004 DrawBoardTools): its right panel and the screenshot selection.
+    [Collection("backend")]
+    public class DrawBoardToolMendTestsD
+    {
+        [Fact]
+        public void RightPanel_ATeachersResourcePanelHidesWhenThePreviewCloses()
+        {
+            // a teacher's page turn opens the panel on "资源" (DocPreviewPage), though only students have that board
+            UserType was = Global.utype;
+            Global.utype = UserType.teacher;
+            var panel = new CaldeTix.Component.DrawBoardTools.DrawBoardRightContainer();
+            try
+            {
+                panel.Visible = true;
+                panel.SelectBoard("资源");
+                panel.HandleMessage("DocPreviewInfo");
+                Assert.False(panel.Visible);
+            }
+            finally { UIMessageDisptcher.Instance.UnRegisterMessageHandler(panel); panel.Dispose(); Global.utype = was; }
+        }
+
+        private class Shot : CaldeTix.Component.DrawBoardTools.ScreenShotForm
+        {
+            public Shot() : base(new System.Drawing.Bitmap(400, 300), false, CaldeTix.Component.DrawBoardTools.ScreenShotType.dockboard) { OnLoad(EventArgs.Empty); }
+            public void Drag(int x, int y, int toX, int toY)
+            {
+                OnMouseMove(new MouseEventArgs(MouseButtons.None, 0, x, y, 0)); // the hover picks the handle
+                OnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, x, y, 0));
+                OnMouseMove(new MouseEventArgs(MouseButtons.Left, 0, toX, toY, 0));
+                OnMouseUp(new MouseEventArgs(MouseButtons.Left, 1, toX, toY, 0));
+            }
+        }
+
+        [Fact]
+        public void Screenshot_DraggingTheRightEdgeOntoTheLeftEdge_StillConfirms()
+        {
+            using (var shot = new Shot()) // selection (100,75,200,150): its right edge handle is at (298,150)
+            {
+                shot.Drag(298, 150, 100, 150);
+                typeof(CaldeTix.Component.DrawBoardTools.ScreenShotForm).GetMethod("btnConfirm_MouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(shot, new object[] { null, null });
+                Assert.Equal(DialogResult.OK, shot.DialogResult);
+                Assert.True(shot.ClipImg.Width > 0 && shot.ClipImg.Height > 0);
+            }
+        }
+    }
+
+    // ---- 005-006: the classroom core's mends (issue 33, part E)
+    [Collection("backend")]
+    public class CoreMendTestsE
+    {
+        private readonly Backend backend;
+        public CoreMendTestsE(Backend backend) { this.backend = backend; }
+
+        private class Uploads : FenvaTix.Core.IFileUploader
+        {
+            public volatile int Logs;
+            public string Upload(string filePath, string fileName) { return ""; }
+            public void UploadRTCLog(string data) { Logs++; }
+        }
+
+        [Fact]
+        public void QosReport_UploadsOnlyOnceOpened()
+        {
+            // the session makes its reporter when it is made; one closed without being opened sends nothing
+            var unopened = new Uploads();
+            new FenvaTix.Core.Classroom.QosReport.QosReportImpl(50, 1, "teacher1", unopened).Close();
+            Thread.Sleep(300);
+            Assert.Equal(0, unopened.Logs);
+            var opened = new Uploads();
+            var report = new FenvaTix.Core.Classroom.QosReport.QosReportImpl(50, 1, "teacher1", opened);
+            report.Open();
+            Assert.True(Ui.Until(() => opened.Logs > 0));
+            report.Close();
+        }
+
+        private class CoverWithoutAddress : FenvaTix.Core.Classroom.FrontCoverProvider
+        {
+            public System.Drawing.Image OnClassSessionGetFrontCover() { return new System.Drawing.Bitmap(96, 72); }
+            public string OnClassSessionGetFrontCoverURL(System.Drawing.Image image) { return null; }
+        }
+
+        [Fact]
+        public void Classroom_TeachersCoverGetsNoAddress_TheBoardStillSyncs()
+        {
+            Session.Login("teacher1", "teacher123", UserType.teacher);
+            Session.StartCore();
+            Classroom.Enter();
+            try
+            {
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                var lesson = (FenvaTix.Core.Classroom.ClassSessionImplV2)Classroom.Lesson;
+                var cache = (FenvaTix.Core.Classroom.ClassCache)typeof(FenvaTix.Core.Classroom.ClassSessionImplV2).GetField("classCache", flags).GetValue(lesson);
+                cache.SetDrewFrontCover(false); // a room whose cover is not drawn yet
+                cache.SetLstOpsId(-1);
+                lesson.SetFrontCoverProvider(new CoverWithoutAddress());
+                var room = (Room)typeof(Classroom).GetField("room", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
+                room.Synced = false;
+                lesson.OnRTMStateLoginSuccess(); // RTM back: the cover is drawn, its upload gives no address
+                Assert.True(Ui.Until(() => room.Synced), "board synced");
+            }
+            finally { Classroom.Leave(); }
+        }
+    }
 }
