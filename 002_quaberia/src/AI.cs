@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing content-MathML lambda element: an application of fns1 lambda to
+	/// The content-MathML lambda element: an application of fns1 lambda to
 	/// the bound variables and the body, in order.
 	/// </summary>
 	public class AI : UH

@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing base of the leaf nodes of the OpenMath tree (texts, numbers,
+	/// The base of the leaf nodes of the OpenMath tree (texts, numbers,
 	/// strings: CJ, DJ, EJ). A leaf has no arguments; its zG makes the writer of its value.
 	/// </summary>
 	public class BJ : FJ

@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing LaTeX space element: a named space (\quad, \, ...) becomes an
+	/// The LaTeX space element: a named space (\quad, \, ...) becomes an
 	/// mspace of its width, and \newline a forced line break. In a matrix it separates rows.
 	/// </summary>
 	public class DL : RK

@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing base of the MathML token elements (mi, mn, mtext, ms, and through
+	/// The base of the MathML token elements (mi, mn, mtext, ms, and through
 	/// X also mo and mspace). Its children are the text nodes (FB) read from the source.
 	/// </summary>
 	public class GB : Z

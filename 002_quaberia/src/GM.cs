@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing writer of mscarries: neither LaTeX nor Office math has carries,
+	/// The writer of mscarries: neither LaTeX nor Office math has carries,
 	/// so the carried digits are written in order.
 	/// </summary>
 	public class GM : KL

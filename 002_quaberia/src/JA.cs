@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing mphantom element: an inferred row that takes its room in the
+	/// The mphantom element: an inferred row that takes its room in the
 	/// layout (IO) but is not drawn.
 	/// </summary>
 	public class JA : MA

@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing munderover element: base, underscript and overscript (children
+	/// The munderover element: base, underscript and overscript (children
 	/// 0, 1 and 2) with the accent, accentunder, align, overspace and underspace attributes. The
 	/// scripts go one scriptlevel up unless they are accents, as in munder (JB) and mover (HA).
 	/// IP lays it out.

@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing mrow element, also the base of every element whose content is an
+	/// The mrow element, also the base of every element whose content is an
 	/// inferred row (math, mstyle, msqrt, mtd, mfenced, menclose, mpadded, merror, mphantom ...).
 	/// Its children are lines (NA): sv puts each child into the last line, and a forced line
 	/// break (linebreak="newline" on an mo or mspace) starts a new line. MO lays the lines out

@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing writer of mfenced: the content between \left and \right fences
+	/// The writer of mfenced: the content between \left and \right fences
 	/// in LaTeX, and inside a delimiter object in Office math. The fence operators that mfenced
 	/// generated in its lines are left out, since the fences are written around; the generated
 	/// separators stay.

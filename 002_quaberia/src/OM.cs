@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing LaTeX writer of mstack: the rows of the stack in order.
+	/// The LaTeX writer of mstack: the rows of the stack in order.
 	/// </summary>
 	public class OM : KL
 	{

@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing content-MathML cerror element: an error application whose first
+	/// The content-MathML cerror element: an error application whose first
 	/// argument, the symbol naming the error, is shown as its text, followed by the other
 	/// arguments (JE writes it as merror).
 	/// </summary>

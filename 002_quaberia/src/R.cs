@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing node contract of the MathML element tree: what a parent or a child
+	/// The node contract of the MathML element tree: what a parent or a child
 	/// offers to the other (its children, its attributes, its parent link). Z implements it.
 	/// </summary>
 	public interface R

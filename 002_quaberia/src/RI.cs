@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing base of the content-MathML qualifiers (domain, interval, limits,
+	/// The base of the content-MathML qualifiers (domain, interval, limits,
 	/// condition, the standard sets): the elements that BI sets apart from the bound variables and
 	/// the arguments when it builds a sum, product or integral over a range.
 	/// </summary>

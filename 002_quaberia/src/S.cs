@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing merror element: an inferred row, shown in the error colour that A
+	/// The merror element: an inferred row, shown in the error colour that A
 	/// sets on it (SN lays it out).
 	/// </summary>
 	public class S : MA

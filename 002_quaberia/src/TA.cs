@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing mspace element: width, height and depth as attribute texts (null
+	/// The mspace element: width, height and depth as attribute texts (null
 	/// when not set) plus the line-breaking attributes of X. RO lays it out.
 	/// </summary>
 	public class TA : X

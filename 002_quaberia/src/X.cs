@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing base of the tokens that take the MathML line-breaking attributes
+	/// The base of the tokens that take the MathML line-breaking attributes
 	/// (mo and mspace): linebreak, lineleading, linebreakstyle and the indent attributes. Each is
 	/// kept as the attribute text; null means not set.
 	/// </summary>

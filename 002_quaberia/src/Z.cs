@@ -3,7 +3,7 @@ using System;
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing base of every MathML element of the internal tree (A builds it,
+	/// The base of every MathML element of the internal tree (A builds it,
 	/// KP turns it into layout boxes, B writes it back). An element keeps its parent, its
 	/// children (null until the first one is added), its attributes by name, its id, xref and
 	/// href, the inherited style values (YA, shared with the parent), its border/padding style
