@@ -1275,7 +1275,7 @@ namespace quaberia
 			YA ra = new YA();
 			if (node.xv() != null)
 			{
-				Z parent = (Z)node.xv();
+				Z parent = node.xv();
 				ra = parent.Rw();
 			}
 			string att = "";

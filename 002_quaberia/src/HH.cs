@@ -16,7 +16,7 @@ namespace quaberia {
             // A nested HI is first given this node's context and evaluated, so that its output can
             // act as the head.
             if (uh is HI ) {
-                HI hi = (HI) ((UH) uh);
+                HI hi = (HI) uh;
                 hi.aF(this.bF(), this.dF(), this.kF(), this.tD());
                 hi.qE();
                 FJ fj = hi.uv();
@@ -35,7 +35,7 @@ namespace quaberia {
                     this.wE(fj);
                 }
             } else if (uh is XI ) {
-                XI xi = (XI) ((UH) uh);
+                XI xi = (XI) uh;
                 GJ gj = (GJ) xi.uv();
                 aj.yG(gj);
                 for (int j = 1; j < this.us().Eba(); ++j) {

@@ -15,10 +15,10 @@ namespace quaberia {
             for (int ind = 0; ind < this.dF().Eba(); ind++) {
                 UH uh = (UH) this.dF().@get(ind);
                 if (uh is FI ) {
-                    fi = (FI) ((UH) uh);
+                    fi = (FI) uh;
                 }
                 if (uh is CI ) {
-                    ci = (CI) ((UH) uh);
+                    ci = (CI) uh;
                 }
             }
             if (fi != null) {

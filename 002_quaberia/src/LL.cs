@@ -227,13 +227,13 @@ namespace quaberia
 
 		private static bool isEquation(Z node)
 		{
-			Z parent = (Z) node.xv();
+			Z parent = node.xv();
 			if (parent != null)
 			{
-				parent = (Z) parent.xv();
+				parent = parent.xv();
 				if (parent != null && parent is EB)
 				{
-					Z parent2 = (Z) parent.xv();
+					Z parent2 = parent.xv();
 					if (parent2 != null && parent2 is IB)
 					{
 						return true;

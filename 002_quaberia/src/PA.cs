@@ -39,7 +39,7 @@ namespace quaberia
 			}
 			rZ.yv(this);
 			
-			us().@add((System.Object) rZ);
+			us().@add(rZ);
 		}
 		
 		virtual public System.String uz()

@@ -29,7 +29,7 @@ namespace quaberia
 			if (children != ( null ) && children.Eba() == 1)
 			{
 				Z child = (Z) children.@get(0);
-				if ((System.Object) child is FB)
+				if (child is FB)
 				{
 					FB t = (FB) (Object) child;
 					if (t.kq().Length == 1)
