@@ -23,7 +23,7 @@ namespace quaberia
 			{
 				if (apply1 is VC)
 				{
-					VC child = (VC) (Object) apply1;
+					VC child = (VC) apply1;
 					if (child.us().Eba() == 1)
 					{
 						sb.append(WJ.rL(hx0) + "<mrow" + WJ.sL(">", hx0));
@@ -61,11 +61,11 @@ namespace quaberia
 				// variable.
 				if (apply1 is CD)
 				{
-					CD cd = (CD) (Object) apply1;
+					CD cd = (CD) apply1;
 					VC apply2 = null;
 					if (InteExpression is VC)
 					{
-						apply2 = (VC) (Object) InteExpression;
+						apply2 = (VC) InteExpression;
 					}
 					else
 					{
@@ -114,11 +114,11 @@ namespace quaberia
 				}
 				else if (apply1 is QC)
 				{
-					QC li = (QC) (Object) apply1;
+					QC li = (QC) apply1;
 					VC apply2 = null;
 					if (InteExpression is VC)
 					{
-						apply2 = (VC) (Object) InteExpression;
+						apply2 = (VC) InteExpression;
 					}
 					else
 					{
@@ -143,11 +143,11 @@ namespace quaberia
 				}
 				else if (apply1 is RC)
 				{
-					RC domain = (RC) (Object) apply1;
+					RC domain = (RC) apply1;
 					VC apply2 = null;
 					if (InteExpression is VC)
 					{
-						apply2 = (VC) (Object) InteExpression;
+						apply2 = (VC) InteExpression;
 					}
 					else
 					{
