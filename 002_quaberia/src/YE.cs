@@ -48,8 +48,7 @@ namespace quaberia
 		{
 			// The value is only the digits; the base is dropped.
 			LC i = (LC) us().@get(1);
-			string a = i.xD();
-			return a;
+			return i.xD();
 
 		}
 	}
