@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing base of the content-MathML (OpenMath) writers. MC and the
+	/// Base of the content-MathML (OpenMath) writers. MC and the
 	/// dictionary factories make one per symbol, AJ and HJ add the arguments (uD) and close it
 	/// (vD), and ZI writes the whole tree as presentation MathML through qD. A writer keeps its
 	/// arguments and the settings of the conversion.

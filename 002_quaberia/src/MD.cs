@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing writer of transpose (linalg1): the argument with a superscript T.
+	/// Writer of transpose (linalg1): the argument with a superscript T.
 	/// </summary>
 	public class MD : LC
 	{

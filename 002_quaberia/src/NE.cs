@@ -4,7 +4,7 @@ using System.Globalization;
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing writer of hexdouble: the argument holds the 16 hexadecimal digits
+	/// Writer of hexdouble: the argument holds the 16 hexadecimal digits
 	/// of an IEEE 754 double, written as the number; text that is not such digits is written as
 	/// it is.
 	/// </summary>

@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing writer of gt (relation1): the arguments joined by "&gt;",
+	/// Writer of gt (relation1): the arguments joined by "&gt;",
 	/// escaped because the output is markup.
 	/// </summary>
 	public class OF : LC

@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing writer of subset (set1): the arguments joined by the
+	/// Writer of subset (set1): the arguments joined by the
 	/// subset-or-equal sign.
 	/// </summary>
 	public class PG : LC

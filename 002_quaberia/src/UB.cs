@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing writer of root (arith1): the radicand and the degree (an ME
+	/// Writer of root (arith1): the radicand and the degree (an ME
 	/// qualifier, or else the second argument). A square root (no degree, or degree 2) is written
 	/// as msqrt, any other as mroot.
 	/// </summary>

@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing writer of lambda (fns1): the bound variables followed by the body
+	/// Writer of lambda (fns1): the bound variables followed by the body
 	/// as its last argument. Alone it is written as "variables ↦ body"; when map (UD) gives it a
 	/// domain (dE) or a condition (eE) it is written in set-builder form "body | variables ∈
 	/// domain" or "body | condition", inside the fences set by fE. A lambda with only a body

@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing writer of infinity (nums1): the infinity sign.
+	/// Writer of infinity (nums1): the infinity sign.
 	/// </summary>
 	public class XE : LC
 	{

@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing writer of mean (s_data1, s_dist1): the mean of one argument is
+	/// Writer of mean (s_data1, s_dist1): the mean of one argument is
 	/// written with a bar over it, the mean of several as the angle-bracketed list.
 	/// </summary>
 	public class YF : LC
