@@ -217,8 +217,7 @@ namespace quaberia
 		if (en != null && en.Eba() > 0)
 		{
 			FB z1 = (FB) en.@get(0);
-			string s = z1.kq();
-			return s;
+			return z1.kq();
 		}
 		return "";
 		}

@@ -8,8 +8,7 @@ namespace quaberia
 		
 		public static string[] jM()
 		{
-			string names = fracNames;
-			return names.Split('|');
+			return fracNames.Split('|');
 		}
 		
 		public static string kM()

@@ -75,8 +75,7 @@ namespace quaberia
 		/// <returns> The size in px</returns>
 		public static double cv(string CX, int jY)
 		{
-			double d = dv(CX, jY);
-			return d;
+			return dv(CX, jY);
 		}
 
 		/// <param name="CX"> A math value like "12pt", "large" or "1em"</param>

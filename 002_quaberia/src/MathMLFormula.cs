@@ -27,8 +27,7 @@ namespace quaberia
 			HO layout = KP.wW(root, null);
 			layout.oU();
 			
-			QuabeRiaCanvas panel = new QuabeRiaCanvas(layout);
-			return panel;
+			return new QuabeRiaCanvas(layout);
 		}
 		
 		public RJ Tw()

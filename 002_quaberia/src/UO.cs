@@ -156,8 +156,7 @@ namespace quaberia
 					W9.DT(x + Ica + w);
 				}
 			}
-			NP origin = new NP(x + Ica - 1, y + radical + 2);
-			return origin;
+			return new NP(x + Ica - 1, y + radical + 2);
 		}
 
 		public static double DV(string Hca)
