@@ -278,7 +278,7 @@ namespace quaberia
                         if (columnProps != null)
                         {
                             HN columnJc = BN.FindChild(columnProps, "mcJc");
-                            columnAligns.@add((object)columnJc.JX("val"));
+                            columnAligns.@add(columnJc.JX("val"));
                         }
                     }
                 }
@@ -1048,7 +1048,7 @@ namespace quaberia
                 HN child = children[i];
                 if (child.localName() != null && child.localName().Equals(name))
                 {
-                    list.@add((object)child);
+                    list.@add(child);
                 }
             }
             return list;
@@ -1102,7 +1102,7 @@ namespace quaberia
                 BN.operators = operatorList.Split(';');
             }
             XP list = new WP();
-            list.@add((object)text);
+            list.@add(text);
             for (int i = 0; i < BN.operators.Length; i++)
             {
                 if (!".".Equals(BN.operators[i]))
@@ -1131,17 +1131,17 @@ namespace quaberia
                         string before = StringEx.JavaSubstring(text, 0, index);
                         if (before.Length > 0)
                         {
-                            parts.@add(i, (object)before);
+                            parts.@add(i, before);
                             i++;
                         }
-                        parts.@add(i, (object)op);
+                        parts.@add(i, op);
                         i++;
                         text = StringEx.JavaSubstring(text, index + op.Length, text.Length);
                         index = StringEx.JavaIndexOf(text, op);
                     }
                     if (text.Length > 0)
                     {
-                        parts.@add(i, (object)text);
+                        parts.@add(i, text);
                     }
                 }
             }

@@ -582,7 +582,7 @@ namespace quaberia
 							// them, so later index positions line up with real columns; the loop
 							// counter then visits those placeholders, which the RN check skips
 							// only if TO is an RN.
-							cells.@add(column + 1, (object)new TO(row, cell, true));
+							cells.@add(column + 1, new TO(row, cell, true));
 						}
 
 						//行スパン不足の場合のダミーセルの追加
@@ -600,7 +600,7 @@ namespace quaberia
 								// Row-spanned cells push columnSpan placeholders into each
 								// following row at the same column index; rows past the end of the
 								// table are skipped by the break above.
-								targetCells.@add(column, (object)new TO(targetRow, cell, false));
+								targetCells.@add(column, new TO(targetRow, cell, false));
 							}
 
 						}
@@ -628,7 +628,7 @@ namespace quaberia
 				XP fillCells = fillRow.GU().zT();
 				for (addIndex = 0; addIndex < missing; addIndex++)
 				{
-					fillCells.@add((object)new RN(fillRow));
+					fillCells.@add(new RN(fillRow));
 				}
 				for (numberIndex = 0; numberIndex < fillCells.Eba(); numberIndex++)
 				{

@@ -106,14 +106,14 @@ namespace quaberia
 							}
 							else
 							{
-								matrix.us().@add((object)row);
+								matrix.us().@add(row);
 							}
 						}
 						// Removes the marker and the body, inserts the matrix in their place, and
 						// then steps back one index so the new node is checked in turn.
 						children.@remove(i);
 						children.@remove(i);
-						children.@add(i, (object)matrix);
+						children.@add(i, matrix);
 						i--;
 					}
 				}

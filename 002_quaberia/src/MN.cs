@@ -141,7 +141,7 @@ namespace quaberia
 
 		public static void zS(NN config)
 		{
-			yS().@add((object)config);
+			yS().@add(config);
 		}
 
 		public static ON GR()

@@ -98,7 +98,7 @@ namespace quaberia
 				line.FU(cell.Pu() - 1);
 				line.PW(width - 1 - lineWidth / 2);
 				line.RW(1);
-				cell.GU().dD().@add((object)line);
+				cell.GU().dD().@add(line);
 			}
 			if (notation.IndexOf("downdiagonalstrike") > -1)
 			{
@@ -110,7 +110,7 @@ namespace quaberia
 				line.FU(1);
 				line.PW(width - 1 - lineWidth / 2);
 				line.RW(cell.Pu() - 1);
-				cell.GU().dD().@add((object)line);
+				cell.GU().dD().@add(line);
 			}
 			if (notation.IndexOf("verticalstrike") > -1)
 			{
@@ -122,7 +122,7 @@ namespace quaberia
 				line.FU(1);
 				line.PW(width / 2);
 				line.RW(cell.Pu() - 1);
-				cell.GU().dD().@add((object)line);
+				cell.GU().dD().@add(line);
 			}
 			if (notation.IndexOf("horizontalstrike") > -1)
 			{
@@ -136,7 +136,7 @@ namespace quaberia
 				line.FU((cell.Pu() - 1) / 2);
 				line.PW(width - 1 - lineWidth / 2);
 				line.RW((cell.Pu() - 1) / 2);
-				cell.GU().dD().@add((object)line);
+				cell.GU().dD().@add(line);
 			}
 		}
 	}
