@@ -3,7 +3,7 @@ using System;
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing LaTeX character pass. dM runs on the whole LaTeX text before it
+	/// The LaTeX character pass. dM runs on the whole LaTeX text before it
 	/// is parsed and turns the commands that stand for one character (\alpha, \times, \sum ...)
 	/// into that character, followed by a space so that the character stays a token of its own;
 	/// the braces, the ampersand and the underscore stay commands, since the parser reads the

@@ -4,7 +4,7 @@ using System.Globalization;
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing table of string and number helpers: hexadecimal and decimal
+	/// The table of string and number helpers: hexadecimal and decimal
 	/// character codes, number and flag parsing with a fallback, and the line-width rules the
 	/// border and table drawers use.
 	/// </summary>

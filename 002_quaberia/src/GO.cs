@@ -3,7 +3,7 @@ using System;
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing box of mpadded: the content laid out as a row, then its width,
+	/// The box of mpadded: the content laid out as a row, then its width,
 	/// height above the baseline and depth below it set from the attributes, shifted right by
 	/// lspace and raised by voffset. A value is a length ("2em", "10px"), a percentage of the
 	/// content's own size ("150%"), a multiple of one of the content's sizes ("2 height"), or any

@@ -3,7 +3,7 @@ using System;
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing base of the layout boxes (KP.wW makes one per element; MO, EP, DP,
+	/// The base of the layout boxes (KP.wW makes one per element; MO, EP, DP,
 	/// UN and the others lay out their own kind). A box has a position inside its parent's
 	/// content (CU/EU), its content laid out by a QN (GU: children boxes, drawables, content width
 	/// and height, baseline IT, axis GT and superscript line KT, all relative to the content),

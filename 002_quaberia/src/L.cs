@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing operator tables.
+	/// The operator tables.
 	/// The operator dictionary gives, for an operator text, the KJ entry that GA reads: two hex
 	/// digits of flags (1 fence, 2 large operator, 4 movable limits, 8 separator, 16 symmetric)
 	/// followed by one six-character record per form (JJ: form p/i/o, left and right space in

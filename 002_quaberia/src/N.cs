@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing table of names: the LaTeX and MathML character entities, the
+	/// The table of names: the LaTeX and MathML character entities, the
 	/// colour names, the LaTeX fences and their MathML characters, the function names and the
 	/// spaces of LaTeX, and the tables that join a character with a following combining mark
 	/// into one precomposed character.

@@ -3,7 +3,7 @@ using System;
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing box of msline in an mstack or mlongdiv: a horizontal rule over
+	/// The box of msline in an mstack or mlongdiv: a horizontal rule over
 	/// length columns (all of the stack when 0), starting at the column given by the position
 	/// attribute, lengthened by the overhangs and as thick as mslinethickness. Its column offset
 	/// (Ez) moves like that of a row (VO); PO places it with fV.

@@ -8,7 +8,7 @@ using System.Drawing.Text;
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing canvas that draws a laid-out formula with System.Drawing
+	/// The canvas that draws a laid-out formula with System.Drawing
 	/// (MathMLFormula.drawFormula makes one from the root box; MathMLFormulaControl shows its
 	/// bitmap). It also measures text runs (DR) and images (JR) for the layout boxes.
 	/// Each box is drawn at its position inside its parent's content: first its decorations

@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing line drawable: a straight line from the position (CU, EU) to the
+	/// The line drawable: a straight line from the position (CU, EU) to the
 	/// end point (OW, QW) with a thickness, a colour and a border style ("solid", "dashed",
 	/// "dotted"; null is solid). Fraction bars, table rules, borders, strikes and guides use it.
 	/// </summary>

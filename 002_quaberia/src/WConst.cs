@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing names of the semantic attributes an editor may put on MathML
+	/// The names of the semantic attributes an editor may put on MathML
 	/// elements (A reads them into the style): an empty line break, and a child to be replaced by
 	/// its index or by its name.
 	/// </summary>

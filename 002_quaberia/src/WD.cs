@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing writer factory of the OpenMath dictionary list1: map, suchthat
+	/// The writer factory of the OpenMath dictionary list1: map, suchthat
 	/// and list; an unknown name gives a plain LC.
 	/// </summary>
 	public class WD

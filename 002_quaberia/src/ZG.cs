@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing writer factory of the OpenMath dictionary transc1: log, exp and
+	/// The writer factory of the OpenMath dictionary transc1: log, exp and
 	/// logbase have writers of their own, every other function (ln, sin, arccos, sinh ...) is a
 	/// named function application (YG).
 	/// </summary>

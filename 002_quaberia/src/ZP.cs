@@ -3,7 +3,7 @@ using System;
 namespace quaberia
 {
 	/// <summary>
-	/// Stand-in for the missing exception GN throws when a font configuration file cannot be
+	/// The exception GN throws when a font configuration file cannot be
 	/// read; it carries the original exception.
 	/// </summary>
 	public class ZP : Exception
