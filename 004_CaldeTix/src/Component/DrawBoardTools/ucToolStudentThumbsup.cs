@@ -22,10 +22,10 @@ namespace CaldeTix.Component.DrawBoardTools
         /// </summary>
         public void initImageAndText()
         {
-            TalveLix.Component.ImageInfo ii_thu = new TalveLix.Component.ImageInfo((Image)Properties.Resources.class_tool_Thumbsup_student_thu, new Size(90, 90), "蟹蟹老师");
-            TalveLix.Component.ImageInfo ii_lou = new TalveLix.Component.ImageInfo((Image)Properties.Resources.class_tool_Thumbsup_student_lou, new Size(90, 90), "比心");
-            TalveLix.Component.ImageInfo ii_nice = new TalveLix.Component.ImageInfo((Image)Properties.Resources.class_tool_Thumbsup_student_nice, new Size(90, 90), "棒棒哒");
-            TalveLix.Component.ImageInfo ii_flower = new TalveLix.Component.ImageInfo((Image)Properties.Resources.class_tool_Thumbsup_student_flower, new Size(90, 90), "送花");
+            TalveLix.Component.ImageInfo ii_thu = new TalveLix.Component.ImageInfo(Properties.Resources.class_tool_Thumbsup_student_thu, new Size(90, 90), "蟹蟹老师");
+            TalveLix.Component.ImageInfo ii_lou = new TalveLix.Component.ImageInfo(Properties.Resources.class_tool_Thumbsup_student_lou, new Size(90, 90), "比心");
+            TalveLix.Component.ImageInfo ii_nice = new TalveLix.Component.ImageInfo(Properties.Resources.class_tool_Thumbsup_student_nice, new Size(90, 90), "棒棒哒");
+            TalveLix.Component.ImageInfo ii_flower = new TalveLix.Component.ImageInfo(Properties.Resources.class_tool_Thumbsup_student_flower, new Size(90, 90), "送花");
 
 
             this.baseImagePlate1.PlateItemsList.Add(ii_thu);

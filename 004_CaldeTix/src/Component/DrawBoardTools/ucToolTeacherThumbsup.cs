@@ -21,11 +21,11 @@ namespace CaldeTix.Component.DrawBoardTools
         /// </summary>
         public void initImageAndText()
         {
-            TalveLix.Component.ImageInfo ii_good = new TalveLix.Component.ImageInfo((Image)Properties.Resources.class_tool_Thumbsup_teacher_good, new Size(90, 90), "very good");
-            TalveLix.Component.ImageInfo ii_perfect = new TalveLix.Component.ImageInfo((Image)Properties.Resources.class_tool_Thumbsup_teacher_perfect, new Size(90, 90), "perfect");
-            TalveLix.Component.ImageInfo ii_six = new TalveLix.Component.ImageInfo((Image)Properties.Resources.class_tool_Thumbsup_teacher_six, new Size(90, 90), "666");
-            TalveLix.Component.ImageInfo ii_nice = new TalveLix.Component.ImageInfo((Image)Properties.Resources.class_tool_Thumbsup_teacher_nice, new Size(90, 90), "棒棒哒");
-            TalveLix.Component.ImageInfo ii_gj = new TalveLix.Component.ImageInfo((Image)Properties.Resources.class_tool_Thumbsup_teacher_gj, new Size(90, 90), "赞");
+            TalveLix.Component.ImageInfo ii_good = new TalveLix.Component.ImageInfo(Properties.Resources.class_tool_Thumbsup_teacher_good, new Size(90, 90), "very good");
+            TalveLix.Component.ImageInfo ii_perfect = new TalveLix.Component.ImageInfo(Properties.Resources.class_tool_Thumbsup_teacher_perfect, new Size(90, 90), "perfect");
+            TalveLix.Component.ImageInfo ii_six = new TalveLix.Component.ImageInfo(Properties.Resources.class_tool_Thumbsup_teacher_six, new Size(90, 90), "666");
+            TalveLix.Component.ImageInfo ii_nice = new TalveLix.Component.ImageInfo(Properties.Resources.class_tool_Thumbsup_teacher_nice, new Size(90, 90), "棒棒哒");
+            TalveLix.Component.ImageInfo ii_gj = new TalveLix.Component.ImageInfo(Properties.Resources.class_tool_Thumbsup_teacher_gj, new Size(90, 90), "赞");
 
 
             this.baseImagePlate1.PlateItemsList.Add(ii_good);

@@ -106,7 +106,7 @@ namespace CaldeTix.Component.Resource
         /// <param name="item"></param>
         public void JiangyiMenuItemEvent(ucOnlineAnswerTitleItem item)
         {
-            ResJiangyiItemInfo jinfo = item.info as ResJiangyiItemInfo;
+            ResJiangyiItemInfo jinfo = item.info;
 
             // A chapter without pages leaves the previous preview in place.
             if (null == jinfo.AttachData) return;

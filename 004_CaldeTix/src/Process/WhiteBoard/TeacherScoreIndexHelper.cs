@@ -115,8 +115,7 @@ namespace CaldeTix.Process.WhiteBoard
             {
                 curScoreModel.localSavePath = System.IO.Path.Combine(Global.GetDataRootPath(), System.Guid.NewGuid().ToString() + ".jpg");
 
-                // An explicit cast from object: null stays null, but any other type throws here.
-                WhiteBoardDll.InsertImageMeta curInsertImgInfo = (WhiteBoardDll.InsertImageMeta)meta.insertImgMeta;
+                WhiteBoardDll.InsertImageMeta curInsertImgInfo = meta.insertImgMeta;
                 if (meta.m_eImgType == LessonImgType.Xbz2) //二笨猪的答案内容
                 {
                     FileHelper.SafetySaveImg(meta.GetXbAnswerImage(false), curScoreModel.localSavePath);

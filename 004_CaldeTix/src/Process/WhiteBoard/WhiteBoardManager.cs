@@ -1034,7 +1034,7 @@ namespace CaldeTix.Process.WhiteBoard
                 }
                 meta.m_sLocalCompressedSavePath = Path.Combine(Global.GetDataRootPath(), Guid.NewGuid().ToString() + ".jpg");
 
-                InsertImageMeta imgdata = (InsertImageMeta)meta.insertImgMeta;
+                InsertImageMeta imgdata = meta.insertImgMeta;
                 if (meta.m_eImgType == LessonImgType.Photo)
                 {
                     if (imgdata != null && imgdata.srcImg != null)
@@ -1154,7 +1154,7 @@ namespace CaldeTix.Process.WhiteBoard
                 // This meta never holds an in-memory image, so srcImg is always loaded below: from
                 // the compose cache when requested, otherwise from disk.
                 meta.insertImgMeta = genereateImageMeta(meta.m_sLocalSaveFullPath, scalex, meta.m_eImgType);
-                InsertImageMeta imgdata = (InsertImageMeta)meta.insertImgMeta;
+                InsertImageMeta imgdata = meta.insertImgMeta;
 
                 if (meta.m_eImgType == LessonImgType.XueBaAnswer)
                 {
@@ -1261,7 +1261,7 @@ namespace CaldeTix.Process.WhiteBoard
         {
             if (meta == null || meta.insertImgMeta == null)
                 return;
-            InsertImageMeta insertDrop = (InsertImageMeta)meta.insertImgMeta;
+            InsertImageMeta insertDrop = meta.insertImgMeta;
             // When the image would end past the allowed bottom, the board is shown as full.
             // Nothing is sent and no index is used.
             if (!classSession.Whiteborad().CheckSendable(insertDrop.targetRect.Bottom))
