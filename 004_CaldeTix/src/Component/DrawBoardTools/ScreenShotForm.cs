@@ -334,8 +334,7 @@ namespace CaldeTix.Component.DrawBoardTools
             int locationY = (selectStartPos.Y < selectEndPos.Y ? selectStartPos.Y : selectEndPos.Y);
             int width = Math.Abs(selectStartPos.X - selectEndPos.X);
             int height = Math.Abs(selectStartPos.Y - selectEndPos.Y);
-            Rectangle rect = new Rectangle(locationX, locationY, width, height);
-            return rect;
+            return new Rectangle(locationX, locationY, width, height);
         }
 
         /// <summary>

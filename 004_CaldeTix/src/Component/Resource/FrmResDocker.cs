@@ -264,8 +264,7 @@ namespace CaldeTix.Component.Resource
         {
             // The handler name depends on this instance's hash code, so each panel registers under
             // its own name.
-            string name = "CaldeTix_" + this.GetHashCode().ToString();
-            return name;
+            return "CaldeTix_" + this.GetHashCode().ToString();
         }
 
         private void btnClose_Click_1(object sender, EventArgs e)

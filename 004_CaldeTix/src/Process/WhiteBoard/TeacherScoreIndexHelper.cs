@@ -347,7 +347,7 @@ namespace CaldeTix.Process.WhiteBoard
                 usedInfo.name = serverRes.title;
                 usedInfo.url = serverRes.url;
                 //老师上报服务器端本年度推荐资源课件
-                ProcessResult resp = TeacherApi.Instance.PostUsedCourseware(false,
+                TeacherApi.Instance.PostUsedCourseware(false,
                                             Global.GetRoomInfo().lessonInfo.lessonId, new List<CoursewareInfo>() { usedInfo });
             }
             else if(resItem.resType == ResourceType.ONLINEJIANGYI)
@@ -357,7 +357,7 @@ namespace CaldeTix.Process.WhiteBoard
                 usedInfo.id = userCourseware.id;
                 usedInfo.name = userCourseware.name;
                 //老师上报个人资源课件
-                ProcessResult resp = TeacherApi.Instance.PostUsedCourseware(true,
+                TeacherApi.Instance.PostUsedCourseware(true,
                                             Global.GetRoomInfo().lessonInfo.lessonId, new List<CoursewareInfo>() { usedInfo });
             }
         }
