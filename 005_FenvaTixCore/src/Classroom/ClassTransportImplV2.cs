@@ -409,8 +409,7 @@ namespace FenvaTix.Core.Classroom
         /// </summary>
         private int getOpsId()
         {
-            int time = clientOpsId.Increment();
-            return time;
+            return clientOpsId.Increment();
         }
 
         private void setClientOpsId()

@@ -10,8 +10,7 @@ namespace FenvaTix.Core.Classroom
         /// </summary>
         public ClientStatus DecodeNotifyClientStatus(Packet packet)
         {
-            ClientStatus status = ProtobufHelper.bytesToObject<ClientStatus>(packet.body);
-            return status;
+            return ProtobufHelper.bytesToObject<ClientStatus>(packet.body);
         }
 
         public string DecodeJoinRoomNotify(Packet packet)
@@ -55,20 +54,17 @@ namespace FenvaTix.Core.Classroom
 
         public McUpSuccess DecodeSellerUpMicSucess(Packet packet)
         {
-            McUpSuccess result = ProtobufHelper.bytesToObject<McUpSuccess>(packet.body);
-            return result;
+            return ProtobufHelper.bytesToObject<McUpSuccess>(packet.body);
         }
 
         public McDownSuccess DecodeSellerDownMicSucess(Packet packet)
         {
-            McDownSuccess result = ProtobufHelper.bytesToObject<McDownSuccess>(packet.body);
-            return result;
+            return ProtobufHelper.bytesToObject<McDownSuccess>(packet.body);
         }
 
         public McReplyInvite DecodeSellerUpMicReply(Packet packet)
         {
-            McReplyInvite result = ProtobufHelper.bytesToObject<McReplyInvite>(packet.body);
-            return result;
+            return ProtobufHelper.bytesToObject<McReplyInvite>(packet.body);
         }
     }
 }

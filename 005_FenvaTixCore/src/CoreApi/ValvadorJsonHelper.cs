@@ -51,8 +51,7 @@ namespace YxFudao_PC.UtilityHelper
         //object序列化
         public static string SerializeObject(object o)
         {
-            string jsonString = JsonConvert.SerializeObject(o);
-            return jsonString;
+            return JsonConvert.SerializeObject(o);
         }
 
         //object序列化，序列化到文件
@@ -118,8 +117,7 @@ namespace YxFudao_PC.UtilityHelper
                     serializer.NullValueHandling = NullValueHandling.Ignore;
                     JsonReader reader = new JsonTextReader(sr);
                     object o = serializer.Deserialize(reader, typeof(List<T>));
-                    List<T> ret = o as List<T>;
-                    return ret;
+                    return o as List<T>;
                 }
                 catch (Exception ex)
                 {
@@ -134,8 +132,7 @@ namespace YxFudao_PC.UtilityHelper
             JsonSerializer serializer = new JsonSerializer();
             StringReader sr = new StringReader(json);
             object o = serializer.Deserialize(new JsonTextReader(sr), typeof(T));
-            T ret = o as T;
-            return ret;
+            return o as T;
         }
 
         //反序列化
@@ -144,15 +141,13 @@ namespace YxFudao_PC.UtilityHelper
             JsonSerializer serializer = new JsonSerializer();
             StringReader sr = new StringReader(json);
             object o = serializer.Deserialize(new JsonTextReader(sr), typeof(List<T>));
-            List<T> ret = o as List<T>;
-            return ret;
+            return o as List<T>;
         }
 
         //匿名反序列化
         public static T DeserializeAnonymousType<T>(string json, T anonymousTypeObject)
         {
-            T t = JsonConvert.DeserializeAnonymousType(json, anonymousTypeObject);
-            return t;
+            return JsonConvert.DeserializeAnonymousType(json, anonymousTypeObject);
         }
     }
 }
