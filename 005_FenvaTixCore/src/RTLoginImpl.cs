@@ -51,7 +51,7 @@ namespace FenvaTix.Core
             this.rtm.AddOnRTMStateChangedListener(this);
             // The heartbeat fires every 20 seconds and keeps repeating until Logout stops it.
             // Beats start only after the online request succeeds.
-            heartbeatTimer = new Timer(20000);
+            heartbeatTimer = new Timer(FudaoGlobal.RT_HEARTBEAT_INTERVAL);
             heartbeatTimer.AutoReset = true;
             heartbeatTimer.Elapsed += beat;
         }

@@ -88,7 +88,7 @@ namespace FenvaTix.Core.Classroom
             this.richMedia = new RichMediaImpl(this.classTransport);
             // The heartbeat interval is 5 seconds, and the QoS report interval below is 15
             // seconds.
-            this.classHeartbeat = new ClassHeartbeat(5 * 1000, this.rtc, this.rtm, this, this.roomInfo.sessionId);
+            this.classHeartbeat = new ClassHeartbeat(FudaoGlobal.CLASSROOM_HEARTBEAT_INTERVAL, this.rtc, this.rtm, this, this.roomInfo.sessionId);
 
             this.qosReport = new QosReport.QosReportImpl(15 * 1000, this.roomInfo.sessionId, this.userInfo.GetUsername(), fileUploader);
         }

@@ -549,7 +549,7 @@ namespace FenvaTix.Core.Classroom
             }
             int lastOpsId = classCache.GetLastOpsId();       // 白板最后的传输数据Id
             FenvaTixLogger.Info(string.Format("{0} doSycnBoard : lastOpsId={1}", TAG, lastOpsId));
-            HfsfdHttpResult result = HfsfdRtcApi.PostSyncBoard(lastOpsId, 100, sessionId);
+            HfsfdHttpResult result = HfsfdRtcApi.PostSyncBoard(lastOpsId, FudaoGlobal.SYNC_BOARD_LIMIT, sessionId);
             SyncBoardResult data = (SyncBoardResult)result.finaleObj;
             if (data != null && data.ops != null)
             {
