@@ -1,4 +1,5 @@
 using System.Drawing;
+using CaldeTix.Component.Resource;
 
 namespace CaldeTix.Component.Guide
 {
@@ -20,7 +21,7 @@ namespace CaldeTix.Component.Guide
 
         public new void SetBuble(int stage)
         {
-            Rectangle right = new Rectangle(toolRec.X + (int)(toolRec.Width * 0.38), toolRec.Y, (int)(toolRec.Width * 0.62), toolRec.Height / 2);
+            Rectangle right = new Rectangle(toolRec.X + (int)(toolRec.Width * ucNextPage2.ScaleLeft), toolRec.Y, (int)(toolRec.Width * ucNextPage2.ScaleRight), toolRec.Height / 2);
             switch (stage)
             {
                 case 0:

@@ -33,8 +33,8 @@ namespace CaldeTix.Component.Resource
             RefreshRadiusRegion();
             this.Invalidate();
         }
-        const double ScaleLeft = 0.38;
-        const double ScaleRight = 0.62;
+        internal const double ScaleLeft = 0.38;
+        internal const double ScaleRight = 0.62;
         PreviewItemInfo info;
         System.Drawing.Color boderColor = Color.FromArgb(219, 219, 219);
         private GraphicsPath path;
