@@ -184,7 +184,6 @@ namespace YxFudao_PC
         private void loginForm_Load(object sender, EventArgs e)
         {
             FormClosed += new FormClosedEventHandler(loginForm_Closed);
-            //step 4-10-3
 
             Task.Run(() =>
             {
@@ -219,7 +218,6 @@ namespace YxFudao_PC
         /// </summary>
         void loginForm_Closed(object sender, FormClosedEventArgs e)
         {
-            //step 4
             //正常用户使用退出  
             Environment.Exit(0);
         }
@@ -229,7 +227,6 @@ namespace YxFudao_PC
         /// </summary>
         public void InitUI()
         {
-            //step 4-aa1
             //对界面进行初始化
             this.Size = new Size(400, 416);
             this.MaximumSize = new Size(400, 416);
@@ -282,7 +279,6 @@ namespace YxFudao_PC
         /// <param name="e"></param>
         private void Login_DoWork(object obj, DoWorkEventArgs e)
         {
-            //step 4-bb-2
             System.Threading.Thread.Sleep(1000);//可是用来避免短暂的重复登陆
 
             if (LoginWorker.CancellationPending)
@@ -299,7 +295,6 @@ namespace YxFudao_PC
                 //post
                 Global.g_oLoginResponseData = new LoginSessionResponseData();
 
-                //step 4-cc-1-1
                 if (Global.g_oLoginSessionData != null)
                 {
                     if (Global.g_oLoginSessionData.userType == 1)//老师
@@ -359,7 +354,6 @@ namespace YxFudao_PC
         /// <param name="e"></param>
         void  loginWorker_Completed(object sender, RunWorkerCompletedEventArgs e)
         {
-            //step 4-cc-2
             if (e.Cancelled)
             {
                 ShowWrongPwdHint("");
@@ -536,7 +530,6 @@ namespace YxFudao_PC
             // The main window is opened before this form hides. Closing this form instead would
             // exit the process.
             ShowFrmMain(Global.utype,this.agora_sdk_log_savePath);//跳转到后台软件
-            //step 6
             ShowWrongPwdHint("");
             Hide();
             cB_autoLogin.Enabled = true;
@@ -553,7 +546,6 @@ namespace YxFudao_PC
             /// <param name="e"></param>
         private void bt_login_Click(object sender, EventArgs e)
         {
-            //step 4-aa-3-1
             ShowWrongPwdHint("");
 
             //dispose he last object
@@ -609,7 +601,6 @@ namespace YxFudao_PC
             }
         }
 
-        //step 12
         /// <summary>
         /// 取消登录
         /// </summary>
