@@ -809,8 +809,8 @@ namespace YxFudao_PC.SynerelApi
         {
             get
             {
-                string text = string.Format("types={0}", (object)this.lessonType);
-                text += string.Format("&start={0}&limit={1}", (object)this.start, (object)this.limit);
+                string text = string.Format("types={0}", this.lessonType);
+                text += string.Format("&start={0}&limit={1}", this.start, this.limit);
                 return text;
             }
         }

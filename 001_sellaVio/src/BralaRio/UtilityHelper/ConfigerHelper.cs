@@ -52,55 +52,55 @@ namespace YxFudao_PC.UtilityHelper
             // Returns a new copy, so changes to it do not reach configs. The initializer calls Add
             // for each fixed key, and Add throws ArgumentException for a duplicate. A key such as
             // "username" stored through AddConifg therefore makes this method throw.
-            return new Hashtable((IDictionary)configs)
+            return new Hashtable(configs)
       {
         {
-          (object) "username",
-          (object) Global.g_userName
+          "username",
+          Global.g_userName
         },
         {
-          (object) "userId",
-          (object) Global.g_userId
+          "userId",
+          Global.g_userId
         },
         {
-          (object) "usertype",
-          (object) (int) Global.utype
+          "usertype",
+          (int) Global.utype
         },
         {
-          (object) "nickname",
-          (object) Global.g_oLoginResponseData.RealName_ADD
+          "nickname",
+          Global.g_oLoginResponseData.RealName_ADD
         },
         {
-          (object) "otherUsername",
-          (object) Global.g_peerUserName
+          "otherUsername",
+          Global.g_peerUserName
         },
         {
-          (object) "otherUserId",
-          (object) Global.g_peerId
+          "otherUserId",
+          Global.g_peerId
         },
         {
-          (object) "otherNickname",
-          (object) Global.g_peerName
+          "otherNickname",
+          Global.g_peerName
         },
         {
-          (object) "version",
-          (object) Utility.GetAppVersion().ToString()
+          "version",
+          Utility.GetAppVersion().ToString()
         },
         {
-          (object) "classStartTime",
-          (object) Global.g_startNormalTime
+          "classStartTime",
+          Global.g_startNormalTime
         },
         {
-          (object) "classEndTime",
-          (object) Global.g_endNormalTime
+          "classEndTime",
+          Global.g_endNormalTime
         },
         {
-          (object) "frontCoverTeacherName",
-          (object) Global.g_frontCoverTeacherName
+          "frontCoverTeacherName",
+          Global.g_frontCoverTeacherName
         },
         {
-          (object) "frontCoverLessonName",
-          (object) Global.g_frontCoverLessonName
+          "frontCoverLessonName",
+          Global.g_frontCoverLessonName
         }
       };
         }

@@ -39,7 +39,7 @@ namespace YxFudao_PC.UtilityHelper
         /// <summary>
         /// Gap added to each row's tallest item; at 50 px this is 10 px.
         /// </summary>
-        private static float lineDistance = (float)(curFontSize * 0.2f);                                                                                               
+        private static float lineDistance = curFontSize * 0.2f;                                                                                               
         /// <summary>
         /// Must run before GetLatexDataList, because SplitAllTextDataToOneChar reads
         /// HtmlManangerLabelList. Formula rendering needs the font and glyph folders set here
@@ -186,7 +186,7 @@ namespace YxFudao_PC.UtilityHelper
                 tdatalist.AddRange(list);
             }
             Color bgcolor = Color.FromArgb(246, 254, 255);
-            Image img = new Bitmap((int)imgwid + (int)(xPaddingWithImgThr), (int)hei);
+            Image img = new Bitmap(imgwid + (int)(xPaddingWithImgThr), (int)hei);
             Graphics g = Graphics.FromImage(img);
             g.SmoothingMode = SmoothingMode.AntiAlias;
             g.FillRectangle(new SolidBrush(bgcolor), new Rectangle(0, 0, img.Width, (int)hei));
@@ -214,20 +214,20 @@ namespace YxFudao_PC.UtilityHelper
                     }
                     if (curdata.TextTypeList.Contains( TextType.UnderLine))
                     {
-                        Pen curpen = new Pen(Color.Black, (float)(2));
+                        Pen curpen = new Pen(Color.Black, 2);
                         g.DrawLine(curpen, new PointF(drawrect.Left, drawrect.Bottom), new PointF(drawrect.Right, drawrect.Bottom));
                     }
                     else if(curdata.TextTypeList.Contains(TextType.UnderSetDot))
                     {
                         float dotwid=4.0f;
-                        Pen curpen = new Pen(Color.Red, (float)(int)dotwid);
+                        Pen curpen = new Pen(Color.Red, (int)dotwid);
                         // A 4 px dot centred under the character, resting on the bottom of its
                         // box.
                         g.DrawEllipse(curpen, drawrect.Left+ (drawrect.Width-dotwid)/2,drawrect.Bottom-dotwid, dotwid, dotwid);
                     }
                     else if(curdata.TextTypeList.Contains(TextType.UnderSetSim))
                     {
-                        Pen curpen = new Pen(Color.Black, (float)(2));
+                        Pen curpen = new Pen(Color.Black, 2);
                         List<PointF> pntlist = new List<PointF>();
                         // Degrees per pixel, chosen so one full sine period spans the character
                         // width. At width 30 that is 12 degrees per pixel, sampled every 2 px,
@@ -251,7 +251,7 @@ namespace YxFudao_PC.UtilityHelper
                         // vertically; otherwise it is stretched to fill the row box.
                         if (curdata.paintHeight > curdata.bi.Height)
                         {
-                            g.DrawImage(curdata.bi, curdata.paintX, curdata.paintY + (curdata.paintHeight - curdata.bi.Height) / 2, curdata.paintWid, (float)curdata.bi.Height);
+                            g.DrawImage(curdata.bi, curdata.paintX, curdata.paintY + (curdata.paintHeight - curdata.bi.Height) / 2, curdata.paintWid, curdata.bi.Height);
                         }
                         else
                         {
@@ -286,7 +286,7 @@ namespace YxFudao_PC.UtilityHelper
                 else if (curdata.dataType == DataStringType.TableLatex)
                 {
                     float dotwid = 2.0f;
-                    Pen curpen = new Pen(Color.Black, (float)(int)dotwid);
+                    Pen curpen = new Pen(Color.Black, (int)dotwid);
                     TableLatexData tdld = (TableLatexData)curdata;
                     tdld.DrawBoderLine(g, curpen);
                 }
@@ -330,10 +330,10 @@ namespace YxFudao_PC.UtilityHelper
                     curld.OriginalHeight = sf.Height;
                     // The measured width is narrowed. Example: measured 60 gives 48; a letter
                     // gives 43.2; an italic letter gives 43.2 * 1.2 = 51.84.
-                    curld.OriginalWid = (float)(sf.Width * TextPaintWidthScale * TextScaleVal);
+                    curld.OriginalWid = sf.Width * TextPaintWidthScale * TextScaleVal;
                     if (IsLetter(curld))
                     {
-                        curld.OriginalWid = (float)(sf.Width * TextPaintWidthLetterScale * TextScaleVal);
+                        curld.OriginalWid = sf.Width * TextPaintWidthLetterScale * TextScaleVal;
                     }
                     // Text whose source starts with '_' gets half the measured width.
                     if (!string.IsNullOrWhiteSpace(curld.originval) && curld.originval[0] == '_')

@@ -289,11 +289,11 @@ namespace YxFudao_PC.VersionController
 
             long tempCount = 0;
             byte[] bytes = new byte[1024];
-            int osize = stream.Read(bytes, 0, (int)bytes.Length);
+            int osize = stream.Read(bytes, 0, bytes.Length);
 
             while (osize > 0)
             {
-                tempCount = (long)osize + tempCount;
+                tempCount = osize + tempCount;
 
                 stream2.Write(bytes, 0, osize);
 
@@ -302,7 +302,7 @@ namespace YxFudao_PC.VersionController
                     processAction((int)totalLength, (int)tempCount);
                 }
 
-                osize = stream.Read(bytes, 0, (int)bytes.Length);
+                osize = stream.Read(bytes, 0, bytes.Length);
             }
 
             stream2.Close();

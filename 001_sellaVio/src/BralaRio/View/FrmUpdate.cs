@@ -314,7 +314,7 @@ namespace YxFudao_PC.View
 
                 long totalDownloadedByte = 0;
                 byte[] by1 = new byte[1024];
-                int oSize = st.Read(by1, 0, (int)by1.Length);
+                int oSize = st.Read(by1, 0, by1.Length);
                 while (oSize > 0)
                 {
 
@@ -330,7 +330,7 @@ namespace YxFudao_PC.View
                             }
                         });
                     }
-                    oSize = st.Read(by1, 0, (int)by1.Length);
+                    oSize = st.Read(by1, 0, by1.Length);
                 }
 
                 so.Close();

@@ -348,7 +348,7 @@ namespace YxFudao_PC.View
             // the panel overflows and can scroll. For example, a 572 pixel tab page with the panel
             // at top 15 leaves 557; with 60 pixel items that is 9 + 1 = 10 items. The default
             // ResourceItem height must not be zero or the division throws.
-            int firtstnum = (int)(pb / ri.Height) + 1;//需要分页展示的大小
+            int firtstnum = (pb / ri.Height) + 1;//需要分页展示的大小
             List<ResItemData> infoneednum = new List<ResItemData>();
             // Start at the number of items already on screen, so only the next slice of the cache
             // is added. Indexes past the end of the cache are skipped.
@@ -444,7 +444,7 @@ namespace YxFudao_PC.View
             ResourceItem ri = new ResourceItem();
             // One page is the visible panel height divided by the item height, plus one. For
             // example, 540 / 60 = 9, so 10 items are added per scroll.
-            int firtstnum = (int)(targetflp.Height / ri.Height) + 1;//data的高度/data中一个控件的高度向上取整，多加一个控件
+            int firtstnum = (targetflp.Height / ri.Height) + 1;//data的高度/data中一个控件的高度向上取整，多加一个控件
             if (clearbefore)
             {
                 targetflp.Controls.Clear();

@@ -383,7 +383,7 @@ namespace YxFudao_PC.Component
                 Image fulImg = new Bitmap(picBoxImg.Image);
                 try
                 {
-                    Image img = WhiteBoardDll.ImageHelper.ResizeImage(fulImg, new Size((int)width, (int)height));
+                    Image img = WhiteBoardDll.ImageHelper.ResizeImage(fulImg, new Size(width, (int)height));
                     // With no delegate attached, the dialog still closes with OK but nothing is
                     // sent.
                     if (selectDelegate != null)

@@ -20,7 +20,7 @@ namespace YxFudao_PC.SynerelApi
         public virtual string GetFormatString(Object jsonObj, Formatting format = Newtonsoft.Json.Formatting.Indented)
         {
             // Indented output is the default. Pass Formatting.None for single-line JSON.
-            return JsonConvert.SerializeObject((Object)jsonObj, format);
+            return JsonConvert.SerializeObject(jsonObj, format);
         }
     }
 
@@ -70,7 +70,7 @@ namespace YxFudao_PC.SynerelApi
         {
             // The leading newline puts the JSON on its own line. The "as" cast yields null for any
             // other type, and that serializes as "null".
-            return "\n" + JsonConvert.SerializeObject((Object)(jsonObj as GetLaststVersionRes), format);
+            return "\n" + JsonConvert.SerializeObject(jsonObj as GetLaststVersionRes, format);
         }
     }
 

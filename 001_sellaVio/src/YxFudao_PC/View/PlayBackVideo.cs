@@ -421,7 +421,7 @@ namespace YxFudao_PC.View
             if (axWindowsMediaPlayer.currentMedia != null)
             {
                 string lengthdata = axWindowsMediaPlayer.Ctlcontrols.currentPositionString == "" ? "00:00" : axWindowsMediaPlayer.Ctlcontrols.currentPositionString;
-                lb_PlayTime.Text = (string)lengthdata;
+                lb_PlayTime.Text = lengthdata;
                 lbl_videoDuration.Text = "/ " + axWindowsMediaPlayer.currentMedia.durationString;
             }
 
@@ -469,7 +469,7 @@ namespace YxFudao_PC.View
             if (!vulomezero)
             {
                 // Keeps the volume from before muting, so unmute can restore it.
-                vulomevalue = (int)cs_volume.Value;
+                vulomevalue = cs_volume.Value;
                 axWindowsMediaPlayer.settings.volume = 0;
                 cs_volume.Value = 0;
                 btn_volume.BackgroundImage = Resources.videoVolumeMute;

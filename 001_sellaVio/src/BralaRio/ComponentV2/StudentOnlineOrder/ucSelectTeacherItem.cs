@@ -144,22 +144,22 @@ namespace YxFudao_PC.ComponentV2.StudentOnlineOrder
                 // becomes "ABCD...".
                 if (s.Length > 4) s = s.Substring(0, 4) + "...";
                 var size = (TextRenderer.MeasureText(s, drawStringFont));
-                var stringPoint = new Point(itemPlace.X + (itemPlace.Width - (int)size.Width) / 2 + 17, itemPlace.Y + (itemPlace.Height - (int)size.Height) / 2);
+                var stringPoint = new Point(itemPlace.X + (itemPlace.Width - size.Width) / 2 + 17, itemPlace.Y + (itemPlace.Height - size.Height) / 2);
                 e.Graphics.DrawString(s, drawStringFont, drawStringColor, stringPoint);
 
                 itemPlace = itemzones[1];
                 size = TextRenderer.MeasureText(info.TeacherAccout, drawStringFont);
-                stringPoint = new Point(itemPlace.X + (itemPlace.Width - (int)size.Width) / 2 + 10, itemPlace.Y + (itemPlace.Height - (int)size.Height) / 2);
+                stringPoint = new Point(itemPlace.X + (itemPlace.Width - size.Width) / 2 + 10, itemPlace.Y + (itemPlace.Height - size.Height) / 2);
                 e.Graphics.DrawString(info.TeacherAccout, drawStringFont, drawStringColor, stringPoint);
 
                 itemPlace = itemzones[2];
                 size = TextRenderer.MeasureText(info.Grade, drawStringFont);
-                stringPoint = new Point(itemPlace.X + (itemPlace.Width - (int)size.Width) / 2 + 30, itemPlace.Y + (itemPlace.Height - (int)size.Height) / 2);
+                stringPoint = new Point(itemPlace.X + (itemPlace.Width - size.Width) / 2 + 30, itemPlace.Y + (itemPlace.Height - size.Height) / 2);
                 e.Graphics.DrawString(info.Grade, drawStringFont, drawStringColor, stringPoint);
 
                 itemPlace = itemzones[3];
                 size = TextRenderer.MeasureText(info.Subject, drawStringFont);
-                stringPoint = new Point(itemPlace.X + (itemPlace.Width - (int)size.Width) / 2 + 10, itemPlace.Y + (itemPlace.Height - (int)size.Height) / 2);
+                stringPoint = new Point(itemPlace.X + (itemPlace.Width - size.Width) / 2 + 10, itemPlace.Y + (itemPlace.Height - size.Height) / 2);
                 e.Graphics.DrawString(info.Subject, drawStringFont, drawStringColor, stringPoint);
             }
 

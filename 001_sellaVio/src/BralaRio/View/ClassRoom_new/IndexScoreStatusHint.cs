@@ -173,8 +173,8 @@ namespace YxFudao_PC.View.ClassRoom_new
 			// Width is icon + text + 25, height the larger of text and icon + 10. E.g. a 20x20
 			// icon and 150x19 text give 195x30, the icon at ((195-150)/2-5, (30-20)/2) = (17, 5)
 			// and the text at x = 17+20+5 = 42.
-			int num4 = (int)((float)image.Width + sizeF.Width) + num2;
-			int num5 = ((!((double)sizeF.Height > (double)image.Height)) ? image.Height : ((int)sizeF.Height)) + num;
+			int num4 = (int)(image.Width + sizeF.Width) + num2;
+			int num5 = ((!((double)sizeF.Height > image.Height)) ? image.Height : ((int)sizeF.Height)) + num;
 			Point point = new Point((num4 - (int)sizeF.Width) / 2 - num3, (num5 - image.Height) / 2);
 			Graphics graphics2 = null;
 			Image image2 = new Bitmap(num4, num5);

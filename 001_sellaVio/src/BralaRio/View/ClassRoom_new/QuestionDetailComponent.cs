@@ -107,7 +107,7 @@ namespace YxFudao_PC.View.ClassRoom_new
         public void ForbidRedraw()
         {
             //禁用绘制
-            Win32.SendMessage(this.Handle, (int)Win32.WM_SETREDRAW, 0, 0);
+            Win32.SendMessage(this.Handle, Win32.WM_SETREDRAW, 0, 0);
         }
 
         /// <summary>
@@ -116,7 +116,7 @@ namespace YxFudao_PC.View.ClassRoom_new
         public void AllowRedraw()
         {
             //可以绘制
-            Win32.SendMessage(this.Handle, (int)Win32.WM_SETREDRAW, 1, 0);
+            Win32.SendMessage(this.Handle, Win32.WM_SETREDRAW, 1, 0);
             this.Refresh();
         }
         #endregion
@@ -194,7 +194,7 @@ namespace YxFudao_PC.View.ClassRoom_new
         {
             btn_detail.MouseBaseColor = Color.FromArgb(216, 216, 216);
             btn_detail.ForeColor = Color.FromArgb(29, 174, 248);
-            btn_detail.BorderColor = Color.FromArgb(255, (int)(239), (int)(249), (int)(254));
+            btn_detail.BorderColor = Color.FromArgb(255, 239, 249, 254);
         }
 
         private void btn_detail_MouseDown(object sender, MouseEventArgs e)

@@ -910,7 +910,7 @@ namespace YxFudao_PC.View.ClassRoom_new
         {
             if (targetimage == null)
                 return;
-            Image tmp = (Image)targetimage;
+            Image tmp = targetimage;
             Size siznew = new Size(tmp.Width, tmp.Height);
             Image img = YxFudao_PC.UtilityHelper.ImageHelper.ResizeImage(tmp, siznew);
             DateTime now = new DateTime();
