@@ -296,7 +296,7 @@ namespace YxFudao_PC.ComponentV2.Resource
         /// <param name="e"></param>
         private void btnUpload_MouseClick(object sender, MouseEventArgs e)
         {
-            TalveLix.Log.StaticsBll.Instance.AddNewStaticsMeta((TalveLix.Log.StaticsMetaType)0,((TalveLix.Log.StaticsEvent)100).ToString());
+            TalveLix.Log.StaticsBll.Instance.AddNewStaticsMeta(TalveLix.Log.StaticsMetaType.Event, TalveLix.Log.StaticsEvent.lb_wdzy_shangchuan_click.ToString());
             OpenFileDialog openfile = new OpenFileDialog();
             openfile.Filter = "PDF|*.pdf|JPG|*.jpg|BMP|*.bmp|PNG|*png";
             openfile.Multiselect = true;
