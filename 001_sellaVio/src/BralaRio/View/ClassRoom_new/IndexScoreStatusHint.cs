@@ -167,33 +167,33 @@ namespace YxFudao_PC.View.ClassRoom_new
 			string text = $"第{index}张内容讲解结束";
 			SizeF sizeF = graphics.MeasureString(text, Indexfont);
 			Image image = lbl_img.Image;
-			int num = 10;
-			int num2 = 25;
-			int num3 = 5;
+			int heightPadding = 10;
+			int widthPadding = 25;
+			int iconGap = 5;
 			// Width is icon + text + 25, height the larger of text and icon + 10. E.g. a 20x20
 			// icon and 150x19 text give 195x30, the icon at ((195-150)/2-5, (30-20)/2) = (17, 5)
 			// and the text at x = 17+20+5 = 42.
-			int num4 = (int)(image.Width + sizeF.Width) + num2;
-			int num5 = ((!((double)sizeF.Height > image.Height)) ? image.Height : ((int)sizeF.Height)) + num;
-			Point point = new Point((num4 - (int)sizeF.Width) / 2 - num3, (num5 - image.Height) / 2);
-			Graphics graphics2 = null;
-			Image image2 = new Bitmap(num4, num5);
-			graphics2 = Graphics.FromImage(image2);
-			SizeF sizeF2 = graphics2.MeasureString(text, Indexfont);
-			Console.WriteLine("szStr = {0},_draw_szStr = {1}", sizeF, sizeF2);
+			int imgWidth = (int)(image.Width + sizeF.Width) + widthPadding;
+			int imgHeight = ((!((double)sizeF.Height > image.Height)) ? image.Height : ((int)sizeF.Height)) + heightPadding;
+			Point point = new Point((imgWidth - (int)sizeF.Width) / 2 - iconGap, (imgHeight - image.Height) / 2);
+			Graphics imgGraphics = null;
+			Image indexImg = new Bitmap(imgWidth, imgHeight);
+			imgGraphics = Graphics.FromImage(indexImg);
+			SizeF drawnTextSize = imgGraphics.MeasureString(text, Indexfont);
+			Console.WriteLine("szStr = {0},_draw_szStr = {1}", sizeF, drawnTextSize);
 			Brush brush = new SolidBrush(BackColor);
 			if (isEllipse)
 			{
-				DrawBackImage(graphics2, brush, num4, num5);
+				DrawBackImage(imgGraphics, brush, imgWidth, imgHeight);
 			}
 			else
 			{
-				graphics2.FillRectangle(brush, 0, 0, image2.Width, image2.Height);
+				imgGraphics.FillRectangle(brush, 0, 0, indexImg.Width, indexImg.Height);
 			}
-			graphics2.DrawImage(image, point);
-			graphics2.DrawString(text, Indexfont, textbrush, point.X + image.Width + num3, point.Y);
+			imgGraphics.DrawImage(image, point);
+			imgGraphics.DrawString(text, Indexfont, textbrush, point.X + image.Width + iconGap, point.Y);
 			brush.Dispose();
-			return image2;
+			return indexImg;
 		}
 
 		public void DrawBackImage(Graphics _drawGraphics, Brush brush, int width, int height)

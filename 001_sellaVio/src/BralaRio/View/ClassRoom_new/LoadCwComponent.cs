@@ -812,11 +812,11 @@ namespace YxFudao_PC.View.ClassRoom_new
                     if (selectedbt != null && selectedbt.Name == bt.Name)
                     {
                         bt.ForeColor = Color.FromArgb(29, 174, 248);
-                        int num = StringUtility.ToInt32Default(selectedbt.Name.Replace("btn_", ""), 60);
+                        int percent = StringUtility.ToInt32Default(selectedbt.Name.Replace("btn_", ""), 60);
                         // The scale comes from the button name, so "btn_70" gives 0.7. A name that
                         // does not parse falls back to 60, which gives 0.6. The 100% button is
                         // stored as 0.99, so a chosen scale never equals exactly 1.
-                        _imgXShowScale = num * 1.0 / 100;
+                        _imgXShowScale = percent * 1.0 / 100;
                         if (_imgXShowScale == 1)
                         {
                             _imgXShowScale = 0.99;

@@ -288,18 +288,18 @@ namespace YxFudao_PC.View.ClassRoom_new
 
         private void checkBox_CheckedChanged(object sender, EventArgs e)
         {
-            int num = 0;
+            int checkedCount = 0;
             foreach (Object ck in this.panel_fudaoErrorInfo.Controls)
             {
                 CheckBox box = (CheckBox)ck;
                 if (box.Checked)
                 {
-                    num++;
+                    checkedCount++;
                 }
             }
             // At two ticks the unticked boxes are disabled so a third cannot be chosen. The ticked
             // ones stay enabled so they can be cleared. Any other count re-enables all of them.
-            if (num == 2)
+            if (checkedCount == 2)
             {
                 foreach (Object ck in this.panel_fudaoErrorInfo.Controls)
                 {
