@@ -52,9 +52,7 @@ namespace YxFudao_PC.GaldaNo
             {
                 return null;
             }
-            var Auth = AuthOp as Gate.Auth;
-
-            byte[] bodyBytes = ProtobufHelper.objectToBytes<Gate.Auth>(Auth);
+            byte[] bodyBytes = ProtobufHelper.objectToBytes<Gate.Auth>(AuthOp);
 
             GateServiceCommand cmd =
                 new GateServiceCommand(Gate.Group.GROUP_SERVER, Gate.Type.SERVER_TYPE_AUTH) { GateCmdBodyBytes = bodyBytes };

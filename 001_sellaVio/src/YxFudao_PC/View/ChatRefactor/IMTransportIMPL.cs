@@ -144,8 +144,7 @@ namespace YxFudao_PC.View.ChatRefactor
                 {
                     foreach (Im.MsgItem item in msg.Items)
                     {
-                        Im.MsgItem msg1 = item;
-                        sendRead(msg1);
+                        sendRead(item);
                     }
                 }
             }

@@ -910,9 +910,8 @@ namespace YxFudao_PC.View.ClassRoom_new
         {
             if (targetimage == null)
                 return;
-            Image tmp = targetimage;
-            Size siznew = new Size(tmp.Width, tmp.Height);
-            Image img = YxFudao_PC.UtilityHelper.ImageHelper.ResizeImage(tmp, siznew);
+            Size siznew = new Size(targetimage.Width, targetimage.Height);
+            Image img = YxFudao_PC.UtilityHelper.ImageHelper.ResizeImage(targetimage, siznew);
             DateTime now = new DateTime();
             int dataId = now.Millisecond;
             SyncCompressImage insimg = new SyncCompressImage();

@@ -114,8 +114,7 @@ namespace YxFudao_PC.View.ClassRoom_new
                 }
                 // The star count is not range-checked. A score of 0 or less greys every star, and
                 // a score above 5 lights all five.
-                int num = tea.judgementScore;
-                setCurrentStarNum(num);
+                setCurrentStarNum(tea.judgementScore);
             };
             worker.RunWorkerAsync();
         }
