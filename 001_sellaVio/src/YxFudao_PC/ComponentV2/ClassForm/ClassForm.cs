@@ -36,10 +36,10 @@ namespace YxFudao_PC.ComponentV2.ClassForm
         {
             // classData must be an object[] whose [0] is a boxed int (0 = old UI, 1 = new UI; both
             // open the board of the one class core) and whose [1] is its JoinRoomResult. Any other
-            // version leaves panelBody empty, but flag is still stored.
+            // version leaves panelBody empty, but uiVersion is still stored.
             var offlineRoomInfo = classData as object[];
             int version = (int)offlineRoomInfo[0];
-            // flag is read again by btn_uploadLog_MouseClick to pick the matching feedback form.
+            // uiVersion is read again by btn_uploadLog_MouseClick to pick the matching feedback form.
             this.flag = version;
             setTitle(version);
             if (version == 0 || version == 1)
@@ -89,10 +89,10 @@ namespace YxFudao_PC.ComponentV2.ClassForm
 
         #endregion
 
-        private void setTitle(int flag)
+        private void setTitle(int uiVersion)
         {
             // Only 0 selects the old inner version. Every other value shows the new one.
-            string version = flag == 0 ? VersionHelper.Instance.InnerOldVersion : VersionHelper.Instance.InnerNewVersion;
+            string version = uiVersion == 0 ? VersionHelper.Instance.InnerOldVersion : VersionHelper.Instance.InnerNewVersion;
             this.lbl_Version.Text = string.Format("好分数辅导 V{0}{1}-{2}", Utility.GetAppVersion(), Global.IsTestEnv() ? "-测试环境" : "", version);
         }
 
