@@ -34,7 +34,7 @@ namespace YxFudao_PC.GaldaNo
 
             // The total must equal the body length plus the 8 header bytes. Partial or
             // concatenated frames are dropped.
-            if (byteArray.Length != bodyLength + 8) return;
+            if (byteArray.Length != bodyLength + YxGateAttribute.CMD_HEAD_LENGTH) return;
 
 
             GateCmdServer = (Gen.Service)byteArray[0];
