@@ -400,9 +400,9 @@ namespace YxFudao.Tests
         }
     }
 
-    // ---- 002: the formula renderer's mends of issue 33 (bar, right-to-left spans, line breaks)
+    // ---- 002: the formula renderer's layout (bar, right-to-left spans, line breaks)
     [Collection("backend")]
-    public class QuaberiaMendTestsA
+    public class FormulaLayoutTests
     {
         // Lays a MathML formula out as MathMLFormula.drawFormula does, with the fonts JobTests uses (loaded once per run).
         private static quaberia.HO Layout(string mathml)
@@ -464,9 +464,9 @@ namespace YxFudao.Tests
         }
     }
 
-    // ---- 002: issue 33's mends in the formula library (arrays, OMML namespaces, maction, font lookup)
+    // ---- 002: the formula library's conversions and lookups (arrays, OMML namespaces, maction, font lookup)
     [Collection("backend")]
-    public class QuaberiaMendTestsB
+    public class FormulaConversionTests
     {
         // a hang shows as a failure, not as a test run that never ends
         private static T Within<T>(Func<T> work)
@@ -517,18 +517,18 @@ namespace YxFudao.Tests
         }
     }
 
-    // Issue 33, part C: the message hub that the classroom's panels talk through, and the page
-    // preload of the courseware opened in class.
+    // The message hub that the classroom's panels talk through, and the page preload of the courseware
+    // opened in class.
     [Collection("backend")]
-    public class ClassroomMendTestsC
+    public class MessageHubAndPagePreloadTests
     {
         private class Once : IUIMessageHandler
         {
             public int Got;
             private readonly bool leaves;
             public Once(bool leaves) { this.leaves = leaves; }
-            public bool IsInterestEvent(string eventname) { return eventname == "MendC_Once"; }
-            public string GetHandlerName() { return "MendC_" + GetHashCode(); }
+            public bool IsInterestEvent(string eventname) { return eventname == "HubTest_Once"; }
+            public string GetHandlerName() { return "HubTest_" + GetHashCode(); }
             public void HandleMessage(string eventname, object data = null, CallBackDlg callback = null)
             {
                 Interlocked.Increment(ref Got);
@@ -545,7 +545,7 @@ namespace YxFudao.Tests
             UIMessageDisptcher.Instance.RegisterMessageHandler(next);
             try
             {
-                UIMessageDisptcher.Instance.PushMessage("MendC_Once", 1);
+                UIMessageDisptcher.Instance.PushMessage("HubTest_Once", 1);
                 Assert.True(Ui.Until(() => first.Got == 1, 3000));
                 Assert.True(Ui.Until(() => next.Got == 1, 3000));
             }
@@ -596,7 +596,7 @@ namespace YxFudao.Tests
 
     // The classroom tool layer (004 DrawBoardTools): its right panel and the screenshot selection.
     [Collection("backend")]
-    public class DrawBoardToolMendTestsD
+    public class DrawBoardToolTests
     {
         [Fact]
         public void RightPanel_ATeachersResourcePanelHidesWhenThePreviewCloses()
@@ -641,12 +641,12 @@ namespace YxFudao.Tests
         }
     }
 
-    // ---- 005-006: the classroom core's mends (issue 33, part E)
+    // ---- 005-006: the classroom core (QoS reporter, teacher's cover)
     [Collection("backend")]
-    public class CoreMendTestsE
+    public class ClassroomCoreTests
     {
         private readonly Backend backend;
-        public CoreMendTestsE(Backend backend) { this.backend = backend; }
+        public ClassroomCoreTests(Backend backend) { this.backend = backend; }
 
         private class Uploads : FenvaTix.Core.IFileUploader
         {
