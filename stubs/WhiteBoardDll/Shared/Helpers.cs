@@ -338,7 +338,7 @@ namespace WhiteBoardDll
                 }
                 using (EncoderParameters ps = new EncoderParameters(1))
                 {
-                    ps.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)Math.Max(0, Math.Min(100, quality)));
+                    ps.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, Math.Max(0, Math.Min(100, quality)));
                     img.Save(dstPath, jpeg, ps);
                 }
                 return true;
