@@ -157,7 +157,8 @@ namespace YxFudao.Tests
         public void LoadingOverlay_TwoListsLoadingAtOnce_EachShownOverlayIsClosed()
         {
             // ucResource reloads two lists at once, each list's worker showing and closing the one overlay
-            Control ui = Ui.Start();
+            Session.InitCore();
+            Control ui = Session.Core; // the domain's one UI thread, as the program's: another message loop would take the X events a scroll on the core's thread waits for
             var host = (Form)ui.Invoke(new Func<Form>(() => { var f = new Form(); var h = f.Handle; return f; }));
             var go = new Barrier(2);
             var other = System.Threading.Tasks.Task.Run(() => { go.SignalAndWait(); return FrmLoading.Instance; });
@@ -182,7 +183,8 @@ namespace YxFudao.Tests
             Session.Login("teacher1", "teacher123", UserType.teacher);
             string file = System.IO.Path.Combine(Backend.Temp, Guid.NewGuid() + ".jpeg");
             using (var bmp = new System.Drawing.Bitmap(20, 10)) bmp.Save(file, System.Drawing.Imaging.ImageFormat.Jpeg);
-            Control ui = Ui.Start();
+            Session.InitCore();
+            Control ui = Session.Core;
             var type = (int)ui.Invoke(new Func<int>(() =>
             {
                 using (var dialog = new YxFudao_PC.View.MultiInfoEdition(YxFudao_PC.View.ResourceMain.OpResourceForm.Preview))
@@ -199,7 +201,8 @@ namespace YxFudao.Tests
         public void QuestionPanel_AnotherAnswerThatFailsToLoad_ShowsTheFailureText()
         {
             // the question panel's 换一个答案: the worker fetching the other answer's picture fails (e.g. no network)
-            Control ui = Ui.Start();
+            Session.InitCore();
+            Control ui = Session.Core;
             var text = (string)ui.Invoke(new Func<string>(() =>
             {
                 using (var panel = new YxFudao_PC.View.LessonImgDetailItemControl())
@@ -217,7 +220,8 @@ namespace YxFudao.Tests
         public void UpgradeDialog_CloseWhileDownloading_KeepsTheDialog_AfterTheDownloadItCloses()
         {
             // the class table's upgrade dialog: 立即升级 starts the download; closing then only warns, until the download ends
-            Control ui = Ui.Start();
+            Session.InitCore();
+            Control ui = Session.Core;
             var closed = (bool[])ui.Invoke(new Func<bool[]>(() =>
             {
                 var dialog = new YxFudao_PC.View.FrmUpgrade();
