@@ -38,7 +38,7 @@ namespace quaberia
 		//          the configuration
 		//@return the Object component.
 		//
-		public static Z Parse(string mathML, QJ config)
+		public static MathMLElement Parse(string mathML, QJ config)
 		{
 			RJ context = new RJ();
 			context.nJ(config);
@@ -58,16 +58,16 @@ namespace quaberia
 		//          the context needed to convert to Object component
 		//@return the Object component.
 		//
-		public static Z Parse(string mathML, QJ config, RJ initContext)
+		public static MathMLElement Parse(string mathML, QJ config, RJ initContext)
 		{
 			A api = new A(config);
-			Z parsed = api.Parse(mathML);
-			if (parsed is Y)
+			MathMLElement parsed = api.Parse(mathML);
+			if (parsed is MathElement)
 			{
 				parsed.hv(initContext);
 				return parsed;
 			}
-			Y top = new Y(null);
+			MathElement top = new MathElement(null);
 			top.Sw(parsed.Rw());
 			top.sv(parsed);
 			top.hv(initContext);
@@ -82,7 +82,7 @@ namespace quaberia
 		//          the MathML String
 		//@return the Object component.
 		//
-		private Z Parse(string mathML)
+		private MathMLElement Parse(string mathML)
 		{
 			HN.paa = false;
 			HN.qaa = false;
@@ -98,11 +98,11 @@ namespace quaberia
 		//
 		//@return the object Component.
 		//
-		private Z Parse2(HN xml)
+		private MathMLElement Parse2(HN xml)
 		{
 			ZI normalizer = new ZI(config);
 			xml = normalizer.bG(xml);
-			Z ret = Translate(xml, null);
+			MathMLElement ret = Translate(xml, null);
 
 			return ret;
 		}
@@ -117,10 +117,10 @@ namespace quaberia
 		//          the parent of the object to build.
 		//@return the object built, or null if the element is not supported.
 		//
-		private Z Translate(HN xml, Z parent)
+		private MathMLElement Translate(HN xml, MathMLElement parent)
 		{
 
-			Z current = null;
+			MathMLElement current = null;
 
 			string name = xml.localName();
 			if (name == null)
@@ -250,7 +250,7 @@ namespace quaberia
 				}
 				else if (name.Equals("mprescripts"))
 				{
-					current = new KA(parent);
+					current = new PrescriptsElement(parent);
 				}
 				else if (name.Equals("mtable"))
 				{
@@ -306,7 +306,7 @@ namespace quaberia
 				}
 				else if (name.Equals("none"))
 				{
-					current = new FA(parent);
+					current = new NoneElement(parent);
 				}
 				else if (name.Equals("maction"))
 				{
@@ -347,7 +347,7 @@ namespace quaberia
 			}
 			return text;
 		}
-		private YA buildStyle(HN xml, Z parent)
+		private YA buildStyle(HN xml, MathMLElement parent)
 		{
 
 			YA style = new YA();
@@ -728,7 +728,7 @@ namespace quaberia
 		//@param box
 		//          the RWidget
 		//
-		private void AddAttributeIDStyleClass(HN xml, Z box)
+		private void AddAttributeIDStyleClass(HN xml, MathMLElement box)
 		{
 			number(xml, box);
 
@@ -741,9 +741,9 @@ namespace quaberia
 			styleExtended(xml, box);
 		}
 
-		private void styleExtended(HN xml, Z box)
+		private void styleExtended(HN xml, MathMLElement box)
 		{
-			Z target = box;
+			MathMLElement target = box;
 			YA style = target.Rw();
 			if (xml.JX("border").Length > 0)
 			{
@@ -804,7 +804,7 @@ namespace quaberia
 		//@param box
 		//          the RWidget
 		//
-		private void number(HN xml, Z box)
+		private void number(HN xml, MathMLElement box)
 		{
 
 			//"id"
@@ -865,7 +865,7 @@ namespace quaberia
 		//@param box
 		//          the RWidget
 		//
-		private void simplifiedFontAttributes(HN xml, Z box)
+		private void simplifiedFontAttributes(HN xml, MathMLElement box)
 		{
 			//"fontfamily"
 			if (xml.JX("fontfamily").Length > 0)
@@ -900,7 +900,7 @@ namespace quaberia
 		//@param box
 		//          the RWidget
 		//
-		public static void sizeAndStyle(string s, Z box)
+		public static void sizeAndStyle(string s, MathMLElement box)
 		{
 			if (s == null)
 			{
@@ -928,7 +928,7 @@ namespace quaberia
 				}
 			}
 
-			Z target = box;
+			MathMLElement target = box;
 
 			for (int j = 0; j < parts.Length; j++)
 			{
@@ -1094,7 +1094,7 @@ namespace quaberia
 		//@param box
 		//          the RWidget
 		//
-		private void color(HN xml, Z box)
+		private void color(HN xml, MathMLElement box)
 		{
 			if (xml.JX("mathvariant").Length > 0)
 			{
@@ -1121,9 +1121,9 @@ namespace quaberia
 		//          the parent of the object to build.
 		//@return the object built.
 		//
-		private Z BuildMath(HN xml, Z parent)
+		private MathMLElement BuildMath(HN xml, MathMLElement parent)
 		{
-			Y root = new Y(parent);
+			MathElement root = new MathElement(parent);
 
 			root.Sw(buildStyle(xml, root));
 
@@ -1152,9 +1152,9 @@ namespace quaberia
 			return root;
 		}
 
-		private Z BuildMStyle(HN xml, Z parent)
+		private MathMLElement BuildMStyle(HN xml, MathMLElement parent)
 		{
-			XA root = new XA(parent);
+			StyleElement root = new StyleElement(parent);
 
 			root.Sw(buildStyle(xml, parent));
 
@@ -1163,11 +1163,11 @@ namespace quaberia
 			return root;
 		}
 
-		private void translateChildren(HN xml, Z parent)
+		private void translateChildren(HN xml, MathMLElement parent)
 		{
 			for (int i = 0; i < xml.mZ().Length; i++)
 			{
-				R ret = Translate(xml.mZ()[i], parent);
+				IMathMLNode ret = Translate(xml.mZ()[i], parent);
 				if (ret != null)
 				{
 					parent.sv(ret);
@@ -1175,9 +1175,9 @@ namespace quaberia
 			}
 		}
 
-		private Z BuildMGlyph(HN xml, Z parent)
+		private MathMLElement BuildMGlyph(HN xml, MathMLElement parent)
 		{
-			V glyph = new V(parent);
+			GlyphElement glyph = new GlyphElement(parent);
 
 			if (xml.JX("src").Length > 0)
 			{
@@ -1206,34 +1206,34 @@ namespace quaberia
 			return glyph;
 		}
 
-		private Z BuildMI(HN xml, Z parent)
+		private MathMLElement BuildMI(HN xml, MathMLElement parent)
 		{
 
-			W identifier = new W(parent);
+			IdentifierElement identifier = new IdentifierElement(parent);
 
 			return identifier;
 		}
 
-		private Z BuildMN(HN xml, Z parent)
+		private MathMLElement BuildMN(HN xml, MathMLElement parent)
 		{
 
-			EA number = new EA(parent);
+			NumberElement number = new NumberElement(parent);
 
 			return number;
 		}
 
-		private Z BuildMText(HN xml, Z parent)
+		private MathMLElement BuildMText(HN xml, MathMLElement parent)
 		{
 
-			DB text = new DB(parent);
+			TextElement text = new TextElement(parent);
 
 			return text;
 		}
 
-		private Z BuildMS(HN xml, Z parent)
+		private MathMLElement BuildMS(HN xml, MathMLElement parent)
 		{
 
-			OA literal = new OA(parent);
+			StringLiteralElement literal = new StringLiteralElement(parent);
 
 
 			YA style = literal.Rw();
@@ -1269,10 +1269,10 @@ namespace quaberia
 			return literal;
 		}
 
-		private Z BuildMO(HN xml, Z parent)
+		private MathMLElement BuildMO(HN xml, MathMLElement parent)
 		{
 
-			GA op = new GA(parent);
+			OperatorElement op = new OperatorElement(parent);
 
 			YA style = op.Rw();
 			if (xml.JX("form").Length > 0)
@@ -1406,7 +1406,7 @@ namespace quaberia
 			return op;
 		}
 
-		private void applyLineBreakAttributes(HN xml, X box)
+		private void applyLineBreakAttributes(HN xml, BreakableTokenElement box)
 		{
 			YA style = box.Rw();
 			if (xml.JX("linebreak").Length > 0)
@@ -1507,7 +1507,7 @@ namespace quaberia
 			}
 		}
 
-		private Z BuildText(HN xml, Z parent)
+		private MathMLElement BuildText(HN xml, MathMLElement parent)
 		{
 
 			string s = readText(xml);
@@ -1515,19 +1515,19 @@ namespace quaberia
 			{
 				return null;
 			}
-			if (parent is GB)
+			if (parent is TokenElement)
 			{
-				FB text = new FB(parent);
+				TextNode text = new TextNode(parent);
 				text.cD(s);
 				return text;
 			}
 			return null;
 		}
 
-		private Z BuildMSpace(HN xml, Z parent)
+		private MathMLElement BuildMSpace(HN xml, MathMLElement parent)
 		{
 
-			TA s = new TA(parent);
+			SpaceElement s = new SpaceElement(parent);
 			YA style = s.Rw();
 			if (xml.JX("width").Length > 0)
 			{
@@ -1572,15 +1572,15 @@ namespace quaberia
 			return s;
 		}
 
-		private Z BuildMRow(HN xml, Z parent)
+		private MathMLElement BuildMRow(HN xml, MathMLElement parent)
 		{
 
-			MA row = new MA(parent);
+			RowElement row = new RowElement(parent);
 			applyRowAttributes(xml, row);
 			return row;
 		}
 
-		private void applyRowAttributes(HN xml, MA box)
+		private void applyRowAttributes(HN xml, RowElement box)
 		{
 			YA style = box.Rw();
 			if (xml.JX("rowalign").Length > 0)
@@ -1619,10 +1619,10 @@ namespace quaberia
 			}
 		}
 
-		private Z BuildMFrac(HN xml, Z parent)
+		private MathMLElement BuildMFrac(HN xml, MathMLElement parent)
 		{
 
-			U fraction = new U(parent);
+			FractionElement fraction = new FractionElement(parent);
 
 			YA style = fraction.Rw();
 			if (xml.JX("linethickness").Length > 0)
@@ -1687,10 +1687,10 @@ namespace quaberia
 			return fraction;
 		}
 
-		private Z BuildMSqrt(HN xml, Z parent)
+		private MathMLElement BuildMSqrt(HN xml, MathMLElement parent)
 		{
 
-			UA sqrt = new UA(parent);
+			SquareRootElement sqrt = new SquareRootElement(parent);
 
 			applyRowAttributes(xml, sqrt);
 
@@ -1727,10 +1727,10 @@ namespace quaberia
 			return sqrt;
 		}
 
-		private Z BuildMRoot(HN xml, Z parent)
+		private MathMLElement BuildMRoot(HN xml, MathMLElement parent)
 		{
 
-			LA root = new LA(parent);
+			RootElement root = new RootElement(parent);
 
 			if (xml.JX("closed").Length > 0)
 			{
@@ -1765,19 +1765,19 @@ namespace quaberia
 			return root;
 		}
 
-		private Z BuildMError(HN xml, Z parent)
+		private MathMLElement BuildMError(HN xml, MathMLElement parent)
 		{
 
-			S error = new S(parent);
+			ErrorElement error = new ErrorElement(parent);
 			error.Cv("mathcolor", config.mI());
 			applyRowAttributes(xml, error);
 			return error;
 		}
 
-		private Z BuildMPadded(HN xml, Z parent)
+		private MathMLElement BuildMPadded(HN xml, MathMLElement parent)
 		{
 
-			IA padded = new IA(parent);
+			PaddedElement padded = new PaddedElement(parent);
 
 			YA style = padded.Rw();
 			if (xml.JX("width").Length > 0)
@@ -1830,19 +1830,19 @@ namespace quaberia
 			return padded;
 		}
 
-		private Z BuildMPhantom(HN xml, Z parent)
+		private MathMLElement BuildMPhantom(HN xml, MathMLElement parent)
 		{
 
-			JA phantom = new JA(parent);
+			PhantomElement phantom = new PhantomElement(parent);
 
 			applyRowAttributes(xml, phantom);
 
 			return phantom;
 		}
 
-		private Z BuildMFenced(HN xml, Z parent)
+		private MathMLElement BuildMFenced(HN xml, MathMLElement parent)
 		{
-			T fenced = new T(parent);
+			FencedElement fenced = new FencedElement(parent);
 
 
 			YA style = fenced.Rw();
@@ -1896,9 +1896,9 @@ namespace quaberia
 			return fenced;
 		}
 
-		private Z BuildMEnclose(HN xml, Z parent)
+		private MathMLElement BuildMEnclose(HN xml, MathMLElement parent)
 		{
-			AA enclose = new AA(parent);
+			EncloseElement enclose = new EncloseElement(parent);
 
 			YA style = enclose.Rw();
 
@@ -1962,10 +1962,10 @@ namespace quaberia
 			return enclose;
 		}
 
-		private Z BuildMSub(HN xml, Z parent)
+		private MathMLElement BuildMSub(HN xml, MathMLElement parent)
 		{
 
-			ZA sub = new ZA(parent);
+			SubscriptElement sub = new SubscriptElement(parent);
 
 			YA style = sub.Rw();
 			if (xml.JX("subscriptshift").Length > 0)
@@ -1982,10 +1982,10 @@ namespace quaberia
 			return sub;
 		}
 
-		private Z BuildMSup(HN xml, Z parent)
+		private MathMLElement BuildMSup(HN xml, MathMLElement parent)
 		{
 
-			BB sup = new BB(parent);
+			SuperscriptElement sup = new SuperscriptElement(parent);
 
 			YA style = sup.Rw();
 			if (xml.JX("superscriptshift").Length > 0)
@@ -2001,10 +2001,10 @@ namespace quaberia
 			return sup;
 		}
 
-		private Z BuildMSubsup(HN xml, Z parent)
+		private MathMLElement BuildMSubsup(HN xml, MathMLElement parent)
 		{
 
-			AB subsup = new AB(parent);
+			SubSuperscriptElement subsup = new SubSuperscriptElement(parent);
 
 			YA style = subsup.Rw();
 			if (xml.JX("subscriptshift").Length > 0)
@@ -2032,10 +2032,10 @@ namespace quaberia
 			return subsup;
 		}
 
-		private Z BuildMUnder(HN xml, Z parent)
+		private MathMLElement BuildMUnder(HN xml, MathMLElement parent)
 		{
 
-			JB under = new JB(parent);
+			UnderElement under = new UnderElement(parent);
 
 			YA style = under.Rw();
 			if (xml.JX("accentunder").Length > 0)
@@ -2067,10 +2067,10 @@ namespace quaberia
 			return under;
 		}
 
-		private Z BuildMOver(HN xml, Z parent)
+		private MathMLElement BuildMOver(HN xml, MathMLElement parent)
 		{
 
-			HA over = new HA(parent);
+			OverElement over = new OverElement(parent);
 
 			YA style = over.Rw();
 			if (xml.JX("accent").Length > 0)
@@ -2103,10 +2103,10 @@ namespace quaberia
 			return over;
 		}
 
-		private Z BuildMUnderOver(HN xml, Z parent)
+		private MathMLElement BuildMUnderOver(HN xml, MathMLElement parent)
 		{
 
-			KB underOver = new KB(parent);
+			UnderOverElement underOver = new UnderOverElement(parent);
 
 			YA style = underOver.Rw();
 			if (xml.JX("accent").Length > 0)
@@ -2157,10 +2157,10 @@ namespace quaberia
 			return underOver;
 		}
 
-		private Z BuildMMultiscript(HN xml, Z parent)
+		private MathMLElement BuildMMultiscript(HN xml, MathMLElement parent)
 		{
 
-			CA multiscripts = new CA(parent);
+			MultiscriptsElement multiscripts = new MultiscriptsElement(parent);
 
 			YA style = multiscripts.Rw();
 			if (xml.JX("subscriptshift").Length > 0)
@@ -2186,10 +2186,10 @@ namespace quaberia
 			return multiscripts;
 		}
 
-		private Z BuildMTable(HN xml, Z parent)
+		private MathMLElement BuildMTable(HN xml, MathMLElement parent)
 		{
 
-			CB table = new CB(parent);
+			TableElement table = new TableElement(parent);
 
 			YA style = table.Rw();
 			if (xml.JX("align").Length > 0)
@@ -2463,25 +2463,25 @@ namespace quaberia
 			return table;
 		}
 
-		private Z BuildMTr(HN xml, Z parent)
+		private MathMLElement BuildMTr(HN xml, MathMLElement parent)
 		{
 
-			HB row = new HB(parent);
+			TableRowElement row = new TableRowElement(parent);
 
 			applyTableRowAttributes(row, xml, parent);
 			return row;
 		}
 
-		private Z BuildMLabeledTr(HN xml, Z parent)
+		private MathMLElement BuildMLabeledTr(HN xml, MathMLElement parent)
 		{
 
-			IB row = new IB(parent);
+			LabeledRowElement row = new LabeledRowElement(parent);
 
 			applyTableRowAttributes(row, xml, parent);
 			return row;
 		}
 
-		private void applyTableRowAttributes(HB row, HN xml, Z parent)
+		private void applyTableRowAttributes(TableRowElement row, HN xml, MathMLElement parent)
 		{
 			if (xml.JX("rowalign").Length > 0)
 			{
@@ -2500,9 +2500,9 @@ namespace quaberia
 			}
 		}
 
-		private Z BuildMTd(HN xml, Z parent)
+		private MathMLElement BuildMTd(HN xml, MathMLElement parent)
 		{
-			EB cell = new EB(parent);
+			TableCellElement cell = new TableCellElement(parent);
 			YA style = cell.Rw();
 
 			if (xml.JX("rowalign").Length > 0)
@@ -2539,9 +2539,9 @@ namespace quaberia
 			return cell;
 		}
 
-		private Z BuildMAlignMark(HN xml, Z parent)
+		private MathMLElement BuildMAlignMark(HN xml, MathMLElement parent)
 		{
-			Q mark = new Q(parent);
+			AlignMarkElement mark = new AlignMarkElement(parent);
 			YA style = mark.Rw();
 			if (xml.JX("edge").Length > 0)
 			{
@@ -2554,9 +2554,9 @@ namespace quaberia
 			return mark;
 		}
 
-		private Z BuildMAlignGroup(HN xml, Z parent)
+		private MathMLElement BuildMAlignGroup(HN xml, MathMLElement parent)
 		{
-			P group = new P(parent);
+			AlignGroupElement group = new AlignGroupElement(parent);
 
 			YA style = group.Rw();
 			if (xml.JX("groupalign").Length > 0)
@@ -2571,10 +2571,10 @@ namespace quaberia
 			return group;
 		}
 
-		private Z BuildMStack(HN xml, Z parent)
+		private MathMLElement BuildMStack(HN xml, MathMLElement parent)
 		{
 
-			WA stack = new WA(parent);
+			StackElement stack = new StackElement(parent);
 
 			YA style = stack.Rw();
 			if (xml.JX("align").Length > 0)
@@ -2635,10 +2635,10 @@ namespace quaberia
 			return stack;
 		}
 
-		private Z BuildMLongDiv(HN xml, Z parent)
+		private MathMLElement BuildMLongDiv(HN xml, MathMLElement parent)
 		{
 
-			BA longDiv = new BA(parent);
+			LongDivisionElement longDiv = new LongDivisionElement(parent);
 
 			YA style = longDiv.Rw();
 			if (xml.JX("align").Length > 0)
@@ -2707,10 +2707,10 @@ namespace quaberia
 			return longDiv;
 		}
 
-		private Z BuildMsGroup(HN xml, Z parent)
+		private MathMLElement BuildMsGroup(HN xml, MathMLElement parent)
 		{
 
-			RA group = new RA(parent);
+			StackGroupElement group = new StackGroupElement(parent);
 			if (xml.JX("position").Length > 0)
 			{
 				group.Fz((int) M.dv(xml.JX("position"), 0.0));
@@ -2723,10 +2723,10 @@ namespace quaberia
 			return group;
 		}
 
-		private Z BuildMsRow(HN xml, Z parent)
+		private MathMLElement BuildMsRow(HN xml, MathMLElement parent)
 		{
 
-			VA row = new VA(parent);
+			StackRowElement row = new StackRowElement(parent);
 			if (xml.JX("position").Length > 0)
 			{
 				row.Fz((int) M.dv(xml.JX("position"), 0.0));
@@ -2734,10 +2734,10 @@ namespace quaberia
 			return row;
 		}
 
-		private Z BuildMsCarries(HN xml, Z parent)
+		private MathMLElement BuildMsCarries(HN xml, MathMLElement parent)
 		{
 
-			PA carries = new PA(parent);
+			CarriesElement carries = new CarriesElement(parent);
 
 			YA style = carries.Rw();
 			if (xml.JX("position").Length > 0)
@@ -2797,10 +2797,10 @@ namespace quaberia
 			return carries;
 		}
 
-		private Z BuildMsCarry(HN xml, Z parent)
+		private MathMLElement BuildMsCarry(HN xml, MathMLElement parent)
 		{
 
-			QA carry = new QA(parent);
+			CarryElement carry = new CarryElement(parent);
 			if (xml.JX("location").Length > 0)
 			{
 				carry.vz(xml.JX("location"));
@@ -2820,10 +2820,10 @@ namespace quaberia
 			return carry;
 		}
 
-		private Z BuildMsLine(HN xml, Z parent)
+		private MathMLElement BuildMsLine(HN xml, MathMLElement parent)
 		{
 
-			SA line = new SA(parent);
+			StackLineElement line = new StackLineElement(parent);
 			YA style = line.Rw();
 			if (xml.JX("position").Length > 0)
 			{
@@ -2868,10 +2868,10 @@ namespace quaberia
 			return line;
 		}
 
-		private Z BuildMAction(HN xml, Z parent)
+		private MathMLElement BuildMAction(HN xml, MathMLElement parent)
 		{
 
-			O action = new O(parent);
+			ActionElement action = new ActionElement(parent);
 			if (xml.JX("actiontype").Length > 0)
 			{
 				action.jv(xml.JX("actiontype"));
@@ -2883,11 +2883,11 @@ namespace quaberia
 			return action;
 		}
 
-		public static GA kr(Z parent, string content)
+		public static OperatorElement kr(MathMLElement parent, string content)
 		{
-			GA ret = new GA(parent);
+			OperatorElement ret = new OperatorElement(parent);
 			inheritStyle(ret, parent);
-			FB text = new FB(parent);
+			TextNode text = new TextNode(parent);
 			text.cD(content);
 			inheritStyle(text, parent);
 			ret.sv(text);
@@ -2895,11 +2895,11 @@ namespace quaberia
 			return ret;
 		}
 
-		public static DB CreateTextBox(Z parent, string content)
+		public static TextElement CreateTextBox(MathMLElement parent, string content)
 		{
-			DB ret = new DB(parent);
+			TextElement ret = new TextElement(parent);
 			inheritStyle(ret, parent);
-			FB text = new FB(parent);
+			TextNode text = new TextNode(parent);
 			text.cD(content);
 			inheritStyle(text, parent);
 			ret.sv(text);
@@ -2907,7 +2907,7 @@ namespace quaberia
 			return ret;
 		}
 
-		public static FB mr(Z parent, string content)
+		public static TextNode mr(MathMLElement parent, string content)
 		{
 			if (content == null)
 			{
@@ -2920,7 +2920,7 @@ namespace quaberia
 				return null;
 			}
 
-			FB text = new FB(parent);
+			TextNode text = new TextNode(parent);
 			text.cD(content);
 			inheritStyle(text, parent);
 			text.hv(parent.Tw());
@@ -2928,7 +2928,7 @@ namespace quaberia
 			return text;
 		}
 
-		private static void inheritStyle(Z target, Z source)
+		private static void inheritStyle(MathMLElement target, MathMLElement source)
 		{
 			target.Tw().sA(source.Tw().rA());
 			target.Tw().Vz(source.Tw().oI());

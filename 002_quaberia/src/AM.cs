@@ -10,7 +10,7 @@ namespace quaberia
 		/// <summary>
 		/// Wraps the base rendering of the node in \phantom, after passing it through WJ.eL.
 		/// </summary>
-		public override string jP(Z node, DN context)
+		public override string jP(MathMLElement node, DN context)
 		{
 			string str = base.jP(node, context);
 			str = WJ.eL(str);

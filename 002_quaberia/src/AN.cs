@@ -37,12 +37,12 @@ namespace quaberia
 			text = WJ.fL(text, "&", "&amp;");
 			text = I.hu(text);
 			QJ settings = new QJ();
-			Z root = A.Parse(text, settings);
+			MathMLElement root = A.Parse(text, settings);
 			return doConvert(root);
 		}
 
 
-		public static string doConvert(Z root)
+		public static string doConvert(MathMLElement root)
 		{
 			int nest = 0;
 			CN wmlmathns = new CN();
@@ -56,195 +56,195 @@ namespace quaberia
 		/// tested before T, so a T that is also an MA goes to DM. Unknown nodes yield an empty
 		/// string.
 		/// </summary>
-		public static string pr(Z node, int nest, CN wmlmathns)
+		public static string pr(MathMLElement node, int nest, CN wmlmathns)
 		{
 			checkParseMathOverride(node);
-			if (node is Y)
+			if (node is MathElement)
 			{
 				QL em = new QL();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is JA)
+			else if (node is PhantomElement)
 			{
 				AM em = new AM();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is CB)
+			else if (node is TableElement)
 			{
 				TM em = new TM();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is T)
+			else if (node is FencedElement)
 			{
 				NL em = new NL();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is UA)
+			else if (node is SquareRootElement)
 			{
 				MM em = new MM();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is NA)
+			else if (node is LineElement)
 			{
 				EM em = new EM();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is MA)
+			else if (node is RowElement)
 			{
 				DM em = new DM();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is DB)
+			else if (node is TextElement)
 			{
 				UM em = new UM();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is GA)
+			else if (node is OperatorElement)
 			{
 				XL em = new XL();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is EA)
+			else if (node is NumberElement)
 			{
 				VL em = new VL();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is BB)
+			else if (node is SuperscriptElement)
 			{
 				SM em = new SM();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is O)
+			else if (node is ActionElement)
 			{
 				JL em = new JL();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is S)
+			else if (node is ErrorElement)
 			{
 				ML em = new ML();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is U)
+			else if (node is FractionElement)
 			{
 				OL em = new OL();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is W)
+			else if (node is IdentifierElement)
 			{
 				PL em = new PL();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is AA)
+			else if (node is EncloseElement)
 			{
 				RL em = new RL();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is BA)
+			else if (node is LongDivisionElement)
 			{
 				SL em = new SL();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is CA)
+			else if (node is MultiscriptsElement)
 			{
 				TL em = new TL();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is FA)
+			else if (node is NoneElement)
 			{
 				WL em = new WL();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is HA)
+			else if (node is OverElement)
 			{
 				YL em = new YL();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is IA)
+			else if (node is PaddedElement)
 			{
 				ZL em = new ZL();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is LA)
+			else if (node is RootElement)
 			{
 				CM em = new CM();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is OA)
+			else if (node is StringLiteralElement)
 			{
 				FM em = new FM();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is PA)
+			else if (node is CarriesElement)
 			{
 				GM em = new GM();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is QA)
+			else if (node is CarryElement)
 			{
 				HM em = new HM();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is RA)
+			else if (node is StackGroupElement)
 			{
 				IM em = new IM();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is SA)
+			else if (node is StackLineElement)
 			{
 				JM em = new JM();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is TA)
+			else if (node is SpaceElement)
 			{
 				KM em = new KM();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is VA)
+			else if (node is StackRowElement)
 			{
 				NM em = new NM();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is XA)
+			else if (node is StyleElement)
 			{
 				PM em = new PM();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is ZA)
+			else if (node is SubscriptElement)
 			{
 				QM em = new QM();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is EB)
+			else if (node is TableCellElement)
 			{
 				VM em = new VM();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is GB)
+			else if (node is TokenElement)
 			{
 				WM em = new WM();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is HB)
+			else if (node is TableRowElement)
 			{
 				XM em = new XM();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is JB)
+			else if (node is UnderElement)
 			{
 				YM em = new YM();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is KB)
+			else if (node is UnderOverElement)
 			{
 				ZM em = new ZM();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is AB)
+			else if (node is SubSuperscriptElement)
 			{
 				RM em = new RM();
 				return em.parseMath(node, nest, wmlmathns);
 			}
-			else if (node is DA)
+			else if (node is NaryElement)
 			{
 				UL em = new UL();
 				return em.parseMath(node, nest, wmlmathns);
@@ -258,22 +258,22 @@ namespace quaberia
 		/// their concatenated symbol strings. It then restarts from the same node, so runs of three
 		/// or more collapse pairwise until no adjacent pair remains. T is excluded.
 		/// </summary>
-		private static void checkParseMathOverride(Z node)
+		private static void checkParseMathOverride(MathMLElement node)
 		{
-			if (node is MA)
+			if (node is RowElement)
 			{
-				if (node is T)
+				if (node is FencedElement)
 				{
 					return;
 				}
 				XP contents = node.us();
 				for (int i = 0; i < contents.Eba(); i++)
 				{
-					Z current = (Z) contents.get(i);
+					MathMLElement current = (MathMLElement) contents.get(i);
 					// The bound check keeps get(i + 1) in range for the last child.
 					if (isOverride(current) && i < contents.Eba() - 1)
 					{
-						Z next = (Z) contents.get(i + 1);
+						MathMLElement next = (MathMLElement) contents.get(i + 1);
 						if (isOverride(next))
 						{
 							string sp = getString(current);
@@ -282,7 +282,7 @@ namespace quaberia
 							// the current node.
 							contents.remove(i + 1);
 							contents.remove(i);
-							DB operatorNode = A.CreateTextBox(node, sp);
+							TextElement operatorNode = A.CreateTextBox(node, sp);
 							contents.add(i, operatorNode);
 							checkParseMathOverride(node);
 						}
@@ -295,11 +295,11 @@ namespace quaberia
 		/// Only GB symbols contribute text; any other node adds an empty string to the merged
 		/// operator.
 		/// </summary>
-		private static string getString(Z node)
+		private static string getString(MathMLElement node)
 		{
-			if (node is GB)
+			if (node is TokenElement)
 			{
-				GB symbol = (GB) node;
+				TokenElement symbol = (TokenElement) node;
 				return symbol.kq();
 			}
 			return "";
@@ -309,15 +309,15 @@ namespace quaberia
 		/// Functions with limits above and below, or in display style, are kept as they are and
 		/// never merged.
 		/// </summary>
-		private static bool isOverride(Z node)
+		private static bool isOverride(MathMLElement node)
 		{
-			if (node is DB || node is EA || node is W)
+			if (node is TextElement || node is NumberElement || node is IdentifierElement)
 			{
 				return true;
 			}
-			else if (node is GA)
+			else if (node is OperatorElement)
 			{
-				GA nf = (GA) node;
+				OperatorElement nf = (OperatorElement) node;
 				if (nf.Cy())
 				{
 					return false;
@@ -340,7 +340,7 @@ namespace quaberia
 		/// space, the next piece is left-trimmed so no double spaces appear. A null contents list
 		/// yields an empty string.
 		/// </summary>
-		public static string parseContents(Z node, int nest, CN wmlmathns)
+		public static string parseContents(MathMLElement node, int nest, CN wmlmathns)
 		{
 			StringBuilder sb = new StringBuilder("");
 			XP v = node.us();
@@ -348,7 +348,7 @@ namespace quaberia
 			{
 				for (int i = 0; i < v.Eba(); i++)
 				{
-					Z child = (Z) v.get(i);
+					MathMLElement child = (MathMLElement) v.get(i);
 					string s = pr(child, nest, wmlmathns);
 					if (sb.ToString().Length > 0)
 					{

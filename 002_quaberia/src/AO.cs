@@ -5,7 +5,7 @@ namespace quaberia
         /// <summary>
         /// Adds no state; context and parent pass unchanged to HO's constructor.
         /// </summary>
-        public AO(Z context, HO parent)
+        public AO(MathMLElement context, HO parent)
             : base(context, parent)
         {
         }

@@ -10,7 +10,7 @@ namespace quaberia
 		/// Held as the CB that uv() returns; its spacing, row alignment and alignment attribute
 		/// drive the layout in TT().
 		/// </summary>
-		private CB root;
+		private TableElement root;
 		private int minwid;
 
 		/// <summary>
@@ -18,9 +18,9 @@ namespace quaberia
 		/// </summary>
 		/// <param name="E1">   a SubExpression object to be possessed. </param>
 		/// <param name="raa">  a parent view or null. </param>
-		public AP(Z E1, HO raa) : base(E1, raa)
+		public AP(MathMLElement E1, HO raa) : base(E1, raa)
 		{
-			root = (CB) uv();
+			root = (TableElement) uv();
 		}
 
 		/// <summary>
@@ -95,7 +95,7 @@ namespace quaberia
 							llO.DU(0);
 						}
 
-						HB mmD = (HB)((HP)lV).uv();
+						TableRowElement mmD = (TableRowElement)((HP)lV).uv();
 						string bU = mmD.kz();
 						// The entry's own vertical alignment wins; otherwise the root's value is
 						// used, and null means baseline.

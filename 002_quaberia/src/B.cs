@@ -35,7 +35,7 @@ namespace quaberia
 		///            default encoding is used.</param>
 		/// <param name="flag"> Formatting flag for the output. </param>
 		/// <returns> The converted text. </returns>
-		public static string @or(Z root, string encoding, bool flag)
+		public static string @or(MathMLElement root, string encoding, bool flag)
 		{
 			// Converts the tree and then re-encodes the text. The I.bu or I.hu step runs only when
 			// the encoding is one of the two known PJ values, and any other value leaves the text
@@ -60,189 +60,189 @@ namespace quaberia
 		/// Dispatches on the runtime node type. Hidden nodes and nodes marked with "ignoreNode"
 		/// produce nothing, and so do types not listed here.
 		/// </summary>
-		private string ConvertNode(Z node, TJ indent, QJ settings)
+		private string ConvertNode(MathMLElement node, TJ indent, QJ settings)
 		{
 			if (node.Zw() || node.Dv("ignoreNode") != null)
 			{
 				return "";
 			}
-			if (node is Y)
+			if (node is MathElement)
 			{
 				return ConvertMath(node, indent, settings);
 			}
-			if (node is V)
+			if (node is GlyphElement)
 			{
 				return ConvertMglyph(node, indent, settings);
 			}
-			if (node is W)
+			if (node is IdentifierElement)
 			{
 				return ConvertMi(node, indent, settings);
 			}
-			if (node is EA)
+			if (node is NumberElement)
 			{
 				return ConvertMn(node, indent, settings);
 			}
-			if (node is GA)
+			if (node is OperatorElement)
 			{
 				return ConvertMo(node, indent, settings);
 			}
-			if (node is DB)
+			if (node is TextElement)
 			{
 				return ConvertMtext(node, indent, settings);
 			}
-			if (node is FB)
+			if (node is TextNode)
 			{
 				return ConvertText(node, indent, settings);
 			}
-			if (node is TA)
+			if (node is SpaceElement)
 			{
 				return ConvertMspace(node, indent, settings);
 			}
-			if (node is OA)
+			if (node is StringLiteralElement)
 			{
 				return ConvertMs(node, indent, settings);
 			}
-			if (node is U)
+			if (node is FractionElement)
 			{
 				return ConvertMfrac(node, indent, settings);
 			}
-			if (node is UA)
+			if (node is SquareRootElement)
 			{
 				return ConvertMsqrt(node, indent, settings);
 			}
-			if (node is LA)
+			if (node is RootElement)
 			{
 				return ConvertMroot(node, indent, settings);
 			}
-			if (node is S)
+			if (node is ErrorElement)
 			{
 				return ConvertMerror(node, indent, settings);
 			}
-			if (node is IA)
+			if (node is PaddedElement)
 			{
 				return ConvertMpadded(node, indent, settings);
 			}
-			if (node is JA)
+			if (node is PhantomElement)
 			{
 				return ConvertMphantom(node, indent, settings);
 			}
-			if (node is T)
+			if (node is FencedElement)
 			{
 				return ConvertMfenced(node, indent, settings);
 			}
-			if (node is AA)
+			if (node is EncloseElement)
 			{
 				return ConvertMenclose(node, indent, settings);
 			}
-			if (node is ZA)
+			if (node is SubscriptElement)
 			{
 				return ConvertMsub(node, indent, settings);
 			}
-			if (node is BB)
+			if (node is SuperscriptElement)
 			{
 				return ConvertMsup(node, indent, settings);
 			}
-			if (node is AB)
+			if (node is SubSuperscriptElement)
 			{
 				return ConvertMsubsup(node, indent, settings);
 			}
-			if (node is JB)
+			if (node is UnderElement)
 			{
 				return ConvertMunder(node, indent, settings);
 			}
-			if (node is HA)
+			if (node is OverElement)
 			{
 				return ConvertMover(node, indent, settings);
 			}
-			if (node is KB)
+			if (node is UnderOverElement)
 			{
 				return ConvertMunderover(node, indent, settings);
 			}
-			if (node is CA)
+			if (node is MultiscriptsElement)
 			{
 				return ConvertMmultiscripts(node, indent, settings);
 			}
-			if (node is KA)
+			if (node is PrescriptsElement)
 			{
 				return ConvertMprescripts(node, indent, settings);
 			}
-			if (node is CB)
+			if (node is TableElement)
 			{
 				return ConvertMtable(node, indent, settings);
 			}
-			if (node is IB)
+			if (node is LabeledRowElement)
 			{
 				return ConvertMlabeledtr(node, indent, settings);
 			}
-			if (node is HB)
+			if (node is TableRowElement)
 			{
 				return ConvertMtr(node, indent, settings);
 			}
-			if (node is EB)
+			if (node is TableCellElement)
 			{
 				return ConvertMtd(node, indent, settings);
 			}
-			if (node is P)
+			if (node is AlignGroupElement)
 			{
 				return ConvertMaligngroup(node, indent, settings);
 			}
-			if (node is Q)
+			if (node is AlignMarkElement)
 			{
 				return ConvertMalignmark(node, indent, settings);
 			}
-			if (node is WA)
+			if (node is StackElement)
 			{
 				return ConvertMstack(node, indent, settings);
 			}
-			if (node is BA)
+			if (node is LongDivisionElement)
 			{
 				return ConvertMlongdiv(node, indent, settings);
 			}
-			if (node is RA)
+			if (node is StackGroupElement)
 			{
 				return ConvertMsgroup(node, indent, settings);
 			}
-			if (node is VA)
+			if (node is StackRowElement)
 			{
 				return ConvertMsrow(node, indent, settings);
 			}
-			if (node is PA)
+			if (node is CarriesElement)
 			{
 				return ConvertMscarries(node, indent, settings);
 			}
-			if (node is QA)
+			if (node is CarryElement)
 			{
 				return ConvertMscarry(node, indent, settings);
 			}
-			if (node is SA)
+			if (node is StackLineElement)
 			{
 				return ConvertMsline(node, indent, settings);
 			}
-			if (node is FA)
+			if (node is NoneElement)
 			{
 				return ConvertNone(node, indent, settings);
 			}
-			if (node is O)
+			if (node is ActionElement)
 			{
 				return ConvertMaction(node, indent, settings);
 			}
-			if (node is XA)
+			if (node is StyleElement)
 			{
 				return ConvertMstyle(node, indent, settings);
 			}
 			// MA is tested last. The row-like types above are passed to GetRowAttributes as MA, so
 			// they probably derive from it, and moving this test up would send them to
 			// ConvertMrow.
-			if (node is MA)
+			if (node is RowElement)
 			{
 				return ConvertMrow(node, indent, settings);
 			}
 			return "";
 		}
 
-		private string ConvertMaction(R node, TJ indent, QJ settings)
+		private string ConvertMaction(IMathMLNode node, TJ indent, QJ settings)
 		{
-			O maction = (O)node;
+			ActionElement maction = (ActionElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetCommonAttributes(maction, settings);
 
@@ -255,16 +255,16 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertNone(R node, TJ indent, QJ settings)
+		private string ConvertNone(IMathMLNode node, TJ indent, QJ settings)
 		{
 			AQ sb = new AQ("");
 			sb.append(WJ.rL(indent) + "<none/" + WJ.sL(">", indent));
 			return sb.ex();
 		}
 
-		private string ConvertMsline(R node, TJ indent, QJ settings)
+		private string ConvertMsline(IMathMLNode node, TJ indent, QJ settings)
 		{
-			SA ms = (SA)node;
+			StackLineElement ms = (StackLineElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetCommonAttributes(ms, settings);
 			keyVal = AppendIfNotDefault(keyVal, "position", ms.Ez(), "0");
@@ -279,9 +279,9 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMscarry(R node, TJ indent, QJ settings)
+		private string ConvertMscarry(IMathMLNode node, TJ indent, QJ settings)
 		{
-			QA mc = (QA)node;
+			CarryElement mc = (CarryElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetRowAttributes(mc, settings);
 
@@ -294,9 +294,9 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMscarries(R node, TJ indent, QJ settings)
+		private string ConvertMscarries(IMathMLNode node, TJ indent, QJ settings)
 		{
-			PA kb = (PA)node;
+			CarriesElement kb = (CarriesElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetCommonAttributes(kb, settings);
 			keyVal = AppendNumberIfNotDefault(keyVal, "position", kb.Ez(), 0d);
@@ -312,9 +312,9 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMsrow(R node, TJ indent, QJ settings)
+		private string ConvertMsrow(IMathMLNode node, TJ indent, QJ settings)
 		{
-			VA msrow = (VA)node;
+			StackRowElement msrow = (StackRowElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetCommonAttributes(msrow, settings);
 			keyVal = AppendNumberIfNotDefault(keyVal, "position", msrow.Ez(), 0d);
@@ -324,9 +324,9 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMsgroup(R node, TJ indent, QJ settings)
+		private string ConvertMsgroup(IMathMLNode node, TJ indent, QJ settings)
 		{
-			RA msgroup = (RA)node;
+			StackGroupElement msgroup = (StackGroupElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetCommonAttributes(msgroup, settings);
 			keyVal = AppendNumberIfNotDefault(keyVal, "position", msgroup.Ez(), 0d);
@@ -337,9 +337,9 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMlongdiv(R node, TJ indent, QJ settings)
+		private string ConvertMlongdiv(IMathMLNode node, TJ indent, QJ settings)
 		{
-			BA stack = (BA)node;
+			LongDivisionElement stack = (LongDivisionElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetCommonAttributes(stack, settings);
 			keyVal = AppendIfNotDefault(keyVal, "align", stack.ox(), stack.Rw().ox());
@@ -354,9 +354,9 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMstack(R node, TJ indent, QJ settings)
+		private string ConvertMstack(IMathMLNode node, TJ indent, QJ settings)
 		{
-			WA stack = (WA)node;
+			StackElement stack = (StackElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetCommonAttributes(stack, settings);
 			keyVal = AppendIfNotDefault(keyVal, "align", stack.ox(), stack.Rw().ox());
@@ -370,9 +370,9 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMalignmark(R node, TJ indent, QJ settings)
+		private string ConvertMalignmark(IMathMLNode node, TJ indent, QJ settings)
 		{
-			Q malignmark = (Q)node;
+			AlignMarkElement malignmark = (AlignMarkElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetCommonAttributes(malignmark, settings);
 			keyVal = AppendIfNotDefault(keyVal, "edge", malignmark.ov(), malignmark.Rw().ov());
@@ -380,9 +380,9 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMaligngroup(R node, TJ indent, QJ settings)
+		private string ConvertMaligngroup(IMathMLNode node, TJ indent, QJ settings)
 		{
-			P maligngroup = (P)node;
+			AlignGroupElement maligngroup = (AlignGroupElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetCommonAttributes(maligngroup, settings);
 			keyVal = AppendIfNotDefault(keyVal, "groupalign", maligngroup.mv(), maligngroup.Rw().mv());
@@ -390,9 +390,9 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMtd(R node, TJ indent, QJ settings)
+		private string ConvertMtd(IMathMLNode node, TJ indent, QJ settings)
 		{
-			EB mtd = (EB)node;
+			TableCellElement mtd = (TableCellElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetRowAttributes(mtd, settings);
 			keyVal = AppendAttribute(keyVal, "columnalign", mtd.hA());
@@ -405,9 +405,9 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMtr(R node, TJ indent, QJ settings)
+		private string ConvertMtr(IMathMLNode node, TJ indent, QJ settings)
 		{
-			HB mtr = (HB)node;
+			TableRowElement mtr = (TableRowElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetTableRowAttributes(mtr, settings);
 			sb.append(WJ.rL(indent) + "<mtr" + CloseStartTag(keyVal, indent));
@@ -416,9 +416,9 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMlabeledtr(R node, TJ indent, QJ settings)
+		private string ConvertMlabeledtr(IMathMLNode node, TJ indent, QJ settings)
 		{
-			IB mlabeledtr = (IB)node;
+			LabeledRowElement mlabeledtr = (LabeledRowElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetTableRowAttributes(mlabeledtr, settings);
 			sb.append(WJ.rL(indent) + "<mlabeledtr" + CloseStartTag(keyVal, indent));
@@ -430,7 +430,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string GetTableRowAttributes(HB mr, QJ settings)
+		private string GetTableRowAttributes(TableRowElement mr, QJ settings)
 		{
 			string keyVal = GetCommonAttributes(mr, settings);
 			keyVal = AppendAttribute(keyVal, "rowalign", mr.kz());
@@ -439,9 +439,9 @@ namespace quaberia
 			return keyVal;
 		}
 
-		private string ConvertMtable(R node, TJ indent, QJ settings)
+		private string ConvertMtable(IMathMLNode node, TJ indent, QJ settings)
 		{
-			CB mtable = (CB)node;
+			TableElement mtable = (TableElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetCommonAttributes(mtable, settings);
 
@@ -475,16 +475,16 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMprescripts(R node, TJ indent, QJ settings)
+		private string ConvertMprescripts(IMathMLNode node, TJ indent, QJ settings)
 		{
 			AQ sb = new AQ("");
 			sb.append(WJ.rL(indent) + "<mprescripts/" + WJ.sL(">", indent));
 			return sb.ex();
 		}
 
-		private string ConvertMmultiscripts(R node, TJ indent, QJ settings)
+		private string ConvertMmultiscripts(IMathMLNode node, TJ indent, QJ settings)
 		{
-			CA mm = (CA)node;
+			MultiscriptsElement mm = (MultiscriptsElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetCommonAttributes(mm, settings);
 			// superscriptshift is compared with the inherited jB() while being read from Fx().
@@ -498,9 +498,9 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMunderover(R node, TJ indent, QJ settings)
+		private string ConvertMunderover(IMathMLNode node, TJ indent, QJ settings)
 		{
-			KB munderover = (KB)node;
+			UnderOverElement munderover = (UnderOverElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetCommonAttributes(munderover, settings);
 			// accentunder follows the same pattern as bevelled. With no inherited value, it is
@@ -551,9 +551,9 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMover(R node, TJ indent, QJ settings)
+		private string ConvertMover(IMathMLNode node, TJ indent, QJ settings)
 		{
-			HA mover = (HA)node;
+			OverElement mover = (OverElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetCommonAttributes(mover, settings);
 
@@ -581,9 +581,9 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMunder(R node, TJ indent, QJ settings)
+		private string ConvertMunder(IMathMLNode node, TJ indent, QJ settings)
 		{
-			JB munder = (JB)node;
+			UnderElement munder = (UnderElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetCommonAttributes(munder, settings);
 
@@ -611,9 +611,9 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMsubsup(R node, TJ indent, QJ settings)
+		private string ConvertMsubsup(IMathMLNode node, TJ indent, QJ settings)
 		{
-			AB msubsup = (AB)node;
+			SubSuperscriptElement msubsup = (SubSuperscriptElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetCommonAttributes(msubsup, settings);
 			keyVal = AppendIfNotDefault(keyVal, "superscriptshift", msubsup.jB(), msubsup.Rw().jB());
@@ -627,9 +627,9 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMsup(R node, TJ indent, QJ settings)
+		private string ConvertMsup(IMathMLNode node, TJ indent, QJ settings)
 		{
-			BB msup = (BB)node;
+			SuperscriptElement msup = (SuperscriptElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetCommonAttributes(msup, settings);
 			keyVal = AppendIfNotDefault(keyVal, "superscriptshift", msup.jB(), msup.Rw().jB());
@@ -641,9 +641,9 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMsub(R node, TJ indent, QJ settings)
+		private string ConvertMsub(IMathMLNode node, TJ indent, QJ settings)
 		{
-			ZA msub = (ZA)node;
+			SubscriptElement msub = (SubscriptElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetCommonAttributes(msub, settings);
 			keyVal = AppendIfNotDefault(keyVal, "subscriptshift", msub.Ex(), msub.Rw().Ex());
@@ -655,9 +655,9 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMenclose(R node, TJ indent, QJ settings)
+		private string ConvertMenclose(IMathMLNode node, TJ indent, QJ settings)
 		{
-			AA menclose = (AA)node;
+			EncloseElement menclose = (EncloseElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetRowAttributes(menclose, settings);
 			// Here the settings default comes before the inherited value, which is the reverse of
@@ -673,9 +673,9 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMfenced(R node, TJ indent, QJ settings)
+		private string ConvertMfenced(IMathMLNode node, TJ indent, QJ settings)
 		{
-			T mfenced = (T)node;
+			FencedElement mfenced = (FencedElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetRowAttributes(mfenced, settings);
 			if (mfenced.Rw().Nv() == null)
@@ -702,9 +702,9 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMphantom(R node, TJ indent, QJ settings)
+		private string ConvertMphantom(IMathMLNode node, TJ indent, QJ settings)
 		{
-			JA mphantom = (JA)node;
+			PhantomElement mphantom = (PhantomElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetRowAttributes(mphantom, settings);
 			sb.append(WJ.rL(indent) + "<mphantom" + CloseStartTag(keyVal, indent));
@@ -713,9 +713,9 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMpadded(R node, TJ indent, QJ settings)
+		private string ConvertMpadded(IMathMLNode node, TJ indent, QJ settings)
 		{
-			IA mpadded = (IA)node;
+			PaddedElement mpadded = (PaddedElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetRowAttributes(mpadded, settings);
 			keyVal = AppendAttribute(keyVal, "width", mpadded.Ou());
@@ -729,9 +729,9 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMerror(R node, TJ indent, QJ settings)
+		private string ConvertMerror(IMathMLNode node, TJ indent, QJ settings)
 		{
-			S merror = (S)node;
+			ErrorElement merror = (ErrorElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetRowAttributes(merror, settings);
 			// The error color from settings is removed from the attribute text when present, so
@@ -751,9 +751,9 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMroot(R node, TJ indent, QJ settings)
+		private string ConvertMroot(IMathMLNode node, TJ indent, QJ settings)
 		{
-			LA mroot = (LA)node;
+			RootElement mroot = (RootElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetCommonAttributes(mroot, settings);
 
@@ -780,9 +780,9 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMsqrt(R node, TJ indent, QJ settings)
+		private string ConvertMsqrt(IMathMLNode node, TJ indent, QJ settings)
 		{
-			UA msqrt = (UA)node;
+			SquareRootElement msqrt = (SquareRootElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetRowAttributes(msqrt, settings);
 
@@ -804,9 +804,9 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMfrac(R node, TJ indent, QJ settings)
+		private string ConvertMfrac(IMathMLNode node, TJ indent, QJ settings)
 		{
-			U mfrac = (U)node;
+			FractionElement mfrac = (FractionElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetCommonAttributes(mfrac, settings);
 
@@ -839,9 +839,9 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMs(R node, TJ indent, QJ settings)
+		private string ConvertMs(IMathMLNode node, TJ indent, QJ settings)
 		{
-			OA ms = (OA)node;
+			StringLiteralElement ms = (StringLiteralElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetCommonAttributes(ms, settings);
 			// An lquote equal to a double quote is never written, even if the inherited value
@@ -865,9 +865,9 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMspace(R node, TJ indent, QJ settings)
+		private string ConvertMspace(IMathMLNode node, TJ indent, QJ settings)
 		{
-			TA mspace = (TA)node;
+			SpaceElement mspace = (SpaceElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetTokenAttributes(mspace, settings);
 			keyVal = AppendIfNotDefault(keyVal, "width", mspace.Ou(), mspace.Rw().Ou());
@@ -877,9 +877,9 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertText(R node, TJ indent, QJ settings)
+		private string ConvertText(IMathMLNode node, TJ indent, QJ settings)
 		{
-			FB mtext = (FB)node;
+			TextNode mtext = (TextNode)node;
 			return EscapeText(mtext.kq());
 		}
 
@@ -893,18 +893,18 @@ namespace quaberia
 			return source;
 		}
 
-		private string ConvertMtext(R node, TJ indent, QJ settings)
+		private string ConvertMtext(IMathMLNode node, TJ indent, QJ settings)
 		{
-			DB mtext = (DB)node;
+			TextElement mtext = (TextElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetCommonAttributes(mtext, settings);
 			sb.append(WJ.rL(indent) + "<mtext" + FormatAttributes(keyVal) + ">" + ConvertChildren(node, indent, settings) + "</mtext" + WJ.sL(">", indent));
 			return sb.ex();
 		}
 
-		private string ConvertMo(R node, TJ indent, QJ settings)
+		private string ConvertMo(IMathMLNode node, TJ indent, QJ settings)
 		{
-			GA mo = (GA)node;
+			OperatorElement mo = (OperatorElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetTokenAttributes(mo, settings);
 			keyVal = AppendIfNotDefault(keyVal, "form", mo.by(), mo.Rw().cy());
@@ -986,7 +986,7 @@ namespace quaberia
 			return attributes;
 		}
 
-		private string GetTokenAttributes(X node, QJ settings)
+		private string GetTokenAttributes(BreakableTokenElement node, QJ settings)
 		{
 			string keyVal = GetCommonAttributes(node, settings);
 			keyVal = AppendIfNotDefault(keyVal, "linebreak", node.rw(), node.Rw().rw());
@@ -1018,18 +1018,18 @@ namespace quaberia
 			return keyVal;
 		}
 
-		private string ConvertMn(R node, TJ indent, QJ settings)
+		private string ConvertMn(IMathMLNode node, TJ indent, QJ settings)
 		{
-			EA mn = (EA)node;
+			NumberElement mn = (NumberElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetCommonAttributes(mn, settings);
 			sb.append(WJ.rL(indent) + "<mn" + FormatAttributes(keyVal) + ">" + ConvertChildren(node, indent, settings) + "</mn" + WJ.sL(">", indent));
 			return sb.ex();
 		}
 
-		private string ConvertMi(R node, TJ indent, QJ settings)
+		private string ConvertMi(IMathMLNode node, TJ indent, QJ settings)
 		{
-			W mi = (W)node;
+			IdentifierElement mi = (IdentifierElement)node;
 			AQ sb = new AQ("");
 			string keyVal = "";
 
@@ -1069,9 +1069,9 @@ namespace quaberia
 		/// mglyph is written with no indent and no line ending, so it sits inline inside its parent
 		/// token element.
 		/// </summary>
-		private string ConvertMglyph(R node, TJ indent, QJ settings)
+		private string ConvertMglyph(IMathMLNode node, TJ indent, QJ settings)
 		{
-			V mglyph = (V)node;
+			GlyphElement mglyph = (GlyphElement)node;
 			string keyVal = GetCommonAttributes(mglyph, settings);
 
 			keyVal = AppendAttribute(keyVal, "src", mglyph.hw());
@@ -1085,9 +1085,9 @@ namespace quaberia
 			return sbg.ex();
 		}
 
-		private string ConvertMstyle(R node, TJ indent, QJ settings)
+		private string ConvertMstyle(IMathMLNode node, TJ indent, QJ settings)
 		{
-			XA ms = (XA)node;
+			StyleElement ms = (StyleElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetRowAttributes(ms, settings);
 			keyVal += GetStyleAttributes(ms, settings);
@@ -1097,9 +1097,9 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMrow(R node, TJ indent, QJ settings)
+		private string ConvertMrow(IMathMLNode node, TJ indent, QJ settings)
 		{
-			MA mrow = (MA)node;
+			RowElement mrow = (RowElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetRowAttributes(mrow, settings);
 			sb.append(WJ.rL(indent) + "<mrow" + CloseStartTag(keyVal, indent));
@@ -1108,9 +1108,9 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMath(R node, TJ indent, QJ settings)
+		private string ConvertMath(IMathMLNode node, TJ indent, QJ settings)
 		{
-			Y math = (Y)node;
+			MathElement math = (MathElement)node;
 			AQ sb = new AQ("");
 			string keyVal = GetRowAttributes(math, settings);
 			keyVal += GetStyleAttributes(math, settings);
@@ -1132,7 +1132,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string GetRowAttributes(MA node, QJ settings)
+		private string GetRowAttributes(RowElement node, QJ settings)
 		{
 			string keyVal = GetCommonAttributes(node, settings);
 			keyVal = AppendAttribute(keyVal, "rowalign", node.kz());
@@ -1141,7 +1141,7 @@ namespace quaberia
 			return keyVal;
 		}
 
-		private string GetCommonAttributes(Z node, QJ settings)
+		private string GetCommonAttributes(MathMLElement node, QJ settings)
 		{
 			string keyVal = GetFontAttributes(node, settings);
 			if (node.Dv("id") != null)
@@ -1177,7 +1177,7 @@ namespace quaberia
 		/// at index 0 or right after a ';', so "color: red" with a space after the colon, or ";
 		/// color:", is not found, while "background-color:" does not count as "background:".
 		/// </summary>
-		private bool HasStyleProperty(Z node, string att)
+		private bool HasStyleProperty(MathMLElement node, string att)
 		{
 			string value = node.Dv("style");
 			if (value == null || value.Length == 0)
@@ -1195,7 +1195,7 @@ namespace quaberia
 			return false;
 		}
 
-		private string GetFontAttributes(Z node, QJ settings)
+		private string GetFontAttributes(MathMLElement node, QJ settings)
 		{
 			string keyVal = qq(node, settings);
 			keyVal = AppendAttribute(keyVal, "mathvariant", node.Dv("mathvariant"));
@@ -1210,7 +1210,7 @@ namespace quaberia
 		/// Always starts with a single space, so callers can append "name=\"v\" " pairs directly. A
 		/// null or empty style adds nothing else.
 		/// </summary>
-		public static string qq(Z node, QJ settings)
+		public static string qq(MathMLElement node, QJ settings)
 		{
 			string keyVal = " ";
 			string value = node.Dv("style");
@@ -1226,7 +1226,7 @@ namespace quaberia
 		/// so each child's own children land one level deeper while the child itself stays at this
 		/// element's level. Compare ConvertChildren, which indents the child itself.
 		/// </summary>
-		private string ConvertInferredRowChildren(R node, TJ indent, QJ settings)
+		private string ConvertInferredRowChildren(IMathMLNode node, TJ indent, QJ settings)
 		{
 			AQ sb = new AQ("");
 			XP content = node.us();
@@ -1234,7 +1234,7 @@ namespace quaberia
 			{
 				for (int i = 0; i < content.Eba(); i++)
 				{
-					Z child = (Z)content.get(i);
+					MathMLElement child = (MathMLElement)content.get(i);
 					// Each child goes to ConvertChildren, not ConvertNode, so the child element's
 					// own tag is never written, only its content. This holds for an inferred mrow,
 					// but any other child kind would lose its tag.
@@ -1249,7 +1249,7 @@ namespace quaberia
 		/// list yields an empty string, and any child of an unknown type also yields an empty
 		/// string through ConvertNode.
 		/// </summary>
-		private string ConvertChildren(R node, TJ indent, QJ settings)
+		private string ConvertChildren(IMathMLNode node, TJ indent, QJ settings)
 		{
 			AQ sb = new AQ("");
 			XP content = node.us();
@@ -1257,7 +1257,7 @@ namespace quaberia
 			{
 				for (int i = 0; i < content.Eba(); i++)
 				{
-					Z child = (Z)content.get(i);
+					MathMLElement child = (MathMLElement)content.get(i);
 					sb.append(ConvertNode(child, indent.pK(1), settings));
 				}
 			}
@@ -1269,13 +1269,13 @@ namespace quaberia
 		/// values inherited unchanged are left out. With no parent, a fresh YA stands in, and each
 		/// value is compared with that object's own values.
 		/// </summary>
-		private string GetStyleAttributes(Z node, QJ settings)
+		private string GetStyleAttributes(MathMLElement node, QJ settings)
 		{
 			YA la = node.Rw();
 			YA ra = new YA();
 			if (node.xv() != null)
 			{
-				Z parent = node.xv();
+				MathMLElement parent = node.xv();
 				ra = parent.Rw();
 			}
 			string att = "";

@@ -5,7 +5,7 @@ namespace quaberia
 		/// <summary>
 		/// All behaviour comes from HO. Only the constructor is added.
 		/// </summary>
-		public BO(Z E1, HO raa) : base(E1, raa)
+		public BO(MathMLElement E1, HO raa) : base(E1, raa)
 		{
 		}
 	}

@@ -13,7 +13,7 @@ namespace quaberia
 	public class BP : HO
 	{
 
-		private CB tableElement;
+		private TableElement tableElement;
 
 		private QN box;
 
@@ -35,9 +35,9 @@ namespace quaberia
 
 
 		//オブジェクトの生成
-		public BP(Z E1, HO raa) : base(E1, raa)
+		public BP(MathMLElement E1, HO raa) : base(E1, raa)
 		{
-			tableElement = (CB)uv();
+			tableElement = (TableElement)uv();
 			box = GU();
 			SetTableSpacing();
 			ParseAlign();

@@ -4,9 +4,9 @@ namespace quaberia
 	public class CM : KL
 	{
 
-		public override string jP(Z element, DN options)
+		public override string jP(MathMLElement element, DN options)
 		{
-		LA vl = (LA) element;
+		RootElement vl = (RootElement) element;
 		// bz() is the root degree and Bx() the radicand, as in the deg and e elements below.
 		string s = EN.zG(vl.bz(), options);
 		s = WJ.eL(s);
@@ -15,9 +15,9 @@ namespace quaberia
 		return "\\sqrt[" + s + "]{" + s1 + "}";
 		}
 
-		public override string parseMath(Z element, int level, CN context)
+		public override string parseMath(MathMLElement element, int level, CN context)
 		{
-		LA vl = (LA) element;
+		RootElement vl = (RootElement) element;
 		AQ buf = new AQ("");
 		// Every element name carries the prefix from context.mR().
 		buf.append(rL(level) + "<" + context.mR() + "rad>\n");

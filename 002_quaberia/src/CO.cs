@@ -3,7 +3,7 @@ namespace quaberia {
 		/// <summary>
 		/// Adds nothing of its own; both arguments pass unchanged to EP's constructor.
 		/// </summary>
-		public CO(Z E1, HO raa) : base(E1, raa) {
+		public CO(MathMLElement E1, HO raa) : base(E1, raa) {
 		}
 	}
 }

@@ -63,9 +63,9 @@ namespace quaberia
 		private int columnIndex;
 		private int rowIndex;
 
-		public CP(Z E1, HO raa) : base(E1, raa)
+		public CP(MathMLElement E1, HO raa) : base(E1, raa)
 		{
-			EB attributes = (EB)uv();
+			TableCellElement attributes = (TableCellElement)uv();
 			if (attributes.fB() != null)
 			{
 				// Span attributes default to 1 when absent or unreadable as numbers.

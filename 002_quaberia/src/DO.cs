@@ -4,13 +4,13 @@ namespace quaberia
 {
 	public class DO : HO
 	{
-		public DO(Z E1, HO raa) : base(E1, raa)
+		public DO(MathMLElement E1, HO raa) : base(E1, raa)
 		{
 		}
 
 		public override void TT()
 		{
-			BB element = (BB) uv();
+			SuperscriptElement element = (SuperscriptElement) uv();
 			QN node = GU();
 			string offsetValue = element.jC();
 			string xHeightValue = element.jB();
@@ -87,7 +87,7 @@ namespace quaberia
 
 		public static void kU(HO V1, HO sup, string t4, string m5)
 		{
-			bool isInText = Z.cx(V1.uv());
+			bool isInText = MathMLElement.cx(V1.uv());
 			int offsetY = 0;
 			if (!isInText)
 			{

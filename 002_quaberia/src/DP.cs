@@ -1,10 +1,10 @@
 using System;
 namespace quaberia {
 	public class DP : HO {
-		public DP(Z E1, HO raa) : base(E1, raa) {
+		public DP(MathMLElement E1, HO raa) : base(E1, raa) {
 		}
 		public override void fT() {
-			FB element = (FB)uv();
+			TextNode element = (TextNode)uv();
 			XP items = element.dD();
 			for (int index = 0; index < items.Eba(); index++) {
 				VP item = (VP)items.get(index);
@@ -64,7 +64,7 @@ namespace quaberia {
 		public override void ST() {
 		}
 		public virtual bool UV(int bba) {
-			FB element = (FB)uv();
+			TextNode element = (TextNode)uv();
 			string text = element.kq();
 			return HasInnerSeparator(text);
 		}
@@ -94,7 +94,7 @@ namespace quaberia {
 		public DP XV(int bba) {
 			QN row = GU();
 			XP items = row.dD();
-			FB element = (FB)uv();
+			TextNode element = (TextNode)uv();
 			string fullText = element.kq();
 			VP splitItem = null;
 			bool canSplit = false;
@@ -143,7 +143,7 @@ namespace quaberia {
 			if (tailText.Length == 0) {
 				return null;
 			}
-			FB tailElement = A.mr(element.xv(), tailText);
+			TextNode tailElement = A.mr(element.xv(), tailText);
 			element.Jv(tailElement);
 			DP tailBox = (DP)KP.wW(tailElement, zU());
 			element.cD(headText);
@@ -160,7 +160,7 @@ namespace quaberia {
 			return tailBox;
 		}
 		private string FindSplitText(VP item, int width) {
-			FB element = (FB)uv();
+			TextNode element = (TextNode)uv();
 			string text = item.kq();
 			// Estimates the cut by width share: 40 chars, width 30, Ou() 120 gives 10; then scans
 			// forward.
@@ -188,7 +188,7 @@ namespace quaberia {
 			return text.Substring(0, position);
 		}
 		public override string ex() {
-			FB element = (FB)uv();
+			TextNode element = (TextNode)uv();
 			return element.kq();
 		}
 	}

@@ -11,195 +11,195 @@ namespace quaberia
 		/// Picks a converter by element type, and unknown types give an empty string. The first
 		/// matching test wins, so a type has to be tested before any type it derives from.
 		/// </summary>
-		public static string zG(Z DX, DN x9)
+		public static string zG(MathMLElement DX, DN x9)
 		{
 			DN context = x9.Ry();
-			if (DX is Y)
+			if (DX is MathElement)
 			{
 				QL converter = new QL();
 				return converter.jP(DX, context);
 			}
-			else if (DX is JA)
+			else if (DX is PhantomElement)
 			{
 				AM converter = new AM();
 				return converter.jP(DX, context);
 			}
-			else if (DX is CB)
+			else if (DX is TableElement)
 			{
 				TM converter = new TM();
 				return converter.jP(DX, context);
 			}
-			else if (DX is T)
+			else if (DX is FencedElement)
 			{
 				NL converter = new NL();
 				return converter.jP(DX, context);
 			}
-			else if (DX is UA)
+			else if (DX is SquareRootElement)
 			{
 				MM converter = new MM();
 				return converter.jP(DX, context);
 			}
-			else if (DX is NA)
+			else if (DX is LineElement)
 			{
 				EM converter = new EM();
 				return converter.jP(DX, context);
 			}
-			else if (DX is MA)
+			else if (DX is RowElement)
 			{
 				DM converter = new DM();
 				return converter.jP(DX, context);
 			}
-			else if (DX is DB)
+			else if (DX is TextElement)
 			{
 				UM converter = new UM();
 				return converter.jP(DX, context);
 			}
-			else if (DX is GA)
+			else if (DX is OperatorElement)
 			{
 				XL converter = new XL();
 				return converter.jP(DX, context);
 			}
-			else if (DX is EA)
+			else if (DX is NumberElement)
 			{
 				VL converter = new VL();
 				return converter.jP(DX, context);
 			}
-			else if (DX is BB)
+			else if (DX is SuperscriptElement)
 			{
 				TL converter = new TL();
 				return converter.jP(DX, context);
 			}
-			else if (DX is O)
+			else if (DX is ActionElement)
 			{
 				JL converter = new JL();
 				return converter.jP(DX, context);
 			}
-			else if (DX is S)
+			else if (DX is ErrorElement)
 			{
 				ML converter = new ML();
 				return converter.jP(DX, context);
 			}
-			else if (DX is U)
+			else if (DX is FractionElement)
 			{
 				OL converter = new OL();
 				return converter.jP(DX, context);
 			}
-			else if (DX is W)
+			else if (DX is IdentifierElement)
 			{
 				PL converter = new PL();
 				return converter.jP(DX, context);
 			}
-			else if (DX is AA)
+			else if (DX is EncloseElement)
 			{
 				RL converter = new RL();
 				return converter.jP(DX, context);
 			}
-			else if (DX is BA)
+			else if (DX is LongDivisionElement)
 			{
 				SL converter = new SL();
 				return converter.jP(DX, context);
 			}
-			else if (DX is CA)
+			else if (DX is MultiscriptsElement)
 			{
 				TL converter = new TL();
 				return converter.jP(DX, context);
 			}
-			else if (DX is FA)
+			else if (DX is NoneElement)
 			{
 				WL converter = new WL();
 				return converter.jP(DX, context);
 			}
-			else if (DX is HA)
+			else if (DX is OverElement)
 			{
 				TL converter = new TL();
 				return converter.jP(DX, context);
 			}
-			else if (DX is IA)
+			else if (DX is PaddedElement)
 			{
 				ZL converter = new ZL();
 				return converter.jP(DX, context);
 			}
-			else if (DX is LA)
+			else if (DX is RootElement)
 			{
 				CM converter = new CM();
 				return converter.jP(DX, context);
 			}
-			else if (DX is OA)
+			else if (DX is StringLiteralElement)
 			{
 				FM converter = new FM();
 				return converter.jP(DX, context);
 			}
-			else if (DX is PA)
+			else if (DX is CarriesElement)
 			{
 				GM converter = new GM();
 				return converter.jP(DX, context);
 			}
-			else if (DX is QA)
+			else if (DX is CarryElement)
 			{
 				HM converter = new HM();
 				return converter.jP(DX, context);
 			}
-			else if (DX is RA)
+			else if (DX is StackGroupElement)
 			{
 				IM converter = new IM();
 				return converter.jP(DX, context);
 			}
-			else if (DX is SA)
+			else if (DX is StackLineElement)
 			{
 				JM converter = new JM();
 				return converter.jP(DX, context);
 			}
-			else if (DX is TA)
+			else if (DX is SpaceElement)
 			{
 				KM converter = new KM();
 				return converter.jP(DX, context);
 			}
-			else if (DX is VA)
+			else if (DX is StackRowElement)
 			{
 				NM converter = new NM();
 				return converter.jP(DX, context);
 			}
-			else if (DX is WA)
+			else if (DX is StackElement)
 			{
 				OM converter = new OM();
 				return converter.jP(DX, context);
 			}
-			else if (DX is XA)
+			else if (DX is StyleElement)
 			{
 				PM converter = new PM();
 				return converter.jP(DX, context);
 			}
-			else if (DX is ZA)
+			else if (DX is SubscriptElement)
 			{
 				TL converter = new TL();
 				return converter.jP(DX, context);
 			}
-			else if (DX is EB)
+			else if (DX is TableCellElement)
 			{
 				VM converter = new VM();
 				return converter.jP(DX, context);
 			}
-			else if (DX is GB)
+			else if (DX is TokenElement)
 			{
 				WM converter = new WM();
 				return converter.jP(DX, context);
 			}
-			else if (DX is HB)
+			else if (DX is TableRowElement)
 			{
 				XM converter = new XM();
 				return converter.jP(DX, context);
 			}
-			else if (DX is JB)
+			else if (DX is UnderElement)
 			{
 				TL converter = new TL();
 				return converter.jP(DX, context);
 			}
-			else if (DX is KB)
+			else if (DX is UnderOverElement)
 			{
 				TL converter = new TL();
 				return converter.jP(DX, context);
 			}
-			else if (DX is AB)
+			else if (DX is SubSuperscriptElement)
 			{
 				TL converter = new TL();
 				return converter.jP(DX, context);
@@ -211,7 +211,7 @@ namespace quaberia
 		/// Joins the conversions of all children. When the text so far ends in a space, the next
 		/// piece goes through WJ.cL first, and no children give an empty string.
 		/// </summary>
-		public static string xG(Z DX, DN uX)
+		public static string xG(MathMLElement DX, DN uX)
 		{
 			AQ sb = new AQ("");
 			XP children = DX.us();
@@ -219,7 +219,7 @@ namespace quaberia
 			{
 				for (int i = 0; i < children.Eba(); i++)
 				{
-					Z child = (Z) children.@get(i);
+					MathMLElement child = (MathMLElement) children.@get(i);
 					string s = zG(child, uX);
 					if (sb.ex().Length > 0)
 					{

@@ -21,14 +21,14 @@ namespace quaberia
 		private double baseWidth;
 		private bool baseSizeSaved;
 
-		public EO(Z element, HO parent) : base(element, parent)
+		public EO(MathMLElement element, HO parent) : base(element, parent)
 		{
 		}
 
 		public override void fT()
 		{
 		base.fT();
-		GA mo = (GA) uv();
+		OperatorElement mo = (OperatorElement) uv();
 		// In right-to-left text the two spaces swap sides.
 		if ("rtl".Equals(rA()))
 		{
@@ -76,7 +76,7 @@ namespace quaberia
 
 		public override void RT()
 		{
-		GA mo = (GA) uv();
+		OperatorElement mo = (OperatorElement) uv();
 		QN pN = GU();
 
 			if (!L.Cu(getOperatorText()) || mo.Cy())
@@ -106,7 +106,7 @@ namespace quaberia
 
 		public override void dU()
 		{
-		GA mo = (GA) uv();
+		OperatorElement mo = (OperatorElement) uv();
 		if (mo.Py())
 		{
 			string s = mo.zy();
@@ -137,7 +137,7 @@ namespace quaberia
 
 		public override void eU()
 		{
-		GA mo = (GA) uv();
+		OperatorElement mo = (OperatorElement) uv();
 		if (mo.Qy())
 		{
 			string s = mo.zy();
@@ -212,11 +212,11 @@ namespace quaberia
 
 		private string getOperatorText()
 		{
-		GA mo = (GA) uv();
+		OperatorElement mo = (OperatorElement) uv();
 		XP en = uv().us();
 		if (en != null && en.Eba() > 0)
 		{
-			FB z1 = (FB) en.@get(0);
+			TextNode z1 = (TextNode) en.@get(0);
 			return z1.kq();
 		}
 		return "";
@@ -244,12 +244,12 @@ namespace quaberia
 
 		public override void iU(int size)
 		{
-		GA mo = (GA) uv();
+		OperatorElement mo = (OperatorElement) uv();
 		QN pn = GU();
 		XP en = uv().us();
 		if (en != null && en.Eba() > 0)
 		{
-			FB z1 = (FB) en.@get(0);
+			TextNode z1 = (TextNode) en.@get(0);
 			string s = z1.kq();
 			// Doubled and tripled bars become single characters before the stretchability check.
 			if (s.Equals("|||"))
@@ -339,12 +339,12 @@ namespace quaberia
 
 		public override void gT(int size)
 		{
-		GA mo = (GA) uv();
+		OperatorElement mo = (OperatorElement) uv();
 		QN pn = GU();
 		XP en = uv().us();
 		if (en != null && en.Eba() > 0)
 		{
-			FB z1 = (FB) en.@get(0);
+			TextNode z1 = (TextNode) en.@get(0);
 			string s = z1.kq();
 			if (s.Equals("|||"))
 			{
@@ -427,13 +427,13 @@ namespace quaberia
 
 		public override bool Py()
 		{
-		GA mo = (GA) uv();
+		OperatorElement mo = (OperatorElement) uv();
 		return mo.Py();
 		}
 
 		public override bool Qy()
 		{
-		GA mo = (GA) uv();
+		OperatorElement mo = (OperatorElement) uv();
 		return mo.Qy();
 		}
 

@@ -4,7 +4,7 @@ namespace quaberia
 {
 	public class EP : HO
 	{
-		public EP(Z E1, HO raa) : base(E1, raa)
+		public EP(MathMLElement E1, HO raa) : base(E1, raa)
 		{
 		}
 
@@ -161,7 +161,7 @@ namespace quaberia
 			{
 				return null;
 			}
-			GB element = (GB)this.uv();
+			TokenElement element = (TokenElement)this.uv();
 			int j = 0;
 			int count = element.us().Eba();
 			// This removes the entry at splitIndex count - splitIndex times, from both lists in
@@ -176,7 +176,7 @@ namespace quaberia
 				j++;
 			}
 			this.OT();
-			GB newElement = this.CreateElement(this.uv());
+			TokenElement newElement = this.CreateElement(this.uv());
 			newElement.Uw(this.uv().Tw().Rz());
 			newElement.Ww(this.uv().Vw());
 			newElement.Sw(this.uv().Rw());
@@ -195,28 +195,28 @@ namespace quaberia
 		/// <summary>
 		/// Only OA and DB elements are handled. Other types give null.
 		/// </summary>
-		private EP CreateRow(GB element, HO parent)
+		private EP CreateRow(TokenElement element, HO parent)
 		{
-			if (element is OA)
+			if (element is StringLiteralElement)
 			{
 				return new SO(element, this.zU());
 			}
-			if (element is DB)
+			if (element is TextElement)
 			{
 				return new FP(element, this.zU());
 			}
 			return null;
 		}
 
-		private GB CreateElement(Z source)
+		private TokenElement CreateElement(MathMLElement source)
 		{
-			if (source is OA)
+			if (source is StringLiteralElement)
 			{
-				return new OA(this.uv().xv());
+				return new StringLiteralElement(this.uv().xv());
 			}
-			if (source is DB)
+			if (source is TextElement)
 			{
-				return new DB(this.uv().xv());
+				return new TextElement(this.uv().xv());
 			}
 			return null;
 		}

@@ -3,8 +3,8 @@ public class FM : WM {
 		/// <summary>
 		/// Casts node to OA; any other node type throws.
 		/// </summary>
-		public override string parseMath( Z node, int depth, CN settings){
-		OA item=(OA) node;
+		public override string parseMath( MathMLElement node, int depth, CN settings){
+		StringLiteralElement item=(StringLiteralElement) node;
 		return oP(item.kq(), depth, settings);
 	}
 }

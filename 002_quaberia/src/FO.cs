@@ -11,12 +11,12 @@ namespace quaberia
         /// once.
         /// </summary>
         private bool widthApplied;
-        public FO(Z E1, HO raa) : base(E1, raa)
+        public FO(MathMLElement E1, HO raa) : base(E1, raa)
         {
         }
         public override void TT()
         {
-            HA attributes = (HA)uv();
+            OverElement attributes = (OverElement)uv();
             QN node = GU();
             bool accent = attributes.Xw();
             string align = attributes.ox();

@@ -2,7 +2,7 @@ namespace quaberia
 {
 	public class FP : EP
 	{
-		public FP(Z element, HO parent) : base(element, parent)
+		public FP(MathMLElement element, HO parent) : base(element, parent)
 		{
 		}
 

@@ -31,7 +31,7 @@ public class GN  {
 	/// time do not load the configuration twice.
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	public static  void UR(Z node){
+	public static  void UR(MathMLElement node){
 		if (!initialized) {
 			loadFontConfiguration(ApplicationConfiguration.bq(), ApplicationConfiguration.cq());
 			initialized=true;
@@ -41,25 +41,25 @@ public class GN  {
 	}
 
 
-	private static  void processNode(Z node){
-		if (node  is  FB) {
-			splitText((FB) node);
+	private static  void processNode(MathMLElement node){
+		if (node  is  TextNode) {
+			splitText((TextNode) node);
 			return;
 		}
-		if (node  is  V) {
-			loadImage((V) node);
+		if (node  is  GlyphElement) {
+			loadImage((GlyphElement) node);
 			return;
 		}
 		// A wrapper's inner node is visited, then its children are visited too; it does not return
 		// early.
-		if (node  is  IB) {
-			IB wrapper=(IB) node;
+		if (node  is  LabeledRowElement) {
+			LabeledRowElement wrapper=(LabeledRowElement) node;
 			processNode(wrapper.kD());
 		}
 		XP children=node.us();
 		if (children != null) {
 			for (int i=0; i < children.Eba(); i++) {
-				Z child=(Z) children.get(i);
+				MathMLElement child=(MathMLElement) children.get(i);
 				processNode(child);
 			}
 		}
@@ -212,7 +212,7 @@ public class GN  {
 	/// Splits text into runs that share one font file, registering each font used. Characters with
 	/// no font join the current run.
 	/// </summary>
-	private static  void splitText(FB node){
+	private static  void splitText(TextNode node){
 		string text=node.kq();
 		string style=node.Tw().tI();
 		string family=MN.wS(style);
@@ -245,7 +245,7 @@ public class GN  {
 
 
 	private static  void addTextPart(string text, 
-	int start, int end, ON font, FB node){
+	int start, int end, ON font, TextNode node){
 		if (start == -1) {
 			start=0;
 		}
@@ -313,7 +313,7 @@ public class GN  {
 	/// Each name is attempted at most once; a name is recorded even when loading fails, so it is
 	/// never retried.
 	/// </summary>
-	private static  void loadImage(V imageNode){
+	private static  void loadImage(GlyphElement imageNode){
 		string name=imageNode.hw();
 		if (name == null) {
 			return;

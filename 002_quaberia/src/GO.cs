@@ -11,20 +11,20 @@ namespace quaberia
 	/// </summary>
 	public class GO : MO
 	{
-		public GO(Z E1, HO raa) : base(E1, raa)
+		public GO(MathMLElement E1, HO raa) : base(E1, raa)
 		{
 		}
 
-		private IA Element()
+		private PaddedElement Element()
 		{
-			return (IA)uv();
+			return (PaddedElement)uv();
 		}
 
 		public override void TT()
 		{
 			base.TT();
 			QN layout = GU();
-			IA element = Element();
+			PaddedElement element = Element();
 			int width = layout.CT();
 			int height = ContentHeight();
 			int depth = layout.ET() - height;
@@ -46,7 +46,7 @@ namespace quaberia
 		{
 			base.OT();
 			QN layout = GU();
-			IA element = Element();
+			PaddedElement element = Element();
 			if (element.Ou() != null)
 			{
 				int width = layout.CT();
@@ -63,7 +63,7 @@ namespace quaberia
 		{
 			base.ST();
 			QN layout = GU();
-			IA element = Element();
+			PaddedElement element = Element();
 			if (element.Pu() == null && element.Xy() == null)
 			{
 				return;

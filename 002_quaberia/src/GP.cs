@@ -3,12 +3,12 @@ namespace quaberia
 	public class GP : HP
 	{
 
-		private IB rowElement;
+		private LabeledRowElement rowElement;
 		private CP labelCell;
 
-		public GP(Z E1, HO raa) : base(E1, raa)
+		public GP(MathMLElement E1, HO raa) : base(E1, raa)
 		{
-			rowElement = (IB) uv();
+			rowElement = (LabeledRowElement) uv();
 		}
 
 		/// <summary>

@@ -18,7 +18,7 @@ namespace quaberia
 	/// </summary>
 	public class HO
 	{
-		private Z element;
+		private MathMLElement element;
 
 		private HO parent;
 
@@ -43,14 +43,14 @@ namespace quaberia
 		/// </summary>
 		private bool dirty = true;
 
-		public HO(Z E1, HO raa)
+		public HO(MathMLElement E1, HO raa)
 		{
 			element = E1;
 			parent = raa;
 			layout = new QN(E1);
 		}
 
-		public virtual Z uv()
+		public virtual MathMLElement uv()
 		{
 			return element;
 		}
@@ -600,7 +600,7 @@ namespace quaberia
 		/// <summary>
 		/// Whether the element is set in an italic style.
 		/// </summary>
-		public virtual bool vU(Z node)
+		public virtual bool vU(MathMLElement node)
 		{
 			return node.Tw().zJ();
 		}
@@ -621,7 +621,7 @@ namespace quaberia
 		/// <summary>
 		/// The element at the root of the layout.
 		/// </summary>
-		public virtual Z getRootNode()
+		public virtual MathMLElement getRootNode()
 		{
 			return BU().uv();
 		}

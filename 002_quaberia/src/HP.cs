@@ -10,14 +10,14 @@ namespace quaberia
 	public class HP : HO
 	{
 
-		private HB rowElement;
+		private TableRowElement rowElement;
 		private int rowIndex;
 		private int[] rowSpacings;
 		private int[] columnSpacings;
 
-		public HP(Z E1, HO raa) : base(E1, raa)
+		public HP(MathMLElement E1, HO raa) : base(E1, raa)
 		{
-			rowElement = (HB) uv();
+			rowElement = (TableRowElement) uv();
 		}
 
 		public virtual int NQ()
@@ -63,7 +63,7 @@ namespace quaberia
 				}
 				cell.DU(offset);
 				CP cellBox = (CP) cell;
-				EB cellElement = (EB) cellBox.uv();
+				TableCellElement cellElement = (TableCellElement) cellBox.uv();
 				string align = cellElement.hA();
 				if (align == null)
 				{
@@ -197,7 +197,7 @@ namespace quaberia
 			{
 				HO child = (HO) box.zT().@get(index);
 				CP cell = (CP) child;
-				EB cellElement = (EB) cell.uv();
+				TableCellElement cellElement = (TableCellElement) cell.uv();
 				string align = cellElement.kz();
 				if (align == null)
 				{

@@ -7,11 +7,11 @@ namespace quaberia
 	/// </summary>
 	public class IN:HO
 	{
-		private CA attributes;
+		private MultiscriptsElement attributes;
 		private QN layout;
-		public IN(Z node, HO parent):base(node, parent)
+		public IN(MathMLElement node, HO parent):base(node, parent)
 		{
-			attributes = (CA) uv();
+			attributes = (MultiscriptsElement) uv();
 			layout = GU();
 			return ;
 		}

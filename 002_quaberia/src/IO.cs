@@ -6,7 +6,7 @@ public class IO : MO{
     /// <summary>
     /// Adds nothing to MO; arguments pass straight to its constructor.
     /// </summary>
-    public IO(Z E1, HO raa) : base(E1, raa){
+    public IO(MathMLElement E1, HO raa) : base(E1, raa){
     }
 }
 }

@@ -7,14 +7,14 @@ namespace quaberia
     {
         private bool positioned;
 
-        public IP(Z node, HO parent) : base(node, parent)
+        public IP(MathMLElement node, HO parent) : base(node, parent)
         {
             this.positioned = false;
         }
 
         public override void TT()
         {
-            KB attributes = (KB)uv();
+            UnderOverElement attributes = (UnderOverElement)uv();
             QN box = GU();
             bool underFlag = attributes.mD();
             bool overFlag = attributes.Xw();

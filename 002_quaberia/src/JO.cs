@@ -6,6 +6,6 @@ namespace quaberia {
 		/// <summary>
 		/// Passes owner and parent unchanged; HO's constructor does all setup.
 		/// </summary>
-		public JO(Z owner, HO parent) : base(owner, parent) {}
+		public JO(MathMLElement owner, HO parent) : base(owner, parent) {}
 	}
 }

@@ -11,11 +11,11 @@ public class JP : HO{
     /// </summary>
     private bool laidOut = false;
 
-    public JP(Z E1, HO raa) : base(E1, raa){
+    public JP(MathMLElement E1, HO raa) : base(E1, raa){
     }
 
     public override void TT(){
-        JB node = (JB) uv();
+        UnderElement node = (UnderElement) uv();
         QN box = GU();
         bool accent = node.mD();
         String align = node.ox();

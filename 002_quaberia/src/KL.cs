@@ -12,7 +12,7 @@ namespace quaberia
 		/// <summary>
 		/// The LaTeX of the element: that of its children, in order.
 		/// </summary>
-		public virtual string jP(Z node, DN context)
+		public virtual string jP(MathMLElement node, DN context)
 		{
 			return EN.xG(node, context);
 		}
@@ -20,7 +20,7 @@ namespace quaberia
 		/// <summary>
 		/// The Office math markup of the element, at the indent level: that of its children.
 		/// </summary>
-		public virtual string parseMath(Z node, int level, CN settings)
+		public virtual string parseMath(MathMLElement node, int level, CN settings)
 		{
 			return AN.parseContents(node, level, settings);
 		}
@@ -87,7 +87,7 @@ namespace quaberia
 		/// <summary>
 		/// The LaTeX of an element with its colour applied, when it has one.
 		/// </summary>
-		public virtual string lP(Z node, string latex)
+		public virtual string lP(MathMLElement node, string latex)
 		{
 			string color = node.Dv("mathcolor");
 			if (color == null || color.Length == 0)

@@ -17,7 +17,7 @@ namespace quaberia
 			XP items = V9.IU();
 			if (V9 is XN)
 			{
-				Y element = (Y)V9.uv();
+				MathElement element = (MathElement)V9.uv();
 				if (element.Tw().rB())
 				{
 					int x = (int)M.dv(element.Lw(), V9.uv().Tw().rI());
@@ -45,7 +45,7 @@ namespace quaberia
 			{
 				decorate = false;
 			}
-			Z element;
+			MathMLElement element;
 			C style;
 			XP items;
 			RP firstGuide;

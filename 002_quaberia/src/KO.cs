@@ -12,7 +12,7 @@ namespace quaberia
 		/// </summary>
 		/// <param name="E1">The element.</param>
 		/// <param name="raa">The upper level element.</param>
-		public KO(Z E1, HO raa):base(E1, raa)
+		public KO(MathMLElement E1, HO raa):base(E1, raa)
 		{
 		}
 		
@@ -20,7 +20,7 @@ namespace quaberia
 		/// </summary>
 		public override void TT()
 		{
-			LA attributes = (LA) uv();
+			RootElement attributes = (RootElement) uv();
 			QN container = GU();
 			
 			container.dD().clear();

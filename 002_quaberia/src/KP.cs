@@ -8,107 +8,107 @@ namespace quaberia
         /// Chooses the box type for an element. The order of the tests matters when one element
         /// type derives from another, since the first match wins.
         /// </summary>
-        public static HO wW(Z element, HO parent)
+        public static HO wW(MathMLElement element, HO parent)
         {
             HO box;
-            if (element is Y)
+            if (element is MathElement)
             {
                 box = new XN(element, parent);
             }
-            else if (element is UA)
+            else if (element is SquareRootElement)
             {
                 box = new UO(element, parent);
             }
-            else if (element is V)
+            else if (element is GlyphElement)
             {
                 box = new VN(element, parent);
             }
-            else if (element is DB)
+            else if (element is TextElement)
             {
                 box = new FP(element, parent);
             }
-            else if (element is W)
+            else if (element is IdentifierElement)
             {
                 box = new WN(element, parent);
             }
-            else if (element is EA)
+            else if (element is NumberElement)
             {
                 box = new CO(element, parent);
             }
-            else if (element is GA)
+            else if (element is OperatorElement)
             {
                 box = new EO(element, parent);
             }
-            else if (element is TA)
+            else if (element is SpaceElement)
             {
                 box = new RO(element, parent);
             }
-            else if (element is OA)
+            else if (element is StringLiteralElement)
             {
                 box = new SO(element, parent);
             }
-            else if (element is U)
+            else if (element is FractionElement)
             {
                 box = new UN(element, parent);
             }
-            else if (element is LA)
+            else if (element is RootElement)
             {
                 box = new KO(element, parent);
             }
-            else if (element is S)
+            else if (element is ErrorElement)
             {
                 box = new SN(element, parent);
             }
-            else if (element is IA)
+            else if (element is PaddedElement)
             {
                 box = new GO(element, parent);
             }
-            else if (element is JA)
+            else if (element is PhantomElement)
             {
                 box = new IO(element, parent);
             }
-            else if (element is T)
+            else if (element is FencedElement)
             {
                 box = new TN(element, parent);
             }
-            else if (element is AA)
+            else if (element is EncloseElement)
             {
                 box = new YN(element, parent);
             }
-            else if (element is ZA)
+            else if (element is SubscriptElement)
             {
                 box = new YO(element, parent);
             }
-            else if (element is BB)
+            else if (element is SuperscriptElement)
             {
                 box = new DO(element, parent);
             }
-            else if (element is AB)
+            else if (element is SubSuperscriptElement)
             {
                 box = new ZO(element, parent);
             }
-            else if (element is JB)
+            else if (element is UnderElement)
             {
                 box = new JP(element, parent);
             }
-            else if (element is HA)
+            else if (element is OverElement)
             {
                 box = new FO(element, parent);
             }
-            else if (element is KB)
+            else if (element is UnderOverElement)
             {
                 box = new IP(element, parent);
             }
-            else if (element is CA)
+            else if (element is MultiscriptsElement)
             {
                 box = new IN(element, parent);
             }
-            else if (element is KA)
+            else if (element is PrescriptsElement)
             {
                 box = new JO(element, parent);
             }
-            else if (element is CB) {
-                CB cell = (CB)element;
+            else if (element is TableElement) {
+                TableElement cell = (TableElement)element;
                 if (!cell.xC())
                 {
                     box = new BP(element, parent);
@@ -126,63 +126,63 @@ namespace quaberia
                     return wrapper;
                 }
             }
-            else if (element is IB)
+            else if (element is LabeledRowElement)
             {
                 box = new GP(element, parent);
             }
-            else if (element is HB)
+            else if (element is TableRowElement)
             {
                 box = new HP(element, parent);
             }
-            else if (element is EB)
+            else if (element is TableCellElement)
             {
                 box = new CP(element, parent);
             }
-            else if (element is BA)
+            else if (element is LongDivisionElement)
             {
                 box = new ZN(element, parent);
             }
-            else if (element is WA)
+            else if (element is StackElement)
             {
                 box = new WO(element, parent);
             }
-            else if (element is RA)
+            else if (element is StackGroupElement)
             {
                 box = new PO(element, parent);
             }
-            else if (element is PA)
+            else if (element is CarriesElement)
             {
                 box = new NO(element, parent);
             }
-            else if (element is VA)
+            else if (element is StackRowElement)
             {
                 box = new VO(element, parent);
             }
-            else if (element is QA)
+            else if (element is CarryElement)
             {
                 box = new OO(element, parent);
             }
-            else if (element is SA)
+            else if (element is StackLineElement)
             {
                 box = new QO(element, parent);
             }
-            else if (element is O)
+            else if (element is ActionElement)
             {
                 box = new PN(element, parent);
             }
-            else if (element is FB)
+            else if (element is TextNode)
             {
                 box = new DP(element, parent);
             }
-            else if (element is NA)
+            else if (element is LineElement)
             {
                 box = new LO(element, parent);
             }
-            else if (element is MA)
+            else if (element is RowElement)
             {
                 box = new MO(element, parent);
             }
-            else if (element is FA)
+            else if (element is NoneElement)
             {
                 box = new BO(element, parent);
             }

@@ -3,7 +3,7 @@ namespace quaberia
 {
 	public class LL : KL
 	{
-		public override string jP(Z node, DN options)
+		public override string jP(MathMLElement node, DN options)
 		{
 			string tex = "";
 			if (isNotTextNode(node) || isItalicBlock(node))
@@ -31,22 +31,22 @@ namespace quaberia
 						XP segs = node.us();
 						for (int i = 0; i < segs.Eba(); i++)
 						{
-							NA seg = (NA) segs.get(i);
+							LineElement seg = (LineElement) segs.get(i);
 							XP nStrings = seg.us();
 							if (nStrings.Eba() == 1)
 							{
-								Z temp = (Z) nStrings.get(0);
-								if (temp is CB)
+								MathMLElement temp = (MathMLElement) nStrings.get(0);
+								if (temp is TableElement)
 								{
-									CB mrow = (CB)temp;
+									TableElement mrow = (TableElement)temp;
 									XP rows = mrow.us();
 									for (int j = 0; j < rows.Eba(); j++)
 									{
-										HB mstyle = (HB) rows.get(j);
+										TableRowElement mstyle = (TableRowElement) rows.get(j);
 										XP items = mstyle.us();
 										for (int k = 0; k < items.Eba(); k++)
 										{
-											EB m = (EB) items.get(k);
+											TableCellElement m = (TableCellElement) items.get(k);
 											tex += convertSegments(m, options);
 										}
 									}
@@ -64,18 +64,18 @@ namespace quaberia
 			return WJ.eL(tex);
 		}
 
-		private string convertSegments(Z node, DN options)
+		private string convertSegments(MathMLElement node, DN options)
 		{
 			string tex = "";
 			XP segs = node.us();
 			for (int i = 0; i < segs.Eba(); i++)
 			{
-				NA kSegment = (NA) segs.get(i);
+				LineElement kSegment = (LineElement) segs.get(i);
 				XP cStrings = kSegment.us();
 				for (int j = 0; j < cStrings.Eba(); j++)
 				{
-					Z n = (Z) cStrings.get(j);
-					if (n is XA)
+					MathMLElement n = (MathMLElement) cStrings.get(j);
+					if (n is StyleElement)
 					{
 						normalizeVariant(n);
 						DN _options = options.Ry();
@@ -95,26 +95,26 @@ namespace quaberia
 			return tex;
 		}
 
-		private bool hasStyledRows(Z node)
+		private bool hasStyledRows(MathMLElement node)
 		{
-			if (node is Y)
+			if (node is MathElement)
 			{
 				XP segs = node.us();
 				for (int i = 0; i < segs.Eba(); i++)
 				{
-					NA kSegment = (NA) segs.get(i);
+					LineElement kSegment = (LineElement) segs.get(i);
 					XP cStrings = kSegment.us();
 					if (cStrings.Eba() == 1)
 					{
-						Z temp = (Z) cStrings.get(0);
-						if (temp is CB)
+						MathMLElement temp = (MathMLElement) cStrings.get(0);
+						if (temp is TableElement)
 						{
-							CB mrow = (CB)temp;
+							TableElement mrow = (TableElement)temp;
 							XP mstyles = mrow.us();
 							for (int j = 0; j < mstyles.Eba(); j++)
 							{
-								HB mstyle = (HB) mstyles.get(j);
-								if (mstyle is IB)
+								TableRowElement mstyle = (TableRowElement) mstyles.get(j);
+								if (mstyle is LabeledRowElement)
 								{
 									return true;
 								}
@@ -126,24 +126,24 @@ namespace quaberia
 			return false;
 		}
 
-		private void removeRedundantText(Z node)
+		private void removeRedundantText(MathMLElement node)
 		{
 			XP segs = node.us();
 			for (int i = 0; i < segs.Eba() - 1; i++)
 			{
-				NA kSegment = (NA) segs.get(i);
+				LineElement kSegment = (LineElement) segs.get(i);
 				XP cStrings = kSegment.us();
 				if (cStrings.Eba() == 3)
 				{
-					Z n1 = (Z) cStrings.get(0);
-					Z n2 = (Z) cStrings.get(1);
-					Z n3 = (Z) cStrings.get(2);
-					NA next = (NA) segs.get(i + 1);
+					MathMLElement n1 = (MathMLElement) cStrings.get(0);
+					MathMLElement n2 = (MathMLElement) cStrings.get(1);
+					MathMLElement n3 = (MathMLElement) cStrings.get(2);
+					LineElement next = (LineElement) segs.get(i + 1);
 					XP nextStrings = next.us();
 					if (nextStrings.Eba() > 0)
 					{
-						Z n = (Z) nextStrings.get(0);
-						if (n1 is TA && n2 is TA && n3 is XA && n is TA)
+						MathMLElement n = (MathMLElement) nextStrings.get(0);
+						if (n1 is SpaceElement && n2 is SpaceElement && n3 is StyleElement && n is SpaceElement)
 						{
 							cStrings.remove(1);
 							cStrings.remove(0);
@@ -154,7 +154,7 @@ namespace quaberia
 			}
 		}
 
-		private void normalizeVariant(Z node)
+		private void normalizeVariant(MathMLElement node)
 		{
 			string var = node.Tw().tI();
 			if (var != null)
@@ -169,21 +169,21 @@ namespace quaberia
 			}
 		}
 
-		private static bool isNotTextNode(Z node)
+		private static bool isNotTextNode(MathMLElement node)
 		{
-			if (node is Y)
+			if (node is MathElement)
 			{
 				return false;
 			}
 			return true;
 		}
 
-		private static bool isItalicBlock(Z node)
+		private static bool isItalicBlock(MathMLElement node)
 		{
 			return isItalic(node) && !isInline(node);
 		}
 
-		private static bool isItalic(Z node)
+		private static bool isItalic(MathMLElement node)
 		{
 			string fStyle = node.Tw().tI();
 			if (fStyle != null && "italic".Equals(fStyle))
@@ -193,7 +193,7 @@ namespace quaberia
 			return false;
 		}
 
-		private static string openDelimiter(Z node)
+		private static string openDelimiter(MathMLElement node)
 		{
 			if (isEquation(node))
 			{
@@ -209,7 +209,7 @@ namespace quaberia
 			}
 		}
 
-		private static string closeDelimiter(Z node)
+		private static string closeDelimiter(MathMLElement node)
 		{
 			if (isEquation(node))
 			{
@@ -225,16 +225,16 @@ namespace quaberia
 			}
 		}
 
-		private static bool isEquation(Z node)
+		private static bool isEquation(MathMLElement node)
 		{
-			Z parent = node.xv();
+			MathMLElement parent = node.xv();
 			if (parent != null)
 			{
 				parent = parent.xv();
-				if (parent != null && parent is EB)
+				if (parent != null && parent is TableCellElement)
 				{
-					Z parent2 = parent.xv();
-					if (parent2 != null && parent2 is IB)
+					MathMLElement parent2 = parent.xv();
+					if (parent2 != null && parent2 is LabeledRowElement)
 					{
 						return true;
 					}
@@ -243,7 +243,7 @@ namespace quaberia
 			return false;
 		}
 
-		private static bool isInline(Z node)
+		private static bool isInline(MathMLElement node)
 		{
 			string display = node.Rw().Uz();
 			if (display != null && "false".Equals(display))
@@ -253,7 +253,7 @@ namespace quaberia
 			return false;
 		}
 
-		public override string parseMath(Z node, int depth, CN oMaths)
+		public override string parseMath(MathMLElement node, int depth, CN oMaths)
 		{
 			string ch = "";
 			return ch;

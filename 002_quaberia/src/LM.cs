@@ -2,12 +2,12 @@ namespace quaberia
 {
 	public class LM
 	{
-		public static string jP(Z node, DN settings)
+		public static string jP(MathMLElement node, DN settings)
 		{
 			return "";
 		}
 
-		public static string kP(Z node, int level, CN context)
+		public static string kP(MathMLElement node, int level, CN context)
 		{
 			return "";
 		}

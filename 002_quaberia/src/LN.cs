@@ -115,7 +115,7 @@ namespace quaberia
 			}
 			
 			EO cmo = (EO) (Object) space_node;
-			NA placing_attrs = (NA) (Object) space.uv();
+			LineElement placing_attrs = (LineElement) (Object) space.uv();
 			
 			HO generic_space_node = null;
 			
@@ -213,7 +213,7 @@ namespace quaberia
 			if (disMML is EO)
 			{
 				EO mo = (EO) (Object) disMML;
-				GA attrs = (GA) (Object) mo.uv();
+				OperatorElement attrs = (OperatorElement) (Object) mo.uv();
 				if (attrs.cy() != ( null ))
 				{
 					val = attrs.cy();

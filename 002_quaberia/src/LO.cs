@@ -5,13 +5,13 @@ namespace quaberia
 	public class LO : HO
 	{
 		private bool stretchDone;
-		public LO(Z E1, HO raa) : base(E1, raa)
+		public LO(MathMLElement E1, HO raa) : base(E1, raa)
 		{
 		}
 
 		public override void TT()
 		{
-			NA node = (NA)uv();
+			LineElement node = (LineElement)uv();
 			LO.WU(this, node.qs().kz());
 		}
 		public static void WU(HO V9, string h3)
@@ -71,7 +71,7 @@ namespace quaberia
 		{
 			QN box = GU();
 			box.JT(KP.tda);
-			NA node = (NA)uv();
+			LineElement node = (LineElement)uv();
 			string valign = node.qs().kz();
 			// With these alignments JT is left at KP.tda.
 			if("top".Equals(valign) || "center".Equals(valign) || "axis".Equals(valign) || "bottom".Equals(valign))
@@ -428,9 +428,9 @@ namespace quaberia
 			if(jca.Eba() == 1)
 			{
 				HO child = (HO)jca.get(0);
-				if(child.uv() is X)
+				if(child.uv() is BreakableTokenElement)
 				{
-					X x = (X)child.uv();
+					BreakableTokenElement x = (BreakableTokenElement)child.uv();
 					if("duplicate".Equals(x.Jw()))
 					{
 						jca.clear();

@@ -2,14 +2,14 @@ namespace quaberia
 {
 	public class MM : DM
 	{
-		public override string jP(Z node, DN options)
+		public override string jP(MathMLElement node, DN options)
 		{
 			string mstr = base.jP(node, options);
 			mstr = WJ.eL(mstr);
 			return "\\sqrt{" + mstr + "}";
 		}
 
-		public override string parseMath(Z node, int depth, CN oMaths)
+		public override string parseMath(MathMLElement node, int depth, CN oMaths)
 		{
 			AQ buf = new AQ("");
 			buf.append(rL(depth) + "<" + oMaths.mR() + "rad>\n");
@@ -24,7 +24,7 @@ namespace quaberia
 			XP children = node.us();
 			for (int i = 0; i < children.Eba(); i++)
 			{
-				Z child = (Z) children.get(i);
+				MathMLElement child = (MathMLElement) children.get(i);
 				buf.append(AN.pr(child, depth + 2, rP(oMaths)));
 			}
 			buf.append(rL(depth + 1) + "</" + oMaths.mR() + "e>\n");

@@ -4,13 +4,13 @@ namespace quaberia
 {
 	public class MO : HO
 	{
-		public MO(Z E1, HO raa) : base(E1, raa)
+		public MO(MathMLElement E1, HO raa) : base(E1, raa)
 		{
 		}
 
 		public override void TT()
 		{
-			MA group = (MA)this.uv();
+			RowElement group = (RowElement)this.uv();
 			QN layout = this.GU();
 			// First pass: every row is reset, and "id" rows are placed at their target's offset
 			// inside this group.
@@ -19,7 +19,7 @@ namespace quaberia
 				LO row = (LO)layout.zT().@get(i);
 				row.FU(0);
 				row.DU(0);
-				NA rowElement = (NA)row.uv();
+				LineElement rowElement = (LineElement)row.uv();
 				string align = rowElement.tw();
 				if ("id".Equals(align))
 				{
@@ -48,7 +48,7 @@ namespace quaberia
 			for (int j = 1; j < layout.zT().Eba(); j++)
 			{
 				LO row = (LO)layout.zT().@get(j);
-				NA rowElement = (NA)row.uv();
+				LineElement rowElement = (LineElement)row.uv();
 				string align = rowElement.tw();
 				if (!"id".Equals(align))
 				{
@@ -70,7 +70,7 @@ namespace quaberia
 			for (int l = 0; l < layout.zT().Eba(); l++)
 			{
 				LO row = (LO)layout.zT().@get(l);
-				NA rowElement = (NA)row.uv();
+				LineElement rowElement = (LineElement)row.uv();
 				string align = rowElement.tw();
 				int shift = (int)M.dv(rowElement.vw(), rowElement.Tw().rI());
 				int spacing = (int)M.dv(group.Hw(), rowElement.Tw().rI());
@@ -271,7 +271,7 @@ namespace quaberia
 			{
 				return;
 			}
-			MA group = (MA)this.uv();
+			RowElement group = (RowElement)this.uv();
 			if (bba < 0)
 			{
 				return;
@@ -295,7 +295,7 @@ namespace quaberia
 					XP overflow = row.XU(available, cba);
 					if (overflow.Eba() != 0)
 					{
-						NA newElement = group.jz(null);
+						LineElement newElement = group.jz(null);
 						newElement.yv(group);
 						// "newlinezero" makes TT place this row at 0.
 						newElement.uw("newlinezero");

@@ -8,23 +8,23 @@ namespace quaberia
 	/// </summary>
 	public class NL : DM
 	{
-		public override string jP(Z node, DN context)
+		public override string jP(MathMLElement node, DN context)
 		{
-			T fenced = (T)node;
+			FencedElement fenced = (FencedElement)node;
 			AQ content = new AQ("");
 			XP lines = fenced.us();
 			if (lines != null)
 			{
 				for (int i = 0; i < lines.Eba(); i++)
 				{
-					XP items = ((Z)lines.@get(i)).us();
+					XP items = ((MathMLElement)lines.@get(i)).us();
 					if (items == null)
 					{
 						continue;
 					}
 					for (int j = 0; j < items.Eba(); j++)
 					{
-						Z item = (Z)items.@get(j);
+						MathMLElement item = (MathMLElement)items.@get(j);
 						if (IsFence(fenced, item))
 						{
 							continue;
@@ -36,9 +36,9 @@ namespace quaberia
 			return "\\left" + LatexFence(fenced.Nv()) + " " + WJ.eL(content.ex()) + " \\right" + LatexFence(fenced.Pv());
 		}
 
-		public override string parseMath(Z node, int level, CN settings)
+		public override string parseMath(MathMLElement node, int level, CN settings)
 		{
-			T fenced = (T)node;
+			FencedElement fenced = (FencedElement)node;
 			string prefix = settings.mR();
 			AQ markup = new AQ("");
 			markup.append(rL(level) + "<" + prefix + "d>\n");
@@ -52,14 +52,14 @@ namespace quaberia
 			{
 				for (int i = 0; i < lines.Eba(); i++)
 				{
-					XP items = ((Z)lines.@get(i)).us();
+					XP items = ((MathMLElement)lines.@get(i)).us();
 					if (items == null)
 					{
 						continue;
 					}
 					for (int j = 0; j < items.Eba(); j++)
 					{
-						Z item = (Z)items.@get(j);
+						MathMLElement item = (MathMLElement)items.@get(j);
 						if (!IsFence(fenced, item))
 						{
 							markup.append(AN.pr(item, level + 2, rP(settings)));
@@ -75,13 +75,13 @@ namespace quaberia
 		/// <summary>
 		/// Whether the item is one of the fence operators mfenced generated.
 		/// </summary>
-		private static bool IsFence(T fenced, Z item)
+		private static bool IsFence(FencedElement fenced, MathMLElement item)
 		{
-			if (!(item is GA) || !item.Zw())
+			if (!(item is OperatorElement) || !item.Zw())
 			{
 				return false;
 			}
-			string text = ((GA)item).kq();
+			string text = ((OperatorElement)item).kq();
 			return text.Equals(fenced.Nv()) || text.Equals(fenced.Pv());
 		}
 

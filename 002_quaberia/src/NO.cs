@@ -4,7 +4,7 @@ namespace quaberia
 {
 	public class NO : VO
 	{
-		private PA element;
+		private CarriesElement element;
 
 		private QN box;
 
@@ -18,9 +18,9 @@ namespace quaberia
 		/// Copies the element-level crossout settings once at construction time; rows of type OO
 		/// can override them later.
 		/// </summary>
-		public NO(Z node, HO parent) : base(node, parent)
+		public NO(MathMLElement node, HO parent) : base(node, parent)
 		{
-			element = (PA)uv();
+			element = (CarriesElement)uv();
 			box = GU();
 			location = element.uz();
 			crossout = element.wz();

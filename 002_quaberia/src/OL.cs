@@ -12,9 +12,9 @@ namespace quaberia
 		/// <param name="E1"> a fraction element. </param>
 		/// <param name="v9"> the conversion settings. </param>
 		/// <returns> the LaTeX form of the fraction. </returns>
-		public override string jP(Z E1, DN v9)
+		public override string jP(MathMLElement E1, DN v9)
 		{
-			U a = (U) ((object)E1);
+			FractionElement a = (FractionElement) ((object)E1);
 			string num_sub = EN.zG(a.Tv(), v9);
 			string den_sub = EN.zG(a.Uv(), v9);
 			num_sub = WJ.eL(num_sub);
@@ -49,9 +49,9 @@ namespace quaberia
 		/// </summary>
 		/// <param name="Q7"> an indent level </param>
 		/// <returns> the OOXML data. </returns>
-		public override string parseMath(Z E1, int Q7, CN w9)
+		public override string parseMath(MathMLElement E1, int Q7, CN w9)
 		{
-			U a = (U) ((object)E1);
+			FractionElement a = (FractionElement) ((object)E1);
 			AQ s = new AQ("");
 			s.append(rL(Q7) + "<" + w9.mR() + "f>\n");
 			s.append(rL(Q7 + 1) + "<" + w9.mR() + "fPr>\n");

@@ -2,14 +2,14 @@ namespace quaberia
 {
 	public class OO : HO
 	{
-		private QA semantics;
+		private CarryElement semantics;
 		private string normal;
 		private string italic;
 		private string bold;
 
-		public OO(Z node, HO parent) : base(node, parent)
+		public OO(MathMLElement node, HO parent) : base(node, parent)
 		{
-			semantics = (QA) uv();
+			semantics = (CarryElement) uv();
 			normal = semantics.uz();
 			italic = semantics.wz();
 			bold = semantics.Az();

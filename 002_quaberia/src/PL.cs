@@ -6,9 +6,9 @@ namespace quaberia
 	/// </summary>
 	public class PL : WM
 	{
-		public override string parseMath(Z DX, int Q7, CN w9)
+		public override string parseMath(MathMLElement DX, int Q7, CN w9)
 		{
-			W element = (W)DX;
+			IdentifierElement element = (IdentifierElement)DX;
 			return oP(element.kq(), Q7, w9);
 		}
 	}

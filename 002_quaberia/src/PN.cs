@@ -9,7 +9,7 @@ namespace quaberia
 	{
 		private bool hasChild;		// 表示中の子がfTで追加されたか
 
-		public PN(Z E1, HO raa) : base(E1, raa)
+		public PN(MathMLElement E1, HO raa) : base(E1, raa)
 		{
 		}
 
@@ -18,7 +18,7 @@ namespace quaberia
 		public override void
 		fT()
 		{
-			var element	= (O)uv();
+			var element	= (ActionElement)uv();
 			QN container	= GU();			// 格納場所
 
 			string actionType	= element.iv();
@@ -38,7 +38,7 @@ namespace quaberia
 					// valid index.
 					if(selectedIndex < 0)	selectedIndex	= 0;
 
-					var nextNode	= (Z)candidates.get(selectedIndex);	// 次に表示すべきノード
+					var nextNode	= (MathMLElement)candidates.get(selectedIndex);	// 次に表示すべきノード
 
 					var child	= KP.wW(nextNode, this);
 
@@ -57,7 +57,7 @@ namespace quaberia
 				{
 					// Any non-null action type other than toggle shows the first candidate,
 					// ignoring the selection index.
-					var nextNode	= (Z)candidates.get(0);	// 次に表示すべきノード
+					var nextNode	= (MathMLElement)candidates.get(0);	// 次に表示すべきノード
 
 					var child	= KP.wW(nextNode, this);
 

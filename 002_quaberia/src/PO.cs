@@ -7,14 +7,14 @@ namespace quaberia
 	public class PO : HO
 	{
 
-		private RA row;
+		private StackGroupElement row;
 
 		private QN box;
 
-		public PO(Z element, HO parent) : base(element, parent)
+		public PO(MathMLElement element, HO parent) : base(element, parent)
 		{
 		box = GU();
-		row = (RA) uv();
+		row = (StackGroupElement) uv();
 		}
 
 		/// <summary>

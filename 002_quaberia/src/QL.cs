@@ -9,28 +9,28 @@ namespace quaberia
 	/// </summary>
 	public class QL : PM
 	{
-		public override string jP(Z node, DN settings)
+		public override string jP(MathMLElement node, DN settings)
 		{
 			return EN.zG(node, settings);
 		}
 
-		public override string parseMath(Z node, int nest, CN wmlmathns)
+		public override string parseMath(MathMLElement node, int nest, CN wmlmathns)
 		{
-			Y math = (Y) node;
+			MathElement math = (MathElement) node;
 			StringBuilder sb = new StringBuilder("");
 			sb.Append(rL(nest) + "<" + wmlmathns.mR() + "oMath>\n");
 			wmlmathns.tR(true);
 			XP contents = math.us();
 			if (contents.Eba() == 1)
 			{
-				Z child = (Z) contents.get(0);
+				MathMLElement child = (MathMLElement) contents.get(0);
 				sb.Append(AN.pr(child, nest + 1, wmlmathns));
 			}
 			else if (contents.Eba() > 1)
 			{
 				for (int i = 0; i < contents.Eba(); i++)
 				{
-					Z child = (Z) contents.get(i);
+					MathMLElement child = (MathMLElement) contents.get(i);
 					sb.Append(AN.pr(child, nest + 1, wmlmathns));
 				}
 			}

@@ -9,11 +9,11 @@ namespace quaberia
 	public class QM : KL
 	{
 
-		public override string parseMath(Z E1, int Q7, CN w9)
+		public override string parseMath(MathMLElement E1, int Q7, CN w9)
 		{
 			// Writes an sSub block with the base in e and the script in sub, two levels deeper
 			// than the outer tag.
-			ZA script = (ZA)E1;
+			SubscriptElement script = (SubscriptElement)E1;
 			AQ result = new AQ("");
 			result.append(rL(Q7) + "<" + w9.mR() + "sSub>\n");
 			result.append(rL(Q7 + 1) + "<" + w9.mR() + "e>\n");

@@ -19,7 +19,7 @@ namespace quaberia
 		/// <summary>
 		/// SubExpression object this MathLayoutManager relates to
 		/// </summary>
-		private Z subExpression;
+		private MathMLElement subExpression;
 
 		/// <summary>
 		/// SubExpressions for arrangement
@@ -50,7 +50,7 @@ namespace quaberia
 		/// Constructs a MathLayoutManager object.
 		/// </summary>
 		/// <param name="E1">  an SubExpression object. </param>
-		public QN(Z E1)
+		public QN(MathMLElement E1)
 		{
 			subExpression = E1;
 		}
@@ -68,7 +68,7 @@ namespace quaberia
 			{
 				for (int i = 0; i < hba.Eba(); i++)
 				{
-					Z hi = (Z) hba.@get(i);
+					MathMLElement hi = (MathMLElement) hba.@get(i);
 					HO llO = KP.wW(hi, V9);
 					elements.@add(llO);
 				}
@@ -400,7 +400,7 @@ namespace quaberia
 		/// Gets a Z object this possesses.
 		/// </summary>
 		/// <returns> a Z object this possesses. </returns>
-		public virtual Z uv()
+		public virtual MathMLElement uv()
 		{
 			return subExpression;
 		}
@@ -409,7 +409,7 @@ namespace quaberia
 		/// Sets a Z object this possesses.
 		/// </summary>
 		/// <param name="E1">  a Z object this possesses. </param>
-		public virtual void wE(Z E1)
+		public virtual void wE(MathMLElement E1)
 		{
 			subExpression = E1;
 		}

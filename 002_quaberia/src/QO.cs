@@ -10,13 +10,13 @@ namespace quaberia
 	/// </summary>
 	public class QO : HO
 	{
-		private SA element;
+		private StackLineElement element;
 
 		private int offset;
 
-		public QO(Z E1, HO raa) : base(E1, raa)
+		public QO(MathMLElement E1, HO raa) : base(E1, raa)
 		{
-			element = (SA)uv();
+			element = (StackLineElement)uv();
 			offset = -FN.QR(element.Ez(), 0);
 		}
 

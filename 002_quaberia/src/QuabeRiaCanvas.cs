@@ -64,7 +64,7 @@ namespace quaberia
 
 		private static void DrawBox(Graphics g, HO box, int originX, int originY)
 		{
-			if (box.uv() is JA)
+			if (box.uv() is PhantomElement)
 			{
 				return;
 			}

@@ -9,9 +9,9 @@ namespace quaberia
 	/// </summary>
 	public class RM : KL
 	{
-		public override string parseMath(Z node, int nest, CN wmlmathns)
+		public override string parseMath(MathMLElement node, int nest, CN wmlmathns)
 		{
-			AB subSup = (AB) node;
+			SubSuperscriptElement subSup = (SubSuperscriptElement) node;
 			StringBuilder sb = new StringBuilder("");
 			sb.Append(rL(nest) + "<" + wmlmathns.mR() + "sSubSup>\n");
 			sb.Append(rL(nest + 1) + "<" + wmlmathns.mR() + "e>\n");

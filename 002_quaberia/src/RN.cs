@@ -8,7 +8,7 @@ namespace quaberia
 		/// <summary>
 		/// Starts with zero padding on all four sides.
 		/// </summary>
-		public RN(HO raa) : base(new EB(raa.uv()), raa)
+		public RN(HO raa) : base(new TableCellElement(raa.uv()), raa)
 		{
 			QN padding = GU();
 			padding.DT(0);

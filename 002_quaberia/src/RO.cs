@@ -2,11 +2,11 @@ namespace quaberia {
     public class RO : HO {
 
 
-		public RO(Z E1, HO raa) : base(E1, raa) {
+		public RO(MathMLElement E1, HO raa) : base(E1, raa) {
 		}
 
 		 public override void OT() {
-			TA node = (TA) uv();
+			SpaceElement node = (SpaceElement) uv();
 			QN box = GU();
 			// A missing attribute counts as zero; the (int) cast truncates fractional lengths.
 			string widthText = "0";
@@ -17,7 +17,7 @@ namespace quaberia {
 		}
 
 		 public override void PT() {
-			TA node = (TA) uv();
+			SpaceElement node = (SpaceElement) uv();
 			QN box = GU();
 			string heightText = "0";
 			if (node.Pu() != null) {
@@ -34,7 +34,7 @@ namespace quaberia {
 		}
 
 		public override void RT() {
-			TA node = (TA) uv();
+			SpaceElement node = (SpaceElement) uv();
 			QN box = GU();
 			string heightText = "0";
 			if (node.Pu() != null) {

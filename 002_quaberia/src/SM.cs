@@ -8,9 +8,9 @@ namespace quaberia
 		/// Writes a superscript as an Office math sSup: an empty property block, then the base in e
 		/// and the script in sup. Every tag takes the prefix from options.mR().
 		/// </summary>
-		public override string parseMath(Z node, int indent, CN options)
+		public override string parseMath(MathMLElement node, int indent, CN options)
 		{
-			BB script = (BB) node;
+			SuperscriptElement script = (SuperscriptElement) node;
 			AQ appender = new AQ("");
 			appender.append(rL(indent) + "<" +options.mR() + "sSup>" + "\n");
 			appender.append(rL(indent + 1) + "<" + options.mR() + "sSupPr>" + "\n");

@@ -3,7 +3,7 @@ namespace quaberia {
 	/// Adds nothing of its own; both arguments pass unchanged to MO's constructor.
 	/// </summary>
 	public class SN : MO {
-		public SN(Z E1, HO raa) : base(E1, raa) {
+		public SN(MathMLElement E1, HO raa) : base(E1, raa) {
 		}
 	}
 }

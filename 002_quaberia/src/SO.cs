@@ -2,7 +2,7 @@ namespace quaberia
 {
 	public class SO : EP
 	{
-		public SO(Z E1, HO raa) : base(E1, raa)
+		public SO(MathMLElement E1, HO raa) : base(E1, raa)
 		{
 		}
 

@@ -10,17 +10,17 @@ namespace quaberia
 		/// Results are padded with spaces so a control word on either side never runs into
 		/// neighbouring letters.
 		/// </summary>
-		public override string jP(Z DX, DN v9)
+		public override string jP(MathMLElement DX, DN v9)
 		{
-			if (DX is AB)
+			if (DX is SubSuperscriptElement)
 			{
-				AB node = (AB) DX;
+				SubSuperscriptElement node = (SubSuperscriptElement) DX;
 				string sub = ToBlock(node.Bx(), v9);
 				string sup = ToBlock(node.Uy(), v9);
 				string cpt = ToBlock(node.Qx(), v9);
 
 				// \nolimits is written only when Z.cx is false and Z.bx is true for the base.
-				if (! Z.cx(node.Bx()) && Z.bx(node.Bx()))
+				if (! MathMLElement.cx(node.Bx()) && MathMLElement.bx(node.Bx()))
 				{
 					return " " + sub + "\\nolimits_" + cpt + "^" + sup + " ";
 				}
@@ -29,13 +29,13 @@ namespace quaberia
 					return " " + sub + "_" + cpt + "^" + sup + " ";
 				}
 			}
-			else if (DX is BB)
+			else if (DX is SuperscriptElement)
 			{
-				BB node = (BB) DX;
+				SuperscriptElement node = (SuperscriptElement) DX;
 				string sub = ToBlock(node.Bx(), v9);
 				string sup = ToBlock(node.Uy(), v9);
 
-				if (! Z.cx(node.Bx()) && Z.bx(node.Bx()))
+				if (! MathMLElement.cx(node.Bx()) && MathMLElement.bx(node.Bx()))
 				{
 					return " " + sub + "\\nolimits^" + sup + " ";
 				}
@@ -44,13 +44,13 @@ namespace quaberia
 					return " " + sub + "^" + sup + " ";
 				}
 			}
-			else if (DX is ZA)
+			else if (DX is SubscriptElement)
 			{
-				ZA node = (ZA) DX;
+				SubscriptElement node = (SubscriptElement) DX;
 				string sub = ToBlock(node.Bx(), v9);
 				string cpt = ToBlock(node.Qx(), v9);
 
-				if (! Z.cx(node.Bx()) && Z.bx(node.Bx()))
+				if (! MathMLElement.cx(node.Bx()) && MathMLElement.bx(node.Bx()))
 				{
 					return " " + sub + "\\nolimits_" + cpt + " ";
 				}
@@ -59,19 +59,19 @@ namespace quaberia
 					return " " + sub + "_" + cpt + " ";
 				}
 			}
-			else if (DX is JB)
+			else if (DX is UnderElement)
 			{
-				JB node = (JB) DX;
+				UnderElement node = (UnderElement) DX;
 				string sub = ToBlock(node.Bx(), v9);
 				string cpt = ToBlock(node.Qx(), v9);
 
 				// Z.cx on the base is tested first, so such a base keeps \limits even under a
 				// brace character.
-				if (Z.cx(node.Bx()))
+				if (MathMLElement.cx(node.Bx()))
 				{
 					return " " + sub + "\\limits_" + cpt + " ";
 				}
-				else if (Z.Ku(node.Qx(), "︸"))
+				else if (MathMLElement.Ku(node.Qx(), "︸"))
 				{
 					return " \\underbrace" + EN.yR(sub) + " ";
 				}
@@ -80,9 +80,9 @@ namespace quaberia
 					return " " + sub + "_" + cpt + " ";
 				}
 			}
-			else if (DX is HA)
+			else if (DX is OverElement)
 			{
-				HA node = (HA) DX;
+				OverElement node = (OverElement) DX;
 				string sub = ToBlock(node.Bx(), v9);
 				string sup = ToBlock(node.Uy(), v9);
 
@@ -92,15 +92,15 @@ namespace quaberia
 				{
 					return " \\bar{" + sub + "}";
 				}
-				else if (Z.cx(node.Bx()))
+				else if (MathMLElement.cx(node.Bx()))
 				{
 					return " " + sub + "\\limits^" + sup + " ";
 				}
-				else if (Z.Ku(node.Uy(), "︷"))
+				else if (MathMLElement.Ku(node.Uy(), "︷"))
 				{
 					return " \\overbrace" + EN.yR(sub) + " ";
 				}
-				else if (Z.dx(node.Uy(), 8407) || Z.dx(node.Uy(), 8594))
+				else if (MathMLElement.dx(node.Uy(), 8407) || MathMLElement.dx(node.Uy(), 8594))
 				{
 					// The over-script is dropped, and only the base goes inside \vec.
 					return " \\vec" + EN.yR(sub) + " ";
@@ -110,14 +110,14 @@ namespace quaberia
 					return " " + sub + "^" + sup + " ";
 				}
 			}
-			else if (DX is KB)
+			else if (DX is UnderOverElement)
 			{
-				KB node = (KB) DX;
+				UnderOverElement node = (UnderOverElement) DX;
 				string sub = ToBlock(node.Bx(), v9);
 				string sup = ToBlock(node.Uy(), v9);
 				string cpt = ToBlock(node.Qx(), v9);
 
-				if (Z.cx(node.Bx()))
+				if (MathMLElement.cx(node.Bx()))
 				{
 					return " " + sub + "\\limits_" + cpt + "^" + sup + " ";
 				}
@@ -128,9 +128,9 @@ namespace quaberia
 					return " " + sub + "^" + sup + "_" + cpt + " ";
 				}
 			}
-			else if (DX is CA)
+			else if (DX is MultiscriptsElement)
 			{
-				CA node = (CA) DX;
+				MultiscriptsElement node = (MultiscriptsElement) DX;
 				string btxString = ToTeX(node.Bx(), v9);
 				string leftsup = ListToTeX(node.Ax(), v9);
 				string leftsub = ListToTeX(node.zx(), v9);
@@ -152,8 +152,8 @@ namespace quaberia
 				// pair may be absent.
 				for (int n = 0; n < node.Cx().Eba(); n++)
 				{
-					Z rightsup = (Z) node.Dx().get(n);
-					Z rightsub = (Z) node.Cx().get(n);
+					MathMLElement rightsup = (MathMLElement) node.Dx().get(n);
+					MathMLElement rightsub = (MathMLElement) node.Cx().get(n);
 
 					string str3 = ToTeX(rightsup, v9);
 					string str4 = ToTeX(rightsub, v9);
@@ -189,7 +189,7 @@ namespace quaberia
 				string str = "";
 				for (int n = 0; n < list.Eba(); n++)
 				{
-					Z item = (Z) list.get(n);
+					MathMLElement item = (MathMLElement) list.get(n);
 					str += EN.zG(item, newCtx);
 				}
 				str = WJ.eL(str);
@@ -200,7 +200,7 @@ namespace quaberia
 		/// <summary>
 		/// Children are converted with the context from Ry, not with the caller's context.
 		/// </summary>
-		private string ToTeX(Z node, DN context)
+		private string ToTeX(MathMLElement node, DN context)
 		{
 			DN newCtx = context.Ry();
 			string btxString = EN.zG(node, newCtx);
@@ -208,7 +208,7 @@ namespace quaberia
 			return btxString;
 		}
 
-		private string ToBlock(Z node, DN context)
+		private string ToBlock(MathMLElement node, DN context)
 		{
 			string str = ToTeX(node, context);
 			str = EN.xR(str);
@@ -219,11 +219,11 @@ namespace quaberia
 		/// <summary>
 		/// Office math markup for a prescript element at indent level Q7
 		/// </summary>
-		public override string parseMath(Z E1, int Q7, CN w9)
+		public override string parseMath(MathMLElement E1, int Q7, CN w9)
 		{
 			// Only the first entry of Ax and of zx is written, so both lists must be non-empty.
 			// The child order sPrePr, sub, sup, e follows the Office math schema for a prescript.
-			CA e = (CA) E1;
+			MultiscriptsElement e = (MultiscriptsElement) E1;
 			AQ sb = new AQ("");
 
 			sb.append(rL(Q7) + "<" + w9.mR()+ "sPre>\n");
@@ -233,12 +233,12 @@ namespace quaberia
 			sb.append(rL(Q7 + 2) + "</" + w9.mR()+ "ctrlPr>\n");
 			sb.append(rL(Q7 + 1) + "</" + w9.mR()+ "sPrePr>\n");
 
-			Z sub = (Z) e.Ax().get(0);
+			MathMLElement sub = (MathMLElement) e.Ax().get(0);
 			sb.append(rL(Q7 + 1) + "<" + w9.mR()+ "sub>\n");
 			sb.append(AN.pr(sub, Q7 + 2, rP(w9)));
 			sb.append(rL(Q7 + 1) + "</" + w9.mR()+ "sub>\n");
 
-			Z sup = (Z) e.zx().get(0);
+			MathMLElement sup = (MathMLElement) e.zx().get(0);
 			sb.append(rL(Q7 + 1) + "<" + w9.mR()+ "sup>\n");
 			// The sup part is written with qP, the others with rP.
 			sb.append(AN.pr(sup, Q7 + 2, qP(w9)));

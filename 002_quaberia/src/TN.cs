@@ -2,7 +2,7 @@ namespace quaberia
 {
 	public class TN : MO
 	{
-		public TN(Z E1, HO raa) : base(E1, raa)
+		public TN(MathMLElement E1, HO raa) : base(E1, raa)
 		{
 		}
 

@@ -11,7 +11,7 @@ namespace quaberia
 		private CP owner;
 		private bool special;
 
-		public TO(HO host, CP owner, bool special) : base(new EB(host.getRootNode()), host)
+		public TO(HO host, CP owner, bool special) : base(new TableCellElement(host.getRootNode()), host)
 		{
 			this.owner = owner;
 			this.special = special;

@@ -4,9 +4,9 @@ namespace quaberia
 	public class UL : KL
 	{
 
-		public override string parseMath(Z E1, int Q7, CN w9)
+		public override string parseMath(MathMLElement E1, int Q7, CN w9)
 		{
-			DA nary = (DA) E1;
+			NaryElement nary = (NaryElement) E1;
 			AQ sb = new AQ("");
 			sb.append(rL(Q7) + "<" + w9.mR() + "nary>\n");
 			sb.append(rL(Q7 + 1) + "<" + w9.mR() + "naryPr>\n");
@@ -37,7 +37,7 @@ namespace quaberia
 			else
 			{
 				sb.append(rL(Q7 + 1) + "<" + w9.mR() + "sub>\n");
-				sb.append(AN.pr((Z)nary.Qx(), Q7 + 2, rP(w9)));
+				sb.append(AN.pr((MathMLElement)nary.Qx(), Q7 + 2, rP(w9)));
 				sb.append(rL(Q7 + 1) + "</" + w9.mR() + "sub>\n");
 			}
 			if (nary.Wx())
@@ -47,11 +47,11 @@ namespace quaberia
 			else
 			{
 				sb.append(rL(Q7 + 1) + "<" + w9.mR() + "sup>\n");
-				sb.append(AN.pr((Z)nary.Ux(), Q7 + 2, rP(w9)));
+				sb.append(AN.pr((MathMLElement)nary.Ux(), Q7 + 2, rP(w9)));
 				sb.append(rL(Q7 + 1) + "</" + w9.mR() + "sup>\n");
 			}
 			sb.append(rL(Q7 + 1) + "<" + w9.mR() + "e>\n");
-			sb.append(AN.pr((Z)nary.Yx(), Q7 + 2, rP(w9)));
+			sb.append(AN.pr((MathMLElement)nary.Yx(), Q7 + 2, rP(w9)));
 			sb.append(rL(Q7 + 1) + "</" + w9.mR() + "e>\n");
 			sb.append(rL(Q7) + "</" + w9.mR() + "nary>\n");
 			w9.tR(false);

@@ -3,13 +3,13 @@ using quaberia;
 namespace quaberia {
 public class UN : HO {
 	
-	public UN(quaberia.Z renderContext, HO parent) : base(renderContext, parent) {
+	public UN(quaberia.MathMLElement renderContext, HO parent) : base(renderContext, parent) {
 	}
 
 	public override void TT() {
 		QN box = GU();
 		box.dD().clear();
-		U fraction = (quaberia.U) uv();
+		FractionElement fraction = (quaberia.FractionElement) uv();
 		System.String lineThicknessText = fraction.Zv();
 		System.Int32 thickness = (int)(quaberia.M.bv(lineThicknessText, fraction.Tw().rI()));
 		System.Boolean drawLine = true;

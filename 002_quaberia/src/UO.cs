@@ -7,7 +7,7 @@ namespace quaberia
 		private static double ThicknessFactor = 0.03;
 		private static double GapFactor = 0.1;
 
-		public UO(Z E1, HO raa) : base(E1, raa)
+		public UO(MathMLElement E1, HO raa) : base(E1, raa)
 		{
 		}
 
@@ -16,7 +16,7 @@ namespace quaberia
 			QN node = GU();
 			node.dD().clear();
 			base.oU();
-			UA element = (UA)uv();
+			SquareRootElement element = (SquareRootElement)uv();
 			int w = node.ET();
 			int h = node.CT();
 			RJ style = node.uv().Tw();

@@ -6,9 +6,9 @@ namespace quaberia
 	/// </summary>
 	public class VL : WM
 	{
-		public override string parseMath(Z node, int level, CN settings)
+		public override string parseMath(MathMLElement node, int level, CN settings)
 		{
-			GB number = (GB)node;
+			TokenElement number = (TokenElement)node;
 			return oP(number.kq(), level, settings);
 		}
 	}

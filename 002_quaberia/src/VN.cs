@@ -4,13 +4,13 @@ namespace quaberia
 	{
 		private QP img = new QP();
 
-		public VN(Z element, HO parent) : base(element, parent)
+		public VN(MathMLElement element, HO parent) : base(element, parent)
 		{
 		}
 
 		public override void fT()
 		{
-		V v = (V) uv();
+		GlyphElement v = (GlyphElement) uv();
 		QN pn = GU();
 		img.iw(v.hw());
 		if (v.lw() != null)
@@ -59,7 +59,7 @@ namespace quaberia
 
 		public override void RT()
 		{
-		V v = (V) uv();
+		GlyphElement v = (GlyphElement) uv();
 		QN pn = GU();
 		// The baseline is the image height plus lw() resolved against that height.
 		int i = img.Pu() + (int) M.dv(v.lw(), img.Pu());

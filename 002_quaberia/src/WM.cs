@@ -9,9 +9,9 @@ namespace quaberia
 	public class WM : KL
 	{
 
-		public override string jP(Z E1, DN v9)
+		public override string jP(MathMLElement E1, DN v9)
 		{
-			GB element = (GB)E1;
+			TokenElement element = (TokenElement)E1;
 			string text = element.kq();
 			// Text that matches a known command name is written as a backslash command without
 			// escaping.

@@ -5,7 +5,7 @@ namespace quaberia
     /// </summary>
     public class WN : EP
     {
-        public WN(Z E1, HO raa) : base(E1, raa)
+        public WN(MathMLElement E1, HO raa) : base(E1, raa)
         {
         }
     }

@@ -5,7 +5,7 @@ namespace quaberia
 	public class WO : PO
 	{
 
-		private WA table;
+		private StackElement table;
 
 		private QN box;
 
@@ -21,9 +21,9 @@ namespace quaberia
 
 		private int alignRow;
 
-		public WO(Z element, HO parent) : base(element, parent)
+		public WO(MathMLElement element, HO parent) : base(element, parent)
 		{
-		table = (WA) uv();
+		table = (StackElement) uv();
 		box = GU();
 		parseAlign();
 		}

@@ -3,16 +3,16 @@ namespace quaberia
 {
     public class XL : WM
     {
-        public override string jP(Z element, DN settings)
+        public override string jP(MathMLElement element, DN settings)
         {
-            GA node = (GA)element;
+            OperatorElement node = (OperatorElement)element;
             return PadWithSpaces(node, base.jP(element, settings));
         }
 
         /// <summary>
         /// A space is added on each side whose spacing value is greater than 1.
         /// </summary>
-        private static string PadWithSpaces(GA node, string text)
+        private static string PadWithSpaces(OperatorElement node, string text)
         {
             if (node.Jy().my() > 1)
             {
@@ -30,9 +30,9 @@ namespace quaberia
         /// <summary>
         /// The string is taken from kq, not from the base jP, so padding is not applied here.
         /// </summary>
-        public override string parseMath(Z element, int size, CN options)
+        public override string parseMath(MathMLElement element, int size, CN options)
         {
-            GA node = (GA)element;
+            OperatorElement node = (OperatorElement)element;
             String txt = node.kq();
             return oP(txt, size, options);
         }

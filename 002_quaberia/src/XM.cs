@@ -9,13 +9,13 @@ namespace quaberia
         /// so a first child that yields empty text gets no separator after it. No children give an
         /// empty string.
         /// </summary>
-        public override string jP(Z node, DN settings)
+        public override string jP(MathMLElement node, DN settings)
         {
             AQ result = new AQ("");
             XP children = node.us();
             for (int i = 0; i < children.Eba(); i++)
             {
-                Z child = (Z)children.get(i);
+                MathMLElement child = (MathMLElement)children.get(i);
                 String text = EN.zG(child, settings);
                 text = WJ.eL(text);
                 if (result.ex().Length > 0)

@@ -8,14 +8,14 @@ namespace quaberia
 	/// </summary>
 	public class XN : MO
 	{
-		public XN(Z E1, HO raa) : base(E1, raa)
+		public XN(MathMLElement E1, HO raa) : base(E1, raa)
 		{
 		}
 
 		public override void oU()
 		{
 			base.oU();
-			Y math = (Y)uv();
+			MathElement math = (MathElement)uv();
 			string overflow = math.Nw();
 			if (math.Lw() != null && (overflow == null || "linebreak".Equals(overflow)))
 			{

@@ -5,7 +5,7 @@ namespace quaberia
     /// </summary>
     public class XO : MO
     {
-        public XO(Z E1, HO raa) : base(E1, raa)
+        public XO(MathMLElement E1, HO raa) : base(E1, raa)
         {
         }
     }

@@ -8,12 +8,12 @@ namespace quaberia
     /// </summary>
     public class YN : MO
     {
-        private AA encloseElement;
+        private EncloseElement encloseElement;
         private QN layoutBox;
-        public YN(Z element, HO parent)
+        public YN(MathMLElement element, HO parent)
             : base(element, parent)
         {
-            encloseElement = (AA)uv();
+            encloseElement = (EncloseElement)uv();
             layoutBox = GU();
         }
         /// <summary>

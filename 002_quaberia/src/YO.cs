@@ -13,7 +13,7 @@ namespace quaberia
 		/// <param name="child">
 		/// 子コンテナ
 		/// </param>
-		public YO(Z parent, HO child) : base(parent, child)
+		public YO(MathMLElement parent, HO child) : base(parent, child)
 		{
 		}
 
@@ -22,7 +22,7 @@ namespace quaberia
 		/// </summary>
 		public override void TT()
 		{
-			ZA op						= (ZA) uv();
+			SubscriptElement op						= (SubscriptElement) uv();
 			QN children                 = GU();                             // 子リスト
 			String myDisplay			= op.Ix();
 
@@ -42,7 +42,7 @@ namespace quaberia
 
 
 
-			bool b = Z.cx(sup.uv());
+			bool b = MathMLElement.cx(sup.uv());
 			int vc;
 			if ("rtl".Equals(rA())) {
 				vc = 0;
@@ -128,7 +128,7 @@ namespace quaberia
 		/// </summary>
 		public static void kU(HO upper, HO sub, string shift, string display)
 		{
-			bool isSpecial = Z.cx(upper.uv());
+			bool isSpecial = MathMLElement.cx(upper.uv());
 			int offset = 0;
 			if (!isSpecial)
 			{

@@ -16,7 +16,7 @@ namespace quaberia
 		/// </summary>
 		public static string vL(string input)
 		{
-			Z root;
+			MathMLElement root;
 			DN settings;
 			LL writer;
 			string result;

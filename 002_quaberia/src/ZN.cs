@@ -2,12 +2,12 @@ namespace quaberia
 {
     public class ZN : HO
     {
-        private BA notationElement;
+        private LongDivisionElement notationElement;
         private QN layoutBox;
-        public ZN(Z node, HO parent) : base(node, parent)
+        public ZN(MathMLElement node, HO parent) : base(node, parent)
         {
 
-            notationElement = (BA)uv();
+            notationElement = (LongDivisionElement)uv();
             layoutBox = GU();
         }
 

@@ -7,13 +7,13 @@ namespace quaberia
     /// </summary>
     public class ZO : HO
     {
-        public ZO(Z node, HO parent) : base(node, parent)
+        public ZO(MathMLElement node, HO parent) : base(node, parent)
         {
         }
 
         public override void TT()
         {
-            AB attributes = (AB)uv();
+            SubSuperscriptElement attributes = (SubSuperscriptElement)uv();
             QN box = GU();
             string superFirst = attributes.jC();
             string superSecond = attributes.jB();
@@ -23,7 +23,7 @@ namespace quaberia
             HO subBox = (HO)box.zT().get(1);
             HO superBox = (HO)box.zT().get(2);
             VU(baseBox);
-            bool slanted = Z.cx(baseBox.uv());
+            bool slanted = MathMLElement.cx(baseBox.uv());
             baseBox.FU(0);
             superBox.FU(0);
             subBox.FU(0);

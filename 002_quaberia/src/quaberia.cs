@@ -1385,12 +1385,12 @@ namespace quaberia
 
 	public class VO : HO
 	{
-		private VA element;
+		private StackRowElement element;
 		private QN box;
 		private int offset;
-		public VO(Z node, HO parent) : base(node, parent)
+		public VO(MathMLElement node, HO parent) : base(node, parent)
 		{
-			element = (VA)(uv());
+			element = (StackRowElement)(uv());
 			box = GU();
 			offset = -1 * element.Ez();
 		}
@@ -1512,21 +1512,21 @@ namespace quaberia
 
 	public class TM : KL
 	{
-		public override string jP(Z node, DN options)
+		public override string jP(MathMLElement node, DN options)
 		{
-			CB table = (CB)(node);
+			TableElement table = (TableElement)(node);
 			string body = mQ(table, options);
 			body = "\\begin{array}" + BuildColumnSpec(table) + body + "\\end{array}";
 			return lP(table, body);
 		}
 
-		public static string mQ(CB table, DN options)
+		public static string mQ(TableElement table, DN options)
 		{
 			AQ builder = new AQ("");
 			XP rows = table.us();
 			for (int i = 0; i < rows.Eba(); i++)
 			{
-				Z row = (Z)rows.@get(i);
+				MathMLElement row = (MathMLElement)rows.@get(i);
 				string text = EN.zG(row, options);
 				text = WJ.eL(text);
 				if (builder.ex().Length > 0)
@@ -1538,7 +1538,7 @@ namespace quaberia
 			return builder.ex();
 		}
 
-		private string BuildColumnSpec(CB table)
+		private string BuildColumnSpec(TableElement table)
 		{
 			string spec = qQ(table);
 			spec = AddColumnLines(table, spec);
@@ -1549,7 +1549,7 @@ namespace quaberia
 			return "{" + spec + "}";
 		}
 
-		private string AddColumnLines(CB table, string spec)
+		private string AddColumnLines(TableElement table, string spec)
 		{
 			if (table.jA() != null)
 			{
@@ -1605,7 +1605,7 @@ namespace quaberia
 			}
 		}
 
-		public static string qQ(CB table)
+		public static string qQ(TableElement table)
 		{
 			string alignments = ReadAlignments(table);
 			alignments = TrimRepeatedEnd(alignments);
@@ -1627,7 +1627,7 @@ namespace quaberia
 			return spec;
 		}
 
-		private static string ReadAlignments(CB table)
+		private static string ReadAlignments(TableElement table)
 		{
 			bool hasCellAlignment = false;
 			if (table.hA() != null)
@@ -1637,7 +1637,7 @@ namespace quaberia
 			XP rows = table.us();
 			if (rows.Eba() > 0)
 			{
-				HB firstRow = (HB)rows.@get(0);
+				TableRowElement firstRow = (TableRowElement)rows.@get(0);
 				if (firstRow.hA() != null)
 				{
 					return ParseAlignments(firstRow.hA());
@@ -1645,7 +1645,7 @@ namespace quaberia
 				XP cells = firstRow.us();
 				for (int i = 0; i < cells.Eba(); i++)
 				{
-					EB cell = (EB)cells.@get(i);
+					TableCellElement cell = (TableCellElement)cells.@get(i);
 					if (cell.hA() != null)
 					{
 						hasCellAlignment = true;
@@ -1657,11 +1657,11 @@ namespace quaberia
 				return "";
 			}
 			string result = "";
-			HB row = (HB)rows.@get(0);
+			TableRowElement row = (TableRowElement)rows.@get(0);
 			XP rowCells = row.us();
 			for (int j = 0; j < rowCells.Eba(); j++)
 			{
-				EB rowCell = (EB)rowCells.@get(j);
+				TableCellElement rowCell = (TableCellElement)rowCells.@get(j);
 				result += AlignmentLetter(rowCell.hA());
 			}
 			return result;
@@ -1698,7 +1698,7 @@ namespace quaberia
 			return "c";
 		}
 
-		public override string parseMath(Z node, int level, CN options)
+		public override string parseMath(MathMLElement node, int level, CN options)
 		{
 			AQ builder = new AQ("");
 			builder.append(rL(level) + "<" + options.mR() + "eqArr>\n");
@@ -1708,15 +1708,15 @@ namespace quaberia
 			builder.append(rL(level + 1) + "</" + options.mR() + "eqArrPr>\n");
 			for (int i = 0; i < node.us().Eba(); i++)
 			{
-				HB row = (HB)node.us().@get(i);
+				TableRowElement row = (TableRowElement)node.us().@get(i);
 				builder.append(rL(level + 1) + "<" + options.mR() + "e>\n");
 				options.tR(true);
 				for (int j = 0; j < row.us().Eba(); j++)
 				{
-					EB cell = (EB)row.us().@get(j);
+					TableCellElement cell = (TableCellElement)row.us().@get(j);
 					for (int k = 0; k < cell.us().Eba(); k++)
 					{
-						Z child = (Z)cell.us().@get(k);
+						MathMLElement child = (MathMLElement)cell.us().@get(k);
 						builder.append(AN.pr(child, level + 2, rP(options)));
 					}
 				}

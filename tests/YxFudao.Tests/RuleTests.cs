@@ -421,7 +421,7 @@ namespace YxFudao.Tests
             }
             quaberia.controls.MathMLFormulaControl.setFolderUrlForFonts(System.IO.Path.Combine(dir, "fonts"));
             var settings = new quaberia.QJ(); var options = new quaberia.RJ(); options.nJ(settings);
-            quaberia.Z root = quaberia.A.Parse(mathml, settings, options);
+            quaberia.MathMLElement root = quaberia.A.Parse(mathml, settings, options);
             quaberia.GN.UR(root);
             quaberia.HO box = quaberia.KP.wW(root, null);
             box.oU();

@@ -1,0 +1,13 @@
+namespace quaberia
+{
+	/// <summary>
+	/// The merror element: an inferred row, shown in the error colour that A
+	/// sets on it (SN lays it out).
+	/// </summary>
+	public class ErrorElement : RowElement
+	{
+		public ErrorElement(IMathMLNode parent) : base(parent)
+		{
+		}
+	}
+}

@@ -1,0 +1,44 @@
+using System;
+namespace quaberia
+
+{
+	
+	public class IdentifierElement:TokenElement
+	{
+		
+		public IdentifierElement(IMathMLNode yZ):base(yZ)
+		{
+		}
+		
+		/// <summary>
+		/// A single one-character FB child gets the mathvariant from Tw when none is set.
+		/// </summary>
+		override public void  hv(RJ dZ)
+		{
+			if (Dv("mathvariant") == ( null ) && pw())
+			{
+				Tw().pJ(true);
+				Cv("mathvariant", Tw().tI());
+			}
+			base.hv(dZ);
+		}
+		
+		virtual public bool pw()
+		{
+			XP children = us();
+			if (children != ( null ) && children.Eba() == 1)
+			{
+				MathMLElement child = (MathMLElement) children.@get(0);
+				if (child is TextNode)
+				{
+					TextNode t = (TextNode) (Object) child;
+					if (t.kq().Length == 1)
+					{
+						return true;
+					}
+				}
+			}
+			return false;
+		}
+	}
+}

@@ -1,0 +1,34 @@
+namespace quaberia
+{
+	public class LabeledRowElement : TableRowElement
+	{
+
+		private TableCellElement firstChild;
+
+		public LabeledRowElement(IMathMLNode source) : base(source)
+		{
+		}
+
+		public override void hv(RJ context)
+		{
+		base.hv(context);
+		// The first child is taken out of the list into firstChild; each hv call removes one more.
+		if (us() != null && us().Eba() > 0)
+		{
+			firstChild = (TableCellElement) us().@get(0);
+			us().@remove(0);
+		}
+		}
+
+		public virtual TableCellElement kD()
+		{
+		return firstChild;
+		}
+
+		public virtual void lD(TableCellElement value)
+		{
+		firstChild = value;
+		}
+	}
+
+}

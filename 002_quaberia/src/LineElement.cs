@@ -1,0 +1,92 @@
+namespace quaberia
+{
+	/// <summary>
+	/// Wraps an MA source element and holds three free string values with plain getters and
+	/// setters.
+	/// </summary>
+	public class LineElement : MathMLElement
+	{
+		private RowElement element;
+		private string firstValue;
+		private string secondValue;
+		private string thirdValue;
+		public LineElement(IMathMLNode source) : base(source)
+		{
+			element = (RowElement)source;
+		}
+		public override void hv(RJ settings)
+		{
+			base.hv(settings);
+		}
+		public override void sv(IMathMLNode child)
+		{
+			// A TA child carrying a linebreak attribute is dropped while this node has no children
+			// yet, so a line break never comes first.
+			if (child is SpaceElement && child.Dv("linebreak") != null)
+			{
+				XP children = us();
+				if (children == null || children.Eba() == 0)
+				{
+					return;
+				}
+			}
+			base.sv(child);
+		}
+		/// <summary>
+		/// Forwards to the single child when there is exactly one; zero or several children give
+		/// false.
+		/// </summary>
+		public override bool Xw()
+		{
+			XP children = us();
+			if (children != null && children.Eba() == 1)
+			{
+				MathMLElement child = (MathMLElement)children.@get(0);
+				return child.Xw();
+			}
+			return false;
+		}
+		public override bool Yw()
+		{
+			XP children = us();
+			if (children != null && children.Eba() == 1)
+			{
+				MathMLElement child = (MathMLElement)children.@get(0);
+				return child.Yw();
+			}
+			return false;
+		}
+		public virtual RowElement qs()
+		{
+			return element;
+		}
+		public virtual string tw()
+		{
+			return firstValue;
+		}
+		
+		public virtual void uw(string value)
+		{
+			firstValue = value;
+		}
+		public virtual string vw()
+		{
+			return secondValue;
+		}
+		
+		public virtual void ww(string value)
+		{
+			secondValue = value;
+		}
+		public virtual string xw()
+		{
+			return thirdValue;
+		}
+		
+		public virtual void yw(string value)
+		{
+			thirdValue = value;
+		}
+	}
+	
+}

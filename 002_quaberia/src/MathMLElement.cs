@@ -1,0 +1,537 @@
+using System;
+
+namespace quaberia
+{
+	/// <summary>
+	/// The base of every MathML element of the internal tree (A builds it,
+	/// KP turns it into layout boxes, B writes it back). An element keeps its parent, its
+	/// children (null until the first one is added), its attributes by name, its id, xref and
+	/// href, the inherited style values (YA, shared with the parent), its border/padding style
+	/// (C) and its own font context (RJ). hv fills the font context from the parent's one and
+	/// from the element's own attributes, then does the same for every child.
+	/// </summary>
+	public class MathMLElement : IMathMLNode
+	{
+		private IMathMLNode parent;
+
+		private XP children;
+
+		private XP attributeNames = new WP();
+
+		private XP attributeValues = new WP();
+
+		private string id;
+
+		private string xref;
+
+		private string href;
+
+		private YA style;
+
+		private RJ context = new RJ();
+
+		private C boxStyle = new C();
+
+		/// <summary>
+		/// Scriptlevel offset given by the parent (msup, mfrac ...) or by mstyle.
+		/// </summary>
+		private int levelShift;
+
+		/// <summary>
+		/// Displaystyle set on this element (mstyle), applied in hv.
+		/// </summary>
+		private bool displaySet;
+
+		private bool display;
+
+		/// <summary>
+		/// Scriptlevel of the context this element inherited, so hv can tell how far the size
+		/// must change.
+		/// </summary>
+		private int inheritedLevel;
+
+		private bool inherited;
+
+		/// <summary>
+		/// Whether the scriptlevel and the attributes have been applied to the context inherited
+		/// last, so a second hv does not apply them twice.
+		/// </summary>
+		private bool applied;
+
+		/// <summary>
+		/// Set by the elements whose children have fixed roles (base, script, numerator ...).
+		/// </summary>
+		private bool positionalChildren;
+
+		/// <summary>
+		/// Set on the operators that mfenced generates; such nodes are not written back as MathML.
+		/// </summary>
+		private bool generated;
+
+		public MathMLElement(IMathMLNode parent)
+		{
+			this.parent = parent;
+			// The style values are inherited by sharing the parent's object; only math and mstyle
+			// set a copy of their own through Sw.
+			if (parent is MathMLElement)
+			{
+				style = ((MathMLElement)parent).Rw();
+			}
+		}
+
+		public virtual XP us()
+		{
+			return children;
+		}
+
+		public virtual void vv(XP list)
+		{
+			children = list;
+		}
+
+		/// <summary>
+		/// Appends a child and makes this element its parent.
+		/// </summary>
+		public virtual void sv(IMathMLNode child)
+		{
+			if (us() == null)
+			{
+				vv(new WP());
+			}
+			child.yv(this);
+			us().@add(child);
+		}
+
+		/// <summary>
+		/// Inserts a child at the index and makes this element its parent.
+		/// </summary>
+		public virtual void tv(IMathMLNode child, int index)
+		{
+			if (us() == null)
+			{
+				vv(new WP());
+			}
+			child.yv(this);
+			us().@add(index, child);
+		}
+
+		/// <summary>
+		/// The parent element, or null for the root.
+		/// </summary>
+		public virtual MathMLElement xv()
+		{
+			return parent as MathMLElement;
+		}
+
+		public virtual void yv(IMathMLNode newParent)
+		{
+			parent = newParent;
+		}
+
+		/// <summary>
+		/// Gives this element a new parent (used when a node is wrapped or split off).
+		/// </summary>
+		public virtual void Jv(MathMLElement newParent)
+		{
+			yv(newParent);
+		}
+
+		public virtual string Dv(string name)
+		{
+			for (int i = 0; i < attributeNames.Eba(); i++)
+			{
+				if (name.Equals(attributeNames.@get(i)))
+				{
+					return (string)attributeValues.@get(i);
+				}
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// Sets an attribute; a null value removes it.
+		/// </summary>
+		public virtual void Cv(string name, string value)
+		{
+			if (value == null)
+			{
+				Bv(name);
+				return;
+			}
+			for (int i = 0; i < attributeNames.Eba(); i++)
+			{
+				if (name.Equals(attributeNames.@get(i)))
+				{
+					attributeValues.@remove(i);
+					attributeValues.@add(i, value);
+					return;
+				}
+			}
+			attributeNames.@add(name);
+			attributeValues.@add(value);
+		}
+
+		public virtual void Bv(string name)
+		{
+			for (int i = 0; i < attributeNames.Eba(); i++)
+			{
+				if (name.Equals(attributeNames.@get(i)))
+				{
+					attributeNames.@remove(i);
+					attributeValues.@remove(i);
+					return;
+				}
+			}
+		}
+
+		public virtual string qv()
+		{
+			return id;
+		}
+
+		public virtual void rv(string value)
+		{
+			id = value;
+		}
+
+		public virtual string Fv()
+		{
+			return xref;
+		}
+
+		public virtual void Gv(string value)
+		{
+			xref = value;
+		}
+
+		public virtual string Hv()
+		{
+			return href;
+		}
+
+		public virtual void Iv(string value)
+		{
+			href = value;
+		}
+
+		public virtual YA Rw()
+		{
+			return style;
+		}
+
+		public virtual void Sw(YA value)
+		{
+			style = value;
+		}
+
+		public virtual RJ Tw()
+		{
+			return context;
+		}
+
+		public virtual void Uw(RJ value)
+		{
+			context = value;
+		}
+
+		public virtual C Vw()
+		{
+			return boxStyle;
+		}
+
+		public virtual void Ww(C value)
+		{
+			boxStyle = value;
+		}
+
+		public virtual void Kv(bool value)
+		{
+			positionalChildren = value;
+		}
+
+		/// <summary>
+		/// Raises (or lowers) the scriptlevel of this element by the given number of levels.
+		/// </summary>
+		public virtual void Pw(int levels)
+		{
+			levelShift = levels;
+		}
+
+		/// <summary>
+		/// Sets displaystyle for this element and its descendants.
+		/// </summary>
+		public virtual void Qw(bool value)
+		{
+			displaySet = true;
+			display = value;
+		}
+
+		/// <summary>
+		/// Whether this element is an accent; an embellished element answers for its core.
+		/// </summary>
+		public virtual bool Xw()
+		{
+			return false;
+		}
+
+		/// <summary>
+		/// Whether the limits of this element move to script positions out of display style.
+		/// </summary>
+		public virtual bool Yw()
+		{
+			return false;
+		}
+
+		/// <summary>
+		/// Whether this node was generated and not read from the source.
+		/// </summary>
+		public virtual bool Zw()
+		{
+			return generated;
+		}
+
+		public virtual void ax(bool value)
+		{
+			generated = value;
+		}
+
+		/// <summary>
+		/// Adds a row to an element that holds rows (msgroup and mstack wrap other content in an
+		/// msrow first).
+		/// </summary>
+		public virtual void createTable(IMathMLNode target)
+		{
+			sv(target);
+		}
+
+		/// <summary>
+		/// Builds the element for the context of the builder: the element's font context and that
+		/// of its children, as hv does.
+		/// </summary>
+		public virtual void createNodes(RJ builder)
+		{
+			hv(builder);
+		}
+
+		/// <summary>
+		/// Takes the font context of the parent: style name, size, colour, direction,
+		/// displaystyle and scriptlevel. The background colour and the guide switches are the
+		/// element's own.
+		/// </summary>
+		private void Inherit(RJ from)
+		{
+			inherited = true;
+			context.uI(from.tI());
+			context.sI(from.rI());
+			context.tJ(from.Lt());
+			context.sA(from.rA());
+			context.Vz(from.oI());
+			context.Tz(from.Sz());
+			inheritedLevel = from.Sz();
+			applied = false;
+		}
+
+		/// <summary>
+		/// Works out the font context of this element: from the parent context (dZ for the root),
+		/// the scriptlevel change and the attributes mathvariant, fontweight, fontstyle, mathsize,
+		/// mathcolor, mathbackground and dir; then hands it on to every child.
+		/// </summary>
+		public virtual void hv(RJ dZ)
+		{
+			if (!inherited && dZ != null)
+			{
+				Inherit(dZ);
+			}
+			if (!applied)
+			{
+				applied = true;
+				ApplyOwn();
+			}
+			XP list = us();
+			if (list != null)
+			{
+				for (int i = 0; i < list.Eba(); i++)
+				{
+					MathMLElement child = (MathMLElement)list.@get(i);
+					child.Inherit(context);
+					child.hv(context);
+				}
+			}
+		}
+
+		private void ApplyOwn()
+		{
+			if (displaySet)
+			{
+				context.Vz(display);
+			}
+			int level = context.Sz() + levelShift;
+			if (level != inheritedLevel)
+			{
+				context.sI(ScaledSize(context.rI(), level - inheritedLevel));
+			}
+			context.Tz(level);
+
+			string variant = Dv("mathvariant");
+			if (variant != null)
+			{
+				context.uI(variant);
+			}
+			string weight = Dv("fontweight");
+			if (weight != null)
+			{
+				context.oJ("bold".Equals(weight));
+			}
+			string fontStyle = Dv("fontstyle");
+			if (fontStyle != null)
+			{
+				context.pJ("italic".Equals(fontStyle));
+			}
+			string size = Dv("mathsize");
+			if (size != null)
+			{
+				double value = M.dv(size, context.rI());
+				if (value > 0)
+				{
+					context.sI(value);
+				}
+			}
+			string color = Dv("mathcolor");
+			if (color != null)
+			{
+				context.tJ(color);
+			}
+			string background = Dv("mathbackground");
+			if (background != null)
+			{
+				context.xJ(background);
+			}
+			string dir = Dv("dir");
+			if (dir != null)
+			{
+				context.sA(dir);
+			}
+		}
+
+		/// <summary>
+		/// The size after a scriptlevel change: each level multiplies by scriptsizemultiplier,
+		/// and going smaller stops at scriptminsize (never below the size already reached).
+		/// </summary>
+		private double ScaledSize(double size, int change)
+		{
+			double multiplier = 0.71;
+			string minText = null;
+			if (style != null)
+			{
+				if (style.yz() > 0)
+				{
+					multiplier = style.yz();
+				}
+				minText = style.Wz();
+			}
+			double scaled = size * Math.Pow(multiplier, change);
+			if (change > 0 && minText != null)
+			{
+				double min = M.dv(minText, size);
+				if (scaled < min)
+				{
+					scaled = Math.Min(min, size);
+				}
+			}
+			return scaled;
+		}
+
+		/// <summary>
+		/// The text of an element that holds a single text node, looking through rows with a
+		/// single child; null otherwise.
+		/// </summary>
+		private static string SingleText(MathMLElement node)
+		{
+			while (node != null)
+			{
+				if (node is TextNode)
+				{
+					return ((TextNode)node).kq();
+				}
+				XP list = node.us();
+				if (list == null || list.Eba() != 1)
+				{
+					return null;
+				}
+				node = (MathMLElement)list.@get(0);
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// The operator an element is made of, looking through rows with a single child; null
+		/// when it is not an operator.
+		/// </summary>
+		private static OperatorElement CoreOperator(MathMLElement node)
+		{
+			while (node != null)
+			{
+				if (node is OperatorElement)
+				{
+					return (OperatorElement)node;
+				}
+				if (!(node is RowElement) && !(node is LineElement))
+				{
+					return null;
+				}
+				XP list = node.us();
+				if (list == null || list.Eba() != 1)
+				{
+					return null;
+				}
+				node = (MathMLElement)list.@get(0);
+			}
+			return null;
+		}
+
+		/// <summary>
+		/// Whether the element is a large operator (sum, integral ...), whatever the style.
+		/// </summary>
+		public static bool bx(MathMLElement node)
+		{
+			OperatorElement op = CoreOperator(node);
+			if (op == null)
+			{
+				return false;
+			}
+			if (op.By() != null)
+			{
+				return FN.SR(op.By(), false);
+			}
+			KJ entry = op.Jy();
+			return entry != null && entry.qH();
+		}
+
+		/// <summary>
+		/// Whether the element is a large operator set in text (not display) style, where its
+		/// limits go to the script positions.
+		/// </summary>
+		public static bool cx(MathMLElement node)
+		{
+			return bx(node) && !node.Tw().oI();
+		}
+
+		/// <summary>
+		/// Whether the element holds exactly the one character with this code.
+		/// </summary>
+		public static bool dx(MathMLElement node, int code)
+		{
+			string text = SingleText(node);
+			return text != null && text.Length == 1 && text[0] == code;
+		}
+
+		/// <summary>
+		/// Whether the element holds exactly this text.
+		/// </summary>
+		public static bool Ku(MathMLElement node, string text)
+		{
+			string own = SingleText(node);
+			return own != null && own.Equals(text);
+		}
+	}
+}

@@ -1,0 +1,12 @@
+namespace quaberia
+{
+	public class NumberElement : TokenElement
+	{
+
+		public NumberElement(IMathMLNode yZ) : base(yZ)
+		{
+		}
+
+	}
+
+}

@@ -1,0 +1,93 @@
+namespace quaberia
+{
+	public class OverElement : MathMLElement
+	{
+
+		private MathMLElement baseElement;
+
+		private MathMLElement exp;
+
+		private string styleFlag;
+
+		private string firstValue;
+
+		private string secondValue;
+
+		public OverElement(IMathMLNode source) : base(source)
+		{
+			Kv(true);
+		}
+
+		public override void hv(RJ context)
+		{
+		loadChildren();
+		// Unless Xw() is true, the exponent gets Pw(1) before the base pass.
+		if (!Xw())
+		{
+			exp.Pw(1);
+		}
+		base.hv(context);
+		}
+
+		private void loadChildren()
+		{
+
+		// Children are read once; at least two are needed, base then exponent.
+		if (baseElement != null)
+		{
+			return;
+		}
+
+		baseElement = (MathMLElement) us().@get(0);
+		exp = (MathMLElement) us().@get(1);
+		}
+
+		public virtual MathMLElement Bx()
+		{
+		return baseElement;
+		}
+
+		public virtual MathMLElement Uy()
+		{
+		return exp;
+		}
+
+		public override bool Xw()
+		{
+		loadChildren();
+		// A set styleFlag overrides the exponent's own Xw().
+		if (styleFlag != null)
+		{
+			return FN.SR(styleFlag, false);
+		}
+		return exp.Xw();
+		}
+
+		public virtual void Iy(string value)
+		{
+		styleFlag = value;
+		}
+
+		public virtual string ox()
+		{
+		return firstValue;
+		}
+
+		public virtual void px(string value)
+		{
+		firstValue = value;
+		}
+
+		public virtual string Vy()
+		{
+		return secondValue;
+		}
+
+		public virtual void Wy(string value)
+		{
+		secondValue = value;
+		}
+
+	}
+
+}

@@ -1,0 +1,61 @@
+using System;
+namespace quaberia
+{
+	/// <summary>
+	/// Fenced group whose delimiters default to a double quote.
+	/// </summary>
+	public class StringLiteralElement : TokenElement
+	{
+		private string open;
+		private string close;
+		public StringLiteralElement(IMathMLNode source) : base(source)
+		{
+		}
+		public override void hv(RJ settings)
+		{
+			if (open == null)
+			{
+				open = "\"";
+			}
+			if (close == null)
+			{
+				close = "\"";
+			}
+			// Trimmed delimiters that end up empty add no fence.
+			open = open.Trim();
+			close = close.Trim();
+			if (open.Length > 0)
+			{
+				TextNode fence = A.mr(this, open);
+				// The open fence goes in at index 0 and the close fence at the end, both before
+				// base.hv runs.
+				tv(fence, 0);
+			}
+			if (close.Length > 0)
+			{
+				TextNode fence = A.mr(this, close);
+				sv(fence);
+			}
+			base.hv(settings);
+		}
+		public virtual string qz()
+		{
+			return open;
+		}
+		
+		public virtual void rz(string value)
+		{
+			open = value;
+		}
+		public virtual string sz()
+		{
+			return close;
+		}
+		
+		public virtual void tz(string value)
+		{
+			close = value;
+		}
+	}
+	
+}

@@ -1,0 +1,97 @@
+namespace quaberia
+{
+	public class SubSuperscriptElement : MathMLElement
+	{
+		private MathMLElement baseNode;
+
+		private MathMLElement subscript;
+
+		private MathMLElement superscript;
+
+		private string scriptAlign;
+
+		private string subscriptShift;
+
+		private string scriptMinSize;
+
+		private string superscriptShift;
+
+		public SubSuperscriptElement(IMathMLNode parent) : base(parent)
+		{
+		}
+
+		/// <summary>
+		/// Expects three children in the order base, subscript, superscript. Pw(1) is applied to
+		/// the subscript always, and to the superscript only when Xw() is false, before the base
+		/// layout runs.
+		/// </summary>
+		public override void hv(RJ context)
+		{
+			baseNode = (MathMLElement)us().@get(0);
+			subscript = (MathMLElement)us().@get(1);
+			superscript = (MathMLElement)us().@get(2);
+			subscript.Pw(1);
+			if (!superscript.Xw())
+			{
+				superscript.Pw(1);
+			}
+			base.hv(context);
+		}
+
+		public virtual MathMLElement Bx()
+		{
+			return baseNode;
+		}
+
+		public virtual MathMLElement Qx()
+		{
+			return subscript;
+		}
+
+		public virtual MathMLElement Uy()
+		{
+			return superscript;
+		}
+
+		public virtual string jB()
+		{
+			return scriptAlign;
+		}
+
+		public virtual void kB(string value)
+		{
+			scriptAlign = value;
+		}
+
+		public virtual string Ex()
+		{
+			return subscriptShift;
+		}
+
+		public virtual void Hx(string value)
+		{
+			subscriptShift = value;
+		}
+
+		public virtual string jC()
+		{
+			return scriptMinSize;
+		}
+
+		public virtual void kC(string value)
+		{
+			scriptMinSize = value;
+		}
+
+		public virtual string Ix()
+		{
+			return superscriptShift;
+		}
+
+		public virtual void Jx(string value)
+		{
+			superscriptShift = value;
+		}
+	}
+
+}

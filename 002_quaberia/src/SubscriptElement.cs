@@ -1,0 +1,60 @@
+namespace quaberia
+{
+	public class SubscriptElement : MathMLElement
+	{
+
+		private MathMLElement baseElement;
+
+		private MathMLElement sub;
+
+		private string subscriptShift;
+
+		private string extraShift;
+
+		public SubscriptElement(IMathMLNode source) : base(source)
+		{
+		}
+
+		public override void hv(RJ context)
+		{
+		// At least two children are needed: base first, subscript second; they are re-read on
+		// every hv.
+		baseElement = (MathMLElement) us().@get(0);
+		sub = (MathMLElement) us().@get(1);
+		// The subscript gets Pw(1) before base processing.
+		sub.Pw(1);
+		base.hv(context);
+		}
+
+		public virtual MathMLElement Bx()
+		{
+		return baseElement;
+		}
+
+		public virtual MathMLElement Qx()
+		{
+		return sub;
+		}
+
+		public virtual string Ex()
+		{
+		return subscriptShift;
+		}
+
+		public virtual void Hx(string value)
+		{
+		subscriptShift = value;
+		}
+
+		public virtual string Ix()
+		{
+		return extraShift;
+		}
+
+		public virtual void Jx(string value)
+		{
+		extraShift = value;
+		}
+	}
+
+}

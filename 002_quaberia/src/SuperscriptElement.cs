@@ -1,0 +1,58 @@
+using System;
+using System.Windows.Forms;
+
+namespace quaberia {
+	/// <summary>
+	/// Power node, holding the base in child 0 and the exponent in child 1.
+	/// </summary>
+	public class SuperscriptElement : MathMLElement {
+
+		private MathMLElement baseNode;
+
+		private MathMLElement exp;
+
+		private String firstText;
+
+		private String secondText;
+
+		public SuperscriptElement(IMathMLNode yZ) : base(yZ) {
+		}
+
+		public override void hv( RJ dZ ) {
+			this.baseNode = (MathMLElement) this.us().@get(0);
+			this.exp = (MathMLElement) this.us().@get(1);
+			// An exponent not yet flagged by Xw is given value 1 through Pw before base processing
+			// runs.
+			if (!(this.exp.Xw())) {
+				this. exp.Pw(1);
+			}
+
+			base.hv(dZ);
+
+		}
+
+		public virtual MathMLElement Bx() {
+			return this.baseNode;
+		}
+
+		public virtual MathMLElement Uy() {
+			return this.exp;
+		}
+
+		public virtual String jB() {
+			return this.firstText;
+		}
+
+		public virtual void kB( String a5 ) {
+			this.firstText = a5;
+		}
+
+		public virtual String jC() {
+			return this.secondText;
+		}
+
+		public virtual void kC( String n5 ) {
+			this.secondText = n5;
+		}
+	}
+}

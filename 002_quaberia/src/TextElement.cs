@@ -1,0 +1,15 @@
+/// <summary>
+/// ●pow部
+/// </summary>
+namespace quaberia
+{
+	/// <summary>
+	/// Power part; it only passes yZ on to GB.
+	/// </summary>
+	public class TextElement : TokenElement
+	{
+		public TextElement(IMathMLNode yZ) : base(yZ)
+		{
+		}
+	}
+}
