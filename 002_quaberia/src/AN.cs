@@ -18,8 +18,8 @@ namespace quaberia
 		/// </summary>
 		public static string convert(string text)
 		{
-			HN.paa = false;
-			HN.qaa = false;
+			XmlTreeNode.paa = false;
+			XmlTreeNode.qaa = false;
 			try
 			{
 				return doConvert(text);
@@ -37,7 +37,7 @@ namespace quaberia
 			text = WJ.fL(text, "&", "&amp;");
 			text = I.hu(text);
 			QJ settings = new QJ();
-			MathMLElement root = A.Parse(text, settings);
+			MathMLElement root = MathMLTranslator.Parse(text, settings);
 			return doConvert(root);
 		}
 
@@ -282,7 +282,7 @@ namespace quaberia
 							// the current node.
 							contents.remove(i + 1);
 							contents.remove(i);
-							TextElement operatorNode = A.CreateTextBox(node, sp);
+							TextElement operatorNode = MathMLTranslator.CreateTextBox(node, sp);
 							contents.add(i, operatorNode);
 							checkParseMathOverride(node);
 						}

@@ -44,8 +44,8 @@ namespace quaberia
          */
         public static string DQ(string OMML)
         {
-            HN.paa = false;
-            HN.qaa = false;
+            XmlTreeNode.paa = false;
+            XmlTreeNode.qaa = false;
             OMML = WJ.nL(OMML, "<w:rPr>", "</w:rPr>");
             OMML = K.Au(OMML);
             OMML = I.qu(OMML, "");
@@ -90,10 +90,10 @@ namespace quaberia
         private static string ConvertOmml(string OMML, RJ param)
         {
             OMML = VJ.yK(OMML);
-            return BN.ConvertXml(JN.jS(OMML), param);
+            return BN.ConvertXml(XmlTreeReader.jS(OMML), param);
         }
 
-        private static string ConvertXml(HN xml, RJ param)
+        private static string ConvertXml(XmlTreeNode xml, RJ param)
         {
             AQ mml = new AQ("");
             VJ.wK(xml);
@@ -101,7 +101,7 @@ namespace quaberia
             return I.bu(mml.ex());
         }
 
-        private static void ProcessNode(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessNode(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
         {
             if (node == null || node.localName() == null)
             {
@@ -205,7 +205,7 @@ namespace quaberia
             }
         }
 
-        private static void ProcessNodeOrDefault(HN node, AQ sb, int level, RJ style, RJ baseStyle, string def)
+        private static void ProcessNodeOrDefault(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle, string def)
         {
             AQ inner = new AQ("");
             BN.ProcessNode(node, inner, level, null, baseStyle);
@@ -218,16 +218,16 @@ namespace quaberia
             sb.append(inner.ex());
         }
 
-        private static void ProcessOMath(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessOMath(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
         {
             sb.append(BN.Indent(level) + "<math mathvariant='italic'>\n");
             BN.ProcessChildren(node, sb, level + 1, null, style);
             sb.append(BN.Indent(level) + "</math>\n");
         }
 
-        private static void ProcessChildren(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessChildren(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
         {
-            HN[] children = node.mZ();
+            XmlTreeNode[] children = node.mZ();
             for (int i = 0; i < children.Length; i++)
             {
                 if (children[i].localName() != null)
@@ -237,7 +237,7 @@ namespace quaberia
             }
         }
 
-        private static void ProcessLim(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessLim(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
         {
             RJ styleCopy = baseStyle.Rz();
             if (node.mZ().Length > 1)
@@ -249,35 +249,35 @@ namespace quaberia
             }
             if (node.mZ().Length == 1)
             {
-                HN child = node.mZ()[0];
+                XmlTreeNode child = node.mZ()[0];
                 BN.ProcessNode(child, sb, level, style, baseStyle);
             }
         }
 
-        private static void ProcessMatrix(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessMatrix(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
         {
             RJ styleCopy = baseStyle.Rz();
             XP columnAligns = new WP();
             string baseAlign = "center";
-            HN matrixProps = BN.FindChild(node, "mPr");
+            XmlTreeNode matrixProps = BN.FindChild(node, "mPr");
             if (matrixProps != null)
             {
-                HN baseJc = BN.FindChild(node, "baseJc");
+                XmlTreeNode baseJc = BN.FindChild(node, "baseJc");
                 if (baseJc != null)
                 {
                     baseAlign = baseJc.JX("val");
                 }
-                HN columns = BN.FindChild(matrixProps, "mcs");
+                XmlTreeNode columns = BN.FindChild(matrixProps, "mcs");
                 if (columns != null)
                 {
                     XP columnList = BN.FindChildren(columns, "mc");
                     for (int i = 0; i < columnList.Eba(); i++)
                     {
-                        HN column = (HN)columnList.@get(i);
-                        HN columnProps = BN.FindChild(column, "mcPr");
+                        XmlTreeNode column = (XmlTreeNode)columnList.@get(i);
+                        XmlTreeNode columnProps = BN.FindChild(column, "mcPr");
                         if (columnProps != null)
                         {
-                            HN columnJc = BN.FindChild(columnProps, "mcJc");
+                            XmlTreeNode columnJc = BN.FindChild(columnProps, "mcJc");
                             columnAligns.@add(columnJc.JX("val"));
                         }
                     }
@@ -288,15 +288,15 @@ namespace quaberia
             sb.append(BN.Indent(level) + "</mtable>\n");
         }
 
-        private static void ProcessEquationArray(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessEquationArray(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
         {
             RJ styleCopy = baseStyle.Rz();
             int columnCount = BN.GetColumnCount(node);
             sb.append(BN.Indent(level) + "<mtable>\n");
-            HN[] children = node.mZ();
+            XmlTreeNode[] children = node.mZ();
             for (int i = 0; i < children.Length; i++)
             {
-                HN row = children[i];
+                XmlTreeNode row = children[i];
                 if (row.localName() != null && row.localName().Equals("e"))
                 {
                     sb.append(BN.Indent(level + 1) + "<mtr>\n");
@@ -313,10 +313,10 @@ namespace quaberia
                     else
                     {
                         sb.append(BN.Indent(level + 2) + "<mtd>\n");
-                        HN[] rowChildren = row.mZ();
+                        XmlTreeNode[] rowChildren = row.mZ();
                         for (int k = 0; k < rowChildren.Length; k++)
                         {
-                            HN rowChild = rowChildren[k];
+                            XmlTreeNode rowChild = rowChildren[k];
                             BN.ProcessNode(rowChild, sb, level + 3, style, styleCopy);
                         }
                         sb.append(BN.Indent(level + 2) + "</mtd>\n");
@@ -336,13 +336,13 @@ namespace quaberia
             return " columnalign='left'";
         }
 
-        private static string GetColumnText(int k, HN row)
+        private static string GetColumnText(int k, XmlTreeNode row)
         {
             string result = "";
-            HN run = BN.FindChild(row, "r");
+            XmlTreeNode run = BN.FindChild(row, "r");
             if (run != null)
             {
-                HN textNode = BN.FindChild(run, "t");
+                XmlTreeNode textNode = BN.FindChild(run, "t");
                 if (textNode != null)
                 {
                     string text = textNode.mZ()[0].ex();
@@ -389,19 +389,19 @@ namespace quaberia
             return result;
         }
 
-        private static int GetColumnCount(HN node)
+        private static int GetColumnCount(XmlTreeNode node)
         {
             int count = 1;
-            HN[] children = node.mZ();
+            XmlTreeNode[] children = node.mZ();
             for (int i = 0; i < children.Length; i++)
             {
-                HN row = children[i];
+                XmlTreeNode row = children[i];
                 if (row.localName() != null && row.localName().Equals("e"))
                 {
-                    HN run = BN.FindChild(row, "r");
+                    XmlTreeNode run = BN.FindChild(row, "r");
                     if (run != null)
                     {
-                        HN textNode = BN.FindChild(run, "t");
+                        XmlTreeNode textNode = BN.FindChild(run, "t");
                         if (textNode != null)
                         {
                             string text = textNode.mZ()[0].ex();
@@ -459,21 +459,21 @@ namespace quaberia
             return true;
         }
 
-        private static void ProcessMatrixRow(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessMatrixRow(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
         {
             RJ styleCopy = baseStyle.Rz();
             sb.append(BN.Indent(level) + "<mtr>\n");
-            HN[] children = node.mZ();
+            XmlTreeNode[] children = node.mZ();
             for (int i = 0; i < children.Length; i++)
             {
-                HN cell = children[i];
+                XmlTreeNode cell = children[i];
                 if (cell.localName() != null)
                 {
                     sb.append(BN.Indent(level + 1) + "<mtd>\n");
-                    HN[] cellChildren = cell.mZ();
+                    XmlTreeNode[] cellChildren = cell.mZ();
                     for (int j = 0; j < cellChildren.Length; j++)
                     {
-                        HN cellChild = cellChildren[j];
+                        XmlTreeNode cellChild = cellChildren[j];
                         BN.ProcessNode(cellChild, sb, level + 2, style, styleCopy);
                     }
                     sb.append(BN.Indent(level + 1) + "</mtd>\n");
@@ -518,26 +518,26 @@ namespace quaberia
             return " columnalign='" + str + "'";
         }
 
-        private static void ProcessGroupChar(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessGroupChar(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
         {
             RJ styleCopy = baseStyle.Rz();
             string character = "&UnderBrace;";
             string position = "under";
-            HN groupProps = BN.FindChild(node, "groupChrPr");
+            XmlTreeNode groupProps = BN.FindChild(node, "groupChrPr");
             if (groupProps != null)
             {
-                HN chr = BN.FindChild(groupProps, "chr");
+                XmlTreeNode chr = BN.FindChild(groupProps, "chr");
                 if (chr != null)
                 {
                     character = chr.JX("val");
                 }
-                HN pos = BN.FindChild(groupProps, "pos");
+                XmlTreeNode pos = BN.FindChild(groupProps, "pos");
                 if (pos != null)
                 {
                     position = pos.JX("val");
                 }
             }
-            HN element = BN.FindChild(node, "e");
+            XmlTreeNode element = BN.FindChild(node, "e");
             if (position.Equals("top"))
             {
                 sb.append(BN.Indent(level) + "<mover>\n");
@@ -552,37 +552,37 @@ namespace quaberia
             sb.append(BN.Indent(level) + "</munder>\n");
         }
 
-        private static void ProcessLimLow(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessLimLow(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
         {
             RJ styleCopy = baseStyle.Rz();
-            HN element = BN.FindChild(node, "e");
-            HN limit = BN.FindChild(node, "lim");
+            XmlTreeNode element = BN.FindChild(node, "e");
+            XmlTreeNode limit = BN.FindChild(node, "lim");
             sb.append(BN.Indent(level) + "<munder>\n");
             BN.ProcessNode(element, sb, level + 1, null, styleCopy);
             BN.ProcessNode(limit, sb, level + 1, null, styleCopy);
             sb.append(BN.Indent(level) + "</munder>\n");
         }
 
-        private static void ProcessLimUpp(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessLimUpp(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
         {
             RJ styleCopy = baseStyle.Rz();
-            HN element = BN.FindChild(node, "e");
-            HN limit = BN.FindChild(node, "lim");
+            XmlTreeNode element = BN.FindChild(node, "e");
+            XmlTreeNode limit = BN.FindChild(node, "lim");
             sb.append(BN.Indent(level) + "<mover>\n");
             BN.ProcessNode(element, sb, level + 1, null, styleCopy);
             BN.ProcessNode(limit, sb, level + 1, null, styleCopy);
             sb.append(BN.Indent(level) + "</mover>\n");
         }
 
-        private static void ProcessAccent(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessAccent(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
         {
             RJ styleCopy = baseStyle.Rz();
-            HN element = BN.FindChild(node, "e");
-            HN accentProps = BN.FindChild(node, "accPr");
+            XmlTreeNode element = BN.FindChild(node, "e");
+            XmlTreeNode accentProps = BN.FindChild(node, "accPr");
             string character = "&Hat;";
             if (accentProps != null)
             {
-                HN chr = BN.FindChild(accentProps, "chr");
+                XmlTreeNode chr = BN.FindChild(accentProps, "chr");
                 if (chr != null)
                 {
                     character = chr.JX("val");
@@ -594,18 +594,18 @@ namespace quaberia
             sb.append(BN.Indent(level) + "</mover>\n");
         }
 
-        private static void ProcessBar(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessBar(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
         {
             RJ styleCopy = baseStyle.Rz();
             bool top = true;
-            HN barProps = BN.FindChild(node, "barPr");
-            HN pos = BN.FindChild(barProps, "pos");
+            XmlTreeNode barProps = BN.FindChild(node, "barPr");
+            XmlTreeNode pos = BN.FindChild(barProps, "pos");
             if (pos != null)
             {
                 string value = pos.JX("val");
                 top = "top".Equals(value);
             }
-            HN element = BN.FindChild(node, "e");
+            XmlTreeNode element = BN.FindChild(node, "e");
             if (top)
             {
                 sb.append(BN.Indent(level) + "<mover>\n");
@@ -624,25 +624,25 @@ namespace quaberia
             sb.append(BN.Indent(level) + "</munder>\n");
         }
 
-        private static void ProcessNary(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessNary(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
         {
             RJ styleCopy = baseStyle.Rz();
             bool subSup = false;
             bool subHidden = false;
             bool supHidden = false;
-            HN naryProps = BN.FindChild(node, "naryPr");
-            HN chr = BN.FindChild(naryProps, "chr");
+            XmlTreeNode naryProps = BN.FindChild(node, "naryPr");
+            XmlTreeNode chr = BN.FindChild(naryProps, "chr");
             string character = "&int;";
             if (chr != null)
             {
                 character = chr.JX("val");
             }
-            HN limLoc = BN.FindChild(naryProps, "limLoc");
+            XmlTreeNode limLoc = BN.FindChild(naryProps, "limLoc");
             if (limLoc != null)
             {
                 subSup = limLoc.JX("val").Equals("subSup");
             }
-            HN supHide = BN.FindChild(naryProps, "supHide");
+            XmlTreeNode supHide = BN.FindChild(naryProps, "supHide");
             if (supHide != null)
             {
                 string supHideValue = supHide.JX("val");
@@ -651,7 +651,7 @@ namespace quaberia
                     supHidden = supHideValue.Equals("on");
                 }
             }
-            HN subHide = BN.FindChild(naryProps, "subHide");
+            XmlTreeNode subHide = BN.FindChild(naryProps, "subHide");
             if (subHide != null)
             {
                 string subHideValue = subHide.JX("val");
@@ -660,9 +660,9 @@ namespace quaberia
                     subHidden = subHideValue.Equals("on");
                 }
             }
-            HN element = BN.FindChild(node, "e");
-            HN sub = BN.FindChild(node, "sub");
-            HN sup = BN.FindChild(node, "sup");
+            XmlTreeNode element = BN.FindChild(node, "e");
+            XmlTreeNode sub = BN.FindChild(node, "sub");
+            XmlTreeNode sup = BN.FindChild(node, "sup");
             AQ elementBuffer = new AQ("");
             BN.ProcessNode(element, elementBuffer, level + 1, null, styleCopy);
             bool wrapInRow = false;
@@ -671,7 +671,7 @@ namespace quaberia
             wrapInRow = !elementText.Equals("");
             if (wrapInRow)
             {
-                HN parent = node.BX();
+                XmlTreeNode parent = node.BX();
                 if (parent != null)
                 {
                     string parentName = parent.localName().ToLower();
@@ -747,22 +747,22 @@ namespace quaberia
             return "";
         }
 
-        private static void ProcessRun(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessRun(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
         {
             RJ styleCopy = baseStyle.Rz();
-            HN runProps = BN.FindChild(node, "rPr");
+            XmlTreeNode runProps = BN.FindChild(node, "rPr");
             if (runProps != null)
             {
                 BN.ApplyRunProperties(runProps, styleCopy);
             }
-            HN content = BN.FindOtherChild(node, "rPr");
+            XmlTreeNode content = BN.FindOtherChild(node, "rPr");
             BN.ProcessNode(content, sb, level, styleCopy, baseStyle);
         }
 
-        private static void ApplyRunProperties(HN runProps, RJ style)
+        private static void ApplyRunProperties(XmlTreeNode runProps, RJ style)
         {
-            HN sty = BN.FindChild(runProps, "sty");
-            HN scr = BN.FindChild(runProps, "scr");
+            XmlTreeNode sty = BN.FindChild(runProps, "sty");
+            XmlTreeNode scr = BN.FindChild(runProps, "scr");
             if (scr != null)
             {
                 string script = scr.JX("val");
@@ -820,7 +820,7 @@ namespace quaberia
             }
         }
 
-        private static void ProcessArgument(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessArgument(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
         {
             RJ styleCopy = baseStyle.Rz();
             if (node.mZ().Length > 1)
@@ -835,28 +835,28 @@ namespace quaberia
                 BN.ProcessChildren(node, sb, level, null, styleCopy);
                 return;
             }
-            HN parent = node.BX();
+            XmlTreeNode parent = node.BX();
             if (parent != null && ("sSub".Equals(parent.localName()) || "sSup".Equals(parent.localName())))
             {
                 sb.append(BN.Indent(level) + "<mrow />\n");
             }
         }
 
-        private static void ProcessFraction(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessFraction(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
         {
             RJ styleCopy = baseStyle.Rz();
-            HN fractionProps = BN.FindChild(node, "fPr");
+            XmlTreeNode fractionProps = BN.FindChild(node, "fPr");
             string type = "bar";
             if (fractionProps != null)
             {
-                HN typeNode = BN.FindChild(fractionProps, "type");
+                XmlTreeNode typeNode = BN.FindChild(fractionProps, "type");
                 if (typeNode != null)
                 {
                     type = typeNode.JX("val");
                 }
             }
-            HN numerator = BN.FindChild(node, "num");
-            HN denominator = BN.FindChild(node, "den");
+            XmlTreeNode numerator = BN.FindChild(node, "num");
+            XmlTreeNode denominator = BN.FindChild(node, "den");
             sb.append(BN.Indent(level) + "<mfrac" + BN.GetFractionAttributes(type) + ">\n");
             BN.ProcessNode(numerator, sb, level + 1, null, styleCopy);
             BN.ProcessNode(denominator, sb, level + 1, null, styleCopy);
@@ -880,12 +880,12 @@ namespace quaberia
             return "";
         }
 
-        private static void ProcessRadical(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessRadical(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
         {
             RJ styleCopy = baseStyle.Rz();
-            HN element = BN.FindChild(node, "e");
-            HN degree = BN.FindChild(node, "deg");
-            HN degreeRun = null;
+            XmlTreeNode element = BN.FindChild(node, "e");
+            XmlTreeNode degree = BN.FindChild(node, "deg");
+            XmlTreeNode degreeRun = null;
             if (degree != null)
             {
                 degreeRun = BN.FindChild(degree, "r");
@@ -903,48 +903,48 @@ namespace quaberia
             sb.append(BN.Indent(level) + "</msqrt>\n");
         }
 
-        private static void ProcessSuperscript(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessSuperscript(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
         {
             RJ styleCopy = baseStyle.Rz();
-            HN element = BN.FindChild(node, "e");
-            HN sup = BN.FindChild(node, "sup");
+            XmlTreeNode element = BN.FindChild(node, "e");
+            XmlTreeNode sup = BN.FindChild(node, "sup");
             sb.append(BN.Indent(level) + "<msup>\n");
             BN.ProcessNodeOrDefault(element, sb, level + 1, null, styleCopy, "<mrow />");
             BN.ProcessNodeOrDefault(sup, sb, level + 1, null, styleCopy, "<mrow />");
             sb.append(BN.Indent(level) + "</msup>\n");
         }
 
-        private static void ProcessSubscript(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessSubscript(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
         {
             RJ styleCopy = baseStyle.Rz();
-            HN element = BN.FindChild(node, "e");
-            HN sub = BN.FindChild(node, "sub");
+            XmlTreeNode element = BN.FindChild(node, "e");
+            XmlTreeNode sub = BN.FindChild(node, "sub");
             sb.append(BN.Indent(level) + "<msub>\n");
             BN.ProcessNodeOrDefault(element, sb, level + 1, null, styleCopy, "<mrow />");
             BN.ProcessNodeOrDefault(sub, sb, level + 1, null, styleCopy, "<mrow />");
             sb.append(BN.Indent(level) + "</msub>\n");
         }
 
-        private static void ProcessSubSuperscript(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessSubSuperscript(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
         {
             RJ styleCopy = baseStyle.Rz();
             sb.append(BN.Indent(level) + "<msubsup>\n");
-            HN element = BN.FindChild(node, "e");
-            HN sub = BN.FindChild(node, "sub");
-            HN sup = BN.FindChild(node, "sup");
+            XmlTreeNode element = BN.FindChild(node, "e");
+            XmlTreeNode sub = BN.FindChild(node, "sub");
+            XmlTreeNode sup = BN.FindChild(node, "sup");
             BN.ProcessNodeOrDefault(element, sb, level + 1, null, styleCopy, "<mrow />");
             BN.ProcessNodeOrDefault(sub, sb, level + 1, null, styleCopy, "<mrow />");
             BN.ProcessNodeOrDefault(sup, sb, level + 1, null, styleCopy, "<mrow />");
             sb.append(BN.Indent(level) + "</msubsup>\n");
         }
 
-        private static void ProcessPreScripts(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessPreScripts(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
         {
             RJ styleCopy = baseStyle.Rz();
             sb.append(BN.Indent(level) + "<mmultiscripts>\n");
-            HN element = BN.FindChild(node, "e");
-            HN sub = BN.FindChild(node, "sub");
-            HN sup = BN.FindChild(node, "sup");
+            XmlTreeNode element = BN.FindChild(node, "e");
+            XmlTreeNode sub = BN.FindChild(node, "sub");
+            XmlTreeNode sup = BN.FindChild(node, "sup");
             BN.ProcessNodeOrDefault(element, sb, level + 1, null, styleCopy, "<mrow />");
             sb.append(BN.Indent(level + 1) + "<mprescripts/>\n");
             BN.ProcessNodeOrDefault(sub, sb, level + 1, null, styleCopy, "<mrow />");
@@ -952,18 +952,18 @@ namespace quaberia
             sb.append(BN.Indent(level) + "</mmultiscripts>\n");
         }
 
-        private static void ProcessDelimiter(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessDelimiter(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
         {
             RJ styleCopy = baseStyle.Rz();
             string openChar = "(";
             string closeChar = ")";
             string separatorChar = "|";
-            HN delimiterProps = BN.FindChild(node, "dPr");
+            XmlTreeNode delimiterProps = BN.FindChild(node, "dPr");
             if (delimiterProps != null)
             {
-                HN begChr = BN.FindChild(delimiterProps, "begChr");
-                HN endChr = BN.FindChild(delimiterProps, "endChr");
-                HN sepChr = BN.FindChild(delimiterProps, "sepChr");
+                XmlTreeNode begChr = BN.FindChild(delimiterProps, "begChr");
+                XmlTreeNode endChr = BN.FindChild(delimiterProps, "endChr");
+                XmlTreeNode sepChr = BN.FindChild(delimiterProps, "sepChr");
                 if (begChr != null)
                 {
                     openChar = begChr.JX("val");
@@ -990,18 +990,18 @@ namespace quaberia
                 sb.append(BN.Indent(level) + "<mfenced open='" + openChar + "' close='" + closeChar + "'" + separators + ">\n");
                 for (int i = 0; i < elements.Eba(); i++)
                 {
-                    HN element = (HN)elements.@get(i);
+                    XmlTreeNode element = (XmlTreeNode)elements.@get(i);
                     BN.ProcessNode(element, sb, level + 1, null, styleCopy);
                 }
                 sb.append(BN.Indent(level) + "</mfenced>\n");
             }
         }
 
-        private static void ProcessFunction(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessFunction(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
         {
             RJ styleCopy = baseStyle.Rz();
-            HN functionName = BN.FindChild(node, "fName");
-            HN element = BN.FindChild(node, "e");
+            XmlTreeNode functionName = BN.FindChild(node, "fName");
+            XmlTreeNode element = BN.FindChild(node, "e");
             sb.append(BN.Indent(level) + "<mrow>\n");
             BN.ProcessChildren(functionName, sb, level + 1, null, styleCopy);
             if (element != null)
@@ -1011,12 +1011,12 @@ namespace quaberia
             sb.append(BN.Indent(level) + "</mrow>\n");
         }
 
-        private static HN FindChild(HN parent, string name)
+        private static XmlTreeNode FindChild(XmlTreeNode parent, string name)
         {
-            HN[] children = parent.mZ();
+            XmlTreeNode[] children = parent.mZ();
             for (int i = 0; i < children.Length; i++)
             {
-                HN child = children[i];
+                XmlTreeNode child = children[i];
                 if (child.localName() != null && child.localName().Equals(name))
                 {
                     return child;
@@ -1025,12 +1025,12 @@ namespace quaberia
             return null;
         }
 
-        private static HN FindOtherChild(HN parent, string name)
+        private static XmlTreeNode FindOtherChild(XmlTreeNode parent, string name)
         {
-            HN[] children = parent.mZ();
+            XmlTreeNode[] children = parent.mZ();
             for (int i = 0; i < children.Length; i++)
             {
-                HN child = children[i];
+                XmlTreeNode child = children[i];
                 if (child.localName() != null && !child.localName().Equals(name))
                 {
                     return child;
@@ -1039,13 +1039,13 @@ namespace quaberia
             return null;
         }
 
-        private static XP FindChildren(HN parent, string name)
+        private static XP FindChildren(XmlTreeNode parent, string name)
         {
             XP list = new WP();
-            HN[] children = parent.mZ();
+            XmlTreeNode[] children = parent.mZ();
             for (int i = 0; i < children.Length; i++)
             {
-                HN child = children[i];
+                XmlTreeNode child = children[i];
                 if (child.localName() != null && child.localName().Equals(name))
                 {
                     list.@add(child);
@@ -1054,7 +1054,7 @@ namespace quaberia
             return list;
         }
 
-        private static void ProcessText(HN node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessText(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
         {
             bool preserve = false;
             string space = node.JX("space");

@@ -49,7 +49,7 @@ namespace quaberia {
 						for (int l = 0; l < xp2.Eba(); ++l) {
 							String sv = this.separatorAt(k);
 							if ((sv.Length > 0) && (k < i - 1)) {
-								OperatorElement ga = A.kr( na, sv );
+								OperatorElement ga = MathMLTranslator.kr( na, sv );
 								ga.ey( "infix" );
 								ga.ax(true);
 								// The separator goes right after item l, and l skips past it so it
@@ -63,7 +63,7 @@ namespace quaberia {
 				}
 			}
 			if (this.Nv().Length > 0) {
-				OperatorElement ga = A.kr( this, this.Nv() );
+				OperatorElement ga = MathMLTranslator.kr( this, this.Nv() );
 				ga.ey("prefix");
 				ga.ax(true);
 				// When there are no rows the fences attach to this node directly; otherwise the
@@ -76,7 +76,7 @@ namespace quaberia {
 				}
 			}
 			if (this.Pv().Length > 0) {
-				OperatorElement ga = A.kr( this, this.Pv() );
+				OperatorElement ga = MathMLTranslator.kr( this, this.Pv() );
 				ga.ey("postfix");
 				ga.ax(true);
 				if (xp == null) {

@@ -85,7 +85,7 @@ namespace quaberia
 		{
 			// Each symbol becomes an operator with ax(true) set. It bypasses the overridden sv so
 			// it is never taken as the divisor or the result.
-			TextNode op = A.mr(this,symbol);
+			TextNode op = MathMLTranslator.mr(this,symbol);
 			op.ax(true);
 			base.sv(op);
 		}

@@ -22,7 +22,7 @@ namespace quaberia
 		{
 			// Parsing, preparation, layout and oU must run in this order before the canvas
 			// receives the layout.
-			MathMLElement root = A.Parse(mathML, settings, options);
+			MathMLElement root = MathMLTranslator.Parse(mathML, settings, options);
 			GN.UR(root);
 			HO layout = KP.wW(root, null);
 			layout.oU();

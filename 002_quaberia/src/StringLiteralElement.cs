@@ -26,14 +26,14 @@ namespace quaberia
 			close = close.Trim();
 			if (open.Length > 0)
 			{
-				TextNode fence = A.mr(this, open);
+				TextNode fence = MathMLTranslator.mr(this, open);
 				// The open fence goes in at index 0 and the close fence at the end, both before
 				// base.hv runs.
 				tv(fence, 0);
 			}
 			if (close.Length > 0)
 			{
-				TextNode fence = A.mr(this, close);
+				TextNode fence = MathMLTranslator.mr(this, close);
 				sv(fence);
 			}
 			base.hv(settings);

@@ -3,7 +3,7 @@ namespace quaberia
 {
     public class VJ
     {
-        public static void wK(HN node)
+        public static void wK(XmlTreeNode node)
         {
             xK(node);
         }
@@ -12,13 +12,13 @@ namespace quaberia
         /// Removes child nodes that have no local name, treated as text, once trimming leaves them
         /// empty. The content of "t" elements is kept as it is.
         /// </summary>
-        public static void xK(HN node)
+        public static void xK(XmlTreeNode node)
         {
             string name = node.localName();
 
             for (int index = 0; index < node.mZ().Length; index++)
             {
-                HN child = node.mZ()[index];
+                XmlTreeNode child = node.mZ()[index];
 
                 // name must not be null; the Equals call is on the parent's localName.
                 if (child.localName() == null && !name.Equals("t"))
@@ -28,7 +28,7 @@ namespace quaberia
 
                     if (text.Length == 0)
                     {
-                        JN.xmlDeleteChild(node, child.sZ());
+                        XmlTreeReader.xmlDeleteChild(node, child.sZ());
                         // The index steps back because the deletion moves the later siblings down.
                         index--;
                     }

@@ -22,7 +22,7 @@ namespace quaberia
 			string result;
 			try
 			{
-				root = A.Parse(input, vX);
+				root = MathMLTranslator.Parse(input, vX);
 				settings = new DN();
 				writer = new LL();
 				result = writer.jP(root, settings);

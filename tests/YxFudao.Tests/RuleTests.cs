@@ -294,7 +294,7 @@ namespace YxFudao.Tests
         {
             // framespacing "top bottom left right" sets the table box's insets: left 30, right 40, top 1, bottom 2
             var settings = new quaberia.QJ(); var options = new quaberia.RJ(); options.nJ(settings);
-            quaberia.HO box = quaberia.KP.wW(quaberia.A.Parse("<math><mtable framespacing=\"1px 2px 30px 40px\"><mtr><mtd><mi>x</mi></mtd></mtr></mtable></math>", settings, options), null);
+            quaberia.HO box = quaberia.KP.wW(quaberia.MathMLTranslator.Parse("<math><mtable framespacing=\"1px 2px 30px 40px\"><mtr><mtd><mi>x</mi></mtd></mtr></mtable></math>", settings, options), null);
             while (!(box is quaberia.BP)) box = (quaberia.HO)box.GU().zT().@get(0);
             Assert.Equal(new[] { 30, 40, 1, 2 }, new[] { box.JU(), box.LU(), box.NU(), box.PU() });
         }
@@ -421,7 +421,7 @@ namespace YxFudao.Tests
             }
             quaberia.controls.MathMLFormulaControl.setFolderUrlForFonts(System.IO.Path.Combine(dir, "fonts"));
             var settings = new quaberia.QJ(); var options = new quaberia.RJ(); options.nJ(settings);
-            quaberia.MathMLElement root = quaberia.A.Parse(mathml, settings, options);
+            quaberia.MathMLElement root = quaberia.MathMLTranslator.Parse(mathml, settings, options);
             quaberia.GN.UR(root);
             quaberia.HO box = quaberia.KP.wW(root, null);
             box.oU();
@@ -504,7 +504,7 @@ namespace YxFudao.Tests
         public void Formula_ActionWithoutActionTypeIsLaidOut()
         {
             var settings = new quaberia.QJ(); var options = new quaberia.RJ(); options.nJ(settings);
-            quaberia.HO box = quaberia.KP.wW(quaberia.A.Parse("<math><mrow><maction><mi>x</mi></maction><mo>(</mo><mi>y</mi><mo>)</mo></mrow></math>", settings, options), null);
+            quaberia.HO box = quaberia.KP.wW(quaberia.MathMLTranslator.Parse("<math><mrow><maction><mi>x</mi></maction><mo>(</mo><mi>y</mi><mo>)</mo></mrow></math>", settings, options), null);
             box.oU(); // the action shows no child: nothing to lay out, nothing to throw
         }
 

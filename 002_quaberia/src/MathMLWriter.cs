@@ -5,7 +5,7 @@ namespace quaberia
 	/// <summary>
 	/// This class converts an MML node tree to text.
 	/// </summary>
-	public class B
+	public class MathMLWriter
 	{
 
 		private string encoding;
@@ -16,7 +16,7 @@ namespace quaberia
 		/// <param name="encoding">
 		///            Text encoding to use on the conversion; if null, the
 		///            default encoding is used. </param>
-		public B(string encoding)
+		public MathMLWriter(string encoding)
 		{
 			this.encoding = encoding;
 			// A null encoding falls back to PJ.m7, so the encoding field is never null after
@@ -41,7 +41,7 @@ namespace quaberia
 			// the encoding is one of the two known PJ values, and any other value leaves the text
 			// as built.
 			QJ settings = new QJ();
-			B converter = new B(encoding);
+			MathMLWriter converter = new MathMLWriter(encoding);
 			TJ indent = new TJ(0, flag);
 			string val = converter.ConvertNode(root, indent, settings);
 			if (converter.encoding.Equals(PJ.m7))

@@ -1,17 +1,17 @@
 using System;
 namespace quaberia
 {
-	public class ZI
+	public class ContentMathConverter
 	{
 		private QJ document;
 		private int guidCount;
 
-		public ZI(QJ doc)
+		public ContentMathConverter(QJ doc)
 		{
 			document = doc;
 		}
 
-		public virtual HN bG(HN xml)
+		public virtual XmlTreeNode bG(XmlTreeNode xml)
 		{
 			xml = shareCall(xml);
 			UH cNextObj = buildNode(xml, null);
@@ -19,20 +19,20 @@ namespace quaberia
 			LC mMClass = mToken.cE();
 			TJ mContext = new TJ(0, true);
 			string mResult = mMClass.qD(mContext);
-			return JN.jS(mResult);
+			return XmlTreeReader.jS(mResult);
 		}
 
-		private HN shareCall(HN xml)
+		private XmlTreeNode shareCall(XmlTreeNode xml)
 		{
 			while(true)
 			{
-				HN node = findShare(xml);
+				XmlTreeNode node = findShare(xml);
 				if(node == null)
 				{
 					break;
 				}
 				string href = node.JX("href");
-				HN target = null;
+				XmlTreeNode target = null;
 				string error = "Error";
 				if(href != null)
 				{
@@ -66,30 +66,30 @@ namespace quaberia
 				{
 					error = "No attribute href for share";
 				}
-				HN parent = node.BX();
+				XmlTreeNode parent = node.BX();
 				if(target != null)
 				{
-					HN replace = target.copy();
-					JN.xmlSetAttribute(replace, "id", href + "-" + guidCount);
+					XmlTreeNode replace = target.copy();
+					XmlTreeReader.xmlSetAttribute(replace, "id", href + "-" + guidCount);
 					parent.insertChildAfter(node, replace);
 				}
 				else
 				{
-					HN replace = JN.jS("<cerror><csymbol cd='arith1error'>" + error + "</csymbol></cerror>");
+					XmlTreeNode replace = XmlTreeReader.jS("<cerror><csymbol cd='arith1error'>" + error + "</csymbol></cerror>");
 					parent.insertChildAfter(node, replace);
 				}
-				JN.xmlDeleteChild(parent, node.sZ());
+				XmlTreeReader.xmlDeleteChild(parent, node.sZ());
 			}
 			return xml;
 		}
 
-		private bool isChild(HN child, HN parent)
+		private bool isChild(XmlTreeNode child, XmlTreeNode parent)
 		{
 			if(ReferenceEquals(parent, child))
 			{
 				return true;
 			}
-			HN cp = child.BX();
+			XmlTreeNode cp = child.BX();
 			if(cp != null)
 			{
 				if(isChild(cp, parent))
@@ -100,7 +100,7 @@ namespace quaberia
 			return false;
 		}
 
-		private HN findId(HN node, string id)
+		private XmlTreeNode findId(XmlTreeNode node, string id)
 		{
 			string curid = node.JX("id");
 			if(curid.Equals(id))
@@ -109,7 +109,7 @@ namespace quaberia
 			}
 			for(int i = 0; i < node.mZ().Length; i++)
 			{
-				HN found = findId(node.mZ()[i], id);
+				XmlTreeNode found = findId(node.mZ()[i], id);
 				if(found != null)
 				{
 					return found;
@@ -118,7 +118,7 @@ namespace quaberia
 			return null;
 		}
 
-		private HN findShare(HN node)
+		private XmlTreeNode findShare(XmlTreeNode node)
 		{
 			string localName = node.localName();
 			if(localName != null && StringEx.JavaIndexOf(localName, ":") > -1)
@@ -131,7 +131,7 @@ namespace quaberia
 			}
 			for(int i = 0; i < node.mZ().Length; i++)
 			{
-				HN found = findShare(node.mZ()[i]);
+				XmlTreeNode found = findShare(node.mZ()[i]);
 				if(found != null)
 				{
 					return found;
@@ -140,7 +140,7 @@ namespace quaberia
 			return null;
 		}
 
-		private UH buildNode(HN n, UH parent)
+		private UH buildNode(XmlTreeNode n, UH parent)
 		{
 			UH mNextObj = null;
 			string mTag = n.localName();
@@ -155,7 +155,7 @@ namespace quaberia
 				{
 					mTag = StringEx.JavaSubstring(mTag, StringEx.JavaIndexOf(mTag, ":") + 1, mTag.Length);
 				}
-				if(A.isElement(mTag))
+				if(MathMLTranslator.isElement(mTag))
 				{
 					mNextObj = mmlTerminal(n, parent, mTag);
 				}
@@ -592,7 +592,7 @@ namespace quaberia
 			return mNextObj;
 		}
 
-		private UH tendsto(HN node, UH parent)
+		private UH tendsto(XmlTreeNode node, UH parent)
 		{
 			JI mNextObj = new JI(document);
 			if(node.JX("type").Length > 0)
@@ -602,19 +602,19 @@ namespace quaberia
 			return mNextObj;
 		}
 
-		private UH inverse(HN node, UH parent)
+		private UH inverse(XmlTreeNode node, UH parent)
 		{
 			ZH mNextObj = new ZH(document);
 			return mNextObj;
 		}
 
-		private UH lambda(HN node, UH parent)
+		private UH lambda(XmlTreeNode node, UH parent)
 		{
 			AI mNextObj = new AI(document);
 			return mNextObj;
 		}
 
-		private UH interval(HN node, UH parent)
+		private UH interval(XmlTreeNode node, UH parent)
 		{
 			EI mNextObj = new EI(document);
 			if(node.JX("closure").Length > 0)
@@ -624,25 +624,25 @@ namespace quaberia
 			return mNextObj;
 		}
 
-		private UH _bvar(HN node, UH parent)
+		private UH _bvar(XmlTreeNode node, UH parent)
 		{
 			LH mNextObj = new LH(document);
 			return mNextObj;
 		}
 
-		private UH _cbytes(HN node, UH parent)
+		private UH _cbytes(XmlTreeNode node, UH parent)
 		{
 			PH mNextObj = new PH(document);
 			return mNextObj;
 		}
 
-		private UH _cerror(HN node, UH parent)
+		private UH _cerror(XmlTreeNode node, UH parent)
 		{
 			QH mNextObj = new QH(document);
 			return mNextObj;
 		}
 
-		private UH _annotationXML(HN node, UH parent)
+		private UH _annotationXML(XmlTreeNode node, UH parent)
 		{
 			GH mNextObj = new GH(document);
 			if(node.JX("encoding").Length > 0)
@@ -652,19 +652,19 @@ namespace quaberia
 			return mNextObj;
 		}
 
-		private UH _semantics(HN node, UH parent)
+		private UH _semantics(XmlTreeNode node, UH parent)
 		{
 			SI mNextObj = new SI(document);
 			return mNextObj;
 		}
 
-		private UH _apply(HN node, UH parent)
+		private UH _apply(XmlTreeNode node, UH parent)
 		{
 			HH mNextObj = new HH(document);
 			return mNextObj;
 		}
 
-		private UH _csymbol(HN node, UH parent)
+		private UH _csymbol(XmlTreeNode node, UH parent)
 		{
 			XI mNextObj = new XI(document);
 			if(node.JX("cd").Length > 0)
@@ -674,13 +674,13 @@ namespace quaberia
 			return mNextObj;
 		}
 
-		private UH _sep(HN node, UH parent)
+		private UH _sep(XmlTreeNode node, UH parent)
 		{
 			TI mNextObj = new TI(document);
 			return mNextObj;
 		}
 
-		private UH appendText(HN n, UH po)
+		private UH appendText(XmlTreeNode n, UH po)
 		{ // display copy of text node
 			string mText = getData(n);
 			if(mText == null)
@@ -691,7 +691,7 @@ namespace quaberia
 			return null;
 		}
 
-		private string getData(HN n)
+		private string getData(XmlTreeNode n)
 		{
 			string mText = n.ex();
 			mText = WJ.eL(mText);
@@ -705,7 +705,7 @@ namespace quaberia
 			return mText;
 		}
 
-		private UH mmlTerminal(HN n, UH po, string mTag)
+		private UH mmlTerminal(XmlTreeNode n, UH po, string mTag)
 		{ // display copy of __mml leaf__ nodes
 			QI mNextObj = new QI(document);
 			mNextObj.kE(mTag);
@@ -717,7 +717,7 @@ namespace quaberia
 			return mNextObj;
 		}
 
-		private UH _cn(HN n, UH po)
+		private UH _cn(XmlTreeNode n, UH po)
 		{ // put out type, if __any__
 			TH mNextObj = new TH(document);
 			if(n.JX("type").Length > 0)
@@ -731,13 +731,13 @@ namespace quaberia
 			return mNextObj;
 		}
 
-		private UH _cs(HN n, UH po)
+		private UH _cs(XmlTreeNode n, UH po)
 		{
 			VH mNextObj = new VH(document);
 			return mNextObj;
 		}
 
-		private UH _ci(HN n, UH po)
+		private UH _ci(XmlTreeNode n, UH po)
 		{ // put out type, if __any__
 			SH mNextObj = new SH(document);
 			if(n.JX("type").Length > 0)
@@ -747,7 +747,7 @@ namespace quaberia
 			return mNextObj;
 		}
 
-		private void descend(HN n, UH po)
+		private void descend(XmlTreeNode n, UH po)
 		{
 			for(int x = 0; x < n.mZ().Length; x++)
 			{

@@ -5,7 +5,7 @@ namespace quaberia
 	/// read and edit. An element has a name, attributes and children; a text node has a text and
 	/// no name. Attributes that are not set read as "".
 	/// </summary>
-	public class HN
+	public class XmlTreeNode
 	{
 		/// <summary>
 		/// Parse flags shared by all nodes; the readers clear both before a document is read.
@@ -18,7 +18,7 @@ namespace quaberia
 
 		private string text;
 
-		private HN parent;
+		private XmlTreeNode parent;
 
 		private XP children = new WP();
 
@@ -26,7 +26,7 @@ namespace quaberia
 
 		private XP attributeValues = new WP();
 
-		public HN()
+		public XmlTreeNode()
 		{
 		}
 
@@ -55,7 +55,7 @@ namespace quaberia
 			string result = "";
 			for (int i = 0; i < children.Eba(); i++)
 			{
-				result += ((HN)children.@get(i)).ex();
+				result += ((XmlTreeNode)children.@get(i)).ex();
 			}
 			return result;
 		}
@@ -65,19 +65,19 @@ namespace quaberia
 			text = value;
 		}
 
-		public virtual HN BX()
+		public virtual XmlTreeNode BX()
 		{
 			return parent;
 		}
 
-		public virtual void AU(HN value)
+		public virtual void AU(XmlTreeNode value)
 		{
 			parent = value;
 		}
 
-		public virtual HN[] mZ()
+		public virtual XmlTreeNode[] mZ()
 		{
-			return children.toArray(new HN[0]);
+			return children.toArray(new XmlTreeNode[0]);
 		}
 
 		/// <summary>
@@ -99,7 +99,7 @@ namespace quaberia
 			return -1;
 		}
 
-		public virtual void appendChild(HN child)
+		public virtual void appendChild(XmlTreeNode child)
 		{
 			child.AU(this);
 			children.@add(child);
@@ -109,7 +109,7 @@ namespace quaberia
 		/// Inserts the new node right after the reference child; at the end when the reference is
 		/// not a child.
 		/// </summary>
-		public virtual void insertChildAfter(HN reference, HN child)
+		public virtual void insertChildAfter(XmlTreeNode reference, XmlTreeNode child)
 		{
 			child.AU(this);
 			int index = reference.BX() == this ? reference.sZ() : -1;
@@ -129,7 +129,7 @@ namespace quaberia
 			{
 				return;
 			}
-			((HN)children.@get(index)).AU(null);
+			((XmlTreeNode)children.@get(index)).AU(null);
 			children.@remove(index);
 		}
 
@@ -187,9 +187,9 @@ namespace quaberia
 		/// <summary>
 		/// A deep copy without a parent.
 		/// </summary>
-		public virtual HN copy()
+		public virtual XmlTreeNode copy()
 		{
-			HN result = new HN();
+			XmlTreeNode result = new XmlTreeNode();
 			result.name = name;
 			result.text = text;
 			for (int i = 0; i < attributeNames.Eba(); i++)
@@ -198,7 +198,7 @@ namespace quaberia
 			}
 			for (int i = 0; i < children.Eba(); i++)
 			{
-				result.appendChild(((HN)children.@get(i)).copy());
+				result.appendChild(((XmlTreeNode)children.@get(i)).copy());
 			}
 			return result;
 		}

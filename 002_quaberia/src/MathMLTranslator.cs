@@ -7,7 +7,7 @@ namespace quaberia
 	//Translates MathML (XML) to a tree of layout objects. This class maps each
 	//MathML element to the corresponding object and applies its attributes.
 	//
-	public class A
+	public class MathMLTranslator
 	{
 
 		private QJ config;
@@ -22,7 +22,7 @@ namespace quaberia
 		//@param config
 		//          the configuration providing the default values.
 		//
-		public A(QJ config)
+		public MathMLTranslator(QJ config)
 		{
 			this.config = config;
 			this.idGenerator = new IJ();
@@ -60,7 +60,7 @@ namespace quaberia
 		//
 		public static MathMLElement Parse(string mathML, QJ config, RJ initContext)
 		{
-			A api = new A(config);
+			MathMLTranslator api = new MathMLTranslator(config);
 			MathMLElement parsed = api.Parse(mathML);
 			if (parsed is MathElement)
 			{
@@ -84,10 +84,10 @@ namespace quaberia
 		//
 		private MathMLElement Parse(string mathML)
 		{
-			HN.paa = false;
-			HN.qaa = false;
+			XmlTreeNode.paa = false;
+			XmlTreeNode.qaa = false;
 			mathML = WJ.nL(mathML, "<!--", "-->");
-			HN xML = JN.jS(mathML);
+			XmlTreeNode xML = XmlTreeReader.jS(mathML);
 
 			return Parse2(xML);
 		}
@@ -98,9 +98,9 @@ namespace quaberia
 		//
 		//@return the object Component.
 		//
-		private MathMLElement Parse2(HN xml)
+		private MathMLElement Parse2(XmlTreeNode xml)
 		{
-			ZI normalizer = new ZI(config);
+			ContentMathConverter normalizer = new ContentMathConverter(config);
 			xml = normalizer.bG(xml);
 			MathMLElement ret = Translate(xml, null);
 
@@ -117,7 +117,7 @@ namespace quaberia
 		//          the parent of the object to build.
 		//@return the object built, or null if the element is not supported.
 		//
-		private MathMLElement Translate(HN xml, MathMLElement parent)
+		private MathMLElement Translate(XmlTreeNode xml, MathMLElement parent)
 		{
 
 			MathMLElement current = null;
@@ -336,7 +336,7 @@ namespace quaberia
 			}
 			return false;
 		}
-		private string readText(HN xml)
+		private string readText(XmlTreeNode xml)
 		{
 			string text = xml.ex();
 			text = WJ.eL(text);
@@ -347,7 +347,7 @@ namespace quaberia
 			}
 			return text;
 		}
-		private YA buildStyle(HN xml, MathMLElement parent)
+		private YA buildStyle(XmlTreeNode xml, MathMLElement parent)
 		{
 
 			YA style = new YA();
@@ -728,7 +728,7 @@ namespace quaberia
 		//@param box
 		//          the RWidget
 		//
-		private void AddAttributeIDStyleClass(HN xml, MathMLElement box)
+		private void AddAttributeIDStyleClass(XmlTreeNode xml, MathMLElement box)
 		{
 			number(xml, box);
 
@@ -741,7 +741,7 @@ namespace quaberia
 			styleExtended(xml, box);
 		}
 
-		private void styleExtended(HN xml, MathMLElement box)
+		private void styleExtended(XmlTreeNode xml, MathMLElement box)
 		{
 			MathMLElement target = box;
 			YA style = target.Rw();
@@ -804,7 +804,7 @@ namespace quaberia
 		//@param box
 		//          the RWidget
 		//
-		private void number(HN xml, MathMLElement box)
+		private void number(XmlTreeNode xml, MathMLElement box)
 		{
 
 			//"id"
@@ -865,7 +865,7 @@ namespace quaberia
 		//@param box
 		//          the RWidget
 		//
-		private void simplifiedFontAttributes(HN xml, MathMLElement box)
+		private void simplifiedFontAttributes(XmlTreeNode xml, MathMLElement box)
 		{
 			//"fontfamily"
 			if (xml.JX("fontfamily").Length > 0)
@@ -1094,7 +1094,7 @@ namespace quaberia
 		//@param box
 		//          the RWidget
 		//
-		private void color(HN xml, MathMLElement box)
+		private void color(XmlTreeNode xml, MathMLElement box)
 		{
 			if (xml.JX("mathvariant").Length > 0)
 			{
@@ -1121,7 +1121,7 @@ namespace quaberia
 		//          the parent of the object to build.
 		//@return the object built.
 		//
-		private MathMLElement BuildMath(HN xml, MathMLElement parent)
+		private MathMLElement BuildMath(XmlTreeNode xml, MathMLElement parent)
 		{
 			MathElement root = new MathElement(parent);
 
@@ -1152,7 +1152,7 @@ namespace quaberia
 			return root;
 		}
 
-		private MathMLElement BuildMStyle(HN xml, MathMLElement parent)
+		private MathMLElement BuildMStyle(XmlTreeNode xml, MathMLElement parent)
 		{
 			StyleElement root = new StyleElement(parent);
 
@@ -1163,7 +1163,7 @@ namespace quaberia
 			return root;
 		}
 
-		private void translateChildren(HN xml, MathMLElement parent)
+		private void translateChildren(XmlTreeNode xml, MathMLElement parent)
 		{
 			for (int i = 0; i < xml.mZ().Length; i++)
 			{
@@ -1175,7 +1175,7 @@ namespace quaberia
 			}
 		}
 
-		private MathMLElement BuildMGlyph(HN xml, MathMLElement parent)
+		private MathMLElement BuildMGlyph(XmlTreeNode xml, MathMLElement parent)
 		{
 			GlyphElement glyph = new GlyphElement(parent);
 
@@ -1206,7 +1206,7 @@ namespace quaberia
 			return glyph;
 		}
 
-		private MathMLElement BuildMI(HN xml, MathMLElement parent)
+		private MathMLElement BuildMI(XmlTreeNode xml, MathMLElement parent)
 		{
 
 			IdentifierElement identifier = new IdentifierElement(parent);
@@ -1214,7 +1214,7 @@ namespace quaberia
 			return identifier;
 		}
 
-		private MathMLElement BuildMN(HN xml, MathMLElement parent)
+		private MathMLElement BuildMN(XmlTreeNode xml, MathMLElement parent)
 		{
 
 			NumberElement number = new NumberElement(parent);
@@ -1222,7 +1222,7 @@ namespace quaberia
 			return number;
 		}
 
-		private MathMLElement BuildMText(HN xml, MathMLElement parent)
+		private MathMLElement BuildMText(XmlTreeNode xml, MathMLElement parent)
 		{
 
 			TextElement text = new TextElement(parent);
@@ -1230,7 +1230,7 @@ namespace quaberia
 			return text;
 		}
 
-		private MathMLElement BuildMS(HN xml, MathMLElement parent)
+		private MathMLElement BuildMS(XmlTreeNode xml, MathMLElement parent)
 		{
 
 			StringLiteralElement literal = new StringLiteralElement(parent);
@@ -1269,7 +1269,7 @@ namespace quaberia
 			return literal;
 		}
 
-		private MathMLElement BuildMO(HN xml, MathMLElement parent)
+		private MathMLElement BuildMO(XmlTreeNode xml, MathMLElement parent)
 		{
 
 			OperatorElement op = new OperatorElement(parent);
@@ -1406,7 +1406,7 @@ namespace quaberia
 			return op;
 		}
 
-		private void applyLineBreakAttributes(HN xml, BreakableTokenElement box)
+		private void applyLineBreakAttributes(XmlTreeNode xml, BreakableTokenElement box)
 		{
 			YA style = box.Rw();
 			if (xml.JX("linebreak").Length > 0)
@@ -1507,7 +1507,7 @@ namespace quaberia
 			}
 		}
 
-		private MathMLElement BuildText(HN xml, MathMLElement parent)
+		private MathMLElement BuildText(XmlTreeNode xml, MathMLElement parent)
 		{
 
 			string s = readText(xml);
@@ -1524,7 +1524,7 @@ namespace quaberia
 			return null;
 		}
 
-		private MathMLElement BuildMSpace(HN xml, MathMLElement parent)
+		private MathMLElement BuildMSpace(XmlTreeNode xml, MathMLElement parent)
 		{
 
 			SpaceElement s = new SpaceElement(parent);
@@ -1572,7 +1572,7 @@ namespace quaberia
 			return s;
 		}
 
-		private MathMLElement BuildMRow(HN xml, MathMLElement parent)
+		private MathMLElement BuildMRow(XmlTreeNode xml, MathMLElement parent)
 		{
 
 			RowElement row = new RowElement(parent);
@@ -1580,7 +1580,7 @@ namespace quaberia
 			return row;
 		}
 
-		private void applyRowAttributes(HN xml, RowElement box)
+		private void applyRowAttributes(XmlTreeNode xml, RowElement box)
 		{
 			YA style = box.Rw();
 			if (xml.JX("rowalign").Length > 0)
@@ -1619,7 +1619,7 @@ namespace quaberia
 			}
 		}
 
-		private MathMLElement BuildMFrac(HN xml, MathMLElement parent)
+		private MathMLElement BuildMFrac(XmlTreeNode xml, MathMLElement parent)
 		{
 
 			FractionElement fraction = new FractionElement(parent);
@@ -1687,7 +1687,7 @@ namespace quaberia
 			return fraction;
 		}
 
-		private MathMLElement BuildMSqrt(HN xml, MathMLElement parent)
+		private MathMLElement BuildMSqrt(XmlTreeNode xml, MathMLElement parent)
 		{
 
 			SquareRootElement sqrt = new SquareRootElement(parent);
@@ -1727,7 +1727,7 @@ namespace quaberia
 			return sqrt;
 		}
 
-		private MathMLElement BuildMRoot(HN xml, MathMLElement parent)
+		private MathMLElement BuildMRoot(XmlTreeNode xml, MathMLElement parent)
 		{
 
 			RootElement root = new RootElement(parent);
@@ -1765,7 +1765,7 @@ namespace quaberia
 			return root;
 		}
 
-		private MathMLElement BuildMError(HN xml, MathMLElement parent)
+		private MathMLElement BuildMError(XmlTreeNode xml, MathMLElement parent)
 		{
 
 			ErrorElement error = new ErrorElement(parent);
@@ -1774,7 +1774,7 @@ namespace quaberia
 			return error;
 		}
 
-		private MathMLElement BuildMPadded(HN xml, MathMLElement parent)
+		private MathMLElement BuildMPadded(XmlTreeNode xml, MathMLElement parent)
 		{
 
 			PaddedElement padded = new PaddedElement(parent);
@@ -1830,7 +1830,7 @@ namespace quaberia
 			return padded;
 		}
 
-		private MathMLElement BuildMPhantom(HN xml, MathMLElement parent)
+		private MathMLElement BuildMPhantom(XmlTreeNode xml, MathMLElement parent)
 		{
 
 			PhantomElement phantom = new PhantomElement(parent);
@@ -1840,7 +1840,7 @@ namespace quaberia
 			return phantom;
 		}
 
-		private MathMLElement BuildMFenced(HN xml, MathMLElement parent)
+		private MathMLElement BuildMFenced(XmlTreeNode xml, MathMLElement parent)
 		{
 			FencedElement fenced = new FencedElement(parent);
 
@@ -1896,7 +1896,7 @@ namespace quaberia
 			return fenced;
 		}
 
-		private MathMLElement BuildMEnclose(HN xml, MathMLElement parent)
+		private MathMLElement BuildMEnclose(XmlTreeNode xml, MathMLElement parent)
 		{
 			EncloseElement enclose = new EncloseElement(parent);
 
@@ -1962,7 +1962,7 @@ namespace quaberia
 			return enclose;
 		}
 
-		private MathMLElement BuildMSub(HN xml, MathMLElement parent)
+		private MathMLElement BuildMSub(XmlTreeNode xml, MathMLElement parent)
 		{
 
 			SubscriptElement sub = new SubscriptElement(parent);
@@ -1982,7 +1982,7 @@ namespace quaberia
 			return sub;
 		}
 
-		private MathMLElement BuildMSup(HN xml, MathMLElement parent)
+		private MathMLElement BuildMSup(XmlTreeNode xml, MathMLElement parent)
 		{
 
 			SuperscriptElement sup = new SuperscriptElement(parent);
@@ -2001,7 +2001,7 @@ namespace quaberia
 			return sup;
 		}
 
-		private MathMLElement BuildMSubsup(HN xml, MathMLElement parent)
+		private MathMLElement BuildMSubsup(XmlTreeNode xml, MathMLElement parent)
 		{
 
 			SubSuperscriptElement subsup = new SubSuperscriptElement(parent);
@@ -2032,7 +2032,7 @@ namespace quaberia
 			return subsup;
 		}
 
-		private MathMLElement BuildMUnder(HN xml, MathMLElement parent)
+		private MathMLElement BuildMUnder(XmlTreeNode xml, MathMLElement parent)
 		{
 
 			UnderElement under = new UnderElement(parent);
@@ -2067,7 +2067,7 @@ namespace quaberia
 			return under;
 		}
 
-		private MathMLElement BuildMOver(HN xml, MathMLElement parent)
+		private MathMLElement BuildMOver(XmlTreeNode xml, MathMLElement parent)
 		{
 
 			OverElement over = new OverElement(parent);
@@ -2103,7 +2103,7 @@ namespace quaberia
 			return over;
 		}
 
-		private MathMLElement BuildMUnderOver(HN xml, MathMLElement parent)
+		private MathMLElement BuildMUnderOver(XmlTreeNode xml, MathMLElement parent)
 		{
 
 			UnderOverElement underOver = new UnderOverElement(parent);
@@ -2157,7 +2157,7 @@ namespace quaberia
 			return underOver;
 		}
 
-		private MathMLElement BuildMMultiscript(HN xml, MathMLElement parent)
+		private MathMLElement BuildMMultiscript(XmlTreeNode xml, MathMLElement parent)
 		{
 
 			MultiscriptsElement multiscripts = new MultiscriptsElement(parent);
@@ -2186,7 +2186,7 @@ namespace quaberia
 			return multiscripts;
 		}
 
-		private MathMLElement BuildMTable(HN xml, MathMLElement parent)
+		private MathMLElement BuildMTable(XmlTreeNode xml, MathMLElement parent)
 		{
 
 			TableElement table = new TableElement(parent);
@@ -2463,7 +2463,7 @@ namespace quaberia
 			return table;
 		}
 
-		private MathMLElement BuildMTr(HN xml, MathMLElement parent)
+		private MathMLElement BuildMTr(XmlTreeNode xml, MathMLElement parent)
 		{
 
 			TableRowElement row = new TableRowElement(parent);
@@ -2472,7 +2472,7 @@ namespace quaberia
 			return row;
 		}
 
-		private MathMLElement BuildMLabeledTr(HN xml, MathMLElement parent)
+		private MathMLElement BuildMLabeledTr(XmlTreeNode xml, MathMLElement parent)
 		{
 
 			LabeledRowElement row = new LabeledRowElement(parent);
@@ -2481,7 +2481,7 @@ namespace quaberia
 			return row;
 		}
 
-		private void applyTableRowAttributes(TableRowElement row, HN xml, MathMLElement parent)
+		private void applyTableRowAttributes(TableRowElement row, XmlTreeNode xml, MathMLElement parent)
 		{
 			if (xml.JX("rowalign").Length > 0)
 			{
@@ -2500,7 +2500,7 @@ namespace quaberia
 			}
 		}
 
-		private MathMLElement BuildMTd(HN xml, MathMLElement parent)
+		private MathMLElement BuildMTd(XmlTreeNode xml, MathMLElement parent)
 		{
 			TableCellElement cell = new TableCellElement(parent);
 			YA style = cell.Rw();
@@ -2539,7 +2539,7 @@ namespace quaberia
 			return cell;
 		}
 
-		private MathMLElement BuildMAlignMark(HN xml, MathMLElement parent)
+		private MathMLElement BuildMAlignMark(XmlTreeNode xml, MathMLElement parent)
 		{
 			AlignMarkElement mark = new AlignMarkElement(parent);
 			YA style = mark.Rw();
@@ -2554,7 +2554,7 @@ namespace quaberia
 			return mark;
 		}
 
-		private MathMLElement BuildMAlignGroup(HN xml, MathMLElement parent)
+		private MathMLElement BuildMAlignGroup(XmlTreeNode xml, MathMLElement parent)
 		{
 			AlignGroupElement group = new AlignGroupElement(parent);
 
@@ -2571,7 +2571,7 @@ namespace quaberia
 			return group;
 		}
 
-		private MathMLElement BuildMStack(HN xml, MathMLElement parent)
+		private MathMLElement BuildMStack(XmlTreeNode xml, MathMLElement parent)
 		{
 
 			StackElement stack = new StackElement(parent);
@@ -2635,7 +2635,7 @@ namespace quaberia
 			return stack;
 		}
 
-		private MathMLElement BuildMLongDiv(HN xml, MathMLElement parent)
+		private MathMLElement BuildMLongDiv(XmlTreeNode xml, MathMLElement parent)
 		{
 
 			LongDivisionElement longDiv = new LongDivisionElement(parent);
@@ -2707,7 +2707,7 @@ namespace quaberia
 			return longDiv;
 		}
 
-		private MathMLElement BuildMsGroup(HN xml, MathMLElement parent)
+		private MathMLElement BuildMsGroup(XmlTreeNode xml, MathMLElement parent)
 		{
 
 			StackGroupElement group = new StackGroupElement(parent);
@@ -2723,7 +2723,7 @@ namespace quaberia
 			return group;
 		}
 
-		private MathMLElement BuildMsRow(HN xml, MathMLElement parent)
+		private MathMLElement BuildMsRow(XmlTreeNode xml, MathMLElement parent)
 		{
 
 			StackRowElement row = new StackRowElement(parent);
@@ -2734,7 +2734,7 @@ namespace quaberia
 			return row;
 		}
 
-		private MathMLElement BuildMsCarries(HN xml, MathMLElement parent)
+		private MathMLElement BuildMsCarries(XmlTreeNode xml, MathMLElement parent)
 		{
 
 			CarriesElement carries = new CarriesElement(parent);
@@ -2797,7 +2797,7 @@ namespace quaberia
 			return carries;
 		}
 
-		private MathMLElement BuildMsCarry(HN xml, MathMLElement parent)
+		private MathMLElement BuildMsCarry(XmlTreeNode xml, MathMLElement parent)
 		{
 
 			CarryElement carry = new CarryElement(parent);
@@ -2820,7 +2820,7 @@ namespace quaberia
 			return carry;
 		}
 
-		private MathMLElement BuildMsLine(HN xml, MathMLElement parent)
+		private MathMLElement BuildMsLine(XmlTreeNode xml, MathMLElement parent)
 		{
 
 			StackLineElement line = new StackLineElement(parent);
@@ -2868,7 +2868,7 @@ namespace quaberia
 			return line;
 		}
 
-		private MathMLElement BuildMAction(HN xml, MathMLElement parent)
+		private MathMLElement BuildMAction(XmlTreeNode xml, MathMLElement parent)
 		{
 
 			ActionElement action = new ActionElement(parent);

@@ -2,19 +2,19 @@ using System;
 using System.Xml;
 namespace quaberia
 {
-	public class JN
+	public class XmlTreeReader
 	{
 		/// <summary>
 		/// Parses an XML string into an HN tree whose root has no parent.
 		/// </summary>
-		public static HN jS(string xmlFile)
+		public static XmlTreeNode jS(string xmlFile)
 		{
 			XmlDocument document = new XmlDocument();
 			// A null resolver stops external entities and DTDs from being fetched while loading.
 			document.XmlResolver = null;
 			xmlFile = modifyXML(xmlFile);
 			document.LoadXml(xmlFile);
-			return JN.jS(document.DocumentElement, null);
+			return XmlTreeReader.jS(document.DocumentElement, null);
 		}
 		private static string modifyXML(string xml)
 		{
@@ -26,9 +26,9 @@ namespace quaberia
 			xml = "<?xml version='1.0' encoding=\"UTF-8\"?><!DOCTYPE tX[<!ENTITY amp \"&#38;\">]>" + xml;
 			return xml;
 		}
-		private static HN jS(XmlNode node, HN parent)
+		private static XmlTreeNode jS(XmlNode node, XmlTreeNode parent)
 		{
-			HN result = new HN();
+			XmlTreeNode result = new XmlTreeNode();
 			result.AU(parent);
 			if (node.NodeType == XmlNodeType.Element)
 			{
@@ -47,23 +47,23 @@ namespace quaberia
 			}
 			foreach (XmlNode child in node.ChildNodes)
 			{
-				result.appendChild(JN.jS(child, result));
+				result.appendChild(XmlTreeReader.jS(child, result));
 			}
 			return result;
 		}
-		public static void xmlSetText(HN node, string value)
+		public static void xmlSetText(XmlTreeNode node, string value)
 		{
 			node.cD(value);
 		}
-		public static void xmlSetAttribute(HN node, string att, string value)
+		public static void xmlSetAttribute(XmlTreeNode node, string att, string value)
 		{
 			node.Cv(att, value);
 		}
-		public static void xmlDeleteAttribute(HN node, string att)
+		public static void xmlDeleteAttribute(XmlTreeNode node, string att)
 		{
 			node.tL(att);
 		}
-		public static void xmlDeleteChild(HN node, int index)
+		public static void xmlDeleteChild(XmlTreeNode node, int index)
 		{
 			node.deleteChild(index);
 		}
