@@ -4,7 +4,7 @@ namespace quaberia
 	/// <summary>
 	/// Adds nothing of its own; all behaviour comes from KL.
 	/// </summary>
-	public class BM : KL
+	public class BM : ElementWriter
 	{
 	}
 

@@ -18,13 +18,13 @@ namespace quaberia
 		{
 			MathMLElement root;
 			DN settings;
-			LL writer;
+			LatexWriter writer;
 			string result;
 			try
 			{
 				root = MathMLTranslator.Parse(input, vX);
 				settings = new DN();
-				writer = new LL();
+				writer = new LatexWriter();
 				result = writer.jP(root, settings);
 				return result;
 			}

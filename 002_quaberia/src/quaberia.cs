@@ -1510,7 +1510,7 @@ namespace quaberia
 namespace quaberia
 {
 
-	public class TM : KL
+	public class TableWriter : ElementWriter
 	{
 		public override string jP(MathMLElement node, DN options)
 		{
@@ -1527,7 +1527,7 @@ namespace quaberia
 			for (int i = 0; i < rows.Eba(); i++)
 			{
 				MathMLElement row = (MathMLElement)rows.@get(i);
-				string text = EN.zG(row, options);
+				string text = LatexDispatcher.zG(row, options);
 				text = WJ.eL(text);
 				if (builder.ex().Length > 0)
 				{
@@ -1717,7 +1717,7 @@ namespace quaberia
 					for (int k = 0; k < cell.us().Eba(); k++)
 					{
 						MathMLElement child = (MathMLElement)cell.us().@get(k);
-						builder.append(AN.pr(child, level + 2, rP(options)));
+						builder.append(OfficeMathConverter.pr(child, level + 2, rP(options)));
 					}
 				}
 				builder.append(rL(level + 1) + "</" + options.mR() + "e>\n");
@@ -1733,7 +1733,7 @@ namespace quaberia
 namespace quaberia
 {
 
-	public class SL : KL
+	public class LongDivisionWriter : ElementWriter
 	{
 	}
 

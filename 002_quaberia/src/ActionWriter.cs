@@ -1,0 +1,6 @@
+namespace quaberia
+{
+	public class ActionWriter:ElementWriter
+	{
+	}
+}

@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+namespace quaberia {
+	/// <summary>
+	/// Adds nothing to DM.
+	/// </summary>
+	public class ErrorWriter : RowWriter {
+
+	}
+}

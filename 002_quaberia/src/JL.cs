@@ -1,6 +1,0 @@
-namespace quaberia
-{
-	public class JL:KL
-	{
-	}
-}

@@ -1,9 +1,0 @@
-namespace quaberia
-{
-	/// <summary>
-	/// Adds nothing to KL.
-	/// </summary>
-	public class JM : KL
-	{
-	}
-}

@@ -1,9 +1,0 @@
-using System.Windows.Forms;
-
-namespace quaberia {
-	/// <summary>
-	/// Adds nothing to KL.
-	/// </summary>
-	public class NM : KL {
-	}
-}

@@ -1,0 +1,9 @@
+namespace quaberia
+{
+    /// <summary>
+    /// Adds nothing to KL; all behaviour is inherited.
+    /// </summary>
+    public class NoneWriter : ElementWriter
+    {
+    }
+}

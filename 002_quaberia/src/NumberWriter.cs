@@ -1,0 +1,15 @@
+namespace quaberia
+{
+	/// <summary>
+	/// The writer of mn: in LaTeX its digits (as the other tokens, WM), in
+	/// Office math a text run.
+	/// </summary>
+	public class NumberWriter : TokenWriter
+	{
+		public override string parseMath(MathMLElement node, int level, CN settings)
+		{
+			TokenElement number = (TokenElement)node;
+			return oP(number.kq(), level, settings);
+		}
+	}
+}

@@ -1,9 +1,0 @@
-namespace quaberia
-{
-	/// <summary>
-	/// The LaTeX writer of mstack: the rows of the stack in order.
-	/// </summary>
-	public class OM : KL
-	{
-	}
-}

@@ -1,0 +1,40 @@
+using System;
+namespace quaberia
+{
+    public class OperatorWriter : TokenWriter
+    {
+        public override string jP(MathMLElement element, DN settings)
+        {
+            OperatorElement node = (OperatorElement)element;
+            return PadWithSpaces(node, base.jP(element, settings));
+        }
+
+        /// <summary>
+        /// A space is added on each side whose spacing value is greater than 1.
+        /// </summary>
+        private static string PadWithSpaces(OperatorElement node, string text)
+        {
+            if (node.Jy().my() > 1)
+            {
+                text = " " + text;
+            }
+
+            if (node.Jy().py() > 1)
+            {
+                text = text + " ";
+            }
+
+            return text;
+        }
+
+        /// <summary>
+        /// The string is taken from kq, not from the base jP, so padding is not applied here.
+        /// </summary>
+        public override string parseMath(MathMLElement element, int size, CN options)
+        {
+            OperatorElement node = (OperatorElement)element;
+            String txt = node.kq();
+            return oP(txt, size, options);
+        }
+    }
+}

@@ -1,9 +1,0 @@
-namespace quaberia
-{
-	/// <summary>
-	/// The Power class expresses the exponentiation in MathML3.
-	/// </summary>
-	public class PM : DM
-	{
-	}
-}

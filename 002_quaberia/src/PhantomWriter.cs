@@ -1,0 +1,21 @@
+namespace quaberia
+{
+
+	/// <summary>
+	/// Adds nothing of its own; all behaviour comes from DM.
+	/// </summary>
+	public class PhantomWriter : RowWriter
+	{
+
+		/// <summary>
+		/// Wraps the base rendering of the node in \phantom, after passing it through WJ.eL.
+		/// </summary>
+		public override string jP(MathMLElement node, DN context)
+		{
+			string str = base.jP(node, context);
+			str = WJ.eL(str);
+			return "\\phantom{" + str + "}";
+		}
+	}
+
+}

@@ -1,0 +1,42 @@
+namespace quaberia
+{
+
+	public class RootWriter : ElementWriter
+	{
+
+		public override string jP(MathMLElement element, DN options)
+		{
+		RootElement vl = (RootElement) element;
+		// bz() is the root degree and Bx() the radicand, as in the deg and e elements below.
+		string s = LatexDispatcher.zG(vl.bz(), options);
+		s = WJ.eL(s);
+		string s1 = LatexDispatcher.zG(vl.Bx(), options);
+		s1 = WJ.eL(s1);
+		return "\\sqrt[" + s + "]{" + s1 + "}";
+		}
+
+		public override string parseMath(MathMLElement element, int level, CN context)
+		{
+		RootElement vl = (RootElement) element;
+		AQ buf = new AQ("");
+		// Every element name carries the prefix from context.mR().
+		buf.append(rL(level) + "<" + context.mR() + "rad>\n");
+		buf.append(rL(level + 1) + "<" + context.mR() + "radPr>\n");
+		buf.append(rL(level + 2) + "<" + context.mR() + "ctrlPr>\n");
+		buf.append(rL(level + 2) + "</" + context.mR() + "ctrlPr>\n");
+		buf.append(rL(level + 1) + "</" + context.mR() + "radPr>\n");
+		buf.append(rL(level + 1) + "<" + context.mR() + "deg>\n");
+		buf.append(OfficeMathConverter.pr(vl.bz(), level + 2, rP(context)));
+		buf.append(rL(level + 1) + "</" + context.mR() + "deg>\n");
+		buf.append(rL(level + 1) + "<" + context.mR() + "e>\n");
+		buf.append(OfficeMathConverter.pr(vl.Bx(), level + 2, rP(context)));
+		buf.append(rL(level + 1) + "</" + context.mR() + "e>\n");
+		buf.append(rL(level) + "</" + context.mR() + "rad>\n");
+		// tR(false) is set on the context once the rad markup is built.
+		context.tR(false);
+		return buf.ex();
+		}
+
+	}
+
+}

@@ -1,0 +1,10 @@
+namespace quaberia
+{
+	/// <summary>
+	/// Adds nothing to KL; it exists as a distinct type.
+	/// </summary>
+	public class StackGroupWriter : ElementWriter
+	{
+	}
+	
+}

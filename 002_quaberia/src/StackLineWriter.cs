@@ -1,0 +1,9 @@
+namespace quaberia
+{
+	/// <summary>
+	/// Adds nothing to KL.
+	/// </summary>
+	public class StackLineWriter : ElementWriter
+	{
+	}
+}

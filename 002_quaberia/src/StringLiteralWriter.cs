@@ -1,0 +1,11 @@
+namespace quaberia {
+public class StringLiteralWriter : TokenWriter {
+		/// <summary>
+		/// Casts node to OA; any other node type throws.
+		/// </summary>
+		public override string parseMath( MathMLElement node, int depth, CN settings){
+		StringLiteralElement item=(StringLiteralElement) node;
+		return oP(item.kq(), depth, settings);
+	}
+}
+}

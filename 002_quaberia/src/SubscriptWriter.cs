@@ -1,0 +1,32 @@
+using System;
+
+namespace quaberia
+{
+
+	/// <summary>
+	/// Generates Office Math code from a MathML subscript object.
+	/// </summary>
+	public class SubscriptWriter : ElementWriter
+	{
+
+		public override string parseMath(MathMLElement E1, int Q7, CN w9)
+		{
+			// Writes an sSub block with the base in e and the script in sub, two levels deeper
+			// than the outer tag.
+			SubscriptElement script = (SubscriptElement)E1;
+			AQ result = new AQ("");
+			result.append(rL(Q7) + "<" + w9.mR() + "sSub>\n");
+			result.append(rL(Q7 + 1) + "<" + w9.mR() + "e>\n");
+			result.append(OfficeMathConverter.pr(script.Bx(), Q7 + 2, rP(w9)));
+			result.append(rL(Q7 + 1) + "</" + w9.mR() + "e>\n");
+			result.append(rL(Q7 + 1) + "<" + w9.mR() + "sub>\n");
+			result.append(OfficeMathConverter.pr(script.Qx(), Q7 + 2, rP(w9)));
+			result.append(rL(Q7 + 1) + "</" + w9.mR() + "sub>\n");
+			result.append(rL(Q7) + "</" + w9.mR() + "sSub>\n");
+			// Clears a flag on w9 after every subscript.
+			w9.tR(false);
+			return result.ex();
+		}
+	}
+
+}

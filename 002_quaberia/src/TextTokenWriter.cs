@@ -1,0 +1,13 @@
+namespace quaberia
+{
+	public class TextTokenWriter : TokenWriter
+	{
+		public override string parseMath(MathMLElement element, int level, CN context)
+		{
+		// The element's kq() text goes to oP at the same level.
+		TextElement gn = (TextElement) element;
+		return oP(gn.kq(), level, context);
+		}
+	}
+
+}

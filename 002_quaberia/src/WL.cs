@@ -1,9 +1,0 @@
-namespace quaberia
-{
-    /// <summary>
-    /// Adds nothing to KL; all behaviour is inherited.
-    /// </summary>
-    public class WL : KL
-    {
-    }
-}

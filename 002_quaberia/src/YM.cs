@@ -1,9 +1,0 @@
-namespace quaberia
-{
-    /// <summary>
-    /// Adds no members to KL.
-    /// </summary>
-    public class YM : KL
-    {
-    }
-}
