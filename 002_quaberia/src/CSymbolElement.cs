@@ -1,7 +1,7 @@
 namespace quaberia
 {
 
-	public class XI : UH
+	public class CSymbolElement : ContentElement
 	{
 		private string definitionUrl;
 		private string contentDictionary;
@@ -13,7 +13,7 @@ namespace quaberia
 		/// </summary>
 		private string cdBase = "http://www.openmath.org/cd";
 
-		public XI(QJ context) : base(context)
+		public CSymbolElement(QJ context) : base(context)
 		{
 		}
 
@@ -63,7 +63,7 @@ namespace quaberia
 		/// </summary>
 		public override void qE()
 		{
-			GJ a = new GJ(zD());
+			OpenMathSymbol a = new OpenMathSymbol(zD());
 			a.yF(contentDictionary);
 			a.aG(yE(0));
 			wE(a);

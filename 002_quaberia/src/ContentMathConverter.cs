@@ -14,8 +14,8 @@ namespace quaberia
 		public virtual XmlTreeNode bG(XmlTreeNode xml)
 		{
 			xml = shareCall(xml);
-			UH cNextObj = buildNode(xml, null);
-			FJ mToken = cNextObj.uE();
+			ContentElement cNextObj = buildNode(xml, null);
+			OpenMathNode mToken = cNextObj.uE();
 			LC mMClass = mToken.cE();
 			TJ mContext = new TJ(0, true);
 			string mResult = mMClass.qD(mContext);
@@ -140,9 +140,9 @@ namespace quaberia
 			return null;
 		}
 
-		private UH buildNode(XmlTreeNode n, UH parent)
+		private ContentElement buildNode(XmlTreeNode n, ContentElement parent)
 		{
-			UH mNextObj = null;
+			ContentElement mNextObj = null;
 			string mTag = n.localName();
 			if(mTag == null)
 			{ // text node
@@ -229,151 +229,151 @@ namespace quaberia
 															{
 																if(mTag.Equals("int"))
 																{
-																	mNextObj = new NH(document);
+																	mNextObj = new IntegralOperator(document);
 																}
 																else
 																{
 																	if(mTag.Equals("diff"))
 																	{
-																		mNextObj = new MH(document);
+																		mNextObj = new DerivativeOperator(document);
 																	}
 																	else
 																	{
 																		if(mTag.Equals("partialdiff"))
 																		{
-																			mNextObj = new OH(document);
+																			mNextObj = new PartialDerivativeOperator(document);
 																		}
 																		else
 																		{
 																			if(mTag.Equals("list"))
 																			{
-																				mNextObj = new LI(document);
+																				mNextObj = new ListElement(document);
 																			}
 																			else
 																			{
 																				if(mTag.Equals("set"))
 																				{
-																					mNextObj = new UI(document, mTag);
+																					mNextObj = new SetElement(document, mTag);
 																				}
 																				else
 																				{
 																					if(mTag.Equals("union") || mTag.Equals("intersect"))
 																					{
-																						mNextObj = new VI(document, mTag);
+																						mNextObj = new SetOperator(document, mTag);
 																					}
 																					else
 																					{
 																						if(mTag.Equals("in") || mTag.Equals("setdiff") || mTag.Equals("subset") || mTag.Equals("prsubset") || mTag.Equals("notsubset") || mTag.Equals("notprsubset") || mTag.Equals("notin") || mTag.Equals("emptyset") || mTag.Equals("cartesianproduct") || mTag.Equals("card"))
 																						{
-																							mNextObj = new PI(document, "set1", mTag);
+																							mNextObj = new KeyedSymbolElement(document, "set1", mTag);
 																						}
 																						else
 																						{
 																							if(mTag.Equals("exponentiale"))
 																							{
-																								mNextObj = new PI(document, "nums1", "e");
+																								mNextObj = new KeyedSymbolElement(document, "nums1", "e");
 																							}
 																							else
 																							{
 																								if(mTag.Equals("imaginaryi"))
 																								{
-																									mNextObj = new PI(document, "nums1", "i");
+																									mNextObj = new KeyedSymbolElement(document, "nums1", "i");
 																								}
 																								else
 																								{
 																									if(mTag.Equals("notanumber"))
 																									{
-																										mNextObj = new PI(document, "nums1", "NaN");
+																										mNextObj = new KeyedSymbolElement(document, "nums1", "NaN");
 																									}
 																									else
 																									{
 																										if(mTag.Equals("eulergamma"))
 																										{
-																											mNextObj = new PI(document, "nums1", "gamma");
+																											mNextObj = new KeyedSymbolElement(document, "nums1", "gamma");
 																										}
 																										else
 																										{
 																											if(mTag.Equals("pi") || mTag.Equals("infinity"))
 																											{
-																												mNextObj = new PI(document, "nums1", mTag);
+																												mNextObj = new KeyedSymbolElement(document, "nums1", mTag);
 																											}
 																											else
 																											{
 																												if(mTag.Equals("and") || mTag.Equals("or") || mTag.Equals("equivalent") || mTag.Equals("true") || mTag.Equals("false") || mTag.Equals("xor") || mTag.Equals("not") || mTag.Equals("implies"))
 																												{
-																													mNextObj = new MI(document, mTag);
+																													mNextObj = new LogicOperator(document, mTag);
 																												}
 																												else
 																												{
 																													if(mTag.Equals("max") || mTag.Equals("min"))
 																													{
-																														mNextObj = new NI(document, mTag);
+																														mNextObj = new MinMaxOperator(document, mTag);
 																													}
 																													else
 																													{
 																														if(mTag.Equals("forall") || mTag.Equals("exists"))
 																														{
-																															mNextObj = new PI(document, "quant1", mTag);
+																															mNextObj = new KeyedSymbolElement(document, "quant1", mTag);
 																														}
 																														else
 																														{
 																															if(mTag.Equals("conjugate") || mTag.Equals("arg") || mTag.Equals("real") || mTag.Equals("imaginary"))
 																															{
-																																mNextObj = new PI(document, "complex1", mTag);
+																																mNextObj = new KeyedSymbolElement(document, "complex1", mTag);
 																															}
 																															else
 																															{
 																																if(mTag.Equals("trunc") || mTag.Equals("floor") || mTag.Equals("ceiling") || mTag.Equals("round"))
 																																{
-																																	mNextObj = new PI(document, "rounding1", mTag);
+																																	mNextObj = new KeyedSymbolElement(document, "rounding1", mTag);
 																																}
 																																else
 																																{
 																																	if(mTag.Equals("eq") || mTag.Equals("lt") || mTag.Equals("gt") || mTag.Equals("neq") || mTag.Equals("leq") || mTag.Equals("geq") || mTag.Equals("approx"))
 																																	{
-																																		mNextObj = new PI(document, "relation1", mTag);
+																																		mNextObj = new KeyedSymbolElement(document, "relation1", mTag);
 																																	}
 																																	else
 																																	{
 																																		if(mTag.Equals("vectorproduct") || mTag.Equals("scalarproduct") || mTag.Equals("outerproduct") || mTag.Equals("transpose") || mTag.Equals("determinant") || mTag.Equals("selector"))
 																																		{
-																																			mNextObj = new PI(document, "linalg1", mTag);
+																																			mNextObj = new KeyedSymbolElement(document, "linalg1", mTag);
 																																		}
 																																		else
 																																		{
 																																			if(mTag.Equals("vector") || mTag.Equals("matrixrow"))
 																																			{
-																																				mNextObj = new RH(document, "linalg2", mTag);
+																																				mNextObj = new KeyedApplicationElement(document, "linalg2", mTag);
 																																			}
 																																			else
 																																			{
 																																				if(mTag.Equals("matrix"))
 																																				{
-																																					mNextObj = new KI(document);
+																																					mNextObj = new MatrixElement(document);
 																																				}
 																																				else
 																																				{
 																																					if(mTag.Equals("lcm") || mTag.Equals("gcd") || mTag.Equals("plus") || mTag.Equals("minus") || mTag.Equals("times") || mTag.Equals("divide") || mTag.Equals("power") || mTag.Equals("abs") || mTag.Equals("root"))
 																																					{
-																																						mNextObj = new IH(document, mTag);
+																																						mNextObj = new ArithmeticOperator(document, mTag);
 																																					}
 																																					else
 																																					{
 																																						if(mTag.Equals("sum"))
 																																						{
-																																							mNextObj = new KH(document);
+																																							mNextObj = new SumOperator(document);
 																																						}
 																																						else
 																																						{
 																																							if(mTag.Equals("product"))
 																																							{
-																																								mNextObj = new JH(document);
+																																								mNextObj = new ProductOperator(document);
 																																							}
 																																							else
 																																							{
 																																								if(mTag.Equals("limit"))
 																																								{
-																																									mNextObj = new II(document);
+																																									mNextObj = new LimitOperator(document);
 																																								}
 																																								else
 																																								{
@@ -385,7 +385,7 @@ namespace quaberia
 																																									{
 																																										if(mTag.Equals("domainofapplication"))
 																																										{
-																																											mNextObj = new DI(document);
+																																											mNextObj = new DomainOfApplicationElement(document);
 																																										}
 																																										else
 																																										{
@@ -397,61 +397,61 @@ namespace quaberia
 																																											{
 																																												if(mTag.Equals("condition"))
 																																												{
-																																													mNextObj = new CI(document);
+																																													mNextObj = new ConditionElement(document);
 																																												}
 																																												else
 																																												{
 																																													if(mTag.Equals("lowlimit"))
 																																													{
-																																														mNextObj = new FI(document);
+																																														mNextObj = new LowLimitElement(document);
 																																													}
 																																													else
 																																													{
 																																														if(mTag.Equals("uplimit"))
 																																														{
-																																															mNextObj = new GI(document);
+																																															mNextObj = new UpLimitElement(document);
 																																														}
 																																														else
 																																														{
 																																															if(mTag.Equals("degree"))
 																																															{
-																																																mNextObj = new WH(document);
+																																																mNextObj = new DegreeElement(document);
 																																															}
 																																															else
 																																															{
 																																																if(mTag.Equals("integers"))
 																																																{
-																																																	mNextObj = new WI(document, "Z");
+																																																	mNextObj = new NumberSetElement(document, "Z");
 																																																}
 																																																else
 																																																{
 																																																	if(mTag.Equals("reals"))
 																																																	{
-																																																		mNextObj = new WI(document, "R");
+																																																		mNextObj = new NumberSetElement(document, "R");
 																																																	}
 																																																	else
 																																																	{
 																																																		if(mTag.Equals("rationals"))
 																																																		{
-																																																			mNextObj = new WI(document, "Q");
+																																																			mNextObj = new NumberSetElement(document, "Q");
 																																																		}
 																																																		else
 																																																		{
 																																																			if(mTag.Equals("naturalnumbers"))
 																																																			{
-																																																				mNextObj = new WI(document, "N");
+																																																				mNextObj = new NumberSetElement(document, "N");
 																																																			}
 																																																			else
 																																																			{
 																																																				if(mTag.Equals("complexes"))
 																																																				{
-																																																					mNextObj = new WI(document, "C");
+																																																					mNextObj = new NumberSetElement(document, "C");
 																																																				}
 																																																				else
 																																																				{
 																																																					if(mTag.Equals("primes"))
 																																																					{
-																																																						mNextObj = new WI(document, "P");
+																																																						mNextObj = new NumberSetElement(document, "P");
 																																																					}
 																																																					else
 																																																					{
@@ -469,59 +469,59 @@ namespace quaberia
 																																																							{
 																																																								if(mTag.Equals("compose"))
 																																																								{
-																																																									mNextObj = new XH(document);
+																																																									mNextObj = new ComposeElement(document);
 																																																								}
 																																																								else
 																																																								{
 																																																									if(mTag.Equals("ident"))
 																																																									{
-																																																										mNextObj = new YH(document);
+																																																										mNextObj = new IdentityElement(document);
 																																																									}
 																																																									else
 																																																									{
 																																																										if(mTag.Equals("domain") || mTag.Equals("codomain") || mTag.Equals("image"))
 																																																										{
-																																																											mNextObj = new PI(document, "fns1", mTag);
+																																																											mNextObj = new KeyedSymbolElement(document, "fns1", mTag);
 																																																										}
 																																																										else
 																																																										{
 																																																											if(mTag.Equals("piecewise") || mTag.Equals("piece") || mTag.Equals("otherwise"))
 																																																											{
-																																																												mNextObj = new RH(document, "piece1", mTag);
+																																																												mNextObj = new KeyedApplicationElement(document, "piece1", mTag);
 																																																											}
 																																																											else
 																																																											{
 																																																												if(mTag.Equals("quotient") || mTag.Equals("rem") || mTag.Equals("factorial") || mTag.Equals("factorof"))
 																																																												{
-																																																													mNextObj = new PI(document, "integer1", mTag);
+																																																													mNextObj = new KeyedSymbolElement(document, "integer1", mTag);
 																																																												}
 																																																												else
 																																																												{
 																																																													if(mTag.Equals("divergence") || mTag.Equals("grad") || mTag.Equals("curl") || mTag.Equals("laplacian"))
 																																																													{
-																																																														mNextObj = new PI(document, "veccalc1", mTag);
+																																																														mNextObj = new KeyedSymbolElement(document, "veccalc1", mTag);
 																																																													}
 																																																													else
 																																																													{
 																																																														if(mTag.Equals("mean") || mTag.Equals("sdev") || mTag.Equals("variance") || mTag.Equals("mode") || mTag.Equals("median"))
 																																																														{
-																																																															mNextObj = new PI(document, "s_dist1", mTag);
+																																																															mNextObj = new KeyedSymbolElement(document, "s_dist1", mTag);
 																																																														}
 																																																														else
 																																																														{
 																																																															if(mTag.Equals("ln") || mTag.Equals("log") || mTag.Equals("exp") || mTag.Equals("sin") || mTag.Equals("cos") || mTag.Equals("tan") || mTag.Equals("sec") || mTag.Equals("csc") || mTag.Equals("cot") || mTag.Equals("arcsin") || mTag.Equals("arccos") || mTag.Equals("arctan") || mTag.Equals("arcsec") || mTag.Equals("arccsc") || mTag.Equals("arccot") || mTag.Equals("sinh") || mTag.Equals("cosh") || mTag.Equals("tanh") || mTag.Equals("sech") || mTag.Equals("csch") || mTag.Equals("coth") || mTag.Equals("arcsinh") || mTag.Equals("arccosh") || mTag.Equals("arctanh") || mTag.Equals("arcsech") || mTag.Equals("arccsch") || mTag.Equals("arccoth"))
 																																															{
-																																																mNextObj = new PI(document, "transc1", mTag);
+																																																mNextObj = new KeyedSymbolElement(document, "transc1", mTag);
 																																															}
 																																															else
 																																															{
 																																																if(mTag.Equals("logbase"))
 																																																{
-																																																	mNextObj = new RH(document, "transc1", mTag);
+																																																	mNextObj = new KeyedApplicationElement(document, "transc1", mTag);
 																																																}
 																																																else
 																																																{
-																																																	mNextObj = new YI(mTag, document);
+																																																	mNextObj = new UnknownElement(mTag, document);
 																																																}
 																																															}
 																																														}
@@ -592,9 +592,9 @@ namespace quaberia
 			return mNextObj;
 		}
 
-		private UH tendsto(XmlTreeNode node, UH parent)
+		private ContentElement tendsto(XmlTreeNode node, ContentElement parent)
 		{
-			JI mNextObj = new JI(document);
+			TendsToElement mNextObj = new TendsToElement(document);
 			if(node.JX("type").Length > 0)
 			{
 				mNextObj.iE(node.JX("type"));
@@ -602,21 +602,21 @@ namespace quaberia
 			return mNextObj;
 		}
 
-		private UH inverse(XmlTreeNode node, UH parent)
+		private ContentElement inverse(XmlTreeNode node, ContentElement parent)
 		{
-			ZH mNextObj = new ZH(document);
+			InverseElement mNextObj = new InverseElement(document);
 			return mNextObj;
 		}
 
-		private UH lambda(XmlTreeNode node, UH parent)
+		private ContentElement lambda(XmlTreeNode node, ContentElement parent)
 		{
-			AI mNextObj = new AI(document);
+			LambdaElement mNextObj = new LambdaElement(document);
 			return mNextObj;
 		}
 
-		private UH interval(XmlTreeNode node, UH parent)
+		private ContentElement interval(XmlTreeNode node, ContentElement parent)
 		{
-			EI mNextObj = new EI(document);
+			IntervalElement mNextObj = new IntervalElement(document);
 			if(node.JX("closure").Length > 0)
 			{
 				mNextObj.nF(node.JX("closure"));
@@ -624,27 +624,27 @@ namespace quaberia
 			return mNextObj;
 		}
 
-		private UH _bvar(XmlTreeNode node, UH parent)
+		private ContentElement _bvar(XmlTreeNode node, ContentElement parent)
 		{
-			LH mNextObj = new LH(document);
+			BoundVariableElement mNextObj = new BoundVariableElement(document);
 			return mNextObj;
 		}
 
-		private UH _cbytes(XmlTreeNode node, UH parent)
+		private ContentElement _cbytes(XmlTreeNode node, ContentElement parent)
 		{
-			PH mNextObj = new PH(document);
+			CBytesElement mNextObj = new CBytesElement(document);
 			return mNextObj;
 		}
 
-		private UH _cerror(XmlTreeNode node, UH parent)
+		private ContentElement _cerror(XmlTreeNode node, ContentElement parent)
 		{
-			QH mNextObj = new QH(document);
+			CErrorElement mNextObj = new CErrorElement(document);
 			return mNextObj;
 		}
 
-		private UH _annotationXML(XmlTreeNode node, UH parent)
+		private ContentElement _annotationXML(XmlTreeNode node, ContentElement parent)
 		{
-			GH mNextObj = new GH(document);
+			AnnotationXmlElement mNextObj = new AnnotationXmlElement(document);
 			if(node.JX("encoding").Length > 0)
 			{
 				mNextObj.pE(node.JX("encoding"));
@@ -652,21 +652,21 @@ namespace quaberia
 			return mNextObj;
 		}
 
-		private UH _semantics(XmlTreeNode node, UH parent)
+		private ContentElement _semantics(XmlTreeNode node, ContentElement parent)
 		{
-			SI mNextObj = new SI(document);
+			SemanticsElement mNextObj = new SemanticsElement(document);
 			return mNextObj;
 		}
 
-		private UH _apply(XmlTreeNode node, UH parent)
+		private ContentElement _apply(XmlTreeNode node, ContentElement parent)
 		{
-			HH mNextObj = new HH(document);
+			ApplyElement mNextObj = new ApplyElement(document);
 			return mNextObj;
 		}
 
-		private UH _csymbol(XmlTreeNode node, UH parent)
+		private ContentElement _csymbol(XmlTreeNode node, ContentElement parent)
 		{
-			XI mNextObj = new XI(document);
+			CSymbolElement mNextObj = new CSymbolElement(document);
 			if(node.JX("cd").Length > 0)
 			{
 				mNextObj.yF(node.JX("cd"));
@@ -674,13 +674,13 @@ namespace quaberia
 			return mNextObj;
 		}
 
-		private UH _sep(XmlTreeNode node, UH parent)
+		private ContentElement _sep(XmlTreeNode node, ContentElement parent)
 		{
-			TI mNextObj = new TI(document);
+			SeparatorElement mNextObj = new SeparatorElement(document);
 			return mNextObj;
 		}
 
-		private UH appendText(XmlTreeNode n, UH po)
+		private ContentElement appendText(XmlTreeNode n, ContentElement po)
 		{ // display copy of text node
 			string mText = getData(n);
 			if(mText == null)
@@ -705,9 +705,9 @@ namespace quaberia
 			return mText;
 		}
 
-		private UH mmlTerminal(XmlTreeNode n, UH po, string mTag)
+		private ContentElement mmlTerminal(XmlTreeNode n, ContentElement po, string mTag)
 		{ // display copy of __mml leaf__ nodes
-			QI mNextObj = new QI(document);
+			PresentationLeafElement mNextObj = new PresentationLeafElement(document);
 			mNextObj.kE(mTag);
 			foreach(string attr in n.E8())
 			{
@@ -717,9 +717,9 @@ namespace quaberia
 			return mNextObj;
 		}
 
-		private UH _cn(XmlTreeNode n, UH po)
+		private ContentElement _cn(XmlTreeNode n, ContentElement po)
 		{ // put out type, if __any__
-			TH mNextObj = new TH(document);
+			ContentNumberElement mNextObj = new ContentNumberElement(document);
 			if(n.JX("type").Length > 0)
 			{
 				mNextObj.iE(n.JX("type"));
@@ -731,15 +731,15 @@ namespace quaberia
 			return mNextObj;
 		}
 
-		private UH _cs(XmlTreeNode n, UH po)
+		private ContentElement _cs(XmlTreeNode n, ContentElement po)
 		{
-			VH mNextObj = new VH(document);
+			ContentStringElement mNextObj = new ContentStringElement(document);
 			return mNextObj;
 		}
 
-		private UH _ci(XmlTreeNode n, UH po)
+		private ContentElement _ci(XmlTreeNode n, ContentElement po)
 		{ // put out type, if __any__
-			SH mNextObj = new SH(document);
+			ContentIdentifierElement mNextObj = new ContentIdentifierElement(document);
 			if(n.JX("type").Length > 0)
 			{
 				mNextObj.iE(n.JX("type"));
@@ -747,11 +747,11 @@ namespace quaberia
 			return mNextObj;
 		}
 
-		private void descend(XmlTreeNode n, UH po)
+		private void descend(XmlTreeNode n, ContentElement po)
 		{
 			for(int x = 0; x < n.mZ().Length; x++)
 			{
-				UH newObj = buildNode(n.mZ()[x], po);
+				ContentElement newObj = buildNode(n.mZ()[x], po);
 				if(newObj != null)
 				{
 					po.sv(newObj);

@@ -1,11 +1,11 @@
 namespace quaberia
 {
-	public class PI : XI
+	public class KeyedSymbolElement : CSymbolElement
 	{
 		private string cd;
 		private string key;
 
-		public PI(QJ context, string _cd, string symbolKey) : base(context)
+		public KeyedSymbolElement(QJ context, string _cd, string symbolKey) : base(context)
 		{
 			cd = _cd;
 			key = symbolKey;
@@ -17,7 +17,7 @@ namespace quaberia
 		/// </summary>
 		public override void qE()
 		{
-			GJ a = new GJ(zD());
+			OpenMathSymbol a = new OpenMathSymbol(zD());
 			a.yF(cd);
 			a.aG(key);
 			wE(a);

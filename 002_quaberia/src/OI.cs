@@ -4,7 +4,7 @@ namespace quaberia
 	/// <summary>
 	/// Its qE hook does nothing.
 	/// </summary>
-	public class OI : UH
+	public class OI : ContentElement
 	{
 
 		public OI(QJ parser) : base(parser)

@@ -7,8 +7,8 @@ namespace quaberia
         /// <summary>
         /// Must be set through gE before qD runs; qD reads it directly.
         /// </summary>
-        private QI element;
-        public virtual void gE(QI value)
+        private PresentationLeafElement element;
+        public virtual void gE(PresentationLeafElement value)
         {
             element = value;
         }

@@ -1,9 +1,9 @@
 namespace quaberia
 {
 
-	public class OH : HI
+	public class PartialDerivativeOperator : ContentOperator
 	{
-		public OH(QJ context) : base(context)
+		public PartialDerivativeOperator(QJ context) : base(context)
 		{
 		}
 

@@ -1,0 +1,60 @@
+using System;
+
+namespace quaberia
+{
+	public class AnnotationXmlElement : ContentElement
+	{
+		private string encoding;
+
+		private bool isStandalone = true;
+
+		public AnnotationXmlElement(QJ settings) : base(settings)
+		{
+		}
+
+		public virtual string oE()
+		{
+			return encoding;
+		}
+
+		public virtual void pE(string value)
+		{
+			encoding = value;
+		}
+
+		public override void qE()
+		{
+			// When xE() holds, the content becomes a CJ node. Otherwise a single QI child's node
+			// is passed through and the standalone flag is cleared.
+			if (xE())
+			{
+				OpenMathVariable node = new OpenMathVariable(zD());
+				node.kE(yE(0));
+				wE(node);
+			}
+			else if (us().Eba() == 1)
+			{
+				isStandalone = false;
+				ContentElement child = (ContentElement)us().@get(0);
+				if (child is PresentationLeafElement)
+				{
+					wE(child.uv());
+				}
+			}
+		}
+
+		public virtual bool rE()
+		{
+			return isStandalone;
+		}
+
+		/// <summary>
+		/// Matches the exact encoding string only; the comparison is case-sensitive.
+		/// </summary>
+		public virtual bool jq()
+		{
+			return "MathML-Presentation".Equals(encoding);
+		}
+	}
+
+}

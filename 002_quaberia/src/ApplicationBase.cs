@@ -1,0 +1,424 @@
+/// <summary>
+/// ●総和/総乗の基本クラス
+/// </summary>
+namespace quaberia
+{
+	/// <summary>
+	/// Base for sum, product and matrix items. fF sorts the children into bound variables (LH),
+	/// range parts (RI), an optional WH and a body (the last child).
+	/// </summary>
+	public class ApplicationBase : ContentElement
+	{
+		private DegreeElement whItem;
+		private ContentElement lastChild;
+		private bool simpleForm = true;
+		private XP lhChildren = new WP();
+		private XP riChildren = new WP();
+
+		public ApplicationBase(QJ sX) : base(sX)
+		{
+		}
+		public virtual void aF(XP q6, XP r6, ContentElement s6, DegreeElement t6)
+		{
+			lhChildren = q6;
+			riChildren = r6;
+			lastChild = s6;
+			whItem = t6;
+		}
+
+		public virtual XP bF()
+		{
+			return lhChildren;
+		}
+
+		public virtual void cF(BoundVariableElement u6)
+		{
+			lhChildren.add(u6);
+		}
+
+		public virtual DegreeElement tD()
+		{
+			return whItem;
+		}
+
+		public virtual XP dF()
+		{
+			return riChildren;
+		}
+
+		public virtual void eF(QualifierElement v6)
+		{
+			riChildren.add(v6);
+		}
+
+
+		/// <summary>
+		/// Only the child at position w6 decides the form: if it is an LH or RI, the item is
+		/// treated as non-simple. Once cleared, simpleForm is never set back to true.
+		/// </summary>
+		public virtual void fF(int w6)
+		{
+			if (us().Eba() > w6)
+			{
+				ContentElement candidate = (ContentElement) us().get(w6);
+				if (candidate is BoundVariableElement || candidate is QualifierElement)
+				{
+					simpleForm = false;
+				}
+			}
+			if (!simpleForm)
+			{
+				int i;
+				ContentElement child;
+				// LH children are collected in their original order. This order becomes the order
+				// of the lambda's bound variables in iF.
+				for (i = 0; i < us().Eba(); i++)
+				{
+					child = (ContentElement) us().get(i);
+					if (child is BoundVariableElement)
+					{
+						BoundVariableElement lhItem = (BoundVariableElement) child;
+						cF(lhItem);
+					}
+				}
+				int j;
+				ContentElement item;
+				// Only the first WH child is kept.
+				for (j = 0; j < us().Eba(); j++)
+				{
+					item = (ContentElement) us().get(j);
+					if (item is DegreeElement)
+					{
+						whItem = (DegreeElement) item;
+						break;
+					}
+				}
+				DomainOfApplicationElement domainItem = null;
+				ConditionElement conditionItem = null;
+				int k;
+				ContentElement current;
+				for (k = 0; k < us().Eba(); k++)
+				{
+					current = (ContentElement) us().get(k);
+					if (current is DomainOfApplicationElement)
+					{
+						if (domainItem != null)
+						{
+							continue;
+						}
+						domainItem = (DomainOfApplicationElement) current;
+					}
+					if (current is ConditionElement)
+					{
+						if (conditionItem != null)
+						{
+							continue;
+						}
+						conditionItem = (ConditionElement) current;
+					}
+					if (current is QualifierElement)
+					{
+						QualifierElement riItem = (QualifierElement) current;
+						eF(riItem);
+					}
+				}
+				// The body is always the last child, whatever its type.
+				int lastIndex = us().Eba() - 1;
+				lastChild = (ContentElement) us().get(lastIndex);
+			}
+		}
+
+
+		/// <summary>
+		/// Builds a map over the range. When a DI and a CI both appear in the RI list, the last of
+		/// each is used.
+		/// </summary>
+		public virtual void gF(string x6)
+		{
+			DomainOfApplicationElement domain = null;
+			ConditionElement condition = null;
+			int index;
+			ContentElement item;
+			for (index = 0; index < dF().Eba(); index++)
+			{
+				item = (ContentElement) dF().get(index);
+				if (item is DomainOfApplicationElement)
+				{
+					domain = (DomainOfApplicationElement) item;
+
+				}
+				if (item is ConditionElement)
+				{
+					condition = (ConditionElement) item;
+				}
+			}
+			// A condition with no domain gets an implicit domain "R", so the suchthat form always
+			// has a set to filter.
+			if (condition != null && domain == null)
+			{
+				domain = new DomainOfApplicationElement(condition.zD());
+				domain.iE("R");
+				domain.qE();
+			}
+			if (domain != null)
+			{
+				OpenMathNode domainNode = null;
+				if (condition != null)
+				{
+					OpenMathApplication suchThatNode = new OpenMathApplication(zD()); //suchthat A J
+					OpenMathSymbol suchThatSymbol = new OpenMathSymbol(zD()); //suchthat G J
+					suchThatNode.yG(suchThatSymbol);
+					suchThatSymbol.yF(x6);
+					suchThatSymbol.aG("suchthat");
+					suchThatNode.sv(domain.uv());
+					OpenMathApplication innerLambda = new OpenMathApplication(zD()); //lambda f1 A J
+					suchThatNode.sv(innerLambda);
+					OpenMathSymbol innerLambdaSymbol = new OpenMathSymbol(zD()); //lambda f1 G J
+					innerLambda.yG(innerLambdaSymbol);
+					innerLambdaSymbol.yF("fns1");
+					innerLambdaSymbol.aG("lambda");
+					iF(innerLambda);
+					innerLambda.sv(condition.uv());
+					innerLambda.zG();
+					suchThatNode.zG();
+					domainNode = suchThatNode;
+				}
+				else
+				{
+					domainNode = domain.uv();
+				}
+				// The lambda is added before the domain, so the map node holds the function first
+				// and then the set it is applied to.
+				OpenMathApplication mapNode = new OpenMathApplication(zD()); //map A J
+				wE(mapNode);
+				OpenMathSymbol mapSymbol = new OpenMathSymbol(zD()); //map G J
+				mapNode.yG(mapSymbol);
+				mapSymbol.yF(x6);
+				mapSymbol.aG("map");
+				OpenMathApplication lambdaNode = new OpenMathApplication(zD()); //lambda f1 A J
+				mapNode.sv(lambdaNode);
+				mapNode.sv(domainNode);
+				OpenMathSymbol lambdaSymbol = new OpenMathSymbol(zD()); //lambda f1 G J
+				lambdaNode.yG(lambdaSymbol);
+				lambdaSymbol.yF("fns1");
+				lambdaSymbol.aG("lambda");
+				iF(lambdaNode);
+				lambdaNode.sv(kF().uv());
+				lambdaNode.zG();
+				mapNode.zG();
+			}
+			else
+			{
+				OpenMathApplication lambdaNode = new OpenMathApplication(zD()); //lambda f1 A J
+				wE(lambdaNode);
+				OpenMathSymbol lambdaSymbol = new OpenMathSymbol(zD()); //lambda f1
+				lambdaNode.yG(lambdaSymbol);
+				lambdaSymbol.yF("fns1");
+				lambdaSymbol.aG("lambda");
+				iF(lambdaNode);
+				lambdaNode.sv(kF().uv());
+				lambdaNode.zG();
+			}
+		}
+
+
+		/// <summary>
+		/// Builds the sum or product in a fixed order of preference: both limits, then an interval,
+		/// a condition, a domain, only bound variables, and last a bare symbol. Where several RI
+		/// items share a type, the last one wins.
+		/// </summary>
+		public virtual void hF(string cd, string tag)
+		{
+			IntervalElement intervalItem = null;
+			LowLimitElement lowLimit = null;
+			UpLimitElement upLimit = null;
+			ConditionElement condition = null;
+			DomainOfApplicationElement domain = null;
+			int index;
+			ContentElement item;
+			for (index = 0; index < dF().Eba(); index++)
+			{
+				item = (ContentElement) dF().get(index);
+				if (item is LowLimitElement)
+				{
+					lowLimit = (LowLimitElement) item;
+				}
+				if (item is UpLimitElement)
+				{
+					upLimit = (UpLimitElement) item;
+				}
+				if (item is IntervalElement)
+				{
+					intervalItem = (IntervalElement) item;
+				}
+				if (item is ConditionElement)
+				{
+					condition = (ConditionElement) item;
+				}
+				if (item is DomainOfApplicationElement)
+				{
+					domain = (DomainOfApplicationElement) item;
+				}
+			}
+			// Both limits must be present. A lone lower or upper limit falls through to the later
+			// cases.
+			if (lowLimit != null && upLimit != null)
+			{
+				OpenMathApplication applyNode = new OpenMathApplication(zD()); //sum A J
+				wE(applyNode);
+				OpenMathSymbol symbol = new OpenMathSymbol(zD()); //sum G J
+				applyNode.yG(symbol);
+				symbol.yF(cd);
+				symbol.aG(tag);
+				OpenMathApplication intervalNode = new OpenMathApplication(zD()); //interval A J
+				applyNode.sv(intervalNode);
+				OpenMathSymbol intervalSymbol = new OpenMathSymbol(zD()); //interval G J
+				intervalNode.yG(intervalSymbol);
+				intervalSymbol.yF("interval1");
+				intervalSymbol.aG("integer_interval");
+				intervalNode.sv(lowLimit.uv());
+				intervalNode.sv(upLimit.uv());
+				OpenMathApplication lambdaNode = new OpenMathApplication(zD()); //lambda f1 A J
+				applyNode.sv(lambdaNode);
+				OpenMathSymbol lambdaSymbol = new OpenMathSymbol(zD()); //lambda f1 G J
+				lambdaNode.yG(lambdaSymbol);
+				lambdaSymbol.yF("fns1");
+				lambdaSymbol.aG("lambda");
+				iF(lambdaNode);
+				lambdaNode.sv(kF().uv());
+				applyNode.zG();
+			}
+			else if (intervalItem != null)
+			{
+			   OpenMathApplication applyNode = new OpenMathApplication(zD()); //sum A J
+			   wE(applyNode);
+			   OpenMathSymbol symbol = new OpenMathSymbol(zD()); //sum G J
+			   applyNode.yG(symbol);
+			   symbol.yF(cd);
+			   symbol.aG(tag);
+			   OpenMathApplication intervalNode = new OpenMathApplication(zD()); //interval A J
+			   applyNode.sv(intervalNode);
+			   OpenMathSymbol intervalSymbol = new OpenMathSymbol(zD()); //interval G J
+			   intervalNode.yG(intervalSymbol);
+			   intervalSymbol.yF("interval1");
+			   intervalSymbol.aG("integer_interval");
+
+				ContentElement lower = (ContentElement) intervalItem.us().get(0);
+				ContentElement upper = (ContentElement) intervalItem.us().get(1);
+				intervalNode.sv(lower.uv());
+				intervalNode.sv(upper.uv());
+				OpenMathApplication lambdaNode = new OpenMathApplication(zD()); //lambda f1 A J
+				applyNode.sv(lambdaNode);
+				OpenMathSymbol lambdaSymbol = new OpenMathSymbol(zD()); //lambda f1 G J
+				lambdaNode.yG(lambdaSymbol);
+				lambdaSymbol.yF("fns1");
+				lambdaSymbol.aG("lambda");
+				iF(lambdaNode);
+				lambdaNode.sv(kF().uv());
+				applyNode.zG();
+			}
+			else if (condition != null)
+			{
+			   OpenMathApplication applyNode = new OpenMathApplication(zD()); //sum A J
+			   wE(applyNode);
+			   OpenMathSymbol symbol = new OpenMathSymbol(zD()); //sum G J
+			   applyNode.yG(symbol);
+			   symbol.yF(cd);
+			   symbol.aG(tag);
+			   OpenMathApplication conditionNode = new OpenMathApplication(zD()); //condition A J
+			   applyNode.sv(conditionNode);
+			   OpenMathSymbol conditionSymbol = new OpenMathSymbol(zD()); //condition G J
+			   conditionNode.yG(conditionSymbol);
+			   conditionSymbol.yF("fns1");
+			   conditionSymbol.aG("condition");
+			   conditionNode.sv(condition.uv());
+			   OpenMathApplication lambdaNode = new OpenMathApplication(zD()); //lambda f1 A J
+			   applyNode.sv(lambdaNode);
+			   OpenMathSymbol lambdaSymbol = new OpenMathSymbol(zD()); //lambda f1 G J
+			   lambdaNode.yG(lambdaSymbol);
+			   lambdaSymbol.yF("fns1");
+			   lambdaSymbol.aG("lambda");
+			   iF(lambdaNode);
+			   lambdaNode.sv(kF().uv());
+			   applyNode.zG();
+			}
+			else if (domain != null)
+			{
+				OpenMathApplication applyNode = new OpenMathApplication(zD()); //sum A J
+				wE(applyNode);
+				OpenMathSymbol symbol = new OpenMathSymbol(zD()); //sum G J
+				applyNode.yG(symbol);
+				symbol.yF(cd);
+				symbol.aG(tag);
+				OpenMathApplication domainNode = new OpenMathApplication(zD()); //domain A J
+				applyNode.sv(domainNode);
+				OpenMathSymbol domainSymbol = new OpenMathSymbol(zD()); //domain G J
+				domainNode.yG(domainSymbol);
+				domainSymbol.yF("fns1");
+				domainSymbol.aG("domain");
+				domainNode.sv(domain.uv());
+				OpenMathApplication lambdaNode = new OpenMathApplication(zD()); //lambda f1 A J
+				applyNode.sv(lambdaNode);
+				OpenMathSymbol lambdaSymbol = new OpenMathSymbol(zD()); //lambda f1 G J
+				lambdaNode.yG(lambdaSymbol);
+				lambdaSymbol.yF("fns1");
+				lambdaSymbol.aG("lambda");
+				iF(lambdaNode);
+				lambdaNode.sv(kF().uv());
+				applyNode.zG();
+			}
+			else if (lhChildren.Eba() > 0)
+			{
+			   OpenMathApplication applyNode = new OpenMathApplication(zD()); //sum A J
+			   wE(applyNode);
+			   OpenMathSymbol symbol = new OpenMathSymbol(zD()); //sum G J
+			   applyNode.yG(symbol);
+			   symbol.yF(cd);
+			   symbol.aG(tag);
+			   OpenMathApplication lambdaNode = new OpenMathApplication(zD()); //lambda f1 A J
+			   applyNode.sv(lambdaNode);
+			   OpenMathSymbol lambdaSymbol = new OpenMathSymbol(zD()); //lambda f1 G J
+			   lambdaNode.yG(lambdaSymbol);
+			   lambdaSymbol.yF("fns1");
+			   lambdaSymbol.aG("lambda");
+			   iF(lambdaNode);
+			   lambdaNode.sv(kF().uv());
+			   applyNode.zG();
+			}
+			else
+			{
+				// With no range and no bound variables, the node is just the operator symbol with
+				// nothing applied to it.
+				OpenMathSymbol symbol = new OpenMathSymbol(zD()); //sum G J
+				symbol.yF(cd);
+				symbol.aG(tag);
+				wE(symbol);
+			}
+		}
+		/// <summary>
+		/// Adds the bound variables to the lambda ahead of the body: the LH items in order, then
+		/// the WH item if there is one.
+		/// </summary>
+		private void iF(OpenMathApplication y6)
+		{
+			for (int i = 0; i < bF().Eba(); i++)
+			{
+				ContentElement item = (ContentElement) bF().get(i);
+				y6.sv(item.uv());
+			}
+			if (whItem != null)
+			{
+				y6.sv(whItem.uv());
+			}
+		}
+		public virtual bool jF()
+		{
+			return simpleForm;
+		}
+
+		public virtual ContentElement kF()
+		{
+			return lastChild;
+		}
+	}
+}

@@ -1,0 +1,83 @@
+using System.Windows.Forms;
+
+namespace quaberia {
+	/// <summary>
+	/// Builds a function application from the first child; every later child becomes an argument.
+	/// </summary>
+	public class ApplyElement : ApplicationBase {
+
+		public ApplyElement(QJ sX) : base(sX) {
+		}
+
+		public override void qE() {
+            this.fF(1);
+            OpenMathApplication aj = new OpenMathApplication(this.zD());
+            ContentElement uh = (ContentElement) this.us().@get(0);
+            // A nested HI is first given this node's context and evaluated, so that its output can
+            // act as the head.
+            if (uh is ContentOperator ) {
+                ContentOperator hi = (ContentOperator) uh;
+                hi.aF(this.bF(), this.dF(), this.kF(), this.tD());
+                hi.qE();
+                OpenMathNode fj = hi.uv();
+                // Only a GJ result can be a head; any other result replaces this node's output
+                // outright and drops the remaining children.
+                if (fj is OpenMathSymbol ) {
+                    OpenMathSymbol gj = (OpenMathSymbol) fj;
+                    aj.yG(gj);
+                    for (int i = 1; i < this.us().Eba(); ++i) {
+                        ContentElement uh2 = (ContentElement) this.us().@get(i);
+                        aj.sv(uh2.uv());
+                    }
+                    aj.zG();
+                    this.wE(aj);
+                } else {
+                    this.wE(fj);
+                }
+            } else if (uh is CSymbolElement ) {
+                CSymbolElement xi = (CSymbolElement) uh;
+                OpenMathSymbol gj = (OpenMathSymbol) xi.uv();
+                aj.yG(gj);
+                for (int j = 1; j < this.us().Eba(); ++j) {
+                    ContentElement uh3 = (ContentElement) this.us().@get(j);
+                    aj.sv(uh3.uv());
+                }
+                aj.zG();
+                this.wE(aj);
+            } else if (uh is ApplyElement ) {
+                OpenMathSymbol gj = new OpenMathSymbol(this.zD());
+                gj.yF("no");
+                gj.aG("applyfunction");
+                aj.yG(gj);
+                for (int k = 0; k < this.us().Eba(); ++k) {
+                    ContentElement uh4 = (ContentElement) this.us().@get(k);
+                    aj.sv(uh4.uv());
+                }
+                aj.zG();
+                this.wE(aj);
+            } else if (uh is ContentIdentifierElement ) {
+                OpenMathSymbol gj = new OpenMathSymbol(this.zD());
+                gj.yF("no");
+                gj.aG("applyfunction");
+
+                aj.yG(gj);
+                for (int l = 0; l < this.us().Eba(); ++l) {
+                    ContentElement uh5 = (ContentElement) this.us().@get(l);
+                    aj.sv(uh5.uv());
+                }
+                aj.zG();
+                this.wE(aj);
+            } else {
+                // In the fallback, the arguments are appended directly onto the first child's own
+                // output.
+                OpenMathNode fj = uh.uv();
+                for (int m = 1; m < this.us().Eba(); ++m) {
+                    ContentElement uh6 = (ContentElement) this.us().@get(m);
+                    fj.sv(uh6.uv());
+                }
+                this.wE(fj);
+            }
+
+		}
+	}
+}

@@ -1,0 +1,102 @@
+using System.Xml;
+using Xml = System.Xml;
+
+/// <summary>
+/// ●出力tree
+/// </summary>
+namespace quaberia
+{
+	/// <summary>
+	/// Output tree node. It pairs the FJ node built for this item with its child items and optional
+	/// labels, and all items share one QJ settings object.
+	/// </summary>
+	public class ContentElement
+	{
+
+		private QJ settings;
+		private OpenMathNode node;
+		private XP labels = new WP();
+
+		private XP children = new WP();
+
+		public ContentElement(QJ sX)
+		{
+			settings = sX;
+		}
+
+		public virtual OpenMathNode uE()
+		{
+			return node;
+		}
+
+		/// <summary>
+		/// Default build just attaches the children's nodes; subclasses override this to build
+		/// their own structure.
+		/// </summary>
+		public virtual void qE()
+		{
+			vE();
+		}
+
+		/// <summary>
+		/// Appends each child's node to this node in child order, so the node must be assigned with
+		/// wE first.
+		/// </summary>
+		public virtual void vE()
+		{
+			for (int i = 0; i < children.Eba(); i++)
+			{
+				ContentElement child = (ContentElement) children.get(i);
+				node.sv(child.uv());
+			}
+		}
+
+		public virtual XP us()
+		{
+			return children;
+		}
+
+		public virtual void sv(ContentElement P5)
+		{
+			children.add(P5);
+		}
+
+		public virtual QJ zD()
+		{
+			return settings;
+		}
+
+		public virtual OpenMathNode uv()
+		{
+			return node;
+		}
+
+		public virtual void wE(OpenMathNode E1)
+		{
+			node = E1;
+		}
+
+		public virtual bool xE()
+		{
+			return labels.Eba() > 0;
+		}
+
+		/// <summary>
+		/// An index at or past the end gives "" instead of failing.
+		/// </summary>
+		public virtual string yE(int tY)
+		{
+			if (labels.Eba() <= tY)
+			{
+				return "";
+			}
+			return (string) labels.get(tY);
+		}
+
+		public virtual void zE(string G5)
+		{
+			labels.add(G5);
+		}
+
+	}
+}

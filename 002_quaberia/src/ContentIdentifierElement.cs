@@ -1,0 +1,46 @@
+using System;
+
+namespace quaberia
+{
+    public class ContentIdentifierElement : ContentElement
+    {
+        /// <summary>
+        /// Lowercased on set; the default is "real".
+        /// </summary>
+        private String numberType = "real";
+        public ContentIdentifierElement(QJ context)
+            : base(context)
+        {
+        }
+        public virtual String hE()
+        {
+            return numberType;
+        }
+        public virtual void iE(String value)
+        {
+            // A null value throws a NullReferenceException from ToLower.
+            numberType = value.ToLower();
+        }
+        /// <summary>
+        /// When xE() holds, a CJ carries yE(0) and the number type. Otherwise a single QI child's
+        /// uv() is passed on. In every other case nothing is passed to wE.
+        /// </summary>
+        public override void qE()
+        {
+            if (xE())
+            {
+                OpenMathVariable number = new OpenMathVariable(zD());
+                number.kE(yE(0));
+                number.iE(numberType);
+                wE(number);
+                return;
+            }
+            if (us().Eba() == 1)
+            {
+                ContentElement child = (ContentElement)us().get(0);
+                if (child is PresentationLeafElement)
+                    wE(child.uv());
+            }
+        }
+    }
+}

@@ -1,0 +1,144 @@
+namespace quaberia
+{
+    public class ContentNumberElement : ContentElement
+    {
+        private string numberBase = "10";
+        private string numberType = "real";
+
+        public ContentNumberElement(QJ context) : base(context)
+        {
+        }
+
+        public virtual string hE()
+        {
+            return numberType;
+        }
+
+        public virtual void iE(string type)
+        {
+            // The type is stored in lowercase so that the comparisons in qE ignore case. A null
+            // type throws.
+            numberType = type.ToLower();
+        }
+
+
+        public virtual string Bx()
+        {
+            return numberBase;
+        }
+
+        public virtual void tE(string value)
+        {
+            numberBase = value;
+        }
+
+        /// <summary>
+        /// Each known type becomes an application. Single-part types pass yE(0). Two-part types
+        /// pass yE(0) and yE(1).
+        /// </summary>
+        public override void qE()
+        {
+            OpenMathApplication application = new OpenMathApplication(zD());
+            // hexdouble and constant use the "no" symbol set; the others use nums1 or complex1.
+            if ("hexdouble".Equals(numberType))
+            {
+                OpenMathSymbol symbol = new OpenMathSymbol(zD());
+                application.yG(symbol);
+                symbol.yF("no");
+                symbol.aG("hexdouble");
+                OpenMathNumber first = new OpenMathNumber(zD());
+                first.eH(yE(0));
+                application.sv(first);
+                application.zG();
+                wE(application);
+            }
+            else if ("constant".Equals(numberType))
+            {
+                OpenMathSymbol symbol = new OpenMathSymbol(zD());
+                application.yG(symbol);
+                symbol.yF("no");
+                symbol.aG("constant");
+                OpenMathNumber first = new OpenMathNumber(zD());
+                first.eH(yE(0));
+                application.sv(first);
+                application.zG();
+                wE(application);
+            }
+            else if ("rational".Equals(numberType))
+            {
+                OpenMathSymbol symbol = new OpenMathSymbol(zD());
+                application.yG(symbol);
+                symbol.yF("nums1");
+                symbol.aG("rational");
+                OpenMathNumber first = new OpenMathNumber(zD());
+                first.eH(yE(0));
+                application.sv(first);
+                OpenMathNumber second = new OpenMathNumber(zD());
+                second.eH(yE(1));
+                application.sv(second);
+                application.zG();
+                wE(application);
+            }
+            else if ("e-notation".Equals(numberType))
+            {
+                OpenMathSymbol symbol = new OpenMathSymbol(zD());
+                application.yG(symbol);
+                symbol.yF("nums1");
+                symbol.aG("e-notation");
+                OpenMathNumber first = new OpenMathNumber(zD());
+                first.eH(yE(0));
+                application.sv(first);
+                OpenMathNumber second = new OpenMathNumber(zD());
+                second.eH(yE(1));
+                application.sv(second);
+                application.zG();
+                wE(application);
+            }
+            else if ("complex-cartesian".Equals(numberType))
+            {
+                OpenMathSymbol symbol = new OpenMathSymbol(zD());
+                application.yG(symbol);
+                symbol.yF("complex1");
+                symbol.aG("complex-cartesian");
+                OpenMathNumber first = new OpenMathNumber(zD());
+                first.eH(yE(0));
+                application.sv(first);
+                OpenMathNumber second = new OpenMathNumber(zD());
+                second.eH(yE(1));
+                application.sv(second);
+                application.zG();
+                wE(application);
+            }
+            else if ("complex-polar".Equals(numberType))
+            {
+                OpenMathSymbol symbol = new OpenMathSymbol(zD());
+                application.yG(symbol);
+                symbol.yF("complex1");
+                symbol.aG("complex-polar");
+                OpenMathNumber first = new OpenMathNumber(zD());
+                first.eH(yE(0));
+                application.sv(first);
+                OpenMathNumber second = new OpenMathNumber(zD());
+                second.eH(yE(1));
+                application.sv(second);
+                application.zG();
+                wE(application);
+            }
+            else if ("integer".Equals(numberType) || "real".Equals(numberType))
+            {
+                OpenMathSymbol symbol = new OpenMathSymbol(zD());
+                application.yG(symbol);
+                symbol.yF("nums1");
+                symbol.aG("based_integer");
+                OpenMathNumber first = new OpenMathNumber(zD());
+                first.eH(numberBase);
+                application.sv(first);
+                OpenMathNumber second = new OpenMathNumber(zD());
+                second.eH(yE(0));
+                application.sv(second);
+                application.zG();
+                wE(application);
+            }
+        }
+    }
+}

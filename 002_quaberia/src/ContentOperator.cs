@@ -1,0 +1,22 @@
+/// <summary>
+/// ●総和記号
+/// </summary>
+namespace quaberia
+{
+	/// <summary>
+	/// Sum operator: delegates to hF with arith1 "sum".
+	/// </summary>
+	public class ContentOperator : ApplicationBase
+	{
+
+		public ContentOperator(QJ sX) : base(sX)
+		{
+		}
+
+		public override void qE()
+		{
+			hF("arith1", "sum");
+		}
+
+	}
+}

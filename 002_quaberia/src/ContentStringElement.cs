@@ -1,0 +1,19 @@
+namespace quaberia
+{
+	/// <summary>
+	/// Builds an EJ node from yE(0) and hands it to wE.
+	/// </summary>
+	public class ContentStringElement : ContentElement
+	{
+		public ContentStringElement(QJ settings) : base(settings)
+		{
+		}
+		public override void qE()
+		{
+			OpenMathString node = new OpenMathString(zD());
+			node.eH(yE(0));
+			wE(node);
+		}
+	}
+	
+}

@@ -1,0 +1,19 @@
+namespace quaberia
+{
+
+	/// <summary>
+	/// Registers diff under the calculus1 symbol group.
+	/// </summary>
+	public class DerivativeOperator : ContentOperator
+	{
+		public DerivativeOperator(QJ settings) : base(settings)
+		{
+		}
+
+		public override void qE()
+		{
+			hF("calculus1", "diff");
+		}
+	}
+
+}

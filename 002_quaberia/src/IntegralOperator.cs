@@ -1,0 +1,20 @@
+namespace quaberia
+{
+
+	/// <summary>
+	/// Registers the "int" entry under "calculus1" in qE.
+	/// </summary>
+	public class IntegralOperator : ContentOperator
+	{
+
+		public IntegralOperator(QJ parser) : base(parser)
+		{
+		}
+
+		public override void qE()
+		{
+			hF("calculus1", "int");
+		}
+	}
+
+}

@@ -1,0 +1,55 @@
+using System;
+namespace quaberia
+{
+	/// <summary>
+	/// Renders an interval as one symbol chosen by its type, with the children as contents.
+	/// </summary>
+	public class IntervalElement : QualifierElement
+	{
+		private string intervalType = "closed";
+		public IntervalElement(QJ settings) : base(settings)
+		{
+		}
+		public virtual string mF()
+		{
+			return intervalType;
+		}
+		
+		public virtual void nF(string value)
+		{
+			intervalType = value;
+		}
+		public override void qE()
+		{
+			OpenMathApplication container = new OpenMathApplication(zD());
+			OpenMathSymbol symbol = new OpenMathSymbol(zD());
+			container.yG(symbol);
+			symbol.yF("interval1");
+			// An unknown type sets no symbol name; "closed" is the default.
+			if ("closed".Equals(intervalType))
+			{
+				symbol.aG("interval_cc");
+			}
+			else if ("open".Equals(intervalType))
+			{
+				symbol.aG("interval_oo");
+			}
+			else if ("open-closed".Equals(intervalType))
+			{
+				symbol.aG("interval_oc");
+			}
+			else if ("closed-open".Equals(intervalType))
+			{
+				symbol.aG("interval_co");
+			}
+			for (int i = 0; i < us().Eba(); i++)
+			{
+				ContentElement item = (ContentElement)us().@get(i);
+				container.sv(item.uv());
+			}
+			container.zG();
+			wE(container);
+		}
+	}
+	
+}

@@ -1,0 +1,26 @@
+namespace quaberia
+{
+    /// <summary>
+    /// <p>
+    /// 機能概要: 文書に親要素(全体を統括する要素)を二重に持たせないため、
+    /// 親要素はここに記述される
+    /// </p>
+    /// </summary>
+    public class LowLimitElement : QualifierElement
+    {
+        public LowLimitElement(QJ sX)
+            : base(sX)
+        {
+        }
+
+        /// <summary>
+        /// Takes the first child as this element's content; a document without children throws
+        /// here.
+        /// </summary>
+        public override void qE()
+        {
+            ContentElement child = (ContentElement)us().get(0);
+            wE(child.uv());
+        }
+    }
+}

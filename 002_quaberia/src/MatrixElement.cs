@@ -1,0 +1,60 @@
+/// <summary>
+/// ●行列output
+/// </summary>
+namespace quaberia
+{
+	/// <summary>
+	/// Matrix output, built as a linalg2 matrix node.
+	/// </summary>
+	public class MatrixElement : ApplicationBase
+	{
+
+		public MatrixElement(QJ sX) : base(sX)
+		{
+		}
+
+		public override void qE()
+		{
+			// The form is decided by the first child only.
+			fF(0);
+			OpenMathApplication matrixNode = new OpenMathApplication(zD());//matrix A J
+			wE(matrixNode);
+			OpenMathSymbol matrixSymbol = new OpenMathSymbol(zD()); //matrix G J
+			matrixNode.yG(matrixSymbol);
+			matrixSymbol.yF("linalg2");
+			matrixSymbol.aG("matrix");
+			if (jF())
+			{
+				vE();
+			}
+			else
+			{
+				int i;
+				BoundVariableElement row;
+				ContentElement item;
+				for (i = 0; i < bF().Eba(); i++)
+				{
+					row = (BoundVariableElement) bF().get(i);
+					matrixNode.sv(row.sE());
+				}
+				ConditionElement condition = null;
+				// Only the first CI child is used; any later ones are ignored.
+				for (int j = 0; j < us().Eba(); j++)
+				{
+					item = (ContentElement) us().get(j);
+					if (item is ConditionElement && condition == null)
+					{
+						condition = (ConditionElement) item;
+					}
+				}
+				if (condition != null)
+				{
+					matrixNode.sv(condition.lF());
+				}
+				matrixNode.sv(kF().uv());
+			}
+			matrixNode.zG();
+		}
+
+	}
+}

@@ -1,0 +1,22 @@
+namespace quaberia
+{
+
+	/// <summary>
+	/// Registers the given name under the minmax1 symbol group.
+	/// </summary>
+	public class MinMaxOperator : ContentOperator
+	{
+		private string symbolName;
+
+		public MinMaxOperator(QJ settings, string symbolName) : base(settings)
+		{
+			this.symbolName = symbolName;
+		}
+
+		public override void qE()
+		{
+			hF("minmax1", symbolName);
+		}
+	}
+
+}

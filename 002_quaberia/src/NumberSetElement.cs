@@ -1,0 +1,22 @@
+namespace quaberia
+{
+	/// <summary>
+	/// Renders a named set symbol using the key from the constructor.
+	/// </summary>
+	public class NumberSetElement : QualifierElement
+	{
+		private string key;
+		public NumberSetElement(QJ settings, string name) : base(settings)
+		{
+			key = name;
+		}
+		public override void qE()
+		{
+			OpenMathSymbol symbol = new OpenMathSymbol(zD());
+			symbol.yF("setname1");
+			symbol.aG(key);
+			wE(symbol);
+		}
+	}
+	
+}

@@ -1,0 +1,42 @@
+namespace quaberia
+{
+	public class OpenMathApplication : OpenMathNode
+	{
+
+		private OpenMathSymbol source;
+
+		public OpenMathApplication(QJ sX) : base(sX)
+		{
+		}
+
+		public virtual OpenMathSymbol pD()
+		{
+			return source;
+		}
+
+		public virtual void yG(OpenMathSymbol R6)
+		{
+			source = R6;
+		}
+
+		/// <summary>
+		/// Children are evaluated before their values go into the source value. If the source value
+		/// is null, the children are skipped and the value stays null. yG must be called first.
+		/// </summary>
+		public override void zG()
+		{
+			LC target = source.cE();
+			if (target != null)
+			{
+				for (int i = 0; i < us().Eba(); i++)
+				{
+					OpenMathNode child = (OpenMathNode) us().@get(i);
+					child.zG();
+					target.uD(child.cE());
+				}
+				target.vD();
+			}
+			fH(target);
+		}
+	}
+}

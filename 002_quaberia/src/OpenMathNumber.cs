@@ -1,0 +1,35 @@
+namespace quaberia
+{
+    /// <summary>
+    /// Holds a raw string that zG wraps in an OE node.
+    /// </summary>
+    public class OpenMathNumber : OpenMathLeaf
+    {
+        private string textValue;
+
+
+        public OpenMathNumber(QJ context) : base(context)
+        {
+        }
+
+        public virtual string dH()
+        {
+            return textValue;
+        }
+
+        public virtual void eH(string value)
+        {
+            textValue = value;
+        }
+
+        /// <summary>
+        /// If eH was never called, the OE node gets a null text.
+        /// </summary>
+        public override void zG()
+        {
+            OE node = new OE();
+            node.cD(textValue);
+            fH(node);
+        }
+    }
+}

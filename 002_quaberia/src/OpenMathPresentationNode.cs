@@ -1,0 +1,43 @@
+using System;
+namespace quaberia
+{
+	
+	public class OpenMathPresentationNode:OpenMathNode
+	{
+		virtual public void  gE(PresentationLeafElement d6)
+		{
+			xX = d6;
+		}
+		private PresentationLeafElement xX;
+		
+		public OpenMathPresentationNode(QJ eX):base(eX)
+		{
+		}
+		
+		
+		public virtual System.String qD(TJ hx0)
+		{
+			return "";
+		}
+		
+		/// <summary>
+		/// Writes the children first and gathers their results into one PE, skipping null entries.
+		/// </summary>
+		public override void  zG()
+		{
+			
+			PE appl = new PE();
+			appl.gE(xX);
+			for (int i = 0; i < us().Eba(); i++)
+			{
+				OpenMathNode fX = (OpenMathNode) us().get(i);
+				if (fX != ( null ))
+				{
+					fX.zG();
+					appl.uD(fX.cE());
+				}
+			}
+			fH(appl);
+		}
+	}
+}

@@ -1,0 +1,33 @@
+namespace quaberia
+{
+	/// <summary>
+	/// Holds text and turns it into a QE node in zG.
+	/// </summary>
+	public class OpenMathString:OpenMathLeaf
+	{
+		private string text;
+		public OpenMathString(QJ context):base(context)
+		{
+			return ;
+		}
+		
+		public virtual string dH()
+		{
+			return text;
+		}
+		
+		public virtual void  eH(string value)
+		{
+			text = value;
+			return ;
+		}
+		
+		public override void  zG()
+		{
+			QE node = new QE();
+			node.cD(text);
+			fH(node);
+			return ;
+		}
+	}
+}

@@ -1,0 +1,77 @@
+using System;
+
+namespace quaberia
+{
+	public class OpenMathSymbol : OpenMathNode
+	{
+		private string cdBase = "http://www.openmath.org/cd";
+		private string fullUri;
+		private string cdName;
+		private string symbolName;
+
+		public OpenMathSymbol(QJ sX) : base(sX)
+		{
+		}
+
+		/// <summary>
+		/// A full URI set through uF overrides the one built from base, cd name and symbol name.
+		/// </summary>
+		public virtual string tF()
+		{
+			if (fullUri != null)
+			{
+				return fullUri;
+			}
+			return cdBase + "/" + cdName + "#" + symbolName;
+		}
+
+		private string GetCd()
+		{
+			string uri = tF();
+			// Requires a '#' in the URI; without it Substring throws.
+			uri = uri.Substring(0, uri.IndexOf("#"));
+			return uri.Substring(uri.LastIndexOf("/") + 1);
+		}
+
+		private string GetName()
+		{
+			string uri = tF();
+			return uri.Substring(uri.IndexOf("#") + 1);
+		}
+
+		public virtual void wF(string J6)
+		{
+			cdBase = J6;
+		}
+
+		public virtual void yF(string K6)
+		{
+			cdName = K6;
+		}
+
+		public virtual void aG(string L6)
+		{
+			symbolName = L6;
+		}
+
+		/// <summary>
+		/// Sets the same field as aG.
+		/// </summary>
+		public virtual void cD(string G5)
+		{
+			symbolName = G5;
+		}
+
+		public virtual void uF(string I6)
+		{
+			fullUri = I6;
+		}
+
+		public override LC cE()
+		{
+			LC result = MC.cE(GetCd(), GetName());
+			result.yD(zD());
+			return result;
+		}
+	}
+}

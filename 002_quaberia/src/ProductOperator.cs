@@ -1,0 +1,22 @@
+/// <summary>
+/// ●総乗記号
+/// </summary>
+namespace quaberia
+{
+	/// <summary>
+	/// Product operator: inherits from HI but builds arith1 "product".
+	/// </summary>
+	public class ProductOperator : ContentOperator
+	{
+
+		public ProductOperator(QJ sX) : base(sX)
+		{
+		}
+
+		public override void qE()
+		{
+			hF("arith1", "product");
+		}
+
+	}
+}

@@ -1,0 +1,32 @@
+
+namespace quaberia {
+public class SemanticsElement : ContentElement {
+	public SemanticsElement( QJ parent) : base( parent) {}
+
+	/// <summary>
+	/// Preference order: first child whose jq() holds, else first QI child, else child 0. With no
+	/// children, get(0) is reached.
+	/// </summary>
+	public override void qE(){
+		for (int i=0; i < us().Eba(); i++) {
+			ContentElement child=(ContentElement) us().get(i);
+			if (child  is  AnnotationXmlElement) {
+				AnnotationXmlElement candidate=(AnnotationXmlElement) child;
+				if (candidate.jq()) {
+					wE(child.uv());
+					return;
+				}
+			}
+		}
+		for (int i=0; i < us().Eba(); i++) {
+			ContentElement child=(ContentElement) us().get(i);
+			if (child  is  PresentationLeafElement) {
+                wE(child.uv());
+				return;
+			}
+		}
+		ContentElement first=(ContentElement) us().get(0);
+		wE(first.uv());
+	}
+}
+}

@@ -1,0 +1,13 @@
+namespace quaberia
+{
+    public class SeparatorElement : ContentElement
+    {
+        /// <summary>
+        /// Adds nothing beyond passing the context to UH.
+        /// </summary>
+        public SeparatorElement(QJ context)
+            : base(context)
+        {
+        }
+    }
+}

@@ -1,0 +1,37 @@
+namespace quaberia
+{
+    public class SetElement : ApplicationBase
+    {
+        private string setType = "set";
+
+
+        public SetElement(QJ context, string type) : base(context)
+        {
+            setType = type;
+        }
+
+        /// <summary>
+        /// If jF is true, the node is wrapped in a set1 application with the type given in the
+        /// constructor. Otherwise gF is used with "set1".
+        /// </summary>
+        public override void qE()
+        {
+            fF(0);
+            if (jF())
+            {
+                OpenMathApplication application = new OpenMathApplication(zD());
+                wE(application);
+                OpenMathSymbol symbol = new OpenMathSymbol(zD());
+                application.yG(symbol);
+                symbol.yF("set1");
+                symbol.aG(setType);
+                vE();
+                application.zG();
+            }
+            else
+            {
+                gF("set1");
+            }
+        }
+    }
+}

@@ -1,0 +1,21 @@
+namespace quaberia
+
+{
+	public class UpLimitElement:QualifierElement
+	{
+		
+		public UpLimitElement(QJ eX):base(eX)
+		{
+		}
+		
+		
+		
+		public override void  qE()
+		{
+			
+			// Assumes at least one child; only the first is used.
+			ContentElement kt = (ContentElement) us().get(0);
+			wE(kt.uv());
+		}
+	}
+}
