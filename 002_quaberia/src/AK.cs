@@ -11,7 +11,7 @@ namespace quaberia
 		text = DK.fM(text);
 		text = JK.fM(text);
 		text = CK.dM(text);
-		SK rl = new SK(text);
+		LatexDocument rl = new LatexDocument(text);
 		rl.mN();
 		IK.pM(rl);
 		OK.fN(rl);

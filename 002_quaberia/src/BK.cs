@@ -8,13 +8,13 @@ namespace quaberia
 		/// Re-parses the text of each YK child into block children, clearing the text first so it
 		/// is not kept twice.
 		/// </summary>
-		public static void wL(XK xX)
+		public static void wL(LatexNode xX)
 		{
 			XP children = xX.us();
 			for (int i = 0; i < children.Eba(); i++)
 			{
-				XK child = (XK) children.@get(i);
-				if (child is YK)
+				LatexNode child = (LatexNode) children.@get(i);
+				if (child is LatexMathMode)
 				{
 					string text = child.kq();
 					child.cD(null);
@@ -27,16 +27,16 @@ namespace quaberia
 		/// Replaces a "block" whose only child has one of the listed kinds with that child,
 		/// carrying over its Tw() data and its yN() flag.
 		/// </summary>
-		public static void xL(XK xX)
+		public static void xL(LatexNode xX)
 		{
 			XP children = xX.us();
 			for (int i = 0; i < children.Eba(); i++)
 			{
-				XK child = (XK) children.@get(i);
+				LatexNode child = (LatexNode) children.@get(i);
 				XP grandChildren = child.us();
 				if (grandChildren.Eba() == 1)
 				{
-					XK onlyChild = (XK) grandChildren.@get(0);
+					LatexNode onlyChild = (LatexNode) grandChildren.@get(0);
 					if (yL(child, onlyChild))
 					{
 						onlyChild.Tw().aO(child.Tw());
@@ -55,12 +55,12 @@ namespace quaberia
 			children = xX.us();
 			for (int j = 0; j < children.Eba(); j++)
 			{
-				XK child = (XK) children.@get(j);
+				LatexNode child = (LatexNode) children.@get(j);
 				xL(child);
 			}
 		}
 
-		private static bool yL(XK P5, XK f8)
+		private static bool yL(LatexNode P5, LatexNode f8)
 		{
 			if ("block".Equals(P5.oF()))
 			{
@@ -108,12 +108,12 @@ namespace quaberia
 		/// Lifts the children of a non-empty "block" with no rN() text into a block, math, mathmode
 		/// or mfenced parent, at the same position and in the same order.
 		/// </summary>
-		public static void zL(XK xX)
+		public static void zL(LatexNode xX)
 		{
 			XP children = xX.us();
 			for (int i = 0; i < children.Eba(); i++)
 			{
-				XK child = (XK) children.@get(i);
+				LatexNode child = (LatexNode) children.@get(i);
 				if (aM(xX, child))
 				{
 					children.@remove(i);
@@ -128,12 +128,12 @@ namespace quaberia
 			children = xX.us();
 			for (int k = 0; k < children.Eba(); k++)
 			{
-				XK child = (XK) children.@get(k);
+				LatexNode child = (LatexNode) children.@get(k);
 				zL(child);
 			}
 		}
 
-		private static bool aM(XK BX, XK P5)
+		private static bool aM(LatexNode BX, LatexNode P5)
 		{
 			// Wrappers with any rN() text are kept, since that text is written out as attributes.
 			if (P5.rN().Length > 0)
@@ -159,13 +159,13 @@ namespace quaberia
 		/// space into a new "block" right after the child. GL children are skipped here but are
 		/// still recursed into.
 		/// </summary>
-		public static void bM(XK xX)
+		public static void bM(LatexNode xX)
 		{
 			XP children = xX.us();
 			for (int i = 0; i < children.Eba(); i++)
 			{
-				XK child = (XK) children.@get(i);
-				if (child is GL)
+				LatexNode child = (LatexNode) children.@get(i);
+				if (child is LatexText)
 				{
 					continue;
 				}
@@ -187,7 +187,7 @@ namespace quaberia
 						string tail = System.StringEx.JavaSubstring(text, space, text.Length);
 						tail = WJ.eL(tail);
 						child.cD(head);
-						RK block = new RK("block");
+						LatexBlock block = new LatexBlock("block");
 						block.cD(tail);
 						block.Uw(child.Tw().iP());
 						// The new block is visited next, so its text is split again.
@@ -197,7 +197,7 @@ namespace quaberia
 			}
 			for (int j = 0; j < children.Eba(); j++)
 			{
-				XK child = (XK) children.@get(j);
+				LatexNode child = (LatexNode) children.@get(j);
 				bM(child);
 			}
 		}
@@ -207,9 +207,9 @@ namespace quaberia
 		/// end of the text. For example, "a{b}c" yields a block "a", a braced block holding "b",
 		/// and a block "c".
 		/// </summary>
-		private static int cM(XK g8, string CX)
+		private static int cM(LatexNode g8, string CX)
 		{
-			RK block = null;
+			LatexBlock block = null;
 			int position = 0;
 			int start = 0;
 			if (CX != null && CX.Length > 0)
@@ -220,7 +220,7 @@ namespace quaberia
 					if (c == '{')
 					{
 						position++;
-						block = new RK("block");
+						block = new LatexBlock("block");
 						block.zN(true);
 						g8.us().@add(block);
 						// The nested call returns the brace offset within the substring, and the
@@ -239,7 +239,7 @@ namespace quaberia
 					}
 					if (block == null)
 					{
-						block = new RK("block");
+						block = new LatexBlock("block");
 						g8.us().@add(block);
 					}
 					// Plain characters grow one block, whose text is rewritten from start on each

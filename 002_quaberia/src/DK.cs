@@ -62,24 +62,24 @@ public class DK  {
 	/// Replaces each marker, its content and the following closing marker with one TK, then
 	/// recurses. A marker is taken only when at least two siblings follow it.
 	/// </summary>
-	public static  void hM( XK node){
+	public static  void hM( LatexNode node){
 		XP children=node.us();
 		for (int i=0; i < children.Eba(); i++) {
-			XK child=(XK) children.get(i);
-			if (child  is  RK && i < children.Eba() - 2) {
+			LatexNode child=(LatexNode) children.get(i);
+			if (child  is  LatexBlock && i < children.Eba() - 2) {
 				string text=child.kq();
 				if (text != null && StringEx.JavaIndexOf( text, j8) == 0) {
-					XK content=null;
+					LatexNode content=null;
 					if (i + 1 < children.Eba()) {
-						content=(XK) children.get(i + 1);
+						content=(LatexNode) children.get(i + 1);
 					}
-					XK closing=null;
+					LatexNode closing=null;
 					if (i + 2 < children.Eba()) {
-						closing=(XK) children.get(i + 2);
+						closing=(LatexNode) children.get(i + 2);
 					}
 					string open=fenceSymbol(child);
 					string close=fenceSymbol(closing);
-					TK fenced=new TK(open, close);
+					LatexFenced fenced=new LatexFenced(open, close);
 					fenced.us().@add(content);
 					children.@remove(i);
 					if (content != null) {
@@ -92,13 +92,13 @@ public class DK  {
 				}
 			}
 			// Re-read after splicing, so recursion enters the new TK.
-			child=(XK) children.get(i);
+			child=(LatexNode) children.get(i);
 			hM(child);
 		}
 	}
 
 
-	private static  string fenceSymbol( XK node){
+	private static  string fenceSymbol( LatexNode node){
 		if (node == null) {
 			return "";
 		}

@@ -25,31 +25,31 @@ namespace quaberia
         /// Walks the tree depth-first. A text node that starts with the style prefix is removed,
         /// and the style it names is set on the sibling that followed it.
         /// </summary>
-        public static void lM(XK parent)
+        public static void lM(LatexNode parent)
         {
             XP children = parent.us();
 
             // Children is read again on each pass because entries are removed inside the loop.
             for (int index = 0; index < children.Eba(); index++)
             {
-                XK child = (XK)children.get(index);
-                XK next = null;
+                LatexNode child = (LatexNode)children.get(index);
+                LatexNode next = null;
 
                 // next and afterNext are taken before the marker is removed, so they still point
                 // at the siblings that came after the marker.
                 if (index + 1 < children.Eba())
                 {
-                    next = (XK)children.get(index + 1);
+                    next = (LatexNode)children.get(index + 1);
                 }
 
-                XK afterNext = null;
+                LatexNode afterNext = null;
 
                 if (index + 2 < children.Eba())
                 {
-                    afterNext = (XK)children.get(index + 2);
+                    afterNext = (LatexNode)children.get(index + 2);
                 }
 
-                if (child is RK)
+                if (child is LatexBlock)
                 {
                     string text = child.kq();
                     // The prefix must come first; if it appears later in the text, the node is

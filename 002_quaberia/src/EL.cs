@@ -1,6 +1,6 @@
 
 namespace quaberia {
-public class EL : RK {
+public class EL : LatexBlock {
 		/// <summary>
 		/// Adds nothing to RK beyond the constructor.
 		/// </summary>

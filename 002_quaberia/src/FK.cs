@@ -20,7 +20,7 @@ namespace quaberia
 		/// Replaces each "\latexFrac&lt;name&gt;" command and its next two siblings with one UK
 		/// node, then recurses into every child. The command must have two siblings after it.
 		/// </summary>
-		public static void mM(XK node)
+		public static void mM(LatexNode node)
 		{
 			XP children = node.us();
 			bool binom = false;
@@ -28,8 +28,8 @@ namespace quaberia
 			bool cfrac = false;
 			for (int i = 0; i < children.Eba(); i++)
 			{
-				XK child = (XK) children.@get(i);
-				if (child is RK && i < children.Eba() - 2)
+				LatexNode child = (LatexNode) children.@get(i);
+				if (child is LatexBlock && i < children.Eba() - 2)
 				{
 					string command = child.kq();
 					if (command != null && System.StringEx.JavaIndexOf(command, fracPrefix) == 0)
@@ -38,9 +38,9 @@ namespace quaberia
 						binom = "binom".Equals(name);
 						sfrac = "sfrac".Equals(name);
 						cfrac = "cfrac".Equals(name);
-						XK numerator = (XK) children.@get(i + 1);
-						XK denominator = (XK) children.@get(i + 2);
-						child = new UK(numerator, denominator, binom, sfrac, cfrac);
+						LatexNode numerator = (LatexNode) children.@get(i + 1);
+						LatexNode denominator = (LatexNode) children.@get(i + 2);
+						child = new LatexFraction(numerator, denominator, binom, sfrac, cfrac);
 						// Removing at i three times drops the command, the numerator and the
 						// denominator.
 						children.@remove(i);

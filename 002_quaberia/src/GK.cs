@@ -16,13 +16,13 @@ namespace quaberia
 		{
 			return GK.functionPrefix;
 		}
-		public static void nM(XK node)
+		public static void nM(LatexNode node)
 		{
 			XP children = node.us();
 			for (int i = 0; i < children.Eba(); i++)
 			{
-				XK child = (XK)children.@get(i);
-				if (child is RK)
+				LatexNode child = (LatexNode)children.@get(i);
+				if (child is LatexBlock)
 				{
 					string text = child.kq();
 					if (text != null && text.IndexOf(GK.functionPrefix, StringComparison.Ordinal) == 0)

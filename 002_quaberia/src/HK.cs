@@ -18,21 +18,21 @@ namespace quaberia
 			return hardcodedPrefix;
 		}
 
-		public static void oM(XK xX)
+		public static void oM(LatexNode xX)
 		{
 			XP children = xX.us();
 			for (int index = 0; index < children.Eba(); index++)
 			{
-				XK child = (XK)children.get(index);
+				LatexNode child = (LatexNode)children.get(index);
 				// Only RK children with at least one sibling after them are examined, so index
 				// + 1 always exists.
-				if (index < children.Eba() - 1 && child is RK)
+				if (index < children.Eba() - 1 && child is LatexBlock)
 				{
 					string text = child.kq();
 					if (text != null && text.Equals(hardcodedPrefix + "bar"))
 					{
-						RK next = (RK)children.get(index + 1);
-						WK wrapped = new WK("bar", next);
+						LatexBlock next = (LatexBlock)children.get(index + 1);
+						LatexFunction wrapped = new LatexFunction("bar", next);
 						children.remove(index + 1);
 						children.add(index + 1, wrapped);
 						children.remove(index);

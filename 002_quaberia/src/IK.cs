@@ -10,7 +10,7 @@ namespace quaberia
 		/// Order matters: "$$" must be split before "$", or a double dollar would be read as an
 		/// empty pair.
 		/// </summary>
-		public static void  pM(XK m8)
+		public static void  pM(LatexNode m8)
 		{
 			fixLaTeX(m8, "\\begin{equation}", "\\end{equation}");
 			fixLaTeX(m8, "\\begin{math}", "\\end{math}");
@@ -26,14 +26,14 @@ namespace quaberia
 		/// <summary> Turns escaped dollars in text children back into dollars
 		/// and drops children left empty.
 		/// </summary>
-		private static void  fixDoubleDollars(XK x8)
+		private static void  fixDoubleDollars(LatexNode x8)
 		{
 			XP acs = x8.us();
 			for (int i = 0; i < acs.Eba(); i++)
 			{
-				XK child = (XK) acs.get(i);
+				LatexNode child = (LatexNode) acs.get(i);
 				System.String str = child.kq();
-				if (child is GL)
+				if (child is LatexText)
 				{
 					// translate escaped dollars back
 					str = WJ.fL(str, "\\$", "$");
@@ -52,7 +52,7 @@ namespace quaberia
 		/// After each split the scan restarts, since the list has changed; it repeats until no text
 		/// child holds a full start and end pair.
 		/// </summary>
-		private static void  fixLaTeX(XK x8, System.String start, System.String end)
+		private static void  fixLaTeX(LatexNode x8, System.String start, System.String end)
 		{
 			bool mangled;
 			XP acs = x8.us();
@@ -62,8 +62,8 @@ namespace quaberia
 				mangled = false;
 				for (int i = 0; i < acs.Eba(); i++)
 				{
-					XK child = (XK) acs.get(i);
-					if (child is GL)
+					LatexNode child = (LatexNode) acs.get(i);
+					if (child is LatexText)
 					{
 						System.String str = child.kq();
 						if (str != null)
@@ -77,13 +77,13 @@ namespace quaberia
 									// The text is replaced by before-text, formula and after-text;
 									// the after-part is scanned again on the next pass.
 									acs.@remove(i);
-									GL ds = new GL();
+									LatexText ds = new LatexText();
 									System.String str1 = System.StringEx.JavaSubstring(str, 0, spos);
 									ds.cD(str1);
 									acs.@add(i, ds);
-									YK jex = make(System.StringEx.JavaSubstring(str, spos + start.Length, epos), start);
+									LatexMathMode jex = make(System.StringEx.JavaSubstring(str, spos + start.Length, epos), start);
 									acs.@add(i + 1, jex);
-									GL dp = new GL();
+									LatexText dp = new LatexText();
 									str1 = System.StringEx.JavaSubstring(str, epos + end.Length);
 									dp.cD(str1);
 									acs.@add(i + 2, dp);
@@ -133,9 +133,9 @@ namespace quaberia
 		/// Only \begin{equation} sets display style; \begin{math}, \( and $ mark inline; all others
 		/// set neither.
 		/// </summary>
-		private static YK make(System.String str, System.String start)
+		private static LatexMathMode make(System.String str, System.String start)
 		{
-			YK jexi = new YK();
+			LatexMathMode jexi = new LatexMathMode();
 			if (start.Equals("\\begin{equation}"))
 			{
 				// displaymath style

@@ -70,14 +70,14 @@ namespace quaberia
 			return latex;
 		}
 
-		public static void vM(XK node)
+		public static void vM(LatexNode node)
 		{
 			XP children = node.us();
 			for (int i = 0; i < children.Eba(); i++)
 			{
-				XK child = (XK)children.@get(i);
+				LatexNode child = (LatexNode)children.@get(i);
 				// Needs a following sibling, because that sibling holds the environment body.
-				if (child is RK && i < children.Eba() - 1)
+				if (child is LatexBlock && i < children.Eba() - 1)
 				{
 					string text = child.kq();
 					if (text != null && text.IndexOf(j8) == 0)
@@ -92,12 +92,12 @@ namespace quaberia
 						{
 							flag = true;
 						}
-						ZK matrix = new ZK(text3);
-						XK body = (XK)children.@get(i + 1);
+						LatexMatrix matrix = new LatexMatrix(text3);
+						LatexNode body = (LatexNode)children.@get(i + 1);
 						XP rows = body.us();
 						for (int j = 0; j < rows.Eba(); j++)
 						{
-							XK row = (XK)rows.@get(j);
+							LatexNode row = (LatexNode)rows.@get(j);
 							// With flag T, the body's first group holds the environment's
 							// argument, not a row.
 							if (flag && j == 0)
@@ -123,7 +123,7 @@ namespace quaberia
 			children = node.us();
 			for (int i = 0; i < children.Eba(); i++)
 			{
-				XK child = (XK)children.@get(i);
+				LatexNode child = (LatexNode)children.@get(i);
 				vM(child);
 			}
 		}

@@ -4,19 +4,19 @@ namespace quaberia
 	public class KK
 	{
 
-		public static void wM(XK node)
+		public static void wM(LatexNode node)
 		{
 			string specialChars = L.Eu();
 			splitOperators(node, specialChars.Split(';'));
 		}
 
-		private static void splitOperators(XK node, string[] operators)
+		private static void splitOperators(LatexNode node, string[] operators)
 		{
 			XP children = node.us();
 			for (int i = 0; i < children.Eba(); i++)
 			{
-				XK child = (XK) children.get(i);
-				if ((child is AL) == false && (child is GL) == false)
+				LatexNode child = (LatexNode) children.get(i);
+				if ((child is LatexOperator) == false && (child is LatexText) == false)
 				{
 					if (child.hE() == null && child.kq() != null)
 					{
@@ -33,15 +33,15 @@ namespace quaberia
 								int index = StringEx.JavaIndexOf(result, symbol);
 								if (index > -1)
 								{
-									RK leftNode = new RK("block");
+									LatexBlock leftNode = new LatexBlock("block");
 									leftNode.cD(StringEx.JavaSubstring(result, 0, index));
-									RK newNode = new AL(symbol);
-									RK rightNode = new RK("block");
+									LatexBlock newNode = new LatexOperator(symbol);
+									LatexBlock rightNode = new LatexBlock("block");
 									rightNode.cD(StringEx.JavaSubstring(result, index + symbol.Length, result.Length));
 									bool isSimple = true;
-									if (child is RK)
+									if (child is LatexBlock)
 									{
-										RK processingNode = (RK) child;
+										LatexBlock processingNode = (LatexBlock) child;
 										isSimple = !processingNode.yN();
 									}
 									if (child.rN().Length > 0)
@@ -86,7 +86,7 @@ namespace quaberia
 			}
 			for (int i = 0; i < children.Eba(); i++)
 			{
-				XK child = (XK) children.get(i);
+				LatexNode child = (LatexNode) children.get(i);
 				splitOperators(child, operators);
 			}
 		}

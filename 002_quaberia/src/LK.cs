@@ -8,11 +8,11 @@ namespace quaberia {
 	/// </summary>
 	public class LK {
 
-		public static void yM( XK xX, String[] r8, String j8 ) {
+		public static void yM( LatexNode xX, String[] r8, String j8 ) {
 			XP xp = xX.us();
 			for (int i = 0; i < xp.Eba(); ++i) {
-				XK xk = (XK) xp.@get(i);
-				if (xk is YK) {
+				LatexNode xk = (LatexNode) xp.@get(i);
+				if (xk is LatexMathMode) {
 					String sv = xk.kq();
 					for (int j = 0; j < r8.Length; ++j) {
 						if (r8[j].Length > 0) {

@@ -30,19 +30,19 @@ namespace quaberia
 		/// Replaces each phantom marker that has an argument after it by an mphantom of that
 		/// argument, then does the same in every child.
 		/// </summary>
-		public static void aN(XK node)
+		public static void aN(LatexNode node)
 		{
 			XP children = node.us();
 			for (int i = 0; i < children.Eba(); i++)
 			{
-				XK child = (XK)children.@get(i);
-				if (child is RK && i < children.Eba() - 1)
+				LatexNode child = (LatexNode)children.@get(i);
+				if (child is LatexBlock && i < children.Eba() - 1)
 				{
 					string text = child.kq();
 					if (text != null && text.IndexOf(phantomCommand, StringComparison.Ordinal) == 0)
 					{
-						XK argument = (XK)children.@get(i + 1);
-						XK phantom = new BL(argument);
+						LatexNode argument = (LatexNode)children.@get(i + 1);
+						LatexNode phantom = new LatexPhantom(argument);
 						children.@remove(i);
 						children.@remove(i);
 						children.@add(i, phantom);
@@ -51,7 +51,7 @@ namespace quaberia
 			}
 			for (int i = 0; i < children.Eba(); i++)
 			{
-				aN((XK)children.@get(i));
+				aN((LatexNode)children.@get(i));
 			}
 		}
 	}

@@ -36,20 +36,20 @@ namespace quaberia
 		/// recursively for all children.
 		/// </summary>
 		/// <param name="xX"> is the LaTeX object. </param>
-		public static void bN(XK xX)
+		public static void bN(LatexNode xX)
 		{
 			XP v = xX.us();
 			for (int i = 0; i < v.Eba(); i++)
 			{
-				XK ox = (XK) v.@get(i);
+				LatexNode ox = (LatexNode) v.@get(i);
 				// A root command must have at least one sibling after it to act as its argument.
-				if (ox is RK && i < (v.Eba() - 1))
+				if (ox is LatexBlock && i < (v.Eba() - 1))
 				{
 					string value = ox.kq();
 					if (value != null && value.IndexOf(rootCommand, StringComparison.Ordinal) == 0)
 					{
 						string strOption = null;
-						XK nextOx = (XK) v.@get(i + 1);
+						LatexNode nextOx = (LatexNode) v.@get(i + 1);
 						// An optional [index] is taken only when a further sibling exists after
 						// it, and its brackets are stripped.
 						if (i < (v.Eba() - 2))
@@ -58,13 +58,13 @@ namespace quaberia
 							if (str != null && str.IndexOf("[", StringComparison.Ordinal) == 0 && str.IndexOf("]", StringComparison.Ordinal) == (str.Length - 1))
 							{
 								strOption = str.Substring(1, (str.Length - 1) - 1);
-								nextOx = (XK) v.@get(i + 2);
+								nextOx = (LatexNode) v.@get(i + 2);
 								// Drops the command first, so the two removals below take out the
 								// index and the argument.
 								v.@remove(i);
 							}
 						}
-						XK latexRoot = new CL(nextOx, strOption);
+						LatexNode latexRoot = new LatexRoot(nextOx, strOption);
 						v.@remove(i);
 						v.@remove(i);
 						// The new root element takes the command's place, so later siblings shift
@@ -77,7 +77,7 @@ namespace quaberia
 			// elements are visited too.
 			for (int i = 0; i < v.Eba(); i++)
 			{
-				XK ox = (XK) v.@get(i);
+				LatexNode ox = (LatexNode) v.@get(i);
 				bN(ox);
 			}
 		}

@@ -21,13 +21,13 @@ namespace quaberia
 			return latexSpacePrefix;
 		}
 
-		public static void cN(XK xX)
+		public static void cN(LatexNode xX)
 		{
 			XP children = xX.us();
 			for (int i = 0; i < children.Eba(); i++)
 			{
-				XK child = (XK)children.@get(i);
-				if (child is RK)
+				LatexNode child = (LatexNode)children.@get(i);
+				if (child is LatexBlock)
 				{
 					string key = child.kq();
 					// Only keys that begin with the prefix are replaced; the rest after the prefix
@@ -36,7 +36,7 @@ namespace quaberia
 					{
 						string name = System.StringEx.JavaSubstring(key, latexSpacePrefix.Length, key.Length);
 						string width = lookupWidth(name);
-						DL space = createSpace(width);
+						LatexSpace space = createSpace(width);
 						// Replaces in place so the index stays valid, then recurses into the new
 						// child as well.
 						children.@remove(i);
@@ -47,14 +47,14 @@ namespace quaberia
 			}
 		}
 
-		private static DL createSpace(string key)
+		private static LatexSpace createSpace(string key)
 		{
 			bool isNewline = false;
 			if ("newline".Equals(key))
 			{
 				isNewline = true;
 			}
-			return new DL(key, isNewline);
+			return new LatexSpace(key, isNewline);
 		}
 
 		private static string lookupWidth(string name)
@@ -76,15 +76,15 @@ namespace quaberia
 		/// This method replaces \xyz constructs with <mspace/>
 		/// where xyz is a LaTeX space name. </summary>
 		/// <param name="m8"> the root element of the MathML parse tree. </param>
-		public static void fN(XK m8)
+		public static void fN(LatexNode m8)
 		{
 			string[] names = N.XY.Split('|');
 			string[] spaceNames = N.YY.Split('|');
 			XP children = m8.us();
 			for (int i = 0; i < children.Eba(); i++)
 			{
-				XK child = (XK)children.@get(i);
-				if (child is GL)
+				LatexNode child = (LatexNode)children.@get(i);
+				if (child is LatexText)
 				{
 					string text = child.kq();
 					for (int index = 0; index < names.Length; index++)
@@ -95,13 +95,13 @@ namespace quaberia
 						{
 							int position = System.StringEx.JavaIndexOf(text, "\\" + names[index]);
 							child.cD(System.StringEx.JavaSubstring(text, 0, position));
-							DL space = createSpace(spaceNames[index]);
+							LatexSpace space = createSpace(spaceNames[index]);
 							children.@add(i + 1, space);
 							// Skips the backslash plus the name; a blank remainder is dropped.
 							string rest = System.StringEx.JavaSubstring(text, position + 1 + names[index].Length, text.Length);
 							if (WJ.eL(rest).Length > 0)
 							{
-								GL restText = new GL();
+								LatexText restText = new LatexText();
 								restText.cD(rest);
 								children.@add(i + 2, restText);
 							}

@@ -22,13 +22,13 @@ namespace quaberia
 			return latexSubSupPrefix;
 		}
 
-		public static void bracketScriptArguments(XK root)
+		public static void bracketScriptArguments(LatexNode root)
 		{
 			XP contents = root.us();
 			for (int i = 0; i < contents.Eba(); i++)
 			{
-				XK token = (XK) contents.get(i);
-				if (token is YK)
+				LatexNode token = (LatexNode) contents.get(i);
+				if (token is LatexMathMode)
 				{
 					string text = token.kq();
 					text = bracketAround(text, "_");
@@ -87,27 +87,27 @@ namespace quaberia
 		/// a single node. A preceding limits prefix token is consumed and its suffix becomes the
 		/// limits value. The operator must have a neighbour on both sides.
 		/// </summary>
-		public static void buildSubSups(XK root)
+		public static void buildSubSups(LatexNode root)
 		{
 			XP contents = root.us();
 			for (int i = 0; i < contents.Eba(); i++)
 			{
-				XK token = (XK) contents.get(i);
-				if (i > 0 && i < contents.Eba() - 1 && token is RK)
+				LatexNode token = (LatexNode) contents.get(i);
+				if (i > 0 && i < contents.Eba() - 1 && token is LatexBlock)
 				{
 					string text = token.kq();
 					if (text != null)
 					{
 						if ("_".Equals(text) || "^".Equals(text))
 						{
-							XK previous = (XK) contents.get(i - 1);
-							XK next = (XK) contents.get(i + 1);
+							LatexNode previous = (LatexNode) contents.get(i - 1);
+							LatexNode next = (LatexNode) contents.get(i + 1);
 							contents.remove(i + 1);
 							contents.remove(i);
-							FL subSup = null;
-							if (previous is FL)
+							LatexScripts subSup = null;
+							if (previous is LatexScripts)
 							{
-								subSup = (FL) previous;
+								subSup = (LatexScripts) previous;
 							}
 							else
 							{
@@ -116,9 +116,9 @@ namespace quaberia
 								{
 									limits = previous.kq();
 									limits = limits.Substring(latexSubSupPrefix.Length);
-									previous = (XK) contents.get(i - 2);
+									previous = (LatexNode) contents.get(i - 2);
 								}
-								subSup = new FL(previous);
+								subSup = new LatexScripts(previous);
 								subSup.setLimits(limits);
 								// Replacing at i - 1 before removing i - 2 keeps both indices
 								// valid.
@@ -152,30 +152,30 @@ namespace quaberia
 		/// and then the base, in that order. The bar form attaches an overline as a superscript
 		/// with limits set, so the bar sits above the base.
 		/// </summary>
-		public static void buildPrescriptsAndBars(XK root)
+		public static void buildPrescriptsAndBars(LatexNode root)
 		{
 			XP contents = root.us();
 			for (int i = 0; i < contents.Eba(); i++)
 			{
-				XK token = (XK) contents.get(i);
-				if (i < contents.Eba() - 3 && token is RK)
+				LatexNode token = (LatexNode) contents.get(i);
+				if (i < contents.Eba() - 3 && token is LatexBlock)
 				{
 					string text = token.kq();
 					if (text != null)
 					{
 						if (text.Equals(latexSubSupPrefix + "prescript"))
 						{
-							RK preSuperscript = (RK) contents.get(i + 1);
-							RK preSubscript = (RK) contents.get(i + 2);
-							RK baseToken = (RK) contents.get(i + 3);
-							FL subSup = null;
-							if (baseToken is FL)
+							LatexBlock preSuperscript = (LatexBlock) contents.get(i + 1);
+							LatexBlock preSubscript = (LatexBlock) contents.get(i + 2);
+							LatexBlock baseToken = (LatexBlock) contents.get(i + 3);
+							LatexScripts subSup = null;
+							if (baseToken is LatexScripts)
 							{
-								subSup = (FL) baseToken;
+								subSup = (LatexScripts) baseToken;
 							}
 							else
 							{
-								subSup = new FL(baseToken);
+								subSup = new LatexScripts(baseToken);
 								contents.remove(i + 3);
 								contents.add(i + 3, subSup);
 							}
@@ -189,13 +189,13 @@ namespace quaberia
 						}
 						else if (text.Equals(latexSubSupPrefix + "bar"))
 						{
-							RK baseToken = (RK) contents.get(i + 1);
-							FL subSup = new FL(baseToken);
+							LatexBlock baseToken = (LatexBlock) contents.get(i + 1);
+							LatexScripts subSup = new LatexScripts(baseToken);
 							subSup.setLimits("limits");
 							contents.remove(i + 1);
 							contents.add(i + 1, subSup);
 							contents.remove(i);
-							AL bar = new AL(I.fu("&oline;"));
+							LatexOperator bar = new LatexOperator(I.fu("&oline;"));
 							subSup.setSuperscript(bar);
 							i--;
 						}

@@ -37,21 +37,21 @@ namespace quaberia
         /// Turns each marker node plus the node after it into one text element carrying a font
         /// variant, then repeats the same in the children.
         /// </summary>
-        public static void iN(XK node)
+        public static void iN(LatexNode node)
         {
             XP children = node.us();
             for (int i = 0; i < children.Eba(); i++) {
-                XK child = (XK) children.@get(i);
-                if (child is RK) {
+                LatexNode child = (LatexNode) children.@get(i);
+                if (child is LatexBlock) {
                     string text = child.kq();
                     // A marker that is the last child has no text to take and is left as it is.
                     if (text != null && text.IndexOf(textModeMarker) == 0 && i + 1 < children.Eba()) {
                         // Keeps what follows the marker as the command name. For
                         // "\latexTextModetextit" the key is "textit".
                         string key = text.Substring(textModeMarker.Length, text.Length - textModeMarker.Length);
-                        XK next = (XK) children.@get(i + 1);
+                        LatexNode next = (LatexNode) children.@get(i + 1);
 
-                        GL element = createTextElement(key);
+                        LatexText element = createTextElement(key);
                         // Only the next node's text is carried over; its children and style are
                         // dropped.
                         element.cD(next.kq());
@@ -75,9 +75,9 @@ namespace quaberia
         /// give script, and their bold forms both give bold-script. "text", "mbox" and unknown
         /// names set no variant.
         /// </summary>
-        private static GL createTextElement(string command)
+        private static LatexText createTextElement(string command)
         {
-            GL element = new GL();
+            LatexText element = new LatexText();
             if ("textnormal".Equals(command) || "textrm".Equals(command)) {
                 element.Tw().dP("normal");
             } else {

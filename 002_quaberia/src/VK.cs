@@ -2,7 +2,7 @@ using System;
 
 namespace quaberia
 {
-    public class VK : RK
+    public class VK : LatexBlock
     {
         /// <summary>
         /// Creates an "mo" node holding the text, then passes "normal" to Tw().dP.

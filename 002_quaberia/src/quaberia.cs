@@ -7,9 +7,9 @@ using System.Runtime.CompilerServices;
 
 namespace quaberia
 {
-	public class RK : XK
+	public class LatexBlock : LatexNode
 	{
-		public RK(string tagName) : base(tagName)
+		public LatexBlock(string tagName) : base(tagName)
 		{
 		}
 
@@ -61,9 +61,9 @@ namespace quaberia
 namespace quaberia
 {
 
-	public class AL : RK
+	public class LatexOperator : LatexBlock
 	{
-		public AL(string operatorText) : base("mo")
+		public LatexOperator(string operatorText) : base("mo")
 		{
 			cD(operatorText);
 		}

@@ -6,7 +6,7 @@ namespace quaberia
 	/// mfrac; \binom has no bar and parentheses around, \sfrac is written bevelled, and \cfrac
 	/// keeps its parts in display style.
 	/// </summary>
-	public class UK : RK
+	public class LatexFraction : LatexBlock
 	{
 		private bool binom;
 
@@ -14,7 +14,7 @@ namespace quaberia
 
 		private bool cfrac;
 
-		public UK(XK numerator, XK denominator, bool binom, bool sfrac, bool cfrac) : base("mfrac")
+		public LatexFraction(LatexNode numerator, LatexNode denominator, bool binom, bool sfrac, bool cfrac) : base("mfrac")
 		{
 			this.binom = binom;
 			this.sfrac = sfrac;
@@ -23,17 +23,17 @@ namespace quaberia
 			us().@add(Wrap(denominator));
 		}
 
-		private static XK Wrap(XK part)
+		private static LatexNode Wrap(LatexNode part)
 		{
-			RK block = new RK("block");
+			LatexBlock block = new LatexBlock("block");
 			block.us().@add(part);
 			return block;
 		}
 
 		public override string kN(int level)
 		{
-			XK numerator = (XK)us().@get(0);
-			XK denominator = (XK)us().@get(1);
+			LatexNode numerator = (LatexNode)us().@get(0);
+			LatexNode denominator = (LatexNode)us().@get(1);
 			AQ sb = new AQ("");
 			int inner = level;
 			if (binom)
@@ -57,7 +57,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string Part(XK part, int level)
+		private string Part(LatexNode part, int level)
 		{
 			if (!cfrac)
 			{

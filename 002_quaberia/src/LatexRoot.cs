@@ -1,7 +1,7 @@
 namespace quaberia
 {
 
-	public class CL : RK
+	public class LatexRoot : LatexBlock
 	{
 
 		private bool hasIndex;
@@ -10,12 +10,12 @@ namespace quaberia
 		/// The radicand is always child 0 and the optional index is child 1, and kN reads them in
 		/// that order.
 		/// </summary>
-		public CL(XK P5, string W8) : base("mroot")
+		public LatexRoot(LatexNode P5, string W8) : base("mroot")
 		{
 			us().@add(P5);
 			if (W8 != null)
 			{
-				RK index = new RK("block");
+				LatexBlock index = new LatexBlock("block");
 				index.cD(W8);
 				us().@add(index);
 				hasIndex = true;
@@ -35,8 +35,8 @@ namespace quaberia
 			XP children = us();
 			if (children.Eba() == 1)
 			{
-				XK child = (XK) children.@get(0);
-				if (child is RK && child.kq() == null && "block".Equals(child.oF()))
+				LatexNode child = (LatexNode) children.@get(0);
+				if (child is LatexBlock && child.kq() == null && "block".Equals(child.oF()))
 				{
 					aO(child);
 					children.@remove(0);
@@ -51,9 +51,9 @@ namespace quaberia
 			if (hasIndex)
 			{
 				sb.append(fw(s8) + "<mroot" + rN() + ">\n");
-				XK radicand = (XK) children.@get(0);
+				LatexNode radicand = (LatexNode) children.@get(0);
 				sb.append(radicand.kN(s8 + 1));
-				XK index = (XK) children.@get(1);
+				LatexNode index = (LatexNode) children.@get(1);
 				sb.append(index.kN(s8 + 1));
 				sb.append(fw(s8) + "</mroot>\n");
 			}

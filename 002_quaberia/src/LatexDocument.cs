@@ -6,7 +6,7 @@ namespace quaberia
 	/// <summary>
 	/// Wraps a whole TeX document. Tagged lines are numbered and laid out in a labelled table.
 	/// </summary>
-	public class SK : RK
+	public class LatexDocument : LatexBlock
 	{
 		private string documentClassTag = "\\documentclass";
 		private string beginDocumentTag = "\\begin{document}";
@@ -16,7 +16,7 @@ namespace quaberia
 		private HL tagSource;
 		private string mathSize;
 
-		public SK(string z8) : base("document")
+		public LatexDocument(string z8) : base("document")
 		{
 			this.cD(z8);
 			tagSource = new HL();
@@ -71,7 +71,7 @@ namespace quaberia
 			text = WJ.fL(text, "\n", " ");
 			text = WJ.fL(text, "\t", " ");
 			text = WJ.fL(text, "  ", " ");
-			GL e = new GL();
+			LatexText e = new LatexText();
 			e.cD(text);
 
 			// The cleaned body becomes one child, and the raw text is cleared.
@@ -118,11 +118,11 @@ namespace quaberia
 			XP lines = this.us();
 			for (int n = 0; n < lines.Eba(); n++)
 			{
-				XK line = (XK) lines.get(n);
+				LatexNode line = (LatexNode) lines.get(n);
 
-				if (line is YK)
+				if (line is LatexMathMode)
 				{
-					YK yk = (YK) line;
+					LatexMathMode yk = (LatexMathMode) line;
 					if (yk.gO())
 					{
 						// Labels are taken in document order. Any tagged line switches kN to the
@@ -140,11 +140,11 @@ namespace quaberia
 
 			if (lines.Eba() == 1)
 			{
-				XK line = (XK) lines.get(0);
+				LatexNode line = (LatexNode) lines.get(0);
 
-				if (line is YK)
+				if (line is LatexMathMode)
 				{
-					YK yk = (YK) line;
+					LatexMathMode yk = (LatexMathMode) line;
 
 					if (! yk.gO()) // A single line with no tag
 					{
@@ -199,7 +199,7 @@ namespace quaberia
 				XP lines = this.us();
 				for (int n = 0; n < lines.Eba(); n++)
 				{
-					XK line = (XK) lines.get(n);
+					LatexNode line = (LatexNode) lines.get(n);
 					AppendLine(sb, s8, line, untagged);
 				}
 				// Flushes the untagged lines that follow the last tagged one.
@@ -216,11 +216,11 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private void AppendLine(AQ sb, int s8, XK line, XP untagged)
+		private void AppendLine(AQ sb, int s8, LatexNode line, XP untagged)
 		{
-			if (line is YK)
+			if (line is LatexMathMode)
 			{
-				YK yk = (YK) line;
+				LatexMathMode yk = (LatexMathMode) line;
 
 				if (yk.gO()) // tagged
 				{
@@ -242,7 +242,7 @@ namespace quaberia
 		/// <summary>
 		/// Output a tagged Math Element
 		/// </summary>
-		private void AppendTaggedRow(AQ sb, int s8, YK line)
+		private void AppendTaggedRow(AQ sb, int s8, LatexMathMode line)
 		{
 			// MathML takes the label as the first cell of mlabeledtr, so kD goes before the line
 			// itself.
@@ -269,7 +269,7 @@ namespace quaberia
 
 				for (int n = 0; n < untagged.Eba(); n++)
 				{
-					XK line = (XK) untagged.get(n);
+					LatexNode line = (LatexNode) untagged.get(n);
 					sb.append(line.kN(s8+4));
 				}
 

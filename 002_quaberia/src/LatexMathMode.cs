@@ -4,7 +4,7 @@ namespace quaberia
 	/// Math-mode text node in italic; when gP() is null it adds spacing, plus line breaks unless
 	/// inline.
 	/// </summary>
-	public class YK : RK
+	public class LatexMathMode : LatexBlock
 	{
 		private bool inlineMode = false;
 		/// <summary>
@@ -12,7 +12,7 @@ namespace quaberia
 		/// </summary>
 		private int spaceWidth = 80;
 		private string text = "";
-		public YK() : base("mathmode")
+		public LatexMathMode() : base("mathmode")
 		{
 			Tw().dP("italic");
 		}

@@ -1,6 +1,6 @@
 namespace quaberia
 {
-    public class WK : RK
+    public class LatexFunction : LatexBlock
     {
         private string functionName;
 
@@ -8,7 +8,7 @@ namespace quaberia
         /// <summary>
         /// The argument becomes the only child.
         /// </summary>
-        public WK(string name, RK argument) : base("func")
+        public LatexFunction(string name, LatexBlock argument) : base("func")
         {
             functionName = name;
             us().add(argument);
@@ -25,7 +25,7 @@ namespace quaberia
             if ("bar".Equals(functionName))
             {
                 output.append(fw(indent) + "<mover" + rN() + ">\n");
-                XK child = (XK)us().get(0);
+                LatexNode child = (LatexNode)us().get(0);
                 output.append(child.kN(indent + 1));
                 output.append(fw(indent + 1) + "<mo accent='true'>&oline;</mo>\n");
                 output.append(fw(indent) + "</mover>\n");

@@ -4,13 +4,13 @@ namespace quaberia
 	/// The LaTeX space element: a named space (\quad, \, ...) becomes an
 	/// mspace of its width, and \newline a forced line break. In a matrix it separates rows.
 	/// </summary>
-	public class DL : RK
+	public class LatexSpace : LatexBlock
 	{
 		private string width;
 
 		private bool newline;
 
-		public DL(string width, bool newline) : base("mspace")
+		public LatexSpace(string width, bool newline) : base("mspace")
 		{
 			this.width = width;
 			this.newline = newline;

@@ -1,10 +1,10 @@
 namespace quaberia
 {
 
-	public class BL : RK
+	public class LatexPhantom : LatexBlock
 	{
 
-		public BL(XK child) : base("mphantom")
+		public LatexPhantom(LatexNode child) : base("mphantom")
 		{
 		us().@add(child);
 		}
@@ -19,9 +19,9 @@ namespace quaberia
 		XP en = us();
 		if (en.Eba() == 1)
 		{
-			XK child = (XK) en.@get(0);
+			LatexNode child = (LatexNode) en.@get(0);
 			// A lone block without kq is absorbed through aO, then removed from the list.
-			if (child is RK && child.kq() == null && "block".Equals(child.oF()))
+			if (child is LatexBlock && child.kq() == null && "block".Equals(child.oF()))
 			{
 				aO(child);
 				en.@remove(0);

@@ -4,7 +4,7 @@ namespace quaberia
 	
 	/// <summary> For MathML 2 matrix 
 	/// </summary>
-	public class ZK:RK
+	public class LatexMatrix:LatexBlock
 	{
 		/// <summary>
 		/// Strips one leading and one trailing bar as outer frame flags, e.g. "|lcr|" leaves "lcr"
@@ -102,8 +102,8 @@ namespace quaberia
 			for (int j = 0; j < xx.Eba(); j++)
 			{
 				
-				XK m8 = (XK) xx.get(j);
-				if (m8 is DL)
+				LatexNode m8 = (LatexNode) xx.get(j);
+				if (m8 is LatexSpace)
 				{
 					// a row separator ends the current row
 					this.addtablerow(sb, v, start + 1);
@@ -142,13 +142,13 @@ namespace quaberia
 			for (int j = 0; j < xx.Eba(); j++)
 			{
 				
-				XK m8 = (XK) xx.get(j);
+				LatexNode m8 = (LatexNode) xx.get(j);
 				
 				
 				System.String st = m8.kq();
 				
 				
-				if (m8 is AL && "&&".Equals(st))
+				if (m8 is LatexOperator && "&&".Equals(st))
 				{
 					this.addtablecell(sb, v, start + 1, index++);
 					v.clear();
@@ -160,7 +160,7 @@ namespace quaberia
 					sb.append(fw(start + 1) + "</mtd>" + "\n");
 				}
 				
-				else if (m8 is AL && "&".Equals(st))
+				else if (m8 is LatexOperator && "&".Equals(st))
 				{
 					this.addtablecell(sb, v, start + 1, index++);
 					v.clear();
@@ -186,7 +186,7 @@ namespace quaberia
 			for (int j = 0; j < xx.Eba(); j++)
 			{
 				
-				XK m8 = (XK) xx.get(j);
+				LatexNode m8 = (LatexNode) xx.get(j);
 				sb.append(m8.kN(start + 1));
 			}
 			
@@ -327,7 +327,7 @@ namespace quaberia
 		private System.String type;
 		private System.String width = null;
 		
-		public ZK(System.String type):base("matrix")
+		public LatexMatrix(System.String type):base("matrix")
 		{
 			this.type = type;
 		}

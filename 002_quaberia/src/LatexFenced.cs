@@ -1,12 +1,12 @@
 namespace quaberia
 {
-	public class TK : RK
+	public class LatexFenced : LatexBlock
 	{
 
 		private string open;
 		private string close;
 
-		public TK(string CZ, string DZ) : base("mfenced")
+		public LatexFenced(string CZ, string DZ) : base("mfenced")
 		{
 			open = CZ;
 			close = DZ;

@@ -6,7 +6,7 @@ namespace quaberia
 	/// Generic output element with a tag, text, style and children. When text is set, the children
 	/// are not written.
 	/// </summary>
-	public class XK
+	public class LatexNode
 	{
 		private string tagName;
         private string attribute;
@@ -15,7 +15,7 @@ namespace quaberia
         private bool marked;
         private string text;
 
-        public XK(string name)
+        public LatexNode(string name)
         {
             tagName = name;
         }
@@ -88,7 +88,7 @@ namespace quaberia
         /// Shares the other node's child list rather than copying it, and merges its style through
         /// IL.aO.
         /// </summary>
-        public virtual void aO(XK other)
+        public virtual void aO(LatexNode other)
         {
             text = other.text;
             children = other.us();
@@ -105,7 +105,7 @@ namespace quaberia
             text = CK.eM(text);
             for(int i = 0; i < children.Eba(); i++) 
             {
-                XK child = (XK)children.@get(i);
+                LatexNode child = (LatexNode)children.@get(i);
                 child.wN();
             }
         }
@@ -162,7 +162,7 @@ namespace quaberia
         {
             for (int i = 0; i < children.Eba(); i++)
             {
-                XK child = (XK)children.@get(i);
+                LatexNode child = (LatexNode)children.@get(i);
                 sb.append(child.kN(level + 1));
             }
         }
@@ -189,7 +189,7 @@ namespace quaberia
         {
             for (int i = 0; i < children.Eba(); i++)
             {
-                XK child = (XK)children.@get(i);
+                LatexNode child = (LatexNode)children.@get(i);
                 child.oN();
             }
         }
@@ -203,7 +203,7 @@ namespace quaberia
         {
             for (int i = 0; i < children.Eba(); i++)
             {
-                XK child = (XK)children.@get(i);
+                LatexNode child = (LatexNode)children.@get(i);
                 IL childStyle = parentStyle.iP();
                 string parentVariant = childStyle.cP();
                 string childVariant = child.Tw().cP();

@@ -8,33 +8,33 @@ namespace quaberia
 	/// large operator with movable limits, such as a sum, when neither \limits nor \nolimits is
 	/// given: the layout then decides by the display style), or as mmultiscripts when there are prescripts.
 	/// </summary>
-	public class FL : RK
+	public class LatexScripts : LatexBlock
 	{
-		private XK baseNode;
+		private LatexNode baseNode;
 
-		private XK subscript;
+		private LatexNode subscript;
 
-		private XK superscript;
+		private LatexNode superscript;
 
-		private XK preSubscript;
+		private LatexNode preSubscript;
 
-		private XK preSuperscript;
+		private LatexNode preSuperscript;
 
 		private string limits;
 
-		public FL(XK baseToken) : base("multi")
+		public LatexScripts(LatexNode baseToken) : base("multi")
 		{
 			baseNode = Wrap(baseToken);
 			Rebuild();
 		}
 
-		private static XK Wrap(XK part)
+		private static LatexNode Wrap(LatexNode part)
 		{
 			if (part == null)
 			{
 				return null;
 			}
-			RK block = new RK("block");
+			LatexBlock block = new LatexBlock("block");
 			block.us().@add(part);
 			return block;
 		}
@@ -62,25 +62,25 @@ namespace quaberia
 			}
 		}
 
-		public virtual void setSubscript(XK part)
+		public virtual void setSubscript(LatexNode part)
 		{
 			subscript = Wrap(part);
 			Rebuild();
 		}
 
-		public virtual void setSuperscript(XK part)
+		public virtual void setSuperscript(LatexNode part)
 		{
 			superscript = Wrap(part);
 			Rebuild();
 		}
 
-		public virtual void setPreSubscript(XK part)
+		public virtual void setPreSubscript(LatexNode part)
 		{
 			preSubscript = Wrap(part);
 			Rebuild();
 		}
 
-		public virtual void setPreSuperscript(XK part)
+		public virtual void setPreSuperscript(LatexNode part)
 		{
 			preSuperscript = Wrap(part);
 			Rebuild();
@@ -97,7 +97,7 @@ namespace quaberia
 		/// <summary>
 		/// Whether the scripts go above and below the base.
 		/// </summary>
-		private bool AboveBelow(XK baseToken)
+		private bool AboveBelow(LatexNode baseToken)
 		{
 			if ("limits".Equals(limits))
 			{
@@ -119,7 +119,7 @@ namespace quaberia
 		/// <summary>
 		/// The text of a part that is a single text node, looking through blocks of one child.
 		/// </summary>
-		private static string Text(XK part)
+		private static string Text(LatexNode part)
 		{
 			while (part != null)
 			{
@@ -131,7 +131,7 @@ namespace quaberia
 				{
 					return null;
 				}
-				part = (XK)part.us().@get(0);
+				part = (LatexNode)part.us().@get(0);
 			}
 			return null;
 		}
@@ -140,11 +140,11 @@ namespace quaberia
 		{
 			XP parts = us();
 			int index = 0;
-			XK baseToken = (XK)parts.@get(index++);
-			XK sub = subscript != null ? (XK)parts.@get(index++) : null;
-			XK sup = superscript != null ? (XK)parts.@get(index++) : null;
-			XK preSub = preSubscript != null ? (XK)parts.@get(index++) : null;
-			XK preSup = preSuperscript != null ? (XK)parts.@get(index++) : null;
+			LatexNode baseToken = (LatexNode)parts.@get(index++);
+			LatexNode sub = subscript != null ? (LatexNode)parts.@get(index++) : null;
+			LatexNode sup = superscript != null ? (LatexNode)parts.@get(index++) : null;
+			LatexNode preSub = preSubscript != null ? (LatexNode)parts.@get(index++) : null;
+			LatexNode preSup = preSuperscript != null ? (LatexNode)parts.@get(index++) : null;
 			AQ sb = new AQ("");
 			if (preSub != null || preSup != null)
 			{
@@ -190,7 +190,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string Part(XK part, int level)
+		private string Part(LatexNode part, int level)
 		{
 			if (part == null)
 			{

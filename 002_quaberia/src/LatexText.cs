@@ -1,8 +1,8 @@
 namespace quaberia
 {
-	public class GL : RK
+	public class LatexText : LatexBlock
 	{
-		public GL():base("textmode")
+		public LatexText():base("textmode")
 		{
 			return ;
 		}
