@@ -13,9 +13,9 @@ namespace quaberia
 		{
 		}
 
-		public override void hv(RJ context)
+		public override void ApplyContext(RJ context)
 		{
-			base.hv(context);
+			base.ApplyContext(context);
 		}
 
 		public virtual string iv()

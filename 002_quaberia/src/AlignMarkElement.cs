@@ -12,9 +12,9 @@ namespace quaberia
 		{
 		}
 
-		public override void hv(RJ dZ)
+		public override void ApplyContext(RJ dZ)
 		{
-			base.hv(dZ);
+			base.ApplyContext(dZ);
 		}
 
 		/// <returns> the encoding attribute </returns>

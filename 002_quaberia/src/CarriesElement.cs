@@ -19,25 +19,25 @@ namespace quaberia
 		/// The scale factor comes from seqEnd read as a number, defaulting to 1.0, and is applied
 		/// to a copy so dZ itself is left as it was.
 		/// </summary>
-		override public void  hv(RJ dZ)
+		override public void  ApplyContext(RJ dZ)
 		{
 			RJ td0 = dZ.Rz();
 			double d_doubleleft = M.dv(seqEnd, 1.0);
 			td0.sI(d_doubleleft * td0.rI());
-			base.hv(td0);
+			base.ApplyContext(td0);
 		}
 		
 		/// <summary>
 		/// Creates the child list on first use and sets this node as the child's parent before
 		/// adding it.
 		/// </summary>
-		override public void  sv(IMathMLNode rZ)
+		override public void  AddChild(IMathMLNode rZ)
 		{
 			if (us() == null)
 			{
-				vv(new WP());
+				SetChildren(new WP());
 			}
-			rZ.yv(this);
+			rZ.SetParent(this);
 			
 			us().@add(rZ);
 		}

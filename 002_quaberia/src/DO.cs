@@ -70,7 +70,7 @@ namespace quaberia
 				HO baseBox = (HO)(node.zT().get(0));
 				int baseMode = baseBox.GU().KT();
 				HO sup = (HO)(node.zT().get(1));
-				if ((sup.uv().Xw()) && (baseMode != KP.tda))
+				if ((sup.uv().IsAccent()) && (baseMode != KP.tda))
 				{
 					node.LT(baseMode);
 				}
@@ -87,7 +87,7 @@ namespace quaberia
 
 		public static void kU(HO V1, HO sup, string t4, string m5)
 		{
-			bool isInText = MathMLElement.cx(V1.uv());
+			bool isInText = MathMLElement.IsTextStyleLargeOperator(V1.uv());
 			int offsetY = 0;
 			if (!isInText)
 			{

@@ -143,7 +143,7 @@ namespace quaberia {
 			if (tailText.Length == 0) {
 				return null;
 			}
-			TextNode tailElement = MathMLTranslator.mr(element.xv(), tailText);
+			TextNode tailElement = MathMLTranslator.mr(element.GetParent(), tailText);
 			element.Jv(tailElement);
 			DP tailBox = (DP)KP.wW(tailElement, zU());
 			element.cD(headText);

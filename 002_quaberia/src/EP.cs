@@ -185,7 +185,7 @@ namespace quaberia
 			{
 				HO movedChild = (HO)moved.@get(k);
 				newRow.GU().zT().@add(movedChild);
-				newElement.sv(movedChild.uv());
+				newElement.AddChild(movedChild.uv());
 			}
 			newRow.OT();
 			newRow.GU().FT(layout.ET());
@@ -212,11 +212,11 @@ namespace quaberia
 		{
 			if (source is StringLiteralElement)
 			{
-				return new StringLiteralElement(this.uv().xv());
+				return new StringLiteralElement(this.uv().GetParent());
 			}
 			if (source is TextElement)
 			{
-				return new TextElement(this.uv().xv());
+				return new TextElement(this.uv().GetParent());
 			}
 			return null;
 		}

@@ -89,7 +89,7 @@ namespace quaberia
 		/// </summary>
 		public virtual string lP(MathMLElement node, string latex)
 		{
-			string color = node.Dv("mathcolor");
+			string color = node.GetAttribute("mathcolor");
 			if (color == null || color.Length == 0)
 			{
 				return latex;

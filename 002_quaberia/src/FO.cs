@@ -18,7 +18,7 @@ namespace quaberia
         {
             OverElement attributes = (OverElement)uv();
             QN node = GU();
-            bool accent = attributes.Xw();
+            bool accent = attributes.IsAccent();
             string align = attributes.ox();
             string spacing = attributes.Vy();
             HO baseBox = (HO)node.zT().get(0);
@@ -32,7 +32,7 @@ namespace quaberia
             }
             // In this case layout is passed to DO.kU and returns early, so widthApplied stays
             // unchanged.
-            if (!attributes.Tw().oI() && attributes.Yw())
+            if (!attributes.Tw().oI() && attributes.HasMovableLimits())
             {
                 DO.kU(baseBox, overBox, "0", "0");
                 return;

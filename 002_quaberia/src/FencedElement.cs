@@ -19,7 +19,7 @@ namespace quaberia {
 		}
 
 
-		public override void hv( RJ dZ ) {
+		public override void ApplyContext( RJ dZ ) {
 			// A null open or close text defaults to parentheses, but an empty string is kept and
 			// means no fence.
 			if (this.openText == null) {
@@ -51,10 +51,10 @@ namespace quaberia {
 							if ((sv.Length > 0) && (k < i - 1)) {
 								OperatorElement ga = MathMLTranslator.kr( na, sv );
 								ga.ey( "infix" );
-								ga.ax(true);
+								ga.SetGenerated(true);
 								// The separator goes right after item l, and l skips past it so it
 								// is not counted as an item; k counts original items only.
-								na.tv(ga, l + 1);
+								na.InsertChild(ga, l + 1);
 								++l;
 							}
 							++k;
@@ -65,29 +65,29 @@ namespace quaberia {
 			if (this.Nv().Length > 0) {
 				OperatorElement ga = MathMLTranslator.kr( this, this.Nv() );
 				ga.ey("prefix");
-				ga.ax(true);
+				ga.SetGenerated(true);
 				// When there are no rows the fences attach to this node directly; otherwise the
 				// open fence goes into the first row and the close fence into the last.
 				if (xp == null) {
-					this.sv(ga);
+					this.AddChild(ga);
 				} else {
 					LineElement na = (LineElement) this.us().@get(0);
-					na.tv(ga, 0);
+					na.InsertChild(ga, 0);
 				}
 			}
 			if (this.Pv().Length > 0) {
 				OperatorElement ga = MathMLTranslator.kr( this, this.Pv() );
 				ga.ey("postfix");
-				ga.ax(true);
+				ga.SetGenerated(true);
 				if (xp == null) {
-					this.sv(ga);
+					this.AddChild(ga);
 				} else {
 					int j = this.us().Eba();
 					LineElement na = (LineElement) this.us().@get(j - 1);
-					na.sv(ga);
+					na.AddChild(ga);
 				}
 			}
-			base.hv(dZ);
+			base.ApplyContext(dZ);
 		}
 
 		/// <summary>

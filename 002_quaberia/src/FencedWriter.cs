@@ -77,7 +77,7 @@ namespace quaberia
 		/// </summary>
 		private static bool IsFence(FencedElement fenced, MathMLElement item)
 		{
-			if (!(item is OperatorElement) || !item.Zw())
+			if (!(item is OperatorElement) || !item.IsGenerated())
 			{
 				return false;
 			}

@@ -20,30 +20,30 @@ namespace quaberia
 
 		public FractionElement(IMathMLNode document) : base(document)
 		{
-			Kv(true);
+			SetPositionalChildren(true);
 		}
 
-		public override void hv(RJ context)
+		public override void ApplyContext(RJ context)
 		{
 			num = (MathMLElement)us().get(0);
 			denom = (MathMLElement)us().get(1);
 			if (Tw().oI())
 			{
-				Pw(0);
+				SetScriptLevelShift(0);
 			}
 			else
 			{
-				Pw(1);
+				SetScriptLevelShift(1);
 			}
-			base.hv(context);
+			base.ApplyContext(context);
 		}
 
-		public virtual MathMLElement Tv()
+		public virtual MathMLElement GetNumerator()
 		{
 			return num;
 		}
 
-		public virtual MathMLElement Uv()
+		public virtual MathMLElement GetDenominator()
 		{
 			return denom;
 		}

@@ -15,8 +15,8 @@ namespace quaberia
 		public override string jP(MathMLElement E1, DN v9)
 		{
 			FractionElement a = (FractionElement) ((object)E1);
-			string num_sub = LatexDispatcher.zG(a.Tv(), v9);
-			string den_sub = LatexDispatcher.zG(a.Uv(), v9);
+			string num_sub = LatexDispatcher.zG(a.GetNumerator(), v9);
+			string den_sub = LatexDispatcher.zG(a.GetDenominator(), v9);
 			num_sub = WJ.eL(num_sub);
 			den_sub = WJ.eL(den_sub);
 
@@ -27,7 +27,7 @@ namespace quaberia
 			{
 				kumikomi = "\\sfrac{" + num_sub + "}{" + den_sub + "}";
 						}
-			else if ("75%".Equals(a.Dv("mathsize")))
+			else if ("75%".Equals(a.GetAttribute("mathsize")))
 			{
 				kumikomi = "\\cfrac{" + num_sub + "}{" + den_sub + "}";
 			}
@@ -69,10 +69,10 @@ namespace quaberia
 			s.append(rL(Q7 + 2) + "</" + w9.mR() + "ctrlPr>\n");
 			s.append(rL(Q7 + 1) + "</" + w9.mR() + "fPr>\n");
 			s.append(rL(Q7 + 1) + "<" + w9.mR() + "num>\n");
-			s.append(OfficeMathConverter.pr(a.Tv(), Q7 + 2, rP(w9)));
+			s.append(OfficeMathConverter.pr(a.GetNumerator(), Q7 + 2, rP(w9)));
 			s.append(rL(Q7 + 1) + "</" + w9.mR() + "num>\n");
 			s.append(rL(Q7 + 1) + "<" + w9.mR() + "den>\n");
-			s.append(OfficeMathConverter.pr(a.Uv(), Q7 + 2, rP(w9)));
+			s.append(OfficeMathConverter.pr(a.GetDenominator(), Q7 + 2, rP(w9)));
 			s.append(rL(Q7 + 1) + "</" + w9.mR() + "den>\n");
 			s.append(rL(Q7) + "</" + w9.mR() + "f>\n");
 			// Resets the flag in the settings after the fraction is written.

@@ -19,9 +19,9 @@ namespace quaberia
 		/// <summary>
 		/// Its own fields are not used here; it only defers to the base layout.
 		/// </summary>
-		public override void hv(RJ context)
+		public override void ApplyContext(RJ context)
 		{
-			base.hv(context);
+			base.ApplyContext(context);
 		}
 
 		public virtual string hw()

@@ -163,7 +163,7 @@ namespace quaberia
 
 		public virtual string qv()
 		{
-			return element.qv();
+			return element.GetId();
 		}
 
 		private double FontSize()

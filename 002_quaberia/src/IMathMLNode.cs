@@ -14,11 +14,11 @@ namespace quaberia
 		/// <summary>
 		/// The value of an attribute, or null when it is not set.
 		/// </summary>
-		string Dv(string name);
+		string GetAttribute(string name);
 
 		/// <summary>
 		/// Sets the parent.
 		/// </summary>
-		void yv(IMathMLNode parent);
+		void SetParent(IMathMLNode parent);
 	}
 }

@@ -17,7 +17,7 @@ namespace quaberia
             UnderOverElement attributes = (UnderOverElement)uv();
             QN box = GU();
             bool underFlag = attributes.mD();
-            bool overFlag = attributes.Xw();
+            bool overFlag = attributes.IsAccent();
             string commonValue = attributes.ox();
             string underValue = attributes.nD();
             string overValue = attributes.Vy();
@@ -35,7 +35,7 @@ namespace quaberia
                 maxWidth = overBox.Ou();
             }
             // This branch places both scripts with zero offsets and leaves positioned untouched.
-            if (!attributes.Tw().oI() && attributes.Yw())
+            if (!attributes.Tw().oI() && attributes.HasMovableLimits())
             {
                 YO.kU(baseBox, underBox, "0", "0");
                 DO.kU(baseBox, overBox, "0", "0");

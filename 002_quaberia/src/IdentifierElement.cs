@@ -13,14 +13,14 @@ namespace quaberia
 		/// <summary>
 		/// A single one-character FB child gets the mathvariant from Tw when none is set.
 		/// </summary>
-		override public void  hv(RJ dZ)
+		override public void  ApplyContext(RJ dZ)
 		{
-			if (Dv("mathvariant") == ( null ) && pw())
+			if (GetAttribute("mathvariant") == ( null ) && pw())
 			{
 				Tw().pJ(true);
-				Cv("mathvariant", Tw().tI());
+				SetAttribute("mathvariant", Tw().tI());
 			}
-			base.hv(dZ);
+			base.ApplyContext(dZ);
 		}
 		
 		virtual public bool pw()

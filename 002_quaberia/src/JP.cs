@@ -36,7 +36,7 @@ public class JP : HO{
         }
 
         // This path hands layout to YO.kU and returns before laidOut is set.
-        if (!node.Tw().oI() && node.Yw()) {
+        if (!node.Tw().oI() && node.HasMovableLimits()) {
             YO.kU(baseBox, sub, "0", "0");
              return;
         }

@@ -446,7 +446,7 @@ namespace quaberia
 			{
 				HO child = (HO)kca.get(i);
 				child.AU(this);
-				child.uv().yv(uv());
+				child.uv().SetParent(uv());
 				// Inserting at i puts the incoming children at the front in their given order.
 				children.add(i, child);
 			}

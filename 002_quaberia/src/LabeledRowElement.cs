@@ -9,9 +9,9 @@ namespace quaberia
 		{
 		}
 
-		public override void hv(RJ context)
+		public override void ApplyContext(RJ context)
 		{
-		base.hv(context);
+		base.ApplyContext(context);
 		// The first child is taken out of the list into firstChild; each hv call removes one more.
 		if (us() != null && us().Eba() > 0)
 		{

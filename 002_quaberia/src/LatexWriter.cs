@@ -165,7 +165,7 @@ namespace quaberia
 				{
 					node.Tw().uI(null);
 				}
-				node.Cv("mathvariant", node.Tw().tI());
+				node.SetAttribute("mathvariant", node.Tw().tI());
 			}
 		}
 
@@ -227,13 +227,13 @@ namespace quaberia
 
 		private static bool isEquation(MathMLElement node)
 		{
-			MathMLElement parent = node.xv();
+			MathMLElement parent = node.GetParent();
 			if (parent != null)
 			{
-				parent = parent.xv();
+				parent = parent.GetParent();
 				if (parent != null && parent is TableCellElement)
 				{
-					MathMLElement parent2 = parent.xv();
+					MathMLElement parent2 = parent.GetParent();
 					if (parent2 != null && parent2 is LabeledRowElement)
 					{
 						return true;

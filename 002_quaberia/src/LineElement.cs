@@ -14,15 +14,15 @@ namespace quaberia
 		{
 			element = (RowElement)source;
 		}
-		public override void hv(RJ settings)
+		public override void ApplyContext(RJ settings)
 		{
-			base.hv(settings);
+			base.ApplyContext(settings);
 		}
-		public override void sv(IMathMLNode child)
+		public override void AddChild(IMathMLNode child)
 		{
 			// A TA child carrying a linebreak attribute is dropped while this node has no children
 			// yet, so a line break never comes first.
-			if (child is SpaceElement && child.Dv("linebreak") != null)
+			if (child is SpaceElement && child.GetAttribute("linebreak") != null)
 			{
 				XP children = us();
 				if (children == null || children.Eba() == 0)
@@ -30,29 +30,29 @@ namespace quaberia
 					return;
 				}
 			}
-			base.sv(child);
+			base.AddChild(child);
 		}
 		/// <summary>
 		/// Forwards to the single child when there is exactly one; zero or several children give
 		/// false.
 		/// </summary>
-		public override bool Xw()
+		public override bool IsAccent()
 		{
 			XP children = us();
 			if (children != null && children.Eba() == 1)
 			{
 				MathMLElement child = (MathMLElement)children.@get(0);
-				return child.Xw();
+				return child.IsAccent();
 			}
 			return false;
 		}
-		public override bool Yw()
+		public override bool HasMovableLimits()
 		{
 			XP children = us();
 			if (children != null && children.Eba() == 1)
 			{
 				MathMLElement child = (MathMLElement)children.@get(0);
-				return child.Yw();
+				return child.HasMovableLimits();
 			}
 			return false;
 		}

@@ -21,15 +21,15 @@ namespace quaberia
 			// The stack is added as a child first, so it sits before the divisor in the child
 			// list.
 			stack = new StackElement(this);
-			base.sv(stack);
+			base.AddChild(stack);
 		}
 		
-		public override void sv(IMathMLNode rZ)
+		public override void AddChild(IMathMLNode rZ)
 		{
 			if (divisor == null)
 			{
 				divisor = (MathMLElement) rZ;
-				base.sv(divisor);
+				base.AddChild(divisor);
 			}
 			else if (result == null)
 			{
@@ -38,17 +38,17 @@ namespace quaberia
 				// and the stack is flagged; any other style keeps the result as a direct child.
 				if (longDivStyle == null || "lefttop".Equals(longDivStyle) || "righttop".Equals(longDivStyle))
 				{
-					stack.sv(rZ);
+					stack.AddChild(rZ);
 					stack.Hz(true);
 				}
 				else
 				{
-					base.sv(result);
+					base.AddChild(result);
 				}
 			}
 			else
 			{
-				stack.sv(rZ);
+				stack.AddChild(rZ);
 			}
 		}
 		
@@ -59,7 +59,7 @@ namespace quaberia
 			stack.Sw(y1);
 		}
 		
-		public override void hv(RJ dZ)
+		public override void ApplyContext(RJ dZ)
 		{
 			// The paired symbols must be added before base.hv so that they are laid out with the
 			// other children; the style match is exact and case-sensitive.
@@ -78,7 +78,7 @@ namespace quaberia
 				addSymbol(":");
 				addSymbol("=");
 			}
-			base.hv(dZ);
+			base.ApplyContext(dZ);
 		}
 		
 		private void addSymbol(System.String symbol)
@@ -86,8 +86,8 @@ namespace quaberia
 			// Each symbol becomes an operator with ax(true) set. It bypasses the overridden sv so
 			// it is never taken as the divisor or the result.
 			TextNode op = MathMLTranslator.mr(this,symbol);
-			op.ax(true);
-			base.sv(op);
+			op.SetGenerated(true);
+			base.AddChild(op);
 		}
 		
 		public virtual System.String kx()

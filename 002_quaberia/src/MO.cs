@@ -296,7 +296,7 @@ namespace quaberia
 					if (overflow.Eba() != 0)
 					{
 						LineElement newElement = group.jz(null);
-						newElement.yv(group);
+						newElement.SetParent(group);
 						// "newlinezero" makes TT place this row at 0.
 						newElement.uw("newlinezero");
 						broken = true;

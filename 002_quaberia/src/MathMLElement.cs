@@ -84,7 +84,7 @@ namespace quaberia
 			return children;
 		}
 
-		public virtual void vv(XP list)
+		public virtual void SetChildren(XP list)
 		{
 			children = list;
 		}
@@ -92,38 +92,38 @@ namespace quaberia
 		/// <summary>
 		/// Appends a child and makes this element its parent.
 		/// </summary>
-		public virtual void sv(IMathMLNode child)
+		public virtual void AddChild(IMathMLNode child)
 		{
 			if (us() == null)
 			{
-				vv(new WP());
+				SetChildren(new WP());
 			}
-			child.yv(this);
+			child.SetParent(this);
 			us().@add(child);
 		}
 
 		/// <summary>
 		/// Inserts a child at the index and makes this element its parent.
 		/// </summary>
-		public virtual void tv(IMathMLNode child, int index)
+		public virtual void InsertChild(IMathMLNode child, int index)
 		{
 			if (us() == null)
 			{
-				vv(new WP());
+				SetChildren(new WP());
 			}
-			child.yv(this);
+			child.SetParent(this);
 			us().@add(index, child);
 		}
 
 		/// <summary>
 		/// The parent element, or null for the root.
 		/// </summary>
-		public virtual MathMLElement xv()
+		public virtual MathMLElement GetParent()
 		{
 			return parent as MathMLElement;
 		}
 
-		public virtual void yv(IMathMLNode newParent)
+		public virtual void SetParent(IMathMLNode newParent)
 		{
 			parent = newParent;
 		}
@@ -133,10 +133,10 @@ namespace quaberia
 		/// </summary>
 		public virtual void Jv(MathMLElement newParent)
 		{
-			yv(newParent);
+			SetParent(newParent);
 		}
 
-		public virtual string Dv(string name)
+		public virtual string GetAttribute(string name)
 		{
 			for (int i = 0; i < attributeNames.Eba(); i++)
 			{
@@ -151,11 +151,11 @@ namespace quaberia
 		/// <summary>
 		/// Sets an attribute; a null value removes it.
 		/// </summary>
-		public virtual void Cv(string name, string value)
+		public virtual void SetAttribute(string name, string value)
 		{
 			if (value == null)
 			{
-				Bv(name);
+				RemoveAttribute(name);
 				return;
 			}
 			for (int i = 0; i < attributeNames.Eba(); i++)
@@ -171,7 +171,7 @@ namespace quaberia
 			attributeValues.@add(value);
 		}
 
-		public virtual void Bv(string name)
+		public virtual void RemoveAttribute(string name)
 		{
 			for (int i = 0; i < attributeNames.Eba(); i++)
 			{
@@ -184,32 +184,32 @@ namespace quaberia
 			}
 		}
 
-		public virtual string qv()
+		public virtual string GetId()
 		{
 			return id;
 		}
 
-		public virtual void rv(string value)
+		public virtual void SetId(string value)
 		{
 			id = value;
 		}
 
-		public virtual string Fv()
+		public virtual string GetXref()
 		{
 			return xref;
 		}
 
-		public virtual void Gv(string value)
+		public virtual void SetXref(string value)
 		{
 			xref = value;
 		}
 
-		public virtual string Hv()
+		public virtual string GetHref()
 		{
 			return href;
 		}
 
-		public virtual void Iv(string value)
+		public virtual void SetHref(string value)
 		{
 			href = value;
 		}
@@ -244,7 +244,7 @@ namespace quaberia
 			boxStyle = value;
 		}
 
-		public virtual void Kv(bool value)
+		public virtual void SetPositionalChildren(bool value)
 		{
 			positionalChildren = value;
 		}
@@ -252,7 +252,7 @@ namespace quaberia
 		/// <summary>
 		/// Raises (or lowers) the scriptlevel of this element by the given number of levels.
 		/// </summary>
-		public virtual void Pw(int levels)
+		public virtual void SetScriptLevelShift(int levels)
 		{
 			levelShift = levels;
 		}
@@ -260,7 +260,7 @@ namespace quaberia
 		/// <summary>
 		/// Sets displaystyle for this element and its descendants.
 		/// </summary>
-		public virtual void Qw(bool value)
+		public virtual void SetDisplayStyle(bool value)
 		{
 			displaySet = true;
 			display = value;
@@ -269,7 +269,7 @@ namespace quaberia
 		/// <summary>
 		/// Whether this element is an accent; an embellished element answers for its core.
 		/// </summary>
-		public virtual bool Xw()
+		public virtual bool IsAccent()
 		{
 			return false;
 		}
@@ -277,7 +277,7 @@ namespace quaberia
 		/// <summary>
 		/// Whether the limits of this element move to script positions out of display style.
 		/// </summary>
-		public virtual bool Yw()
+		public virtual bool HasMovableLimits()
 		{
 			return false;
 		}
@@ -285,12 +285,12 @@ namespace quaberia
 		/// <summary>
 		/// Whether this node was generated and not read from the source.
 		/// </summary>
-		public virtual bool Zw()
+		public virtual bool IsGenerated()
 		{
 			return generated;
 		}
 
-		public virtual void ax(bool value)
+		public virtual void SetGenerated(bool value)
 		{
 			generated = value;
 		}
@@ -301,7 +301,7 @@ namespace quaberia
 		/// </summary>
 		public virtual void createTable(IMathMLNode target)
 		{
-			sv(target);
+			AddChild(target);
 		}
 
 		/// <summary>
@@ -310,7 +310,7 @@ namespace quaberia
 		/// </summary>
 		public virtual void createNodes(RJ builder)
 		{
-			hv(builder);
+			ApplyContext(builder);
 		}
 
 		/// <summary>
@@ -336,7 +336,7 @@ namespace quaberia
 		/// the scriptlevel change and the attributes mathvariant, fontweight, fontstyle, mathsize,
 		/// mathcolor, mathbackground and dir; then hands it on to every child.
 		/// </summary>
-		public virtual void hv(RJ dZ)
+		public virtual void ApplyContext(RJ dZ)
 		{
 			if (!inherited && dZ != null)
 			{
@@ -354,7 +354,7 @@ namespace quaberia
 				{
 					MathMLElement child = (MathMLElement)list.@get(i);
 					child.Inherit(context);
-					child.hv(context);
+					child.ApplyContext(context);
 				}
 			}
 		}
@@ -372,22 +372,22 @@ namespace quaberia
 			}
 			context.Tz(level);
 
-			string variant = Dv("mathvariant");
+			string variant = GetAttribute("mathvariant");
 			if (variant != null)
 			{
 				context.uI(variant);
 			}
-			string weight = Dv("fontweight");
+			string weight = GetAttribute("fontweight");
 			if (weight != null)
 			{
 				context.oJ("bold".Equals(weight));
 			}
-			string fontStyle = Dv("fontstyle");
+			string fontStyle = GetAttribute("fontstyle");
 			if (fontStyle != null)
 			{
 				context.pJ("italic".Equals(fontStyle));
 			}
-			string size = Dv("mathsize");
+			string size = GetAttribute("mathsize");
 			if (size != null)
 			{
 				double value = M.dv(size, context.rI());
@@ -396,17 +396,17 @@ namespace quaberia
 					context.sI(value);
 				}
 			}
-			string color = Dv("mathcolor");
+			string color = GetAttribute("mathcolor");
 			if (color != null)
 			{
 				context.tJ(color);
 			}
-			string background = Dv("mathbackground");
+			string background = GetAttribute("mathbackground");
 			if (background != null)
 			{
 				context.xJ(background);
 			}
-			string dir = Dv("dir");
+			string dir = GetAttribute("dir");
 			if (dir != null)
 			{
 				context.sA(dir);
@@ -492,7 +492,7 @@ namespace quaberia
 		/// <summary>
 		/// Whether the element is a large operator (sum, integral ...), whatever the style.
 		/// </summary>
-		public static bool bx(MathMLElement node)
+		public static bool IsLargeOperator(MathMLElement node)
 		{
 			OperatorElement op = CoreOperator(node);
 			if (op == null)
@@ -511,15 +511,15 @@ namespace quaberia
 		/// Whether the element is a large operator set in text (not display) style, where its
 		/// limits go to the script positions.
 		/// </summary>
-		public static bool cx(MathMLElement node)
+		public static bool IsTextStyleLargeOperator(MathMLElement node)
 		{
-			return bx(node) && !node.Tw().oI();
+			return IsLargeOperator(node) && !node.Tw().oI();
 		}
 
 		/// <summary>
 		/// Whether the element holds exactly the one character with this code.
 		/// </summary>
-		public static bool dx(MathMLElement node, int code)
+		public static bool HoldsChar(MathMLElement node, int code)
 		{
 			string text = SingleText(node);
 			return text != null && text.Length == 1 && text[0] == code;
@@ -528,7 +528,7 @@ namespace quaberia
 		/// <summary>
 		/// Whether the element holds exactly this text.
 		/// </summary>
-		public static bool Ku(MathMLElement node, string text)
+		public static bool HoldsText(MathMLElement node, string text)
 		{
 			string own = SingleText(node);
 			return own != null && own.Equals(text);

@@ -64,13 +64,13 @@ namespace quaberia
 			MathMLElement parsed = api.Parse(mathML);
 			if (parsed is MathElement)
 			{
-				parsed.hv(initContext);
+				parsed.ApplyContext(initContext);
 				return parsed;
 			}
 			MathElement top = new MathElement(null);
 			top.Sw(parsed.Rw());
-			top.sv(parsed);
-			top.hv(initContext);
+			top.AddChild(parsed);
+			top.ApplyContext(initContext);
 			return top;
 		}
 
@@ -810,50 +810,50 @@ namespace quaberia
 			//"id"
 			if (xml.JX("id").Length > 0)
 			{
-				box.rv(xml.JX("id"));
-				box.Cv("id", xml.JX("id"));
+				box.SetId(xml.JX("id"));
+				box.SetAttribute("id", xml.JX("id"));
 			}
 			else
 			{
-				box.rv(idGenerator.hH());
+				box.SetId(idGenerator.hH());
 			}
 			//"xref"
 			if (xml.JX("xref").Length > 0)
 			{
-				box.Gv(xml.JX("xref"));
+				box.SetXref(xml.JX("xref"));
 			}
 			//"href"
 			if (xml.JX("href").Length > 0)
 			{
-				box.Iv(xml.JX("href"));
+				box.SetHref(xml.JX("href"));
 			}
 
 			//"mathcolor"
 			if (xml.JX("mathcolor").Length > 0)
 			{
-				box.Cv("mathcolor", xml.JX("mathcolor"));
+				box.SetAttribute("mathcolor", xml.JX("mathcolor"));
 			}
 			if (xml.JX("color").Length > 0)
 			{
-				box.Cv("mathcolor", xml.JX("color"));
+				box.SetAttribute("mathcolor", xml.JX("color"));
 			}
 
 			//"mathbackground"
 			if (xml.JX("mathbackground").Length > 0)
 			{
-				box.Cv("mathbackground", xml.JX("mathbackground"));
+				box.SetAttribute("mathbackground", xml.JX("mathbackground"));
 			}
 			if (xml.JX("background").Length > 0)
 			{
-				box.Cv("mathbackground", xml.JX("background"));
+				box.SetAttribute("mathbackground", xml.JX("background"));
 			}
 			if (xml.JX("editorSelected").Length > 0)
 			{
-				box.Cv("editorSelected", xml.JX("editorSelected"));
+				box.SetAttribute("editorSelected", xml.JX("editorSelected"));
 			}
 			if (xml.JX("toSelect").Length > 0)
 			{
-				box.Cv("toSelect", xml.JX("toSelect"));
+				box.SetAttribute("toSelect", xml.JX("toSelect"));
 			}
 		}
 
@@ -870,25 +870,25 @@ namespace quaberia
 			//"fontfamily"
 			if (xml.JX("fontfamily").Length > 0)
 			{
-				box.Cv("mathvariant", xml.JX("fontfamily"));
+				box.SetAttribute("mathvariant", xml.JX("fontfamily"));
 			}
 
 			//"fontweight"
 			if (xml.JX("fontweight").Length > 0)
 			{
-				box.Cv("fontweight", xml.JX("fontweight"));
+				box.SetAttribute("fontweight", xml.JX("fontweight"));
 			}
 
 			//"fontstyle"
 			if (xml.JX("fontstyle").Length > 0)
 			{
-				box.Cv("fontstyle", xml.JX("fontstyle"));
+				box.SetAttribute("fontstyle", xml.JX("fontstyle"));
 			}
 
 			//"fontsize"
 			if (xml.JX("fontsize").Length > 0)
 			{
-				box.Cv("mathsize", xml.JX("fontsize"));
+				box.SetAttribute("mathsize", xml.JX("fontsize"));
 			}
 		}
 
@@ -910,7 +910,7 @@ namespace quaberia
 
 			string[] parts = sl.Split(new char[]{ ';'});
 
-			box.Cv("style", s);
+			box.SetAttribute("style", s);
 			for (int i = 0; i < parts.Length; i++)
 			{
 				string part = parts[i];
@@ -922,7 +922,7 @@ namespace quaberia
 						family = System.StringEx.JavaSubstring(family, System.StringEx.JavaIndexOf(family, ":") + 1, family.Length);
 						family = WJ.eL(family);
 
-						box.Cv("mathvariant", family);
+						box.SetAttribute("mathvariant", family);
 					}
 					break;
 				}
@@ -944,23 +944,23 @@ namespace quaberia
 
 					if (name.Equals("font-size"))
 					{
-						box.Cv("mathsize", value);
+						box.SetAttribute("mathsize", value);
 					}
 					else if (name.Equals("font-weight"))
 					{
-						box.Cv("fontweight", value);
+						box.SetAttribute("fontweight", value);
 					}
 					else if (name.Equals("font-style"))
 					{
-						box.Cv("fontstyle", value);
+						box.SetAttribute("fontstyle", value);
 					}
 					else if (name.Equals("color"))
 					{
-						box.Cv("mathcolor", value);
+						box.SetAttribute("mathcolor", value);
 					}
 					else if (name.Equals("background"))
 					{
-						box.Cv("mathbackground", value);
+						box.SetAttribute("mathbackground", value);
 					}
 					else if (name.Equals("border"))
 					{
@@ -1098,17 +1098,17 @@ namespace quaberia
 		{
 			if (xml.JX("mathvariant").Length > 0)
 			{
-				box.Cv("mathvariant", xml.JX("mathvariant"));
+				box.SetAttribute("mathvariant", xml.JX("mathvariant"));
 			}
 			//"mathsize"
 			if (xml.JX("mathsize").Length > 0)
 			{
-				box.Cv("mathsize", xml.JX("mathsize"));
+				box.SetAttribute("mathsize", xml.JX("mathsize"));
 			}
 			//"dir"
 			if (xml.JX("dir").Length > 0)
 			{
-				box.Cv("dir", xml.JX("dir"));
+				box.SetAttribute("dir", xml.JX("dir"));
 			}
 		}
 
@@ -1170,7 +1170,7 @@ namespace quaberia
 				IMathMLNode ret = Translate(xml.mZ()[i], parent);
 				if (ret != null)
 				{
-					parent.sv(ret);
+					parent.AddChild(ret);
 				}
 			}
 		}
@@ -1769,7 +1769,7 @@ namespace quaberia
 		{
 
 			ErrorElement error = new ErrorElement(parent);
-			error.Cv("mathcolor", config.mI());
+			error.SetAttribute("mathcolor", config.mI());
 			applyRowAttributes(xml, error);
 			return error;
 		}
@@ -2890,8 +2890,8 @@ namespace quaberia
 			TextNode text = new TextNode(parent);
 			text.cD(content);
 			inheritStyle(text, parent);
-			ret.sv(text);
-			ret.hv(parent.Tw());
+			ret.AddChild(text);
+			ret.ApplyContext(parent.Tw());
 			return ret;
 		}
 
@@ -2902,8 +2902,8 @@ namespace quaberia
 			TextNode text = new TextNode(parent);
 			text.cD(content);
 			inheritStyle(text, parent);
-			ret.sv(text);
-			ret.hv(parent.Tw());
+			ret.AddChild(text);
+			ret.ApplyContext(parent.Tw());
 			return ret;
 		}
 
@@ -2923,7 +2923,7 @@ namespace quaberia
 			TextNode text = new TextNode(parent);
 			text.cD(content);
 			inheritStyle(text, parent);
-			text.hv(parent.Tw());
+			text.ApplyContext(parent.Tw());
 
 			return text;
 		}

@@ -62,7 +62,7 @@ namespace quaberia
 		/// </summary>
 		private string ConvertNode(MathMLElement node, TJ indent, QJ settings)
 		{
-			if (node.Zw() || node.Dv("ignoreNode") != null)
+			if (node.IsGenerated() || node.GetAttribute("ignoreNode") != null)
 			{
 				return "";
 			}
@@ -518,7 +518,7 @@ namespace quaberia
 					keyVal += "accentunder=\"" + uval2 + "\" ";
 				}
 			}
-			else if (munderover.mD() && !munderover.Qx().Xw())
+			else if (munderover.mD() && !munderover.GetUnderscript().IsAccent())
 			{
 				keyVal += "accentunder=\"" + Convert.ToString(munderover.mD()).ToLowerInvariant() + "\" ";
 			}
@@ -528,15 +528,15 @@ namespace quaberia
 			string oval2;
 			if (oval != null)
 			{
-				oval2 = Convert.ToString(munderover.Xw()).ToLowerInvariant();
+				oval2 = Convert.ToString(munderover.IsAccent()).ToLowerInvariant();
 				if (!oval.Equals(oval2))
 				{
 					keyVal += "accent=\"" + oval2 + "\" ";
 				}
 			}
-			else if (munderover.Xw() && !munderover.Uy().Xw())
+			else if (munderover.IsAccent() && !munderover.GetOverscript().IsAccent())
 			{
-				keyVal += "accent=\"" + Convert.ToString(munderover.Xw()).ToLowerInvariant() + "\" ";
+				keyVal += "accent=\"" + Convert.ToString(munderover.IsAccent()).ToLowerInvariant() + "\" ";
 			}
 
 			keyVal = AppendIfNotDefault(keyVal, "align", munderover.ox(), munderover.Rw().ox());
@@ -544,9 +544,9 @@ namespace quaberia
 			keyVal = AppendIfNotDefault(keyVal, "overspace", munderover.Vy(), settings.Vy());
 
 			sb.append(WJ.rL(indent) + "<munderover" + CloseStartTag(keyVal, indent));
-			sb.append(ConvertNode(munderover.Bx(), indent.pK(1), settings));
-			sb.append(ConvertNode(munderover.Qx(), indent.pK(1), settings));
-			sb.append(ConvertNode(munderover.Uy(), indent.pK(1), settings));
+			sb.append(ConvertNode(munderover.GetBase(), indent.pK(1), settings));
+			sb.append(ConvertNode(munderover.GetUnderscript(), indent.pK(1), settings));
+			sb.append(ConvertNode(munderover.GetOverscript(), indent.pK(1), settings));
 			sb.append(WJ.rL(indent) + "</munderover" + WJ.sL(">", indent));
 			return sb.ex();
 		}
@@ -560,23 +560,23 @@ namespace quaberia
 			string oval = mover.Rw().Hy();
 			if (oval != null)
 			{
-				string oval2 = Convert.ToString(mover.Xw()).ToLowerInvariant();
+				string oval2 = Convert.ToString(mover.IsAccent()).ToLowerInvariant();
 				if (!oval.Equals(oval2))
 				{
 					keyVal += "accent=\"" + oval2 + "\" ";
 				}
 			}
-			else if (mover.Xw() && !mover.Uy().Xw())
+			else if (mover.IsAccent() && !mover.GetOverscript().IsAccent())
 			{
-				keyVal += "accent=\"" + Convert.ToString(mover.Xw()).ToLowerInvariant() + "\" ";
+				keyVal += "accent=\"" + Convert.ToString(mover.IsAccent()).ToLowerInvariant() + "\" ";
 			}
 
 			keyVal = AppendIfNotDefault(keyVal, "align", mover.ox(), mover.Rw().ox());
 			keyVal = AppendIfNotDefault(keyVal, "overspace", mover.Vy(), settings.Vy());
 
 			sb.append(WJ.rL(indent) + "<mover" + CloseStartTag(keyVal, indent));
-			sb.append(ConvertNode(mover.Bx(), indent.pK(1), settings));
-			sb.append(ConvertNode(mover.Uy(), indent.pK(1), settings));
+			sb.append(ConvertNode(mover.GetBase(), indent.pK(1), settings));
+			sb.append(ConvertNode(mover.GetOverscript(), indent.pK(1), settings));
 			sb.append(WJ.rL(indent) + "</mover" + WJ.sL(">", indent));
 			return sb.ex();
 		}
@@ -596,7 +596,7 @@ namespace quaberia
 					keyVal += "accentunder=\"" + uval2 + "\" ";
 				}
 			}
-			else if (munder.mD() && !munder.Qx().Xw())
+			else if (munder.mD() && !munder.GetUnderscript().IsAccent())
 			{
 				keyVal += "accentunder=\"" + Convert.ToString(munder.mD()).ToLowerInvariant() + "\" ";
 			}
@@ -605,8 +605,8 @@ namespace quaberia
 			keyVal = AppendIfNotDefault(keyVal, "underspace", munder.nD(), settings.nD());
 
 			sb.append(WJ.rL(indent) + "<munder" + CloseStartTag(keyVal, indent));
-			sb.append(ConvertNode(munder.Bx(), indent.pK(1), settings));
-			sb.append(ConvertNode(munder.Qx(), indent.pK(1), settings));
+			sb.append(ConvertNode(munder.GetBase(), indent.pK(1), settings));
+			sb.append(ConvertNode(munder.GetUnderscript(), indent.pK(1), settings));
 			sb.append(WJ.rL(indent) + "</munder" + WJ.sL(">", indent));
 			return sb.ex();
 		}
@@ -620,9 +620,9 @@ namespace quaberia
 			keyVal = AppendIfNotDefault(keyVal, "subscriptshift", msubsup.Ex(), msubsup.Rw().Ex());
 
 			sb.append(WJ.rL(indent) + "<msubsup" + CloseStartTag(keyVal, indent));
-			sb.append(ConvertNode(msubsup.Bx(), indent.pK(1), settings));
-			sb.append(ConvertNode(msubsup.Qx(), indent.pK(1), settings));
-			sb.append(ConvertNode(msubsup.Uy(), indent.pK(1), settings));
+			sb.append(ConvertNode(msubsup.GetBase(), indent.pK(1), settings));
+			sb.append(ConvertNode(msubsup.GetSubscript(), indent.pK(1), settings));
+			sb.append(ConvertNode(msubsup.GetSuperscript(), indent.pK(1), settings));
 			sb.append(WJ.rL(indent) + "</msubsup" + WJ.sL(">", indent));
 			return sb.ex();
 		}
@@ -635,8 +635,8 @@ namespace quaberia
 			keyVal = AppendIfNotDefault(keyVal, "superscriptshift", msup.jB(), msup.Rw().jB());
 
 			sb.append(WJ.rL(indent) + "<msup" + CloseStartTag(keyVal, indent));
-			sb.append(ConvertNode(msup.Bx(), indent.pK(1), settings));
-			sb.append(ConvertNode(msup.Uy(), indent.pK(1), settings));
+			sb.append(ConvertNode(msup.GetBase(), indent.pK(1), settings));
+			sb.append(ConvertNode(msup.GetSuperscript(), indent.pK(1), settings));
 			sb.append(WJ.rL(indent) + "</msup" + WJ.sL(">", indent));
 			return sb.ex();
 		}
@@ -649,8 +649,8 @@ namespace quaberia
 			keyVal = AppendIfNotDefault(keyVal, "subscriptshift", msub.Ex(), msub.Rw().Ex());
 
 			sb.append(WJ.rL(indent) + "<msub" + CloseStartTag(keyVal, indent));
-			sb.append(ConvertNode(msub.Bx(), indent.pK(1), settings));
-			sb.append(ConvertNode(msub.Qx(), indent.pK(1), settings));
+			sb.append(ConvertNode(msub.GetBase(), indent.pK(1), settings));
+			sb.append(ConvertNode(msub.GetSubscript(), indent.pK(1), settings));
 			sb.append(WJ.rL(indent) + "</msub" + WJ.sL(">", indent));
 			return sb.ex();
 		}
@@ -774,8 +774,8 @@ namespace quaberia
 			keyVal = AppendIfNotDefault(keyVal, "thickness", mroot.gz(), settings.hC());
 
 			sb.append(WJ.rL(indent) + "<mroot" + CloseStartTag(keyVal, indent));
-			sb.append(ConvertNode(mroot.Bx(), indent.pK(1), settings));
-			sb.append(ConvertNode(mroot.bz(), indent.pK(1), settings));
+			sb.append(ConvertNode(mroot.GetBase(), indent.pK(1), settings));
+			sb.append(ConvertNode(mroot.GetIndex(), indent.pK(1), settings));
 			sb.append(WJ.rL(indent) + "</mroot" + WJ.sL(">", indent));
 			return sb.ex();
 		}
@@ -833,8 +833,8 @@ namespace quaberia
 			keyVal = AppendIfNotDefault(keyVal, "denomalign", mfrac.Xv(), mfrac.Rw().Xv());
 
 			sb.append(WJ.rL(indent) + "<mfrac" + CloseStartTag(keyVal, indent));
-			sb.append(ConvertNode(mfrac.Tv(), indent.pK(1), settings));
-			sb.append(ConvertNode(mfrac.Uv(), indent.pK(1), settings));
+			sb.append(ConvertNode(mfrac.GetNumerator(), indent.pK(1), settings));
+			sb.append(ConvertNode(mfrac.GetDenominator(), indent.pK(1), settings));
 			sb.append(WJ.rL(indent) + "</mfrac" + WJ.sL(">", indent));
 			return sb.ex();
 		}
@@ -1039,17 +1039,17 @@ namespace quaberia
 			if (mi.pw() && mi.Tw().zJ())
 			{
 				mi.Tw().pJ(false);
-				string mathvariant = mi.Dv("mathvariant");
+				string mathvariant = mi.GetAttribute("mathvariant");
 				if (mathvariant != null && "italic".Equals(mathvariant))
 				{
 					// The attribute is changed on the node itself, not on a copy, so the tree
 					// keeps this change after conversion.
-					mi.Bv("mathvariant");
+					mi.RemoveAttribute("mathvariant");
 				}
 				else if (mathvariant != null)
 				{
 					mathvariant = RJ.dK(mathvariant, false);
-					mi.Cv("mathvariant", mathvariant);
+					mi.SetAttribute("mathvariant", mathvariant);
 				}
 				keyVal = GetCommonAttributes(mi, settings);
 				// The flag is always restored to true and not to its earlier value. That is sound
@@ -1144,30 +1144,30 @@ namespace quaberia
 		private string GetCommonAttributes(MathMLElement node, QJ settings)
 		{
 			string keyVal = GetFontAttributes(node, settings);
-			if (node.Dv("id") != null)
+			if (node.GetAttribute("id") != null)
 			{
-				keyVal += "id=\"" + node.Dv("id") + "\" ";
+				keyVal += "id=\"" + node.GetAttribute("id") + "\" ";
 			}
-			keyVal = AppendAttribute(keyVal, "xref", node.Fv());
-			keyVal = AppendAttribute(keyVal, "href", node.Hv());
+			keyVal = AppendAttribute(keyVal, "xref", node.GetXref());
+			keyVal = AppendAttribute(keyVal, "href", node.GetHref());
 			// When the style string already sets color, mathcolor is left out so the two cannot
 			// give the element conflicting colors. Background works the same way with
 			// mathbackground.
 			if (!HasStyleProperty(node, "color"))
 			{
-				keyVal = AppendAttribute(keyVal, "mathcolor", node.Dv("mathcolor"));
+				keyVal = AppendAttribute(keyVal, "mathcolor", node.GetAttribute("mathcolor"));
 			}
 			if (!HasStyleProperty(node, "background"))
 			{
-				keyVal = AppendAttribute(keyVal, "mathbackground", node.Dv("mathbackground"));
+				keyVal = AppendAttribute(keyVal, "mathbackground", node.GetAttribute("mathbackground"));
 			}
-			if (node.Dv("editorSelected") != null)
+			if (node.GetAttribute("editorSelected") != null)
 			{
-				keyVal = AppendAttribute(keyVal, "editorSelected", node.Dv("editorSelected"));
+				keyVal = AppendAttribute(keyVal, "editorSelected", node.GetAttribute("editorSelected"));
 			}
-			if (node.Dv("toSelect") != null)
+			if (node.GetAttribute("toSelect") != null)
 			{
-				keyVal = AppendAttribute(keyVal, "toSelect", node.Dv("toSelect"));
+				keyVal = AppendAttribute(keyVal, "toSelect", node.GetAttribute("toSelect"));
 			}
 			return keyVal;
 		}
@@ -1179,7 +1179,7 @@ namespace quaberia
 		/// </summary>
 		private bool HasStyleProperty(MathMLElement node, string att)
 		{
-			string value = node.Dv("style");
+			string value = node.GetAttribute("style");
 			if (value == null || value.Length == 0)
 			{
 				return false;
@@ -1198,11 +1198,11 @@ namespace quaberia
 		private string GetFontAttributes(MathMLElement node, QJ settings)
 		{
 			string keyVal = qq(node, settings);
-			keyVal = AppendAttribute(keyVal, "mathvariant", node.Dv("mathvariant"));
-			keyVal = AppendAttribute(keyVal, "fontweight", node.Dv("fontweight"));
-			keyVal = AppendAttribute(keyVal, "fontstyle", node.Dv("fontstyle"));
-			keyVal = AppendAttribute(keyVal, "mathsize", node.Dv("mathsize"));
-			keyVal = AppendAttribute(keyVal, "dir", node.Dv("dir"));
+			keyVal = AppendAttribute(keyVal, "mathvariant", node.GetAttribute("mathvariant"));
+			keyVal = AppendAttribute(keyVal, "fontweight", node.GetAttribute("fontweight"));
+			keyVal = AppendAttribute(keyVal, "fontstyle", node.GetAttribute("fontstyle"));
+			keyVal = AppendAttribute(keyVal, "mathsize", node.GetAttribute("mathsize"));
+			keyVal = AppendAttribute(keyVal, "dir", node.GetAttribute("dir"));
 			return keyVal;
 		}
 
@@ -1213,7 +1213,7 @@ namespace quaberia
 		public static string qq(MathMLElement node, QJ settings)
 		{
 			string keyVal = " ";
-			string value = node.Dv("style");
+			string value = node.GetAttribute("style");
 			if (value != null && value.Length > 0)
 			{
 				keyVal += "style=\"" + value + "\" ";
@@ -1273,9 +1273,9 @@ namespace quaberia
 		{
 			YA la = node.Rw();
 			YA ra = new YA();
-			if (node.xv() != null)
+			if (node.GetParent() != null)
 			{
-				MathMLElement parent = node.xv();
+				MathMLElement parent = node.GetParent();
 				ra = parent.Rw();
 			}
 			string att = "";

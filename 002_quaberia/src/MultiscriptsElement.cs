@@ -21,7 +21,7 @@ public MultiscriptsElement(IMathMLNode node) : base(node){
 }
 
 
-public override void hv(RJ context){
+public override void ApplyContext(RJ context){
   XP children=us();
   if(children==null || children.Eba()==0)return;
   baseElement =( MathMLElement)children.get(0);
@@ -48,9 +48,9 @@ public override void hv(RJ context){
   // Every child after the base, including the KA marker, gets Pw(1).
   for(int scriptIndex=1;scriptIndex<children.Eba();scriptIndex++){
       MathMLElement script=( MathMLElement)children.get(scriptIndex);
-      script.Pw(1);
+      script.SetScriptLevelShift(1);
   }
-  base.hv(context);
+  base.ApplyContext(context);
 }
 
 

@@ -64,9 +64,9 @@ namespace quaberia
 		/// <summary>
 		/// Only passes the call on to the base.
 		/// </summary>
-		public override void hv(RJ dZ)
+		public override void ApplyContext(RJ dZ)
 		{
-			base.hv(dZ);
+			base.ApplyContext(dZ);
 		}
 
 		/// <summary>

@@ -44,10 +44,10 @@ namespace quaberia
 		/// The entry must exist before the base pass and before Cy, since the defaults are read
 		/// from it.
 		/// </summary>
-		public override void hv(RJ context)
+		public override void ApplyContext(RJ context)
 		{
 			ensureEntry();
-			base.hv(context);
+			base.ApplyContext(context);
 			if (Cy()) {
 				// A large operator resolves largeSize against the current size. That size goes on
 				// this node and on each direct child, not on deeper ones.
@@ -286,7 +286,7 @@ namespace quaberia
 			return movableLimits;
 		}
 
-		public override bool Yw()
+		public override bool HasMovableLimits()
 		{
 			if (movableLimits != null) {
 				return FN.SR(movableLimits, false);
@@ -300,7 +300,7 @@ namespace quaberia
 			movableLimits = value;
 		}
 
-		public override bool Xw()
+		public override bool IsAccent()
 		{
 			if (accent != null) {
 				return FN.SR(accent, false);
@@ -415,7 +415,7 @@ namespace quaberia
 		/// </summary>
 		public OperatorElement Ry()
 		{
-			OperatorElement copy = new OperatorElement(xv());
+			OperatorElement copy = new OperatorElement(GetParent());
 			copy.largeSize = largeSize;
 			copy.form = form;
 			copy.fence = fence;

@@ -15,18 +15,18 @@ namespace quaberia
 
 		public OverElement(IMathMLNode source) : base(source)
 		{
-			Kv(true);
+			SetPositionalChildren(true);
 		}
 
-		public override void hv(RJ context)
+		public override void ApplyContext(RJ context)
 		{
 		loadChildren();
 		// Unless Xw() is true, the exponent gets Pw(1) before the base pass.
-		if (!Xw())
+		if (!IsAccent())
 		{
-			exp.Pw(1);
+			exp.SetScriptLevelShift(1);
 		}
-		base.hv(context);
+		base.ApplyContext(context);
 		}
 
 		private void loadChildren()
@@ -42,17 +42,17 @@ namespace quaberia
 		exp = (MathMLElement) us().@get(1);
 		}
 
-		public virtual MathMLElement Bx()
+		public virtual MathMLElement GetBase()
 		{
 		return baseElement;
 		}
 
-		public virtual MathMLElement Uy()
+		public virtual MathMLElement GetOverscript()
 		{
 		return exp;
 		}
 
-		public override bool Xw()
+		public override bool IsAccent()
 		{
 		loadChildren();
 		// A set styleFlag overrides the exponent's own Xw().
@@ -60,7 +60,7 @@ namespace quaberia
 		{
 			return FN.SR(styleFlag, false);
 		}
-		return exp.Xw();
+		return exp.IsAccent();
 		}
 
 		public virtual void Iy(string value)

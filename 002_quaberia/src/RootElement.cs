@@ -17,18 +17,18 @@ namespace quaberia
         /// Needs at least two children. Pw(2) is set on the second before base.hv runs, so the base
         /// step already sees it.
         /// </summary>
-        public override void hv(RJ context)
+        public override void ApplyContext(RJ context)
         {
             first = (MathMLElement)us().get(0);
             second = (MathMLElement)us().get(1);
-            second.Pw(2);
-            base.hv(context);
+            second.SetScriptLevelShift(2);
+            base.ApplyContext(context);
         }
-        public virtual MathMLElement Bx()
+        public virtual MathMLElement GetBase()
         {
             return first;
         }
-        public virtual MathMLElement bz()
+        public virtual MathMLElement GetIndex()
         {
             return second;
         }

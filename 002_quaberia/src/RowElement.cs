@@ -38,11 +38,11 @@ namespace quaberia
 		/// <summary>
 		/// Adds a child to the last line; a line itself is added as it is.
 		/// </summary>
-		public override void sv(IMathMLNode child)
+		public override void AddChild(IMathMLNode child)
 		{
 			if (child is LineElement)
 			{
-				base.sv(child);
+				base.AddChild(child);
 				return;
 			}
 			LineElement line = null;
@@ -60,21 +60,21 @@ namespace quaberia
 			if (line == null)
 			{
 				line = jz(null);
-				base.sv(line);
+				base.AddChild(line);
 			}
 			else if (breakPending && lineHasContent)
 			{
 				line = jz(pendingBreaker);
-				base.sv(line);
+				base.AddChild(line);
 			}
 			else if (breaker != null && lineHasContent && !"after".Equals(breaker.Jw()))
 			{
 				line = jz(breaker);
-				base.sv(line);
+				base.AddChild(line);
 			}
 			breakPending = false;
 			pendingBreaker = null;
-			line.sv(child);
+			line.AddChild(child);
 			if (breaker != null && "after".Equals(breaker.Jw()))
 			{
 				breakPending = true;
@@ -102,7 +102,7 @@ namespace quaberia
 		/// The first line takes indentalignfirst/indentshiftfirst and the last line
 		/// indentalignlast/indentshiftlast where its own values are not set.
 		/// </summary>
-		public override void hv(RJ dZ)
+		public override void ApplyContext(RJ dZ)
 		{
 			XP lines = us();
 			if (lines != null && lines.Eba() > 0)
@@ -129,7 +129,7 @@ namespace quaberia
 					}
 				}
 			}
-			base.hv(dZ);
+			base.ApplyContext(dZ);
 		}
 
 		public virtual string kz()

@@ -15,12 +15,12 @@ namespace quaberia
 			if (DX is SubSuperscriptElement)
 			{
 				SubSuperscriptElement node = (SubSuperscriptElement) DX;
-				string sub = ToBlock(node.Bx(), v9);
-				string sup = ToBlock(node.Uy(), v9);
-				string cpt = ToBlock(node.Qx(), v9);
+				string sub = ToBlock(node.GetBase(), v9);
+				string sup = ToBlock(node.GetSuperscript(), v9);
+				string cpt = ToBlock(node.GetSubscript(), v9);
 
 				// \nolimits is written only when Z.cx is false and Z.bx is true for the base.
-				if (! MathMLElement.cx(node.Bx()) && MathMLElement.bx(node.Bx()))
+				if (! MathMLElement.IsTextStyleLargeOperator(node.GetBase()) && MathMLElement.IsLargeOperator(node.GetBase()))
 				{
 					return " " + sub + "\\nolimits_" + cpt + "^" + sup + " ";
 				}
@@ -32,10 +32,10 @@ namespace quaberia
 			else if (DX is SuperscriptElement)
 			{
 				SuperscriptElement node = (SuperscriptElement) DX;
-				string sub = ToBlock(node.Bx(), v9);
-				string sup = ToBlock(node.Uy(), v9);
+				string sub = ToBlock(node.GetBase(), v9);
+				string sup = ToBlock(node.GetSuperscript(), v9);
 
-				if (! MathMLElement.cx(node.Bx()) && MathMLElement.bx(node.Bx()))
+				if (! MathMLElement.IsTextStyleLargeOperator(node.GetBase()) && MathMLElement.IsLargeOperator(node.GetBase()))
 				{
 					return " " + sub + "\\nolimits^" + sup + " ";
 				}
@@ -47,10 +47,10 @@ namespace quaberia
 			else if (DX is SubscriptElement)
 			{
 				SubscriptElement node = (SubscriptElement) DX;
-				string sub = ToBlock(node.Bx(), v9);
-				string cpt = ToBlock(node.Qx(), v9);
+				string sub = ToBlock(node.GetBase(), v9);
+				string cpt = ToBlock(node.GetSubscript(), v9);
 
-				if (! MathMLElement.cx(node.Bx()) && MathMLElement.bx(node.Bx()))
+				if (! MathMLElement.IsTextStyleLargeOperator(node.GetBase()) && MathMLElement.IsLargeOperator(node.GetBase()))
 				{
 					return " " + sub + "\\nolimits_" + cpt + " ";
 				}
@@ -62,16 +62,16 @@ namespace quaberia
 			else if (DX is UnderElement)
 			{
 				UnderElement node = (UnderElement) DX;
-				string sub = ToBlock(node.Bx(), v9);
-				string cpt = ToBlock(node.Qx(), v9);
+				string sub = ToBlock(node.GetBase(), v9);
+				string cpt = ToBlock(node.GetUnderscript(), v9);
 
 				// Z.cx on the base is tested first, so such a base keeps \limits even under a
 				// brace character.
-				if (MathMLElement.cx(node.Bx()))
+				if (MathMLElement.IsTextStyleLargeOperator(node.GetBase()))
 				{
 					return " " + sub + "\\limits_" + cpt + " ";
 				}
-				else if (MathMLElement.Ku(node.Qx(), "︸"))
+				else if (MathMLElement.HoldsText(node.GetUnderscript(), "︸"))
 				{
 					return " \\underbrace" + LatexDispatcher.yR(sub) + " ";
 				}
@@ -83,8 +83,8 @@ namespace quaberia
 			else if (DX is OverElement)
 			{
 				OverElement node = (OverElement) DX;
-				string sub = ToBlock(node.Bx(), v9);
-				string sup = ToBlock(node.Uy(), v9);
+				string sub = ToBlock(node.GetBase(), v9);
+				string sup = ToBlock(node.GetOverscript(), v9);
 
 				// This compares the converted over-script text and runs before the \limits test,
 				// so a macron always becomes \bar.
@@ -92,15 +92,15 @@ namespace quaberia
 				{
 					return " \\bar{" + sub + "}";
 				}
-				else if (MathMLElement.cx(node.Bx()))
+				else if (MathMLElement.IsTextStyleLargeOperator(node.GetBase()))
 				{
 					return " " + sub + "\\limits^" + sup + " ";
 				}
-				else if (MathMLElement.Ku(node.Uy(), "︷"))
+				else if (MathMLElement.HoldsText(node.GetOverscript(), "︷"))
 				{
 					return " \\overbrace" + LatexDispatcher.yR(sub) + " ";
 				}
-				else if (MathMLElement.dx(node.Uy(), 8407) || MathMLElement.dx(node.Uy(), 8594))
+				else if (MathMLElement.HoldsChar(node.GetOverscript(), 8407) || MathMLElement.HoldsChar(node.GetOverscript(), 8594))
 				{
 					// The over-script is dropped, and only the base goes inside \vec.
 					return " \\vec" + LatexDispatcher.yR(sub) + " ";
@@ -113,11 +113,11 @@ namespace quaberia
 			else if (DX is UnderOverElement)
 			{
 				UnderOverElement node = (UnderOverElement) DX;
-				string sub = ToBlock(node.Bx(), v9);
-				string sup = ToBlock(node.Uy(), v9);
-				string cpt = ToBlock(node.Qx(), v9);
+				string sub = ToBlock(node.GetBase(), v9);
+				string sup = ToBlock(node.GetOverscript(), v9);
+				string cpt = ToBlock(node.GetUnderscript(), v9);
 
-				if (MathMLElement.cx(node.Bx()))
+				if (MathMLElement.IsTextStyleLargeOperator(node.GetBase()))
 				{
 					return " " + sub + "\\limits_" + cpt + "^" + sup + " ";
 				}

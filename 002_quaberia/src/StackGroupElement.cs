@@ -36,11 +36,11 @@ namespace quaberia
 		/// A child is added through createTable, so content that is not a row is wrapped in an
 		/// msrow; a row is added as it is.
 		/// </summary>
-		public override void sv(IMathMLNode child)
+		public override void AddChild(IMathMLNode child)
 		{
 			if ((child is StackRowElement) || (child is StackGroupElement) || (child is StackLineElement))
 			{
-				base.sv(child);
+				base.AddChild(child);
 			}
 			else
 			{

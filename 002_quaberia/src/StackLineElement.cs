@@ -20,9 +20,9 @@ namespace quaberia {
 		public StackLineElement(IMathMLNode yZ) : base(yZ) {
 		}
 
-		public override void hv( RJ dZ ) {
+		public override void ApplyContext( RJ dZ ) {
 
-			base.hv(dZ);
+			base.ApplyContext(dZ);
 		}
 
 		public virtual int dv() {

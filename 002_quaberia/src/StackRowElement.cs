@@ -24,7 +24,7 @@ namespace quaberia
 		/// Adds a child element. Text elements are split into one element
 		/// per character.
 		/// </summary>
-		public override void sv(IMathMLNode rZ)
+		public override void AddChild(IMathMLNode rZ)
 		{
 			// Each character becomes its own element so alignIndex can point at a single
 			// character.
@@ -37,15 +37,15 @@ namespace quaberia
 			  {
 				char character = text[index];
 				string letter = Convert.ToString(character);
-				NumberElement letterElement = new NumberElement(textElement.xv());
+				NumberElement letterElement = new NumberElement(textElement.GetParent());
 				letterElement.Sw(Rw());
 				textElement.Jv(letterElement);
 				TextNode letterText = new TextNode(letterElement);
 				letterText.Sw(Rw());
 				letterText.cD(letter);
-				letterElement.sv(letterText);
+				letterElement.AddChild(letterText);
 				hasSplitText = true;
-				base.sv(letterElement);
+				base.AddChild(letterElement);
 				// A later match overwrites an earlier one, so the last occurrence of the alignment
 				// character wins.
 				if (letter.Equals(alignChar))
@@ -62,7 +62,7 @@ namespace quaberia
 				{
 					alignIndex = us().Eba();
 				}
-				base.sv(rZ);
+				base.AddChild(rZ);
 				if (rZ is OperatorElement)
 				{
 					OperatorElement child = (OperatorElement)rZ;
@@ -73,9 +73,9 @@ namespace quaberia
 			}
 		}
 
-		public override void hv(RJ dZ)
+		public override void ApplyContext(RJ dZ)
 		{
-			base.hv(dZ);
+			base.ApplyContext(dZ);
 			XP children = us();
 			if (children == null)
 			{

@@ -11,7 +11,7 @@ namespace quaberia
 		public StringLiteralElement(IMathMLNode source) : base(source)
 		{
 		}
-		public override void hv(RJ settings)
+		public override void ApplyContext(RJ settings)
 		{
 			if (open == null)
 			{
@@ -29,14 +29,14 @@ namespace quaberia
 				TextNode fence = MathMLTranslator.mr(this, open);
 				// The open fence goes in at index 0 and the close fence at the end, both before
 				// base.hv runs.
-				tv(fence, 0);
+				InsertChild(fence, 0);
 			}
 			if (close.Length > 0)
 			{
 				TextNode fence = MathMLTranslator.mr(this, close);
-				sv(fence);
+				AddChild(fence);
 			}
-			base.hv(settings);
+			base.ApplyContext(settings);
 		}
 		public virtual string qz()
 		{

@@ -10,7 +10,7 @@ namespace quaberia
         /// A leading '+' or '-' makes the value an offset passed to Pw, negated for '-'; any other
         /// value is set directly through Tz.
         /// </summary>
-        public override void hv(RJ context)
+        public override void ApplyContext(RJ context)
         {
             if (Rw().Sz() != null) {
                 string value = Rw().Sz();
@@ -21,12 +21,12 @@ namespace quaberia
                         // that does not parse falls back to 0.
                         value = value.Substring(1, value.Length - 1);
                         int offset = FN.QR(value, 0);
-                        Pw(offset);
+                        SetScriptLevelShift(offset);
                     } else {
                         if (value.IndexOf("-") == 0) {
                             value = value.Substring(1, value.Length - 1);
                             int offset = FN.QR(value, 0);
-                            Pw(-offset);
+                            SetScriptLevelShift(-offset);
                         } else {
                             Tw().Tz(FN.QR(value, 0));
                         }
@@ -36,10 +36,10 @@ namespace quaberia
             if (Rw().Uz() != null) {
                 // The second value is read as a boolean that defaults to true when it does not
                 // parse.
-                Qw(FN.SR(Rw().Uz(), true));
+                SetDisplayStyle(FN.SR(Rw().Uz(), true));
             }
             // The base pass runs after the offsets are set, so it sees them.
-            base.hv(context);
+            base.ApplyContext(context);
         }
     }
 }

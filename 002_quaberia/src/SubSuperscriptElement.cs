@@ -25,30 +25,30 @@ namespace quaberia
 		/// the subscript always, and to the superscript only when Xw() is false, before the base
 		/// layout runs.
 		/// </summary>
-		public override void hv(RJ context)
+		public override void ApplyContext(RJ context)
 		{
 			baseNode = (MathMLElement)us().@get(0);
 			subscript = (MathMLElement)us().@get(1);
 			superscript = (MathMLElement)us().@get(2);
-			subscript.Pw(1);
-			if (!superscript.Xw())
+			subscript.SetScriptLevelShift(1);
+			if (!superscript.IsAccent())
 			{
-				superscript.Pw(1);
+				superscript.SetScriptLevelShift(1);
 			}
-			base.hv(context);
+			base.ApplyContext(context);
 		}
 
-		public virtual MathMLElement Bx()
+		public virtual MathMLElement GetBase()
 		{
 			return baseNode;
 		}
 
-		public virtual MathMLElement Qx()
+		public virtual MathMLElement GetSubscript()
 		{
 			return subscript;
 		}
 
-		public virtual MathMLElement Uy()
+		public virtual MathMLElement GetSuperscript()
 		{
 			return superscript;
 		}

@@ -15,23 +15,23 @@ namespace quaberia
 		{
 		}
 
-		public override void hv(RJ context)
+		public override void ApplyContext(RJ context)
 		{
 		// At least two children are needed: base first, subscript second; they are re-read on
 		// every hv.
 		baseElement = (MathMLElement) us().@get(0);
 		sub = (MathMLElement) us().@get(1);
 		// The subscript gets Pw(1) before base processing.
-		sub.Pw(1);
-		base.hv(context);
+		sub.SetScriptLevelShift(1);
+		base.ApplyContext(context);
 		}
 
-		public virtual MathMLElement Bx()
+		public virtual MathMLElement GetBase()
 		{
 		return baseElement;
 		}
 
-		public virtual MathMLElement Qx()
+		public virtual MathMLElement GetSubscript()
 		{
 		return sub;
 		}

@@ -18,24 +18,24 @@ namespace quaberia {
 		public SuperscriptElement(IMathMLNode yZ) : base(yZ) {
 		}
 
-		public override void hv( RJ dZ ) {
+		public override void ApplyContext( RJ dZ ) {
 			this.baseNode = (MathMLElement) this.us().@get(0);
 			this.exp = (MathMLElement) this.us().@get(1);
 			// An exponent not yet flagged by Xw is given value 1 through Pw before base processing
 			// runs.
-			if (!(this.exp.Xw())) {
-				this. exp.Pw(1);
+			if (!(this.exp.IsAccent())) {
+				this. exp.SetScriptLevelShift(1);
 			}
 
-			base.hv(dZ);
+			base.ApplyContext(dZ);
 
 		}
 
-		public virtual MathMLElement Bx() {
+		public virtual MathMLElement GetBase() {
 			return this.baseNode;
 		}
 
-		public virtual MathMLElement Uy() {
+		public virtual MathMLElement GetSuperscript() {
 			return this.exp;
 		}
 

@@ -28,7 +28,7 @@ namespace quaberia
 
 		}
 
-		public override void hv(RJ dZ)
+		public override void ApplyContext(RJ dZ)
 		{
 			XP v = us();
 			// An mfrac with no children gets one FA child before the base handling, so later code
@@ -38,11 +38,11 @@ namespace quaberia
 				NoneElement h = new NoneElement(this);
 				// The flag set on this FA is what marks the child as generated for an empty
 				// fraction.
-				h.ax(true);
+				h.SetGenerated(true);
 
-				sv(h);
+				AddChild(h);
 			}
-			base.hv(dZ);
+			base.ApplyContext(dZ);
 		}
 		/// <summary>
 		/// Gets a value of [mfrac align] attribute.

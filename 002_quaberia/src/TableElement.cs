@@ -64,7 +64,7 @@ namespace quaberia
 		{
 		}
 		
-		public override void hv(RJ dZ)
+		public override void ApplyContext(RJ dZ)
 		{
 			// containsRows must be set before base.hv, which may read xC() while laying out the
 			// table.
@@ -81,7 +81,7 @@ namespace quaberia
 					}
 				}
 			}
-			base.hv(dZ);
+			base.ApplyContext(dZ);
 			
 			// A frame of "none", or no frame at all, adds no border; otherwise the frame styles
 			// and widths are pushed into the border settings of Vw().

@@ -13,11 +13,11 @@ namespace quaberia
 		{
 		}
 
-		public override void hv(RJ context)
+		public override void ApplyContext(RJ context)
 		{
 			// Wrapping comes before the base pass, so layout only ever sees EB children.
 			wrapChildren();
-			base.hv(context);
+			base.ApplyContext(context);
 		}
 
 		private void wrapChildren()
@@ -32,7 +32,7 @@ namespace quaberia
 						// stays the same.
 						TableCellElement wrapper = new TableCellElement(this);
 						child.Jv(wrapper);
-						wrapper.sv(child);
+						wrapper.AddChild(child);
 						children.@remove(i);
 						children.@add(i, wrapper);
 					}

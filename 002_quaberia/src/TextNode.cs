@@ -13,9 +13,9 @@ namespace quaberia
 		{
 		}
 
-		public override void hv(RJ dZ)
+		public override void ApplyContext(RJ dZ)
 		{
-			base.hv(dZ);
+			base.ApplyContext(dZ);
 		}
 
 		public virtual string kq()

@@ -32,11 +32,11 @@ namespace quaberia
 				// or absent.
 				if (System.StringEx.JavaIndexOf(text, " ") > - 1)
 				{
-					return "\\" + textCommand(element.Dv("mathvariant")) + "{" + text + "}";
+					return "\\" + textCommand(element.GetAttribute("mathvariant")) + "{" + text + "}";
 				}
-				if (element.Dv("mathvariant") != null)
+				if (element.GetAttribute("mathvariant") != null)
 				{
-					string variant = element.Dv("mathvariant");
+					string variant = element.GetAttribute("mathvariant");
 					// Italic is the default math style, so it needs no wrapper.
 					if (!"italic".Equals(variant))
 					{

@@ -27,28 +27,28 @@ namespace quaberia
 
 		public UnderElement(IMathMLNode yZ) : base(yZ)
 		{
-			this.Kv(true);
+			this.SetPositionalChildren(true);
 		}
 
-		public override void hv(RJ dZ)
+		public override void ApplyContext(RJ dZ)
 		{
 			ResolveChildren();
 
 			// When the size is not fixed, the script gets Pw(1) before the base handling runs.
 			if (! this.mD())
 			{
-				sub.Pw(1);
+				sub.SetScriptLevelShift(1);
 			}
 
-			base.hv(dZ);
+			base.ApplyContext(dZ);
 		}
 
-		public virtual MathMLElement Bx()
+		public virtual MathMLElement GetBase()
 		{
 			return baseNode;
 		}
 
-		public virtual MathMLElement Qx()
+		public virtual MathMLElement GetUnderscript()
 		{
 			return sub;
 		}
@@ -64,7 +64,7 @@ namespace quaberia
 				return FN.SR(fixedSize, false);
 			}
 			ResolveChildren();
-			return sub.Xw();
+			return sub.IsAccent();
 		}
 
 		/// <summary>

@@ -26,7 +26,7 @@ namespace quaberia
 
 		public UnderOverElement(IMathMLNode parent) : base(parent)
 		{
-			Kv(true);
+			SetPositionalChildren(true);
 		}
 
 		/// <summary>
@@ -43,33 +43,33 @@ namespace quaberia
 			over = (MathMLElement)us().@get(2);
 		}
 
-		public override void hv(RJ dZ)
+		public override void ApplyContext(RJ dZ)
 		{
 			ResolveChildren();
 			if (!mD())
 			{
-				under.Pw(1);
+				under.SetScriptLevelShift(1);
 			}
-			if (!Xw())
+			if (!IsAccent())
 			{
-				over.Pw(1);
+				over.SetScriptLevelShift(1);
 			}
-			base.hv(dZ);
+			base.ApplyContext(dZ);
 		}
 
-		public virtual MathMLElement Bx()
+		public virtual MathMLElement GetBase()
 		{
 			ResolveChildren();
 			return baseNode;
 		}
 
-		public virtual MathMLElement Qx()
+		public virtual MathMLElement GetUnderscript()
 		{
 			ResolveChildren();
 			return under;
 		}
 
-		public virtual MathMLElement Uy()
+		public virtual MathMLElement GetOverscript()
 		{
 			ResolveChildren();
 			return over;
@@ -79,14 +79,14 @@ namespace quaberia
 		/// Whether the overscript is an accent: the accent attribute when set, else the
 		/// overscript's own answer.
 		/// </summary>
-		public override bool Xw()
+		public override bool IsAccent()
 		{
 			if (accent != null)
 			{
 				return FN.SR(accent, false);
 			}
 			ResolveChildren();
-			return over.Xw();
+			return over.IsAccent();
 		}
 
 		public virtual void Iy(string value)
@@ -105,7 +105,7 @@ namespace quaberia
 				return FN.SR(accentUnder, false);
 			}
 			ResolveChildren();
-			return under.Xw();
+			return under.IsAccent();
 		}
 
 		public virtual void dA(string value)

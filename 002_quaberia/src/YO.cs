@@ -42,7 +42,7 @@ namespace quaberia
 
 
 
-			bool b = MathMLElement.cx(sup.uv());
+			bool b = MathMLElement.IsTextStyleLargeOperator(sup.uv());
 			int vc;
 			if ("rtl".Equals(rA())) {
 				vc = 0;
@@ -128,7 +128,7 @@ namespace quaberia
 		/// </summary>
 		public static void kU(HO upper, HO sub, string shift, string display)
 		{
-			bool isSpecial = MathMLElement.cx(upper.uv());
+			bool isSpecial = MathMLElement.IsTextStyleLargeOperator(upper.uv());
 			int offset = 0;
 			if (!isSpecial)
 			{

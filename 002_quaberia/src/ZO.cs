@@ -23,7 +23,7 @@ namespace quaberia
             HO subBox = (HO)box.zT().get(1);
             HO superBox = (HO)box.zT().get(2);
             VU(baseBox);
-            bool slanted = MathMLElement.cx(baseBox.uv());
+            bool slanted = MathMLElement.IsTextStyleLargeOperator(baseBox.uv());
             baseBox.FU(0);
             superBox.FU(0);
             subBox.FU(0);
