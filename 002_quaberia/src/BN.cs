@@ -90,7 +90,7 @@ namespace quaberia
         private static string ConvertOmml(string OMML, RJ param)
         {
             OMML = VJ.yK(OMML);
-            return BN.ConvertXml(XmlTreeReader.jS(OMML), param);
+            return BN.ConvertXml(XmlTreeReader.Parse(OMML), param);
         }
 
         private static string ConvertXml(XmlTreeNode xml, RJ param)
@@ -227,7 +227,7 @@ namespace quaberia
 
         private static void ProcessChildren(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
         {
-            XmlTreeNode[] children = node.mZ();
+            XmlTreeNode[] children = node.GetChildren();
             for (int i = 0; i < children.Length; i++)
             {
                 if (children[i].localName() != null)
@@ -240,16 +240,16 @@ namespace quaberia
         private static void ProcessLim(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
         {
             RJ styleCopy = baseStyle.Rz();
-            if (node.mZ().Length > 1)
+            if (node.GetChildren().Length > 1)
             {
                 sb.append(BN.Indent(level) + "<mrow>\n");
                 BN.ProcessChildren(node, sb, level + 1, null, styleCopy);
                 sb.append(BN.Indent(level) + "</mrow>\n");
                 return;
             }
-            if (node.mZ().Length == 1)
+            if (node.GetChildren().Length == 1)
             {
-                XmlTreeNode child = node.mZ()[0];
+                XmlTreeNode child = node.GetChildren()[0];
                 BN.ProcessNode(child, sb, level, style, baseStyle);
             }
         }
@@ -293,7 +293,7 @@ namespace quaberia
             RJ styleCopy = baseStyle.Rz();
             int columnCount = BN.GetColumnCount(node);
             sb.append(BN.Indent(level) + "<mtable>\n");
-            XmlTreeNode[] children = node.mZ();
+            XmlTreeNode[] children = node.GetChildren();
             for (int i = 0; i < children.Length; i++)
             {
                 XmlTreeNode row = children[i];
@@ -313,7 +313,7 @@ namespace quaberia
                     else
                     {
                         sb.append(BN.Indent(level + 2) + "<mtd>\n");
-                        XmlTreeNode[] rowChildren = row.mZ();
+                        XmlTreeNode[] rowChildren = row.GetChildren();
                         for (int k = 0; k < rowChildren.Length; k++)
                         {
                             XmlTreeNode rowChild = rowChildren[k];
@@ -345,7 +345,7 @@ namespace quaberia
                 XmlTreeNode textNode = BN.FindChild(run, "t");
                 if (textNode != null)
                 {
-                    string text = textNode.mZ()[0].ex();
+                    string text = textNode.GetChildren()[0].GetText();
                     int column = 0;
                     int index = -1;
                     int start = 0;
@@ -392,7 +392,7 @@ namespace quaberia
         private static int GetColumnCount(XmlTreeNode node)
         {
             int count = 1;
-            XmlTreeNode[] children = node.mZ();
+            XmlTreeNode[] children = node.GetChildren();
             for (int i = 0; i < children.Length; i++)
             {
                 XmlTreeNode row = children[i];
@@ -404,7 +404,7 @@ namespace quaberia
                         XmlTreeNode textNode = BN.FindChild(run, "t");
                         if (textNode != null)
                         {
-                            string text = textNode.mZ()[0].ex();
+                            string text = textNode.GetChildren()[0].GetText();
                             int rowCount = BN.CountColumns(text);
                             count = Math.Max(count, rowCount);
                         }
@@ -463,14 +463,14 @@ namespace quaberia
         {
             RJ styleCopy = baseStyle.Rz();
             sb.append(BN.Indent(level) + "<mtr>\n");
-            XmlTreeNode[] children = node.mZ();
+            XmlTreeNode[] children = node.GetChildren();
             for (int i = 0; i < children.Length; i++)
             {
                 XmlTreeNode cell = children[i];
                 if (cell.localName() != null)
                 {
                     sb.append(BN.Indent(level + 1) + "<mtd>\n");
-                    XmlTreeNode[] cellChildren = cell.mZ();
+                    XmlTreeNode[] cellChildren = cell.GetChildren();
                     for (int j = 0; j < cellChildren.Length; j++)
                     {
                         XmlTreeNode cellChild = cellChildren[j];
@@ -671,7 +671,7 @@ namespace quaberia
             wrapInRow = !elementText.Equals("");
             if (wrapInRow)
             {
-                XmlTreeNode parent = node.BX();
+                XmlTreeNode parent = node.GetParent();
                 if (parent != null)
                 {
                     string parentName = parent.localName().ToLower();
@@ -823,19 +823,19 @@ namespace quaberia
         private static void ProcessArgument(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
         {
             RJ styleCopy = baseStyle.Rz();
-            if (node.mZ().Length > 1)
+            if (node.GetChildren().Length > 1)
             {
                 sb.append(BN.Indent(level) + "<mrow>\n");
                 BN.ProcessChildren(node, sb, level + 1, null, styleCopy);
                 sb.append(BN.Indent(level) + "</mrow>\n");
                 return;
             }
-            if (node.mZ().Length == 1)
+            if (node.GetChildren().Length == 1)
             {
                 BN.ProcessChildren(node, sb, level, null, styleCopy);
                 return;
             }
-            XmlTreeNode parent = node.BX();
+            XmlTreeNode parent = node.GetParent();
             if (parent != null && ("sSub".Equals(parent.localName()) || "sSup".Equals(parent.localName())))
             {
                 sb.append(BN.Indent(level) + "<mrow />\n");
@@ -1013,7 +1013,7 @@ namespace quaberia
 
         private static XmlTreeNode FindChild(XmlTreeNode parent, string name)
         {
-            XmlTreeNode[] children = parent.mZ();
+            XmlTreeNode[] children = parent.GetChildren();
             for (int i = 0; i < children.Length; i++)
             {
                 XmlTreeNode child = children[i];
@@ -1027,7 +1027,7 @@ namespace quaberia
 
         private static XmlTreeNode FindOtherChild(XmlTreeNode parent, string name)
         {
-            XmlTreeNode[] children = parent.mZ();
+            XmlTreeNode[] children = parent.GetChildren();
             for (int i = 0; i < children.Length; i++)
             {
                 XmlTreeNode child = children[i];
@@ -1042,7 +1042,7 @@ namespace quaberia
         private static XP FindChildren(XmlTreeNode parent, string name)
         {
             XP list = new WP();
-            XmlTreeNode[] children = parent.mZ();
+            XmlTreeNode[] children = parent.GetChildren();
             for (int i = 0; i < children.Length; i++)
             {
                 XmlTreeNode child = children[i];
@@ -1062,11 +1062,11 @@ namespace quaberia
             {
                 preserve = true;
             }
-            if (node.mZ().Length == 0)
+            if (node.GetChildren().Length == 0)
             {
                 return;
             }
-            string text = node.mZ()[0].ex();
+            string text = node.GetChildren()[0].GetText();
             if (text == null || text.Length == 0)
             {
                 return;

@@ -19,7 +19,7 @@ namespace quaberia
 			LC mMClass = mToken.cE();
 			TJ mContext = new TJ(0, true);
 			string mResult = mMClass.qD(mContext);
-			return XmlTreeReader.jS(mResult);
+			return XmlTreeReader.Parse(mResult);
 		}
 
 		private XmlTreeNode shareCall(XmlTreeNode xml)
@@ -66,7 +66,7 @@ namespace quaberia
 				{
 					error = "No attribute href for share";
 				}
-				XmlTreeNode parent = node.BX();
+				XmlTreeNode parent = node.GetParent();
 				if(target != null)
 				{
 					XmlTreeNode replace = target.copy();
@@ -75,10 +75,10 @@ namespace quaberia
 				}
 				else
 				{
-					XmlTreeNode replace = XmlTreeReader.jS("<cerror><csymbol cd='arith1error'>" + error + "</csymbol></cerror>");
+					XmlTreeNode replace = XmlTreeReader.Parse("<cerror><csymbol cd='arith1error'>" + error + "</csymbol></cerror>");
 					parent.insertChildAfter(node, replace);
 				}
-				XmlTreeReader.xmlDeleteChild(parent, node.sZ());
+				XmlTreeReader.xmlDeleteChild(parent, node.GetIndex());
 			}
 			return xml;
 		}
@@ -89,7 +89,7 @@ namespace quaberia
 			{
 				return true;
 			}
-			XmlTreeNode cp = child.BX();
+			XmlTreeNode cp = child.GetParent();
 			if(cp != null)
 			{
 				if(isChild(cp, parent))
@@ -107,9 +107,9 @@ namespace quaberia
 			{
 				return node;
 			}
-			for(int i = 0; i < node.mZ().Length; i++)
+			for(int i = 0; i < node.GetChildren().Length; i++)
 			{
-				XmlTreeNode found = findId(node.mZ()[i], id);
+				XmlTreeNode found = findId(node.GetChildren()[i], id);
 				if(found != null)
 				{
 					return found;
@@ -129,9 +129,9 @@ namespace quaberia
 			{
 				return node;
 			}
-			for(int i = 0; i < node.mZ().Length; i++)
+			for(int i = 0; i < node.GetChildren().Length; i++)
 			{
-				XmlTreeNode found = findShare(node.mZ()[i]);
+				XmlTreeNode found = findShare(node.GetChildren()[i]);
 				if(found != null)
 				{
 					return found;
@@ -693,7 +693,7 @@ namespace quaberia
 
 		private string getData(XmlTreeNode n)
 		{
-			string mText = n.ex();
+			string mText = n.GetText();
 			mText = WJ.eL(mText);
 			// A no-break space stays encoded through the clean-up, so a space kept at the edge of
 			// a text is not trimmed away.
@@ -709,7 +709,7 @@ namespace quaberia
 		{ // display copy of __mml leaf__ nodes
 			PresentationLeafElement mNextObj = new PresentationLeafElement(document);
 			mNextObj.kE(mTag);
-			foreach(string attr in n.E8())
+			foreach(string attr in n.GetAttributeNames())
 			{
 				string val = n.JX(attr);
 				mNextObj.Cv(attr, val);
@@ -749,9 +749,9 @@ namespace quaberia
 
 		private void descend(XmlTreeNode n, ContentElement po)
 		{
-			for(int x = 0; x < n.mZ().Length; x++)
+			for(int x = 0; x < n.GetChildren().Length; x++)
 			{
-				ContentElement newObj = buildNode(n.mZ()[x], po);
+				ContentElement newObj = buildNode(n.GetChildren()[x], po);
 				if(newObj != null)
 				{
 					po.sv(newObj);

@@ -87,7 +87,7 @@ namespace quaberia
 			XmlTreeNode.paa = false;
 			XmlTreeNode.qaa = false;
 			mathML = WJ.nL(mathML, "<!--", "-->");
-			XmlTreeNode xML = XmlTreeReader.jS(mathML);
+			XmlTreeNode xML = XmlTreeReader.Parse(mathML);
 
 			return Parse2(xML);
 		}
@@ -338,7 +338,7 @@ namespace quaberia
 		}
 		private string readText(XmlTreeNode xml)
 		{
-			string text = xml.ex();
+			string text = xml.GetText();
 			text = WJ.eL(text);
 			text = I.iu(text, "");
 			if (text == null || text.Length == 0)
@@ -1165,9 +1165,9 @@ namespace quaberia
 
 		private void translateChildren(XmlTreeNode xml, MathMLElement parent)
 		{
-			for (int i = 0; i < xml.mZ().Length; i++)
+			for (int i = 0; i < xml.GetChildren().Length; i++)
 			{
-				IMathMLNode ret = Translate(xml.mZ()[i], parent);
+				IMathMLNode ret = Translate(xml.GetChildren()[i], parent);
 				if (ret != null)
 				{
 					parent.AddChild(ret);

@@ -35,7 +35,7 @@ namespace quaberia
 		///            default encoding is used.</param>
 		/// <param name="flag"> Formatting flag for the output. </param>
 		/// <returns> The converted text. </returns>
-		public static string @or(MathMLElement root, string encoding, bool flag)
+		public static string Write(MathMLElement root, string encoding, bool flag)
 		{
 			// Converts the tree and then re-encodes the text. The I.bu or I.hu step runs only when
 			// the encoding is one of the two known PJ values, and any other value leaves the text
@@ -1197,7 +1197,7 @@ namespace quaberia
 
 		private string GetFontAttributes(MathMLElement node, QJ settings)
 		{
-			string keyVal = qq(node, settings);
+			string keyVal = StyleAttribute(node, settings);
 			keyVal = AppendAttribute(keyVal, "mathvariant", node.GetAttribute("mathvariant"));
 			keyVal = AppendAttribute(keyVal, "fontweight", node.GetAttribute("fontweight"));
 			keyVal = AppendAttribute(keyVal, "fontstyle", node.GetAttribute("fontstyle"));
@@ -1210,7 +1210,7 @@ namespace quaberia
 		/// Always starts with a single space, so callers can append "name=\"v\" " pairs directly. A
 		/// null or empty style adds nothing else.
 		/// </summary>
-		public static string qq(MathMLElement node, QJ settings)
+		public static string StyleAttribute(MathMLElement node, QJ settings)
 		{
 			string keyVal = " ";
 			string value = node.GetAttribute("style");

@@ -16,19 +16,19 @@ namespace quaberia
         {
             string name = node.localName();
 
-            for (int index = 0; index < node.mZ().Length; index++)
+            for (int index = 0; index < node.GetChildren().Length; index++)
             {
-                XmlTreeNode child = node.mZ()[index];
+                XmlTreeNode child = node.GetChildren()[index];
 
                 // name must not be null; the Equals call is on the parent's localName.
                 if (child.localName() == null && !name.Equals("t"))
                 {
-                    string text = child.ex();
+                    string text = child.GetText();
                     text = WJ.eL(text);
 
                     if (text.Length == 0)
                     {
-                        XmlTreeReader.xmlDeleteChild(node, child.sZ());
+                        XmlTreeReader.xmlDeleteChild(node, child.GetIndex());
                         // The index steps back because the deletion moves the later siblings down.
                         index--;
                     }

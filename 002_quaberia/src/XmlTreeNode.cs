@@ -38,7 +38,7 @@ namespace quaberia
 			return name;
 		}
 
-		public virtual void kE(string value)
+		public virtual void SetName(string value)
 		{
 			name = value;
 		}
@@ -46,7 +46,7 @@ namespace quaberia
 		/// <summary>
 		/// The text of a text node; for an element, the texts of its descendants in order.
 		/// </summary>
-		public virtual string ex()
+		public virtual string GetText()
 		{
 			if (text != null)
 			{
@@ -55,27 +55,27 @@ namespace quaberia
 			string result = "";
 			for (int i = 0; i < children.Eba(); i++)
 			{
-				result += ((XmlTreeNode)children.@get(i)).ex();
+				result += ((XmlTreeNode)children.@get(i)).GetText();
 			}
 			return result;
 		}
 
-		public virtual void cD(string value)
+		public virtual void SetText(string value)
 		{
 			text = value;
 		}
 
-		public virtual XmlTreeNode BX()
+		public virtual XmlTreeNode GetParent()
 		{
 			return parent;
 		}
 
-		public virtual void AU(XmlTreeNode value)
+		public virtual void SetParent(XmlTreeNode value)
 		{
 			parent = value;
 		}
 
-		public virtual XmlTreeNode[] mZ()
+		public virtual XmlTreeNode[] GetChildren()
 		{
 			return children.toArray(new XmlTreeNode[0]);
 		}
@@ -83,7 +83,7 @@ namespace quaberia
 		/// <summary>
 		/// The position of this node among its parent's children, or -1 without a parent.
 		/// </summary>
-		public virtual int sZ()
+		public virtual int GetIndex()
 		{
 			if (parent == null)
 			{
@@ -101,7 +101,7 @@ namespace quaberia
 
 		public virtual void appendChild(XmlTreeNode child)
 		{
-			child.AU(this);
+			child.SetParent(this);
 			children.@add(child);
 		}
 
@@ -111,8 +111,8 @@ namespace quaberia
 		/// </summary>
 		public virtual void insertChildAfter(XmlTreeNode reference, XmlTreeNode child)
 		{
-			child.AU(this);
-			int index = reference.BX() == this ? reference.sZ() : -1;
+			child.SetParent(this);
+			int index = reference.GetParent() == this ? reference.GetIndex() : -1;
 			if (index < 0)
 			{
 				children.@add(child);
@@ -129,7 +129,7 @@ namespace quaberia
 			{
 				return;
 			}
-			((XmlTreeNode)children.@get(index)).AU(null);
+			((XmlTreeNode)children.@get(index)).SetParent(null);
 			children.@remove(index);
 		}
 
@@ -148,7 +148,7 @@ namespace quaberia
 			return "";
 		}
 
-		public virtual void Cv(string attribute, string value)
+		public virtual void SetAttribute(string attribute, string value)
 		{
 			for (int i = 0; i < attributeNames.Eba(); i++)
 			{
@@ -163,7 +163,7 @@ namespace quaberia
 			attributeValues.@add(value);
 		}
 
-		public virtual void tL(string attribute)
+		public virtual void RemoveAttribute(string attribute)
 		{
 			for (int i = 0; i < attributeNames.Eba(); i++)
 			{
@@ -179,7 +179,7 @@ namespace quaberia
 		/// <summary>
 		/// The names of the attributes set, in the order they were set.
 		/// </summary>
-		public virtual string[] E8()
+		public virtual string[] GetAttributeNames()
 		{
 			return attributeNames.toArray(new string[0]);
 		}
@@ -194,7 +194,7 @@ namespace quaberia
 			result.text = text;
 			for (int i = 0; i < attributeNames.Eba(); i++)
 			{
-				result.Cv((string)attributeNames.@get(i), (string)attributeValues.@get(i));
+				result.SetAttribute((string)attributeNames.@get(i), (string)attributeValues.@get(i));
 			}
 			for (int i = 0; i < children.Eba(); i++)
 			{

@@ -7,14 +7,14 @@ namespace quaberia
 		/// <summary>
 		/// Parses an XML string into an HN tree whose root has no parent.
 		/// </summary>
-		public static XmlTreeNode jS(string xmlFile)
+		public static XmlTreeNode Parse(string xmlFile)
 		{
 			XmlDocument document = new XmlDocument();
 			// A null resolver stops external entities and DTDs from being fetched while loading.
 			document.XmlResolver = null;
 			xmlFile = modifyXML(xmlFile);
 			document.LoadXml(xmlFile);
-			return XmlTreeReader.jS(document.DocumentElement, null);
+			return XmlTreeReader.Parse(document.DocumentElement, null);
 		}
 		private static string modifyXML(string xml)
 		{
@@ -26,42 +26,42 @@ namespace quaberia
 			xml = "<?xml version='1.0' encoding=\"UTF-8\"?><!DOCTYPE tX[<!ENTITY amp \"&#38;\">]>" + xml;
 			return xml;
 		}
-		private static XmlTreeNode jS(XmlNode node, XmlTreeNode parent)
+		private static XmlTreeNode Parse(XmlNode node, XmlTreeNode parent)
 		{
 			XmlTreeNode result = new XmlTreeNode();
-			result.AU(parent);
+			result.SetParent(parent);
 			if (node.NodeType == XmlNodeType.Element)
 			{
-				result.kE(node.Name);
+				result.SetName(node.Name);
 			}
 			else if (node.NodeType == XmlNodeType.Text)
 			{
-				result.cD(node.InnerText);
+				result.SetText(node.InnerText);
 			}
 			if (node.Attributes != null)
 			{
 				foreach (XmlAttribute attribute in node.Attributes)
 				{
-					result.Cv(attribute.Name, attribute.Value);
+					result.SetAttribute(attribute.Name, attribute.Value);
 				}
 			}
 			foreach (XmlNode child in node.ChildNodes)
 			{
-				result.appendChild(XmlTreeReader.jS(child, result));
+				result.appendChild(XmlTreeReader.Parse(child, result));
 			}
 			return result;
 		}
 		public static void xmlSetText(XmlTreeNode node, string value)
 		{
-			node.cD(value);
+			node.SetText(value);
 		}
 		public static void xmlSetAttribute(XmlTreeNode node, string att, string value)
 		{
-			node.Cv(att, value);
+			node.SetAttribute(att, value);
 		}
 		public static void xmlDeleteAttribute(XmlTreeNode node, string att)
 		{
-			node.tL(att);
+			node.RemoveAttribute(att);
 		}
 		public static void xmlDeleteChild(XmlTreeNode node, int index)
 		{
