@@ -12,9 +12,9 @@ namespace quaberia
 		/// <summary>
 		/// The LaTeX of the element: that of its children, in order.
 		/// </summary>
-		public virtual string jP(MathMLElement node, DN context)
+		public virtual string ToLatex(MathMLElement node, DN context)
 		{
-			return LatexDispatcher.xG(node, context);
+			return LatexDispatcher.ChildrenToLatex(node, context);
 		}
 
 		/// <summary>
@@ -42,7 +42,7 @@ namespace quaberia
 		/// The settings for a nested part: a copy, so the part cannot change those of its
 		/// container.
 		/// </summary>
-		public virtual CN rP(CN settings)
+		public virtual CN NestedSettings(CN settings)
 		{
 			CN nested = new CN();
 			nested.nR(settings.mR());
@@ -56,9 +56,9 @@ namespace quaberia
 		/// The settings for a superscript: a copy whose font context, if any, is a script size
 		/// smaller.
 		/// </summary>
-		public virtual CN qP(CN settings)
+		public virtual CN ScriptSettings(CN settings)
 		{
-			CN nested = rP(settings);
+			CN nested = NestedSettings(settings);
 			if (settings.qR() != null)
 			{
 				RJ smaller = settings.qR().Rz();
@@ -71,7 +71,7 @@ namespace quaberia
 		/// <summary>
 		/// A text run of Office math markup; the characters XML reserves are escaped.
 		/// </summary>
-		public virtual string oP(string text, int level, CN settings)
+		public virtual string TextRun(string text, int level, CN settings)
 		{
 			if (text == null)
 			{
@@ -87,7 +87,7 @@ namespace quaberia
 		/// <summary>
 		/// The LaTeX of an element with its colour applied, when it has one.
 		/// </summary>
-		public virtual string lP(MathMLElement node, string latex)
+		public virtual string WithColor(MathMLElement node, string latex)
 		{
 			string color = node.GetAttribute("mathcolor");
 			if (color == null || color.Length == 0)

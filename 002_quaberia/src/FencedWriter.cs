@@ -8,7 +8,7 @@ namespace quaberia
 	/// </summary>
 	public class FencedWriter : RowWriter
 	{
-		public override string jP(MathMLElement node, DN context)
+		public override string ToLatex(MathMLElement node, DN context)
 		{
 			FencedElement fenced = (FencedElement)node;
 			AQ content = new AQ("");
@@ -29,7 +29,7 @@ namespace quaberia
 						{
 							continue;
 						}
-						content.append(LatexDispatcher.zG(item, context));
+						content.append(LatexDispatcher.ToLatex(item, context));
 					}
 				}
 			}
@@ -62,7 +62,7 @@ namespace quaberia
 						MathMLElement item = (MathMLElement)items.@get(j);
 						if (!IsFence(fenced, item))
 						{
-							markup.append(OfficeMathConverter.pr(item, level + 2, rP(settings)));
+							markup.append(OfficeMathConverter.ToOfficeMath(item, level + 2, NestedSettings(settings)));
 						}
 					}
 				}

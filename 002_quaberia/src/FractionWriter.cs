@@ -12,11 +12,11 @@ namespace quaberia
 		/// <param name="E1"> a fraction element. </param>
 		/// <param name="v9"> the conversion settings. </param>
 		/// <returns> the LaTeX form of the fraction. </returns>
-		public override string jP(MathMLElement E1, DN v9)
+		public override string ToLatex(MathMLElement E1, DN v9)
 		{
 			FractionElement a = (FractionElement) ((object)E1);
-			string num_sub = LatexDispatcher.zG(a.GetNumerator(), v9);
-			string den_sub = LatexDispatcher.zG(a.GetDenominator(), v9);
+			string num_sub = LatexDispatcher.ToLatex(a.GetNumerator(), v9);
+			string den_sub = LatexDispatcher.ToLatex(a.GetDenominator(), v9);
 			num_sub = WJ.eL(num_sub);
 			den_sub = WJ.eL(den_sub);
 
@@ -41,7 +41,7 @@ namespace quaberia
 			{
 				kumikomi = "\\frac{" + num_sub + "}{" + den_sub + "}";
 			}
-			return lP(a, kumikomi);
+			return WithColor(a, kumikomi);
 		}
 
 		/// <summary>
@@ -69,10 +69,10 @@ namespace quaberia
 			s.append(rL(Q7 + 2) + "</" + w9.mR() + "ctrlPr>\n");
 			s.append(rL(Q7 + 1) + "</" + w9.mR() + "fPr>\n");
 			s.append(rL(Q7 + 1) + "<" + w9.mR() + "num>\n");
-			s.append(OfficeMathConverter.pr(a.GetNumerator(), Q7 + 2, rP(w9)));
+			s.append(OfficeMathConverter.ToOfficeMath(a.GetNumerator(), Q7 + 2, NestedSettings(w9)));
 			s.append(rL(Q7 + 1) + "</" + w9.mR() + "num>\n");
 			s.append(rL(Q7 + 1) + "<" + w9.mR() + "den>\n");
-			s.append(OfficeMathConverter.pr(a.GetDenominator(), Q7 + 2, rP(w9)));
+			s.append(OfficeMathConverter.ToOfficeMath(a.GetDenominator(), Q7 + 2, NestedSettings(w9)));
 			s.append(rL(Q7 + 1) + "</" + w9.mR() + "den>\n");
 			s.append(rL(Q7) + "</" + w9.mR() + "f>\n");
 			// Resets the flag in the settings after the fraction is written.

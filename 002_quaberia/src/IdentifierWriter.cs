@@ -9,7 +9,7 @@ namespace quaberia
 		public override string parseMath(MathMLElement DX, int Q7, CN w9)
 		{
 			IdentifierElement element = (IdentifierElement)DX;
-			return oP(element.kq(), Q7, w9);
+			return TextRun(element.kq(), Q7, w9);
 		}
 	}
 

@@ -11,198 +11,198 @@ namespace quaberia
 		/// Picks a converter by element type, and unknown types give an empty string. The first
 		/// matching test wins, so a type has to be tested before any type it derives from.
 		/// </summary>
-		public static string zG(MathMLElement DX, DN x9)
+		public static string ToLatex(MathMLElement DX, DN x9)
 		{
 			DN context = x9.Ry();
 			if (DX is MathElement)
 			{
 				MathWriter converter = new MathWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is PhantomElement)
 			{
 				PhantomWriter converter = new PhantomWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is TableElement)
 			{
 				TableWriter converter = new TableWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is FencedElement)
 			{
 				FencedWriter converter = new FencedWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is SquareRootElement)
 			{
 				SquareRootWriter converter = new SquareRootWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is LineElement)
 			{
 				LineWriter converter = new LineWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is RowElement)
 			{
 				RowWriter converter = new RowWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is TextElement)
 			{
 				TextTokenWriter converter = new TextTokenWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is OperatorElement)
 			{
 				OperatorWriter converter = new OperatorWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is NumberElement)
 			{
 				NumberWriter converter = new NumberWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is SuperscriptElement)
 			{
 				ScriptWriter converter = new ScriptWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is ActionElement)
 			{
 				ActionWriter converter = new ActionWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is ErrorElement)
 			{
 				ErrorWriter converter = new ErrorWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is FractionElement)
 			{
 				FractionWriter converter = new FractionWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is IdentifierElement)
 			{
 				IdentifierWriter converter = new IdentifierWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is EncloseElement)
 			{
 				EncloseWriter converter = new EncloseWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is LongDivisionElement)
 			{
 				LongDivisionWriter converter = new LongDivisionWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is MultiscriptsElement)
 			{
 				ScriptWriter converter = new ScriptWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is NoneElement)
 			{
 				NoneWriter converter = new NoneWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is OverElement)
 			{
 				ScriptWriter converter = new ScriptWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is PaddedElement)
 			{
 				PaddedWriter converter = new PaddedWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is RootElement)
 			{
 				RootWriter converter = new RootWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is StringLiteralElement)
 			{
 				StringLiteralWriter converter = new StringLiteralWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is CarriesElement)
 			{
 				CarriesWriter converter = new CarriesWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is CarryElement)
 			{
 				CarryWriter converter = new CarryWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is StackGroupElement)
 			{
 				StackGroupWriter converter = new StackGroupWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is StackLineElement)
 			{
 				StackLineWriter converter = new StackLineWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is SpaceElement)
 			{
 				SpaceWriter converter = new SpaceWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is StackRowElement)
 			{
 				StackRowWriter converter = new StackRowWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is StackElement)
 			{
 				StackWriter converter = new StackWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is StyleElement)
 			{
 				StyleWriter converter = new StyleWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is SubscriptElement)
 			{
 				ScriptWriter converter = new ScriptWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is TableCellElement)
 			{
 				TableCellWriter converter = new TableCellWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is TokenElement)
 			{
 				TokenWriter converter = new TokenWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is TableRowElement)
 			{
 				TableRowWriter converter = new TableRowWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is UnderElement)
 			{
 				ScriptWriter converter = new ScriptWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is UnderOverElement)
 			{
 				ScriptWriter converter = new ScriptWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			else if (DX is SubSuperscriptElement)
 			{
 				ScriptWriter converter = new ScriptWriter();
-				return converter.jP(DX, context);
+				return converter.ToLatex(DX, context);
 			}
 			return "";
 		}
@@ -211,7 +211,7 @@ namespace quaberia
 		/// Joins the conversions of all children. When the text so far ends in a space, the next
 		/// piece goes through WJ.cL first, and no children give an empty string.
 		/// </summary>
-		public static string xG(MathMLElement DX, DN uX)
+		public static string ChildrenToLatex(MathMLElement DX, DN uX)
 		{
 			AQ sb = new AQ("");
 			XP children = DX.us();
@@ -220,7 +220,7 @@ namespace quaberia
 				for (int i = 0; i < children.Eba(); i++)
 				{
 					MathMLElement child = (MathMLElement) children.@get(i);
-					string s = zG(child, uX);
+					string s = ToLatex(child, uX);
 					if (sb.ex().Length > 0)
 					{
 						string current = sb.ex();
@@ -239,7 +239,7 @@ namespace quaberia
 		/// Braces an argument unless it is one character long or starts with a backslash, so "ab"
 		/// becomes "{ab}" and "x" stays "x". Null becomes "{}".
 		/// </summary>
-		public static string xR(string CX)
+		public static string BraceArgument(string CX)
 		{
 			if (CX == null)
 			{
@@ -260,7 +260,7 @@ namespace quaberia
 		/// Text that starts with "{" and ends with "}" is returned as it is, so "{a}{b}" is not
 		/// wrapped again. Null becomes "{}".
 		/// </summary>
-		public static string yR(string CX)
+		public static string Brace(string CX)
 		{
 			if (CX == null)
 			{

@@ -3,14 +3,14 @@ namespace quaberia
 {
 	public class LatexWriter : ElementWriter
 	{
-		public override string jP(MathMLElement node, DN options)
+		public override string ToLatex(MathMLElement node, DN options)
 		{
 			string tex = "";
 			if (isNotTextNode(node) || isItalicBlock(node))
 			{
 				normalizeVariant(node);
 				options.vR(true);
-				string result = LatexDispatcher.zG(node, options);
+				string result = LatexDispatcher.ToLatex(node, options);
 				result = WJ.eL(result);
 				tex = "\\[" + result + "\\]";
 			}
@@ -20,7 +20,7 @@ namespace quaberia
 				{
 					normalizeVariant(node);
 					options.vR(true);
-					string result = LatexDispatcher.zG(node, options);
+					string result = LatexDispatcher.ToLatex(node, options);
 					result = WJ.eL(result);
 					tex = openDelimiter(node) + result + closeDelimiter(node);
 				}
@@ -80,7 +80,7 @@ namespace quaberia
 						normalizeVariant(n);
 						DN _options = options.Ry();
 						_options.vR(true);
-						string result = LatexDispatcher.zG(n, _options);
+						string result = LatexDispatcher.ToLatex(n, _options);
 						result = WJ.eL(result);
 						tex = tex + openDelimiter(n) + result + closeDelimiter(n);
 					}
@@ -88,7 +88,7 @@ namespace quaberia
 					{
 						DN _options = options.Ry();
 						_options.vR(false);
-						tex += LatexDispatcher.zG(n, _options);
+						tex += LatexDispatcher.ToLatex(n, _options);
 					}
 				}
 			}

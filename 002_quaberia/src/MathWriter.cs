@@ -9,9 +9,9 @@ namespace quaberia
 	/// </summary>
 	public class MathWriter : StyleWriter
 	{
-		public override string jP(MathMLElement node, DN settings)
+		public override string ToLatex(MathMLElement node, DN settings)
 		{
-			return LatexDispatcher.zG(node, settings);
+			return LatexDispatcher.ToLatex(node, settings);
 		}
 
 		public override string parseMath(MathMLElement node, int nest, CN wmlmathns)
@@ -24,14 +24,14 @@ namespace quaberia
 			if (contents.Eba() == 1)
 			{
 				MathMLElement child = (MathMLElement) contents.get(0);
-				sb.Append(OfficeMathConverter.pr(child, nest + 1, wmlmathns));
+				sb.Append(OfficeMathConverter.ToOfficeMath(child, nest + 1, wmlmathns));
 			}
 			else if (contents.Eba() > 1)
 			{
 				for (int i = 0; i < contents.Eba(); i++)
 				{
 					MathMLElement child = (MathMLElement) contents.get(i);
-					sb.Append(OfficeMathConverter.pr(child, nest + 1, wmlmathns));
+					sb.Append(OfficeMathConverter.ToOfficeMath(child, nest + 1, wmlmathns));
 				}
 			}
 			sb.Append(rL(nest) + "</" + wmlmathns.mR() + "oMath>\n");

@@ -37,7 +37,7 @@ namespace quaberia
 			else
 			{
 				sb.append(rL(Q7 + 1) + "<" + w9.mR() + "sub>\n");
-				sb.append(OfficeMathConverter.pr((MathMLElement)nary.Qx(), Q7 + 2, rP(w9)));
+				sb.append(OfficeMathConverter.ToOfficeMath((MathMLElement)nary.Qx(), Q7 + 2, NestedSettings(w9)));
 				sb.append(rL(Q7 + 1) + "</" + w9.mR() + "sub>\n");
 			}
 			if (nary.Wx())
@@ -47,11 +47,11 @@ namespace quaberia
 			else
 			{
 				sb.append(rL(Q7 + 1) + "<" + w9.mR() + "sup>\n");
-				sb.append(OfficeMathConverter.pr((MathMLElement)nary.Ux(), Q7 + 2, rP(w9)));
+				sb.append(OfficeMathConverter.ToOfficeMath((MathMLElement)nary.Ux(), Q7 + 2, NestedSettings(w9)));
 				sb.append(rL(Q7 + 1) + "</" + w9.mR() + "sup>\n");
 			}
 			sb.append(rL(Q7 + 1) + "<" + w9.mR() + "e>\n");
-			sb.append(OfficeMathConverter.pr((MathMLElement)nary.Yx(), Q7 + 2, rP(w9)));
+			sb.append(OfficeMathConverter.ToOfficeMath((MathMLElement)nary.Yx(), Q7 + 2, NestedSettings(w9)));
 			sb.append(rL(Q7 + 1) + "</" + w9.mR() + "e>\n");
 			sb.append(rL(Q7) + "</" + w9.mR() + "nary>\n");
 			w9.tR(false);

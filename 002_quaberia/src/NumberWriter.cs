@@ -9,7 +9,7 @@ namespace quaberia
 		public override string parseMath(MathMLElement node, int level, CN settings)
 		{
 			TokenElement number = (TokenElement)node;
-			return oP(number.kq(), level, settings);
+			return TextRun(number.kq(), level, settings);
 		}
 	}
 }

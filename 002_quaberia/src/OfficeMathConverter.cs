@@ -46,7 +46,7 @@ namespace quaberia
 		{
 			int nest = 0;
 			CN wmlmathns = new CN();
-			string st = pr(root, nest, wmlmathns);
+			string st = ToOfficeMath(root, nest, wmlmathns);
 			return st;
 		}
 
@@ -56,7 +56,7 @@ namespace quaberia
 		/// tested before T, so a T that is also an MA goes to DM. Unknown nodes yield an empty
 		/// string.
 		/// </summary>
-		public static string pr(MathMLElement node, int nest, CN wmlmathns)
+		public static string ToOfficeMath(MathMLElement node, int nest, CN wmlmathns)
 		{
 			checkParseMathOverride(node);
 			if (node is MathElement)
@@ -349,7 +349,7 @@ namespace quaberia
 				for (int i = 0; i < v.Eba(); i++)
 				{
 					MathMLElement child = (MathMLElement) v.get(i);
-					string s = pr(child, nest, wmlmathns);
+					string s = ToOfficeMath(child, nest, wmlmathns);
 					if (sb.ToString().Length > 0)
 					{
 						string last = sb.ToString();

@@ -3,10 +3,10 @@ namespace quaberia
 {
     public class OperatorWriter : TokenWriter
     {
-        public override string jP(MathMLElement element, DN settings)
+        public override string ToLatex(MathMLElement element, DN settings)
         {
             OperatorElement node = (OperatorElement)element;
-            return PadWithSpaces(node, base.jP(element, settings));
+            return PadWithSpaces(node, base.ToLatex(element, settings));
         }
 
         /// <summary>
@@ -34,7 +34,7 @@ namespace quaberia
         {
             OperatorElement node = (OperatorElement)element;
             String txt = node.kq();
-            return oP(txt, size, options);
+            return TextRun(txt, size, options);
         }
     }
 }

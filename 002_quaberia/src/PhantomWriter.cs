@@ -10,9 +10,9 @@ namespace quaberia
 		/// <summary>
 		/// Wraps the base rendering of the node in \phantom, after passing it through WJ.eL.
 		/// </summary>
-		public override string jP(MathMLElement node, DN context)
+		public override string ToLatex(MathMLElement node, DN context)
 		{
-			string str = base.jP(node, context);
+			string str = base.ToLatex(node, context);
 			str = WJ.eL(str);
 			return "\\phantom{" + str + "}";
 		}

@@ -4,13 +4,13 @@ namespace quaberia
 	public class RootWriter : ElementWriter
 	{
 
-		public override string jP(MathMLElement element, DN options)
+		public override string ToLatex(MathMLElement element, DN options)
 		{
 		RootElement vl = (RootElement) element;
 		// bz() is the root degree and Bx() the radicand, as in the deg and e elements below.
-		string s = LatexDispatcher.zG(vl.GetIndex(), options);
+		string s = LatexDispatcher.ToLatex(vl.GetIndex(), options);
 		s = WJ.eL(s);
-		string s1 = LatexDispatcher.zG(vl.GetBase(), options);
+		string s1 = LatexDispatcher.ToLatex(vl.GetBase(), options);
 		s1 = WJ.eL(s1);
 		return "\\sqrt[" + s + "]{" + s1 + "}";
 		}
@@ -26,10 +26,10 @@ namespace quaberia
 		buf.append(rL(level + 2) + "</" + context.mR() + "ctrlPr>\n");
 		buf.append(rL(level + 1) + "</" + context.mR() + "radPr>\n");
 		buf.append(rL(level + 1) + "<" + context.mR() + "deg>\n");
-		buf.append(OfficeMathConverter.pr(vl.GetIndex(), level + 2, rP(context)));
+		buf.append(OfficeMathConverter.ToOfficeMath(vl.GetIndex(), level + 2, NestedSettings(context)));
 		buf.append(rL(level + 1) + "</" + context.mR() + "deg>\n");
 		buf.append(rL(level + 1) + "<" + context.mR() + "e>\n");
-		buf.append(OfficeMathConverter.pr(vl.GetBase(), level + 2, rP(context)));
+		buf.append(OfficeMathConverter.ToOfficeMath(vl.GetBase(), level + 2, NestedSettings(context)));
 		buf.append(rL(level + 1) + "</" + context.mR() + "e>\n");
 		buf.append(rL(level) + "</" + context.mR() + "rad>\n");
 		// tR(false) is set on the context once the rad markup is built.

@@ -10,7 +10,7 @@ namespace quaberia
 		/// Results are padded with spaces so a control word on either side never runs into
 		/// neighbouring letters.
 		/// </summary>
-		public override string jP(MathMLElement DX, DN v9)
+		public override string ToLatex(MathMLElement DX, DN v9)
 		{
 			if (DX is SubSuperscriptElement)
 			{
@@ -73,7 +73,7 @@ namespace quaberia
 				}
 				else if (MathMLElement.HoldsText(node.GetUnderscript(), "︸"))
 				{
-					return " \\underbrace" + LatexDispatcher.yR(sub) + " ";
+					return " \\underbrace" + LatexDispatcher.Brace(sub) + " ";
 				}
 				else
 				{
@@ -98,12 +98,12 @@ namespace quaberia
 				}
 				else if (MathMLElement.HoldsText(node.GetOverscript(), "︷"))
 				{
-					return " \\overbrace" + LatexDispatcher.yR(sub) + " ";
+					return " \\overbrace" + LatexDispatcher.Brace(sub) + " ";
 				}
 				else if (MathMLElement.HoldsChar(node.GetOverscript(), 8407) || MathMLElement.HoldsChar(node.GetOverscript(), 8594))
 				{
 					// The over-script is dropped, and only the base goes inside \vec.
-					return " \\vec" + LatexDispatcher.yR(sub) + " ";
+					return " \\vec" + LatexDispatcher.Brace(sub) + " ";
 				}
 				else
 				{
@@ -160,11 +160,11 @@ namespace quaberia
 
 					if (str4.Length > 0)
 					{
-						str = str + "^" + LatexDispatcher.xR(str4);
+						str = str + "^" + LatexDispatcher.BraceArgument(str4);
 					}
 					if (str3.Length > 0)
 					{
-						str = str + "_" + LatexDispatcher.xR(str3);
+						str = str + "_" + LatexDispatcher.BraceArgument(str3);
 					}
 				}
 				return str + " ";
@@ -190,7 +190,7 @@ namespace quaberia
 				for (int n = 0; n < list.Eba(); n++)
 				{
 					MathMLElement item = (MathMLElement) list.get(n);
-					str += LatexDispatcher.zG(item, newCtx);
+					str += LatexDispatcher.ToLatex(item, newCtx);
 				}
 				str = WJ.eL(str);
 				return str;
@@ -203,7 +203,7 @@ namespace quaberia
 		private string ToTeX(MathMLElement node, DN context)
 		{
 			DN newCtx = context.Ry();
-			string btxString = LatexDispatcher.zG(node, newCtx);
+			string btxString = LatexDispatcher.ToLatex(node, newCtx);
 			btxString = WJ.eL(btxString);
 			return btxString;
 		}
@@ -211,7 +211,7 @@ namespace quaberia
 		private string ToBlock(MathMLElement node, DN context)
 		{
 			string str = ToTeX(node, context);
-			str = LatexDispatcher.xR(str);
+			str = LatexDispatcher.BraceArgument(str);
 			return str;
 		}
 		
@@ -235,17 +235,17 @@ namespace quaberia
 
 			MathMLElement sub = (MathMLElement) e.Ax().get(0);
 			sb.append(rL(Q7 + 1) + "<" + w9.mR()+ "sub>\n");
-			sb.append(OfficeMathConverter.pr(sub, Q7 + 2, rP(w9)));
+			sb.append(OfficeMathConverter.ToOfficeMath(sub, Q7 + 2, NestedSettings(w9)));
 			sb.append(rL(Q7 + 1) + "</" + w9.mR()+ "sub>\n");
 
 			MathMLElement sup = (MathMLElement) e.zx().get(0);
 			sb.append(rL(Q7 + 1) + "<" + w9.mR()+ "sup>\n");
 			// The sup part is written with qP, the others with rP.
-			sb.append(OfficeMathConverter.pr(sup, Q7 + 2, qP(w9)));
+			sb.append(OfficeMathConverter.ToOfficeMath(sup, Q7 + 2, ScriptSettings(w9)));
 			sb.append(rL(Q7 + 1) + "</" + w9.mR()+ "sup>\n");
 
 			sb.append(rL(Q7 + 1) + "<" + w9.mR()+ "e>\n");
-			sb.append(OfficeMathConverter.pr(e.Bx(), Q7 + 2, rP(w9)));
+			sb.append(OfficeMathConverter.ToOfficeMath(e.Bx(), Q7 + 2, NestedSettings(w9)));
 			sb.append(rL(Q7 + 1) + "</" + w9.mR()+ "e>\n");
 
 			sb.append(rL(Q7) + "</" + w9.mR()+ "sPre>\n");

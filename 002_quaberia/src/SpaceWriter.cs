@@ -7,7 +7,7 @@ namespace quaberia
 		/// Maps a closing name to its opening name by matching index, so the lists from XY and YY
 		/// must line up one to one.
 		/// </summary>
-		public override System.String jP(MathMLElement DX, DN v9)
+		public override System.String ToLatex(MathMLElement DX, DN v9)
 		{
 			SpaceElement flag = (SpaceElement) (Object) DX;
 			if (flag.qw())

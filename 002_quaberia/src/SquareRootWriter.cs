@@ -2,9 +2,9 @@ namespace quaberia
 {
 	public class SquareRootWriter : RowWriter
 	{
-		public override string jP(MathMLElement node, DN options)
+		public override string ToLatex(MathMLElement node, DN options)
 		{
-			string mstr = base.jP(node, options);
+			string mstr = base.ToLatex(node, options);
 			mstr = WJ.eL(mstr);
 			return "\\sqrt{" + mstr + "}";
 		}
@@ -25,7 +25,7 @@ namespace quaberia
 			for (int i = 0; i < children.Eba(); i++)
 			{
 				MathMLElement child = (MathMLElement) children.get(i);
-				buf.append(OfficeMathConverter.pr(child, depth + 2, rP(oMaths)));
+				buf.append(OfficeMathConverter.ToOfficeMath(child, depth + 2, NestedSettings(oMaths)));
 			}
 			buf.append(rL(depth + 1) + "</" + oMaths.mR() + "e>\n");
 			buf.append(rL(depth) + "</" + oMaths.mR() + "rad>\n");

@@ -5,7 +5,7 @@ public class StringLiteralWriter : TokenWriter {
 		/// </summary>
 		public override string parseMath( MathMLElement node, int depth, CN settings){
 		StringLiteralElement item=(StringLiteralElement) node;
-		return oP(item.kq(), depth, settings);
+		return TextRun(item.kq(), depth, settings);
 	}
 }
 }

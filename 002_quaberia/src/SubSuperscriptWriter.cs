@@ -15,13 +15,13 @@ namespace quaberia
 			StringBuilder sb = new StringBuilder("");
 			sb.Append(rL(nest) + "<" + wmlmathns.mR() + "sSubSup>\n");
 			sb.Append(rL(nest + 1) + "<" + wmlmathns.mR() + "e>\n");
-			sb.Append(OfficeMathConverter.pr(subSup.GetBase(), nest + 2, rP(wmlmathns)));
+			sb.Append(OfficeMathConverter.ToOfficeMath(subSup.GetBase(), nest + 2, NestedSettings(wmlmathns)));
 			sb.Append(rL(nest + 1) + "</" + wmlmathns.mR() + "e>\n");
 			sb.Append(rL(nest + 1) + "<" + wmlmathns.mR() + "sub>\n");
-			sb.Append(OfficeMathConverter.pr(subSup.GetSubscript(), nest + 2, rP(wmlmathns)));
+			sb.Append(OfficeMathConverter.ToOfficeMath(subSup.GetSubscript(), nest + 2, NestedSettings(wmlmathns)));
 			sb.Append(rL(nest + 1) + "</" + wmlmathns.mR() + "sub>\n");
 			sb.Append(rL(nest + 1) + "<" + wmlmathns.mR() + "sup>\n");
-			sb.Append(OfficeMathConverter.pr(subSup.GetSuperscript(), nest + 2, qP(wmlmathns)));
+			sb.Append(OfficeMathConverter.ToOfficeMath(subSup.GetSuperscript(), nest + 2, ScriptSettings(wmlmathns)));
 			sb.Append(rL(nest + 1) + "</" + wmlmathns.mR() + "sup>\n");
 			sb.Append(rL(nest) + "</" + wmlmathns.mR() + "sSubSup>\n");
 			wmlmathns.tR(false);

@@ -17,10 +17,10 @@ namespace quaberia
 			AQ result = new AQ("");
 			result.append(rL(Q7) + "<" + w9.mR() + "sSub>\n");
 			result.append(rL(Q7 + 1) + "<" + w9.mR() + "e>\n");
-			result.append(OfficeMathConverter.pr(script.GetBase(), Q7 + 2, rP(w9)));
+			result.append(OfficeMathConverter.ToOfficeMath(script.GetBase(), Q7 + 2, NestedSettings(w9)));
 			result.append(rL(Q7 + 1) + "</" + w9.mR() + "e>\n");
 			result.append(rL(Q7 + 1) + "<" + w9.mR() + "sub>\n");
-			result.append(OfficeMathConverter.pr(script.GetSubscript(), Q7 + 2, rP(w9)));
+			result.append(OfficeMathConverter.ToOfficeMath(script.GetSubscript(), Q7 + 2, NestedSettings(w9)));
 			result.append(rL(Q7 + 1) + "</" + w9.mR() + "sub>\n");
 			result.append(rL(Q7) + "</" + w9.mR() + "sSub>\n");
 			// Clears a flag on w9 after every subscript.

@@ -20,10 +20,10 @@ namespace quaberia
 			appender.append(rL(indent + 1) + "<" + options.mR() + "e>" + "\n");
 			// The base and the script are written two levels deeper than sSup, inside their
 			// wrappers.
-			appender.append(OfficeMathConverter.pr(script.GetBase(), indent + 2, rP(options)));
+			appender.append(OfficeMathConverter.ToOfficeMath(script.GetBase(), indent + 2, NestedSettings(options)));
 			appender.append(rL(indent + 1) + "</" + options.mR() + "e>" + "\n");
 			appender.append(rL(indent + 1) + "<" + options.mR() + "sup>" + "\n");
-			appender.append(OfficeMathConverter.pr(script.GetSuperscript(), indent + 2, rP(options)));
+			appender.append(OfficeMathConverter.ToOfficeMath(script.GetSuperscript(), indent + 2, NestedSettings(options)));
 			appender.append(rL(indent + 1) + "</" + options.mR() + "sup>" + "\n");
 			appender.append(rL(indent) + "</" + options.mR() + "sSup>" + "\n");
             // Clears the shared options flag after writing, so the next element starts with it

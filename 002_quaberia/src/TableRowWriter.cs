@@ -9,14 +9,14 @@ namespace quaberia
         /// so a first child that yields empty text gets no separator after it. No children give an
         /// empty string.
         /// </summary>
-        public override string jP(MathMLElement node, DN settings)
+        public override string ToLatex(MathMLElement node, DN settings)
         {
             AQ result = new AQ("");
             XP children = node.us();
             for (int i = 0; i < children.Eba(); i++)
             {
                 MathMLElement child = (MathMLElement)children.get(i);
-                String text = LatexDispatcher.zG(child, settings);
+                String text = LatexDispatcher.ToLatex(child, settings);
                 text = WJ.eL(text);
                 if (result.ex().Length > 0)
                     text = " & " + text;

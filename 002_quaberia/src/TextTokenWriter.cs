@@ -6,7 +6,7 @@ namespace quaberia
 		{
 		// The element's kq() text goes to oP at the same level.
 		TextElement gn = (TextElement) element;
-		return oP(gn.kq(), level, context);
+		return TextRun(gn.kq(), level, context);
 		}
 	}
 

@@ -9,7 +9,7 @@ namespace quaberia
 	public class TokenWriter : ElementWriter
 	{
 
-		public override string jP(MathMLElement E1, DN v9)
+		public override string ToLatex(MathMLElement E1, DN v9)
 		{
 			TokenElement element = (TokenElement)E1;
 			string text = element.kq();

@@ -25,7 +25,7 @@ namespace quaberia
 				root = MathMLTranslator.Parse(input, vX);
 				settings = new DN();
 				writer = new LatexWriter();
-				result = writer.jP(root, settings);
+				result = writer.ToLatex(root, settings);
 				return result;
 			}
 			catch (System.Exception)

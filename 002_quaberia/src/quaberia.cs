@@ -1512,12 +1512,12 @@ namespace quaberia
 
 	public class TableWriter : ElementWriter
 	{
-		public override string jP(MathMLElement node, DN options)
+		public override string ToLatex(MathMLElement node, DN options)
 		{
 			TableElement table = (TableElement)(node);
 			string body = mQ(table, options);
 			body = "\\begin{array}" + BuildColumnSpec(table) + body + "\\end{array}";
-			return lP(table, body);
+			return WithColor(table, body);
 		}
 
 		public static string mQ(TableElement table, DN options)
@@ -1527,7 +1527,7 @@ namespace quaberia
 			for (int i = 0; i < rows.Eba(); i++)
 			{
 				MathMLElement row = (MathMLElement)rows.@get(i);
-				string text = LatexDispatcher.zG(row, options);
+				string text = LatexDispatcher.ToLatex(row, options);
 				text = WJ.eL(text);
 				if (builder.ex().Length > 0)
 				{
@@ -1717,7 +1717,7 @@ namespace quaberia
 					for (int k = 0; k < cell.us().Eba(); k++)
 					{
 						MathMLElement child = (MathMLElement)cell.us().@get(k);
-						builder.append(OfficeMathConverter.pr(child, level + 2, rP(options)));
+						builder.append(OfficeMathConverter.ToOfficeMath(child, level + 2, NestedSettings(options)));
 					}
 				}
 				builder.append(rL(level + 1) + "</" + options.mR() + "e>\n");
