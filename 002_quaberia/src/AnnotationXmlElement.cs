@@ -22,15 +22,15 @@ namespace quaberia
 			encoding = value;
 		}
 
-		public override void qE()
+		public override void Build()
 		{
 			// When xE() holds, the content becomes a CJ node. Otherwise a single QI child's node
 			// is passed through and the standalone flag is cleared.
-			if (xE())
+			if (HasLabels())
 			{
 				OpenMathVariable node = new OpenMathVariable(zD());
-				node.kE(yE(0));
-				wE(node);
+				node.kE(GetLabel(0));
+				SetNode(node);
 			}
 			else if (us().Eba() == 1)
 			{
@@ -38,7 +38,7 @@ namespace quaberia
 				ContentElement child = (ContentElement)us().@get(0);
 				if (child is PresentationLeafElement)
 				{
-					wE(child.uv());
+					SetNode(child.GetNode());
 				}
 			}
 		}

@@ -158,7 +158,7 @@ namespace quaberia
 			{
 				domain = new DomainOfApplicationElement(condition.zD());
 				domain.iE("R");
-				domain.qE();
+				domain.Build();
 			}
 			if (domain != null)
 			{
@@ -167,57 +167,57 @@ namespace quaberia
 				{
 					OpenMathApplication suchThatNode = new OpenMathApplication(zD()); //suchthat A J
 					OpenMathSymbol suchThatSymbol = new OpenMathSymbol(zD()); //suchthat G J
-					suchThatNode.yG(suchThatSymbol);
-					suchThatSymbol.yF(x6);
-					suchThatSymbol.aG("suchthat");
-					suchThatNode.sv(domain.uv());
+					suchThatNode.SetSymbol(suchThatSymbol);
+					suchThatSymbol.SetCd(x6);
+					suchThatSymbol.SetName("suchthat");
+					suchThatNode.AddChild(domain.GetNode());
 					OpenMathApplication innerLambda = new OpenMathApplication(zD()); //lambda f1 A J
-					suchThatNode.sv(innerLambda);
+					suchThatNode.AddChild(innerLambda);
 					OpenMathSymbol innerLambdaSymbol = new OpenMathSymbol(zD()); //lambda f1 G J
-					innerLambda.yG(innerLambdaSymbol);
-					innerLambdaSymbol.yF("fns1");
-					innerLambdaSymbol.aG("lambda");
+					innerLambda.SetSymbol(innerLambdaSymbol);
+					innerLambdaSymbol.SetCd("fns1");
+					innerLambdaSymbol.SetName("lambda");
 					iF(innerLambda);
-					innerLambda.sv(condition.uv());
-					innerLambda.zG();
-					suchThatNode.zG();
+					innerLambda.AddChild(condition.GetNode());
+					innerLambda.Build();
+					suchThatNode.Build();
 					domainNode = suchThatNode;
 				}
 				else
 				{
-					domainNode = domain.uv();
+					domainNode = domain.GetNode();
 				}
 				// The lambda is added before the domain, so the map node holds the function first
 				// and then the set it is applied to.
 				OpenMathApplication mapNode = new OpenMathApplication(zD()); //map A J
-				wE(mapNode);
+				SetNode(mapNode);
 				OpenMathSymbol mapSymbol = new OpenMathSymbol(zD()); //map G J
-				mapNode.yG(mapSymbol);
-				mapSymbol.yF(x6);
-				mapSymbol.aG("map");
+				mapNode.SetSymbol(mapSymbol);
+				mapSymbol.SetCd(x6);
+				mapSymbol.SetName("map");
 				OpenMathApplication lambdaNode = new OpenMathApplication(zD()); //lambda f1 A J
-				mapNode.sv(lambdaNode);
-				mapNode.sv(domainNode);
+				mapNode.AddChild(lambdaNode);
+				mapNode.AddChild(domainNode);
 				OpenMathSymbol lambdaSymbol = new OpenMathSymbol(zD()); //lambda f1 G J
-				lambdaNode.yG(lambdaSymbol);
-				lambdaSymbol.yF("fns1");
-				lambdaSymbol.aG("lambda");
+				lambdaNode.SetSymbol(lambdaSymbol);
+				lambdaSymbol.SetCd("fns1");
+				lambdaSymbol.SetName("lambda");
 				iF(lambdaNode);
-				lambdaNode.sv(kF().uv());
-				lambdaNode.zG();
-				mapNode.zG();
+				lambdaNode.AddChild(kF().GetNode());
+				lambdaNode.Build();
+				mapNode.Build();
 			}
 			else
 			{
 				OpenMathApplication lambdaNode = new OpenMathApplication(zD()); //lambda f1 A J
-				wE(lambdaNode);
+				SetNode(lambdaNode);
 				OpenMathSymbol lambdaSymbol = new OpenMathSymbol(zD()); //lambda f1
-				lambdaNode.yG(lambdaSymbol);
-				lambdaSymbol.yF("fns1");
-				lambdaSymbol.aG("lambda");
+				lambdaNode.SetSymbol(lambdaSymbol);
+				lambdaSymbol.SetCd("fns1");
+				lambdaSymbol.SetName("lambda");
 				iF(lambdaNode);
-				lambdaNode.sv(kF().uv());
-				lambdaNode.zG();
+				lambdaNode.AddChild(kF().GetNode());
+				lambdaNode.Build();
 			}
 		}
 
@@ -265,134 +265,134 @@ namespace quaberia
 			if (lowLimit != null && upLimit != null)
 			{
 				OpenMathApplication applyNode = new OpenMathApplication(zD()); //sum A J
-				wE(applyNode);
+				SetNode(applyNode);
 				OpenMathSymbol symbol = new OpenMathSymbol(zD()); //sum G J
-				applyNode.yG(symbol);
-				symbol.yF(cd);
-				symbol.aG(tag);
+				applyNode.SetSymbol(symbol);
+				symbol.SetCd(cd);
+				symbol.SetName(tag);
 				OpenMathApplication intervalNode = new OpenMathApplication(zD()); //interval A J
-				applyNode.sv(intervalNode);
+				applyNode.AddChild(intervalNode);
 				OpenMathSymbol intervalSymbol = new OpenMathSymbol(zD()); //interval G J
-				intervalNode.yG(intervalSymbol);
-				intervalSymbol.yF("interval1");
-				intervalSymbol.aG("integer_interval");
-				intervalNode.sv(lowLimit.uv());
-				intervalNode.sv(upLimit.uv());
+				intervalNode.SetSymbol(intervalSymbol);
+				intervalSymbol.SetCd("interval1");
+				intervalSymbol.SetName("integer_interval");
+				intervalNode.AddChild(lowLimit.GetNode());
+				intervalNode.AddChild(upLimit.GetNode());
 				OpenMathApplication lambdaNode = new OpenMathApplication(zD()); //lambda f1 A J
-				applyNode.sv(lambdaNode);
+				applyNode.AddChild(lambdaNode);
 				OpenMathSymbol lambdaSymbol = new OpenMathSymbol(zD()); //lambda f1 G J
-				lambdaNode.yG(lambdaSymbol);
-				lambdaSymbol.yF("fns1");
-				lambdaSymbol.aG("lambda");
+				lambdaNode.SetSymbol(lambdaSymbol);
+				lambdaSymbol.SetCd("fns1");
+				lambdaSymbol.SetName("lambda");
 				iF(lambdaNode);
-				lambdaNode.sv(kF().uv());
-				applyNode.zG();
+				lambdaNode.AddChild(kF().GetNode());
+				applyNode.Build();
 			}
 			else if (intervalItem != null)
 			{
 			   OpenMathApplication applyNode = new OpenMathApplication(zD()); //sum A J
-			   wE(applyNode);
+			   SetNode(applyNode);
 			   OpenMathSymbol symbol = new OpenMathSymbol(zD()); //sum G J
-			   applyNode.yG(symbol);
-			   symbol.yF(cd);
-			   symbol.aG(tag);
+			   applyNode.SetSymbol(symbol);
+			   symbol.SetCd(cd);
+			   symbol.SetName(tag);
 			   OpenMathApplication intervalNode = new OpenMathApplication(zD()); //interval A J
-			   applyNode.sv(intervalNode);
+			   applyNode.AddChild(intervalNode);
 			   OpenMathSymbol intervalSymbol = new OpenMathSymbol(zD()); //interval G J
-			   intervalNode.yG(intervalSymbol);
-			   intervalSymbol.yF("interval1");
-			   intervalSymbol.aG("integer_interval");
+			   intervalNode.SetSymbol(intervalSymbol);
+			   intervalSymbol.SetCd("interval1");
+			   intervalSymbol.SetName("integer_interval");
 
 				ContentElement lower = (ContentElement) intervalItem.us().get(0);
 				ContentElement upper = (ContentElement) intervalItem.us().get(1);
-				intervalNode.sv(lower.uv());
-				intervalNode.sv(upper.uv());
+				intervalNode.AddChild(lower.GetNode());
+				intervalNode.AddChild(upper.GetNode());
 				OpenMathApplication lambdaNode = new OpenMathApplication(zD()); //lambda f1 A J
-				applyNode.sv(lambdaNode);
+				applyNode.AddChild(lambdaNode);
 				OpenMathSymbol lambdaSymbol = new OpenMathSymbol(zD()); //lambda f1 G J
-				lambdaNode.yG(lambdaSymbol);
-				lambdaSymbol.yF("fns1");
-				lambdaSymbol.aG("lambda");
+				lambdaNode.SetSymbol(lambdaSymbol);
+				lambdaSymbol.SetCd("fns1");
+				lambdaSymbol.SetName("lambda");
 				iF(lambdaNode);
-				lambdaNode.sv(kF().uv());
-				applyNode.zG();
+				lambdaNode.AddChild(kF().GetNode());
+				applyNode.Build();
 			}
 			else if (condition != null)
 			{
 			   OpenMathApplication applyNode = new OpenMathApplication(zD()); //sum A J
-			   wE(applyNode);
+			   SetNode(applyNode);
 			   OpenMathSymbol symbol = new OpenMathSymbol(zD()); //sum G J
-			   applyNode.yG(symbol);
-			   symbol.yF(cd);
-			   symbol.aG(tag);
+			   applyNode.SetSymbol(symbol);
+			   symbol.SetCd(cd);
+			   symbol.SetName(tag);
 			   OpenMathApplication conditionNode = new OpenMathApplication(zD()); //condition A J
-			   applyNode.sv(conditionNode);
+			   applyNode.AddChild(conditionNode);
 			   OpenMathSymbol conditionSymbol = new OpenMathSymbol(zD()); //condition G J
-			   conditionNode.yG(conditionSymbol);
-			   conditionSymbol.yF("fns1");
-			   conditionSymbol.aG("condition");
-			   conditionNode.sv(condition.uv());
+			   conditionNode.SetSymbol(conditionSymbol);
+			   conditionSymbol.SetCd("fns1");
+			   conditionSymbol.SetName("condition");
+			   conditionNode.AddChild(condition.GetNode());
 			   OpenMathApplication lambdaNode = new OpenMathApplication(zD()); //lambda f1 A J
-			   applyNode.sv(lambdaNode);
+			   applyNode.AddChild(lambdaNode);
 			   OpenMathSymbol lambdaSymbol = new OpenMathSymbol(zD()); //lambda f1 G J
-			   lambdaNode.yG(lambdaSymbol);
-			   lambdaSymbol.yF("fns1");
-			   lambdaSymbol.aG("lambda");
+			   lambdaNode.SetSymbol(lambdaSymbol);
+			   lambdaSymbol.SetCd("fns1");
+			   lambdaSymbol.SetName("lambda");
 			   iF(lambdaNode);
-			   lambdaNode.sv(kF().uv());
-			   applyNode.zG();
+			   lambdaNode.AddChild(kF().GetNode());
+			   applyNode.Build();
 			}
 			else if (domain != null)
 			{
 				OpenMathApplication applyNode = new OpenMathApplication(zD()); //sum A J
-				wE(applyNode);
+				SetNode(applyNode);
 				OpenMathSymbol symbol = new OpenMathSymbol(zD()); //sum G J
-				applyNode.yG(symbol);
-				symbol.yF(cd);
-				symbol.aG(tag);
+				applyNode.SetSymbol(symbol);
+				symbol.SetCd(cd);
+				symbol.SetName(tag);
 				OpenMathApplication domainNode = new OpenMathApplication(zD()); //domain A J
-				applyNode.sv(domainNode);
+				applyNode.AddChild(domainNode);
 				OpenMathSymbol domainSymbol = new OpenMathSymbol(zD()); //domain G J
-				domainNode.yG(domainSymbol);
-				domainSymbol.yF("fns1");
-				domainSymbol.aG("domain");
-				domainNode.sv(domain.uv());
+				domainNode.SetSymbol(domainSymbol);
+				domainSymbol.SetCd("fns1");
+				domainSymbol.SetName("domain");
+				domainNode.AddChild(domain.GetNode());
 				OpenMathApplication lambdaNode = new OpenMathApplication(zD()); //lambda f1 A J
-				applyNode.sv(lambdaNode);
+				applyNode.AddChild(lambdaNode);
 				OpenMathSymbol lambdaSymbol = new OpenMathSymbol(zD()); //lambda f1 G J
-				lambdaNode.yG(lambdaSymbol);
-				lambdaSymbol.yF("fns1");
-				lambdaSymbol.aG("lambda");
+				lambdaNode.SetSymbol(lambdaSymbol);
+				lambdaSymbol.SetCd("fns1");
+				lambdaSymbol.SetName("lambda");
 				iF(lambdaNode);
-				lambdaNode.sv(kF().uv());
-				applyNode.zG();
+				lambdaNode.AddChild(kF().GetNode());
+				applyNode.Build();
 			}
 			else if (lhChildren.Eba() > 0)
 			{
 			   OpenMathApplication applyNode = new OpenMathApplication(zD()); //sum A J
-			   wE(applyNode);
+			   SetNode(applyNode);
 			   OpenMathSymbol symbol = new OpenMathSymbol(zD()); //sum G J
-			   applyNode.yG(symbol);
-			   symbol.yF(cd);
-			   symbol.aG(tag);
+			   applyNode.SetSymbol(symbol);
+			   symbol.SetCd(cd);
+			   symbol.SetName(tag);
 			   OpenMathApplication lambdaNode = new OpenMathApplication(zD()); //lambda f1 A J
-			   applyNode.sv(lambdaNode);
+			   applyNode.AddChild(lambdaNode);
 			   OpenMathSymbol lambdaSymbol = new OpenMathSymbol(zD()); //lambda f1 G J
-			   lambdaNode.yG(lambdaSymbol);
-			   lambdaSymbol.yF("fns1");
-			   lambdaSymbol.aG("lambda");
+			   lambdaNode.SetSymbol(lambdaSymbol);
+			   lambdaSymbol.SetCd("fns1");
+			   lambdaSymbol.SetName("lambda");
 			   iF(lambdaNode);
-			   lambdaNode.sv(kF().uv());
-			   applyNode.zG();
+			   lambdaNode.AddChild(kF().GetNode());
+			   applyNode.Build();
 			}
 			else
 			{
 				// With no range and no bound variables, the node is just the operator symbol with
 				// nothing applied to it.
 				OpenMathSymbol symbol = new OpenMathSymbol(zD()); //sum G J
-				symbol.yF(cd);
-				symbol.aG(tag);
-				wE(symbol);
+				symbol.SetCd(cd);
+				symbol.SetName(tag);
+				SetNode(symbol);
 			}
 		}
 		/// <summary>
@@ -404,11 +404,11 @@ namespace quaberia
 			for (int i = 0; i < bF().Eba(); i++)
 			{
 				ContentElement item = (ContentElement) bF().get(i);
-				y6.sv(item.uv());
+				y6.AddChild(item.GetNode());
 			}
 			if (whItem != null)
 			{
-				y6.sv(whItem.uv());
+				y6.AddChild(whItem.GetNode());
 			}
 		}
 		public virtual bool jF()

@@ -9,7 +9,7 @@ namespace quaberia {
 		public ApplyElement(QJ sX) : base(sX) {
 		}
 
-		public override void qE() {
+		public override void Build() {
             this.fF(1);
             OpenMathApplication aj = new OpenMathApplication(this.zD());
             ContentElement uh = (ContentElement) this.us().@get(0);
@@ -18,64 +18,64 @@ namespace quaberia {
             if (uh is ContentOperator ) {
                 ContentOperator hi = (ContentOperator) uh;
                 hi.aF(this.bF(), this.dF(), this.kF(), this.tD());
-                hi.qE();
-                OpenMathNode fj = hi.uv();
+                hi.Build();
+                OpenMathNode fj = hi.GetNode();
                 // Only a GJ result can be a head; any other result replaces this node's output
                 // outright and drops the remaining children.
                 if (fj is OpenMathSymbol ) {
                     OpenMathSymbol gj = (OpenMathSymbol) fj;
-                    aj.yG(gj);
+                    aj.SetSymbol(gj);
                     for (int i = 1; i < this.us().Eba(); ++i) {
                         ContentElement uh2 = (ContentElement) this.us().@get(i);
-                        aj.sv(uh2.uv());
+                        aj.AddChild(uh2.GetNode());
                     }
-                    aj.zG();
-                    this.wE(aj);
+                    aj.Build();
+                    this.SetNode(aj);
                 } else {
-                    this.wE(fj);
+                    this.SetNode(fj);
                 }
             } else if (uh is CSymbolElement ) {
                 CSymbolElement xi = (CSymbolElement) uh;
-                OpenMathSymbol gj = (OpenMathSymbol) xi.uv();
-                aj.yG(gj);
+                OpenMathSymbol gj = (OpenMathSymbol) xi.GetNode();
+                aj.SetSymbol(gj);
                 for (int j = 1; j < this.us().Eba(); ++j) {
                     ContentElement uh3 = (ContentElement) this.us().@get(j);
-                    aj.sv(uh3.uv());
+                    aj.AddChild(uh3.GetNode());
                 }
-                aj.zG();
-                this.wE(aj);
+                aj.Build();
+                this.SetNode(aj);
             } else if (uh is ApplyElement ) {
                 OpenMathSymbol gj = new OpenMathSymbol(this.zD());
-                gj.yF("no");
-                gj.aG("applyfunction");
-                aj.yG(gj);
+                gj.SetCd("no");
+                gj.SetName("applyfunction");
+                aj.SetSymbol(gj);
                 for (int k = 0; k < this.us().Eba(); ++k) {
                     ContentElement uh4 = (ContentElement) this.us().@get(k);
-                    aj.sv(uh4.uv());
+                    aj.AddChild(uh4.GetNode());
                 }
-                aj.zG();
-                this.wE(aj);
+                aj.Build();
+                this.SetNode(aj);
             } else if (uh is ContentIdentifierElement ) {
                 OpenMathSymbol gj = new OpenMathSymbol(this.zD());
-                gj.yF("no");
-                gj.aG("applyfunction");
+                gj.SetCd("no");
+                gj.SetName("applyfunction");
 
-                aj.yG(gj);
+                aj.SetSymbol(gj);
                 for (int l = 0; l < this.us().Eba(); ++l) {
                     ContentElement uh5 = (ContentElement) this.us().@get(l);
-                    aj.sv(uh5.uv());
+                    aj.AddChild(uh5.GetNode());
                 }
-                aj.zG();
-                this.wE(aj);
+                aj.Build();
+                this.SetNode(aj);
             } else {
                 // In the fallback, the arguments are appended directly onto the first child's own
                 // output.
-                OpenMathNode fj = uh.uv();
+                OpenMathNode fj = uh.GetNode();
                 for (int m = 1; m < this.us().Eba(); ++m) {
                     ContentElement uh6 = (ContentElement) this.us().@get(m);
-                    fj.sv(uh6.uv());
+                    fj.AddChild(uh6.GetNode());
                 }
-                this.wE(fj);
+                this.SetNode(fj);
             }
 
 		}

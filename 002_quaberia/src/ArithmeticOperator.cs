@@ -13,7 +13,7 @@ namespace quaberia {
 			this.operatorName = e6;
 		}
 
-		public override void qE() {
+		public override void Build() {
 			// Changes the stored name, so a later call keeps "unary_minus".
 			if ("minus".Equals(this.operatorName) && this.us().Eba() == 1) {
 				this.operatorName = ("unary_minus");

@@ -9,9 +9,9 @@ namespace quaberia
 		{
 		}
 
-		public override void qE()
+		public override void Build()
 		{
-			wE(sE());
+			SetNode(sE());
 		}
 
 		public virtual OpenMathNode sE()
@@ -20,21 +20,21 @@ namespace quaberia
 		  OpenMathSymbol variable = new OpenMathSymbol(zD());
 		  // Adds a bound variable first, then each child's content, then a condition from yE(0)
 		  // when xE() holds.
-		  variable.yF("fns1");
-		  variable.aG("bvar");
-		  result.yG(variable);
+		  variable.SetCd("fns1");
+		  variable.SetName("bvar");
+		  result.SetSymbol(variable);
 		  for (int i = 0; i < us().Eba(); i++)
 		  {
 			  ContentElement child = (ContentElement)us().@get(i);
-			  result.sv(child.uv());
+			  result.AddChild(child.GetNode());
 		  }
-		  if (xE())
+		  if (HasLabels())
 		  {
 		  OpenMathVariable condition = new OpenMathVariable(zD());
-		  condition.kE(yE(0));
-		  result.sv(condition);
+		  condition.kE(GetLabel(0));
+		  result.AddChild(condition);
 		  }
-		  result.zG();
+		  result.Build();
 		  return result;
 		}
 	}

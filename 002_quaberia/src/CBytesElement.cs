@@ -6,19 +6,19 @@ namespace quaberia
 		{
 		}
 
-		public override void qE()
+		public override void Build()
 		{
 			// gj is attached and configured before aj.zG runs, and aj is registered only after
 			// that.
 			OpenMathApplication aj = new OpenMathApplication(this.zD());
 
 			OpenMathSymbol gj = new OpenMathSymbol(this.zD());
-			aj.yG(gj);
-			gj.yF("no");
-			gj.aG("cbytes");
-			aj.zG();
+			aj.SetSymbol(gj);
+			gj.SetCd("no");
+			gj.SetName("cbytes");
+			aj.Build();
 
-			this.wE(aj);
+			this.SetNode(aj);
 		}
 	}
 

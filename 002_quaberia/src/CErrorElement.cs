@@ -11,29 +11,29 @@ namespace quaberia
 		{
 		}
 
-		public override void qE()
+		public override void Build()
 		{
 			OpenMathApplication application = new OpenMathApplication(zD());
 			OpenMathSymbol symbol = new OpenMathSymbol(zD());
-			symbol.yF("no");
-			symbol.aG("aritherror");
-			application.yG(symbol);
+			symbol.SetCd("no");
+			symbol.SetName("aritherror");
+			application.SetSymbol(symbol);
 			for (int i = 0; i < us().Eba(); i++)
 			{
 				ContentElement child = (ContentElement)us().@get(i);
-				if (child is CSymbolElement && child.xE())
+				if (child is CSymbolElement && child.HasLabels())
 				{
 					OpenMathVariable text = new OpenMathVariable(zD());
-					text.kE(child.yE(0));
-					application.sv(text);
+					text.kE(child.GetLabel(0));
+					application.AddChild(text);
 				}
 				else
 				{
-					application.sv(child.uv());
+					application.AddChild(child.GetNode());
 				}
 			}
-			application.zG();
-			wE(application);
+			application.Build();
+			SetNode(application);
 		}
 	}
 }

@@ -61,12 +61,12 @@ namespace quaberia
 		/// Emits the symbol with this element's dictionary, but the name comes from yE(0), not from
 		/// symbolName, so SetSymbolName does not affect the output.
 		/// </summary>
-		public override void qE()
+		public override void Build()
 		{
 			OpenMathSymbol a = new OpenMathSymbol(zD());
-			a.yF(contentDictionary);
-			a.aG(yE(0));
-			wE(a);
+			a.SetCd(contentDictionary);
+			a.SetName(GetLabel(0));
+			SetNode(a);
 		}
 	}
 

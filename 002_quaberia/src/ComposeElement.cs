@@ -9,12 +9,12 @@ namespace quaberia
 		/// <summary>
 		/// Emits a fixed node marking function composition, with no operands of its own.
 		/// </summary>
-		public override void qE()
+		public override void Build()
 		{
 			OpenMathSymbol node = new OpenMathSymbol(zD());
-			node.yF("fns1");
-			node.aG("compose");
-			wE(node);
+			node.SetCd("fns1");
+			node.SetName("compose");
+			SetNode(node);
 		}
 	}
 

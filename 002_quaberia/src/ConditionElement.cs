@@ -10,10 +10,10 @@ namespace quaberia
         /// This assumes at least one child and that the first child is a UH; otherwise get or the
         /// cast fails.
         /// </summary>
-        public override void qE()
+        public override void Build()
         {
             ContentElement child = (ContentElement)us().get(0);
-            wE(child.uv());
+            SetNode(child.GetNode());
         }
 
         /// <summary>
@@ -23,12 +23,12 @@ namespace quaberia
         {
             OpenMathApplication application = new OpenMathApplication(zD());
             OpenMathSymbol symbol = new OpenMathSymbol(zD());
-            symbol.yF("fns1");
-            symbol.aG("condition");
-            application.yG(symbol);
+            symbol.SetCd("fns1");
+            symbol.SetName("condition");
+            application.SetSymbol(symbol);
             ContentElement child = (ContentElement)us().get(0);
-            application.sv(child.uv());
-            application.zG();
+            application.AddChild(child.GetNode());
+            application.Build();
             return application;
         }
     }

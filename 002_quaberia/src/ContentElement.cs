@@ -33,21 +33,21 @@ namespace quaberia
 		/// Default build just attaches the children's nodes; subclasses override this to build
 		/// their own structure.
 		/// </summary>
-		public virtual void qE()
+		public virtual void Build()
 		{
-			vE();
+			AppendChildNodes();
 		}
 
 		/// <summary>
 		/// Appends each child's node to this node in child order, so the node must be assigned with
 		/// wE first.
 		/// </summary>
-		public virtual void vE()
+		public virtual void AppendChildNodes()
 		{
 			for (int i = 0; i < children.Eba(); i++)
 			{
 				ContentElement child = (ContentElement) children.get(i);
-				node.sv(child.uv());
+				node.AddChild(child.GetNode());
 			}
 		}
 
@@ -56,7 +56,7 @@ namespace quaberia
 			return children;
 		}
 
-		public virtual void sv(ContentElement P5)
+		public virtual void AddChild(ContentElement P5)
 		{
 			children.add(P5);
 		}
@@ -66,17 +66,17 @@ namespace quaberia
 			return settings;
 		}
 
-		public virtual OpenMathNode uv()
+		public virtual OpenMathNode GetNode()
 		{
 			return node;
 		}
 
-		public virtual void wE(OpenMathNode E1)
+		public virtual void SetNode(OpenMathNode E1)
 		{
 			node = E1;
 		}
 
-		public virtual bool xE()
+		public virtual bool HasLabels()
 		{
 			return labels.Eba() > 0;
 		}
@@ -84,7 +84,7 @@ namespace quaberia
 		/// <summary>
 		/// An index at or past the end gives "" instead of failing.
 		/// </summary>
-		public virtual string yE(int tY)
+		public virtual string GetLabel(int tY)
 		{
 			if (labels.Eba() <= tY)
 			{
@@ -93,7 +93,7 @@ namespace quaberia
 			return (string) labels.get(tY);
 		}
 
-		public virtual void zE(string G5)
+		public virtual void AddLabel(string G5)
 		{
 			labels.add(G5);
 		}

@@ -25,21 +25,21 @@ namespace quaberia
         /// When xE() holds, a CJ carries yE(0) and the number type. Otherwise a single QI child's
         /// uv() is passed on. In every other case nothing is passed to wE.
         /// </summary>
-        public override void qE()
+        public override void Build()
         {
-            if (xE())
+            if (HasLabels())
             {
                 OpenMathVariable number = new OpenMathVariable(zD());
-                number.kE(yE(0));
+                number.kE(GetLabel(0));
                 number.iE(numberType);
-                wE(number);
+                SetNode(number);
                 return;
             }
             if (us().Eba() == 1)
             {
                 ContentElement child = (ContentElement)us().get(0);
                 if (child is PresentationLeafElement)
-                    wE(child.uv());
+                    SetNode(child.GetNode());
             }
         }
     }

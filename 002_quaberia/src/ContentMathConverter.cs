@@ -16,7 +16,7 @@ namespace quaberia
 			xml = shareCall(xml);
 			ContentElement cNextObj = buildNode(xml, null);
 			OpenMathNode mToken = cNextObj.uE();
-			LC mMClass = mToken.cE();
+			LC mMClass = mToken.GetValue();
 			TJ mContext = new TJ(0, true);
 			string mResult = mMClass.qD(mContext);
 			return XmlTreeReader.Parse(mResult);
@@ -586,7 +586,7 @@ namespace quaberia
 				if(mNextObj != null)
 				{
 					descend(n, mNextObj);
-					mNextObj.qE();
+					mNextObj.Build();
 				}
 			}
 			return mNextObj;
@@ -687,7 +687,7 @@ namespace quaberia
 			{
 				return null;
 			}
-			po.zE(mText);
+			po.AddLabel(mText);
 			return null;
 		}
 
@@ -754,7 +754,7 @@ namespace quaberia
 				ContentElement newObj = buildNode(n.GetChildren()[x], po);
 				if(newObj != null)
 				{
-					po.sv(newObj);
+					po.AddChild(newObj);
 				}
 			}
 		}

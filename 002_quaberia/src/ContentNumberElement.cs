@@ -36,108 +36,108 @@ namespace quaberia
         /// Each known type becomes an application. Single-part types pass yE(0). Two-part types
         /// pass yE(0) and yE(1).
         /// </summary>
-        public override void qE()
+        public override void Build()
         {
             OpenMathApplication application = new OpenMathApplication(zD());
             // hexdouble and constant use the "no" symbol set; the others use nums1 or complex1.
             if ("hexdouble".Equals(numberType))
             {
                 OpenMathSymbol symbol = new OpenMathSymbol(zD());
-                application.yG(symbol);
-                symbol.yF("no");
-                symbol.aG("hexdouble");
+                application.SetSymbol(symbol);
+                symbol.SetCd("no");
+                symbol.SetName("hexdouble");
                 OpenMathNumber first = new OpenMathNumber(zD());
-                first.eH(yE(0));
-                application.sv(first);
-                application.zG();
-                wE(application);
+                first.eH(GetLabel(0));
+                application.AddChild(first);
+                application.Build();
+                SetNode(application);
             }
             else if ("constant".Equals(numberType))
             {
                 OpenMathSymbol symbol = new OpenMathSymbol(zD());
-                application.yG(symbol);
-                symbol.yF("no");
-                symbol.aG("constant");
+                application.SetSymbol(symbol);
+                symbol.SetCd("no");
+                symbol.SetName("constant");
                 OpenMathNumber first = new OpenMathNumber(zD());
-                first.eH(yE(0));
-                application.sv(first);
-                application.zG();
-                wE(application);
+                first.eH(GetLabel(0));
+                application.AddChild(first);
+                application.Build();
+                SetNode(application);
             }
             else if ("rational".Equals(numberType))
             {
                 OpenMathSymbol symbol = new OpenMathSymbol(zD());
-                application.yG(symbol);
-                symbol.yF("nums1");
-                symbol.aG("rational");
+                application.SetSymbol(symbol);
+                symbol.SetCd("nums1");
+                symbol.SetName("rational");
                 OpenMathNumber first = new OpenMathNumber(zD());
-                first.eH(yE(0));
-                application.sv(first);
+                first.eH(GetLabel(0));
+                application.AddChild(first);
                 OpenMathNumber second = new OpenMathNumber(zD());
-                second.eH(yE(1));
-                application.sv(second);
-                application.zG();
-                wE(application);
+                second.eH(GetLabel(1));
+                application.AddChild(second);
+                application.Build();
+                SetNode(application);
             }
             else if ("e-notation".Equals(numberType))
             {
                 OpenMathSymbol symbol = new OpenMathSymbol(zD());
-                application.yG(symbol);
-                symbol.yF("nums1");
-                symbol.aG("e-notation");
+                application.SetSymbol(symbol);
+                symbol.SetCd("nums1");
+                symbol.SetName("e-notation");
                 OpenMathNumber first = new OpenMathNumber(zD());
-                first.eH(yE(0));
-                application.sv(first);
+                first.eH(GetLabel(0));
+                application.AddChild(first);
                 OpenMathNumber second = new OpenMathNumber(zD());
-                second.eH(yE(1));
-                application.sv(second);
-                application.zG();
-                wE(application);
+                second.eH(GetLabel(1));
+                application.AddChild(second);
+                application.Build();
+                SetNode(application);
             }
             else if ("complex-cartesian".Equals(numberType))
             {
                 OpenMathSymbol symbol = new OpenMathSymbol(zD());
-                application.yG(symbol);
-                symbol.yF("complex1");
-                symbol.aG("complex-cartesian");
+                application.SetSymbol(symbol);
+                symbol.SetCd("complex1");
+                symbol.SetName("complex-cartesian");
                 OpenMathNumber first = new OpenMathNumber(zD());
-                first.eH(yE(0));
-                application.sv(first);
+                first.eH(GetLabel(0));
+                application.AddChild(first);
                 OpenMathNumber second = new OpenMathNumber(zD());
-                second.eH(yE(1));
-                application.sv(second);
-                application.zG();
-                wE(application);
+                second.eH(GetLabel(1));
+                application.AddChild(second);
+                application.Build();
+                SetNode(application);
             }
             else if ("complex-polar".Equals(numberType))
             {
                 OpenMathSymbol symbol = new OpenMathSymbol(zD());
-                application.yG(symbol);
-                symbol.yF("complex1");
-                symbol.aG("complex-polar");
+                application.SetSymbol(symbol);
+                symbol.SetCd("complex1");
+                symbol.SetName("complex-polar");
                 OpenMathNumber first = new OpenMathNumber(zD());
-                first.eH(yE(0));
-                application.sv(first);
+                first.eH(GetLabel(0));
+                application.AddChild(first);
                 OpenMathNumber second = new OpenMathNumber(zD());
-                second.eH(yE(1));
-                application.sv(second);
-                application.zG();
-                wE(application);
+                second.eH(GetLabel(1));
+                application.AddChild(second);
+                application.Build();
+                SetNode(application);
             }
             else if ("integer".Equals(numberType) || "real".Equals(numberType))
             {
                 OpenMathSymbol symbol = new OpenMathSymbol(zD());
-                application.yG(symbol);
-                symbol.yF("nums1");
-                symbol.aG("based_integer");
+                application.SetSymbol(symbol);
+                symbol.SetCd("nums1");
+                symbol.SetName("based_integer");
                 OpenMathNumber first = new OpenMathNumber(zD());
                 first.eH(numberBase);
-                application.sv(first);
+                application.AddChild(first);
                 OpenMathNumber second = new OpenMathNumber(zD());
-                second.eH(yE(0));
-                application.sv(second);
-                application.zG();
-                wE(application);
+                second.eH(GetLabel(0));
+                application.AddChild(second);
+                application.Build();
+                SetNode(application);
             }
         }
     }

@@ -8,11 +8,11 @@ namespace quaberia
 		public ContentStringElement(QJ settings) : base(settings)
 		{
 		}
-		public override void qE()
+		public override void Build()
 		{
 			OpenMathString node = new OpenMathString(zD());
-			node.eH(yE(0));
-			wE(node);
+			node.eH(GetLabel(0));
+			SetNode(node);
 		}
 	}
 	

@@ -10,24 +10,24 @@ namespace quaberia
 		/// <summary>
 		/// Wraps every child in one AJ, after a GJ that has "no" and "degree" set on it.
 		/// </summary>
-		public override void  qE()
+		public override void  Build()
 		{
 			OpenMathApplication ex0 = new OpenMathApplication(zD());
 			
 			OpenMathSymbol fx0 = new OpenMathSymbol(zD());
-			ex0.yG(fx0);
+			ex0.SetSymbol(fx0);
 			
-			fx0.yF("no");
-			fx0.aG("degree");
+			fx0.SetCd("no");
+			fx0.SetName("degree");
 			
 			for (int i = 0; i < us().Eba(); i++)
 			{
 				ContentElement kt2 = (ContentElement) us().get(i);
-				ex0.sv(kt2.uv());
+				ex0.AddChild(kt2.GetNode());
 			}
 			
-			ex0.zG();
-			wE(ex0);
+			ex0.Build();
+			SetNode(ex0);
 		}
 	}
 }

@@ -10,7 +10,7 @@ namespace quaberia
 		{
 		}
 
-		public override void qE()
+		public override void Build()
 		{
 			hF("calculus1", "diff");
 		}

@@ -17,27 +17,27 @@ namespace quaberia
 		/// <summary>
 		/// The order is text, then the first child's value, then the default name.
 		/// </summary>
-		public override void  qE()
+		public override void  Build()
 		{
-			string text = yE(0);
+			string text = GetLabel(0);
 			if (text != null && text.Length > 0)
 			{
 				OpenMathSymbol setNode = new OpenMathSymbol(zD());
-				setNode.yF("setname1");
-				setNode.aG(yE(0));
-				wE(setNode);
+				setNode.SetCd("setname1");
+				setNode.SetName(GetLabel(0));
+				SetNode(setNode);
 				return ;
 			}
 			if (us().Eba() > 0)
 			{
 				ContentElement first = (ContentElement) us().@get(0);
-				wE(first.uv());
+				SetNode(first.GetNode());
 				return ;
 			}
 			OpenMathSymbol defaultNode = new OpenMathSymbol(zD());
-			defaultNode.yF("setname1");
-			defaultNode.aG(defaultName);
-			wE(defaultNode);
+			defaultNode.SetCd("setname1");
+			defaultNode.SetName(defaultName);
+			SetNode(defaultNode);
 			return ;
 		}
 	}

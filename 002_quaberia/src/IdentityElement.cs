@@ -6,12 +6,12 @@ namespace quaberia
 		{
 		}
 
-		public override void qE()
+		public override void Build()
 		{
 			OpenMathSymbol attr = new OpenMathSymbol(zD());
-			attr.yF("fns1");
-			attr.aG("identity");
-			wE(attr);
+			attr.SetCd("fns1");
+			attr.SetName("identity");
+			SetNode(attr);
 		}
 	}
 }

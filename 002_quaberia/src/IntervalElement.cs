@@ -19,36 +19,36 @@ namespace quaberia
 		{
 			intervalType = value;
 		}
-		public override void qE()
+		public override void Build()
 		{
 			OpenMathApplication container = new OpenMathApplication(zD());
 			OpenMathSymbol symbol = new OpenMathSymbol(zD());
-			container.yG(symbol);
-			symbol.yF("interval1");
+			container.SetSymbol(symbol);
+			symbol.SetCd("interval1");
 			// An unknown type sets no symbol name; "closed" is the default.
 			if ("closed".Equals(intervalType))
 			{
-				symbol.aG("interval_cc");
+				symbol.SetName("interval_cc");
 			}
 			else if ("open".Equals(intervalType))
 			{
-				symbol.aG("interval_oo");
+				symbol.SetName("interval_oo");
 			}
 			else if ("open-closed".Equals(intervalType))
 			{
-				symbol.aG("interval_oc");
+				symbol.SetName("interval_oc");
 			}
 			else if ("closed-open".Equals(intervalType))
 			{
-				symbol.aG("interval_co");
+				symbol.SetName("interval_co");
 			}
 			for (int i = 0; i < us().Eba(); i++)
 			{
 				ContentElement item = (ContentElement)us().@get(i);
-				container.sv(item.uv());
+				container.AddChild(item.GetNode());
 			}
-			container.zG();
-			wE(container);
+			container.Build();
+			SetNode(container);
 		}
 	}
 	

@@ -9,11 +9,11 @@ namespace quaberia {
 		public InverseElement(QJ sX) : base(sX) {
 		}
 
-		public override void qE() {
+		public override void Build() {
 			OpenMathSymbol gj = new OpenMathSymbol(this.zD());
-			gj.yF("fns1");
-			gj.aG("inverse");
-			this.wE(gj);
+			gj.SetCd("fns1");
+			gj.SetName("inverse");
+			this.SetNode(gj);
 		}
 		
 	}

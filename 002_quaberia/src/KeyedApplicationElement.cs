@@ -14,18 +14,18 @@ public class KeyedApplicationElement : CSymbolElement {
 	/// Builds an application whose head is the dictionary/name symbol and whose arguments are the
 	/// children's results, in order.
 	/// </summary>
-	public override void qE(){
+	public override void Build(){
 		OpenMathApplication application=new OpenMathApplication(zD());
 		OpenMathSymbol symbol=new OpenMathSymbol(zD());
-        symbol.yF(dictionary);
-        symbol.aG(key);
-		application.yG(symbol);
+        symbol.SetCd(dictionary);
+        symbol.SetName(key);
+		application.SetSymbol(symbol);
 		for (int i=0; i < us().Eba(); i++) {
 			ContentElement child=(ContentElement) us().get(i);
-			application.sv(child.uv());
+			application.AddChild(child.GetNode());
 		}
-		application.zG();
-		wE(application);
+		application.Build();
+		SetNode(application);
 	}
 }
 }

@@ -15,12 +15,12 @@ namespace quaberia
 		/// Ignores the inherited dictionary and name; the pair fixed at construction is always
 		/// emitted.
 		/// </summary>
-		public override void qE()
+		public override void Build()
 		{
 			OpenMathSymbol a = new OpenMathSymbol(zD());
-			a.yF(cd);
-			a.aG(key);
-			wE(a);
+			a.SetCd(cd);
+			a.SetName(key);
+			SetNode(a);
 		}
 	}
 

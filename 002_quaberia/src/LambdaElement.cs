@@ -10,20 +10,20 @@ namespace quaberia
 		{
 		}
 
-		public override void qE()
+		public override void Build()
 		{
 			OpenMathApplication application = new OpenMathApplication(zD());
 			OpenMathSymbol symbol = new OpenMathSymbol(zD());
-			symbol.yF("fns1");
-			symbol.aG("lambda");
-			application.yG(symbol);
+			symbol.SetCd("fns1");
+			symbol.SetName("lambda");
+			application.SetSymbol(symbol);
 			for (int i = 0; i < us().Eba(); i++)
 			{
 				ContentElement child = (ContentElement)us().@get(i);
-				application.sv(child.uv());
+				application.AddChild(child.GetNode());
 			}
-			application.zG();
-			wE(application);
+			application.Build();
+			SetNode(application);
 		}
 	}
 }

@@ -8,7 +8,7 @@ namespace quaberia {
 		public LimitOperator(QJ sX) : base(sX) {
 		}
 
-		public override void qE() {
+		public override void Build() {
             LowLimitElement fi = null;
             ConditionElement ci = null;
             // The last matching child of each kind wins when several are present.
@@ -24,57 +24,57 @@ namespace quaberia {
             if (fi != null) {
                 BoundVariableElement lh = (BoundVariableElement) this.bF().@get(0);
                 OpenMathApplication aj2 = new OpenMathApplication(this.zD());
-                this.wE(aj2);
+                this.SetNode(aj2);
                 OpenMathSymbol gj = new OpenMathSymbol(this.zD());
-                aj2.yG(gj);
-                gj.yF("limit1");
-                gj.aG("limit");
+                aj2.SetSymbol(gj);
+                gj.SetCd("limit1");
+                gj.SetName("limit");
                 OpenMathApplication aj3 = new OpenMathApplication(this.zD());
                 // The same element is added twice, so the domain element appears twice among the
                 // arguments.
-                aj2.sv(aj3);
-                aj2.sv(aj3);
+                aj2.AddChild(aj3);
+                aj2.AddChild(aj3);
                 OpenMathSymbol gj2 = new OpenMathSymbol(this.zD());
-                aj3.yG(gj2);
-                gj2.yF("interval1");
-                gj2.aG("integer_interval");
-                aj3.sv(fi.uv());
+                aj3.SetSymbol(gj2);
+                gj2.SetCd("interval1");
+                gj2.SetName("integer_interval");
+                aj3.AddChild(fi.GetNode());
                 OpenMathApplication aj4 = new OpenMathApplication(this.zD());
-                aj2.sv(aj4);
+                aj2.AddChild(aj4);
                 OpenMathSymbol gj3 = new OpenMathSymbol(this.zD());
-                aj4.yG(gj3);
-                gj3.yF("fns1");
-                gj3.aG("lambda");
-                aj4.sv(lh.uv());
-                aj4.sv(this.kF().uv());
+                aj4.SetSymbol(gj3);
+                gj3.SetCd("fns1");
+                gj3.SetName("lambda");
+                aj4.AddChild(lh.GetNode());
+                aj4.AddChild(this.kF().GetNode());
                 // aj2 is passed to wE before it is filled and closed, so the filling relies on wE
                 // keeping the reference.
-                aj2.zG();
+                aj2.Build();
             } else if (ci != null) {
                 BoundVariableElement lh = (BoundVariableElement) this.bF().@get(0);
                 OpenMathApplication aj2 = new OpenMathApplication(this.zD());
-                this.wE(aj2);
+                this.SetNode(aj2);
                 OpenMathSymbol gj = new OpenMathSymbol(this.zD());
-                aj2.yG(gj);
-                gj.yF("limit1");
-                gj.aG("limit");
+                aj2.SetSymbol(gj);
+                gj.SetCd("limit1");
+                gj.SetName("limit");
                 OpenMathApplication aj3 = new OpenMathApplication(this.zD());
-                aj2.sv(aj3);
-                aj2.sv(aj3); 
+                aj2.AddChild(aj3);
+                aj2.AddChild(aj3); 
                 OpenMathSymbol gj2 = new OpenMathSymbol(this.zD());
-                aj3.yG(gj2);
-                gj2.yF("fns1");
-                gj2.aG("condition");
-                aj3.sv(ci.uv());
+                aj3.SetSymbol(gj2);
+                gj2.SetCd("fns1");
+                gj2.SetName("condition");
+                aj3.AddChild(ci.GetNode());
                 OpenMathApplication aj4 = new OpenMathApplication(this.zD());
-                aj2.sv(aj4);
+                aj2.AddChild(aj4);
                 OpenMathSymbol gj3 = new OpenMathSymbol(this.zD());
-                aj4.yG(gj3);
-                gj3.yF("fns1");
-                gj3.aG("lambda");
-                aj4.sv(lh.uv());
-                aj4.sv(this.kF().uv());
-                aj2.zG();
+                aj4.SetSymbol(gj3);
+                gj3.SetCd("fns1");
+                gj3.SetName("lambda");
+                aj4.AddChild(lh.GetNode());
+                aj4.AddChild(this.kF().GetNode());
+                aj2.Build();
             }
         }
 	}

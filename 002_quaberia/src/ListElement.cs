@@ -15,7 +15,7 @@ namespace quaberia
 		public ListElement(QJ sX) : base(sX)
 		{
 		}
-		public override void qE()
+		public override void Build()
 		{
 			// Reset before building; the OpenMath form gets a list symbol wrapper only when jF()
 			// is true.
@@ -23,15 +23,15 @@ namespace quaberia
 			if (jF())
 			{
 				OpenMathApplication myOMA = new OpenMathApplication(zD());
-				wE(myOMA);
+				SetNode(myOMA);
 
 				OpenMathSymbol mySYM = new OpenMathSymbol(zD());
-				myOMA.yG(mySYM);
-				mySYM.yF("list1");
-				mySYM.aG("list");
+				myOMA.SetSymbol(mySYM);
+				mySYM.SetCd("list1");
+				mySYM.SetName("list");
 
-				vE();
-				myOMA.zG();
+				AppendChildNodes();
+				myOMA.Build();
 			}
 			else
 			{

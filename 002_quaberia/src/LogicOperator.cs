@@ -12,7 +12,7 @@ namespace quaberia
 			text = e6;
 		}
 
-		public override void qE()
+		public override void Build()
 		{
 			hF("logic1", text);
 		}

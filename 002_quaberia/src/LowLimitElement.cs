@@ -17,10 +17,10 @@ namespace quaberia
         /// Takes the first child as this element's content; a document without children throws
         /// here.
         /// </summary>
-        public override void qE()
+        public override void Build()
         {
             ContentElement child = (ContentElement)us().get(0);
-            wE(child.uv());
+            SetNode(child.GetNode());
         }
     }
 }

@@ -13,19 +13,19 @@ namespace quaberia
 		{
 		}
 
-		public override void qE()
+		public override void Build()
 		{
 			// The form is decided by the first child only.
 			fF(0);
 			OpenMathApplication matrixNode = new OpenMathApplication(zD());//matrix A J
-			wE(matrixNode);
+			SetNode(matrixNode);
 			OpenMathSymbol matrixSymbol = new OpenMathSymbol(zD()); //matrix G J
-			matrixNode.yG(matrixSymbol);
-			matrixSymbol.yF("linalg2");
-			matrixSymbol.aG("matrix");
+			matrixNode.SetSymbol(matrixSymbol);
+			matrixSymbol.SetCd("linalg2");
+			matrixSymbol.SetName("matrix");
 			if (jF())
 			{
-				vE();
+				AppendChildNodes();
 			}
 			else
 			{
@@ -35,7 +35,7 @@ namespace quaberia
 				for (i = 0; i < bF().Eba(); i++)
 				{
 					row = (BoundVariableElement) bF().get(i);
-					matrixNode.sv(row.sE());
+					matrixNode.AddChild(row.sE());
 				}
 				ConditionElement condition = null;
 				// Only the first CI child is used; any later ones are ignored.
@@ -49,11 +49,11 @@ namespace quaberia
 				}
 				if (condition != null)
 				{
-					matrixNode.sv(condition.lF());
+					matrixNode.AddChild(condition.lF());
 				}
-				matrixNode.sv(kF().uv());
+				matrixNode.AddChild(kF().GetNode());
 			}
-			matrixNode.zG();
+			matrixNode.Build();
 		}
 
 	}

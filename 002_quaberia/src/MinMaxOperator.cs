@@ -13,7 +13,7 @@ namespace quaberia
 			this.symbolName = symbolName;
 		}
 
-		public override void qE()
+		public override void Build()
 		{
 			hF("minmax1", symbolName);
 		}

@@ -10,12 +10,12 @@ namespace quaberia
 		{
 			key = name;
 		}
-		public override void qE()
+		public override void Build()
 		{
 			OpenMathSymbol symbol = new OpenMathSymbol(zD());
-			symbol.yF("setname1");
-			symbol.aG(key);
-			wE(symbol);
+			symbol.SetCd("setname1");
+			symbol.SetName(key);
+			SetNode(symbol);
 		}
 	}
 	

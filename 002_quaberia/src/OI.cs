@@ -11,7 +11,7 @@ namespace quaberia
 		{
 		}
 
-		public override void qE()
+		public override void Build()
 		{
 		}
 	}

@@ -9,12 +9,12 @@ namespace quaberia
 		{
 		}
 
-		public virtual OpenMathSymbol pD()
+		public virtual OpenMathSymbol GetSymbol()
 		{
 			return source;
 		}
 
-		public virtual void yG(OpenMathSymbol R6)
+		public virtual void SetSymbol(OpenMathSymbol R6)
 		{
 			source = R6;
 		}
@@ -23,20 +23,20 @@ namespace quaberia
 		/// Children are evaluated before their values go into the source value. If the source value
 		/// is null, the children are skipped and the value stays null. yG must be called first.
 		/// </summary>
-		public override void zG()
+		public override void Build()
 		{
-			LC target = source.cE();
+			LC target = source.GetValue();
 			if (target != null)
 			{
 				for (int i = 0; i < us().Eba(); i++)
 				{
 					OpenMathNode child = (OpenMathNode) us().@get(i);
-					child.zG();
-					target.uD(child.cE());
+					child.Build();
+					target.uD(child.GetValue());
 				}
 				target.vD();
 			}
-			fH(target);
+			SetValue(target);
 		}
 	}
 }

@@ -20,17 +20,17 @@ namespace quaberia
 			return children;
 		}
 
-		public virtual void sv(OpenMathNode P5)
+		public virtual void AddChild(OpenMathNode P5)
 		{
 			children.@add(P5);
 		}
 
-		public virtual LC cE()
+		public virtual LC GetValue()
 		{
 			return value;
 		}
 
-		public virtual void fH(LC V6)
+		public virtual void SetValue(LC V6)
 		{
 			value = V6;
 		}
@@ -40,7 +40,7 @@ namespace quaberia
 			return context;
 		}
 
-		public virtual void zG()
+		public virtual void Build()
 		{
 		}
 	}

@@ -25,11 +25,11 @@ namespace quaberia
         /// <summary>
         /// If eH was never called, the OE node gets a null text.
         /// </summary>
-        public override void zG()
+        public override void Build()
         {
             OE node = new OE();
             node.cD(textValue);
-            fH(node);
+            SetValue(node);
         }
     }
 }

@@ -23,7 +23,7 @@ namespace quaberia
 		/// <summary>
 		/// Writes the children first and gathers their results into one PE, skipping null entries.
 		/// </summary>
-		public override void  zG()
+		public override void  Build()
 		{
 			
 			PE appl = new PE();
@@ -33,11 +33,11 @@ namespace quaberia
 				OpenMathNode fX = (OpenMathNode) us().get(i);
 				if (fX != ( null ))
 				{
-					fX.zG();
-					appl.uD(fX.cE());
+					fX.Build();
+					appl.uD(fX.GetValue());
 				}
 			}
-			fH(appl);
+			SetValue(appl);
 		}
 	}
 }

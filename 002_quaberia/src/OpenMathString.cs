@@ -22,11 +22,11 @@ namespace quaberia
 			return ;
 		}
 		
-		public override void  zG()
+		public override void  Build()
 		{
 			QE node = new QE();
 			node.cD(text);
-			fH(node);
+			SetValue(node);
 			return ;
 		}
 	}

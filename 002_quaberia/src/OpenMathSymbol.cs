@@ -16,7 +16,7 @@ namespace quaberia
 		/// <summary>
 		/// A full URI set through uF overrides the one built from base, cd name and symbol name.
 		/// </summary>
-		public virtual string tF()
+		public virtual string GetUri()
 		{
 			if (fullUri != null)
 			{
@@ -27,7 +27,7 @@ namespace quaberia
 
 		private string GetCd()
 		{
-			string uri = tF();
+			string uri = GetUri();
 			// Requires a '#' in the URI; without it Substring throws.
 			uri = uri.Substring(0, uri.IndexOf("#"));
 			return uri.Substring(uri.LastIndexOf("/") + 1);
@@ -35,21 +35,21 @@ namespace quaberia
 
 		private string GetName()
 		{
-			string uri = tF();
+			string uri = GetUri();
 			return uri.Substring(uri.IndexOf("#") + 1);
 		}
 
-		public virtual void wF(string J6)
+		public virtual void SetCdBase(string J6)
 		{
 			cdBase = J6;
 		}
 
-		public virtual void yF(string K6)
+		public virtual void SetCd(string K6)
 		{
 			cdName = K6;
 		}
 
-		public virtual void aG(string L6)
+		public virtual void SetName(string L6)
 		{
 			symbolName = L6;
 		}
@@ -67,7 +67,7 @@ namespace quaberia
 			fullUri = I6;
 		}
 
-		public override LC cE()
+		public override LC GetValue()
 		{
 			LC result = MC.cE(GetCd(), GetName());
 			result.yD(zD());

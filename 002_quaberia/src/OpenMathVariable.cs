@@ -49,11 +49,11 @@ public class OpenMathVariable : OpenMathLeaf {
 	}
 
 
-	public override void zG(){
+	public override void Build(){
 		RE result=new RE();
 		result.cD(cH());
         result.iE(format);
-		fH( result);
+		SetValue( result);
 	}
 }
 }

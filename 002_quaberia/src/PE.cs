@@ -18,14 +18,14 @@ namespace quaberia
 
             // An element that fails xE() gets an open tag, its children via wD, and a close tag.
             // Otherwise yE(0) goes between the tags on one line.
-            if (!element.xE())
+            if (!element.HasLabels())
             {
                 result.append(WJ.rL(format) + "<" + element.oF() + AttributesText() + WJ.sL(">", format));
                 result.append(wD(format));
                 result.append(WJ.rL(format) + "</" + element.oF() + WJ.sL(">", format));
             }
             else
-                result.append(WJ.rL(format) + "<" + element.oF() + AttributesText() + ">" + WJ.oL(element.yE(0)) + "</" + element.oF() + WJ.sL(">", format));
+                result.append(WJ.rL(format) + "<" + element.oF() + AttributesText() + ">" + WJ.oL(element.GetLabel(0)) + "</" + element.oF() + WJ.sL(">", format));
 
             return result.ex();
         }

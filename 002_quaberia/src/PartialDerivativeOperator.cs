@@ -10,7 +10,7 @@ namespace quaberia
 		/// <summary>
 		/// Always maps to the same dictionary and symbol, whatever the operands are.
 		/// </summary>
-		public override void qE()
+		public override void Build()
 		{
 			hF("calculus1", "partialdiff");
 		}

@@ -113,14 +113,14 @@ namespace quaberia
 			}
 		}
 
-		public override void qE()
+		public override void Build()
 		{
 			// hj.zG runs only after hj is registered through wE and vE has run.
 			OpenMathPresentationNode hj = new OpenMathPresentationNode(this.zD());
 			hj.gE(this);
-			this.wE(hj);
-			this.vE();
-			hj.zG();
+			this.SetNode(hj);
+			this.AppendChildNodes();
+			hj.Build();
 		}
 	}
 

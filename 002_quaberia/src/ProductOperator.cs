@@ -13,7 +13,7 @@ namespace quaberia
 		{
 		}
 
-		public override void qE()
+		public override void Build()
 		{
 			hF("arith1", "product");
 		}

@@ -7,13 +7,13 @@ public class SemanticsElement : ContentElement {
 	/// Preference order: first child whose jq() holds, else first QI child, else child 0. With no
 	/// children, get(0) is reached.
 	/// </summary>
-	public override void qE(){
+	public override void Build(){
 		for (int i=0; i < us().Eba(); i++) {
 			ContentElement child=(ContentElement) us().get(i);
 			if (child  is  AnnotationXmlElement) {
 				AnnotationXmlElement candidate=(AnnotationXmlElement) child;
 				if (candidate.jq()) {
-					wE(child.uv());
+					SetNode(child.GetNode());
 					return;
 				}
 			}
@@ -21,12 +21,12 @@ public class SemanticsElement : ContentElement {
 		for (int i=0; i < us().Eba(); i++) {
 			ContentElement child=(ContentElement) us().get(i);
 			if (child  is  PresentationLeafElement) {
-                wE(child.uv());
+                SetNode(child.GetNode());
 				return;
 			}
 		}
 		ContentElement first=(ContentElement) us().get(0);
-		wE(first.uv());
+		SetNode(first.GetNode());
 	}
 }
 }

@@ -14,19 +14,19 @@ namespace quaberia
         /// If jF is true, the node is wrapped in a set1 application with the type given in the
         /// constructor. Otherwise gF is used with "set1".
         /// </summary>
-        public override void qE()
+        public override void Build()
         {
             fF(0);
             if (jF())
             {
                 OpenMathApplication application = new OpenMathApplication(zD());
-                wE(application);
+                SetNode(application);
                 OpenMathSymbol symbol = new OpenMathSymbol(zD());
-                application.yG(symbol);
-                symbol.yF("set1");
-                symbol.aG(setType);
-                vE();
-                application.zG();
+                application.SetSymbol(symbol);
+                symbol.SetCd("set1");
+                symbol.SetName(setType);
+                AppendChildNodes();
+                application.Build();
             }
             else
             {

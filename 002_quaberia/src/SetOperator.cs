@@ -12,7 +12,7 @@ namespace quaberia
 			return ;
 		}
 		
-		public override void  qE()
+		public override void  Build()
 		{
 			hF("set1", setName);
 			return ;

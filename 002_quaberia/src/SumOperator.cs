@@ -15,7 +15,7 @@ namespace quaberia
 		{
 		}
 
-		public override void qE()
+		public override void Build()
 		{
 			// Written as the sum symbol from the arith1 content dictionary.
 			hF("arith1","sum");

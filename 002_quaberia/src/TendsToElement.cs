@@ -21,24 +21,24 @@ namespace quaberia {
 			this.position = FX;
 		}
 
-		public override void qE() {
+		public override void Build() {
 			OpenMathApplication aj = new OpenMathApplication(this.zD());
 			OpenMathSymbol gj = new OpenMathSymbol(this.zD());
-			aj.yG(gj);
-			gj.yF("limit1");
+			aj.SetSymbol(gj);
+			gj.SetCd("limit1");
 			if ("above".Equals(this.position)) {
-				gj.aG("above");
+				gj.SetName("above");
 			} else if ("below".Equals(this.position)) {
-				gj.aG("below");
+				gj.SetName("below");
 			} else {
-				gj.aG("limit");
+				gj.SetName("limit");
 			}
 			for (int i = 0; i < this.us().Eba(); ++i) {
 				ContentElement uh = (ContentElement) this.us().@get(i);
-				aj.sv(uh.uv());
+				aj.AddChild(uh.GetNode());
 			}
-			aj.zG();
-			this.wE(aj);
+			aj.Build();
+			this.SetNode(aj);
 		}
 	}
 }

@@ -13,11 +13,11 @@ namespace quaberia
 		/// Wraps the stored text in question marks so unrecognised input stays visible in the
 		/// output node.
 		/// </summary>
-		public override void qE()
+		public override void Build()
 		{
 			OpenMathString node = new OpenMathString(zD());
 			node.eH("?" + text + "?");
-			wE(node);
+			SetNode(node);
 		}
 
 	}

@@ -10,12 +10,12 @@ namespace quaberia
 		
 		
 		
-		public override void  qE()
+		public override void  Build()
 		{
 			
 			// Assumes at least one child; only the first is used.
 			ContentElement kt = (ContentElement) us().get(0);
-			wE(kt.uv());
+			SetNode(kt.GetNode());
 		}
 	}
 }
