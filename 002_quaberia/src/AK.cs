@@ -47,7 +47,7 @@ namespace quaberia
 		rl.oN();
 		rl.fO(rl.Tw());
 		rl.wN();
-		return rl.kN(0);
+		return rl.ToMathML(0);
 		}
 	}
 

@@ -182,7 +182,7 @@ namespace quaberia
 			}
 		}
 
-		public override string kN(int s8)
+		public override string ToMathML(int s8)
 		{
 			AQ sb = new AQ("");
 
@@ -251,7 +251,7 @@ namespace quaberia
 			sb.append(fw(s8+4) + line.kD() + "\n");
 			sb.append(fw(s8+3) + "</mtd>\n");
 			sb.append(fw(s8+3) + "<mtd>\n");
-			sb.append(line.kN(s8+4));
+			sb.append(line.ToMathML(s8+4));
 			sb.append(fw(s8+3) + "</mtd>\n");
 			sb.append(fw(s8+2) + "</mlabeledtr>\n");
 		}
@@ -270,7 +270,7 @@ namespace quaberia
 				for (int n = 0; n < untagged.Eba(); n++)
 				{
 					LatexNode line = (LatexNode) untagged.get(n);
-					sb.append(line.kN(s8+4));
+					sb.append(line.ToMathML(s8+4));
 				}
 
 				sb.append(fw(s8+3) + "</mtd>\n");

@@ -22,7 +22,7 @@ namespace quaberia
 			base.wN();
 		}
 
-		public override string kN(int s8)
+		public override string ToMathML(int s8)
 		{
 			AQ sb = new AQ("");
 			sb.append(fw(s8) + "<mfenced" + rN() + fenceAttributes() + ">\n");

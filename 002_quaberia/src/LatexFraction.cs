@@ -30,7 +30,7 @@ namespace quaberia
 			return block;
 		}
 
-		public override string kN(int level)
+		public override string ToMathML(int level)
 		{
 			LatexNode numerator = (LatexNode)us().@get(0);
 			LatexNode denominator = (LatexNode)us().@get(1);
@@ -61,9 +61,9 @@ namespace quaberia
 		{
 			if (!cfrac)
 			{
-				return part.kN(level);
+				return part.ToMathML(level);
 			}
-			return fw(level) + "<mstyle displaystyle='true'>\n" + part.kN(level + 1) + fw(level) + "</mstyle>\n";
+			return fw(level) + "<mstyle displaystyle='true'>\n" + part.ToMathML(level + 1) + fw(level) + "</mstyle>\n";
 		}
 	}
 }

@@ -18,7 +18,7 @@ namespace quaberia
         /// Only "bar" makes output, as an mover with an overline accent. Any other name gives an
         /// empty string.
         /// </summary>
-        public override string kN(int indent)
+        public override string ToMathML(int indent)
         {
             AQ output = new AQ("");
 
@@ -26,7 +26,7 @@ namespace quaberia
             {
                 output.append(fw(indent) + "<mover" + rN() + ">\n");
                 LatexNode child = (LatexNode)us().get(0);
-                output.append(child.kN(indent + 1));
+                output.append(child.ToMathML(indent + 1));
                 output.append(fw(indent + 1) + "<mo accent='true'>&oline;</mo>\n");
                 output.append(fw(indent) + "</mover>\n");
             }

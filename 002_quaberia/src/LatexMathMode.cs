@@ -47,7 +47,7 @@ namespace quaberia
 			}
 			return result.ex();
 		}
-		public override string kN(int level)
+		public override string ToMathML(int level)
 		{
 			AQ result = new AQ("");
 			if (Tw().gP() == null)

@@ -32,7 +32,7 @@ namespace quaberia
 			width = WJ.fL(details, "|", "");
 		}
 
-		override public System.String kN(int start)
+		override public System.String ToMathML(int start)
 		{
 			AQ sb = new AQ("");
 			// The order of these prefix checks matters: "pmatrix" is tested after "matrix", and
@@ -187,7 +187,7 @@ namespace quaberia
 			{
 				
 				LatexNode m8 = (LatexNode) xx.get(j);
-				sb.append(m8.kN(start + 1));
+				sb.append(m8.ToMathML(start + 1));
 			}
 			
 			sb.append(fw(start) + "</mtd>" + "\n");

@@ -97,7 +97,7 @@ namespace quaberia
 
         public virtual string ex()
         {
-            return kN(0);
+            return ToMathML(0);
         }
 
         public virtual void wN()
@@ -110,7 +110,7 @@ namespace quaberia
             }
         }
 
-        public virtual string kN(int level)
+        public virtual string ToMathML(int level)
 		{
             AQ appender = new AQ("");
             appender.append(fw(level) + "<" + tagName + rN() + ">\n");
@@ -163,7 +163,7 @@ namespace quaberia
             for (int i = 0; i < children.Eba(); i++)
             {
                 LatexNode child = (LatexNode)children.@get(i);
-                sb.append(child.kN(level + 1));
+                sb.append(child.ToMathML(level + 1));
             }
         }
 

@@ -29,7 +29,7 @@ namespace quaberia
 		}
 		}
 
-		public override string kN(int level)
+		public override string ToMathML(int level)
 		{
 		AQ buf = new AQ("");
 		buf.append(fw(level) + "<mphantom" + rN() + ">\n");

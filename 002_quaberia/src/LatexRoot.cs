@@ -44,7 +44,7 @@ namespace quaberia
 			}
 		}
 
-		public override string kN(int s8)
+		public override string ToMathML(int s8)
 		{
 			AQ sb = new AQ("");
 			XP children = us();
@@ -52,9 +52,9 @@ namespace quaberia
 			{
 				sb.append(fw(s8) + "<mroot" + rN() + ">\n");
 				LatexNode radicand = (LatexNode) children.@get(0);
-				sb.append(radicand.kN(s8 + 1));
+				sb.append(radicand.ToMathML(s8 + 1));
 				LatexNode index = (LatexNode) children.@get(1);
-				sb.append(index.kN(s8 + 1));
+				sb.append(index.ToMathML(s8 + 1));
 				sb.append(fw(s8) + "</mroot>\n");
 			}
 			else

@@ -136,7 +136,7 @@ namespace quaberia
 			return null;
 		}
 
-		public override string kN(int level)
+		public override string ToMathML(int level)
 		{
 			XP parts = us();
 			int index = 0;
@@ -149,7 +149,7 @@ namespace quaberia
 			if (preSub != null || preSup != null)
 			{
 				sb.append(fw(level) + "<mmultiscripts" + rN() + ">\n");
-				sb.append(baseToken.kN(level + 1));
+				sb.append(baseToken.ToMathML(level + 1));
 				sb.append(Part(sub, level + 1));
 				sb.append(Part(sup, level + 1));
 				sb.append(fw(level + 1) + "<mprescripts></mprescripts>\n");
@@ -174,17 +174,17 @@ namespace quaberia
 			}
 			else
 			{
-				return baseToken.kN(level);
+				return baseToken.ToMathML(level);
 			}
 			sb.append(fw(level) + "<" + tag + rN() + ">\n");
-			sb.append(baseToken.kN(level + 1));
+			sb.append(baseToken.ToMathML(level + 1));
 			if (sub != null)
 			{
-				sb.append(sub.kN(level + 1));
+				sb.append(sub.ToMathML(level + 1));
 			}
 			if (sup != null)
 			{
-				sb.append(sup.kN(level + 1));
+				sb.append(sup.ToMathML(level + 1));
 			}
 			sb.append(fw(level) + "</" + tag + ">\n");
 			return sb.ex();
@@ -196,7 +196,7 @@ namespace quaberia
 			{
 				return fw(level) + "<none></none>\n";
 			}
-			return part.kN(level);
+			return part.ToMathML(level);
 		}
 	}
 }

@@ -16,7 +16,7 @@ namespace quaberia
 			this.newline = newline;
 		}
 
-		public override string kN(int level)
+		public override string ToMathML(int level)
 		{
 			if (newline)
 			{

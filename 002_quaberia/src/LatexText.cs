@@ -7,7 +7,7 @@ namespace quaberia
 			return ;
 		}
 		
-		public override string kN(int indent)
+		public override string ToMathML(int indent)
 		{
 			AQ sb = new AQ("");
 			sb.append(fw(indent) + "<mtext" + rN() + ">");

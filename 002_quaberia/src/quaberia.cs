@@ -13,7 +13,7 @@ namespace quaberia
 		{
 		}
 
-		public override string kN(int level)
+		public override string ToMathML(int level)
 		{
 			AQ builder = new AQ("");
 			if (kq() == null && us().Eba() > 0)
@@ -68,7 +68,7 @@ namespace quaberia
 			cD(operatorText);
 		}
 
-		public override string kN(int level)
+		public override string ToMathML(int level)
 		{
 			AQ builder = new AQ("");
 			string value = "";
