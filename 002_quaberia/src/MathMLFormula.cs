@@ -67,7 +67,7 @@ namespace quaberia
 		}
 		public string convertLatexToMathML(String latex)
 		{
-			return YJ.uL(latex);
+			return LatexConverter.convert(latex);
 		}
 	}
 }

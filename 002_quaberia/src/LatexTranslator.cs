@@ -1,12 +1,12 @@
 namespace quaberia
 {
-	public class AK
+	public class LatexTranslator
 	{
 		/// <summary>
 		/// Three text passes run before parsing; the parsed SK then goes through rule passes in a
 		/// fixed order and is written from level 0.
 		/// </summary>
-		public static string uL(string text)
+		public static string translate(string text)
 		{
 		text = DK.fM(text);
 		text = JK.fM(text);

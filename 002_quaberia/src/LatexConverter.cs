@@ -1,0 +1,21 @@
+using System;
+namespace quaberia
+{
+
+public class LatexConverter
+	{
+
+public LatexConverter()
+		{
+	
+		}
+		
+		/// <summary>
+		/// Passes straight through to AK.uL.
+		/// </summary>
+		public static System.String convert(System.String c8)
+		{
+			return LatexTranslator.translate(c8);
+		}
+	}
+}
