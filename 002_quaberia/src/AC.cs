@@ -4,11 +4,11 @@ namespace quaberia
 	
 	/// <summary> Writer for the integral element.
 	/// </summary>
-	public class AC:LC
+	public class AC:OpenMathWriter
 	{
-		public override System.String qD(TJ hx0)
+		public override System.String toMathML(TJ hx0)
 		{
-			return (rD(us(), hx0, "&#x222b;"));
+			return (rD(getArguments(), hx0, "&#x222b;"));
 		}
 		
 		/// <summary>
@@ -18,30 +18,30 @@ namespace quaberia
 		public static System.String rD(XP kd, TJ hx0, System.String tag)
 		{
 			AQ sb = new AQ("");
-			LC apply1 = (LC) kd.get(0);
+			OpenMathWriter apply1 = (OpenMathWriter) kd.get(0);
 			if (kd.Eba() == 1)
 			{
 				if (apply1 is VC)
 				{
 					VC child = (VC) apply1;
-					if (child.us().Eba() == 1)
+					if (child.getArguments().Eba() == 1)
 					{
 						sb.append(WJ.rL(hx0) + "<mrow" + WJ.sL(">", hx0));
 						sb.append(WJ.rL(hx0.pK(2)) + "<mo>" + tag + "</mo" + WJ.sL(">", hx0));
-						sb.append(apply1.qD(hx0.pK(2)));
+						sb.append(apply1.toMathML(hx0.pK(2)));
 						sb.append(WJ.rL(hx0) + "</mrow" + WJ.sL(">", hx0));
 					}
-					else if (child.us().Eba() == 2)
+					else if (child.getArguments().Eba() == 2)
 					{
-						LC bvar = (LC) child.us().get(0);
-						LC lowlimit = (LC) child.us().get(1);
+						OpenMathWriter bvar = (OpenMathWriter) child.getArguments().get(0);
+						OpenMathWriter lowlimit = (OpenMathWriter) child.getArguments().get(1);
 						
 						sb.append(WJ.rL(hx0) + "<mrow" + WJ.sL(">", hx0));
 						sb.append(WJ.rL(hx0.pK(2)) + "<mo>" + tag + "</mo" + WJ.sL(">", hx0));
-						sb.append(lowlimit.qD(hx0.pK(2)));
+						sb.append(lowlimit.toMathML(hx0.pK(2)));
 						sb.append(WJ.rL(hx0.pK(1)) + "<mspace width='0.2em'></mspace" + WJ.sL(">", hx0));
 						sb.append(WJ.rL(hx0.pK(1)) + "<mi>d</mi" + WJ.sL(">", hx0));
-						sb.append(bvar.qD(hx0.pK(1)));
+						sb.append(bvar.toMathML(hx0.pK(1)));
 						sb.append(WJ.rL(hx0) + "</mrow" + WJ.sL(">", hx0));
 					}
 				}
@@ -49,13 +49,13 @@ namespace quaberia
 				{
 					sb.append(WJ.rL(hx0) + "<mrow" + WJ.sL(">", hx0));
 					sb.append(WJ.rL(hx0.pK(2)) + "<mo>" + tag + "</mo" + WJ.sL(">", hx0));
-					sb.append(apply1.qD(hx0.pK(2)));
+					sb.append(apply1.toMathML(hx0.pK(2)));
 					sb.append(WJ.rL(hx0) + "</mrow" + WJ.sL(">", hx0));
 				}
 			}
 			else
 			{
-				LC InteExpression = (LC) kd.get(1);
+				OpenMathWriter InteExpression = (OpenMathWriter) kd.get(1);
 				// With CD limits it needs at least two limits and a VC second child, or writes
 				// nothing; with two VC children the integrand comes before the "d" and the
 				// variable.
@@ -72,43 +72,43 @@ namespace quaberia
 						return "";
 					}
 					
-					if (apply2.us().Eba() < 1)
+					if (apply2.getArguments().Eba() < 1)
 					{
 						return "";
 					}
 					
-					if (cd.us().Eba() < 2)
+					if (cd.getArguments().Eba() < 2)
 					{
 						return "";
 					}
 					
-					LC lowlimit = (LC) cd.us().get(0);
-					LC upperLimit = (LC) cd.us().get(1);
-					LC var = (LC) apply2.us().get(0);
-					if (apply2.us().Eba() == 1)
+					OpenMathWriter lowlimit = (OpenMathWriter) cd.getArguments().get(0);
+					OpenMathWriter upperLimit = (OpenMathWriter) cd.getArguments().get(1);
+					OpenMathWriter var = (OpenMathWriter) apply2.getArguments().get(0);
+					if (apply2.getArguments().Eba() == 1)
 					{
 						sb.append(WJ.rL(hx0) + "<mrow" + WJ.sL(">", hx0));
 						sb.append(WJ.rL(hx0.pK(1)) + "<msubsup" + WJ.sL(">", hx0));
 						sb.append(WJ.rL(hx0.pK(2)) + "<mo>" + tag + "</mo" + WJ.sL(">", hx0));
-						sb.append(lowlimit.qD(hx0.pK(2)));
-						sb.append(upperLimit.qD(hx0.pK(2)));
+						sb.append(lowlimit.toMathML(hx0.pK(2)));
+						sb.append(upperLimit.toMathML(hx0.pK(2)));
 						sb.append(WJ.rL(hx0.pK(1)) + "</msubsup" + WJ.sL(">", hx0));
-						sb.append(var.qD(hx0.pK(1)));
+						sb.append(var.toMathML(hx0.pK(1)));
 						sb.append(WJ.rL(hx0) + "</mrow" + WJ.sL(">", hx0));
 					}
-					else if (apply2.us().Eba() == 2)
+					else if (apply2.getArguments().Eba() == 2)
 					{
-						LC bvar = (LC) apply2.us().get(1);
+						OpenMathWriter bvar = (OpenMathWriter) apply2.getArguments().get(1);
 						sb.append(WJ.rL(hx0) + "<mrow" + WJ.sL(">", hx0));
 						sb.append(WJ.rL(hx0.pK(1)) + "<msubsup" + WJ.sL(">", hx0));
 						sb.append(WJ.rL(hx0.pK(2)) + "<mo>" + tag + "</mo" + WJ.sL(">", hx0));
-						sb.append(lowlimit.qD(hx0.pK(2)));
-						sb.append(upperLimit.qD(hx0.pK(2)));
+						sb.append(lowlimit.toMathML(hx0.pK(2)));
+						sb.append(upperLimit.toMathML(hx0.pK(2)));
 						sb.append(WJ.rL(hx0.pK(1)) + "</msubsup" + WJ.sL(">", hx0));
-						sb.append(bvar.qD(hx0.pK(1)));
+						sb.append(bvar.toMathML(hx0.pK(1)));
 						sb.append(WJ.rL(hx0.pK(1)) + "<mspace width='0.2em'></mspace" + WJ.sL(">", hx0));
 						sb.append(WJ.rL(hx0.pK(1)) + "<mi>d</mi" + WJ.sL(">", hx0));
-						sb.append(var.qD(hx0.pK(1)));
+						sb.append(var.toMathML(hx0.pK(1)));
 						sb.append(WJ.rL(hx0) + "</mrow" + WJ.sL(">", hx0));
 					}
 				}
@@ -125,20 +125,20 @@ namespace quaberia
 						return "";
 					}
 					
-					if (apply2.us().Eba() < 2)
+					if (apply2.getArguments().Eba() < 2)
 					{
 						return "";
 					}
 					
-					LC var = (LC) apply2.us().get(0);
-					LC rv = (LC) apply2.us().get(1);
+					OpenMathWriter var = (OpenMathWriter) apply2.getArguments().get(0);
+					OpenMathWriter rv = (OpenMathWriter) apply2.getArguments().get(1);
 					
 					sb.append(WJ.rL(hx0) + "<mrow" + WJ.sL(">", hx0));
 					sb.append(WJ.rL(hx0.pK(1)) + "<msub" + WJ.sL(">", hx0));
 					sb.append(WJ.rL(hx0.pK(2)) + "<mo>" + tag + "</mo" + WJ.sL(">", hx0));
-					sb.append(li.qD(hx0.pK(2)));
+					sb.append(li.toMathML(hx0.pK(2)));
 					sb.append(WJ.rL(hx0.pK(1)) + "</msub" + WJ.sL(">", hx0));
-					sb.append(rv.qD(hx0.pK(1)));
+					sb.append(rv.toMathML(hx0.pK(1)));
 					sb.append(WJ.rL(hx0) + "</mrow" + WJ.sL(">", hx0));
 				}
 				else if (apply1 is RC)
@@ -154,20 +154,20 @@ namespace quaberia
 						return "";
 					}
 					
-					if (apply2.us().Eba() < 1)
+					if (apply2.getArguments().Eba() < 1)
 					{
 						return "";
 					}
 					
 					// A domain is written as a subscript; this assumes the domain has a child.
-					LC DomainEle = (LC) domain.us().get(0);
-					LC var = (LC) apply2.us().get(0);
+					OpenMathWriter DomainEle = (OpenMathWriter) domain.getArguments().get(0);
+					OpenMathWriter var = (OpenMathWriter) apply2.getArguments().get(0);
 					sb.append(WJ.rL(hx0) + "<mrow" + WJ.sL(">", hx0));
 					sb.append(WJ.rL(hx0.pK(1)) + "<msub" + WJ.sL(">", hx0));
 					sb.append(WJ.rL(hx0.pK(2)) + "<mo>" + tag + "</mo" + WJ.sL(">", hx0));
-					sb.append(DomainEle.qD(hx0.pK(2)));
+					sb.append(DomainEle.toMathML(hx0.pK(2)));
 					sb.append(WJ.rL(hx0.pK(1)) + "</msub" + WJ.sL(">", hx0));
-					sb.append(var.qD(hx0.pK(1)));
+					sb.append(var.toMathML(hx0.pK(1)));
 					sb.append(WJ.rL(hx0) + "</mrow" + WJ.sL(">", hx0));
 				}
 			}

@@ -4,21 +4,21 @@ namespace quaberia
 	/// Joins children with the implication arrow U+21D2; each child is formatted at one extra
 	/// indent level.
 	/// </summary>
-	public class AE : LC
+	public class AE : OpenMathWriter
 	{
-		public override string qD(TJ format)
+		public override string toMathML(TJ format)
 		{
 			AQ result = new AQ("");
-			for (int i = 0; i < us().Eba(); i++)
+			for (int i = 0; i < getArguments().Eba(); i++)
 			{
 				if (i > 0)
 				{
 					result.append(WJ.rL(format.pK(1)) + "<mo>&#x21d2;</mo" + WJ.sL(">", format));
 				}
-				LC child = (LC)us().@get(i);
-				result.append(child.qD(format.qK(1, true)));
+				OpenMathWriter child = (OpenMathWriter)getArguments().@get(i);
+				result.append(child.toMathML(format.qK(1, true)));
 			}
-			return aE(result.ex(), format);
+			return wrapInRow(result.ex(), format);
 		}
 	}
 	

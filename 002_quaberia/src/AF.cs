@@ -3,9 +3,9 @@ namespace quaberia
 	/// <summary>
 	/// Always outputs the pi identifier.
 	/// </summary>
-	public class AF:LC
+	public class AF:OpenMathWriter
 	{
-		public override string qD(TJ format)
+		public override string toMathML(TJ format)
 		{
 			return WJ.rL(format) + "<mi>&pi;</mi" + WJ.sL(">", format);
 		}

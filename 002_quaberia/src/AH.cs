@@ -1,17 +1,17 @@
 
 namespace quaberia {
-public class AH : EH {
+public class AH : VectorOperatorWriter {
 
-	public override string qD(TJ format){
+	public override string toMathML(TJ format){
 		// With no operands only the nabla symbol is produced.
-		if (us().Eba() == 0) {
+		if (getArguments().Eba() == 0) {
 			return WJ.rL(format) + "<mo>&#x2207;</mo" + WJ.sL(">", format);
 		}
 		AQ sb=new AQ("");
 		sb.append( WJ.rL(format) + "<mrow" + WJ.sL(">", format));
 		sb.append( WJ.rL(format.pK( 1)) + "<mo>&#x2207;</mo" + WJ.sL(">", format));
 		sb.append( WJ.rL(format.pK( 1)) + "<mo>&#xd7;</mo" + WJ.sL(">", format));
-		nE( sb, format, true);
+		appendOperand( sb, format, true);
 		sb.append( WJ.rL(format) + "</mrow" + WJ.sL(">", format));
 		return sb.ex();
 	}

@@ -5,7 +5,7 @@ namespace quaberia
 	public class BD
 	{
 		
-		public static LC pD(System.String key)
+		public static OpenMathWriter pD(System.String key)
 		{
 			
 			if (key.Equals("quotient"))
@@ -24,7 +24,7 @@ namespace quaberia
 			{
 				return new YC();
 			}
-			return new LC();
+			return new OpenMathWriter();
 		}
 	}
 }

@@ -4,21 +4,21 @@ namespace quaberia
 	/// Emits a bevelled fraction; at least two children are required or the index reads fail before
 	/// the null checks.
 	/// </summary>
-	public class BF : LC
+	public class BF : OpenMathWriter
 	{
-		public override string qD(TJ format)
+		public override string toMathML(TJ format)
 		{
-			LC numerator = (LC)us().@get(0);
-			LC denominator = (LC)us().@get(1);
+			OpenMathWriter numerator = (OpenMathWriter)getArguments().@get(0);
+			OpenMathWriter denominator = (OpenMathWriter)getArguments().@get(1);
 			AQ result = new AQ("");
 			result.append(WJ.rL(format) + "<mfrac bevelled='true'" + WJ.sL(">", format));
 			if (numerator != null)
 			{
-				result.append(numerator.qD(format.pK(1)));
+				result.append(numerator.toMathML(format.pK(1)));
 			}
 			if (denominator != null)
 			{
-				result.append(denominator.qD(format.pK(1)));
+				result.append(denominator.toMathML(format.pK(1)));
 			}
 			result.append(WJ.rL(format) + "</mfrac" + WJ.sL(">", format));
 			return result.ex();

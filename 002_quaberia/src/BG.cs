@@ -3,9 +3,9 @@ namespace quaberia
 	/// <summary>
 	/// Outputs sigma squared applied to its children, wrapped in mfenced.
 	/// </summary>
-	public class BG:LC
+	public class BG:OpenMathWriter
 	{
-		public override string qD(TJ format)
+		public override string toMathML(TJ format)
 		{
 			AQ sb = new AQ("");
 			sb.append(WJ.rL(format) + "<mrow" + WJ.sL(">", format));
@@ -15,10 +15,10 @@ namespace quaberia
 			sb.append(WJ.rL(format.pK(1)) + "</msup" + WJ.sL(">", format));
 			sb.append(WJ.rL(format.pK(1)) + "<mo>&#x2061;</mo" + WJ.sL(">", format));
 			sb.append(WJ.rL(format.pK(1)) + "<mfenced" + WJ.sL(">", format));
-			for (int i = 0; i < us().Eba(); i++)
+			for (int i = 0; i < getArguments().Eba(); i++)
 			{
-				LC child = (LC) us().@get(i);
-				sb.append(child.qD(format.qK(2, false)));
+				OpenMathWriter child = (OpenMathWriter) getArguments().@get(i);
+				sb.append(child.toMathML(format.qK(2, false)));
 			}
 			sb.append(WJ.rL(format) + "</mfenced" + WJ.sL(">", format));
 			sb.append(WJ.rL(format) + "</mrow" + WJ.sL(">", format));

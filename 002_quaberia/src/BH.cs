@@ -1,12 +1,12 @@
 namespace quaberia
 {
-    public class BH : EH
+    public class BH : VectorOperatorWriter
     {
-        public override string qD(TJ format)
+        public override string toMathML(TJ format)
         {
             // With no children, only the nabla operator is written; with children, it is nabla
             // followed by a dot operator.
-            if (us().Eba() == 0)
+            if (getArguments().Eba() == 0)
             {
                 return WJ.rL(format) + "<mo>&#x2207;</mo" + WJ.sL(">", format);
             }
@@ -16,7 +16,7 @@ namespace quaberia
             output.append(WJ.rL(format.pK(1)) + "<mo>&#x22c5;</mo" + WJ.sL(">", format));
             // The operand markup comes after the two operator lines, so the order of output is
             // nabla, dot, operand.
-            nE(output, format, true);
+            appendOperand(output, format, true);
             output.append(WJ.rL(format) + "</mrow" + WJ.sL(">", format));
             return output.ex();
         }

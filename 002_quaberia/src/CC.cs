@@ -6,41 +6,41 @@ namespace quaberia {
 	/// Partial derivative as a fraction; it renders only with at least three children, the first a
 	/// TD and the third a VC, and otherwise returns empty text.
 	/// </summary>
-	public class CC : LC {
+	public class CC : OpenMathWriter {
 
-		public override String qD( TJ HX ) {
-			XP xp = this.us();
+		public override String toMathML( TJ HX ) {
+			XP xp = this.getArguments();
 			AQ aq = new AQ("   ");
 			if (xp.Eba() > 2) {
-				LC lc = (LC) xp.@get(0);
-				LC lc2 = (LC) xp.@get(1);
-				LC lc3 = (LC) xp.@get(2);
+				OpenMathWriter lc = (OpenMathWriter) xp.@get(0);
+				OpenMathWriter lc2 = (OpenMathWriter) xp.@get(1);
+				OpenMathWriter lc3 = (OpenMathWriter) xp.@get(2);
 				if (lc is TD  && lc3 is VC) {
 					TD td = (TD) lc;
 					VC vq = (VC) lc3;
-					int vCount = vq.us().Eba();
+					int vCount = vq.getArguments().Eba();
 					// The last entry of the VC is taken as the function being differentiated, and
 					// the entries before it as the variables.
-					LC lc2_2 = (LC) vq.us().@get(vCount - 1);
+					OpenMathWriter lc2_2 = (OpenMathWriter) vq.getArguments().@get(vCount - 1);
 					aq.append(WJ.rL(HX) + "<mfrac" + WJ.sL(">", HX));
 					aq.append(WJ.rL(HX.pK(1)) + "<mrow" + WJ.sL(">", HX));
 					aq.append(WJ.rL(HX.pK(2)) + "<msup" + WJ.sL(">", HX));
 					aq.append(WJ.rL(HX.pK(3)) + "<mo>&#x2202;</mo" + WJ.sL(">", HX));
 					// Child 1 is written as the exponent of the numerator's ∂.
-					aq.append(lc2.qD(HX.pK(2)));
+					aq.append(lc2.toMathML(HX.pK(2)));
 					aq.append(WJ.rL(HX.pK(2)) + "</msup" + WJ.sL(">", HX));
-					aq.append(lc2_2.qD(HX.pK(2)));
+					aq.append(lc2_2.toMathML(HX.pK(2)));
 					aq.append(WJ.rL(HX.pK(1)) + "</mrow" + WJ.sL(">", HX));
 					aq.append(WJ.rL(HX.pK(1)) + "<mrow" + WJ.sL(">", HX));
 					for (int i = 0; i < vCount - 1; ++i) {
-						LC lc4 = (LC) vq.us().@get(i);
+						OpenMathWriter lc4 = (OpenMathWriter) vq.getArguments().@get(i);
 						// The TD must hold at least vCount-1 entries, one degree per variable, or
 						// this throws.
-						LC lc5 = (LC) td.us().@get(i);
+						OpenMathWriter lc5 = (OpenMathWriter) td.getArguments().@get(i);
 						aq.append(WJ.rL(HX.pK(3)) + "<mo>&#x2202;</mo" + WJ.sL(">", HX));
 						aq.append(WJ.rL(HX.pK(2)) + "<msup" + WJ.sL(">", HX));
-						aq.append(lc4.qD(HX.pK(2)));
-						aq.append(lc5.qD(HX.pK(2)));
+						aq.append(lc4.toMathML(HX.pK(2)));
+						aq.append(lc5.toMathML(HX.pK(2)));
 						aq.append(WJ.rL(HX.pK(2)) + "</msup" + WJ.sL(">", HX));
 					}
 					aq.append(WJ.rL(HX.pK(1)) + "</mrow" + WJ.sL(">", HX));
@@ -55,9 +55,9 @@ namespace quaberia {
 		/// </summary>
 		private int countMatches( int value, TD node ) {
 			int j = 0;
-			for (int i = 0; i < node.us().Eba(); ++i) {
-				LC lc = (LC) node.us().@get(i);
-				String text = lc.xD();
+			for (int i = 0; i < node.getArguments().Eba(); ++i) {
+				OpenMathWriter lc = (OpenMathWriter) node.getArguments().@get(i);
+				String text = lc.getText();
 				int number = FN.QR( text, -1 );
 				if (number == value) {
 					++j;

@@ -1,6 +1,6 @@
 namespace quaberia
 {
-	public class CD : LC
+	public class CD : OpenMathWriter
 	{
 		private string open;
 
@@ -12,16 +12,16 @@ namespace quaberia
 			close = closeFence;
 		}
 
-		public override string qD(TJ options)
+		public override string toMathML(TJ options)
 		{
 			AQ builder = new AQ("");
 			// The fence strings go into the attributes as given, with no escaping. Exactly two
 			// children are required.
 			builder.append(WJ.rL(options) + "<mfenced open='" + open + "' close='" + close + "'" + WJ.sL(">", options));
-			LC lower = (LC)us().@get(0);
-			builder.append(lower.qD(options.pK(1)));
-			LC upper = (LC)us().@get(1);
-			builder.append(upper.qD(options.pK(1)));
+			OpenMathWriter lower = (OpenMathWriter)getArguments().@get(0);
+			builder.append(lower.toMathML(options.pK(1)));
+			OpenMathWriter upper = (OpenMathWriter)getArguments().@get(1);
+			builder.append(upper.toMathML(options.pK(1)));
 			builder.append(WJ.rL(options) + "</mfenced" + WJ.sL(">", options));
 			return builder.ex();
 		}

@@ -11,7 +11,7 @@ namespace quaberia
 		/// Maps a number or constant kind to its output class; unknown keys fall back to plain LC.
 		/// Key comparison is case-sensitive and throws on null.
 		/// </summary>
-		public static LC pD(string key)
+		public static OpenMathWriter pD(string key)
 		{
 			if (key.Equals("based_integer") || key.Equals("integer") || key.Equals("based_float") || key.Equals("float"))
 			{
@@ -50,7 +50,7 @@ namespace quaberia
 				return new ZE();
 			}
 
-			return new LC();
+			return new OpenMathWriter();
 		}
 	}
 }

@@ -6,7 +6,7 @@ namespace quaberia
 		/// <summary>
 		/// Maps statistics keys to their node types; an unknown key yields a plain LC.
 		/// </summary>
-		public static LC pD(string key)
+		public static OpenMathWriter pD(string key)
 		{
 			if (key.Equals("mean"))
 			{
@@ -28,7 +28,7 @@ namespace quaberia
 			{
 				return new ZF();
 			}
-			return new LC();
+			return new OpenMathWriter();
 		}
 	}
 	

@@ -4,11 +4,11 @@ namespace quaberia
 	/// With no children, outputs a bare nabla. Otherwise the children follow it and a
 	/// function-application mark.
 	/// </summary>
-	public class CH:EH
+	public class CH:VectorOperatorWriter
 	{
-		public override string qD(TJ format)
+		public override string toMathML(TJ format)
 		{
-			if (us().Eba() == 0)
+			if (getArguments().Eba() == 0)
 			{
 				return WJ.rL(format) + "<mo>&#x2207;</mo" + WJ.sL(">", format);
 			}
@@ -16,7 +16,7 @@ namespace quaberia
 			sb.append(WJ.rL(format) + "<mrow" + WJ.sL(">", format));
 			sb.append(WJ.rL(format.pK(1)) + "<mo>&#x2207;</mo" + WJ.sL(">", format));
 			sb.append(WJ.rL(format.pK(1)) + "<mo>&#x2061;</mo" + WJ.sL(">", format));
-			nE(sb, format, true);
+			appendOperand(sb, format, true);
 			sb.append(WJ.rL(format) + "</mrow" + WJ.sL(">", format));
 			return sb.ex();
 		}

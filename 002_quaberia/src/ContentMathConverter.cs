@@ -16,9 +16,9 @@ namespace quaberia
 			xml = shareCall(xml);
 			ContentElement cNextObj = buildNode(xml, null);
 			OpenMathNode mToken = cNextObj.uE();
-			LC mMClass = mToken.GetValue();
+			OpenMathWriter mMClass = mToken.GetValue();
 			TJ mContext = new TJ(0, true);
-			string mResult = mMClass.qD(mContext);
+			string mResult = mMClass.toMathML(mContext);
 			return XmlTreeReader.Parse(mResult);
 		}
 

@@ -5,31 +5,31 @@ namespace quaberia
 	/// Renders a derivative, either as a partial fraction or as a D with a subscript list,
 	/// depending on whether the first argument is a TD or a VC.
 	/// </summary>
-	public class DC:LC
+	public class DC:OpenMathWriter
 	{
 		
-		public override System.String qD(TJ HX)
+		public override System.String toMathML(TJ HX)
 		{
-			XP args = us();
+			XP args = getArguments();
 			AQ buf = new AQ("");
 			// With no arguments, or a first argument that is neither TD nor VC, the result is an
 			// empty string.
 			if (args.Eba() > 0)
 			{
-				LC arg0 = (LC) args.get(0);
+				OpenMathWriter arg0 = (OpenMathWriter) args.get(0);
 				if (arg0 is TD)
 				{
 					TD fset = (TD) arg0;
 					if (args.Eba() == 2)
 					{
-						LC expression = (LC) args.get(1);
+						OpenMathWriter expression = (OpenMathWriter) args.get(1);
 						if (expression is VC)
 						{
 							VC fn = (VC) expression;
-							int n = fn.us().Eba();
+							int n = fn.getArguments().Eba();
 							// The last child of the function is the expression being
 							// differentiated; the children before it are the variables.
-							LC exr = (LC) fn.us().get(n - 1);
+							OpenMathWriter exr = (OpenMathWriter) fn.getArguments().get(n - 1);
 							buf.append(WJ.rL(HX) + "<mfrac" + WJ.sL(">", HX));
 							buf.append(WJ.rL(HX.pK(1)) + "<mrow" + WJ.sL(">", HX));
 							// The total order appears as a superscript only when there are two or
@@ -45,7 +45,7 @@ namespace quaberia
 							{
 								buf.append(WJ.rL(HX.pK(2)) + "<mo>&#x2202;</mo" + WJ.sL(">", HX));
 							}
-							buf.append(exr.qD(HX.pK(2)));
+							buf.append(exr.toMathML(HX.pK(2)));
 							buf.append(WJ.rL(HX.pK(1)) + "</mrow" + WJ.sL(">", HX));
 							buf.append(WJ.rL(HX.pK(1)) + "<mrow" + WJ.sL(">", HX));
 							// For each variable, sD counts how often its 1-based position occurs
@@ -55,19 +55,19 @@ namespace quaberia
 							{
 								
 								int ri = sD(i + 1, fset);
-								LC ei = (LC) fn.us().get(i);
+								OpenMathWriter ei = (OpenMathWriter) fn.getArguments().get(i);
 								if (ri > 1)
 								{
 									buf.append(WJ.rL(HX.pK(3)) + "<mo>&#x2202;</mo" + WJ.sL(">", HX));
 									buf.append(WJ.rL(HX.pK(2)) + "<msup" + WJ.sL(">", HX));
-									buf.append(ei.qD(HX.pK(2)));
+									buf.append(ei.toMathML(HX.pK(2)));
 									buf.append(WJ.rL(HX.pK(3)) + "<mi>" + (ri) + "</mi" + WJ.sL(">", HX));
 									buf.append(WJ.rL(HX.pK(2)) + "</msup" + WJ.sL(">", HX));
 								}
 								else if (ri > 0)
 								{
 									buf.append(WJ.rL(HX.pK(2)) + "<mo>&#x2202;</mo" + WJ.sL(">", HX));
-									buf.append(ei.qD(HX.pK(2)));
+									buf.append(ei.toMathML(HX.pK(2)));
 								}
 							}
 							buf.append(WJ.rL(HX.pK(1)) + "</mrow" + WJ.sL(">", HX));
@@ -81,18 +81,18 @@ namespace quaberia
 							buf.append(WJ.rL(HX.pK(1)) + "<msub" + WJ.sL(">", HX));
 							buf.append(WJ.rL(HX.pK(2)) + "<mi>D</mi" + WJ.sL(">", HX));
 							buf.append(WJ.rL(HX.pK(2)) + "<mrow" + WJ.sL(">", HX));
-							for (int j = 0; j < fset.us().Eba(); j++)
+							for (int j = 0; j < fset.getArguments().Eba(); j++)
 							{
 								if (j > 0)
 								{
 									buf.append(WJ.rL(HX.pK(3)) + "<mo>,</mo" + WJ.sL(">", HX));
 								}
-								LC item = (LC) fset.us().get(j);
-								buf.append(item.qD(HX.pK(3)));
+								OpenMathWriter item = (OpenMathWriter) fset.getArguments().get(j);
+								buf.append(item.toMathML(HX.pK(3)));
 							}
 							buf.append(WJ.rL(HX.pK(2)) + "</mrow" + WJ.sL(">", HX));
 							buf.append(WJ.rL(HX.pK(1)) + "</msub" + WJ.sL(">", HX));
-							buf.append(expression.qD(HX.pK(1)));
+							buf.append(expression.toMathML(HX.pK(1)));
 							buf.append(WJ.rL(HX) + "</mrow" + WJ.sL(">", HX));
 						}
 					}
@@ -100,13 +100,13 @@ namespace quaberia
 				else if (arg0 is VC)
 				{
 					VC fset = (VC) arg0;
-					int n = fset.us().Eba();
+					int n = fset.getArguments().Eba();
 					XP indices = new WP();
 					// Only NC children with a non-null tD() value add to the list of indices used
 					// to build the total order.
 					for (int i = 0; i < n - 1; i++)
 					{
-						LC index = (LC) fset.us().get(i);
+						OpenMathWriter index = (OpenMathWriter) fset.getArguments().get(i);
 						if (index is NC)
 						{
 							NC idx = (NC) index;
@@ -128,16 +128,16 @@ namespace quaberia
 					// text; the first one found wins.
 					for (int i = 0; i < n - 1; i++)
 					{
-						LC lc = (LC) fset.us().get(i);
+						OpenMathWriter lc = (OpenMathWriter) fset.getArguments().get(i);
 						if (lc is ME)
 						{
-							name = "<mi>" + lc.xD() + "</mi";
+							name = "<mi>" + lc.getText() + "</mi";
 							break;
 						}
 					}
 					// This assumes fset has at least one child; an empty fset makes n - 1 equal -1
 					// here.
-					LC exr = (LC) fset.us().get(n - 1);
+					OpenMathWriter exr = (OpenMathWriter) fset.getArguments().get(n - 1);
 					buf.append(WJ.rL(HX) + "<mfrac" + WJ.sL(">", HX));
 					buf.append(WJ.rL(HX.pK(1)) + "<mrow" + WJ.sL(">", HX));
 					if (name != null)
@@ -151,16 +151,16 @@ namespace quaberia
 					{
 						buf.append(WJ.rL(HX.pK(2)) + "<mo>&#x2202;</mo" + WJ.sL(">", HX));
 					}
-					buf.append(exr.qD(HX.pK(2)));
+					buf.append(exr.toMathML(HX.pK(2)));
 					buf.append(WJ.rL(HX.pK(1)) + "</mrow" + WJ.sL(">", HX));
 					buf.append(WJ.rL(HX.pK(1)) + "<mrow" + WJ.sL(">", HX));
 					for (int i = 0; i < n - 1; i++)
 					{
-						LC lc = (LC) fset.us().get(i);
+						OpenMathWriter lc = (OpenMathWriter) fset.getArguments().get(i);
 						if (lc is NC)
 						{
 							buf.append(WJ.rL(HX.pK(2)) + "<mo>&#x2202;</mo" + WJ.sL(">", HX));
-							buf.append(lc.qD(HX.pK(2)));
+							buf.append(lc.toMathML(HX.pK(2)));
 						}
 					}
 					buf.append(WJ.rL(HX.pK(1)) + "</mrow" + WJ.sL(">", HX));
@@ -228,11 +228,11 @@ namespace quaberia
 		public static int sD(int tY, TD CY)
 		{
 			int positionNum = 0;
-			for (int i = 0; i < CY.us().Eba(); i++)
+			for (int i = 0; i < CY.getArguments().Eba(); i++)
 			{
 				
-				LC ari = (LC) CY.us().get(i);
-				System.String si = ari.xD();
+				OpenMathWriter ari = (OpenMathWriter) CY.getArguments().get(i);
+				System.String si = ari.getText();
 				int ii = FN.QR(si, - 1);
 				if (ii == tY)
 				{

@@ -8,7 +8,7 @@ namespace quaberia {
 	/// </summary>
 	public class DD {
 
-		public static LC pD( String key ) {
+		public static OpenMathWriter pD( String key ) {
 			if (key.Equals("integer_interval")) {
 				return new CD( "[", "]" );
 			}else if (key.Equals("interval")
@@ -24,7 +24,7 @@ namespace quaberia {
 				return new CD( "[", ")" );
 			}
 			// An unknown key gets a plain LC rather than null.
-			return new LC();
+			return new OpenMathWriter();
 		}
 	}
 }

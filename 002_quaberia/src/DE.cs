@@ -1,8 +1,8 @@
 namespace quaberia
 {
-	public class DE : LC
+	public class DE : OpenMathWriter
 	{
-		public override string qD(TJ options)
+		public override string toMathML(TJ options)
 		{
 			AQ builder = new AQ("");
 			// Indented one level deeper than options; no wrapping element is written.

@@ -8,12 +8,12 @@ namespace quaberia
 	/// &lt;OMS cd="set1" name="emptyset"/&gt;
 	/// </p>
 	/// </summary>
-	public class DG : LC
+	public class DG : OpenMathWriter
 	{
 		/// <summary>
 		/// Emits the MathML empty-set identifier.
 		/// </summary>
-		public override string qD(TJ HX)
+		public override string toMathML(TJ HX)
 		{
 			return WJ.rL(HX) + "<mi>&#x2205;</mi" + WJ.sL(">", HX);
 		}

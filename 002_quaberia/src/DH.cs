@@ -4,11 +4,11 @@ namespace quaberia
 	/// Renders the Laplacian as ∇ squared; with children it adds function application and
 	/// parentheses around them.
 	/// </summary>
-	public class DH : EH
+	public class DH : VectorOperatorWriter
 	{
-		public override string qD(TJ format)
+		public override string toMathML(TJ format)
 		{
-			if (us().Eba() == 0)
+			if (getArguments().Eba() == 0)
 			{
 				return WJ.rL(format) + "<msup><mo>&#x2207;</mo><mn>2</mn></msup" + WJ.sL(">", format);
 			}
@@ -20,7 +20,7 @@ namespace quaberia
 			result.append(WJ.rL(format.pK(1)) + "<mo>&#x2061;</mo" + WJ.sL(">", format));
 			result.append(WJ.rL(format.pK(1)) + "<mrow" + WJ.sL(">", format));
 			result.append(WJ.rL(format.pK(2)) + "<mo>(</mo" + WJ.sL(">", format));
-			nE(result, format.pK(2), false);
+			appendOperand(result, format.pK(2), false);
 			result.append(WJ.rL(format.pK(2)) + "<mo>)</mo" + WJ.sL(">", format));
 			result.append(WJ.rL(format.pK(1)) + "</mrow" + WJ.sL(">", format));
 			result.append(WJ.rL(format) + "</mrow" + WJ.sL(">", format));

@@ -13,7 +13,7 @@ namespace quaberia
 		/// "arg" is an alias of "argument", and an unknown name gives a plain LC. A null key
 		/// throws.
 		/// </summary>
-		public static LC pD(string key)
+		public static OpenMathWriter pD(string key)
 		{
 			string str = key;
 			if (str.Equals("conjugate"))
@@ -42,7 +42,7 @@ namespace quaberia
 			}
 			else
 			{
-				return new LC();
+				return new OpenMathWriter();
 			}
 		}
 	}

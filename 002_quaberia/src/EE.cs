@@ -6,18 +6,18 @@ namespace quaberia {
 	/// Joins the children with an xor operator; with a single child there is no operator, and with
 	/// none the result is empty.
 	/// </summary>
-	public class EE : LC {
+	public class EE : OpenMathWriter {
 
-		public override String qD( TJ HX ) {
+		public override String toMathML( TJ HX ) {
 			AQ aq = new AQ("");
-			for (int i = 0; i < this.us().Eba(); ++i) {
+			for (int i = 0; i < this.getArguments().Eba(); ++i) {
 				if (i > 0) {
 					aq.append(WJ.rL(HX.pK(1)) + "<mo>xor</mo" + WJ.sL(">", HX));
 				}
-				LC lc = (LC) this.us().@get(i);
-				aq.append(lc.qD(HX.qK(1, false)));
+				OpenMathWriter lc = (OpenMathWriter) this.getArguments().@get(i);
+				aq.append(lc.toMathML(HX.qK(1, false)));
 			}
-			return this.aE(aq.ex(), HX);
+			return this.wrapInRow(aq.ex(), HX);
 		}
 	}
 }

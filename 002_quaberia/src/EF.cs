@@ -1,24 +1,24 @@
 namespace quaberia
 {
-	public class EF : LC
+	public class EF : OpenMathWriter
 	{
 		/// <summary>
 		/// Writes one table row of three cells: the value, the word "if", and the condition.
 		/// </summary>
-		public override string qD(TJ options)
+		public override string toMathML(TJ options)
 		{
-			LC value = (LC)us().@get(0);
-			LC condition = (LC)us().@get(1);
+			OpenMathWriter value = (OpenMathWriter)getArguments().@get(0);
+			OpenMathWriter condition = (OpenMathWriter)getArguments().@get(1);
 			AQ builder = new AQ("");
 			builder.append(WJ.rL(options) + "<mtr" + WJ.sL(">", options));
 			builder.append(WJ.rL(options.pK(1)) + "<mtd columnalign='left'" + WJ.sL(">", options));
-			builder.append(value.qD(options.pK(2)));
+			builder.append(value.toMathML(options.pK(2)));
 			builder.append(WJ.rL(options.pK(1)) + "</mtd" + WJ.sL(">", options));
 			builder.append(WJ.rL(options.pK(1)) + "<mtd columnalign='center'" + WJ.sL(">", options));
 			builder.append(WJ.rL(options.pK(2)) + "<mtext>if</mtext" + WJ.sL(">", options));
 			builder.append(WJ.rL(options.pK(1)) + "</mtd" + WJ.sL(">", options));
 			builder.append(WJ.rL(options.pK(1)) + "<mtd columnalign='left'" + WJ.sL(">", options));
-			builder.append(condition.qD(options.pK(2)));
+			builder.append(condition.toMathML(options.pK(2)));
 			builder.append(WJ.rL(options.pK(1)) + "</mtd" + WJ.sL(">", options));
 			builder.append(WJ.rL(options) + "</mtr" + WJ.sL(">", options));
 			return builder.ex();

@@ -3,16 +3,16 @@ namespace quaberia
 {
 	/// <summary> Writer for the abs element.
 	/// </summary>
-	public class EG:LC
+	public class EG:OpenMathWriter
 	{
-		public override System.String qD(TJ hx0)
+		public override System.String toMathML(TJ hx0)
 		{
 			// Assumes at least one child and writes the first between bars.
-			LC child = (LC) us().get(0);
+			OpenMathWriter child = (OpenMathWriter) getArguments().get(0);
 			AQ sb = new AQ("");
 			sb.append(WJ.rL(hx0) + "<mrow" + WJ.sL(">", hx0));
 			sb.append(WJ.rL(hx0.pK(1)) + "<mo>|</mo" + WJ.sL(">", hx0));
-			sb.append(child.qD(hx0.pK(1)));
+			sb.append(child.toMathML(hx0.pK(1)));
 			sb.append(WJ.rL(hx0.pK(1)) + "<mo>|</mo" + WJ.sL(">", hx0));
 			sb.append(WJ.rL(hx0) + "</mrow" + WJ.sL(">", hx0));
 			return (sb.ex());

@@ -5,7 +5,7 @@ namespace quaberia
 	/// <summary>
 	/// The Arg class expresses the calculation regarding complex numbers.
 	/// </summary>
-	public class FC : LC
+	public class FC : OpenMathWriter
 	{
 
 		/// <summary>
@@ -13,17 +13,17 @@ namespace quaberia
 		/// </summary>
 		/// <param name="HX">  an indent width for child elements. </param>
 		/// <returns> a content data. </returns>
-		public override string qD(TJ HX)
+		public override string toMathML(TJ HX)
 		{
 			AQ s = new AQ("");
 			// Only one argument is written; any other count gives an empty string.
-			if (us().Eba() == 1)
+			if (getArguments().Eba() == 1)
 			{
 				s.append(WJ.rL(HX) + "<mrow" + WJ.sL(">", HX));
 				s.append(WJ.rL(HX.pK(1)) + "<mi>arg</mi" + WJ.sL(">", HX));
 				s.append(WJ.rL(HX.pK(1)) + "<mo>(</mo" + WJ.sL(">", HX));
-				LC pD = (LC) us().@get(0);
-				s.append(pD.qD(HX.qK(1, false)));
+				OpenMathWriter pD = (OpenMathWriter) getArguments().@get(0);
+				s.append(pD.toMathML(HX.qK(1, false)));
 				s.append(WJ.rL(HX.pK(1)) + "<mo>)</mo" + WJ.sL(">", HX));
 				s.append(WJ.rL(HX) + "</mrow" + WJ.sL(">", HX));
 			}

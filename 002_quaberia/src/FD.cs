@@ -7,21 +7,21 @@ namespace quaberia
 	/// Renders first → second with a superscript minus. With any child count other than two, it
 	/// returns "".
 	/// </summary>
-	public class FD : LC
+	public class FD : OpenMathWriter
 	{
 
-		public override string qD(TJ HX)
+		public override string toMathML(TJ HX)
 		{
 			AQ builder = new AQ("");
-			if (us().Eba() == 2)
+			if (getArguments().Eba() == 2)
 			{
-				LC first = (LC) us().get(0);
-				LC second = (LC) us().get(1);
+				OpenMathWriter first = (OpenMathWriter) getArguments().get(0);
+				OpenMathWriter second = (OpenMathWriter) getArguments().get(1);
 				builder.append(WJ.rL(HX) + "<mrow" + WJ.sL(">", HX));
-				builder.append(first.qD(HX.qK(1, false)));
+				builder.append(first.toMathML(HX.qK(1, false)));
 				builder.append(WJ.rL(HX.pK(1)) + "<mo>&#x2192;</mo" + WJ.sL(">", HX));
 				builder.append(WJ.rL(HX.pK(1)) + "<msup" + WJ.sL(">", HX));
-				builder.append(second.qD(HX.qK(2, true)));
+				builder.append(second.toMathML(HX.qK(2, true)));
 				// The minus is written as the msup's superscript, after the second operand, which
 				// is its base.
 				builder.append(WJ.rL(HX.qK(2, true)) + "<mo>-</mo" + WJ.sL(">", HX));

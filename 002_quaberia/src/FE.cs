@@ -8,7 +8,7 @@ namespace quaberia
 	public class FE
 	{
 		
-		public static LC pD(System.String key)
+		public static OpenMathWriter pD(System.String key)
 		{
 			if (key.Equals("and"))
 			{
@@ -42,7 +42,7 @@ namespace quaberia
 			{
 				return new AE();
 			}
-			return new LC();
+			return new OpenMathWriter();
 		}
 	}
 }

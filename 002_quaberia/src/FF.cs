@@ -6,16 +6,16 @@ namespace quaberia {
 	/// Piecewise layout: a left brace with no closing fence around a table, with each piece
 	/// indented two levels deeper.
 	/// </summary>
-	public class FF : LC {
+	public class FF : OpenMathWriter {
 
-		public override String qD( TJ HX ) {
+		public override String toMathML( TJ HX ) {
 
 			AQ aq = new AQ("   ");
 			aq.append(WJ.rL(HX) + "<mfenced open='{' close=''" + WJ.sL(">", HX));
 			aq.append(WJ.rL(HX.pK(1)) + "<mtable" + WJ.sL(">", HX));
-			for (int i = 0; i < this.us().Eba(); ++i) {
-				LC lc = (LC) this.us().@get(i);
-				aq.append(lc.qD(HX.pK(2)));
+			for (int i = 0; i < this.getArguments().Eba(); ++i) {
+				OpenMathWriter lc = (OpenMathWriter) this.getArguments().@get(i);
+				aq.append(lc.toMathML(HX.pK(2)));
 			}
 			aq.append(WJ.rL(HX.pK(1)) + "</mtable" + WJ.sL(">", HX));
 			aq.append(WJ.rL(HX) + "</mfenced" + WJ.sL(">", HX));

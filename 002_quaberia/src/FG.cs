@@ -1,23 +1,23 @@
 namespace quaberia
 {
-	public class FG : LC
+	public class FG : OpenMathWriter
 	{
 		/// <summary>
 		/// Joins the factors with the times sign U+00D7.
 		/// </summary>
-		public override string qD(TJ options)
+		public override string toMathML(TJ options)
 		{
 			AQ builder = new AQ("");
-			for (int i = 0; i < us().Eba(); i++)
+			for (int i = 0; i < getArguments().Eba(); i++)
 			{
 				if (i > 0)
 				{
 					builder.append(WJ.rL(options.pK(1)) + "<mo>&#xd7;</mo" + WJ.sL(">", options));
 				}
-				LC child = (LC)us().@get(i);
-				builder.append(child.qD(options.qK(1, true)));
+				OpenMathWriter child = (OpenMathWriter)getArguments().@get(i);
+				builder.append(child.toMathML(options.qK(1, true)));
 			}
-			return aE(builder.ex(), options);
+			return wrapInRow(builder.ex(), options);
 		}
 	}
 

@@ -3,7 +3,7 @@ namespace quaberia
 {
 	public class FH
 	{
-		public static LC pD(System.String key)
+		public static OpenMathWriter pD(System.String key)
 		{
 			
 			if (key.Equals("divergence"))
@@ -22,7 +22,7 @@ namespace quaberia
 			{
 				return new DH();
 			}
-			return new LC();
+			return new OpenMathWriter();
 		}
 	}
 }

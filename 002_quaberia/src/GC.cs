@@ -7,18 +7,18 @@ namespace quaberia
 	/// Represents a complex number.
 	/// </summary>
 
-	public class GC : LC
+	public class GC : OpenMathWriter
 	{
 
-		public override string qD(TJ HX)
+		public override string toMathML(TJ HX)
 		{
-			LC real = (LC)us().@get(0);
-			LC imaginary = (LC)us().@get(1);
+			OpenMathWriter real = (OpenMathWriter)getArguments().@get(0);
+			OpenMathWriter imaginary = (OpenMathWriter)getArguments().@get(1);
 			AQ result = new AQ("");
 			result.append(WJ.rL(HX) + "<mrow" + WJ.sL(">", HX));
-			result.append(real.qD(HX.pK(1)));
+			result.append(real.toMathML(HX.pK(1)));
 			result.append(WJ.rL(HX.pK(1)) + "<mo>+</mo" + WJ.sL(">", HX));
-			result.append(imaginary.qD(HX.pK(1)));
+			result.append(imaginary.toMathML(HX.pK(1)));
 			result.append(WJ.rL(HX.pK(1)) + "<mo>&#x2062;</mo" + WJ.sL(">", HX));
 			result.append(WJ.rL(HX.pK(1)) + "<mi>i</mi" + WJ.sL(">", HX));
 			result.append(WJ.rL(HX) + "</mrow" + WJ.sL(">", HX));

@@ -7,7 +7,7 @@ namespace quaberia {
 	/// </summary>
 	public class GF {
 
-		public static LC pD( String key ) {
+		public static OpenMathWriter pD( String key ) {
 			if (key.Equals("piecewise")) {
 				return new FF();
 			}else if (key.Equals("piece")) {
@@ -15,7 +15,7 @@ namespace quaberia {
 			}else if (key.Equals("otherwise")) {
 				return new DF();
 			}
-			return new LC();
+			return new OpenMathWriter();
 		}
 	}
 }

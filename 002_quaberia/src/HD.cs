@@ -9,7 +9,7 @@ namespace quaberia
 	public class HD
 	{
 
-		public static LC pD(string key)
+		public static OpenMathWriter pD(string key)
 		{
 			if (key.Equals("limit"))
 			{
@@ -24,7 +24,7 @@ namespace quaberia
 				return new FD();
 			}
 			// Unrecognised keys give a plain LC.
-			return new LC();
+			return new OpenMathWriter();
 		}
 	}
 

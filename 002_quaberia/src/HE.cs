@@ -14,14 +14,14 @@ namespace quaberia
 		/// </summary>
 		/// <param name="key"> インスタンス生成に必要な名前 </param>
 		/// <returns> pD インスタンス生成されたクラス </returns>
-		public static LC pD(string key)
+		public static OpenMathWriter pD(string key)
 		{
 			// Only min and max give a GE; any other key gives a plain LC, and a null key throws.
 			if (key.Equals("min") || key.Equals("max"))
 			{
 				return new GE(key);
 			}
-			return new LC();
+			return new OpenMathWriter();
 		}
 
 	}

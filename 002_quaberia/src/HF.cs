@@ -3,15 +3,15 @@
 /// </summary>
 namespace quaberia
 {
-	public class HF : LC
+	public class HF : OpenMathWriter
 	{
 
 		/// <summary>
 		/// Renders U+2203, the "there exists" sign, through JF.jE together with the children.
 		/// </summary>
-		public override string qD(TJ HX)
+		public override string toMathML(TJ HX)
 		{
-			return JF.jE(HX, us(), "&#x2203;");
+			return JF.jE(HX, getArguments(), "&#x2203;");
 		}
 	}
 }

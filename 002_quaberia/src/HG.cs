@@ -6,25 +6,25 @@ namespace quaberia {
 	/// With exactly two children, the second a VC, this writes a big intersection; otherwise the
 	/// children are joined with ∩.
 	/// </summary>
-	public class HG : LC {
+	public class HG : OpenMathWriter {
 
-		public override String qD( TJ HX ) {
-			LC lc;
-			if (this.us().Eba() == 2) {
-				lc = (LC) this.us().@get(1);
+		public override String toMathML( TJ HX ) {
+			OpenMathWriter lc;
+			if (this.getArguments().Eba() == 2) {
+				lc = (OpenMathWriter) this.getArguments().@get(1);
 				if (lc is VC) {
-					return this.bE( HX, this.us(), "&#x22c2;" );
+					return this.writeBigOperator( HX, this.getArguments(), "&#x22c2;" );
 				}
 			}
 			AQ aq = new AQ("   ");
-			for (int i = 0; i < this.us().Eba(); ++i) {
+			for (int i = 0; i < this.getArguments().Eba(); ++i) {
 				if (i > 0) {
 					aq.append(WJ.rL(HX.pK(1)) + "<mo>&#x2229;</mo" + WJ.sL(">", HX));
 				}
-				lc = (LC) this.us().@get(i);
-				aq.append(lc.qD(HX.qK(1, true)));
+				lc = (OpenMathWriter) this.getArguments().@get(i);
+				aq.append(lc.toMathML(HX.qK(1, true)));
 			}
-			return this.aE(aq.ex(), HX);
+			return this.wrapInRow(aq.ex(), HX);
 		}
 	}
 }

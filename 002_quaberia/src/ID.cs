@@ -6,11 +6,11 @@ namespace quaberia
 	/// Writes det, an invisible function application, then the first child. With no children the
 	/// output is an empty string.
 	/// </summary>
-	public class ID : LC
+	public class ID : OpenMathWriter
 	{
-		public override string qD(TJ context)
+		public override string toMathML(TJ context)
 		{
-			if (us().Eba() == 0)
+			if (getArguments().Eba() == 0)
 			{
 				return "";
 			}
@@ -18,8 +18,8 @@ namespace quaberia
 			sb.Append(WJ.rL(context) + "<mrow" + WJ.sL(">", context));
 			sb.Append(WJ.rL(context.pK(1)) + "<mi>det</mi" + WJ.sL(">", context));
 			sb.Append(WJ.rL(context.pK(1)) + "<mo>&#x2061;</mo" + WJ.sL(">", context));
-			LC mf = (LC) us().get(0);
-			sb.Append(mf.qD(context.qK(1, false)));
+			OpenMathWriter mf = (OpenMathWriter) getArguments().get(0);
+			sb.Append(mf.toMathML(context.qK(1, false)));
 			sb.Append(WJ.rL(context) + "</mrow" + WJ.sL(">", context));
 			return sb.ToString();
 		}

@@ -3,26 +3,26 @@ namespace quaberia
 	/// <summary>
 	/// Represents the MathML function element.
 	/// </summary>
-	public class IE : LC
+	public class IE : OpenMathWriter
 	{
 
-		public override string qD(TJ HX)
+		public override string toMathML(TJ HX)
 		{
-			LC function = (LC)us().@get(0);
+			OpenMathWriter function = (OpenMathWriter)getArguments().@get(0);
 			// These function kinds render themselves without the argument list.
 			if (function is AC || function is ZB || function is BC || function is DC || function is CC)
 			{
-				return function.qD(HX);
+				return function.toMathML(HX);
 			}
 			AQ result = new AQ("");
 			result.append(WJ.rL(HX) + "<mrow" + WJ.sL(">", HX));
-			result.append(function.qD(HX.qK(0, true)));
+			result.append(function.toMathML(HX.qK(0, true)));
 			result.append(WJ.rL(HX.pK(1)) + "<mfenced" + WJ.sL(">", HX));
 			// Arguments from the second child on are wrapped in one mfenced.
-			for (int i = 1; i < us().Eba(); i++)
+			for (int i = 1; i < getArguments().Eba(); i++)
 			{
-				LC argument = (LC)us().@get(i);
-				result.append(argument.qD(HX.pK(1)));
+				OpenMathWriter argument = (OpenMathWriter)getArguments().@get(i);
+				result.append(argument.toMathML(HX.pK(1)));
 			}
 			result.append(WJ.rL(HX.pK(1)) + "</mfenced" + WJ.sL(">", HX));
 			result.append(WJ.rL(HX) + "</mrow" + WJ.sL(">", HX));

@@ -3,14 +3,14 @@ namespace quaberia
 	/// <summary>
 	/// The Mode class expresses MODE element in MathML.
 	/// </summary>
-	public class IF : LC
+	public class IF : OpenMathWriter
 	{
 
 		/// <summary>
 		/// Gets a content MathML element.
 		/// </summary>
 		/// <returns> a math element data. </returns>
-		public override string qD(TJ HX)
+		public override string toMathML(TJ HX)
 		{
 			AQ s = new AQ("");
 			// Built like median: a function name, an apply-function character and an mfenced
@@ -19,10 +19,10 @@ namespace quaberia
 			s.append(WJ.rL(HX.pK(1)) + "<mi>mode</mi" + WJ.sL(">", HX));
 			s.append(WJ.rL(HX.pK(1)) + "<mo>&#x2061;</mo" + WJ.sL(">", HX));
 			s.append(WJ.rL(HX.pK(1)) + "<mfenced" + WJ.sL(">", HX));
-			for (int i = 0; i < us().Eba(); i++)
+			for (int i = 0; i < getArguments().Eba(); i++)
 			{
-				LC pD = (LC) us().@get(i);
-				s.append(pD.qD(HX.qK(2, false)));
+				OpenMathWriter pD = (OpenMathWriter) getArguments().@get(i);
+				s.append(pD.toMathML(HX.qK(2, false)));
 			}
 			s.append(WJ.rL(HX) + "</mfenced" + WJ.sL(">", HX));
 			s.append(WJ.rL(HX) + "</mrow" + WJ.sL(">", HX));

@@ -7,20 +7,20 @@ namespace quaberia
 	/// Fraction output. When the first operand is a VC, the second is attached to it before
 	/// rendering.
 	/// </summary>
-	public class IG : LC
+	public class IG : OpenMathWriter
 	{
 
-		public override string qD(TJ HX)
+		public override string toMathML(TJ HX)
 		{
-			LC first = (LC) us().get(0);
-			LC second = (LC) us().get(1);
+			OpenMathWriter first = (OpenMathWriter) getArguments().get(0);
+			OpenMathWriter second = (OpenMathWriter) getArguments().get(1);
 			if (first is VC)
 			{
 				VC vector = (VC) first;
 				if (second is QG)
 				{
 					// For a QG, only its second child is attached, not the QG itself.
-					LC operand = (LC) second.us().get(1);
+					OpenMathWriter operand = (OpenMathWriter) second.getArguments().get(1);
 					vector.eE(operand);
 				}
 				else
@@ -28,7 +28,7 @@ namespace quaberia
 					vector.dE(second);
 				}
 			}
-			return first.qD(HX);
+			return first.toMathML(HX);
 		}
 	}
 }

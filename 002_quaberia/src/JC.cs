@@ -1,21 +1,21 @@
 namespace quaberia
 {
-	public class JC : LC
+	public class JC : OpenMathWriter
 	{
 
-		public override string qD(TJ context)
+		public override string toMathML(TJ context)
 		{
 		AQ buf = new AQ("");
 		// Markup is built only for exactly one child; any other count returns empty.
-		if (us().Eba() == 1)
+		if (getArguments().Eba() == 1)
 		{
 			buf.append(WJ.rL(context) + "<mrow" + WJ.sL(">", context));
 			buf.append(WJ.rL(context.pK(1)) + "<mo>&#x2111;</mo" + WJ.sL(">", context));
 			// U+2061 is the invisible function-application character.
 			buf.append(WJ.rL(context.pK(1)) + "<mo>&#x2061;</mo" + WJ.sL(">", context));
 			buf.append(WJ.rL(context.pK(1)) + "<mo>(</mo" + WJ.sL(">", context));
-			LC element = (LC) us().@get(0);
-			buf.append(element.qD(context.qK(1, false)));
+			OpenMathWriter element = (OpenMathWriter) getArguments().@get(0);
+			buf.append(element.toMathML(context.qK(1, false)));
 			buf.append(WJ.rL(context.pK(1)) + "<mo>)</mo" + WJ.sL(">", context));
 			buf.append(WJ.rL(context) + "</mrow" + WJ.sL(">", context));
 		}

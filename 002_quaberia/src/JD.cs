@@ -1,25 +1,25 @@
 namespace quaberia
 {
 
-	public class JD : LC
+	public class JD : OpenMathWriter
 	{
 
         /// <summary>
         /// Joins children with ⊗, which appears only between two of them. Children are indented
         /// with qK, not pK as in the similar joiners.
         /// </summary>
-        public override string qD(TJ indent)
+        public override string toMathML(TJ indent)
         {
             AQ appender = new AQ("");
 
-            for (int i = 0; i < us().Eba(); i++) {
+            for (int i = 0; i < getArguments().Eba(); i++) {
                 if (i > 0) {
                     appender.append(WJ.rL(indent.pK(1)) + "<mo>&#x2297;</mo" + WJ.sL(">", indent));
                 }
-                LC child = (LC) us().@get(i);
-                appender.append(child.qD(indent.qK(1, false)));
+                OpenMathWriter child = (OpenMathWriter) getArguments().@get(i);
+                appender.append(child.toMathML(indent.qK(1, false)));
             }
-            return aE(appender.ex(), indent);
+            return wrapInRow(appender.ex(), indent);
         }
 	}
 

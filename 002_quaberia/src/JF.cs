@@ -3,12 +3,12 @@ namespace quaberia
 	/// <summary>
 	/// Represents the MathML forall element.
 	/// </summary>
-	public class JF : LC
+	public class JF : OpenMathWriter
 	{
 
-		public override string qD(TJ HX)
+		public override string toMathML(TJ HX)
 		{
-			return jE(HX, us(), "&#x2200;");
+			return jE(HX, getArguments(), "&#x2200;");
 		}
 
 		/// <summary>
@@ -23,7 +23,7 @@ namespace quaberia
 				return "";
 			}
 			int lastIndex = tZ.Eba() - 1;
-			LC body = (LC)tZ.@get(lastIndex);
+			OpenMathWriter body = (OpenMathWriter)tZ.@get(lastIndex);
 			AQ result = new AQ("");
 			result.append(WJ.rL(HX) + "<mrow" + WJ.sL(">", HX));
 			// The extra mrow around the quantifier and variables is added only with two or more
@@ -34,17 +34,17 @@ namespace quaberia
 			}
 			result.append(WJ.rL(HX.pK(2)) + "<mo>" + tag + "</mo" + WJ.sL(">", HX));
 			int variableCount = 0;
-			LC condition = null;
+			OpenMathWriter condition = null;
 			for (int index = 0; index < lastIndex; index++)
 			{
-				LC item = (LC)tZ.@get(index);
+				OpenMathWriter item = (OpenMathWriter)tZ.@get(index);
 				if (item is NC)
 				{
 					if (variableCount > 0)
 					{
 						result.append(WJ.rL(HX.pK(2)) + "<mo>,</mo" + WJ.sL(">", HX));
 					}
-					result.append(item.qD(HX.pK(2)));
+					result.append(item.toMathML(HX.pK(2)));
 					variableCount++;
 				}
 				else
@@ -61,7 +61,7 @@ namespace quaberia
 			result.append(WJ.rL(HX.pK(2)) + "<mo>(</mo" + WJ.sL(">", HX));
 			if (condition == null)
 			{
-				result.append(body.qD(HX.qK(2, false)));
+				result.append(body.toMathML(HX.qK(2, false)));
 			}
 			else
 			{
@@ -71,27 +71,27 @@ namespace quaberia
 				{
 					for (int position = 0; position < lastIndex; position++)
 					{
-						LC variable = (LC)tZ.@get(position);
+						OpenMathWriter variable = (OpenMathWriter)tZ.@get(position);
 						if (variable is NC)
 						{
 							result.append(WJ.rL(HX.pK(2)) + "<mrow" + WJ.sL(">", HX));
 							result.append(WJ.rL(HX.pK(3)) + "<mo>(</mo" + WJ.sL(">", HX));
-							result.append(variable.qD(HX.pK(3)));
+							result.append(variable.toMathML(HX.pK(3)));
 							result.append(WJ.rL(HX.pK(3)) + "<mo>&#x2208;</mo" + WJ.sL(">", HX));
-							result.append(condition.qD(HX.qK(3, true)));
+							result.append(condition.toMathML(HX.qK(3, true)));
 							result.append(WJ.rL(HX.pK(3)) + "<mo>)</mo" + WJ.sL(">", HX));
 							result.append(WJ.rL(HX.pK(2)) + "</mrow" + WJ.sL(">", HX));
 						}
 					}
 					result.append(WJ.rL(HX.pK(2)) + "<mo>&#x2227;</mo" + WJ.sL(">", HX));
-					result.append(body.qD(HX.qK(2, true)));
+					result.append(body.toMathML(HX.qK(2, true)));
 				}
 				else
 				{
 					result.append(WJ.rL(HX.pK(2)) + "<mrow" + WJ.sL(">", HX));
-					result.append(condition.qD(HX.qK(3, true)));
+					result.append(condition.toMathML(HX.qK(3, true)));
 					result.append(WJ.rL(HX.pK(3)) + "<mo>&#x21d2;</mo" + WJ.sL(">", HX));
-					result.append(body.qD(HX.qK(3, true)));
+					result.append(body.toMathML(HX.qK(3, true)));
 					result.append(WJ.rL(HX.pK(2)) + "</mrow" + WJ.sL(">", HX));
 				}
 			}

@@ -1,22 +1,22 @@
 namespace quaberia
 {
-	public class KD : LC
+	public class KD : OpenMathWriter
 	{
 
-		public override string qD(TJ context)
+		public override string toMathML(TJ context)
 		{
 		AQ buf = new AQ("");
-		for (int i = 0; i < us().Eba(); i++)
+		for (int i = 0; i < getArguments().Eba(); i++)
 		{
 		if (i > 0)
 		{
 			// A dot operator separates neighbours; one child yields no operator.
 			buf.append(WJ.rL(context.pK(1)) + "<mo>.</mo" + WJ.sL(">", context));
 		}
-		LC element = (LC) us().@get(i);
-		buf.append(element.qD(context.qK(1, false)));
+		OpenMathWriter element = (OpenMathWriter) getArguments().@get(i);
+		buf.append(element.toMathML(context.qK(1, false)));
 		}
-		return aE(buf.ex(), context);
+		return wrapInRow(buf.ex(), context);
 		}
 
 	}

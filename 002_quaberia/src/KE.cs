@@ -1,13 +1,13 @@
 namespace quaberia
 {
 
-	public class KE : LC
+	public class KE : OpenMathWriter
 	{
 
 		/// <summary>
 		/// Always writes an empty mrow, whatever the children.
 		/// </summary>
-		public override string qD(TJ indent)
+		public override string toMathML(TJ indent)
 		{
 			return "<mrow></mrow>";
 		}

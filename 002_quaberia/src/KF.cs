@@ -7,7 +7,7 @@ namespace quaberia
 	public class KF
 	{
 
-		public static LC pD(string funcName)
+		public static OpenMathWriter pD(string funcName)
 		{
 			if (funcName.Equals("forall"))
 			{
@@ -17,7 +17,7 @@ namespace quaberia
 			{
 				return new HF();
 			}
-			return new LC();
+			return new OpenMathWriter();
 		}
 	}
 

@@ -9,7 +9,7 @@ public class LB  {
 	/// Maps arith1 symbol names to renderer nodes; an unmatched name falls back to a plain LC
 	/// rather than null.
 	/// </summary>
-	public static  LC pD(string key){
+	public static  OpenMathWriter pD(string key){
 		if (key.Equals("lcm")) {
 			return  new PB();
 		}
@@ -46,7 +46,7 @@ public class LB  {
 		if (key.Equals("product")) {
 			return  new TB();
 		}
-		return  new LC();
+		return  new OpenMathWriter();
 	}
 }
 }

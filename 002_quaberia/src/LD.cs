@@ -3,7 +3,7 @@ namespace quaberia
 	/// <summary>
 	/// _ and ^ operations
 	/// </summary>
-	public class LD : LC
+	public class LD : OpenMathWriter
 	{
 		private bool reversed;
 
@@ -12,10 +12,10 @@ namespace quaberia
 			reversed = b6;
 		}
 
-		public override string qD(TJ HX)
+		public override string toMathML(TJ HX)
 		{
 			// Exactly two children are needed. Otherwise nothing is written.
-			if (this.us().Eba() != 2)
+			if (this.getArguments().Eba() != 2)
 			{
 				return "";
 			}
@@ -32,10 +32,10 @@ namespace quaberia
 			AQ buf = new AQ("");
 
 			buf.append(WJ.rL(HX) + "<msub" + WJ.sL(">", HX));
-			LC mb = (LC) this.us().get(n);
-			buf.append(mb.qD(HX.qK(1, false)));
-			LC mb1 = (LC) this.us().get(m);
-			buf.append(mb1.qD(HX.qK(1, false)));
+			OpenMathWriter mb = (OpenMathWriter) this.getArguments().get(n);
+			buf.append(mb.toMathML(HX.qK(1, false)));
+			OpenMathWriter mb1 = (OpenMathWriter) this.getArguments().get(m);
+			buf.append(mb1.toMathML(HX.qK(1, false)));
 			buf.append(WJ.rL(HX) + "</msub" + WJ.sL(">", HX));
 
 			return buf.ex();

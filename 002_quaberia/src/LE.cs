@@ -1,13 +1,13 @@
 namespace quaberia
 {
-	public class LE : LC
+	public class LE : OpenMathWriter
 	{
 
-		public override string qD(TJ context)
+		public override string toMathML(TJ context)
 		{
-		LC operand = (LC) us().@get(0);
+		OpenMathWriter operand = (OpenMathWriter) getArguments().@get(0);
 		// Only the first child is used; its xD() value becomes the mi content.
-		return WJ.rL(context) + "<mi>" + operand.xD() + "</mi" + WJ.sL(">", context);
+		return WJ.rL(context) + "<mi>" + operand.getText() + "</mi" + WJ.sL(">", context);
 		}
 
 	}

@@ -1,25 +1,25 @@
 namespace quaberia
 {
 
-	public class LF : LC
+	public class LF : OpenMathWriter
 	{
 
 		/// <summary>
 		/// Joins any number of children with ≃, which appears only between two of them. One child
 		/// gives no operator; no children give an empty body passed to aE.
 		/// </summary>
-		public override string qD(TJ indent)
+		public override string toMathML(TJ indent)
 		{
             AQ appender = new AQ("");
 
-            for (int i = 0; i < us().Eba(); i++) {
+            for (int i = 0; i < getArguments().Eba(); i++) {
                 if (i > 0) {
                     appender.append(WJ.rL(indent.pK(1)) + "<mo>&#x2243;</mo" + WJ.sL(">", indent));
                 }
-                LC child = (LC) us().@get(i);
-                appender.append(child.qD(indent.pK(1)));
+                OpenMathWriter child = (OpenMathWriter) getArguments().@get(i);
+                appender.append(child.toMathML(indent.pK(1)));
             }
-            return aE(appender.ex(), indent);
+            return wrapInRow(appender.ex(), indent);
         }
 	}
 

@@ -10,7 +10,7 @@ public class MC  {
 	/// dictionary yields a plain LC, so callers never receive null from this method. Both
 	/// statistics dictionaries share one handler.
 	/// </summary>
-	public static  LC cE(string dictionary, string name){
+	public static  OpenMathWriter cE(string dictionary, string name){
 		if (dictionary.Equals("nums1")) {
 			return CF.pD(name);
 		}
@@ -80,7 +80,7 @@ public class MC  {
 		if (dictionary.Equals("s_dist1") || dictionary.Equals("s_data1")) {
 			return CG.pD(name);
 		}
-		return  new LC();
+		return  new OpenMathWriter();
 	}
 }
 }

@@ -3,18 +3,18 @@ namespace quaberia
 	/// <summary>
 	/// Writer of transpose (linalg1): the argument with a superscript T.
 	/// </summary>
-	public class MD : LC
+	public class MD : OpenMathWriter
 	{
-		public override string qD(TJ format)
+		public override string toMathML(TJ format)
 		{
-			if (us().Eba() == 0)
+			if (getArguments().Eba() == 0)
 			{
 				return "";
 			}
-			LC child = (LC)us().@get(0);
+			OpenMathWriter child = (OpenMathWriter)getArguments().@get(0);
 			AQ output = new AQ("");
 			output.append(WJ.rL(format) + "<msup" + WJ.sL(">", format));
-			output.append(child.qD(format.qK(1, true)));
+			output.append(child.toMathML(format.qK(1, true)));
 			output.append(WJ.rL(format.pK(1)) + "<mi>T</mi" + WJ.sL(">", format));
 			output.append(WJ.rL(format) + "</msup" + WJ.sL(">", format));
 			return output.ex();

@@ -3,21 +3,21 @@ namespace quaberia
 	/// <summary>
 	/// Notation that passes on its first child
 	/// </summary>
-	public class ME : LC
+	public class ME : OpenMathWriter
 	{
-		public override string xD()
+		public override string getText()
 		{
 			// At least one child is needed. Any further children are not output.
-			LC mb = (LC) this.us().get(0);
-			return mb.xD();
+			OpenMathWriter mb = (OpenMathWriter) this.getArguments().get(0);
+			return mb.getText();
 		}
 
-		public override string qD(TJ HX)
+		public override string toMathML(TJ HX)
 		{
 			AQ buf = new AQ("");
 
-			LC mb = (LC) this.us().get(0);
-			buf.append(mb.qD(HX.pK(1)));
+			OpenMathWriter mb = (OpenMathWriter) this.getArguments().get(0);
+			buf.append(mb.toMathML(HX.pK(1)));
 
 			return buf.ex();
 		}

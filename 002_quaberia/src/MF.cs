@@ -1,24 +1,24 @@
 namespace quaberia
 {
-	public class MF : LC
+	public class MF : OpenMathWriter
 	{
 
 		/// <summary>
 		/// Children are joined by an equals operator, never before the first.
 		/// </summary>
-		public override string qD(TJ context)
+		public override string toMathML(TJ context)
 		{
 		AQ buf = new AQ("");	
-		for (int i = 0; i < us().Eba(); i++)
+		for (int i = 0; i < getArguments().Eba(); i++)
 		{
 		if (i > 0)
 		{
 			buf.append(WJ.rL(context.pK(1)) + "<mo>=</mo" + WJ.sL(">", context));
 		}
-		LC element = (LC) us().@get(i);
-		buf.append(element.qD(context.pK(1)));
+		OpenMathWriter element = (OpenMathWriter) getArguments().@get(i);
+		buf.append(element.toMathML(context.pK(1)));
 		}
-		return aE(buf.ex(), context);
+		return wrapInRow(buf.ex(), context);
 		}
 
 	}

@@ -1,18 +1,18 @@
 namespace quaberia
 {
-    public class NB : LC
+    public class NB : OpenMathWriter
     {
-        public override string qD(TJ format)
+        public override string toMathML(TJ format)
         {
             AQ output = new AQ("");
             // Only exactly two children give a fraction. Any other count returns an empty string.
-            if (us().Eba() == 2)
+            if (getArguments().Eba() == 2)
             {
                 output.append(WJ.rL(format) + "<mfrac" + WJ.sL(">", format));
-                LC numerator = (LC)us().get(0);
-                output.append(numerator.qD(format.qK(1, false)));
-                LC denominator = (LC)us().get(1);
-                output.append(denominator.qD(format.qK(1, false)));
+                OpenMathWriter numerator = (OpenMathWriter)getArguments().get(0);
+                output.append(numerator.toMathML(format.qK(1, false)));
+                OpenMathWriter denominator = (OpenMathWriter)getArguments().get(1);
+                output.append(denominator.toMathML(format.qK(1, false)));
                 output.append(WJ.rL(format) + "</mfrac" + WJ.sL(">", format));
             }
 

@@ -2,18 +2,18 @@ using System;
 
 namespace quaberia
 {
-    public class NC : LC
+    public class NC : OpenMathWriter
     {
         /// <summary>
         /// Returns xD() of the first ME child, or null when there is none.
         /// </summary>
         public virtual String tD()
         {
-            for (int i = 0; i < us().Eba(); i++)
+            for (int i = 0; i < getArguments().Eba(); i++)
             {
-                LC child = (LC)us().get(i);
+                OpenMathWriter child = (OpenMathWriter)getArguments().get(i);
                 if (child is ME)
-                    return child.xD();
+                    return child.getText();
             }
             return null;
         }
@@ -22,30 +22,30 @@ namespace quaberia
         /// child as the script. If both are ME, two msup elements are written. Neither being ME, or
         /// any other child count, gives an empty string.
         /// </summary>
-        public override String qD(TJ format)
+        public override String toMathML(TJ format)
         {
             AQ result = new AQ("");
-            if (us().Eba() == 1)
+            if (getArguments().Eba() == 1)
             {
-                LC only = (LC)us().get(0);
-                return only.qD(format);
+                OpenMathWriter only = (OpenMathWriter)getArguments().get(0);
+                return only.toMathML(format);
             }
-            if (us().Eba() == 2)
+            if (getArguments().Eba() == 2)
             {
-                LC first = (LC)us().get(0);
-                LC second = (LC)us().get(1);
+                OpenMathWriter first = (OpenMathWriter)getArguments().get(0);
+                OpenMathWriter second = (OpenMathWriter)getArguments().get(1);
                 if (first is ME)
                 {
                     result.append(WJ.rL(format) + "<msup" + WJ.sL(">", format));
-                    result.append(second.qD(format.pK(1)));
-                    result.append(first.qD(format.pK(1)));
+                    result.append(second.toMathML(format.pK(1)));
+                    result.append(first.toMathML(format.pK(1)));
                     result.append(WJ.rL(format) + "</msup" + WJ.sL(">", format));
                 }
                 if (second is ME)
                 {
                     result.append(WJ.rL(format) + "<msup" + WJ.sL(">", format));
-                    result.append(first.qD(format.pK(1)));
-                    result.append(second.qD(format.pK(1)));
+                    result.append(first.toMathML(format.pK(1)));
+                    result.append(second.toMathML(format.pK(1)));
                     result.append(WJ.rL(format) + "</msup" + WJ.sL(">", format));
                 }
             }

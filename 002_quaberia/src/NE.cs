@@ -8,11 +8,11 @@ namespace quaberia
 	/// of an IEEE 754 double, written as the number; text that is not such digits is written as
 	/// it is.
 	/// </summary>
-	public class NE : LC
+	public class NE : OpenMathWriter
 	{
-		public override string qD(TJ format)
+		public override string toMathML(TJ format)
 		{
-			string text = WJ.eL(xD());
+			string text = WJ.eL(getText());
 			long bits;
 			if (text.Length > 0 && text.Length <= 16 && long.TryParse(text, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out bits))
 			{

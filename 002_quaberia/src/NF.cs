@@ -3,13 +3,13 @@ namespace quaberia
 	/// <summary>
 	/// Inequalities notation
 	/// </summary>
-	public class NF : LC
+	public class NF : OpenMathWriter
 	{
-		public override string qD(TJ HX)
+		public override string toMathML(TJ HX)
 		{
 			AQ buf = new AQ("");
 
-			for (int n = 0; n < this.us().Eba(); n++)
+			for (int n = 0; n < this.getArguments().Eba(); n++)
 			{
 				// The operator goes only between neighbours. Three children give two operators,
 				// and one child gives none.
@@ -17,11 +17,11 @@ namespace quaberia
 				{
 					buf.append(WJ.rL(HX.pK(1)) + "<mo>&#x2265;</mo" + WJ.sL(">", HX));
 				}
-				LC mb = (LC) this.us().get(n);
-				buf.append(mb.qD(HX.pK(1)));
+				OpenMathWriter mb = (OpenMathWriter) this.getArguments().get(n);
+				buf.append(mb.toMathML(HX.pK(1)));
 			}
 
-			return aE(buf.ex(), HX);
+			return wrapInRow(buf.ex(), HX);
 		}
 	}
 

@@ -4,18 +4,18 @@ namespace quaberia
 	/// Writes "gcd" followed by all children inside a single mfenced, which supplies the
 	/// parentheses and comma separators.
 	/// </summary>
-	public class OB : LC
+	public class OB : OpenMathWriter
 	{
-		public override string qD(TJ format)
+		public override string toMathML(TJ format)
 		{
 			AQ result = new AQ("");
 			result.append(WJ.rL(format) + "<mrow" + WJ.sL(">", format));
 			result.append(WJ.rL(format.pK(1)) + "<mtext>gcd</mtext" + WJ.sL(">", format));
 			result.append(WJ.rL(format.pK(1)) + "<mfenced" + WJ.sL(">", format));
-			for (int i = 0; i < us().Eba(); i++)
+			for (int i = 0; i < getArguments().Eba(); i++)
 			{
-				LC child = (LC)us().@get(i);
-				result.append(child.qD(format.qK(2, false)));
+				OpenMathWriter child = (OpenMathWriter)getArguments().@get(i);
+				result.append(child.toMathML(format.qK(2, false)));
 			}
 			result.append(WJ.rL(format.pK(1)) + "</mfenced" + WJ.sL(">", format));
 			result.append(WJ.rL(format) + "</mrow" + WJ.sL(">", format));

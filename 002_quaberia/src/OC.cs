@@ -1,15 +1,15 @@
 namespace quaberia
 {
-    public class OC : LC
+    public class OC : OpenMathWriter
     {
-        public override string qD(TJ format)
+        public override string toMathML(TJ format)
         {
-            LC argument = null;
+            OpenMathWriter argument = null;
 
             // With no children, this still writes "codomain()" with empty parentheses.
-            if (us().Eba() > 0)
+            if (getArguments().Eba() > 0)
             {
-                argument = (LC)us().get(0);
+                argument = (OpenMathWriter)getArguments().get(0);
             }
 
             AQ output = new AQ("");
@@ -18,7 +18,7 @@ namespace quaberia
             output.append(WJ.rL(format.pK(1)) + "<mo>(</mo" + WJ.sL(">", format));
             if (argument != null)
             {
-                output.append(argument.qD(format.qK(1, false)));
+                output.append(argument.toMathML(format.qK(1, false)));
             }
 
             output.append(WJ.rL(format.pK(1)) + "<mo>)</mo" + WJ.sL(">", format));

@@ -8,7 +8,7 @@ namespace quaberia
         /// Keys must match exactly, including case. Both selector kinds map to LD(true) and plain
         /// "selector" to LD(false). An unknown key gives a plain LC; a null key throws.
         /// </summary>
-        public static LC pD(String key)
+        public static OpenMathWriter pD(String key)
         {
             if (key.Equals("vectorproduct"))
                 return new ND();
@@ -24,7 +24,7 @@ namespace quaberia
                 return new LD(true);
             if (key.Equals("selector"))
                 return new LD(false);
-            return new LC();
+            return new OpenMathWriter();
         }
     }
 }

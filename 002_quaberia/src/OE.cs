@@ -1,6 +1,6 @@
 
 namespace quaberia {
-public class OE : LC {
+public class OE : OpenMathWriter {
     private string text;
 
 	public virtual  string kq(){
@@ -14,11 +14,11 @@ public class OE : LC {
 	/// <summary>
 	/// Text is passed through WJ.oL before being placed inside mn.
 	/// </summary>
-	public override string qD(TJ format){
+	public override string toMathML(TJ format){
 		return WJ.rL(format) + "<mn>" + WJ.oL(text) + "</mn" + WJ.sL(">", format);
 	}
 
-	public override string xD(){
+	public override string getText(){
 		return text;
 	}
 }

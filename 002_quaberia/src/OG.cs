@@ -3,9 +3,9 @@ namespace quaberia
 	/// <summary>
 	/// Set notation in braces
 	/// </summary>
-	public class OG : LC
+	public class OG : OpenMathWriter
 	{
-		public override string qD(TJ HX)
+		public override string toMathML(TJ HX)
 		{
 			AQ buf = new AQ("");
 
@@ -13,10 +13,10 @@ namespace quaberia
 			// here.
 			buf.append(WJ.rL(HX) + "<mfenced open='{' close='}'" + WJ.sL(">", HX));
 
-			for (int n = 0; n < this.us().Eba(); n++)
+			for (int n = 0; n < this.getArguments().Eba(); n++)
 			{
-				LC mb = (LC) this.us().get(n);
-				buf.append(mb.qD(HX.pK(1)));
+				OpenMathWriter mb = (OpenMathWriter) this.getArguments().get(n);
+				buf.append(mb.toMathML(HX.pK(1)));
 			}
 
 			buf.append(WJ.rL(HX) + "</mfenced" + WJ.sL(">", HX));

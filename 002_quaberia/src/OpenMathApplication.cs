@@ -25,16 +25,16 @@ namespace quaberia
 		/// </summary>
 		public override void Build()
 		{
-			LC target = source.GetValue();
+			OpenMathWriter target = source.GetValue();
 			if (target != null)
 			{
 				for (int i = 0; i < us().Eba(); i++)
 				{
 					OpenMathNode child = (OpenMathNode) us().@get(i);
 					child.Build();
-					target.uD(child.GetValue());
+					target.addArgument(child.GetValue());
 				}
-				target.vD();
+				target.closeArguments();
 			}
 			SetValue(target);
 		}

@@ -6,7 +6,7 @@ namespace quaberia
 	public class OpenMathNode
 	{
 
-		private LC value;
+		private OpenMathWriter value;
 		private QJ context;
 		private XP children = new WP();
 
@@ -25,12 +25,12 @@ namespace quaberia
 			children.@add(P5);
 		}
 
-		public virtual LC GetValue()
+		public virtual OpenMathWriter GetValue()
 		{
 			return value;
 		}
 
-		public virtual void SetValue(LC V6)
+		public virtual void SetValue(OpenMathWriter V6)
 		{
 			value = V6;
 		}

@@ -34,7 +34,7 @@ namespace quaberia
 				if (fX != ( null ))
 				{
 					fX.Build();
-					appl.uD(fX.GetValue());
+					appl.addArgument(fX.GetValue());
 				}
 			}
 			SetValue(appl);

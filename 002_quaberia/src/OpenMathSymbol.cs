@@ -67,10 +67,10 @@ namespace quaberia
 			fullUri = I6;
 		}
 
-		public override LC GetValue()
+		public override OpenMathWriter GetValue()
 		{
-			LC result = MC.cE(GetCd(), GetName());
-			result.yD(zD());
+			OpenMathWriter result = MC.cE(GetCd(), GetName());
+			result.setSettings(zD());
 			return result;
 		}
 	}

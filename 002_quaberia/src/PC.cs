@@ -3,21 +3,21 @@ namespace quaberia
 	/// <summary>
 	/// Joins children with the composition operator U+2218 and lets aE wrap the sequence.
 	/// </summary>
-	public class PC : LC
+	public class PC : OpenMathWriter
 	{
-		public override string qD(TJ format)
+		public override string toMathML(TJ format)
 		{
 			AQ result = new AQ("");
-			for (int i = 0; i < us().Eba(); i++)
+			for (int i = 0; i < getArguments().Eba(); i++)
 			{
 				if (i > 0)
 				{
 					result.append(WJ.rL(format.pK(1)) + "<mo>&#x2218;</mo" + WJ.sL(">", format));
 				}
-				LC child = (LC)us().@get(i);
-				result.append(child.qD(format.pK(1)));
+				OpenMathWriter child = (OpenMathWriter)getArguments().@get(i);
+				result.append(child.toMathML(format.pK(1)));
 			}
-			return aE(result.ex(), format);
+			return wrapInRow(result.ex(), format);
 		}
 	}
 	

@@ -1,20 +1,20 @@
 namespace quaberia
 {
-    public class PD : LC
+    public class PD : OpenMathWriter
     {
         /// <summary>
         /// Writes one table row with each child in its own cell. The cell content is indented two
         /// levels.
         /// </summary>
-        public override string qD(TJ format)
+        public override string toMathML(TJ format)
         {
             AQ output = new AQ("");
             output.append(WJ.rL(format) + "<mtr" + WJ.sL(">", format));
-            for (int index = 0; index < us().Eba(); index++)
+            for (int index = 0; index < getArguments().Eba(); index++)
             {
                 output.append(WJ.rL(format.pK(1)) + "<mtd" + WJ.sL(">", format));
-                LC child = (LC)us().get(index);
-                output.append(child.qD(format.qK(2, false)));
+                OpenMathWriter child = (OpenMathWriter)getArguments().get(index);
+                output.append(child.toMathML(format.qK(2, false)));
                 output.append(WJ.rL(format.pK(1)) + "</mtd" + WJ.sL(">", format));
             }
             output.append(WJ.rL(format) + "</mtr" + WJ.sL(">", format));

@@ -2,7 +2,7 @@ using System;
 
 namespace quaberia
 {
-    public class PE : LC
+    public class PE : OpenMathWriter
     {
         /// <summary>
         /// Must be set through gE before qD runs; qD reads it directly.
@@ -12,7 +12,7 @@ namespace quaberia
         {
             element = value;
         }
-        public override String qD(TJ format)
+        public override String toMathML(TJ format)
         {
             AQ result = new AQ("");
 
@@ -21,7 +21,7 @@ namespace quaberia
             if (!element.HasLabels())
             {
                 result.append(WJ.rL(format) + "<" + element.oF() + AttributesText() + WJ.sL(">", format));
-                result.append(wD(format));
+                result.append(writeArguments(format));
                 result.append(WJ.rL(format) + "</" + element.oF() + WJ.sL(">", format));
             }
             else

@@ -4,21 +4,21 @@ namespace quaberia
 	/// Writer of subset (set1): the arguments joined by the
 	/// subset-or-equal sign.
 	/// </summary>
-	public class PG : LC
+	public class PG : OpenMathWriter
 	{
-		public override string qD(TJ format)
+		public override string toMathML(TJ format)
 		{
 			AQ output = new AQ("");
-			for (int i = 0; i < us().Eba(); i++)
+			for (int i = 0; i < getArguments().Eba(); i++)
 			{
 				if (i > 0)
 				{
 					output.append(WJ.rL(format.pK(1)) + "<mo>&#x2286;</mo" + WJ.sL(">", format));
 				}
-				LC child = (LC)us().@get(i);
-				output.append(child.qD(format.pK(1)));
+				OpenMathWriter child = (OpenMathWriter)getArguments().@get(i);
+				output.append(child.toMathML(format.pK(1)));
 			}
-			return aE(output.ex(), format);
+			return wrapInRow(output.ex(), format);
 		}
 	}
 }

@@ -3,30 +3,30 @@ namespace quaberia
 {
 	/// <summary> Writer for the minus element.
 	/// </summary>
-	public class QB:LC
+	public class QB:OpenMathWriter
 	{
 		/// <summary>
 		/// One child renders as unary minus and two as binary; any other count writes only what aE
 		/// adds around an empty string.
 		/// </summary>
-		public override System.String qD(TJ hx0)
+		public override System.String toMathML(TJ hx0)
 		{
 			AQ sb = new AQ("");
-			if (us().Eba() == 1)
+			if (getArguments().Eba() == 1)
 			{
 				sb.append(WJ.rL(hx0.pK(1)) + "<mo>-</mo" + WJ.sL(">", hx0));
-				LC child1 = (LC) us().get(0);
-				sb.append(child1.qD(hx0.pK(1)));
+				OpenMathWriter child1 = (OpenMathWriter) getArguments().get(0);
+				sb.append(child1.toMathML(hx0.pK(1)));
 			}
-			else if (us().Eba() == 2)
+			else if (getArguments().Eba() == 2)
 			{
-				LC child1 = (LC) us().get(0);
-				sb.append(child1.qD(hx0.pK(1)));
+				OpenMathWriter child1 = (OpenMathWriter) getArguments().get(0);
+				sb.append(child1.toMathML(hx0.pK(1)));
 				sb.append(WJ.rL(hx0.pK(1)) + "<mo>-</mo" + WJ.sL(">", hx0));
-				LC child2 = (LC) us().get(1);
-				sb.append(child2.qD(hx0.pK(1)));
+				OpenMathWriter child2 = (OpenMathWriter) getArguments().get(1);
+				sb.append(child2.toMathML(hx0.pK(1)));
 			}
-			return (aE(sb.ex(), hx0));
+			return (wrapInRow(sb.ex(), hx0));
 		}
 	}
 }

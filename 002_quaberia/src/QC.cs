@@ -1,14 +1,14 @@
 namespace quaberia
 {
-	public class QC : LC
+	public class QC : OpenMathWriter
 	{
 		/// <summary>
 		/// Passes formatting to the first child; needs at least one child.
 		/// </summary>
-		public override string qD(TJ format)
+		public override string toMathML(TJ format)
 		{
-			LC child = (LC)us().@get(0);
-			return child.qD(format);
+			OpenMathWriter child = (OpenMathWriter)getArguments().@get(0);
+			return child.toMathML(format);
 		}
 	}
 	

@@ -4,27 +4,27 @@ namespace quaberia
 	/// Builds MathML for this node: a parenthesised table when the first child is a PD, or a
 	/// bracketed "m_{...} | m_{...} = last ; second-to-last" form when it is an NC.
 	/// </summary>
-	public class QD : LC
+	public class QD : OpenMathWriter
 	{
-		public override string qD(TJ format)
+		public override string toMathML(TJ format)
 		{
 			// No children yields an empty string, not an empty mrow.
-			if (us().Eba() == 0)
+			if (getArguments().Eba() == 0)
 			{
 				return "";
 			}
 			AQ result = new AQ("");
 			result.append(WJ.rL(format) + "<mrow" + WJ.sL(">", format));
-			LC first = (LC)us().@get(0);
+			OpenMathWriter first = (OpenMathWriter)getArguments().@get(0);
 			if (first is PD)
 			{
 				result.append(WJ.rL(format.pK(1)) + "<mo>(</mo" + WJ.sL(">", format));
 				result.append(WJ.rL(format.pK(1)) + "<mtable" + WJ.sL(">", format));
 				
-				for (int i = 0; i < us().Eba(); i++)
+				for (int i = 0; i < getArguments().Eba(); i++)
 				{
-					LC row = (LC)us().@get(i);
-					result.append(row.qD(format.qK(2, false)));
+					OpenMathWriter row = (OpenMathWriter)getArguments().@get(i);
+					result.append(row.toMathML(format.qK(2, false)));
 				}
 				result.append(WJ.rL(format.pK(1)) + "</mtable" + WJ.sL(">", format));
 				result.append(WJ.rL(format.pK(1)) + "<mo>)</mo" + WJ.sL(">", format));
@@ -35,7 +35,7 @@ namespace quaberia
 				
 				// The NC branch reads the last two children, so it needs at least two; with one
 				// child the index last - 1 is -1.
-				int last = us().Eba() - 1;
+				int last = getArguments().Eba() - 1;
 				result.append(WJ.rL(format.pK(1)) + "<mo>[</mo" + WJ.sL(">", format));
 				// The subscript is built once and appended twice, so both copies always list the
 				// same indices.
@@ -43,9 +43,9 @@ namespace quaberia
 				subscript.append(WJ.rL(format.pK(1)) + "<msub" + WJ.sL(">", format));
 				subscript.append(WJ.rL(format.pK(2)) + "<mi>m</mi" + WJ.sL(">", format));
 				subscript.append(WJ.rL(format.pK(2)) + "<mrow" + WJ.sL(">", format));
-				for (int i = 0; i < us().Eba(); i++)
+				for (int i = 0; i < getArguments().Eba(); i++)
 				{
-					LC child = (LC)us().@get(i);
+					OpenMathWriter child = (OpenMathWriter)getArguments().@get(i);
 					// Only NC children enter the subscript; the last two children are emitted
 					// separately below even if they are also NC.
 					if (child is NC)
@@ -54,7 +54,7 @@ namespace quaberia
 						{
 							subscript.append(WJ.rL(format.pK(3)) + "<mo>,</mo" + WJ.sL(">", format));
 						}
-						subscript.append(child.qD(format.qK(3, false)));
+						subscript.append(child.toMathML(format.qK(3, false)));
 					}
 				}
 				subscript.append(WJ.rL(format.pK(2)) + "</mrow" + WJ.sL(">", format));
@@ -69,15 +69,15 @@ namespace quaberia
 				result.append(subscript.ex());
 				
 				result.append(WJ.rL(format.pK(1)) + "<mo>=</mo" + WJ.sL(">", format));
-				LC lastChild = (LC)us().@get(last);
-				result.append(lastChild.qD(format.qK(1, false)));
+				OpenMathWriter lastChild = (OpenMathWriter)getArguments().@get(last);
+				result.append(lastChild.toMathML(format.qK(1, false)));
 				result.append(WJ.rL(format.pK(1)) + "<mspace width='0.2em'></mspace" + WJ.sL(">", format));
 				result.append(WJ.rL(format.pK(1)) + "<mo>;</mo" + WJ.sL(">", format));
 				result.append(WJ.rL(format.pK(1)) + "<mspace width='0.2em'></mspace" + WJ.sL(">", format));
 				// The second-to-last child goes after the last one, so output order is the reverse
 				// of child order.
-				LC previousChild = (LC)us().@get(last - 1);
-				result.append(previousChild.qD(format.qK(1, false)));
+				OpenMathWriter previousChild = (OpenMathWriter)getArguments().@get(last - 1);
+				result.append(previousChild.toMathML(format.qK(1, false)));
 				result.append(WJ.rL(format.pK(1)) + "<mo>]</mo" + WJ.sL(">", format));
 			}
 			result.append(WJ.rL(format) + "</mrow" + WJ.sL(">", format));

@@ -1,6 +1,6 @@
 namespace quaberia
 {
-    public class QE : LC
+    public class QE : OpenMathWriter
     {
         private string textValue;
 
@@ -17,7 +17,7 @@ namespace quaberia
         /// <summary>
         /// The text goes through WJ.oL before it is placed in ms.
         /// </summary>
-        public override string qD(TJ format)
+        public override string toMathML(TJ format)
         {
             return WJ.rL(format) + "<ms>" + WJ.oL(textValue) + "</ms" + WJ.sL(">", format);
         }
@@ -25,7 +25,7 @@ namespace quaberia
         /// <summary>
         /// Returns the raw text, not the markup.
         /// </summary>
-        public override string xD()
+        public override string getText()
         {
             return textValue;
         }

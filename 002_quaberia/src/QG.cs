@@ -1,16 +1,16 @@
 
 namespace quaberia {
-public class QG : LC {
+public class QG : OpenMathWriter {
 
 	/// <summary>
 	/// Renders only the second child; fewer than two children yields an empty string.
 	/// </summary>
-	public override string qD(TJ format){
-		if (us().Eba() < 2) {
+	public override string toMathML(TJ format){
+		if (getArguments().Eba() < 2) {
 			return "";
 		}
-		LC second=(LC) us().get(1);
-		return second.qD(format);
+		OpenMathWriter second=(OpenMathWriter) getArguments().get(1);
+		return second.toMathML(format);
 	}
 }
 }

@@ -1,22 +1,22 @@
 namespace quaberia
 {
-	public class RB : LC
+	public class RB : OpenMathWriter
 	{
-		public override string qD(TJ options)
+		public override string toMathML(TJ options)
 		{
 			// Joins the children with "+" placed before every child but the first, so a single
 			// child gets no operator.
 			AQ builder = new AQ("");
-			for (int i = 0; i < us().Eba(); i++)
+			for (int i = 0; i < getArguments().Eba(); i++)
 			{
 				if (i > 0)
 				{
 					builder.append(WJ.rL(options.pK(1)) + "<mo>+</mo" + WJ.sL(">", options));
 				}
-				LC child = (LC)us().@get(i);
-				builder.append(child.qD(options.pK(1)));
+				OpenMathWriter child = (OpenMathWriter)getArguments().@get(i);
+				builder.append(child.toMathML(options.pK(1)));
 			}
-			return aE(builder.ex(), options);
+			return wrapInRow(builder.ex(), options);
 		}
 	}
 

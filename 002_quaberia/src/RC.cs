@@ -3,17 +3,17 @@ namespace quaberia
 {
 	/// <summary> Writer for the domain element.
 	/// </summary>
-	public class RC:LC
+	public class RC:OpenMathWriter
 	{
 		/// <summary>
 		/// An empty domain still writes "domain()".
 		/// </summary>
-		public override System.String qD(TJ hx0)
+		public override System.String toMathML(TJ hx0)
 		{
-			LC child1 = null;
-			if (us().Eba() > 0)
+			OpenMathWriter child1 = null;
+			if (getArguments().Eba() > 0)
 			{
-				child1 = (LC) us().get(0);
+				child1 = (OpenMathWriter) getArguments().get(0);
 			}
 			AQ sb = new AQ("");
 			sb.append(WJ.rL(hx0) + "<mrow" + WJ.sL(">", hx0));
@@ -21,7 +21,7 @@ namespace quaberia
 			sb.append(WJ.rL(hx0.pK(1)) + "<mo>(</mo" + WJ.sL(">", hx0));
 			if (child1 != null)
 			{
-				sb.append(child1.qD(hx0.qK(1, false)));
+				sb.append(child1.toMathML(hx0.qK(1, false)));
 			}
 			sb.append(WJ.rL(hx0.pK(1)) + "<mo>)</mo" + WJ.sL(">", hx0));
 			sb.append(WJ.rL(hx0) + "</mrow" + WJ.sL(">", hx0));

@@ -3,7 +3,7 @@ namespace quaberia
 	/// <summary>
 	/// Outputs its text as an identifier with no escaping.
 	/// </summary>
-	public class RE : LC
+	public class RE : OpenMathWriter
 	{
 		private string text;
 		private string extraValue;
@@ -29,7 +29,7 @@ namespace quaberia
 			return ;
 		}
 		
-		public override string qD(TJ format)
+		public override string toMathML(TJ format)
 		{
 			string[] parts = new string[5];
 			parts[0] = WJ.rL(format);
@@ -40,7 +40,7 @@ namespace quaberia
 			return string.Concat(parts);
 		}
 		
-		public override string xD()
+		public override string getText()
 		{
 			return text;
 		}

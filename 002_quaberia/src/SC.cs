@@ -1,8 +1,8 @@
 namespace quaberia
 {
-	public class SC : LC
+	public class SC : OpenMathWriter
 	{
-		public override string qD(TJ options)
+		public override string toMathML(TJ options)
 		{
 			// Always writes the identifier "id" and ignores any children.
 			return WJ.rL(options) + "<mi>id</mi" + WJ.sL(">", options);

@@ -6,7 +6,7 @@ namespace quaberia
 	public class SD
 	{
 		
-		public static LC pD(System.String key)
+		public static OpenMathWriter pD(System.String key)
 		{
 			if (key.Equals("vector"))
 			{
@@ -20,7 +20,7 @@ namespace quaberia
 			{
 				return new PD();
 			}
-			return new LC();
+			return new OpenMathWriter();
 		}
 	}
 }

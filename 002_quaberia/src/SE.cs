@@ -6,7 +6,7 @@ namespace quaberia
 		/// <summary>
 		/// Maps key strings to node types; an unknown key falls back to a plain LC.
 		/// </summary>
-		public static LC pD(string key)
+		public static OpenMathWriter pD(string key)
 		{
 			if (key.Equals("presentation"))
 			{
@@ -32,7 +32,7 @@ namespace quaberia
 			{
 				return new ME();
 			}
-			return new LC();
+			return new OpenMathWriter();
 		}
 	}
 	

@@ -5,7 +5,7 @@ namespace quaberia
 	/// </summary>
 	public class SF
 	{
-		public static LC pD(string key)
+		public static OpenMathWriter pD(string key)
 		{
 			if (key.Equals("eq"))
 			{
@@ -35,7 +35,7 @@ namespace quaberia
 			{
 				return new LF();
 			}
-			return new LC();
+			return new OpenMathWriter();
 		}
 	}
 }

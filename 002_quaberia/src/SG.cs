@@ -6,7 +6,7 @@ namespace quaberia
         /// Maps a content element name to its renderer. size and card share a type, as do both
         /// spellings of cartesian product.
         /// </summary>
-        public static LC pD(string key)
+        public static OpenMathWriter pD(string key)
         {
             // Calling Equals on key throws when key is null.
             if (key.Equals("set"))
@@ -70,7 +70,7 @@ namespace quaberia
                 return new QG();
             }
             // Any unknown key returns a plain LC.
-            return new LC();
+            return new OpenMathWriter();
         }
     }
 }

@@ -6,13 +6,13 @@ namespace quaberia {
 	/// Product rendering works only for exactly two children with the second a VC; every other
 	/// shape yields empty text.
 	/// </summary>
-	public class TB : LC {
+	public class TB : OpenMathWriter {
 
-		public override String qD( TJ HX ) {
-			if (this.us().Eba() == 2) {
-				LC lc = (LC) this.us().@get(1);
+		public override String toMathML( TJ HX ) {
+			if (this.getArguments().Eba() == 2) {
+				OpenMathWriter lc = (OpenMathWriter) this.getArguments().@get(1);
 				if (lc is VC) {
-					return this.bE( HX, this.us(), "&#x220f;" );
+					return this.writeBigOperator( HX, this.getArguments(), "&#x220f;" );
 				}
 			}
 			return "";

@@ -1,13 +1,13 @@
 namespace quaberia
 {
-	public class TC : LC
+	public class TC : OpenMathWriter
 	{
-		public override string qD(TJ context)
+		public override string toMathML(TJ context)
 		{
-			LC p1 = null;
-			if (us().Eba() > 0)
+			OpenMathWriter p1 = null;
+			if (getArguments().Eba() > 0)
 			{
-				p1 = (LC)us().get(0);
+				p1 = (OpenMathWriter)getArguments().get(0);
 			}
 			AQ buf = new AQ("");
 			buf.append(WJ.rL(context) + "<mrow" + WJ.sL(">", context));
@@ -15,7 +15,7 @@ namespace quaberia
 			buf.append(WJ.rL(context.pK(1)) + "<mo>(</mo" + WJ.sL(">", context));
 			if (p1 != null)
 			{
-				buf.append(p1.qD(context.qK(1,false)));
+				buf.append(p1.toMathML(context.qK(1,false)));
 			}
 			buf.append(WJ.rL(context.pK(1)) + "<mo>)</mo" + WJ.sL(">", context));
 			buf.append(WJ.rL(context) + "</mrow" + WJ.sL(">", context));

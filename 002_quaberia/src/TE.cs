@@ -1,9 +1,9 @@
 using System;
 namespace quaberia
 {
-	public class TE:LC
+	public class TE:OpenMathWriter
 	{
-		public override System.String qD(TJ hx0)
+		public override System.String toMathML(TJ hx0)
 		{
 			return (WJ.rL(hx0) + "<mi>&ExponentialE;</mi" + WJ.sL(">", hx0));
 		}

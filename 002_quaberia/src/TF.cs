@@ -1,19 +1,19 @@
 namespace quaberia
 {
-	public class TF : LC
+	public class TF : OpenMathWriter
 	{
 		/// <summary>
 		/// Renders a ceiling with U+2308 and U+2309; only the first child is used and no children
 		/// gives "".
 		/// </summary>
-		public override string qD(TJ format)
+		public override string toMathML(TJ format)
 		{
 			AQ result = new AQ("");
-			if (us().Eba() > 0)
+			if (getArguments().Eba() > 0)
 			{
 				result.append(WJ.rL(format) + "<mfenced open='&#x2308;' close='&#x2309;'" + WJ.sL(">", format));
-				LC child = (LC)us().@get(0);
-				result.append(child.qD(format.qK(1, false)));
+				OpenMathWriter child = (OpenMathWriter)getArguments().@get(0);
+				result.append(child.toMathML(format.qK(1, false)));
 				result.append(WJ.rL(format) + "</mfenced" + WJ.sL(">", format));
 			}
 			return result.ex();

@@ -3,7 +3,7 @@ namespace quaberia
 	/// <summary>
 	/// Outputs its text as a double-struck identifier with no indentation.
 	/// </summary>
-	public class TG : LC
+	public class TG : OpenMathWriter
 	{
 		private string text;
 		public TG(string value)
@@ -17,7 +17,7 @@ namespace quaberia
 			return text;
 		}
 		
-		public override string qD(TJ format)
+		public override string toMathML(TJ format)
 		{
 			return "<mi mathvariant=\"double-struck\">" + text + "</mi>";
 		}

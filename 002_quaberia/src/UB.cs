@@ -5,18 +5,18 @@ namespace quaberia
 	/// qualifier, or else the second argument). A square root (no degree, or degree 2) is written
 	/// as msqrt, any other as mroot.
 	/// </summary>
-	public class UB : LC
+	public class UB : OpenMathWriter
 	{
-		public override string qD(TJ format)
+		public override string toMathML(TJ format)
 		{
-			LC radicand = null;
-			LC degree = null;
-			for (int i = 0; i < us().Eba(); i++)
+			OpenMathWriter radicand = null;
+			OpenMathWriter degree = null;
+			for (int i = 0; i < getArguments().Eba(); i++)
 			{
-				LC child = (LC)us().@get(i);
+				OpenMathWriter child = (OpenMathWriter)getArguments().@get(i);
 				if (child is ME && degree == null)
 				{
-					degree = (LC)child.us().@get(0);
+					degree = (OpenMathWriter)child.getArguments().@get(0);
 				}
 				else if (radicand == null)
 				{
@@ -32,16 +32,16 @@ namespace quaberia
 				return "";
 			}
 			AQ output = new AQ("");
-			if (degree == null || "2".Equals(degree.xD()))
+			if (degree == null || "2".Equals(degree.getText()))
 			{
 				output.append(WJ.rL(format) + "<msqrt" + WJ.sL(">", format));
-				output.append(radicand.qD(format.pK(1)));
+				output.append(radicand.toMathML(format.pK(1)));
 				output.append(WJ.rL(format) + "</msqrt" + WJ.sL(">", format));
 				return output.ex();
 			}
 			output.append(WJ.rL(format) + "<mroot" + WJ.sL(">", format));
-			output.append(radicand.qD(format.pK(1)));
-			output.append(degree.qD(format.pK(1)));
+			output.append(radicand.toMathML(format.pK(1)));
+			output.append(degree.toMathML(format.pK(1)));
 			output.append(WJ.rL(format) + "</mroot" + WJ.sL(">", format));
 			return output.ex();
 		}

@@ -5,13 +5,13 @@ namespace quaberia {
 	/// <summary>
 	/// Writes child 0 raised to a parenthesized -1; with no children this throws.
 	/// </summary>
-	public class UC : LC {
+	public class UC : OpenMathWriter {
 
-		public override String qD( TJ HX ) {
+		public override String toMathML( TJ HX ) {
 			AQ aq = new AQ("   ");
 			aq.append(WJ.rL(HX) + "<msup" + WJ.sL(">", HX));
-			LC lc = (LC) this.us().@get(0);
-			aq.append(lc.qD(HX.pK(1)));
+			OpenMathWriter lc = (OpenMathWriter) this.getArguments().@get(0);
+			aq.append(lc.toMathML(HX.pK(1)));
 			aq.append(WJ.rL(HX.pK(1)) + "<mrow><mo>(</mo><mn>-1</mn><mo>)</mo></mrow" + WJ.sL(">", HX));
 			aq.append(WJ.rL(HX) + "</msup" + WJ.sL(">", HX));
 			return aq.ex();

@@ -1,18 +1,18 @@
 namespace quaberia
 {
-	public class UD : LC
+	public class UD : OpenMathWriter
 	{
-		public override string qD(TJ context)
+		public override string toMathML(TJ context)
 		{
-			LC p1 = (LC)us().get(0);
-			LC p2 = (LC)us().get(1);
+			OpenMathWriter p1 = (OpenMathWriter)getArguments().get(0);
+			OpenMathWriter p2 = (OpenMathWriter)getArguments().get(1);
 			if (p1 is VC)
 			{
 				VC fenced = (VC)p1;
 				fenced.fE("(", ")");
 				if (p2 is VD)
 				{
-					LC p3 = (LC)p2.us().get(1);
+					OpenMathWriter p3 = (OpenMathWriter)p2.getArguments().get(1);
 					fenced.eE(p3);
 				}
 				else
@@ -20,7 +20,7 @@ namespace quaberia
 					fenced.dE(p2);
 				}
 			}
-			return p1.qD(context);
+			return p1.toMathML(context);
 		}
 	}
 }

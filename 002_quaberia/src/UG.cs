@@ -5,7 +5,7 @@ namespace quaberia
 	/// </summary>
 	public class UG
 	{
-		public static LC pD(string key)
+		public static OpenMathWriter pD(string key)
 		{
 			return new TG(key);
 		}

@@ -5,7 +5,7 @@ namespace quaberia
 	/// <summary>
 	/// 総和を表現するクラス
 	/// </summary>
-	public class VB : LC
+	public class VB : OpenMathWriter
 	{
 
 		/// <summary>
@@ -13,16 +13,16 @@ namespace quaberia
 		/// </summary>
 		/// <param name="HX"> 子要素のインデント </param>
 		/// <returns> 独自要素もしくはMathML3の要素 </returns>
-		public override string qD(TJ HX)
+		public override string toMathML(TJ HX)
 		{
 			// Only two children with a lambda second give output; any other shape writes an empty
 			// string.
-			if (us().Eba() == 2)
+			if (getArguments().Eba() == 2)
 			{
-				LC s = (LC) us().@get(1);
+				OpenMathWriter s = (OpenMathWriter) getArguments().@get(1);
 				if (s is VC)
 				{
-					return bE(HX, us(),"&#x2211;");
+					return writeBigOperator(HX, getArguments(),"&#x2211;");
 				}
 			}
 			return "";

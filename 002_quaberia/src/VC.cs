@@ -7,22 +7,22 @@ namespace quaberia
 	/// domain" or "body | condition", inside the fences set by fE. A lambda with only a body
 	/// writes the body.
 	/// </summary>
-	public class VC : LC
+	public class VC : OpenMathWriter
 	{
-		private LC domain;
+		private OpenMathWriter domain;
 
-		private LC condition;
+		private OpenMathWriter condition;
 
 		private string open;
 
 		private string close;
 
-		public virtual void dE(LC value)
+		public virtual void dE(OpenMathWriter value)
 		{
 			domain = value;
 		}
 
-		public virtual void eE(LC value)
+		public virtual void eE(OpenMathWriter value)
 		{
 			condition = value;
 		}
@@ -33,17 +33,17 @@ namespace quaberia
 			close = closeFence;
 		}
 
-		public override string qD(TJ format)
+		public override string toMathML(TJ format)
 		{
-			XP parts = us();
+			XP parts = getArguments();
 			if (parts.Eba() == 0)
 			{
 				return "";
 			}
-			LC body = (LC)parts.@get(parts.Eba() - 1);
+			OpenMathWriter body = (OpenMathWriter)parts.@get(parts.Eba() - 1);
 			if (parts.Eba() == 1 && domain == null && condition == null && open == null)
 			{
-				return body.qD(format);
+				return body.toMathML(format);
 			}
 			TJ inner = format.pK(1);
 			AQ result = new AQ("");
@@ -59,21 +59,21 @@ namespace quaberia
 				{
 					result.append(WJ.rL(inner) + "<mo>&#x21a6;</mo" + WJ.sL(">", format));
 				}
-				result.append(body.qD(format.qK(1, true)));
+				result.append(body.toMathML(format.qK(1, true)));
 			}
 			else
 			{
-				result.append(body.qD(format.qK(1, true)));
+				result.append(body.toMathML(format.qK(1, true)));
 				result.append(WJ.rL(inner) + "<mo>|</mo" + WJ.sL(">", format));
 				if (condition != null)
 				{
 					// A condition given as a function of the variables is written as its body.
-					LC test = condition;
-					if (test is VC && test.us().Eba() > 0)
+					OpenMathWriter test = condition;
+					if (test is VC && test.getArguments().Eba() > 0)
 					{
-						test = (LC)test.us().@get(test.us().Eba() - 1);
+						test = (OpenMathWriter)test.getArguments().@get(test.getArguments().Eba() - 1);
 					}
-					result.append(test.qD(format.qK(1, true)));
+					result.append(test.toMathML(format.qK(1, true)));
 				}
 				else
 				{
@@ -82,7 +82,7 @@ namespace quaberia
 					{
 						result.append(WJ.rL(inner) + "<mo>&#x2208;</mo" + WJ.sL(">", format));
 					}
-					result.append(domain.qD(format.qK(1, true)));
+					result.append(domain.toMathML(format.qK(1, true)));
 				}
 			}
 			if (close != null)
@@ -104,7 +104,7 @@ namespace quaberia
 				{
 					result.append(WJ.rL(inner) + "<mo>,</mo" + WJ.sL(">", format));
 				}
-				result.append(((LC)parts.@get(i)).qD(inner));
+				result.append(((OpenMathWriter)parts.@get(i)).toMathML(inner));
 			}
 		}
 	}

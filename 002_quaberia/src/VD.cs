@@ -5,14 +5,14 @@ namespace quaberia {
 	/// <summary>
 	/// Renders only child 1; with fewer than two children the result is empty text.
 	/// </summary>
-	public class VD : LC {
+	public class VD : OpenMathWriter {
 
-		public override String qD( TJ HX ) {
-			if (this.us().Eba() < 2) {
+		public override String toMathML( TJ HX ) {
+			if (this.getArguments().Eba() < 2) {
 				return "";
 			}
-			LC lc = (LC) this.us().@get(1);
-			return lc.qD(HX);
+			OpenMathWriter lc = (OpenMathWriter) this.getArguments().@get(1);
+			return lc.toMathML(HX);
 		}
 	}
 }

@@ -1,8 +1,8 @@
 namespace quaberia
 {
-	public class VE : LC
+	public class VE : OpenMathWriter
 	{
-		public override string qD(TJ context)
+		public override string toMathML(TJ context)
 		{
 			return WJ.rL(context) + "<mi>&gamma;</mi" + WJ.sL(">", context);
 		}

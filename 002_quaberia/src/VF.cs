@@ -1,21 +1,21 @@
 namespace quaberia
 {
-	public class VF : LC
+	public class VF : OpenMathWriter
 	{
 		/// <summary>
 		/// Writes round( child ) as an mrow only when there is exactly one child; any other child
 		/// count yields an empty string.
 		/// </summary>
-		public override string qD(TJ options)
+		public override string toMathML(TJ options)
 		{
 			AQ builder = new AQ("");
-			if (us().Eba() == 1)
+			if (getArguments().Eba() == 1)
 			{
 				builder.append(WJ.rL(options) + "<mrow" + WJ.sL(">", options));
 				builder.append(WJ.rL(options.pK(1)) + "<mi>round</mi" + WJ.sL(">", options));
 				builder.append(WJ.rL(options.pK(1)) + "<mo>(</mo" + WJ.sL(">", options));
-				LC child = (LC)us().@get(0);
-				builder.append(child.qD(options.qK(1, false)));
+				OpenMathWriter child = (OpenMathWriter)getArguments().@get(0);
+				builder.append(child.toMathML(options.qK(1, false)));
 				builder.append(WJ.rL(options.pK(1)) + "<mo>)</mo" + WJ.sL(">", options));
 				builder.append(WJ.rL(options) + "</mrow" + WJ.sL(">", options));
 			}

@@ -3,20 +3,20 @@ namespace quaberia
 {
 	/// <summary> Writer for the exp element.
 	/// </summary>
-	public class VG:LC
+	public class VG:OpenMathWriter
 	{
 		/// <summary>
 		/// One child renders as e raised to it; any other count renders plain e.
 		/// </summary>
-		public override System.String qD(TJ hx0)
+		public override System.String toMathML(TJ hx0)
 		{
 			AQ sb = new AQ("");
-			if (us().Eba() == 1)
+			if (getArguments().Eba() == 1)
 			{
-				LC child1 = (LC) us().get(0);
+				OpenMathWriter child1 = (OpenMathWriter) getArguments().get(0);
 				sb.append(WJ.rL(hx0.pK(1)) + "<msup" + WJ.sL(">", hx0));
 				sb.append(WJ.rL(hx0.pK(2)) + "<mi>e</mi" + WJ.sL(">", hx0));
-				sb.append(child1.qD(hx0.qK(1, false)));
+				sb.append(child1.toMathML(hx0.qK(1, false)));
 				sb.append(WJ.rL(hx0.pK(1)) + "</msup" + WJ.sL(">", hx0));
 			}
 			else

@@ -13,7 +13,7 @@ namespace quaberia
 		/// </summary>
 		/// <param name="key"> 高階関数の要素名 </param>
 		/// <returns> pD 生成されたクラス </returns>
-		public static LC pD(string key)
+		public static OpenMathWriter pD(string key)
 		{
 			// Falls through to a plain LC for any unknown name, so callers never receive null; a
 			// null key throws.
@@ -55,7 +55,7 @@ namespace quaberia
 			{
 				return new TC();
 			}
-			return new LC();
+			return new OpenMathWriter();
 		}
 	}
 }

@@ -6,7 +6,7 @@ namespace quaberia
 	/// </summary>
 	public class WD
 	{
-		public static LC pD(string name)
+		public static OpenMathWriter pD(string name)
 		{
 			if (name.Equals("map"))
 			{
@@ -20,7 +20,7 @@ namespace quaberia
 			{
 				return new TD();
 			}
-			return new LC();
+			return new OpenMathWriter();
 		}
 	}
 }

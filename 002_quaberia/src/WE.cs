@@ -5,9 +5,9 @@ namespace quaberia {
 	/// <summary>
 	/// Always writes the imaginary unit and ignores any children.
 	/// </summary>
-	public class WE : LC {
+	public class WE : OpenMathWriter {
 
-		public override String qD( TJ HX ) {
+		public override String toMathML( TJ HX ) {
 			return WJ.rL(HX) + "<mi>&ImaginaryI;</mi" + WJ.sL(">", HX);
 		}
 	}

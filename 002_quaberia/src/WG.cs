@@ -1,18 +1,18 @@
 namespace quaberia
 {
-	public class WG : LC
+	public class WG : OpenMathWriter
 	{
 		/// <summary>
 		/// Renders only the first child and ignores the rest; with no children the result is an
 		/// empty string.
 		/// </summary>
-		public override string qD(TJ options)
+		public override string toMathML(TJ options)
 		{
-			LC child = null;
-			if (us().Eba() > 0)
+			OpenMathWriter child = null;
+			if (getArguments().Eba() > 0)
 			{
-				child = (LC)us().@get(0);
-				return child.qD(options.qK(1, true));
+				child = (OpenMathWriter)getArguments().@get(0);
+				return child.toMathML(options.qK(1, true));
 			}
 			return "";
 		}

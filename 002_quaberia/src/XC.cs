@@ -3,20 +3,20 @@ namespace quaberia
 	/// <summary>
 	/// Represents the MathML factorial element.
 	/// </summary>
-	public class XC : LC
+	public class XC : OpenMathWriter
 	{
 
 		/// <summary>
 		/// Only a single operand produces output; any other child count returns an empty string.
 		/// </summary>
-		public override string qD(TJ HX)
+		public override string toMathML(TJ HX)
 		{
 			AQ result = new AQ("");
-			if (us().Eba() == 1)
+			if (getArguments().Eba() == 1)
 			{
 			  result.append(WJ.rL(HX) + "<mrow" + WJ.sL(">", HX));
-			  LC child = (LC)us().@get(0);
-			  result.append(child.qD(HX.qK(1, true)));
+			  OpenMathWriter child = (OpenMathWriter)getArguments().@get(0);
+			  result.append(child.toMathML(HX.qK(1, true)));
 			  result.append(WJ.rL(HX.pK(1)) + "<mo>!</mo" + WJ.sL(">", HX));
 			  result.append(WJ.rL(HX) + "</mrow" + WJ.sL(">", HX));
 			}

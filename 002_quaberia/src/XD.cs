@@ -5,7 +5,7 @@ namespace quaberia
 	/// <summary>
 	/// 論理積を表現するクラス
 	/// </summary>
-	public class XD : LC
+	public class XD : OpenMathWriter
 	{
 
 		/// <summary>
@@ -13,20 +13,20 @@ namespace quaberia
 		/// </summary>
 		/// <param name="HX"> 子要素のインデント </param>
 		/// <returns> 独自要素もしくはMathML3の要素 </returns>
-		public override string qD(TJ HX)
+		public override string toMathML(TJ HX)
 		{
 			// Two children with a lambda as the second are written as a big-wedge operator form
 			// through bE.
-			if (us().Eba() == 2)
+			if (getArguments().Eba() == 2)
 			{
-				LC s = (LC) us().@get(1);
+				OpenMathWriter s = (OpenMathWriter) getArguments().@get(1);
 				if (s is VC)
 				{
-					return bE(HX, us(),"&#x22C0;");
+					return writeBigOperator(HX, getArguments(),"&#x22C0;");
 				}
 			}
 			AQ strBuf = new AQ("");
-			for (int i = 0; i < us().Eba(); i++)
+			for (int i = 0; i < getArguments().Eba(); i++)
 			{
 				if (i > 0)
 				{
@@ -34,10 +34,10 @@ namespace quaberia
 					// before the first.
 					strBuf.append(WJ.rL(HX.pK(1)) + "<mo>&#x2227;</mo" + WJ.sL(">", HX));
 				}
-				LC pD = (LC) us().@get(i);
-				strBuf.append(pD.qD(HX.qK(1, true)));
+				OpenMathWriter pD = (OpenMathWriter) getArguments().@get(i);
+				strBuf.append(pD.toMathML(HX.qK(1, true)));
 			}
-			return aE(strBuf.ex(), HX);
+			return wrapInRow(strBuf.ex(), HX);
 		}
 
 	}

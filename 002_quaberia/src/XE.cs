@@ -3,9 +3,9 @@ namespace quaberia
 	/// <summary>
 	/// Writer of infinity (nums1): the infinity sign.
 	/// </summary>
-	public class XE : LC
+	public class XE : OpenMathWriter
 	{
-		public override string qD(TJ format)
+		public override string toMathML(TJ format)
 		{
 			return WJ.rL(format) + "<mi>&#x221E;</mi" + WJ.sL(">", format);
 		}

@@ -7,7 +7,7 @@ namespace quaberia {
 	/// </summary>
 	public class XF {
 
-		public static LC pD( String key ) {
+		public static OpenMathWriter pD( String key ) {
 			if (key.Equals("ceiling")) {
 				return new TF();
 			}else if (key.Equals("floor")) {
@@ -17,7 +17,7 @@ namespace quaberia {
 			}else if (key.Equals("round")) {
 				return new VF();
 			}
-			return new LC();
+			return new OpenMathWriter();
 		}
 	}
 }

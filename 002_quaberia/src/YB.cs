@@ -8,7 +8,7 @@ namespace quaberia
 		/// Maps a key to a renderer by exact, case-sensitive match; an unknown key, including an
 		/// empty one, falls back to a plain LC.
 		/// </summary>
-		public static LC pD(string key)
+		public static OpenMathWriter pD(string key)
 		{
             // "int" and "defint" share one renderer.
             if (key.Equals("int") || key.Equals("defint")) {
@@ -26,7 +26,7 @@ namespace quaberia
             if (key.Equals("partialdiffdegree")) {
                 return new CC();
             }
-            return new LC();
+            return new OpenMathWriter();
         }
 	}
 

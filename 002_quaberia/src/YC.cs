@@ -6,19 +6,19 @@ namespace quaberia
 	/// Binary form only. Writes left | right inside an mrow; any other child count yields an empty
 	/// string.
 	/// </summary>
-	public class YC : LC
+	public class YC : OpenMathWriter
 	{
-		public override string qD(TJ context)
+		public override string toMathML(TJ context)
 		{
 			StringBuilder sb = new StringBuilder("");
-			if (us().Eba() == 2)
+			if (getArguments().Eba() == 2)
 			{
 				sb.Append(WJ.rL(context) + "<mrow" + WJ.sL(">", context));
-				LC mf = (LC) us().get(0);
-				sb.Append(mf.qD(context.qK(1, true)));
+				OpenMathWriter mf = (OpenMathWriter) getArguments().get(0);
+				sb.Append(mf.toMathML(context.qK(1, true)));
 				sb.Append(WJ.rL(context.pK(1)) + "<mo>|</mo" + WJ.sL(">", context));
-				LC mf2 = (LC) us().get(1);
-				sb.Append(mf2.qD(context.qK(1, true)));
+				OpenMathWriter mf2 = (OpenMathWriter) getArguments().get(1);
+				sb.Append(mf2.toMathML(context.qK(1, true)));
 				sb.Append(WJ.rL(context) + "</mrow" + WJ.sL(">", context));
 			}
 			return sb.ToString();

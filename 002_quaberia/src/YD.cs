@@ -3,25 +3,25 @@ namespace quaberia
 	/// <summary>
 	/// Represents the MathML equivalent element.
 	/// </summary>
-	public class YD : LC
+	public class YD : OpenMathWriter
 	{
 
-		public override string qD(TJ HX)
+		public override string toMathML(TJ HX)
 		{
 			// Puts the equivalence sign between operands, never before the first, so one child
 			// gives just that child.
 			AQ result = new AQ("");
-			for (int index = 0; index < us().Eba(); index++)
+			for (int index = 0; index < getArguments().Eba(); index++)
 			{
 			  if (index > 0)
 			  {
 				  result.append(WJ.rL(HX.pK(1)) + "<mo>&#x2261;</mo" + WJ.sL(">", HX));
 			  }
-			  LC child = (LC)us().@get(index);
-			  result.append(child.qD(HX.qK(1, false)));
+			  OpenMathWriter child = (OpenMathWriter)getArguments().@get(index);
+			  result.append(child.toMathML(HX.qK(1, false)));
 			}
 			// Unlike the product element, the mrow wrapping is left to aE.
-			return aE(result.ex(), HX);
+			return wrapInRow(result.ex(), HX);
 		}
 	}
 

@@ -6,7 +6,7 @@ namespace quaberia
 	/// <summary>
 	/// The YE class expresses a number with its base in MathML.
 	/// </summary>
-	public class YE : LC
+	public class YE : OpenMathWriter
 	{
 
 		/// <summary>
@@ -14,14 +14,14 @@ namespace quaberia
 		/// </summary>
 		/// <param name="HX">  an indent width for child elements. </param>
 		/// <returns> a content data. </returns>
-		public override string qD(TJ HX)
+		public override string toMathML(TJ HX)
 		{
 			// Expects at least two children: the first is read as the base and the second as the
 			// digits.
-			LC pD = (LC) us().@get(0);
-			string a = pD.xD();
-			LC pD2 = (LC) us().@get(1);
-			string string2 = pD2.xD();
+			OpenMathWriter pD = (OpenMathWriter) getArguments().@get(0);
+			string a = pD.getText();
+			OpenMathWriter pD2 = (OpenMathWriter) getArguments().@get(1);
+			string string2 = pD2.getText();
 
 			// Base 10 is written as a plain number; any other base becomes a subscript after the
 			// digits.
@@ -44,11 +44,11 @@ namespace quaberia
 		/// Gets the value stored.
 		/// </summary>
 		/// <returns> the value stored. </returns>
-		public override string xD()
+		public override string getText()
 		{
 			// The value is only the digits; the base is dropped.
-			LC i = (LC) us().@get(1);
-			return i.xD();
+			OpenMathWriter i = (OpenMathWriter) getArguments().@get(1);
+			return i.getText();
 
 		}
 	}

@@ -6,7 +6,7 @@ namespace quaberia {
 	/// Writes a named function application; names starting with "arc" are written as the inverse of
 	/// the rest of the name unless the mode is "text".
 	/// </summary>
-	public class YG : LC {
+	public class YG : OpenMathWriter {
 
 		private String functionName;
 
@@ -14,10 +14,10 @@ namespace quaberia {
 			this.functionName =  e6 ;
 		}
 
-		public override String qD( TJ HX ) {
+		public override String toMathML( TJ HX ) {
 			// A null functionName throws here.
 			if ((System.StringEx.JavaIndexOf(this.functionName, "arc") == 0)
-					&& (!(this.zD().jJ().Equals("text")))) {
+					&& (!(this.getSettings().jJ().Equals("text")))) {
 				return this.arcFunctionMarkup( HX );
 			}else{
 				return this.plainFunctionMarkup( HX );
@@ -28,9 +28,9 @@ namespace quaberia {
 			AQ aq = new AQ("   ");
 			// Drops the three-letter "arc" prefix, so "arcsin" yields "sin".
 			String baseName = System.StringEx.JavaSubstring(this.functionName, 3, this.functionName.Length);
-			LC lc = null;
-			if (this.us().Eba() > 0) {
-				lc = (LC) this.us().@get(0);
+			OpenMathWriter lc = null;
+			if (this.getArguments().Eba() > 0) {
+				lc = (OpenMathWriter) this.getArguments().@get(0);
 				aq.append(WJ.rL(HX) + "<mrow" + WJ.sL(">", HX));
 				aq.append(WJ.rL(HX.pK(1)) + "<msup" + WJ.sL(">", HX));
 				aq.append(WJ.rL(HX.pK(2))
@@ -44,7 +44,7 @@ namespace quaberia {
 					// the pair is read as a call.
 					aq.append(WJ.rL(HX.pK(1)) + "<mo>&#x2061;</mo" + WJ.sL(">", HX));
 					aq.append(WJ.rL(HX.pK(1)) + "<mspace width='0.2em'></mspace" + WJ.sL(">", HX));
-					aq.append(lc.qD(HX.qK(1, true)));
+					aq.append(lc.toMathML(HX.qK(1, true)));
 				}
 				aq.append(WJ.rL(HX) + "</mrow" + WJ.sL(">", HX));
 			} else {
@@ -60,9 +60,9 @@ namespace quaberia {
 
 		private String plainFunctionMarkup( TJ HX ) {
 			AQ aq = new AQ("   ");
-			LC lc = null;
-			if (this.us().Eba() > 0) {
-				lc = (LC) this.us().@get(0);
+			OpenMathWriter lc = null;
+			if (this.getArguments().Eba() > 0) {
+				lc = (OpenMathWriter) this.getArguments().@get(0);
 				aq.append(WJ.rL(HX) + "<mrow" + WJ.sL(">", HX));
 				aq.append(WJ.rL(HX.pK(1))
 					+ "<mi>" + this.functionName + "</mi"
@@ -71,7 +71,7 @@ namespace quaberia {
 				if (lc != null) {
 					aq.append(WJ.rL(HX.pK(1)) + "<mo>&#x2061;</mo" + WJ.sL(">", HX));
 					aq.append(WJ.rL(HX.pK(1)) + "<mspace width='0.2em'></mspace" + WJ.sL(">", HX));
-					aq.append(lc.qD(HX.qK(1, true)));
+					aq.append(lc.toMathML(HX.qK(1, true)));
 				}
 				aq.append(WJ.rL(HX) + "</mrow" + WJ.sL(">", HX));
 			} else {

@@ -5,9 +5,9 @@ namespace quaberia
 	/// <summary>
 	/// Renders the literal word false as an operator, one tab deeper than the context.
 	/// </summary>
-	public class ZD : LC
+	public class ZD : OpenMathWriter
 	{
-		public override string qD(TJ context)
+		public override string toMathML(TJ context)
 		{
 			StringBuilder sb = new StringBuilder("");
 			sb.Append(WJ.rL(context.pK(1)) + "<mo>false</mo" + WJ.sL(">", context));

@@ -3,7 +3,7 @@ namespace quaberia
 	/// <summary>
 	/// The ZF class expresses the median element in MathML.
 	/// </summary>
-	public class ZF : LC
+	public class ZF : OpenMathWriter
 	{
 
 		/// <summary>
@@ -11,7 +11,7 @@ namespace quaberia
 		/// </summary>
 		/// <param name="HX">  an indent width for child elements. </param>
 		/// <returns> a math element data. </returns>
-		public override string qD(TJ HX)
+		public override string toMathML(TJ HX)
 		{
 			AQ s = new AQ("");
 			// Writes median as a function name, an apply-function character and an mfenced list of
@@ -20,11 +20,11 @@ namespace quaberia
 			s.append(WJ.rL(HX.pK(1)) + "<mi>median</mi" + WJ.sL(">", HX));
 			s.append(WJ.rL(HX.pK(1)) + "<mo>&#x2061;</mo" + WJ.sL(">", HX));
 			s.append(WJ.rL(HX.pK(1)) + "<mfenced" + WJ.sL(">", HX));
-			for (int i = 0; i < us().Eba(); i++)
+			for (int i = 0; i < getArguments().Eba(); i++)
 			{
-				LC pD = (LC) us().@get(i);
+				OpenMathWriter pD = (OpenMathWriter) getArguments().@get(i);
 				// Arguments are indented two levels deeper because they sit inside mfenced.
-				s.append(pD.qD(HX.qK(2, false)));
+				s.append(pD.toMathML(HX.qK(2, false)));
 			}
 			s.append(WJ.rL(HX) + "</mfenced" + WJ.sL(">", HX));
 			s.append(WJ.rL(HX) + "</mrow" + WJ.sL(">", HX));

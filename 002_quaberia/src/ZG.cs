@@ -7,7 +7,7 @@ namespace quaberia
 	/// </summary>
 	public class ZG
 	{
-		public static LC pD(string name)
+		public static OpenMathWriter pD(string name)
 		{
 			if (name.Equals("log"))
 			{

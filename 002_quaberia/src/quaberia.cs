@@ -148,30 +148,30 @@ namespace System
 namespace quaberia
 {
 
-	public class ZB : LC
+	public class ZB : OpenMathWriter
 	{
-		public override string qD(TJ context)
+		public override string toMathML(TJ context)
 		{
-			XP children = us();
+			XP children = getArguments();
 			AQ sb = new AQ("");
-			LC argument = (LC)children.@get(0);
+			OpenMathWriter argument = (OpenMathWriter)children.@get(0);
 			if (children.Eba() == 1)
 			{
 				if (argument is VC)
 				{
 					VC pair = (VC)argument;
-					if (pair.us().Eba() == 2)
+					if (pair.getArguments().Eba() == 2)
 					{
-						LC first = (LC)pair.us().@get(0);
-						LC second = (LC)pair.us().@get(1);
+						OpenMathWriter first = (OpenMathWriter)pair.getArguments().@get(0);
+						OpenMathWriter second = (OpenMathWriter)pair.getArguments().@get(1);
 						sb.append(new StringBuilder().Append(WJ.rL(context)).Append("<mfrac").Append(WJ.sL(">", context)).ToString());
 						sb.append(new StringBuilder().Append(WJ.rL(context.pK(1))).Append("<mrow").Append(WJ.sL(">", context)).ToString());
 						sb.append(new StringBuilder().Append(WJ.rL(context.pK(2))).Append("<mi>d</mi").Append(WJ.sL(">", context)).ToString());
-						sb.append(second.qD(context.pK(2)));
+						sb.append(second.toMathML(context.pK(2)));
 						sb.append(new StringBuilder().Append(WJ.rL(context.pK(1))).Append("</mrow").Append(WJ.sL(">", context)).ToString());
 						sb.append(new StringBuilder().Append(WJ.rL(context.pK(1))).Append("<mrow").Append(WJ.sL(">", context)).ToString());
 						sb.append(new StringBuilder().Append(WJ.rL(context.pK(2))).Append("<mi>d</mi").Append(WJ.sL(">", context)).ToString());
-						sb.append(first.qD(context.pK(2)));
+						sb.append(first.toMathML(context.pK(2)));
 						sb.append(new StringBuilder().Append(WJ.rL(context.pK(1))).Append("</mrow").Append(WJ.sL(">", context)).ToString());
 						sb.append(new StringBuilder().Append(WJ.rL(context)).Append("</mfrac").Append(WJ.sL(">", context)).ToString());
 					}
@@ -179,7 +179,7 @@ namespace quaberia
 				else
 				{
 					sb.append(new StringBuilder().Append(WJ.rL(context)).Append("<msup").Append(WJ.sL(">", context)).ToString());
-					sb.append(argument.qD(context.pK(2)));
+					sb.append(argument.toMathML(context.pK(2)));
 					sb.append(new StringBuilder().Append(WJ.rL(context.pK(2))).Append("<mo>&#x2032;</mo").Append(WJ.sL(">", context)).ToString());
 					sb.append(new StringBuilder().Append(WJ.rL(context)).Append("</msup").Append(WJ.sL(">", context)).ToString());
 				}

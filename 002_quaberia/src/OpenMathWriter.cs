@@ -8,17 +8,17 @@ namespace quaberia
 	/// The TJ handed to qD gives the indent; its primary flag (TJ.qK(n, true)) tells a writer that
 	/// it stands as the operand of another one, so a compound result is put in parentheses.
 	/// </summary>
-	public class LC
+	public class OpenMathWriter
 	{
 		private XP children = new WP();
 
 		private QJ settings;
 
-		public LC()
+		public OpenMathWriter()
 		{
 		}
 
-		public virtual XP us()
+		public virtual XP getArguments()
 		{
 			return children;
 		}
@@ -26,7 +26,7 @@ namespace quaberia
 		/// <summary>
 		/// Adds an argument; a missing one (null) is skipped.
 		/// </summary>
-		public virtual void uD(LC child)
+		public virtual void addArgument(OpenMathWriter child)
 		{
 			if (child != null)
 			{
@@ -37,24 +37,24 @@ namespace quaberia
 		/// <summary>
 		/// Called when all arguments are in: arguments made without settings take this writer's.
 		/// </summary>
-		public virtual void vD()
+		public virtual void closeArguments()
 		{
 			for (int i = 0; i < children.Eba(); i++)
 			{
-				LC child = (LC)children.@get(i);
-				if (child.zD() == null)
+				OpenMathWriter child = (OpenMathWriter)children.@get(i);
+				if (child.getSettings() == null)
 				{
-					child.yD(settings);
+					child.setSettings(settings);
 				}
 			}
 		}
 
-		public virtual QJ zD()
+		public virtual QJ getSettings()
 		{
 			return settings;
 		}
 
-		public virtual void yD(QJ value)
+		public virtual void setSettings(QJ value)
 		{
 			settings = value;
 		}
@@ -63,20 +63,20 @@ namespace quaberia
 		/// Writes the node as presentation MathML. A symbol without a writer of its own writes
 		/// its arguments in a row.
 		/// </summary>
-		public virtual string qD(TJ format)
+		public virtual string toMathML(TJ format)
 		{
-			return aE(wD(format), format);
+			return wrapInRow(writeArguments(format), format);
 		}
 
 		/// <summary>
 		/// The plain text of the node: that of its arguments, in order.
 		/// </summary>
-		public virtual string xD()
+		public virtual string getText()
 		{
 			string text = "";
 			for (int i = 0; i < children.Eba(); i++)
 			{
-				string part = ((LC)children.@get(i)).xD();
+				string part = ((OpenMathWriter)children.@get(i)).getText();
 				if (part != null)
 				{
 					text += part;
@@ -88,13 +88,13 @@ namespace quaberia
 		/// <summary>
 		/// The arguments written one level deeper than the format.
 		/// </summary>
-		public virtual string wD(TJ format)
+		public virtual string writeArguments(TJ format)
 		{
 			AQ result = new AQ("");
 			for (int i = 0; i < children.Eba(); i++)
 			{
-				LC child = (LC)children.@get(i);
-				result.append(child.qD(format.pK(1)));
+				OpenMathWriter child = (OpenMathWriter)children.@get(i);
+				result.append(child.toMathML(format.pK(1)));
 			}
 			return result.ex();
 		}
@@ -103,7 +103,7 @@ namespace quaberia
 		/// Puts written content (one level deeper than the format) in an mrow, with parentheses
 		/// when the node is the operand of another one. Empty content stays empty.
 		/// </summary>
-		public virtual string aE(string content, TJ format)
+		public virtual string wrapInRow(string content, TJ format)
 		{
 			if (content == null || content.Length == 0)
 			{
@@ -129,11 +129,11 @@ namespace quaberia
 		/// bound variables and the domain (the first argument) below it, then the body of the
 		/// function (the last argument, a lambda VC, whose last child is the body).
 		/// </summary>
-		public virtual string bE(TJ format, XP args, string op)
+		public virtual string writeBigOperator(TJ format, XP args, string op)
 		{
-			LC domain = (LC)args.@get(0);
-			LC function = (LC)args.@get(args.Eba() - 1);
-			XP parts = function.us();
+			OpenMathWriter domain = (OpenMathWriter)args.@get(0);
+			OpenMathWriter function = (OpenMathWriter)args.@get(args.Eba() - 1);
+			XP parts = function.getArguments();
 			AQ result = new AQ("");
 			result.append(WJ.rL(format) + "<mrow" + WJ.sL(">", format));
 			result.append(WJ.rL(format.pK(1)) + "<munder" + WJ.sL(">", format));
@@ -145,18 +145,18 @@ namespace quaberia
 				{
 					result.append(WJ.rL(format.pK(3)) + "<mo>,</mo" + WJ.sL(">", format));
 				}
-				result.append(((LC)parts.@get(i)).qD(format.pK(3)));
+				result.append(((OpenMathWriter)parts.@get(i)).toMathML(format.pK(3)));
 			}
 			if (parts.Eba() > 1)
 			{
 				result.append(WJ.rL(format.pK(3)) + "<mo>&#x2208;</mo" + WJ.sL(">", format));
 			}
-			result.append(domain.qD(format.pK(3)));
+			result.append(domain.toMathML(format.pK(3)));
 			result.append(WJ.rL(format.pK(2)) + "</mrow" + WJ.sL(">", format));
 			result.append(WJ.rL(format.pK(1)) + "</munder" + WJ.sL(">", format));
 			if (parts.Eba() > 0)
 			{
-				result.append(((LC)parts.@get(parts.Eba() - 1)).qD(format.qK(1, true)));
+				result.append(((OpenMathWriter)parts.@get(parts.Eba() - 1)).toMathML(format.qK(1, true)));
 			}
 			result.append(WJ.rL(format) + "</mrow" + WJ.sL(">", format));
 			return result.ex();

@@ -1,20 +1,20 @@
 
 namespace quaberia {
-public class EH : LC {
+public class VectorOperatorWriter : OpenMathWriter {
 
 	/// <summary>
 	/// One child is rendered alone. Otherwise the last child is the body: an RD body gives a table
 	/// with rows of variable, maps-to arrow, value; any other body gives the variables, maps-to
 	/// arrow, body.
 	/// </summary>
-	public virtual void nE( AQ sb, TJ format, bool parenthesize){
-		if (us().Eba() == 1) {
-			LC variable=(LC) us().get(0);
-			sb.append( variable.qD( format.qK( 1, true)));
+	public virtual void appendOperand( AQ sb, TJ format, bool parenthesize){
+		if (getArguments().Eba() == 1) {
+			OpenMathWriter variable=(OpenMathWriter) getArguments().get(0);
+			sb.append( variable.toMathML( format.qK( 1, true)));
 			return;
 		}
-		int last=us().Eba() - 1;
-		LC body=(LC) us().get( last);
+		int last=getArguments().Eba() - 1;
+		OpenMathWriter body=(OpenMathWriter) getArguments().get( last);
 		if (body  is  RD) {
 			sb.append( WJ.rL( format) + "<mrow" 
 					+ WJ.sL(">", format));
@@ -26,14 +26,14 @@ public class EH : LC {
 					+ WJ.sL(">", format));
 			// Rows follow the body's children, and the i-th variable comes from this node. A body
 			// with more children than this node has variables makes get(i) fail.
-			for (int i=0; i < body.us().Eba(); i++) {
-				LC variable=(LC) us().get(i);
-				LC value=(LC) body.us().get(i);
+			for (int i=0; i < body.getArguments().Eba(); i++) {
+				OpenMathWriter variable=(OpenMathWriter) getArguments().get(i);
+				OpenMathWriter value=(OpenMathWriter) body.getArguments().get(i);
 				sb.append( WJ.rL(format.pK( 2)) + "<mtr" 
 						+ WJ.sL(">", format));
 				sb.append( WJ.rL(format.pK( 3)) + "<mtd" 
 						+ WJ.sL(">", format));
-				sb.append( variable.qD(format.qK( 4, false)));
+				sb.append( variable.toMathML(format.qK( 4, false)));
 				sb.append( WJ.rL(format.pK( 3)) + "</mtd" + 
 						WJ.sL(">", format));
 				sb.append( WJ.rL(format.pK( 3)) + "<mtd" + 
@@ -44,7 +44,7 @@ public class EH : LC {
 						WJ.sL(">", format));
 				sb.append( WJ.rL(format.pK( 3)) + "<mtd" + 
 						WJ.sL(">", format));
-				sb.append( value.qD(format.qK( 4, false)));
+				sb.append( value.toMathML(format.qK( 4, false)));
 				sb.append( WJ.rL(format.pK( 3)) + "</mtd" + 
 						WJ.sL(">", format));
 				sb.append( WJ.rL(format.pK( 2)) + "</mtr" +
@@ -67,26 +67,26 @@ public class EH : LC {
 			}
 			// Exactly one variable is not bracketed; two or more are comma-separated inside
 			// parentheses.
-			if (us().Eba() == 2) {
-				LC variable=(LC) us().get(0);
-				sb.append( variable.qD(format.qK( 4, false)));
+			if (getArguments().Eba() == 2) {
+				OpenMathWriter variable=(OpenMathWriter) getArguments().get(0);
+				sb.append( variable.toMathML(format.qK( 4, false)));
 			} else {
 				sb.append( WJ.rL(format.pK( 1)) + 
 						"<mo>(</mo" + WJ.sL(">", format));
-				for (int i=0; i < us().Eba() - 1; i++) {
-					LC variable=(LC) us().get(i);
+				for (int i=0; i < getArguments().Eba() - 1; i++) {
+					OpenMathWriter variable=(OpenMathWriter) getArguments().get(i);
 					if (i > 0) {
 						sb.append( WJ.rL(format.pK( 1)) + 
 								"<mo>,</mo" + WJ.sL(">", format));
 					}
-					sb.append( variable.qD(format.qK( 4, false)));
+					sb.append( variable.toMathML(format.qK( 4, false)));
 				}
 				sb.append( WJ.rL(format.pK( 1)) + 
 						"<mo>)</mo" + WJ.sL(">", format));
 			}
 			sb.append( WJ.rL(format.pK( 1)) + 
 					"<mo>&#x21a6;</mo" + WJ.sL(">", format));
-			sb.append( body.qD( format.qK( 1, true)));
+			sb.append( body.toMathML( format.qK( 1, true)));
 			if (parenthesize) {
 				sb.append( WJ.rL(format.pK( 1)) + 
 						"<mo>)</mo" + 
