@@ -10,19 +10,19 @@ namespace quaberia
 			
 			if (key.Equals("quotient"))
 			{
-				return new ZC();
+				return new QuotientWriter();
 			}
 			if (key.Equals("remainder") || key.Equals("rem"))
 			{
-				return new AD();
+				return new RemainderWriter();
 			}
 			if (key.Equals("factorial"))
 			{
-				return new XC();
+				return new FactorialWriter();
 			}
 			if (key.Equals("factorof"))
 			{
-				return new YC();
+				return new FactorOfWriter();
 			}
 			return new OpenMathWriter();
 		}

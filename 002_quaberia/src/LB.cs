@@ -11,40 +11,40 @@ public class LB  {
 	/// </summary>
 	public static  OpenMathWriter pD(string key){
 		if (key.Equals("lcm")) {
-			return  new PB();
+			return  new LcmWriter();
 		}
 		if (key.Equals("gcd")) {
-			return  new OB();
+			return  new GcdWriter();
 		}
 		if (key.Equals("plus")) {
-			return  new RB();
+			return  new PlusWriter();
 		}
 		if (key.Equals("unary_minus")) {
-			return  new XB();
+			return  new UnaryMinusWriter();
 		}
 		if (key.Equals("minus")) {
-			return  new QB();
+			return  new MinusWriter();
 		}
 		if (key.Equals("times")) {
-			return  new WB();
+			return  new TimesWriter();
 		}
 		if (key.Equals("divide")) {
-			return  new NB();
+			return  new DivideWriter();
 		}
 		if (key.Equals("power")) {
-			return  new SB();
+			return  new PowerWriter();
 		}
 		if (key.Equals("abs")) {
-			return  new MB();
+			return  new AbsWriter();
 		}
 		if (key.Equals("root")) {
-			return  new UB();
+			return  new NthRootWriter();
 		}
 		if (key.Equals("sum")) {
-			return  new VB();
+			return  new SumWriter();
 		}
 		if (key.Equals("product")) {
-			return  new TB();
+			return  new ProductWriter();
 		}
 		return  new OpenMathWriter();
 	}

@@ -1,6 +1,6 @@
 namespace quaberia
 {
-	public class PB : OpenMathWriter
+	public class LcmWriter : OpenMathWriter
 	{
 		/// <summary>
 		/// Same layout as the gcd node: "lcm" followed by all children inside one mfenced, with

@@ -5,7 +5,7 @@ namespace quaberia
 	/// <summary>
 	/// 総和を表現するクラス
 	/// </summary>
-	public class VB : OpenMathWriter
+	public class SumWriter : OpenMathWriter
 	{
 
 		/// <summary>

@@ -1,6 +1,6 @@
 namespace quaberia
 {
-	public class SB : OpenMathWriter
+	public class PowerWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ context)
 		{

@@ -3,7 +3,7 @@ namespace quaberia
 {
 	/// <summary> Writer for the minus element.
 	/// </summary>
-	public class QB:OpenMathWriter
+	public class MinusWriter:OpenMathWriter
 	{
 		/// <summary>
 		/// One child renders as unary minus and two as binary; any other count writes only what aE

@@ -1,7 +1,7 @@
 namespace quaberia
 {
 
-	public class ZC : OpenMathWriter
+	public class QuotientWriter : OpenMathWriter
 	{
 
         /// <summary>

@@ -1,6 +1,6 @@
 namespace quaberia
 {
-	public class RB : OpenMathWriter
+	public class PlusWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ options)
 		{

@@ -1,6 +1,6 @@
 namespace quaberia
 {
-	public class AD : OpenMathWriter
+	public class RemainderWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ HX)
 		{

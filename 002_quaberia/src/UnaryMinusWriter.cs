@@ -6,7 +6,7 @@ namespace quaberia
 	/// Unary minus. Output is produced only for exactly one child; the style is still applied to an
 	/// empty result.
 	/// </summary>
-	public class XB : OpenMathWriter
+	public class UnaryMinusWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ context)
 		{

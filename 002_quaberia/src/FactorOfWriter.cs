@@ -6,7 +6,7 @@ namespace quaberia
 	/// Binary form only. Writes left | right inside an mrow; any other child count yields an empty
 	/// string.
 	/// </summary>
-	public class YC : OpenMathWriter
+	public class FactorOfWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ context)
 		{

@@ -3,7 +3,7 @@ namespace quaberia
 	/// <summary>
 	/// Represents the MathML product element.
 	/// </summary>
-	public class WB : OpenMathWriter
+	public class TimesWriter : OpenMathWriter
 	{
 
 		/// <summary>

@@ -3,7 +3,7 @@ namespace quaberia
 	/// <summary>
 	/// Represents the MathML factorial element.
 	/// </summary>
-	public class XC : OpenMathWriter
+	public class FactorialWriter : OpenMathWriter
 	{
 
 		/// <summary>

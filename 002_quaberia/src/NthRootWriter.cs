@@ -5,7 +5,7 @@ namespace quaberia
 	/// qualifier, or else the second argument). A square root (no degree, or degree 2) is written
 	/// as msqrt, any other as mroot.
 	/// </summary>
-	public class UB : OpenMathWriter
+	public class NthRootWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ format)
 		{

@@ -2,7 +2,7 @@ using System;
 
 namespace quaberia
 {
-    public class MB : OpenMathWriter
+    public class AbsWriter : OpenMathWriter
     {
         /// <summary>
         /// Only the first child is used. It is wrapped in bars with a leading minus. No children

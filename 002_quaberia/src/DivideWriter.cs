@@ -1,6 +1,6 @@
 namespace quaberia
 {
-    public class NB : OpenMathWriter
+    public class DivideWriter : OpenMathWriter
     {
         public override string toMathML(TJ format)
         {

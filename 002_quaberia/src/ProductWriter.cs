@@ -6,7 +6,7 @@ namespace quaberia {
 	/// Product rendering works only for exactly two children with the second a VC; every other
 	/// shape yields empty text.
 	/// </summary>
-	public class TB : OpenMathWriter {
+	public class ProductWriter : OpenMathWriter {
 
 		public override String toMathML( TJ HX ) {
 			if (this.getArguments().Eba() == 2) {

@@ -4,7 +4,7 @@ namespace quaberia
 	/// Writes "gcd" followed by all children inside a single mfenced, which supplies the
 	/// parentheses and comma separators.
 	/// </summary>
-	public class OB : OpenMathWriter
+	public class GcdWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ format)
 		{
