@@ -15,39 +15,39 @@ namespace quaberia
 		{
 			if (key.Equals("based_integer") || key.Equals("integer") || key.Equals("based_float") || key.Equals("float"))
 			{
-				return new YE();
+				return new BasedNumberWriter();
 			}
 			else if (key.Equals("rational"))
 			{
-				return new BF();
+				return new RationalWriter();
 			}
 			else if (key.Equals("e-notation"))
 			{
-				return new UE();
+				return new ENotationWriter();
 			}
 			else if (key.Equals("infinity"))
 			{
-				return new XE();
+				return new InfinityWriter();
 			}
 			else if (key.Equals("e"))
 			{
-				return new TE();
+				return new ExponentialEWriter();
 			}
 			else if (key.Equals("i"))
 			{
-				return new WE();
+				return new ImaginaryUnitWriter();
 			}
 			else if (key.Equals("pi"))
 			{
-				return new AF();
+				return new PiWriter();
 			}
 			else if (key.Equals("gamma"))
 			{
-				return new VE();
+				return new EulerGammaWriter();
 			}
 			else if (key.Equals("NaN"))
 			{
-				return new ZE();
+				return new NaNWriter();
 			}
 
 			return new OpenMathWriter();

@@ -129,7 +129,7 @@ namespace quaberia
 					for (int i = 0; i < n - 1; i++)
 					{
 						OpenMathWriter lc = (OpenMathWriter) fset.getArguments().get(i);
-						if (lc is ME)
+						if (lc is DegreeWriter)
 						{
 							name = "<mi>" + lc.getText() + "</mi";
 							break;

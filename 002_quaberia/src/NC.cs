@@ -12,7 +12,7 @@ namespace quaberia
             for (int i = 0; i < getArguments().Eba(); i++)
             {
                 OpenMathWriter child = (OpenMathWriter)getArguments().get(i);
-                if (child is ME)
+                if (child is DegreeWriter)
                     return child.getText();
             }
             return null;
@@ -34,14 +34,14 @@ namespace quaberia
             {
                 OpenMathWriter first = (OpenMathWriter)getArguments().get(0);
                 OpenMathWriter second = (OpenMathWriter)getArguments().get(1);
-                if (first is ME)
+                if (first is DegreeWriter)
                 {
                     result.append(WJ.rL(format) + "<msup" + WJ.sL(">", format));
                     result.append(second.toMathML(format.pK(1)));
                     result.append(first.toMathML(format.pK(1)));
                     result.append(WJ.rL(format) + "</msup" + WJ.sL(">", format));
                 }
-                if (second is ME)
+                if (second is DegreeWriter)
                 {
                     result.append(WJ.rL(format) + "<msup" + WJ.sL(">", format));
                     result.append(first.toMathML(format.pK(1)));

@@ -14,7 +14,7 @@ namespace quaberia
 			for (int i = 0; i < getArguments().Eba(); i++)
 			{
 				OpenMathWriter child = (OpenMathWriter)getArguments().@get(i);
-				if (child is ME && degree == null)
+				if (child is DegreeWriter && degree == null)
 				{
 					degree = (OpenMathWriter)child.getArguments().@get(0);
 				}

@@ -27,8 +27,8 @@ namespace quaberia
         /// </summary>
         public override void Build()
         {
-            OE node = new OE();
-            node.cD(textValue);
+            OpenMathNumberWriter node = new OpenMathNumberWriter();
+            node.setValue(textValue);
             SetValue(node);
         }
     }

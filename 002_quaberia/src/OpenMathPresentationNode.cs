@@ -26,8 +26,8 @@ namespace quaberia
 		public override void  Build()
 		{
 			
-			PE appl = new PE();
-			appl.gE(xX);
+			PresentationWriter appl = new PresentationWriter();
+			appl.setElement(xX);
 			for (int i = 0; i < us().Eba(); i++)
 			{
 				OpenMathNode fX = (OpenMathNode) us().get(i);

@@ -24,8 +24,8 @@ namespace quaberia
 		
 		public override void  Build()
 		{
-			QE node = new QE();
-			node.cD(text);
+			OpenMathStringWriter node = new OpenMathStringWriter();
+			node.setValue(text);
 			SetValue(node);
 			return ;
 		}

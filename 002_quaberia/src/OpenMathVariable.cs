@@ -50,9 +50,9 @@ public class OpenMathVariable : OpenMathLeaf {
 
 
 	public override void Build(){
-		RE result=new RE();
-		result.cD(cH());
-        result.iE(format);
+		OpenMathIdentifierWriter result=new OpenMathIdentifierWriter();
+		result.setValue(cH());
+        result.setType(format);
 		SetValue( result);
 	}
 }

@@ -10,27 +10,27 @@ namespace quaberia
 		{
 			if (key.Equals("presentation"))
 			{
-				return new PE();
+				return new PresentationWriter();
 			}
 			if (key.Equals("hexdouble"))
 			{
-				return new NE();
+				return new HexDoubleWriter();
 			}
 			if (key.Equals("constant"))
 			{
-				return new LE();
+				return new ConstantWriter();
 			}
 			if (key.Equals("applyfunction"))
 			{
-				return new IE();
+				return new ApplyFunctionWriter();
 			}
 			if (key.Equals("aritherror"))
 			{
-				return new JE();
+				return new ArithErrorWriter();
 			}
 			if (key.Equals("degree"))
 			{
-				return new ME();
+				return new DegreeWriter();
 			}
 			return new OpenMathWriter();
 		}

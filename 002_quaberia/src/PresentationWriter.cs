@@ -2,13 +2,13 @@ using System;
 
 namespace quaberia
 {
-    public class PE : OpenMathWriter
+    public class PresentationWriter : OpenMathWriter
     {
         /// <summary>
         /// Must be set through gE before qD runs; qD reads it directly.
         /// </summary>
         private PresentationLeafElement element;
-        public virtual void gE(PresentationLeafElement value)
+        public virtual void setElement(PresentationLeafElement value)
         {
             element = value;
         }

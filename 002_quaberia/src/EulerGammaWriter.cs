@@ -1,6 +1,6 @@
 namespace quaberia
 {
-	public class VE : OpenMathWriter
+	public class EulerGammaWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ context)
 		{

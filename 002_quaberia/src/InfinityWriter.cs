@@ -3,7 +3,7 @@ namespace quaberia
 	/// <summary>
 	/// Writer of infinity (nums1): the infinity sign.
 	/// </summary>
-	public class XE : OpenMathWriter
+	public class InfinityWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ format)
 		{

@@ -6,7 +6,7 @@ namespace quaberia
 	/// <summary>
 	/// The YE class expresses a number with its base in MathML.
 	/// </summary>
-	public class YE : OpenMathWriter
+	public class BasedNumberWriter : OpenMathWriter
 	{
 
 		/// <summary>

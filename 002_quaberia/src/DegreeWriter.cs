@@ -3,7 +3,7 @@ namespace quaberia
 	/// <summary>
 	/// Notation that passes on its first child
 	/// </summary>
-	public class ME : OpenMathWriter
+	public class DegreeWriter : OpenMathWriter
 	{
 		public override string getText()
 		{

@@ -8,7 +8,7 @@ namespace quaberia
 	/// of an IEEE 754 double, written as the number; text that is not such digits is written as
 	/// it is.
 	/// </summary>
-	public class NE : OpenMathWriter
+	public class HexDoubleWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ format)
 		{

@@ -1,15 +1,15 @@
 namespace quaberia
 {
-    public class QE : OpenMathWriter
+    public class OpenMathStringWriter : OpenMathWriter
     {
         private string textValue;
 
-        public virtual string kq()
+        public virtual string getValue()
         {
             return textValue;
         }
 
-        public virtual void cD(string value)
+        public virtual void setValue(string value)
         {
             textValue = value;
         }

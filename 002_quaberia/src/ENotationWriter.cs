@@ -1,6 +1,6 @@
 namespace quaberia
 {
-	public class UE : OpenMathWriter
+	public class ENotationWriter : OpenMathWriter
 	{
 		/// <summary>
 		/// Expects exactly two children, a factor and an exponent; the factor is followed by an

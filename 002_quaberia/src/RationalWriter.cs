@@ -4,7 +4,7 @@ namespace quaberia
 	/// Emits a bevelled fraction; at least two children are required or the index reads fail before
 	/// the null checks.
 	/// </summary>
-	public class BF : OpenMathWriter
+	public class RationalWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ format)
 		{

@@ -6,7 +6,7 @@ namespace quaberia
 	/// Error form: the first child is written as plain text. Any further children follow a colon as
 	/// markup. At least one child must exist.
 	/// </summary>
-	public class JE : OpenMathWriter
+	public class ArithErrorWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ context)
 		{

@@ -1,13 +1,13 @@
 
 namespace quaberia {
-public class OE : OpenMathWriter {
+public class OpenMathNumberWriter : OpenMathWriter {
     private string text;
 
-	public virtual  string kq(){
+	public virtual  string getValue(){
 		return text;
 	}
 
-	public virtual  void  cD(string value){
+	public virtual  void  setValue(string value){
 		text=value;
 	}
 

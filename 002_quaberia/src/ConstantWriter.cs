@@ -1,6 +1,6 @@
 namespace quaberia
 {
-	public class LE : OpenMathWriter
+	public class ConstantWriter : OpenMathWriter
 	{
 
 		public override string toMathML(TJ context)

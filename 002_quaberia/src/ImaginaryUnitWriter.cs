@@ -5,7 +5,7 @@ namespace quaberia {
 	/// <summary>
 	/// Always writes the imaginary unit and ignores any children.
 	/// </summary>
-	public class WE : OpenMathWriter {
+	public class ImaginaryUnitWriter : OpenMathWriter {
 
 		public override String toMathML( TJ HX ) {
 			return WJ.rL(HX) + "<mi>&ImaginaryI;</mi" + WJ.sL(">", HX);

@@ -3,7 +3,7 @@ namespace quaberia
 	/// <summary>
 	/// Represents the MathML function element.
 	/// </summary>
-	public class IE : OpenMathWriter
+	public class ApplyFunctionWriter : OpenMathWriter
 	{
 
 		public override string toMathML(TJ HX)

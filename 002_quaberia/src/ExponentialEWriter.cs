@@ -1,7 +1,7 @@
 using System;
 namespace quaberia
 {
-	public class TE:OpenMathWriter
+	public class ExponentialEWriter:OpenMathWriter
 	{
 		public override System.String toMathML(TJ hx0)
 		{

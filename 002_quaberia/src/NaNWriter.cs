@@ -3,7 +3,7 @@ namespace quaberia
 	/// <summary>
 	/// Represents the MathML notanumber element.
 	/// </summary>
-	public class ZE : OpenMathWriter
+	public class NaNWriter : OpenMathWriter
 	{
 
 		/// <summary>

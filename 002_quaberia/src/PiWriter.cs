@@ -3,7 +3,7 @@ namespace quaberia
 	/// <summary>
 	/// Always outputs the pi identifier.
 	/// </summary>
-	public class AF:OpenMathWriter
+	public class PiWriter:OpenMathWriter
 	{
 		public override string toMathML(TJ format)
 		{

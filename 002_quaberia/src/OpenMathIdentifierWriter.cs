@@ -3,29 +3,29 @@ namespace quaberia
 	/// <summary>
 	/// Outputs its text as an identifier with no escaping.
 	/// </summary>
-	public class RE : OpenMathWriter
+	public class OpenMathIdentifierWriter : OpenMathWriter
 	{
 		private string text;
-		private string extraValue;
-		public virtual string kq()
+		private string type;
+		public virtual string getValue()
 		{
 			return text;
 		}
 		
-		public virtual void  cD(string value)
+		public virtual void  setValue(string value)
 		{
 			text = value;
 			return ;
 		}
 		
-		public virtual string hE()
+		public virtual string getType()
 		{
-			return extraValue;
+			return type;
 		}
 		
-		public virtual void  iE(string value)
+		public virtual void  setType(string value)
 		{
-			extraValue = value;
+			type = value;
 			return ;
 		}
 		
