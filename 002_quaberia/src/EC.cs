@@ -18,27 +18,27 @@ namespace quaberia
 			string str = key;
 			if (str.Equals("conjugate"))
 			{
-				return new HC();
+				return new ConjugateWriter();
 			}
 			else if (str.Equals("argument") || str.Equals("arg"))
 			{
-				return new FC();
+				return new ComplexArgumentWriter();
 			}
 			else if (str.Equals("real"))
 			{
-				return new KC();
+				return new RealPartWriter();
 			}
 			else if (str.Equals("imaginary"))
 			{
-				return new JC();
+				return new ImaginaryPartWriter();
 			}
 			else if (str.Equals("complex-cartesian"))
 			{
-				return new GC();
+				return new ComplexCartesianWriter();
 			}
 			else if (str.Equals("complex-polar"))
 			{
-				return new IC();
+				return new ComplexPolarWriter();
 			}
 			else
 			{

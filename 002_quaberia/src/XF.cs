@@ -9,13 +9,13 @@ namespace quaberia {
 
 		public static OpenMathWriter pD( String key ) {
 			if (key.Equals("ceiling")) {
-				return new TF();
+				return new CeilingWriter();
 			}else if (key.Equals("floor")) {
-				return new UF();
+				return new FloorWriter();
 			}else if (key.Equals("trunc")) {
-				return new WF();
+				return new TruncWriter();
 			}else if (key.Equals("round")) {
-				return new VF();
+				return new RoundWriter();
 			}
 			return new OpenMathWriter();
 		}

@@ -1,6 +1,6 @@
 namespace quaberia
 {
-	public class JC : OpenMathWriter
+	public class ImaginaryPartWriter : OpenMathWriter
 	{
 
 		public override string toMathML(TJ context)

@@ -1,6 +1,6 @@
 namespace quaberia
 {
-	public class TF : OpenMathWriter
+	public class CeilingWriter : OpenMathWriter
 	{
 		/// <summary>
 		/// Renders a ceiling with U+2308 and U+2309; only the first child is used and no children

@@ -5,7 +5,7 @@ namespace quaberia
 	/// <summary>
 	/// The Arg class expresses the calculation regarding complex numbers.
 	/// </summary>
-	public class FC : OpenMathWriter
+	public class ComplexArgumentWriter : OpenMathWriter
 	{
 
 		/// <summary>

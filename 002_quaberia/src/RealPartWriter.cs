@@ -1,6 +1,6 @@
 namespace quaberia
 {
-	public class KC : OpenMathWriter
+	public class RealPartWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ HX)
 		{

@@ -1,6 +1,6 @@
 namespace quaberia
 {
-	public class WF : OpenMathWriter
+	public class TruncWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ context)
 		{

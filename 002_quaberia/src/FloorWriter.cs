@@ -3,7 +3,7 @@ namespace quaberia
 {
 	/// <summary> Writer for the floor element.
 	/// </summary>
-	public class UF:OpenMathWriter
+	public class FloorWriter:OpenMathWriter
 	{
 		/// <summary>
 		/// With no children this writes nothing at all.

@@ -7,7 +7,7 @@ namespace quaberia
 	/// Represents a complex number.
 	/// </summary>
 
-	public class GC : OpenMathWriter
+	public class ComplexCartesianWriter : OpenMathWriter
 	{
 
 		public override string toMathML(TJ HX)

@@ -6,7 +6,7 @@ namespace quaberia
 	/// Writes one child with a macron accent above it. Any other child count yields an empty
 	/// string.
 	/// </summary>
-	public class HC : OpenMathWriter
+	public class ConjugateWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ context)
 		{

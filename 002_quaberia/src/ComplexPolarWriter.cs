@@ -2,7 +2,7 @@ using System;
 
 namespace quaberia
 {
-	public class IC : OpenMathWriter
+	public class ComplexPolarWriter : OpenMathWriter
 	{
 
 		/// <summary>

@@ -1,6 +1,6 @@
 namespace quaberia
 {
-	public class VF : OpenMathWriter
+	public class RoundWriter : OpenMathWriter
 	{
 		/// <summary>
 		/// Writes round( child ) as an mrow only when there is exactly one child; any other child
