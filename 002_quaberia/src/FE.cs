@@ -12,35 +12,35 @@ namespace quaberia
 		{
 			if (key.Equals("and"))
 			{
-				return new XD();
+				return new AndWriter();
 			}
 			if (key.Equals("or"))
 			{
-				return new CE();
+				return new OrWriter();
 			}
 			if (key.Equals("equivalent"))
 			{
-				return new YD();
+				return new EquivalentWriter();
 			}
 			if (key.Equals("true"))
 			{
-				return new DE();
+				return new TrueWriter();
 			}
 			if (key.Equals("false"))
 			{
-				return new ZD();
+				return new FalseWriter();
 			}
 			if (key.Equals("xor"))
 			{
-				return new EE();
+				return new XorWriter();
 			}
 			if (key.Equals("not"))
 			{
-				return new BE();
+				return new NotWriter();
 			}
 			if (key.Equals("implies"))
 			{
-				return new AE();
+				return new ImpliesWriter();
 			}
 			return new OpenMathWriter();
 		}

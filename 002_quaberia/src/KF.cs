@@ -11,11 +11,11 @@ namespace quaberia
 		{
 			if (funcName.Equals("forall"))
 			{
-				return new JF();
+				return new ForAllWriter();
 			}
 			else if (funcName.Equals("exists"))
 			{
-				return new HF();
+				return new ExistsWriter();
 			}
 			return new OpenMathWriter();
 		}

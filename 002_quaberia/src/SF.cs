@@ -9,31 +9,31 @@ namespace quaberia
 		{
 			if (key.Equals("eq"))
 			{
-				return new MF();
+				return new EqualWriter();
 			}
 			if (key.Equals("lt"))
 			{
-				return new QF();
+				return new LessThanWriter();
 			}
 			if (key.Equals("gt"))
 			{
-				return new OF();
+				return new GreaterThanWriter();
 			}
 			if (key.Equals("neq"))
 			{
-				return new RF();
+				return new NotEqualWriter();
 			}
 			if (key.Equals("leq"))
 			{
-				return new PF();
+				return new LessOrEqualWriter();
 			}
 			if (key.Equals("geq"))
 			{
-				return new NF();
+				return new GreaterOrEqualWriter();
 			}
 			if (key.Equals("approx"))
 			{
-				return new LF();
+				return new ApproxWriter();
 			}
 			return new OpenMathWriter();
 		}

@@ -1,6 +1,6 @@
 namespace quaberia
 {
-	public class DE : OpenMathWriter
+	public class TrueWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ options)
 		{

@@ -5,7 +5,7 @@ namespace quaberia
 	/// <summary>
 	/// Renders the literal word false as an operator, one tab deeper than the context.
 	/// </summary>
-	public class ZD : OpenMathWriter
+	public class FalseWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ context)
 		{

@@ -3,7 +3,7 @@ namespace quaberia
 {
 	/// <summary> Writer for logical or.
 	/// </summary>
-	public class CE:OpenMathWriter
+	public class OrWriter:OpenMathWriter
 	{
 		public override System.String toMathML(TJ hx0)
 		{

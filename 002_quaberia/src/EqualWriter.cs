@@ -1,6 +1,6 @@
 namespace quaberia
 {
-	public class MF : OpenMathWriter
+	public class EqualWriter : OpenMathWriter
 	{
 
 		/// <summary>

@@ -1,6 +1,6 @@
 namespace quaberia
 {
-	public class BE : OpenMathWriter
+	public class NotWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ HX)
 		{

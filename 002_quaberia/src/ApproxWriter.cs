@@ -1,7 +1,7 @@
 namespace quaberia
 {
 
-	public class LF : OpenMathWriter
+	public class ApproxWriter : OpenMathWriter
 	{
 
 		/// <summary>

@@ -3,7 +3,7 @@ namespace quaberia
 	/// <summary>
 	/// Represents the MathML equivalent element.
 	/// </summary>
-	public class YD : OpenMathWriter
+	public class EquivalentWriter : OpenMathWriter
 	{
 
 		public override string toMathML(TJ HX)

@@ -1,6 +1,6 @@
 namespace quaberia
 {
-    public class RF : OpenMathWriter
+    public class NotEqualWriter : OpenMathWriter
     {
         public override string toMathML(TJ format)
         {

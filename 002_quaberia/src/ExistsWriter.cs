@@ -3,7 +3,7 @@
 /// </summary>
 namespace quaberia
 {
-	public class HF : OpenMathWriter
+	public class ExistsWriter : OpenMathWriter
 	{
 
 		/// <summary>
@@ -11,7 +11,7 @@ namespace quaberia
 		/// </summary>
 		public override string toMathML(TJ HX)
 		{
-			return JF.jE(HX, getArguments(), "&#x2203;");
+			return ForAllWriter.writeQuantifier(HX, getArguments(), "&#x2203;");
 		}
 	}
 }

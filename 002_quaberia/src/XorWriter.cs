@@ -6,7 +6,7 @@ namespace quaberia {
 	/// Joins the children with an xor operator; with a single child there is no operator, and with
 	/// none the result is empty.
 	/// </summary>
-	public class EE : OpenMathWriter {
+	public class XorWriter : OpenMathWriter {
 
 		public override String toMathML( TJ HX ) {
 			AQ aq = new AQ("");

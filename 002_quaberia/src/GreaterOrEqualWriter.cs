@@ -3,7 +3,7 @@ namespace quaberia
 	/// <summary>
 	/// Inequalities notation
 	/// </summary>
-	public class NF : OpenMathWriter
+	public class GreaterOrEqualWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ HX)
 		{

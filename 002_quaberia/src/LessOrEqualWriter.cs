@@ -1,6 +1,6 @@
 
 namespace quaberia {
-public class PF : OpenMathWriter {
+public class LessOrEqualWriter : OpenMathWriter {
 
 	/// <summary>
 	/// Children joined by a less-or-equal operator; separators and children both sit one level

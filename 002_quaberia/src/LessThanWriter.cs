@@ -2,7 +2,7 @@ using System;
 
 namespace quaberia
 {
-    public class QF : OpenMathWriter
+    public class LessThanWriter : OpenMathWriter
     {
         /// <summary>
         /// Children are joined by a "&lt;" operator, escaped as "&amp;lt;" because the output is

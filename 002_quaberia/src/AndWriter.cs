@@ -5,7 +5,7 @@ namespace quaberia
 	/// <summary>
 	/// 論理積を表現するクラス
 	/// </summary>
-	public class XD : OpenMathWriter
+	public class AndWriter : OpenMathWriter
 	{
 
 		/// <summary>

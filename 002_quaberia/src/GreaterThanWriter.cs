@@ -4,7 +4,7 @@ namespace quaberia
 	/// Writer of gt (relation1): the arguments joined by "&gt;",
 	/// escaped because the output is markup.
 	/// </summary>
-	public class OF : OpenMathWriter
+	public class GreaterThanWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ format)
 		{

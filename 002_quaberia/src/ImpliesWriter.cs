@@ -4,7 +4,7 @@ namespace quaberia
 	/// Joins children with the implication arrow U+21D2; each child is formatted at one extra
 	/// indent level.
 	/// </summary>
-	public class AE : OpenMathWriter
+	public class ImpliesWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ format)
 		{

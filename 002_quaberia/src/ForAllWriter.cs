@@ -3,19 +3,19 @@ namespace quaberia
 	/// <summary>
 	/// Represents the MathML forall element.
 	/// </summary>
-	public class JF : OpenMathWriter
+	public class ForAllWriter : OpenMathWriter
 	{
 
 		public override string toMathML(TJ HX)
 		{
-			return jE(HX, getArguments(), "&#x2200;");
+			return writeQuantifier(HX, getArguments(), "&#x2200;");
 		}
 
 		/// <summary>
 		/// The last child is the body; earlier NC children are bound variables and any other child
 		/// is the condition, the last one winning.
 		/// </summary>
-		public static string jE(TJ HX, XP tZ, string tag)
+		public static string writeQuantifier(TJ HX, XP tZ, string tag)
 		{
 			// No children gives an empty string.
 			if (tZ.Eba() == 0)
