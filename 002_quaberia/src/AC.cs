@@ -59,9 +59,9 @@ namespace quaberia
 				// With CD limits it needs at least two limits and a VC second child, or writes
 				// nothing; with two VC children the integrand comes before the "d" and the
 				// variable.
-				if (apply1 is CD)
+				if (apply1 is IntervalWriter)
 				{
-					CD cd = (CD) apply1;
+					IntervalWriter cd = (IntervalWriter) apply1;
 					VC apply2 = null;
 					if (InteExpression is VC)
 					{

@@ -15,8 +15,8 @@ namespace quaberia {
 				OpenMathWriter lc = (OpenMathWriter) xp.@get(0);
 				OpenMathWriter lc2 = (OpenMathWriter) xp.@get(1);
 				OpenMathWriter lc3 = (OpenMathWriter) xp.@get(2);
-				if (lc is TD  && lc3 is VC) {
-					TD td = (TD) lc;
+				if (lc is ListWriter  && lc3 is VC) {
+					ListWriter td = (ListWriter) lc;
 					VC vq = (VC) lc3;
 					int vCount = vq.getArguments().Eba();
 					// The last entry of the VC is taken as the function being differentiated, and
@@ -53,7 +53,7 @@ namespace quaberia {
 		/// <summary>
 		/// Counts the TD entries whose text parses to value; text that does not parse reads as -1.
 		/// </summary>
-		private int countMatches( int value, TD node ) {
+		private int countMatches( int value, ListWriter node ) {
 			int j = 0;
 			for (int i = 0; i < node.getArguments().Eba(); ++i) {
 				OpenMathWriter lc = (OpenMathWriter) node.getArguments().@get(i);

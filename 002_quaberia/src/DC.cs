@@ -17,9 +17,9 @@ namespace quaberia
 			if (args.Eba() > 0)
 			{
 				OpenMathWriter arg0 = (OpenMathWriter) args.get(0);
-				if (arg0 is TD)
+				if (arg0 is ListWriter)
 				{
-					TD fset = (TD) arg0;
+					ListWriter fset = (ListWriter) arg0;
 					if (args.Eba() == 2)
 					{
 						OpenMathWriter expression = (OpenMathWriter) args.get(1);
@@ -225,7 +225,7 @@ namespace quaberia
 		/// Counts the children of CY whose xD() parses to tY; text that fails to parse becomes -1
 		/// and so never matches a position of 1 or more.
 		/// </summary>
-		public static int sD(int tY, TD CY)
+		public static int sD(int tY, ListWriter CY)
 		{
 			int positionNum = 0;
 			for (int i = 0; i < CY.getArguments().Eba(); i++)

@@ -10,18 +10,18 @@ namespace quaberia {
 
 		public static OpenMathWriter pD( String key ) {
 			if (key.Equals("integer_interval")) {
-				return new CD( "[", "]" );
+				return new IntervalWriter( "[", "]" );
 			}else if (key.Equals("interval")
 			|| key.Equals("oriented_interval")
 			 || key.Equals("interval_oo")
 			 ) {
-				return new CD( "(", ")" );
+				return new IntervalWriter( "(", ")" );
 			}else if (key.Equals("interval_cc")) {
-				return new CD( "[", "]" );
+				return new IntervalWriter( "[", "]" );
 			}else if (key.Equals("interval_oc")) {
-				return new CD( "(", "]" );
+				return new IntervalWriter( "(", "]" );
 			}else if (key.Equals("interval_co")) {
-				return new CD( "[", ")" );
+				return new IntervalWriter( "[", ")" );
 			}
 			// An unknown key gets a plain LC rather than null.
 			return new OpenMathWriter();

@@ -67,7 +67,7 @@ namespace quaberia
 			{
 				// A TG condition becomes "(x ∈ set)" per variable joined to the body by logical
 				// and; other conditions become condition ⇒ body.
-				if (condition is TG)
+				if (condition is SetNameWriter)
 				{
 					for (int position = 0; position < lastIndex; position++)
 					{

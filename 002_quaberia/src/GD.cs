@@ -23,9 +23,9 @@ namespace quaberia
 
 				// A degree child gives lim with var → degree below it; a condition child puts the
 				// condition below; the lambda must hold a variable and a body.
-				if (pD is CD && pD2 is VC)
+				if (pD is IntervalWriter && pD2 is VC)
 				{
-					CD degree = (CD) pD;
+					IntervalWriter degree = (IntervalWriter) pD;
 					VC lambda = (VC) pD2;
 					if (lambda.getArguments().Eba() < 2)
 					{

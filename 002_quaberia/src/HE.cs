@@ -19,7 +19,7 @@ namespace quaberia
 			// Only min and max give a GE; any other key gives a plain LC, and a null key throws.
 			if (key.Equals("min") || key.Equals("max"))
 			{
-				return new GE(key);
+				return new MinMaxWriter(key);
 			}
 			return new OpenMathWriter();
 		}

@@ -11,19 +11,19 @@ namespace quaberia
             // Calling Equals on key throws when key is null.
             if (key.Equals("set"))
             {
-                return new OG();
+                return new SetWriter();
             }
             else if (key.Equals("map"))
             {
-                return new IG();
+                return new SetMapWriter();
             }
             else if (key.Equals("union"))
             {
-                return new RG();
+                return new UnionWriter();
             }
             else if (key.Equals("intersect"))
             {
-                return new HG();
+                return new IntersectWriter();
             }
             else if (key.Equals("setdiff"))
             {
@@ -31,43 +31,43 @@ namespace quaberia
             }
             else if (key.Equals("subset"))
             {
-                return new PG();
+                return new SubsetWriter();
             }
             else if (key.Equals("prsubset"))
             {
-                return new MG();
+                return new ProperSubsetWriter();
             }
             else if (key.Equals("notsubset"))
             {
-                return new LG();
+                return new NotSubsetWriter();
             }
             else if (key.Equals("notprsubset"))
             {
-                return new KG();
+                return new NotProperSubsetWriter();
             }
             else if (key.Equals("notin"))
             {
-                return new JG();
+                return new NotElementOfWriter();
             }
             else if (key.Equals("in"))
             {
-                return new GG();
+                return new ElementOfWriter();
             }
             else if (key.Equals("size") || key.Equals("card"))
             {
-                return new EG();
+                return new SetSizeWriter();
             }
             else if (key.Equals("cartesianproduct") || key.Equals("cartesian_product"))
             {
-                return new FG();
+                return new CartesianProductWriter();
             }
             else if (key.Equals("emptyset"))
             {
-                return new DG();
+                return new EmptySetWriter();
             }
             else if (key.Equals("suchthat"))
             {
-                return new QG();
+                return new SetSuchThatWriter();
             }
             // Any unknown key returns a plain LC.
             return new OpenMathWriter();

@@ -7,7 +7,7 @@ namespace quaberia
 	{
 		public static OpenMathWriter pD(string key)
 		{
-			return new TG(key);
+			return new SetNameWriter(key);
 		}
 	}
 	

@@ -10,15 +10,15 @@ namespace quaberia
 		{
 			if (name.Equals("map"))
 			{
-				return new UD();
+				return new ListMapWriter();
 			}
 			if (name.Equals("suchthat"))
 			{
-				return new VD();
+				return new ListSuchThatWriter();
 			}
 			if (name.Equals("list"))
 			{
-				return new TD();
+				return new ListWriter();
 			}
 			return new OpenMathWriter();
 		}

@@ -1,6 +1,6 @@
 namespace quaberia
 {
-	public class MG : OpenMathWriter
+	public class ProperSubsetWriter : OpenMathWriter
 	{
 
 		/// <summary>

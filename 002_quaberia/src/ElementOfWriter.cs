@@ -6,7 +6,7 @@ namespace quaberia {
 	/// Writes "a ∈ b" from exactly the first two children; fewer than two throws, and any extra
 	/// children are ignored.
 	/// </summary>
-	public class GG : OpenMathWriter {
+	public class ElementOfWriter : OpenMathWriter {
 
 		public override String toMathML( TJ HX ) {
 			OpenMathWriter lc = (OpenMathWriter) this.getArguments().@get(0);

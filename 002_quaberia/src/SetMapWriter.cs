@@ -7,7 +7,7 @@ namespace quaberia
 	/// Fraction output. When the first operand is a VC, the second is attached to it before
 	/// rendering.
 	/// </summary>
-	public class IG : OpenMathWriter
+	public class SetMapWriter : OpenMathWriter
 	{
 
 		public override string toMathML(TJ HX)
@@ -17,7 +17,7 @@ namespace quaberia
 			if (first is VC)
 			{
 				VC vector = (VC) first;
-				if (second is QG)
+				if (second is SetSuchThatWriter)
 				{
 					// For a QG, only its second child is attached, not the QG itself.
 					OpenMathWriter operand = (OpenMathWriter) second.getArguments().get(1);

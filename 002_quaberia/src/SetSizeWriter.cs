@@ -3,7 +3,7 @@ namespace quaberia
 {
 	/// <summary> Writer for the abs element.
 	/// </summary>
-	public class EG:OpenMathWriter
+	public class SetSizeWriter:OpenMathWriter
 	{
 		public override System.String toMathML(TJ hx0)
 		{

@@ -1,6 +1,6 @@
 
 namespace quaberia {
-public class QG : OpenMathWriter {
+public class SetSuchThatWriter : OpenMathWriter {
 
 	/// <summary>
 	/// Renders only the second child; fewer than two children yields an empty string.

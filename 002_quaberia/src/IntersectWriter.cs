@@ -6,7 +6,7 @@ namespace quaberia {
 	/// With exactly two children, the second a VC, this writes a big intersection; otherwise the
 	/// children are joined with ∩.
 	/// </summary>
-	public class HG : OpenMathWriter {
+	public class IntersectWriter : OpenMathWriter {
 
 		public override String toMathML( TJ HX ) {
 			OpenMathWriter lc;

@@ -1,6 +1,6 @@
 namespace quaberia
 {
-	public class UD : OpenMathWriter
+	public class ListMapWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ context)
 		{
@@ -10,7 +10,7 @@ namespace quaberia
 			{
 				VC fenced = (VC)p1;
 				fenced.fE("(", ")");
-				if (p2 is VD)
+				if (p2 is ListSuchThatWriter)
 				{
 					OpenMathWriter p3 = (OpenMathWriter)p2.getArguments().get(1);
 					fenced.eE(p3);

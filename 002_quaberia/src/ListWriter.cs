@@ -1,6 +1,6 @@
 namespace quaberia
 {
-	public class TD : OpenMathWriter
+	public class ListWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ options)
 		{

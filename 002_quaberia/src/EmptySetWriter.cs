@@ -8,7 +8,7 @@ namespace quaberia
 	/// &lt;OMS cd="set1" name="emptyset"/&gt;
 	/// </p>
 	/// </summary>
-	public class DG : OpenMathWriter
+	public class EmptySetWriter : OpenMathWriter
 	{
 		/// <summary>
 		/// Emits the MathML empty-set identifier.

@@ -3,7 +3,7 @@ namespace quaberia
 	/// <summary>
 	/// Represents the MathML notsubset element.
 	/// </summary>
-	public class KG : OpenMathWriter
+	public class NotProperSubsetWriter : OpenMathWriter
 	{
 
 		public override string toMathML(TJ HX)

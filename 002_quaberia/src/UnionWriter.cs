@@ -2,7 +2,7 @@ using System;
 
 namespace quaberia
 {
-    public class RG : OpenMathWriter
+    public class UnionWriter : OpenMathWriter
     {
         public override String toMathML(TJ format)
         {

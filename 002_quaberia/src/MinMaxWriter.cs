@@ -10,10 +10,10 @@ namespace quaberia
 	/// Set output named by key. It is written either as a set-builder {x | condition} or as a
 	/// comma-separated list in braces.
 	/// </summary>
-	public class GE : OpenMathWriter
+	public class MinMaxWriter : OpenMathWriter
 	{
 		private string key;
-		public GE(string c6)
+		public MinMaxWriter(string c6)
 		{
 			key = c6;
 		}

@@ -7,7 +7,7 @@ namespace quaberia
 	/// Expects at least two children. Writes left ⊈ right inside an mrow, and any extra children
 	/// are ignored.
 	/// </summary>
-	public class LG : OpenMathWriter
+	public class NotSubsetWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ context)
 		{

@@ -1,12 +1,12 @@
 namespace quaberia
 {
-	public class CD : OpenMathWriter
+	public class IntervalWriter : OpenMathWriter
 	{
 		private string open;
 
 		private string close;
 
-		public CD(string openFence, string closeFence)
+		public IntervalWriter(string openFence, string closeFence)
 		{
 			open = openFence;
 			close = closeFence;

@@ -3,7 +3,7 @@ namespace quaberia
 	/// <summary>
 	/// The NotInSet class expresses NotInSetMOs in MathML.
 	/// </summary>
-	public class JG : OpenMathWriter
+	public class NotElementOfWriter : OpenMathWriter
 	{
 
 		/// <summary>

@@ -1,6 +1,6 @@
 namespace quaberia
 {
-	public class FG : OpenMathWriter
+	public class CartesianProductWriter : OpenMathWriter
 	{
 		/// <summary>
 		/// Joins the factors with the times sign U+00D7.

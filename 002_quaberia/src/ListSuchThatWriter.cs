@@ -5,7 +5,7 @@ namespace quaberia {
 	/// <summary>
 	/// Renders only child 1; with fewer than two children the result is empty text.
 	/// </summary>
-	public class VD : OpenMathWriter {
+	public class ListSuchThatWriter : OpenMathWriter {
 
 		public override String toMathML( TJ HX ) {
 			if (this.getArguments().Eba() < 2) {

@@ -3,7 +3,7 @@ namespace quaberia
 	/// <summary>
 	/// Set notation in braces
 	/// </summary>
-	public class OG : OpenMathWriter
+	public class SetWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ HX)
 		{

@@ -4,7 +4,7 @@ namespace quaberia
 	/// Writer of subset (set1): the arguments joined by the
 	/// subset-or-equal sign.
 	/// </summary>
-	public class PG : OpenMathWriter
+	public class SubsetWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ format)
 		{

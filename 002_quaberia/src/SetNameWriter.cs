@@ -3,16 +3,16 @@ namespace quaberia
 	/// <summary>
 	/// Outputs its text as a double-struck identifier with no indentation.
 	/// </summary>
-	public class TG : OpenMathWriter
+	public class SetNameWriter : OpenMathWriter
 	{
 		private string text;
-		public TG(string value)
+		public SetNameWriter(string value)
 		{
 			text = value;
 			return ;
 		}
 		
-		public virtual string kq()
+		public virtual string getValue()
 		{
 			return text;
 		}
