@@ -21,9 +21,9 @@ namespace quaberia
 			OpenMathWriter apply1 = (OpenMathWriter) kd.get(0);
 			if (kd.Eba() == 1)
 			{
-				if (apply1 is VC)
+				if (apply1 is LambdaWriter)
 				{
-					VC child = (VC) apply1;
+					LambdaWriter child = (LambdaWriter) apply1;
 					if (child.getArguments().Eba() == 1)
 					{
 						sb.append(WJ.rL(hx0) + "<mrow" + WJ.sL(">", hx0));
@@ -62,10 +62,10 @@ namespace quaberia
 				if (apply1 is IntervalWriter)
 				{
 					IntervalWriter cd = (IntervalWriter) apply1;
-					VC apply2 = null;
-					if (InteExpression is VC)
+					LambdaWriter apply2 = null;
+					if (InteExpression is LambdaWriter)
 					{
-						apply2 = (VC) InteExpression;
+						apply2 = (LambdaWriter) InteExpression;
 					}
 					else
 					{
@@ -112,13 +112,13 @@ namespace quaberia
 						sb.append(WJ.rL(hx0) + "</mrow" + WJ.sL(">", hx0));
 					}
 				}
-				else if (apply1 is QC)
+				else if (apply1 is ConditionWriter)
 				{
-					QC li = (QC) apply1;
-					VC apply2 = null;
-					if (InteExpression is VC)
+					ConditionWriter li = (ConditionWriter) apply1;
+					LambdaWriter apply2 = null;
+					if (InteExpression is LambdaWriter)
 					{
-						apply2 = (VC) InteExpression;
+						apply2 = (LambdaWriter) InteExpression;
 					}
 					else
 					{
@@ -141,13 +141,13 @@ namespace quaberia
 					sb.append(rv.toMathML(hx0.pK(1)));
 					sb.append(WJ.rL(hx0) + "</mrow" + WJ.sL(">", hx0));
 				}
-				else if (apply1 is RC)
+				else if (apply1 is DomainWriter)
 				{
-					RC domain = (RC) apply1;
-					VC apply2 = null;
-					if (InteExpression is VC)
+					DomainWriter domain = (DomainWriter) apply1;
+					LambdaWriter apply2 = null;
+					if (InteExpression is LambdaWriter)
 					{
-						apply2 = (VC) InteExpression;
+						apply2 = (LambdaWriter) InteExpression;
 					}
 					else
 					{

@@ -12,9 +12,9 @@ namespace quaberia
 			{
 				OpenMathWriter order = (OpenMathWriter)children.@get(0);
 				OpenMathWriter operand = (OpenMathWriter)children.@get(1);
-				if (operand is VC)
+				if (operand is LambdaWriter)
 				{
-					VC differential = (VC)operand;
+					LambdaWriter differential = (LambdaWriter)operand;
 					if (differential.getArguments().Eba() == 2)
 					{
 						OpenMathWriter variable = (OpenMathWriter)differential.getArguments().@get(0);

@@ -15,9 +15,9 @@ namespace quaberia {
 				OpenMathWriter lc = (OpenMathWriter) xp.@get(0);
 				OpenMathWriter lc2 = (OpenMathWriter) xp.@get(1);
 				OpenMathWriter lc3 = (OpenMathWriter) xp.@get(2);
-				if (lc is ListWriter  && lc3 is VC) {
+				if (lc is ListWriter  && lc3 is LambdaWriter) {
 					ListWriter td = (ListWriter) lc;
-					VC vq = (VC) lc3;
+					LambdaWriter vq = (LambdaWriter) lc3;
 					int vCount = vq.getArguments().Eba();
 					// The last entry of the VC is taken as the function being differentiated, and
 					// the entries before it as the variables.

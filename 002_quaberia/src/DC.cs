@@ -23,9 +23,9 @@ namespace quaberia
 					if (args.Eba() == 2)
 					{
 						OpenMathWriter expression = (OpenMathWriter) args.get(1);
-						if (expression is VC)
+						if (expression is LambdaWriter)
 						{
-							VC fn = (VC) expression;
+							LambdaWriter fn = (LambdaWriter) expression;
 							int n = fn.getArguments().Eba();
 							// The last child of the function is the expression being
 							// differentiated; the children before it are the variables.
@@ -97,9 +97,9 @@ namespace quaberia
 						}
 					}
 				}
-				else if (arg0 is VC)
+				else if (arg0 is LambdaWriter)
 				{
-					VC fset = (VC) arg0;
+					LambdaWriter fset = (LambdaWriter) arg0;
 					int n = fset.getArguments().Eba();
 					XP indices = new WP();
 					// Only NC children with a non-null tD() value add to the list of indices used
@@ -107,10 +107,10 @@ namespace quaberia
 					for (int i = 0; i < n - 1; i++)
 					{
 						OpenMathWriter index = (OpenMathWriter) fset.getArguments().get(i);
-						if (index is NC)
+						if (index is BoundVariableWriter)
 						{
-							NC idx = (NC) index;
-							System.String sIdx = idx.tD();
+							BoundVariableWriter idx = (BoundVariableWriter) index;
+							System.String sIdx = idx.getDegree();
 							if (sIdx != null)
 							{
 								indices.add(sIdx);
@@ -157,7 +157,7 @@ namespace quaberia
 					for (int i = 0; i < n - 1; i++)
 					{
 						OpenMathWriter lc = (OpenMathWriter) fset.getArguments().get(i);
-						if (lc is NC)
+						if (lc is BoundVariableWriter)
 						{
 							buf.append(WJ.rL(HX.pK(2)) + "<mo>&#x2202;</mo" + WJ.sL(">", HX));
 							buf.append(lc.toMathML(HX.pK(2)));

@@ -38,7 +38,7 @@ namespace quaberia
 			for (int index = 0; index < lastIndex; index++)
 			{
 				OpenMathWriter item = (OpenMathWriter)tZ.@get(index);
-				if (item is NC)
+				if (item is BoundVariableWriter)
 				{
 					if (variableCount > 0)
 					{
@@ -72,7 +72,7 @@ namespace quaberia
 					for (int position = 0; position < lastIndex; position++)
 					{
 						OpenMathWriter variable = (OpenMathWriter)tZ.@get(position);
-						if (variable is NC)
+						if (variable is BoundVariableWriter)
 						{
 							result.append(WJ.rL(HX.pK(2)) + "<mrow" + WJ.sL(">", HX));
 							result.append(WJ.rL(HX.pK(3)) + "<mo>(</mo" + WJ.sL(">", HX));

@@ -23,10 +23,10 @@ namespace quaberia
 
 				// A degree child gives lim with var → degree below it; a condition child puts the
 				// condition below; the lambda must hold a variable and a body.
-				if (pD is IntervalWriter && pD2 is VC)
+				if (pD is IntervalWriter && pD2 is LambdaWriter)
 				{
 					IntervalWriter degree = (IntervalWriter) pD;
-					VC lambda = (VC) pD2;
+					LambdaWriter lambda = (LambdaWriter) pD2;
 					if (lambda.getArguments().Eba() < 2)
 					{
 						// An incomplete lambda or a degree with no child writes nothing at all.
@@ -54,10 +54,10 @@ namespace quaberia
 					strBuf.append(lambdaVal.toMathML(HX.pK(1)));
 					strBuf.append(WJ.rL(HX) + "</mrow" + WJ.sL(">", HX));
 				}
-				else if (pD is QC && pD2 is VC)
+				else if (pD is ConditionWriter && pD2 is LambdaWriter)
 				{
-					QC condition = (QC) pD;
-					VC lambda = (VC) pD2;
+					ConditionWriter condition = (ConditionWriter) pD;
+					LambdaWriter lambda = (LambdaWriter) pD2;
 					if (lambda.getArguments().Eba() < 2)
 					{
 						return "";

@@ -12,7 +12,7 @@ namespace quaberia {
 			OpenMathWriter lc;
 			if (this.getArguments().Eba() == 2) {
 				lc = (OpenMathWriter) this.getArguments().@get(1);
-				if (lc is VC) {
+				if (lc is LambdaWriter) {
 					return this.writeBigOperator( HX, this.getArguments(), "&#x22c2;" );
 				}
 			}

@@ -6,18 +6,18 @@ namespace quaberia
 		{
 			OpenMathWriter p1 = (OpenMathWriter)getArguments().get(0);
 			OpenMathWriter p2 = (OpenMathWriter)getArguments().get(1);
-			if (p1 is VC)
+			if (p1 is LambdaWriter)
 			{
-				VC fenced = (VC)p1;
-				fenced.fE("(", ")");
+				LambdaWriter fenced = (LambdaWriter)p1;
+				fenced.setFences("(", ")");
 				if (p2 is ListSuchThatWriter)
 				{
 					OpenMathWriter p3 = (OpenMathWriter)p2.getArguments().get(1);
-					fenced.eE(p3);
+					fenced.setCondition(p3);
 				}
 				else
 				{
-					fenced.dE(p2);
+					fenced.setDomain(p2);
 				}
 			}
 			return p1.toMathML(context);

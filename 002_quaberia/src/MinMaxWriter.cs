@@ -24,15 +24,15 @@ namespace quaberia
 			OpenMathWriter last = (OpenMathWriter) getArguments().get(lastIndex); //最後の要素が "ベクトル型output" でないか
 			// A VC in last place is accepted only as a two-child set-builder with a QC first. Any
 			// other shape returns "".
-			if (last is VC)
+			if (last is LambdaWriter)
 			{
-				VC vector = (VC) last;
+				LambdaWriter vector = (LambdaWriter) last;
 				int vectorLast = vector.getArguments().Eba() - 1;
 				OpenMathWriter element = (OpenMathWriter) vector.getArguments().get(vectorLast);
 				if (getArguments().Eba() == 2)
 				{
 					OpenMathWriter first = (OpenMathWriter) getArguments().get(0);
-					if (first is QC)
+					if (first is ConditionWriter)
 					{
 						OpenMathWriter condition = (OpenMathWriter)first.getArguments().get(0);
 						AQ builder = new AQ("");

@@ -12,7 +12,7 @@ namespace quaberia
 			if (getArguments().Eba() == 2)
 			{
 				OpenMathWriter apply1 = (OpenMathWriter) getArguments().get(1);
-				if (apply1 is VC)
+				if (apply1 is LambdaWriter)
 				{
 					return writeBigOperator(hx0, getArguments(), "&#x22C1;");
 				}

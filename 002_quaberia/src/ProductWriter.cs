@@ -11,7 +11,7 @@ namespace quaberia {
 		public override String toMathML( TJ HX ) {
 			if (this.getArguments().Eba() == 2) {
 				OpenMathWriter lc = (OpenMathWriter) this.getArguments().@get(1);
-				if (lc is VC) {
+				if (lc is LambdaWriter) {
 					return this.writeBigOperator( HX, this.getArguments(), "&#x220f;" );
 				}
 			}

@@ -29,7 +29,7 @@ namespace quaberia
 				result.append(WJ.rL(format.pK(1)) + "</mtable" + WJ.sL(">", format));
 				result.append(WJ.rL(format.pK(1)) + "<mo>)</mo" + WJ.sL(">", format));
 			}
-			else if (first is NC)
+			else if (first is BoundVariableWriter)
 			{
 				
 				
@@ -48,7 +48,7 @@ namespace quaberia
 					OpenMathWriter child = (OpenMathWriter)getArguments().@get(i);
 					// Only NC children enter the subscript; the last two children are emitted
 					// separately below even if they are also NC.
-					if (child is NC)
+					if (child is BoundVariableWriter)
 					{
 						if (i > 0)
 						{

@@ -14,18 +14,18 @@ namespace quaberia
 		{
 			OpenMathWriter first = (OpenMathWriter) getArguments().get(0);
 			OpenMathWriter second = (OpenMathWriter) getArguments().get(1);
-			if (first is VC)
+			if (first is LambdaWriter)
 			{
-				VC vector = (VC) first;
+				LambdaWriter vector = (LambdaWriter) first;
 				if (second is SetSuchThatWriter)
 				{
 					// For a QG, only its second child is attached, not the QG itself.
 					OpenMathWriter operand = (OpenMathWriter) second.getArguments().get(1);
-					vector.eE(operand);
+					vector.setCondition(operand);
 				}
 				else
 				{
-					vector.dE(second);
+					vector.setDomain(second);
 				}
 			}
 			return first.toMathML(HX);

@@ -20,7 +20,7 @@ namespace quaberia
 			if (getArguments().Eba() == 2)
 			{
 				OpenMathWriter s = (OpenMathWriter) getArguments().@get(1);
-				if (s is VC)
+				if (s is LambdaWriter)
 				{
 					return writeBigOperator(HX, getArguments(),"&#x2211;");
 				}

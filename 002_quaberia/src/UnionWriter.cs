@@ -11,7 +11,7 @@ namespace quaberia
             if (getArguments().Eba() == 2)
             {
                 OpenMathWriter second = (OpenMathWriter)getArguments().get(1);
-                if (second is VC)
+                if (second is LambdaWriter)
                     return writeBigOperator(format, getArguments(), "&#x22c3;");
             }
 

@@ -19,41 +19,41 @@ namespace quaberia
 			// null key throws.
 			if (key.Equals("inverse") || key.Equals("left_inverse"))
 			{
-				return new UC();
+				return new InverseWriter();
 			}
 			if (key.Equals("lambda"))
 			{
-				return new VC();
+				return new LambdaWriter();
 			}
 			if (key.Equals("compose") || key.Equals("left_compose"))
 			{
-				return new PC();
+				return new ComposeWriter();
 			}
 			if (key.Equals("identity") || key.Equals("ident"))
 			{
-				return new SC();
+				return new IdentityWriter();
 			}
 			if (key.Equals("domain"))
 			{
-				return new RC();
+				return new DomainWriter();
 			}
 			// bvar and condition are built here too, although they are qualifiers rather than
 			// functions.
 			if (key.Equals("bvar"))
 			{
-				return new NC();
+				return new BoundVariableWriter();
 			}
 			if (key.Equals("condition"))
 			{
-				return new QC();
+				return new ConditionWriter();
 			}
 			if (key.Equals("codomain"))
 			{
-				return new OC();
+				return new CodomainWriter();
 			}
 			if (key.Equals("image"))
 			{
-				return new TC();
+				return new ImageWriter();
 			}
 			return new OpenMathWriter();
 		}

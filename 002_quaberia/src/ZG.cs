@@ -11,18 +11,18 @@ namespace quaberia
 		{
 			if (name.Equals("log"))
 			{
-				return new XG();
+				return new LogWriter();
 			}
 			if (name.Equals("exp"))
 			{
-				return new VG();
+				return new ExpWriter();
 			}
 			if (name.Equals("logbase"))
 			{
-				return new WG();
+				return new LogBaseWriter();
 			}
-			YG function = new YG();
-			function.kE(name);
+			NamedFunctionWriter function = new NamedFunctionWriter();
+			function.setName(name);
 			return function;
 		}
 	}

@@ -157,9 +157,9 @@ namespace quaberia
 			OpenMathWriter argument = (OpenMathWriter)children.@get(0);
 			if (children.Eba() == 1)
 			{
-				if (argument is VC)
+				if (argument is LambdaWriter)
 				{
-					VC pair = (VC)argument;
+					LambdaWriter pair = (LambdaWriter)argument;
 					if (pair.getArguments().Eba() == 2)
 					{
 						OpenMathWriter first = (OpenMathWriter)pair.getArguments().@get(0);

@@ -1,6 +1,6 @@
 namespace quaberia
 {
-	public class TC : OpenMathWriter
+	public class ImageWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ context)
 		{

@@ -6,11 +6,11 @@ namespace quaberia {
 	/// Writes a named function application; names starting with "arc" are written as the inverse of
 	/// the rest of the name unless the mode is "text".
 	/// </summary>
-	public class YG : OpenMathWriter {
+	public class NamedFunctionWriter : OpenMathWriter {
 
 		private String functionName;
 
-		public virtual void kE( String e6 ) {
+		public virtual void setName( String e6 ) {
 			this.functionName =  e6 ;
 		}
 

@@ -3,7 +3,7 @@ namespace quaberia
 {
 	/// <summary> Writer for the domain element.
 	/// </summary>
-	public class RC:OpenMathWriter
+	public class DomainWriter:OpenMathWriter
 	{
 		/// <summary>
 		/// An empty domain still writes "domain()".

@@ -1,6 +1,6 @@
 namespace quaberia
 {
-    public class OC : OpenMathWriter
+    public class CodomainWriter : OpenMathWriter
     {
         public override string toMathML(TJ format)
         {

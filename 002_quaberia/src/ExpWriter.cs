@@ -3,7 +3,7 @@ namespace quaberia
 {
 	/// <summary> Writer for the exp element.
 	/// </summary>
-	public class VG:OpenMathWriter
+	public class ExpWriter:OpenMathWriter
 	{
 		/// <summary>
 		/// One child renders as e raised to it; any other count renders plain e.

@@ -3,7 +3,7 @@ namespace quaberia
 	/// <summary>
 	/// Joins children with the composition operator U+2218 and lets aE wrap the sequence.
 	/// </summary>
-	public class PC : OpenMathWriter
+	public class ComposeWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ format)
 		{

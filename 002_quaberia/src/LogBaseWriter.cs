@@ -1,6 +1,6 @@
 namespace quaberia
 {
-	public class WG : OpenMathWriter
+	public class LogBaseWriter : OpenMathWriter
 	{
 		/// <summary>
 		/// Renders only the first child and ignores the rest; with no children the result is an

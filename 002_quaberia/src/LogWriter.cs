@@ -1,6 +1,6 @@
 namespace quaberia
 {
-	public class XG : OpenMathWriter
+	public class LogWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ context)
 		{
@@ -24,7 +24,7 @@ namespace quaberia
 				{
 					OpenMathWriter z0 = (OpenMathWriter)getArguments().get(0);
 					OpenMathWriter a1 = (OpenMathWriter)getArguments().get(1);
-					if (a1 is WG)
+					if (a1 is LogBaseWriter)
 					{
 						OpenMathWriter temp = z0;
 						z0 = a1;

@@ -7,7 +7,7 @@ namespace quaberia
 	/// domain" or "body | condition", inside the fences set by fE. A lambda with only a body
 	/// writes the body.
 	/// </summary>
-	public class VC : OpenMathWriter
+	public class LambdaWriter : OpenMathWriter
 	{
 		private OpenMathWriter domain;
 
@@ -17,17 +17,17 @@ namespace quaberia
 
 		private string close;
 
-		public virtual void dE(OpenMathWriter value)
+		public virtual void setDomain(OpenMathWriter value)
 		{
 			domain = value;
 		}
 
-		public virtual void eE(OpenMathWriter value)
+		public virtual void setCondition(OpenMathWriter value)
 		{
 			condition = value;
 		}
 
-		public virtual void fE(string openFence, string closeFence)
+		public virtual void setFences(string openFence, string closeFence)
 		{
 			open = openFence;
 			close = closeFence;
@@ -69,7 +69,7 @@ namespace quaberia
 				{
 					// A condition given as a function of the variables is written as its body.
 					OpenMathWriter test = condition;
-					if (test is VC && test.getArguments().Eba() > 0)
+					if (test is LambdaWriter && test.getArguments().Eba() > 0)
 					{
 						test = (OpenMathWriter)test.getArguments().@get(test.getArguments().Eba() - 1);
 					}

@@ -2,12 +2,12 @@ using System;
 
 namespace quaberia
 {
-    public class NC : OpenMathWriter
+    public class BoundVariableWriter : OpenMathWriter
     {
         /// <summary>
         /// Returns xD() of the first ME child, or null when there is none.
         /// </summary>
-        public virtual String tD()
+        public virtual String getDegree()
         {
             for (int i = 0; i < getArguments().Eba(); i++)
             {

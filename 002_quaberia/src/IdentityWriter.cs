@@ -1,6 +1,6 @@
 namespace quaberia
 {
-	public class SC : OpenMathWriter
+	public class IdentityWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ options)
 		{

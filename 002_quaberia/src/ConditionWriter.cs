@@ -1,6 +1,6 @@
 namespace quaberia
 {
-	public class QC : OpenMathWriter
+	public class ConditionWriter : OpenMathWriter
 	{
 		/// <summary>
 		/// Passes formatting to the first child; needs at least one child.

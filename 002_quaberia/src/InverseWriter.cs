@@ -5,7 +5,7 @@ namespace quaberia {
 	/// <summary>
 	/// Writes child 0 raised to a parenthesized -1; with no children this throws.
 	/// </summary>
-	public class UC : OpenMathWriter {
+	public class InverseWriter : OpenMathWriter {
 
 		public override String toMathML( TJ HX ) {
 			AQ aq = new AQ("   ");
