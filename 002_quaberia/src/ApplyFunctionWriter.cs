@@ -10,7 +10,7 @@ namespace quaberia
 		{
 			OpenMathWriter function = (OpenMathWriter)getArguments().@get(0);
 			// These function kinds render themselves without the argument list.
-			if (function is AC || function is ZB || function is BC || function is DC || function is CC)
+			if (function is IntegralWriter || function is DerivativeWriter || function is NthDerivativeWriter || function is PartialDerivativeWriter || function is PartialDerivativeDegreeWriter)
 			{
 				return function.toMathML(HX);
 			}

@@ -8,19 +8,19 @@ namespace quaberia
 			
 			if (key.Equals("divergence"))
 			{
-				return new BH();
+				return new DivergenceWriter();
 			}
 			if (key.Equals("grad"))
 			{
-				return new CH();
+				return new GradWriter();
 			}
 			if (key.Equals("curl"))
 			{
-				return new AH();
+				return new CurlWriter();
 			}
 			if (key.Equals("Laplacian") || key.Equals("laplacian"))
 			{
-				return new DH();
+				return new LaplacianWriter();
 			}
 			return new OpenMathWriter();
 		}

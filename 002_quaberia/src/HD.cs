@@ -13,15 +13,15 @@ namespace quaberia
 		{
 			if (key.Equals("limit"))
 			{
-				return new GD();
+				return new LimitWriter();
 			}
 			if (key.Equals("above"))
 			{
-				return new ED();
+				return new LimitAboveWriter();
 			}
 			if (key.Equals("below"))
 			{
-				return new FD();
+				return new LimitBelowWriter();
 			}
 			// Unrecognised keys give a plain LC.
 			return new OpenMathWriter();

@@ -12,19 +12,19 @@ namespace quaberia
 		{
             // "int" and "defint" share one renderer.
             if (key.Equals("int") || key.Equals("defint")) {
-                return new AC();
+                return new IntegralWriter();
             }
             if (key.Equals("diff")) {
-                return new ZB();
+                return new DerivativeWriter();
             }
             if (key.Equals("nthdiff")) {
-                return new BC();
+                return new NthDerivativeWriter();
             }
             if (key.Equals("partialdiff")) {
-                return new DC();
+                return new PartialDerivativeWriter();
             }
             if (key.Equals("partialdiffdegree")) {
-                return new CC();
+                return new PartialDerivativeDegreeWriter();
             }
             return new OpenMathWriter();
         }

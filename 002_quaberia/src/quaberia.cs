@@ -148,7 +148,7 @@ namespace System
 namespace quaberia
 {
 
-	public class ZB : OpenMathWriter
+	public class DerivativeWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ context)
 		{

@@ -7,7 +7,7 @@ namespace quaberia
 	/// Renders first → second with a superscript minus. With any child count other than two, it
 	/// returns "".
 	/// </summary>
-	public class FD : OpenMathWriter
+	public class LimitBelowWriter : OpenMathWriter
 	{
 
 		public override string toMathML(TJ HX)

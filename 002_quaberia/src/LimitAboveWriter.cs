@@ -5,7 +5,7 @@ namespace quaberia
 	/// Renders a limit target of exactly two arguments as the first, an arrow, then the second with
 	/// a "+" superscript; with any other count the output is empty.
 	/// </summary>
-	public class ED:OpenMathWriter
+	public class LimitAboveWriter:OpenMathWriter
 	{
 		
 		/// <summary>

@@ -6,7 +6,7 @@ namespace quaberia {
 	/// Partial derivative as a fraction; it renders only with at least three children, the first a
 	/// TD and the third a VC, and otherwise returns empty text.
 	/// </summary>
-	public class CC : OpenMathWriter {
+	public class PartialDerivativeDegreeWriter : OpenMathWriter {
 
 		public override String toMathML( TJ HX ) {
 			XP xp = this.getArguments();

@@ -1,6 +1,6 @@
 namespace quaberia
 {
-	public class BC : OpenMathWriter
+	public class NthDerivativeWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ options)
 		{

@@ -5,7 +5,7 @@ namespace quaberia
 	/// <summary>
 	/// The Limit class expresses limit elements in MathML.
 	/// </summary>
-	public class GD : OpenMathWriter
+	public class LimitWriter : OpenMathWriter
 	{
 
 		/// <summary>

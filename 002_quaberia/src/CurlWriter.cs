@@ -1,6 +1,6 @@
 
 namespace quaberia {
-public class AH : VectorOperatorWriter {
+public class CurlWriter : VectorOperatorWriter {
 
 	public override string toMathML(TJ format){
 		// With no operands only the nabla symbol is produced.

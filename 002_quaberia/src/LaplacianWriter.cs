@@ -4,7 +4,7 @@ namespace quaberia
 	/// Renders the Laplacian as ∇ squared; with children it adds function application and
 	/// parentheses around them.
 	/// </summary>
-	public class DH : VectorOperatorWriter
+	public class LaplacianWriter : VectorOperatorWriter
 	{
 		public override string toMathML(TJ format)
 		{

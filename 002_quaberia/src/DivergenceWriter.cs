@@ -1,6 +1,6 @@
 namespace quaberia
 {
-    public class BH : VectorOperatorWriter
+    public class DivergenceWriter : VectorOperatorWriter
     {
         public override string toMathML(TJ format)
         {

@@ -5,7 +5,7 @@ namespace quaberia
 	/// Renders a derivative, either as a partial fraction or as a D with a subscript list,
 	/// depending on whether the first argument is a TD or a VC.
 	/// </summary>
-	public class DC:OpenMathWriter
+	public class PartialDerivativeWriter:OpenMathWriter
 	{
 		
 		public override System.String toMathML(TJ HX)
@@ -54,7 +54,7 @@ namespace quaberia
 							for (int i = 0; i < n - 1; i++)
 							{
 								
-								int ri = sD(i + 1, fset);
+								int ri = countOccurrences(i + 1, fset);
 								OpenMathWriter ei = (OpenMathWriter) fn.getArguments().get(i);
 								if (ri > 1)
 								{
@@ -117,7 +117,7 @@ namespace quaberia
 							}
 						}
 					}
-					System.String name = getName(indices);
+					System.String name = orderMarkup(indices);
 					// With no usable index, the order falls back to the variable count, so n = 4
 					// gives 3; when n <= 2 no superscript is drawn.
 					if (name == null && n > 2)
@@ -174,7 +174,7 @@ namespace quaberia
 		/// Returns the order markup without its final "&gt;", which callers add through WJ.sL; null
 		/// means no order.
 		/// </summary>
-		private System.String getName(XP indices)
+		private System.String orderMarkup(XP indices)
 		{
 			if (indices.Eba() == 0)
 			{
@@ -225,7 +225,7 @@ namespace quaberia
 		/// Counts the children of CY whose xD() parses to tY; text that fails to parse becomes -1
 		/// and so never matches a position of 1 or more.
 		/// </summary>
-		public static int sD(int tY, ListWriter CY)
+		public static int countOccurrences(int tY, ListWriter CY)
 		{
 			int positionNum = 0;
 			for (int i = 0; i < CY.getArguments().Eba(); i++)

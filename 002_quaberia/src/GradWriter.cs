@@ -4,7 +4,7 @@ namespace quaberia
 	/// With no children, outputs a bare nabla. Otherwise the children follow it and a
 	/// function-application mark.
 	/// </summary>
-	public class CH:VectorOperatorWriter
+	public class GradWriter:VectorOperatorWriter
 	{
 		public override string toMathML(TJ format)
 		{

@@ -4,18 +4,18 @@ namespace quaberia
 	
 	/// <summary> Writer for the integral element.
 	/// </summary>
-	public class AC:OpenMathWriter
+	public class IntegralWriter:OpenMathWriter
 	{
 		public override System.String toMathML(TJ hx0)
 		{
-			return (rD(getArguments(), hx0, "&#x222b;"));
+			return (writeIntegral(getArguments(), hx0, "&#x222b;"));
 		}
 		
 		/// <summary>
 		/// A single VC with one child gives the bare sign; with two it gives the sign, the lower
 		/// limit, then "d" and the variable.
 		/// </summary>
-		public static System.String rD(XP kd, TJ hx0, System.String tag)
+		public static System.String writeIntegral(XP kd, TJ hx0, System.String tag)
 		{
 			AQ sb = new AQ("");
 			OpenMathWriter apply1 = (OpenMathWriter) kd.get(0);
