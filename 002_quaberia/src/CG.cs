@@ -10,23 +10,23 @@ namespace quaberia
 		{
 			if (key.Equals("mean"))
 			{
-				return new YF();
+				return new MeanWriter();
 			}
 			if (key.Equals("sdev"))
 			{
-				return new AG();
+				return new StandardDeviationWriter();
 			}
 			if (key.Equals("variance"))
 			{
-				return new BG();
+				return new VarianceWriter();
 			}
 			if (key.Equals("mode"))
 			{
-				return new IF();
+				return new ModeWriter();
 			}
 			if (key.Equals("median"))
 			{
-				return new ZF();
+				return new MedianWriter();
 			}
 			return new OpenMathWriter();
 		}

@@ -11,19 +11,19 @@ namespace quaberia
         public static OpenMathWriter pD(String key)
         {
             if (key.Equals("vectorproduct"))
-                return new ND();
+                return new VectorProductWriter();
             if (key.Equals("scalarproduct"))
-                return new KD();
+                return new ScalarProductWriter();
             if (key.Equals("outerproduct"))
-                return new JD();
+                return new OuterProductWriter();
             if (key.Equals("transpose"))
-                return new MD();
+                return new TransposeWriter();
             if (key.Equals("determinant"))
-                return new ID();
+                return new DeterminantWriter();
             if (key.Equals("vector_selector") || key.Equals("matrix_selector"))
-                return new LD(true);
+                return new SelectorWriter(true);
             if (key.Equals("selector"))
-                return new LD(false);
+                return new SelectorWriter(false);
             return new OpenMathWriter();
         }
     }

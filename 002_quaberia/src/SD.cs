@@ -10,15 +10,15 @@ namespace quaberia
 		{
 			if (key.Equals("vector"))
 			{
-				return new RD();
+				return new VectorWriter();
 			}
 			if (key.Equals("matrix"))
 			{
-				return new QD();
+				return new MatrixWriter();
 			}
 			if (key.Equals("matrixrow"))
 			{
-				return new PD();
+				return new MatrixRowWriter();
 			}
 			return new OpenMathWriter();
 		}

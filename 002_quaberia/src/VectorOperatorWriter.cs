@@ -15,7 +15,7 @@ public class VectorOperatorWriter : OpenMathWriter {
 		}
 		int last=getArguments().Eba() - 1;
 		OpenMathWriter body=(OpenMathWriter) getArguments().get( last);
-		if (body  is  RD) {
+		if (body  is  VectorWriter) {
 			sb.append( WJ.rL( format) + "<mrow" 
 					+ WJ.sL(">", format));
 			if (parenthesize) {

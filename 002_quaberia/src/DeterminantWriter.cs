@@ -6,7 +6,7 @@ namespace quaberia
 	/// Writes det, an invisible function application, then the first child. With no children the
 	/// output is an empty string.
 	/// </summary>
-	public class ID : OpenMathWriter
+	public class DeterminantWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ context)
 		{

@@ -3,11 +3,11 @@ namespace quaberia
 	/// <summary>
 	/// _ and ^ operations
 	/// </summary>
-	public class LD : OpenMathWriter
+	public class SelectorWriter : OpenMathWriter
 	{
 		private bool reversed;
 
-		public LD(bool b6)
+		public SelectorWriter(bool b6)
 		{
 			reversed = b6;
 		}

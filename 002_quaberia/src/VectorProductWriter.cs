@@ -1,6 +1,6 @@
 
 namespace quaberia {
-public class ND : OpenMathWriter {
+public class VectorProductWriter : OpenMathWriter {
 
 	/// <summary>
 	/// Children joined by a times operator; each child gets a deeper context with its primary flag

@@ -1,6 +1,6 @@
 namespace quaberia
 {
-    public class AG : OpenMathWriter
+    public class StandardDeviationWriter : OpenMathWriter
     {
         /// <summary>
         /// Writes sigma with an apply-function mark, then each child inside mfenced. Children are

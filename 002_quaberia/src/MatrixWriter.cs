@@ -4,7 +4,7 @@ namespace quaberia
 	/// Builds MathML for this node: a parenthesised table when the first child is a PD, or a
 	/// bracketed "m_{...} | m_{...} = last ; second-to-last" form when it is an NC.
 	/// </summary>
-	public class QD : OpenMathWriter
+	public class MatrixWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ format)
 		{
@@ -16,7 +16,7 @@ namespace quaberia
 			AQ result = new AQ("");
 			result.append(WJ.rL(format) + "<mrow" + WJ.sL(">", format));
 			OpenMathWriter first = (OpenMathWriter)getArguments().@get(0);
-			if (first is PD)
+			if (first is MatrixRowWriter)
 			{
 				result.append(WJ.rL(format.pK(1)) + "<mo>(</mo" + WJ.sL(">", format));
 				result.append(WJ.rL(format.pK(1)) + "<mtable" + WJ.sL(">", format));

@@ -1,6 +1,6 @@
 namespace quaberia
 {
-	public class KD : OpenMathWriter
+	public class ScalarProductWriter : OpenMathWriter
 	{
 
 		public override string toMathML(TJ context)

@@ -3,7 +3,7 @@ namespace quaberia
 	/// <summary>
 	/// Writer of transpose (linalg1): the argument with a superscript T.
 	/// </summary>
-	public class MD : OpenMathWriter
+	public class TransposeWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ format)
 		{

@@ -4,7 +4,7 @@ namespace quaberia
 	/// Writer of mean (s_data1, s_dist1): the mean of one argument is
 	/// written with a bar over it, the mean of several as the angle-bracketed list.
 	/// </summary>
-	public class YF : OpenMathWriter
+	public class MeanWriter : OpenMathWriter
 	{
 		public override string toMathML(TJ format)
 		{

@@ -3,7 +3,7 @@ namespace quaberia
 	/// <summary>
 	/// Outputs sigma squared applied to its children, wrapped in mfenced.
 	/// </summary>
-	public class BG:OpenMathWriter
+	public class VarianceWriter:OpenMathWriter
 	{
 		public override string toMathML(TJ format)
 		{

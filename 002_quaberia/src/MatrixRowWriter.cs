@@ -1,6 +1,6 @@
 namespace quaberia
 {
-    public class PD : OpenMathWriter
+    public class MatrixRowWriter : OpenMathWriter
     {
         /// <summary>
         /// Writes one table row with each child in its own cell. The cell content is indented two

@@ -1,7 +1,7 @@
 namespace quaberia
 {
 
-	public class JD : OpenMathWriter
+	public class OuterProductWriter : OpenMathWriter
 	{
 
         /// <summary>

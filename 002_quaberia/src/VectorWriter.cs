@@ -1,6 +1,6 @@
 namespace quaberia
 {
-	public class RD : OpenMathWriter
+	public class VectorWriter : OpenMathWriter
 	{
 		/// <summary>
 		/// Renders children as a single-column table inside parentheses, one row per child, so the
