@@ -11,11 +11,11 @@ namespace quaberia
 		/// Applies the decorations of lS, then, for XN items whose flag is set, adds a red vertical
 		/// guide at the computed x position.
 		/// </summary>
-		public static void kS(HO V9)
+		public static void kS(LayoutBox V9)
 		{
 			lS(V9);
 			XP items = V9.IU();
-			if (V9 is XN)
+			if (V9 is MathBox)
 			{
 				MathElement element = (MathElement)V9.uv();
 				if (element.Tw().rB())
@@ -38,10 +38,10 @@ namespace quaberia
 		/// Rebuilds the frame, guide and background items of V9 and recurses into every child; AP
 		/// items keep their own items but their children are still processed.
 		/// </summary>
-		public static void lS(HO V9)
+		public static void lS(LayoutBox V9)
 		{
 			bool decorate = true;
-			if (V9 is AP)
+			if (V9 is LabeledTableBox)
 			{
 				decorate = false;
 			}
@@ -77,7 +77,7 @@ namespace quaberia
 				V9.IU().clear();
 				items = V9.IU();
 				// Guides are drawn only when their offset is above KP.tda.
-				if (element.Tw().lB() && V9.IT() > KP.tda)
+				if (element.Tw().lB() && V9.IT() > BoxFactory.Unset)
 				{
 					firstGuide = new RP();
 					firstGuide.LW(false);
@@ -91,7 +91,7 @@ namespace quaberia
 					// ends up first and is drawn beneath the lines.
 					items.add(0, firstGuide);
 				}
-				if (element.Tw().pB() && V9.KT() > KP.tda)
+				if (element.Tw().pB() && V9.KT() > BoxFactory.Unset)
 				{
 					secondGuide = new RP();
 					secondGuide.LW(false);
@@ -103,7 +103,7 @@ namespace quaberia
 					secondGuide.RW(V9.KT());
 					items.add(0, secondGuide);
 				}
-				if (element.Tw().nB() && V9.GT() > KP.tda)
+				if (element.Tw().nB() && V9.GT() > BoxFactory.Unset)
 				{
 					thirdGuide = new RP();
 					thirdGuide.LW(false);
@@ -220,7 +220,7 @@ namespace quaberia
 			QN children = V9.GU();
 			for (int index = 0; index < children.zT().Eba(); index++)
 			{
-				HO child = (HO)children.zT().get(index);
+				LayoutBox child = (LayoutBox)children.zT().get(index);
 				lS(child);
 			}
 		}

@@ -8,7 +8,7 @@ namespace quaberia
 		/// listed types and infix for any other; with several, the first is prefix, the last
 		/// postfix and the rest infix.
 		/// </summary>
-		public static void  mS(HO disMML)
+		public static void  mS(LayoutBox disMML)
 		{
 			QN base_noder = disMML.GU();
 			
@@ -21,17 +21,17 @@ namespace quaberia
 			if (ns == 1)
 			{
 				// If we have just one child, it gets infix setting
-				HO dchild = null;
+				LayoutBox dchild = null;
 				for (int i = 0; i < base_noder.zT().Eba(); i++)
 				{
-					HO child = (HO) base_noder.zT().get(i);
+					LayoutBox child = (LayoutBox) base_noder.zT().get(i);
 					if (!isRez(child))
 					{
 						dchild = child;
 						break;
 					}
 				}
-				if ((dchild is DO) || (dchild is YO) || (dchild is ZO) || (dchild is FO) || (dchild is JP) || (dchild is IP))
+				if ((dchild is MSupBox) || (dchild is MSubBox) || (dchild is MSubsupBox) || (dchild is MOverBox) || (dchild is MUnderBox) || (dchild is MUnderOverBox))
 				{
 					setPostfix(dchild);
 				}
@@ -42,12 +42,12 @@ namespace quaberia
 			}
 			else if (ns > 1)
 			{
-				HO firstOne = null;
+				LayoutBox firstOne = null;
 				
 				// take care of non-REZ kids
 				for (int i = 0; i < base_noder.zT().Eba(); i++)
 				{
-					HO child = (HO) base_noder.zT().get(i);
+					LayoutBox child = (LayoutBox) base_noder.zT().get(i);
 					if (!isRez(child))
 					{
 						setPrefix(child);
@@ -57,13 +57,13 @@ namespace quaberia
 				}
 				
 				// find last for postfix
-				HO lastOne = null;
+				LayoutBox lastOne = null;
 				
 				// Counts down from the end, so lastOne is the last non-REZ child; with exactly
 				// two, both get an end form and none is infix.
 				for (int i = base_noder.zT().Eba(); i > 0; i--)
 				{
-					HO child = (HO) base_noder.zT().get(i - 1);
+					LayoutBox child = (LayoutBox) base_noder.zT().get(i - 1);
 					if (!isRez(child))
 					{
 						setPostfix(child);
@@ -75,7 +75,7 @@ namespace quaberia
 				// take care of any stragglers
 				for (int i = 0; i < base_noder.zT().Eba(); i++)
 				{
-					HO child = (HO) base_noder.zT().get(i);
+					LayoutBox child = (LayoutBox) base_noder.zT().get(i);
 					if (child != firstOne && child != lastOne)
 					{
 						if (!isRez(child))
@@ -87,12 +87,12 @@ namespace quaberia
 			}
 			
 			// look at space manager children
-			if (disMML is MO)
+			if (disMML is MRowBox)
 			{
-				LO prev = (LO) base_noder.zT().get(0);
+				LineBox prev = (LineBox) base_noder.zT().get(0);
 				for (int j = 1; j < base_noder.zT().Eba(); j++)
 				{
-					LO space = (LO) base_noder.zT().get(j);
+					LineBox space = (LineBox) base_noder.zT().get(j);
 					setSpace(space, prev);
 					prev = space;
 				}
@@ -103,21 +103,21 @@ namespace quaberia
 		/// An "id" placement copies from the node with that id, otherwise from an EO first in the
 		/// previous sibling; with no source, one side is zeroed, depending on direction.
 		/// </summary>
-		private static void  setSpace(LO space, LO prev)
+		private static void  setSpace(LineBox space, LineBox prev)
 		{
 			XP span_children = space.GU().zT();
 			XP prev_children = prev.GU().zT();
 			
-			HO space_node = (HO) span_children.get(0);
-			if (!(space_node is EO))
+			LayoutBox space_node = (LayoutBox) span_children.get(0);
+			if (!(space_node is MOBox))
 			{
 				return ;
 			}
 			
-			EO cmo = (EO) (Object) space_node;
+			MOBox cmo = (MOBox) (Object) space_node;
 			LineElement placing_attrs = (LineElement) (Object) space.uv();
 			
-			HO generic_space_node = null;
+			LayoutBox generic_space_node = null;
 			
 			if ("id".Equals(placing_attrs.tw()))
 			{
@@ -125,16 +125,16 @@ namespace quaberia
 			}
 			else if (prev_children.Eba() > 0)
 			{
-				HO possible_node = (HO) prev_children.get(0);
-				if (possible_node is EO)
+				LayoutBox possible_node = (LayoutBox) prev_children.get(0);
+				if (possible_node is MOBox)
 				{
 					generic_space_node = possible_node;
 				}
 			}
 			
-			if (generic_space_node is EO)
+			if (generic_space_node is MOBox)
 			{
-				EO eo = (EO) (Object) generic_space_node;
+				MOBox eo = (MOBox) (Object) generic_space_node;
 				cmo.ny(eo.my());
 				cmo.qy(eo.py());
 			}
@@ -154,13 +154,13 @@ namespace quaberia
 		}
 		
 		/// <summary> return number of non-REZ children</summary>
-		private static int getNonRezChildrenCount(HO disMML)
+		private static int getNonRezChildrenCount(LayoutBox disMML)
 		{
 			QN base_noder = disMML.GU();
 			int num_nonrezs = 0;
 			for (int i = 0; i < base_noder.zT().Eba(); i++)
 			{
-				HO child = (HO) base_noder.zT().get(i);
+				LayoutBox child = (LayoutBox) base_noder.zT().get(i);
 				if (!isRez(child))
 				{
 					num_nonrezs++;
@@ -170,13 +170,13 @@ namespace quaberia
 		}
 		
 		/// <summary> Return true if it is a MREFERENCE or if it's an empty</summary>
-		private static bool isRez(HO disMML)
+		private static bool isRez(LayoutBox disMML)
 		{
-			if (disMML is RO)
+			if (disMML is MSpaceBox)
 			{
 				return true;
 			}
-			if (!(disMML is MO) && !(disMML is LO))
+			if (!(disMML is MRowBox) && !(disMML is LineBox))
 			{
 				return false;
 			}
@@ -185,34 +185,34 @@ namespace quaberia
 		
 		
 		
-		private static void  setInfix(HO disMML)
+		private static void  setInfix(LayoutBox disMML)
 		{
 			set(disMML, "infix");
 		}
 		
 		
-		private static void  setPostfix(HO disMML)
+		private static void  setPostfix(LayoutBox disMML)
 		{
 			set(disMML, "postfix");
 		}
 		
 		
-		private static void  setPrefix(HO disMML)
+		private static void  setPrefix(LayoutBox disMML)
 		{
 			set(disMML, "prefix");
 		}
 		
 		
 		/// <summary> Set the form to the specified "val" on each child in the non-REZ node.</summary>
-		private static void  set(HO disMML, System.String val)
+		private static void  set(LayoutBox disMML, System.String val)
 		{
 			// An explicit form attribute on an EO wins over the requested one; EP nodes stop the
 			// descent.
 			QN base_noder = disMML.GU();
 			
-			if (disMML is EO)
+			if (disMML is MOBox)
 			{
-				EO mo = (EO) (Object) disMML;
+				MOBox mo = (MOBox) (Object) disMML;
 				OperatorElement attrs = (OperatorElement) (Object) mo.uv();
 				if (attrs.cy() != ( null ))
 				{
@@ -221,7 +221,7 @@ namespace quaberia
 				
 				attrs.Jy().dy(val);
 			}
-			else if (disMML is EP)
+			else if (disMML is TokenBox)
 			{
 				return ;
 			}
@@ -235,7 +235,7 @@ namespace quaberia
 			{
 				for (int i = 0; i < base_noder.zT().Eba(); i++)
 				{
-					HO child = (HO) base_noder.zT().get(i);
+					LayoutBox child = (LayoutBox) base_noder.zT().get(i);
 					if (!isRez(child))
 					{
 						set(child, val);

@@ -24,7 +24,7 @@ namespace quaberia
 			// receives the layout.
 			MathMLElement root = MathMLTranslator.Parse(mathML, settings, options);
 			GN.UR(root);
-			HO layout = KP.wW(root, null);
+			LayoutBox layout = BoxFactory.CreateBox(root, null);
 			layout.oU();
 			
 			return new QuabeRiaCanvas(layout);

@@ -34,17 +34,17 @@ namespace quaberia
 		/// <summary>
 		/// A baseline of this MathLayoutManager
 		/// </summary>
-		private int baseline = KP.tda;
+		private int baseline = BoxFactory.Unset;
 
 		/// <summary>
 		/// A gap between this MathLayoutManager and an upper element of this
 		/// </summary>
-		private int gapForUpperItem = KP.tda;
+		private int gapForUpperItem = BoxFactory.Unset;
 
 		/// <summary>
 		/// A gap between this MathLayoutManager and a lower element of this
 		/// </summary>
-		private int gapForLowerItem = KP.tda;
+		private int gapForLowerItem = BoxFactory.Unset;
 
 		/// <summary>
 		/// Constructs a MathLayoutManager object.
@@ -59,7 +59,7 @@ namespace quaberia
 		/// 要素を生成します。
 		/// </summary>
 		/// <param name="V9">  a parent MathView object </param>
-		public virtual void fT(HO V9)
+		public virtual void fT(LayoutBox V9)
 		{
 			// One child view is built per child of the subexpression, in child order; a null child
 			// list leaves the element list empty.
@@ -69,7 +69,7 @@ namespace quaberia
 				for (int i = 0; i < hba.Eba(); i++)
 				{
 					MathMLElement hi = (MathMLElement) hba.@get(i);
-					HO llO = KP.wW(hi, V9);
+					LayoutBox llO = BoxFactory.CreateBox(hi, V9);
 					elements.@add(llO);
 				}
 			}
@@ -85,7 +85,7 @@ namespace quaberia
 			int wid = 0;
 			for (int i = 0; i < zT().Eba(); i++)
 			{
-				HO ev = (HO) zT().@get(i);
+				LayoutBox ev = (LayoutBox) zT().@get(i);
 				ev.DU(wid);
 				wid += ev.Ou();
 				ev.FU(0);
@@ -102,7 +102,7 @@ namespace quaberia
 			// layout.
 			for (int i = zT().Eba() - 1;i >  - 1; i--)
 			{
-				HO ev = (HO) zT().@get(i);
+				LayoutBox ev = (LayoutBox) zT().@get(i);
 				ev.DU(wid);
 				wid += ev.Ou();
 				ev.FU(0);
@@ -119,8 +119,8 @@ namespace quaberia
 			int la = CommonBaseline();
 			for (int i = 0; i < zT().Eba(); i++)
 			{
-				HO ev = (HO) zT().@get(i);
-				if (ev.IT() == KP.tda)
+				LayoutBox ev = (LayoutBox) zT().@get(i);
+				if (ev.IT() == BoxFactory.Unset)
 				{
 					ev.FU(la - ev.EU() - ev.GT());
 				}
@@ -134,22 +134,22 @@ namespace quaberia
 		{
 			// Starting from -KP.tda, the smallest top of non-operator elements is found; if it
 			// stays at the start value no such element exists and nothing moves.
-			int min_upper = -KP.tda;
+			int min_upper = -BoxFactory.Unset;
 			for (int i = 0; i < zT().Eba(); i++)
 			{
-				HO ev = (HO) zT().@get(i);
+				LayoutBox ev = (LayoutBox) zT().@get(i);
 				if (!ev.jU() && ev.EU() < min_upper)
 				{
 					min_upper = ev.EU();
 				}
 			}
-			if (min_upper ==  - KP.tda)
+			if (min_upper ==  - BoxFactory.Unset)
 			{
 				return;
 			}
 			for (int i = 0; i < zT().Eba(); i++)
 			{
-				HO ev = (HO) zT().@get(i);
+				LayoutBox ev = (LayoutBox) zT().@get(i);
 				if (ev.jU())
 				{
 					// Every operator is moved to that top so it does not overlap neighbouring
@@ -165,12 +165,12 @@ namespace quaberia
 		/// <returns> y </returns>
 		private int CommonBaseline()
 		{
-			int maxbline = KP.tda;
+			int maxbline = BoxFactory.Unset;
 			int y = 0;
 			for (int i = 0; i < zT().Eba(); i++)
 			{
-				HO ev = (HO) zT().@get(i);
-				if (ev.IT() != KP.tda)
+				LayoutBox ev = (LayoutBox) zT().@get(i);
+				if (ev.IT() != BoxFactory.Unset)
 				{
 					// An element flagged by Gu() decides the baseline at once; otherwise the one
 					// with the largest baseline value wins.
@@ -197,7 +197,7 @@ namespace quaberia
 		{
 			for (int i = 0; i < zT().Eba(); i++)
 			{
-				HO ev = (HO) zT().@get(i);
+				LayoutBox ev = (LayoutBox) zT().@get(i);
 				ev.FU(hba);
 			}
 		}
@@ -210,7 +210,7 @@ namespace quaberia
 		{
 			for (int i = 0; i < zT().Eba(); i++)
 			{
-				HO ev = (HO) zT().@get(i);
+				LayoutBox ev = (LayoutBox) zT().@get(i);
 				ev.DU(iba);
 			}
 		}
@@ -219,7 +219,7 @@ namespace quaberia
 		/// y座標を設定します。
 		/// </summary>
 		/// <param name="hba"> y座標 </param>
-		public virtual void pT(HO P5, int hba)
+		public virtual void pT(LayoutBox P5, int hba)
 		{
 			P5.FU(hba);
 		}
@@ -231,7 +231,7 @@ namespace quaberia
 		{
 			for (int i = 0; i < zT().Eba(); i++)
 			{
-				HO ev = (HO) zT().@get(i);
+				LayoutBox ev = (LayoutBox) zT().@get(i);
 				ev.DU(ev.CU() + V7);
 			}
 		}
@@ -243,7 +243,7 @@ namespace quaberia
 		{
 			for (int i = 0; i < zT().Eba(); i++)
 			{
-				HO ev = (HO) zT().@get(i);
+				LayoutBox ev = (LayoutBox) zT().@get(i);
 				ev.FU(ev.EU() + V7);
 			}
 		}
@@ -276,7 +276,7 @@ namespace quaberia
 		{
 			for (int i = 0; i < zT().Eba(); i++)
 			{
-				HO ev = (HO) zT().@get(i);
+				LayoutBox ev = (LayoutBox) zT().@get(i);
 				// Centres each element vertically within this manager's height; integer division
 				// rounds down.
 				ev.FU((ET() - ev.Pu()) / 2);
@@ -290,8 +290,8 @@ namespace quaberia
 		{
 			for (int i = 0; i < zT().Eba(); i++)
 			{
-				HO ev = (HO) zT().@get(i);
-				if (ev.IT() != KP.tda)
+				LayoutBox ev = (LayoutBox) zT().@get(i);
+				if (ev.IT() != BoxFactory.Unset)
 				{
 					// Elements with an unset baseline keep their y.
 					ev.FU(jba - ev.IT());
@@ -306,8 +306,8 @@ namespace quaberia
 		{
 			for (int i = 0; i < zT().Eba(); i++)
 			{
-				HO ev = (HO) zT().@get(i);
-				if (ev.IT() != KP.tda)
+				LayoutBox ev = (LayoutBox) zT().@get(i);
+				if (ev.IT() != BoxFactory.Unset)
 				{
 					// Only the first element with a set baseline decides this manager's baseline.
 					JT(ev.EU() + ev.IT());
@@ -323,10 +323,10 @@ namespace quaberia
 		{
 			// Finds the smallest top over elements and sub elements, then shifts all of them down
 			// so the smallest top becomes 0; e.g. a top of -5 moves everything by 5.
-			int lap = -KP.tda;
+			int lap = -BoxFactory.Unset;
 			for (int i = 0; i < zT().Eba(); i++)
 			{
-				HO ev = (HO) zT().@get(i);
+				LayoutBox ev = (LayoutBox) zT().@get(i);
 				if (ev.EU() < lap)
 				{
 					lap = ev.EU();
@@ -345,7 +345,7 @@ namespace quaberia
 			{
 				for (int i = 0; i < zT().Eba(); i++)
 				{
-					HO ev = (HO) zT().@get(i);
+					LayoutBox ev = (LayoutBox) zT().@get(i);
 					ev.FU(ev.EU() - lap);
 				}
 				for (int i = 0; i < dD().Eba(); i++)
@@ -363,10 +363,10 @@ namespace quaberia
 		public virtual int yT()
 		{
 			// Same correction on x: the smallest left edge is moved to 0.
-			int lap = -KP.tda;
+			int lap = -BoxFactory.Unset;
 			for (int i = 0; i < zT().Eba(); i++)
 			{
-				HO ev = (HO) zT().@get(i);
+				LayoutBox ev = (LayoutBox) zT().@get(i);
 				if (lap > ev.CU())
 				{
 					lap = ev.CU();
@@ -384,7 +384,7 @@ namespace quaberia
 			{
 				for (int i = 0; i < zT().Eba(); i++)
 				{
-					HO ev = (HO) zT().@get(i);
+					LayoutBox ev = (LayoutBox) zT().@get(i);
 					ev.DU(ev.CU() - lap);
 				}
 				for (int i = 0; i < dD().Eba(); i++)
@@ -545,10 +545,10 @@ namespace quaberia
 		{
 			// Elements for which Py() is true are ignored; with no element left, -KP.tda is
 			// returned.
-			int min_upper = -KP.tda;
+			int min_upper = -BoxFactory.Unset;
 			for (int i = 0; i < zT().Eba(); i++)
 			{
-				HO ev = (HO) zT().@get(i);
+				LayoutBox ev = (LayoutBox) zT().@get(i);
 				if (!ev.Py() && min_upper > ev.EU())
 				{
 					min_upper = ev.EU();
@@ -566,7 +566,7 @@ namespace quaberia
 			int min_lower = 0;
 			for (int i = 0; i < zT().Eba(); i++)
 			{
-				HO ev = (HO) zT().@get(i);
+				LayoutBox ev = (LayoutBox) zT().@get(i);
 				if (!ev.Py() && min_lower < ev.EU() + ev.Pu())
 				{
 					min_lower = ev.EU() + ev.Pu();

@@ -37,9 +37,9 @@ namespace quaberia
 
 		private static object fontLock = new object();
 
-		private HO layout;
+		private LayoutBox layout;
 
-		public QuabeRiaCanvas(HO layout)
+		public QuabeRiaCanvas(LayoutBox layout)
 		{
 			this.layout = layout;
 		}
@@ -62,7 +62,7 @@ namespace quaberia
 			return bitmap;
 		}
 
-		private static void DrawBox(Graphics g, HO box, int originX, int originY)
+		private static void DrawBox(Graphics g, LayoutBox box, int originX, int originY)
 		{
 			if (box.uv() is PhantomElement)
 			{
@@ -82,7 +82,7 @@ namespace quaberia
 			XP children = content.zT();
 			for (int i = 0; i < children.Eba(); i++)
 			{
-				DrawBox(g, (HO)children.@get(i), contentX, contentY);
+				DrawBox(g, (LayoutBox)children.@get(i), contentX, contentY);
 			}
 		}
 

@@ -3,9 +3,9 @@ namespace quaberia
     /// <summary>
     /// Adds nothing over MO and only passes both constructor arguments on.
     /// </summary>
-    public class XO : MO
+    public class XO : MRowBox
     {
-        public XO(MathMLElement E1, HO raa) : base(E1, raa)
+        public XO(MathMLElement E1, LayoutBox raa) : base(E1, raa)
         {
         }
     }

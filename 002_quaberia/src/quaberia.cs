@@ -1383,12 +1383,12 @@ namespace quaberia
 namespace quaberia
 {
 
-	public class VO : HO
+	public class MsRowBox : LayoutBox
 	{
 		private StackRowElement element;
 		private QN box;
 		private int offset;
-		public VO(MathMLElement node, HO parent) : base(node, parent)
+		public MsRowBox(MathMLElement node, LayoutBox parent) : base(node, parent)
 		{
 			element = (StackRowElement)(uv());
 			box = GU();
@@ -1397,15 +1397,15 @@ namespace quaberia
 
 		public override void TT()
 		{
-			LO.WU(this, "baseline");
+			LineBox.WU(this, "baseline");
 		}
 
 		public override void RT()
 		{
 			for (int i = 0; i < box.zT().Eba(); i++)
 			{
-				HO child = (HO)box.zT().@get(i);
-				if (child.IT() != KP.tda)
+				LayoutBox child = (LayoutBox)box.zT().@get(i);
+				if (child.IT() != BoxFactory.Unset)
 				{
 					box.JT(child.EU() + child.IT());
 					return;
@@ -1415,7 +1415,7 @@ namespace quaberia
 
 		public override void ST()
 		{
-			if (box.IT() != KP.tda)
+			if (box.IT() != BoxFactory.Unset)
 			{
 				box.LT(box.IT());
 				return;
@@ -1432,7 +1432,7 @@ namespace quaberia
 			}
 			for (int i = 0; i < box.zT().Eba(); i++)
 			{
-				HO child = (HO)box.zT().@get(i);
+				LayoutBox child = (LayoutBox)box.zT().@get(i);
 				int shift = (columnWidth - child.Ou()) / 2;
 				if ("right".Equals(alignment) || alignment == null)
 				{
@@ -1460,7 +1460,7 @@ namespace quaberia
 			int max = 0;
 			for (int i = 0; i < box.zT().Eba(); i++)
 			{
-				HO child = (HO)box.zT().@get(i);
+				LayoutBox child = (LayoutBox)box.zT().@get(i);
 				int width = child.Ou();
 				if (width > max)
 				{
@@ -1485,7 +1485,7 @@ namespace quaberia
 			offset = value;
 		}
 
-		public virtual HO FV(int index)
+		public virtual LayoutBox FV(int index)
 		{
 			if (index < Ez())
 			{
@@ -1496,8 +1496,8 @@ namespace quaberia
 			{
 				return null;
 			}
-			HO child = (HO)box.zT().@get(index);
-			if (child is BO)
+			LayoutBox child = (LayoutBox)box.zT().@get(index);
+			if (child is NoneBox)
 			{
 				return null;
 			}

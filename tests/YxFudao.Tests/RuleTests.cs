@@ -294,8 +294,8 @@ namespace YxFudao.Tests
         {
             // framespacing "top bottom left right" sets the table box's insets: left 30, right 40, top 1, bottom 2
             var settings = new quaberia.QJ(); var options = new quaberia.RJ(); options.nJ(settings);
-            quaberia.HO box = quaberia.KP.wW(quaberia.MathMLTranslator.Parse("<math><mtable framespacing=\"1px 2px 30px 40px\"><mtr><mtd><mi>x</mi></mtd></mtr></mtable></math>", settings, options), null);
-            while (!(box is quaberia.BP)) box = (quaberia.HO)box.GU().zT().@get(0);
+            quaberia.LayoutBox box = quaberia.BoxFactory.CreateBox(quaberia.MathMLTranslator.Parse("<math><mtable framespacing=\"1px 2px 30px 40px\"><mtr><mtd><mi>x</mi></mtd></mtr></mtable></math>", settings, options), null);
+            while (!(box is quaberia.MTableBox)) box = (quaberia.LayoutBox)box.GU().zT().@get(0);
             Assert.Equal(new[] { 30, 40, 1, 2 }, new[] { box.JU(), box.LU(), box.NU(), box.PU() });
         }
 
@@ -409,7 +409,7 @@ namespace YxFudao.Tests
     public class FormulaLayoutTests
     {
         // Lays a MathML formula out as MathMLFormula.drawFormula does, with the fonts JobTests uses (loaded once per run).
-        private static quaberia.HO Layout(string mathml)
+        private static quaberia.LayoutBox Layout(string mathml)
         {
             string dir = System.IO.Path.Combine(Backend.Temp, "mathfont-a"), family = System.IO.Path.Combine(dir, "fonts", "dejavu");
             if (!System.IO.Directory.Exists(family))
@@ -423,16 +423,16 @@ namespace YxFudao.Tests
             var settings = new quaberia.QJ(); var options = new quaberia.RJ(); options.nJ(settings);
             quaberia.MathMLElement root = quaberia.MathMLTranslator.Parse(mathml, settings, options);
             quaberia.GN.UR(root);
-            quaberia.HO box = quaberia.KP.wW(root, null);
+            quaberia.LayoutBox box = quaberia.BoxFactory.CreateBox(root, null);
             box.oU();
             return box;
         }
 
         // The text of every text box, in box order: what the lines show.
-        private static string Text(quaberia.HO box)
+        private static string Text(quaberia.LayoutBox box)
         {
-            string text = box is quaberia.DP ? box.ex() : "";
-            for (int i = 0; i < box.GU().zT().Eba(); i++) text += Text((quaberia.HO)box.GU().zT().@get(i));
+            string text = box is quaberia.TextContentBox ? box.ex() : "";
+            for (int i = 0; i < box.GU().zT().Eba(); i++) text += Text((quaberia.LayoutBox)box.GU().zT().@get(i));
             return text;
         }
 
@@ -446,10 +446,10 @@ namespace YxFudao.Tests
         [Fact]
         public void Table_RightToLeft_ACellSpanningTheFirstTwoColumnsCoversBoth()
         {
-            quaberia.HO table = Layout("<math dir=\"rtl\"><mtable><mtr><mtd columnspan=\"2\"><mspace width=\"30px\" height=\"10px\"/></mtd></mtr>"
+            quaberia.LayoutBox table = Layout("<math dir=\"rtl\"><mtable><mtr><mtd columnspan=\"2\"><mspace width=\"30px\" height=\"10px\"/></mtd></mtr>"
                 + "<mtr><mtd><mspace width=\"10px\" height=\"10px\"/></mtd><mtd><mspace width=\"10px\" height=\"10px\"/></mtd></mtr></mtable></math>");
-            while (!(table is quaberia.BP)) table = (quaberia.HO)table.GU().zT().@get(0);
-            Func<int, int, quaberia.HO> cell = (row, column) => (quaberia.HO)((quaberia.HO)table.GU().zT().@get(row)).GU().zT().@get(column);
+            while (!(table is quaberia.MTableBox)) table = (quaberia.LayoutBox)table.GU().zT().@get(0);
+            Func<int, int, quaberia.LayoutBox> cell = (row, column) => (quaberia.LayoutBox)((quaberia.LayoutBox)table.GU().zT().@get(row)).GU().zT().@get(column);
             Assert.Equal(cell(1, 1).CU(), cell(0, 0).CU()); // right to left: the second column is on the left
             Assert.Equal(cell(1, 0).CU() + cell(1, 0).Ou(), cell(0, 0).CU() + cell(0, 0).Ou());
         }
@@ -504,7 +504,7 @@ namespace YxFudao.Tests
         public void Formula_ActionWithoutActionTypeIsLaidOut()
         {
             var settings = new quaberia.QJ(); var options = new quaberia.RJ(); options.nJ(settings);
-            quaberia.HO box = quaberia.KP.wW(quaberia.MathMLTranslator.Parse("<math><mrow><maction><mi>x</mi></maction><mo>(</mo><mi>y</mi><mo>)</mo></mrow></math>", settings, options), null);
+            quaberia.LayoutBox box = quaberia.BoxFactory.CreateBox(quaberia.MathMLTranslator.Parse("<math><mrow><maction><mi>x</mi></maction><mo>(</mo><mi>y</mi><mo>)</mo></mrow></math>", settings, options), null);
             box.oU(); // the action shows no child: nothing to lay out, nothing to throw
         }
 

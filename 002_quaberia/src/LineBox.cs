@@ -1,0 +1,487 @@
+using System;
+
+namespace quaberia
+{
+	public class LineBox : LayoutBox
+	{
+		private bool stretchDone;
+		public LineBox(MathMLElement E1, LayoutBox raa) : base(E1, raa)
+		{
+		}
+
+		public override void TT()
+		{
+			LineElement node = (LineElement)uv();
+			LineBox.WU(this, node.qs().kz());
+		}
+		public static void WU(LayoutBox V9, string h3)
+		{
+			QN box = V9.GU();
+			// An empty row is left as it is, and xT is not called.
+			if(box.zT().Eba() == 0)
+			{
+				return;
+			}
+			if("rtl".Equals(V9.rA()))
+			{
+				box.jT();
+			}
+			else
+			{
+				box.iT();
+			}
+			// A missing alignment is handled as baseline.
+			if(h3 == null || h3.Equals("baseline"))
+			{
+				box.vT(0);
+				box.kT();
+			}
+			else if(h3.Equals("top"))
+			{
+				box.nT(0);
+			}
+			else if(h3.Equals("bottom"))
+			{
+				for(int i = 0; i < box.zT().Eba(); i++)
+				{
+					LayoutBox child = (LayoutBox)box.zT().get(i);
+					child.FU(box.ET() - child.Pu());
+				}
+			}
+			else
+			{
+				box.uT();
+			}
+			box.xT();
+		}
+		public override void QT()
+		{
+			QN box = GU();
+			for(int i = 0; i < box.zT().Eba(); i++)
+			{
+				LayoutBox child = (LayoutBox)box.zT().get(i);
+				if(child.GT() != BoxFactory.Unset)
+				{
+					box.HT(child.EU() + child.GT());
+					return;
+				}
+			}
+		}
+		public override void RT()
+		{
+			QN box = GU();
+			box.JT(BoxFactory.Unset);
+			LineElement node = (LineElement)uv();
+			string valign = node.qs().kz();
+			// With these alignments JT is left at KP.tda.
+			if("top".Equals(valign) || "center".Equals(valign) || "axis".Equals(valign) || "bottom".Equals(valign))
+			{
+				return;
+			}
+			for(int i = 0; i < box.zT().Eba(); i++)
+			{
+				LayoutBox child = (LayoutBox)box.zT().get(i);
+				if(child.IT() != BoxFactory.Unset)
+				{
+					box.JT(child.EU() + child.IT());
+					return;
+				}
+			}
+		}
+		public override void ST()
+		{
+			QN box = GU();
+			box.LT(BoxFactory.Unset);
+			// LT stays at KP.tda when IT is KP.tda or any child's KT is KP.tda.
+			if(box.IT() == BoxFactory.Unset)
+			{
+				return;
+			}
+			for(int i = 0; i < box.zT().Eba(); i++)
+			{
+				LayoutBox child = (LayoutBox)box.zT().get(i);
+				if(child.GU().KT() == BoxFactory.Unset)
+				{
+					return;
+				}
+			}
+			int lowest = -BoxFactory.Unset;
+			for(int i = 0; i < box.zT().Eba(); i++)
+			{
+				LayoutBox child = (LayoutBox)box.zT().get(i);
+				if(lowest > child.EU() + child.KT())
+				{
+					lowest = child.EU() + child.KT();
+				}
+			}
+			if(lowest != -BoxFactory.Unset)
+			{
+				box.LT(box.IT() - lowest);
+			}
+		}
+
+		public override void dU()
+		{
+			// Stretching runs at most once for each instance, even if dU is called again.
+			if(stretchDone)
+			{
+				return;
+			}
+			stretchDone = true;
+			nU(true);
+			QN box = GU();
+			if(box.zT().Eba() < 2)
+			{
+				return;
+			}
+			bool hasStretchy = false;
+			for(int i = 0; i < box.zT().Eba(); i++)
+			{
+				LayoutBox child = (LayoutBox)box.zT().get(i);
+				if(child.Py())
+				{
+					hasStretchy = true;
+					break;
+				}
+			}
+			if(!hasStretchy)
+			{
+				return;
+			}
+
+			bool allMatch = true;
+			for(int i = 0; i < box.zT().Eba(); i++)
+			{
+				LayoutBox child = (LayoutBox)box.zT().get(i);
+				if(!child.wU())
+				{
+					allMatch = false;
+					break;
+				}
+			}
+			if(allMatch)
+			{
+				double maxSize = 0.0;
+				for(int i = 0; i < box.zT().Eba(); i++)
+				{
+					LayoutBox child = (LayoutBox)box.zT().get(i);
+					if(child.xU() > maxSize)
+					{
+						maxSize = child.xU();
+					}
+				}
+				// When every child passes wU(), stretching still goes ahead if some stretchy
+				// child's size is below the largest xU().
+				hasStretchy = false;
+				for(int i = 0; i < box.zT().Eba(); i++)
+				{
+					LayoutBox child = (LayoutBox)box.zT().get(i);
+					if(child.Py() && child.uv().Tw().rI() < maxSize)
+					{
+						hasStretchy = true;
+						break;
+					}
+				}
+				if(!hasStretchy)
+				{
+					return;
+				}
+			}
+			int upperLimit = box.MT();
+			int lowerLimit = box.NT();
+			for(int i = 0; i < box.zT().Eba(); i++)
+			{
+				LayoutBox child = (LayoutBox)box.zT().get(i);
+				if(child.Py())
+				{
+					// With center 10, upperLimit 2 and lowerLimit 20, half is 10 and target is 20,
+					// so the stretched child spans both limits evenly about its centre.
+					int center = child.EU() + child.GT();
+					int half = lowerLimit - center;
+					if(half < 0)
+					{
+						half = 0;
+					}
+					if(center - upperLimit > half)
+					{
+						half = center - upperLimit;
+					}
+					int target = 2 * half;
+					if(child.Pu() < target)
+					{
+						int extra = target - child.sU() - child.rU();
+						child.gT(extra);
+					}
+				}
+			}
+		}
+
+		public override bool Py()
+		{
+			return false;
+		}
+		public override bool Qy()
+		{
+			QN box = GU();
+			for(int i = 0; i < box.zT().Eba(); i++)
+			{
+				LayoutBox child = (LayoutBox)box.zT().get(i);
+				if(child.Qy())
+				{
+					return true;
+				}
+			}
+			return false;
+		}
+		public override bool wU()
+		{
+			QN box = GU();
+			for(int i = 0; i < box.zT().Eba(); i++)
+			{
+				LayoutBox child = (LayoutBox)box.zT().get(i);
+				bool b = child.wU();
+				if(!b)
+				{
+					return false;
+				}
+			}
+			return true;
+		}
+		public override void gT(int aba)
+		{
+			QN box = GU();
+			bool changed = false;
+			for(int i = 0; i < box.zT().Eba(); i++)
+			{
+				LayoutBox child = (LayoutBox)box.zT().get(i);
+				bool b = child.Py();
+				if(b)
+				{
+					child.gT(aba);
+					changed = true;
+				}
+			}
+			if(changed)
+			{
+				TT();
+			}
+		}
+		public override double xU()
+		{
+			double maxSize = uv().Tw().rI();
+			QN box = GU();
+			for(int i = 0; i < box.zT().Eba(); i++)
+			{
+				LayoutBox child = (LayoutBox)box.zT().get(i);
+				if(child.xU() > maxSize)
+				{
+					maxSize = child.xU();
+				}
+			}
+			return maxSize;
+		}
+
+		public override void iU(int bba)
+		{
+			QN box = GU();
+			int current = box.CT();
+			// The row only grows, and only when a child passes Qy().
+			if(bba < current)
+			{
+				return;
+			}
+			int extra = bba - current;
+			int count = 0;
+			for(int i = 0; i < box.zT().Eba(); i++)
+			{
+				LayoutBox child = (LayoutBox)box.zT().get(i);
+				if(child.Qy())
+				{
+					count++;
+				}
+			}
+			if(count == 0)
+			{
+				return;
+			}
+			for(int i = 0; i < box.zT().Eba(); i++)
+			{
+				LayoutBox child = (LayoutBox)box.zT().get(i);
+				if(child.Qy())
+				{
+					// Spare width is shared by integer division, so 10 across 3 children gives 3
+					// each and 1 goes unused.
+					child.iU(child.GU().CT() + extra / count);
+				}
+			}
+			TT();
+			nU(true);
+		}
+		public override bool hT(int bba, int cba)
+		{
+			QN box = GU();
+			if(box.zT().Eba() == 1)
+			{
+				LayoutBox child = (LayoutBox)box.zT().get(0);
+				bool b = child.hT(bba, cba);
+				if(!b)
+				{
+					return false;
+				}
+			}
+			return true;
+		}
+		public virtual XP XU(int bba, int cba)
+		{
+			XP rest = new WP();
+			if(bba < 0)
+			{
+				return rest;
+			}
+			QN box = GU();
+			bool splitFound = false;
+			int cutIndex = -1;
+			for(int i = 0; i < box.zT().Eba(); i++)
+			{
+				LayoutBox child = (LayoutBox)box.zT().get(i);
+				if(splitFound)
+				{
+					rest.add(child);
+				}
+				else if(child.CU() + child.Ou() > bba)
+				{
+					bool b = child.hT(bba - child.CU(), cba);
+					if(!b)
+					{
+						// A first child that cannot split stays on this line and everything after
+						// it moves on, so the row always keeps at least one child.
+						if(i == 0)
+						{
+							splitFound = true;
+							cutIndex = i + 1;
+							continue;
+						}
+						rest.add(child);
+						cutIndex = i;
+					}
+					else if(child.CU() > bba * 0.5)
+					{
+						// The first child is kept and splitFound stays false, so the next child is
+						// tested against the width as well.
+						if(i == 0)
+						{
+							continue;
+						}
+						rest.add(child);
+						cutIndex = i;
+					}
+					else if(child is TokenBox)
+					{
+						TokenBox source = (TokenBox)child;
+						TokenBox part = source.bW(bba - child.CU(), cba);
+						if(part != null)
+						{
+							part.AU(source.zU());
+							rest.add(part);
+							cutIndex = i + 1;
+						}
+					}
+					else if(child is MRowBox)
+					{
+						MRowBox inner = (MRowBox)child;
+						inner.cV(bba - child.CU(), cba);
+						cutIndex = i + 1;
+					}
+					// A breakable child that gave no part stays on this line; only what follows moves.
+					if(cutIndex == -1)
+					{
+						cutIndex = i + 1;
+					}
+					splitFound = true;
+				}
+			}
+			// When nothing moved to the rest, the row is returned untouched and no child is
+			// removed.
+			if(rest.Eba() == 0)
+			{
+				return rest;
+			}
+			if(cutIndex > -1)
+			{
+				int total = box.zT().Eba();
+				for(int i = cutIndex; i < total; i++)
+				{
+					// Each removal shifts the later children down, so the same index is removed
+					// once for every child from cutIndex to the end.
+					box.zT().remove(cutIndex);
+				}
+			}
+			DropDuplicate(rest);
+			OT();
+			return rest;
+		}
+
+		private void DropDuplicate(XP jca)
+		{
+			// A rest holding only one child whose node is an X with Jw() "duplicate" comes back
+			// empty.
+			if(jca.Eba() == 1)
+			{
+				LayoutBox child = (LayoutBox)jca.get(0);
+				if(child.uv() is BreakableTokenElement)
+				{
+					BreakableTokenElement x = (BreakableTokenElement)child.uv();
+					if("duplicate".Equals(x.Jw()))
+					{
+						jca.clear();
+					}
+				}
+			}
+		}
+		public virtual void ZU(XP kca)
+		{
+			QN box = GU();
+			XP children = box.zT();
+			for(int i = 0; i < kca.Eba(); i++)
+			{
+				LayoutBox child = (LayoutBox)kca.get(i);
+				child.AU(this);
+				child.uv().SetParent(uv());
+				// Inserting at i puts the incoming children at the front in their given order.
+				children.add(i, child);
+			}
+			OT();
+		}
+		public virtual void aV()
+		{
+			QN box = GU();
+			int offset = 0;
+			int index = 0;
+			if(box.zT().Eba() > 0)
+			{
+				if("rtl".Equals(rA()))
+				{
+					index = box.zT().Eba() - 1;
+				}
+				else
+				{
+					index = 0;
+				}
+				LayoutBox child = (LayoutBox)box.zT().get(index);
+				offset = child.CU();
+			}
+			// Shifts every child so the first one in reading order (the last for rtl) sits at
+			// position 0.
+			if(offset != 0)
+			{
+				for(int i = 0; i < box.zT().Eba(); i++)
+				{
+					LayoutBox child = (LayoutBox)box.zT().get(i);
+					child.DU(child.CU() - offset);
+				}
+			}
+			PT();
+			OT();
+		}
+	}
+}

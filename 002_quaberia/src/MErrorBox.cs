@@ -1,0 +1,9 @@
+namespace quaberia {
+	/// <summary>
+	/// Adds nothing of its own; both arguments pass unchanged to MO's constructor.
+	/// </summary>
+	public class MErrorBox : MRowBox {
+		public MErrorBox(MathMLElement E1, LayoutBox raa) : base(E1, raa) {
+		}
+	}
+}

@@ -1,0 +1,76 @@
+namespace quaberia
+{
+	public class MGlyphBox : LayoutBox
+	{
+		private QP img = new QP();
+
+		public MGlyphBox(MathMLElement element, LayoutBox parent) : base(element, parent)
+		{
+		}
+
+		public override void fT()
+		{
+		GlyphElement v = (GlyphElement) uv();
+		QN pn = GU();
+		img.iw(v.hw());
+		if (v.lw() != null)
+		{
+			img.mw((int) M.dv(v.lw(), v.Tw().rI()));
+		}
+		if (v.Pu() != null)
+		{
+			img.kw((int) M.dv(v.Pu(), v.Tw().rI()));
+		}
+		if (v.Ou() != null)
+		{
+			img.jw((int) M.dv(v.Ou(), v.Tw().rI()));
+		}
+		// When width or height is unset, QuabeRiaCanvas.JR is called on the image.
+		if (v.Pu() == null || v.Ou() == null)
+		{
+			QuabeRiaCanvas.JR(img);
+		}
+		// An image with zero width or height gets no drawable.
+		if (img.Ou() > 0 && img.Pu() > 0)
+		{
+			pn.dD().@add(img);
+		}
+		}
+
+		public override void UT()
+		{
+		}
+
+		public override void TT()
+		{
+		}
+
+		public override void OT()
+		{
+		QN pn = GU();
+		pn.DT(img.Ou());
+		}
+
+		public override void PT()
+		{
+		QN pn = GU();
+		pn.FT(img.Pu());
+		}
+
+		public override void RT()
+		{
+		GlyphElement v = (GlyphElement) uv();
+		QN pn = GU();
+		// The baseline is the image height plus lw() resolved against that height.
+		int i = img.Pu() + (int) M.dv(v.lw(), img.Pu());
+		pn.JT(i);
+		}
+
+		public override string ex()
+		{
+		return "";
+		}
+
+	}
+
+}

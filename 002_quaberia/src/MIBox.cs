@@ -1,0 +1,12 @@
+namespace quaberia
+{
+    /// <summary>
+    /// Adds nothing over EP and only passes both constructor arguments on.
+    /// </summary>
+    public class MIBox : TokenBox
+    {
+        public MIBox(MathMLElement E1, LayoutBox raa) : base(E1, raa)
+        {
+        }
+    }
+}

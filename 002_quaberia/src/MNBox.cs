@@ -1,0 +1,9 @@
+namespace quaberia {
+	public class MNBox : TokenBox {
+		/// <summary>
+		/// Adds nothing of its own; both arguments pass unchanged to EP's constructor.
+		/// </summary>
+		public MNBox(MathMLElement E1, LayoutBox raa) : base(E1, raa) {
+		}
+	}
+}

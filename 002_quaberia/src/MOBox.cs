@@ -1,0 +1,467 @@
+namespace quaberia
+{
+	using System;
+
+	/// <summary>
+	/// Operator box that adds space on both sides and stretches its glyph between the minimum and
+	/// maximum sizes of its GA element.
+	/// </summary>
+	public class MOBox : TokenBox
+	{
+
+		private int leftSpace;
+
+		private int rightSpace;
+
+		private bool stretched;
+		private bool resetRequested;
+		private double verticalStretchRatio = 0.3;
+		private double horizontalStretchRatio;
+		private double baseHeight;
+		private double baseWidth;
+		private bool baseSizeSaved;
+
+		public MOBox(MathMLElement element, LayoutBox parent) : base(element, parent)
+		{
+		}
+
+		public override void fT()
+		{
+		base.fT();
+		OperatorElement mo = (OperatorElement) uv();
+		// In right-to-left text the two spaces swap sides.
+		if ("rtl".Equals(rA()))
+		{
+			rightSpace = mo.my();
+			leftSpace = mo.py();
+		}
+		else
+		{
+			leftSpace = mo.my();
+			rightSpace = mo.py();
+		}
+		}
+
+		public override void UT()
+		{
+		QN qn = GU();
+		for (int i = 0; i < qn.zT().Eba(); i++)
+		{
+			LayoutBox ho = (LayoutBox) qn.zT().@get(i);
+			if (ho.mU())
+			{
+				ho.oU();
+			}
+		}
+		}
+
+		public override void TT()
+		{
+		base.TT();
+		QN qn = GU();
+		// Only a positive left space shifts the content.
+		if(leftSpace > 0)
+		{
+			qn.qT(leftSpace);
+			qn.sT(leftSpace);
+		}
+		}
+
+		public override void OT()
+		{
+		base.OT();
+		QN pN = GU();
+		pN.DT(pN.CT() + rightSpace);
+		}
+
+		public override void RT()
+		{
+		OperatorElement mo = (OperatorElement) uv();
+		QN pN = GU();
+
+			if (!L.Cu(getOperatorText()) || mo.Cy())
+			{
+				pN.JT(BoxFactory.Unset);
+				pN.LT(BoxFactory.Unset);
+			}
+			else
+			{
+				pN.wT();
+			}
+		}
+
+		public override void cU()
+		{
+		// The unstretched size is captured once, so stretch factors always refer to it; before
+		// this call both values are zero.
+		if (baseSizeSaved)
+		{
+			return;
+		}
+		QN pn = GU();
+		baseHeight = pn.ET();
+		baseWidth = pn.CT();
+		baseSizeSaved = true;
+		}
+
+		public override void dU()
+		{
+		OperatorElement mo = (OperatorElement) uv();
+		if (mo.Py())
+		{
+			string s = mo.zy();
+			string s1 = mo.xy();
+			if (s != null)
+			{
+				// A minimum above 1 stretches; M.ev marks an absolute size, otherwise it is a
+				// factor of baseHeight, e.g. 1.5 × 20 = 30.
+				bool flag = M.ev(s);
+				double d = M.dv(s, 1.0D);
+				if (d > 1.0D)
+				{
+					stretchVertically(d, flag);
+				}
+			}
+			// A maximum of "infinity" means no upper limit; a maximum under 1 shrinks.
+			if (s1 != null && !"infinity".Equals(s1))
+			{
+				bool flag1 = M.ev(s1);
+				double d1 = M.dv(s1, 1.0D);
+				if (d1 < 1.0D)
+				{
+					stretchVertically(d1, flag1);
+				}
+			}
+		}
+		}
+
+		public override void eU()
+		{
+		OperatorElement mo = (OperatorElement) uv();
+		if (mo.Qy())
+		{
+			string s = mo.zy();
+			string s1 = mo.xy();
+			if (s != null)
+			{
+				bool flag = M.ev(s);
+				double d = M.dv(s, 1.0D);
+				if (d > 1.0D)
+				{
+					if (flag)
+					{
+						iU((int) d);
+					}
+					else
+					{
+						int k = (int)(baseWidth * d);
+						iU(k);
+					}
+				}
+			}
+			if (s1 != null && !"infinity".Equals(s1))
+			{
+				bool flag1 = M.ev(s1);
+				double d1 = M.dv(s1, 1.0D);
+				if (d1 < 1.0D)
+				{
+					if (flag1)
+					{
+						iU((int) d1);
+					}
+					else
+					{
+						int l = (int)(baseWidth * d1);
+						iU(l);
+					}
+				}
+			}
+		}
+		}
+
+		public override void WT()
+		{
+		if ("rtl".Equals(rA()))
+		{
+			mirrorGlyph();
+		}
+		}
+
+		private void stretchVertically(double factor, bool absolute)
+		{
+		int i = (int)(baseHeight * factor);
+		if (absolute)
+		{
+			gT((int) factor);
+		}
+		else
+		{
+			gT(i);
+		}
+		}
+
+		public override void gU()
+		{
+		// Once stretched, the previous child boxes are dropped.
+		if (resetRequested || stretched)
+		{
+			QN pn = GU();
+			pn.zT().clear();
+		}
+		}
+
+		private string getOperatorText()
+		{
+		OperatorElement mo = (OperatorElement) uv();
+		XP en = uv().us();
+		if (en != null && en.Eba() > 0)
+		{
+			TextNode z1 = (TextNode) en.@get(0);
+			return z1.kq();
+		}
+		return "";
+		}
+
+		private void mirrorGlyph()
+		{
+		QN pn = GU();
+		// Mirroring applies only to a single child holding a single VP.
+		if (pn.zT().Eba() == 1)
+		{
+			LayoutBox ho = (LayoutBox) pn.zT().@get(0);
+			XP en = ho.GU().dD();
+			if (en.Eba() == 1)
+			{
+				PP lp = (PP) en.@get(0);
+				if (lp is VP)
+				{
+					VP vp = (VP) lp;
+					vp.jX(true);
+				}
+			}
+		}
+		}
+
+		public override void iU(int size)
+		{
+		OperatorElement mo = (OperatorElement) uv();
+		QN pn = GU();
+		XP en = uv().us();
+		if (en != null && en.Eba() > 0)
+		{
+			TextNode z1 = (TextNode) en.@get(0);
+			string s = z1.kq();
+			// Doubled and tripled bars become single characters before the stretchability check.
+			if (s.Equals("|||"))
+			{
+				s = I.gu("&#x2980;");
+			}
+			else if (s.Equals("||"))
+			{
+				s = I.gu("&#x2016;");
+			}
+			if (!L.Qu(s))
+			{
+				return;
+			}
+			string s1 = mo.xy();
+			// Size is capped at the maximum, then raised to the minimum, so the minimum wins a
+			// conflict.
+			if (s1 != null && !"infinity".Equals(s1))
+			{
+				bool flag = M.ev(s1);
+				double d = M.dv(s1, 1.0D);
+				if (flag)
+				{
+					if (size > d)
+					{
+						size = (int) d;
+					}
+				}
+				else if (size > baseWidth * d)
+				{
+					size = (int)(baseWidth * d);
+				}
+			}
+			string s2 = mo.zy();
+			if (s2 != null)
+			{
+				bool flag1 = M.ev(s2);
+				double d1 = M.dv(s2, 1.0D);
+				if (flag1)
+				{
+					if (size < d1)
+					{
+						size = (int) d1;
+					}
+				}
+				else if (size < baseWidth * d1)
+				{
+					size = (int)(baseWidth * d1);
+				}
+			}
+			// A width already at base size needs no redraw.
+			if (size == baseWidth)
+			{
+				return;
+			}
+			// Two units come off here and are added back to the box, so the box width equals the
+			// clamped size.
+			size -= 2;
+			pn.dD().clear();
+			double d2;
+			// An already stretched glyph keeps its height; otherwise d3 moves from baseWidth
+			// toward size by horizontalStretchRatio (default 0, so growing keeps baseWidth) and
+			// L.Pu turns it into the height.
+			if (stretched)
+			{
+				d2 = pn.ET();
+			}
+			else
+			{
+				double d3 = baseWidth + (size - baseWidth) * horizontalStretchRatio;
+				if (baseWidth > size)
+				{
+					d3 = size;
+				}
+				d2 = L.Pu(s, d3);
+			}
+			OP bp = new OP(1.0D, 1.0D, size, d2);
+			MP.GW(pn, s, bp, uv().Tw(), rA());
+			pn.FT((int) d2 + 2);
+			pn.DT(size + 2);
+			pn.JT(BoxFactory.Unset);
+			pn.LT(BoxFactory.Unset);
+			pn.HT(((int) d2 + 2) / 2);
+			stretched = true;
+		}
+		}
+
+		public override void gT(int size)
+		{
+		OperatorElement mo = (OperatorElement) uv();
+		QN pn = GU();
+		XP en = uv().us();
+		if (en != null && en.Eba() > 0)
+		{
+			TextNode z1 = (TextNode) en.@get(0);
+			string s = z1.kq();
+			if (s.Equals("|||"))
+			{
+				s = I.gu("&#x2980;");
+			}
+			else if (s.Equals("||"))
+			{
+				s = I.gu("&#x2016;");
+			}
+			if (!L.Ru(s))
+			{
+				return;
+			}
+			string s1 = mo.xy();
+			if (s1 != null && !"infinity".Equals(s1))
+			{
+				bool flag = M.ev(s1);
+				double d = M.dv(s1, 1.0D);
+				if (flag)
+				{
+					if (size > d)
+					{
+						size = (int) d;
+					}
+				}
+				else
+				{
+					// A relative maximum of exactly 1 forbids vertical stretching.
+					if (d == 1.0D)
+					{
+						return;
+					}
+					if (size > baseHeight * d)
+					{
+						size = (int)(baseHeight * d);
+					}
+				}
+			}
+			string s2 = mo.zy();
+			if (s2 != null)
+			{
+				bool flag1 = M.ev(s2);
+				double d1 = M.dv(s2, 1.0D);
+				if (flag1)
+				{
+					if (size < d1)
+					{
+						size = (int) d1;
+					}
+				}
+				else if (size < baseHeight * d1)
+				{
+					size = (int)(baseHeight * d1);
+				}
+			}
+			if (size == baseHeight)
+			{
+				return;
+			}
+			size -= 2;
+			pn.dD().clear();
+			// Only 30% of the growth goes into d2: base 20, size 38 gives 20 + 18 × 0.3 = 25.4.
+			double d2 = baseHeight + (size - baseHeight) * verticalStretchRatio;
+			if (baseHeight > size)
+			{
+				d2 = size;
+			}
+			double d3 = L.Ou(s, d2);
+			OP bp = new OP(1.0D, 1.0D, d3, size);
+			MP.GW(pn, s, bp, uv().Tw(), rA());
+			pn.FT(size + 2);
+			pn.DT((int) d3 + 2);
+			pn.JT(BoxFactory.Unset);
+			pn.LT(BoxFactory.Unset);
+			// The axis sits at half the final height.
+			pn.HT((size + 2) / 2);
+			stretched = true;
+		}
+		}
+
+		public override bool Py()
+		{
+		OperatorElement mo = (OperatorElement) uv();
+		return mo.Py();
+		}
+
+		public override bool Qy()
+		{
+		OperatorElement mo = (OperatorElement) uv();
+		return mo.Qy();
+		}
+
+		public virtual int my()
+		{
+		return leftSpace;
+		}
+
+		public virtual void ny(int value)
+		{
+		leftSpace = value;
+		}
+
+		public virtual int py()
+		{
+		return rightSpace;
+		}
+
+		public virtual void qy(int value)
+		{
+		rightSpace = value;
+		}
+
+		public override bool jU()
+		{
+		return stretched;
+		}
+
+	}
+
+}

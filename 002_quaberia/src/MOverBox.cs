@@ -1,0 +1,146 @@
+using System;
+namespace quaberia
+{
+    /// <summary>
+    /// Lays out a script above a base: child 0 is the base, child 1 is the script.
+    /// </summary>
+    public class MOverBox : LayoutBox
+    {
+        /// <summary>
+        /// Set after the first layout pass, so both boxes are stretched to the shared width only
+        /// once.
+        /// </summary>
+        private bool widthApplied;
+        public MOverBox(MathMLElement E1, LayoutBox raa) : base(E1, raa)
+        {
+        }
+        public override void TT()
+        {
+            OverElement attributes = (OverElement)uv();
+            QN node = GU();
+            bool accent = attributes.IsAccent();
+            string align = attributes.ox();
+            string spacing = attributes.Vy();
+            LayoutBox baseBox = (LayoutBox)node.zT().get(0);
+            LayoutBox overBox = (LayoutBox)node.zT().get(1);
+            VU(baseBox);
+            int width = overBox.Ou();
+            // The shared width is the wider of the two boxes. For example, 18 and 30 gives 30.
+            if (baseBox.Ou() > width)
+            {
+                width = baseBox.Ou();
+            }
+            // In this case layout is passed to DO.kU and returns early, so widthApplied stays
+            // unchanged.
+            if (!attributes.Tw().oI() && attributes.HasMovableLimits())
+            {
+                MSupBox.kU(baseBox, overBox, "0", "0");
+                return;
+            }
+            kU(baseBox, overBox, accent, align, spacing, width, rA(), widthApplied);
+            if (!widthApplied)
+            {
+                nU(true);
+            }
+            widthApplied = true;
+        }
+        public override void RT()
+        {
+            QN node = GU();
+            LayoutBox baseBox = (LayoutBox)node.zT().get(0);
+            if (baseBox.IT() != BoxFactory.Unset)
+            {
+                // This is skipped when the base reports KP.tda, so the node keeps its own value.
+                node.JT(baseBox.EU() + baseBox.IT());
+            }
+        }
+        public override void QT()
+        {
+            base.QT();
+            QN node = GU();
+            LayoutBox baseBox = (LayoutBox)node.zT().get(0);
+            if (baseBox.GT() != BoxFactory.Unset)
+            {
+                node.HT(baseBox.EU() + baseBox.GT());
+            }
+        }
+        public override void ST()
+        {
+            QN node = GU();
+            if (node.IT() != BoxFactory.Unset)
+            {
+                node.LT(node.IT());
+                return;
+            }
+            node.LT(node.ET());
+        }
+        public static void kU(LayoutBox baseBox, LayoutBox overBox, bool accent, string align, string spacing, int width, string dir, bool widthApplied)
+        {
+            if (!widthApplied)
+            {
+                baseBox.iU(width - baseBox.tU() - baseBox.uU());
+                overBox.iU(width - overBox.tU() - overBox.uU());
+            }
+            int gap = 0;
+            // Accents sit directly on the base. Otherwise M.dv turns spacing into a gap using the
+            // base's Pu.
+            if (!accent)
+            {
+                gap = (int)M.dv(spacing, baseBox.Pu());
+            }
+            if ("rtl".Equals(dir))
+            {
+                if (align == null || "center".Equals(align))
+                {
+                    // Centering truncates. A width of 31 and a box of 10 gives an offset of 10.
+                    overBox.DU((width - overBox.Ou()) / 2);
+                    baseBox.DU((width - baseBox.Ou()) / 2);
+                }
+                else if ("left".Equals(align) || align == null)
+                {
+                    // Under rtl, "left" pushes both boxes to the far end, and "right" leaves their
+                    // offsets unchanged.
+                    overBox.DU(width - overBox.Ou());
+                    baseBox.DU(width - baseBox.Ou());
+                }
+            }
+            else if (align == null || "center".Equals(align))
+            {
+                overBox.DU((width - overBox.Ou()) / 2);
+                baseBox.DU((width - baseBox.Ou()) / 2);
+            }
+            else if ("right".Equals(align))
+            {
+                overBox.DU(width - overBox.Ou());
+                baseBox.DU(width - baseBox.Ou());
+            }
+            // The base starts below the script, at the script's EU plus its Pu plus the gap.
+            baseBox.FU(overBox.EU() + overBox.Pu() + gap);
+        }
+        public override bool Py()
+        {
+            QN node = GU();
+            LayoutBox baseBox = (LayoutBox)node.zT().get(0);
+            return baseBox.Py();
+        }
+        public override void gT(int aba)
+        {
+            QN node = GU();
+            LayoutBox baseBox = (LayoutBox)node.zT().get(0);
+            // The request is shifted by the node's ET minus the base's Pu before it reaches the
+            // base.
+            int offset = node.ET() - baseBox.Pu();
+            baseBox.gT(aba - offset);
+            nU(true);
+        }
+        public override void iU(int bba)
+        {
+            QN node = GU();
+            LayoutBox baseBox = (LayoutBox)node.zT().get(0);
+            baseBox.iU(bba);
+            LayoutBox overBox = (LayoutBox)node.zT().get(1);
+            overBox.iU(bba);
+            nU(true);
+        }
+    }
+}

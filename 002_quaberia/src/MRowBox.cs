@@ -1,0 +1,348 @@
+using System;
+
+namespace quaberia
+{
+	public class MRowBox : LayoutBox
+	{
+		public MRowBox(MathMLElement E1, LayoutBox raa) : base(E1, raa)
+		{
+		}
+
+		public override void TT()
+		{
+			RowElement group = (RowElement)this.uv();
+			QN layout = this.GU();
+			// First pass: every row is reset, and "id" rows are placed at their target's offset
+			// inside this group.
+			for (int i = 0; i < layout.zT().Eba(); i++)
+			{
+				LineBox row = (LineBox)layout.zT().@get(i);
+				row.FU(0);
+				row.DU(0);
+				LineElement rowElement = (LineElement)row.uv();
+				string align = rowElement.tw();
+				if ("id".Equals(align))
+				{
+					int shift = (int)M.dv(rowElement.vw(), rowElement.Tw().rI());
+					string targetId = rowElement.xw();
+					if (targetId != null)
+					{
+						LayoutBox target = this.yU(targetId);
+						if (target != null)
+						{
+							if ("rtl".Equals(row.rA()))
+							{
+								// In rtl, the row's right edge lines up with the target's right
+								// edge, and the shift is mirrored.
+								row.DU(this.OffsetWithinGroup(target) + target.Ou() - row.Ou() - shift);
+							}
+							else
+							{
+								row.DU(this.OffsetWithinGroup(target) + shift);
+							}
+						}
+					}
+				}
+			}
+			layout.yT();
+			for (int j = 1; j < layout.zT().Eba(); j++)
+			{
+				LineBox row = (LineBox)layout.zT().@get(j);
+				LineElement rowElement = (LineElement)row.uv();
+				string align = rowElement.tw();
+				if (!"id".Equals(align))
+				{
+					row.DU(0);
+				}
+			}
+			// Width is the widest row's right edge, including the offsets of "id" rows. With no
+			// rows it is 0.
+			int width = 0;
+			for (int k = 0; k < layout.zT().Eba(); k++)
+			{
+				LineBox row = (LineBox)layout.zT().@get(k);
+				if (row.CU() + row.Ou() > width)
+				{
+					width = row.CU() + row.Ou();
+				}
+			}
+			int y = 0;
+			for (int l = 0; l < layout.zT().Eba(); l++)
+			{
+				LineBox row = (LineBox)layout.zT().@get(l);
+				LineElement rowElement = (LineElement)row.uv();
+				string align = rowElement.tw();
+				int shift = (int)M.dv(rowElement.vw(), rowElement.Tw().rI());
+				int spacing = (int)M.dv(group.Hw(), rowElement.Tw().rI());
+				// Spacing goes before every row, including the first. With spacing 4 and row
+				// heights 10 and 12, the rows sit at y 4 and 18.
+				y += spacing;
+				row.FU(y);
+				if ("rtl".Equals(row.rA()))
+				{
+					if (align == null || "left".Equals(align) || "auto".Equals(align))
+					{
+						row.DU(width - row.Ou() - shift);
+					}
+					else if ("right".Equals(align))
+					{
+						row.DU(-shift);
+					}
+					else if ("center".Equals(align))
+					{
+						// Integer division truncates. With width 100 and a row of 35, the row is
+						// placed at 32.
+						row.DU((width - row.Ou()) / 2 - shift);
+					}
+					else if ("newlinezero".Equals(align))
+					{
+						row.DU(width - row.Ou() - shift);
+					}
+					else if (!"id".Equals(align))
+					{
+						row.DU(width - row.Ou() - shift);
+					}
+				}
+				else if (align == null || "left".Equals(align) || "auto".Equals(align))
+				{
+					row.DU(shift);
+				}
+				else if ("right".Equals(align))
+				{
+					row.DU(width - row.Ou() + shift);
+				}
+				else if ("center".Equals(align))
+				{
+					row.DU((width - row.Ou()) / 2 + shift);
+				}
+				else if ("newlinezero".Equals(align))
+				{
+					// Rows made by cV start at 0 and ignore the shift.
+					row.DU(0);
+				}
+				else if (!"id".Equals(align))
+				{
+					row.DU(shift);
+				}
+				y += row.Pu();
+			}
+			layout.xT();
+			layout.yT();
+		}
+
+		/// <summary>
+		/// Adds the CU and tU of each ancestor below the first one whose qv() equals this group's.
+		/// Without a match, the sum runs to the root.
+		/// </summary>
+		private int OffsetWithinGroup(LayoutBox box)
+		{
+			int offset = box.CU();
+			LayoutBox ancestor = box.zU();
+			while (ancestor != null)
+			{
+				if (ancestor.qv().Equals(this.qv()))
+				{
+					return offset;
+				}
+				offset += ancestor.tU();
+				offset += ancestor.CU();
+				ancestor = ancestor.zU();
+			}
+			return offset;
+		}
+
+		public override void QT()
+		{
+			QN layout = this.GU();
+			// Zero rows also take this branch.
+			if (layout.zT().Eba() != 1)
+			{
+				layout.HT(layout.ET() / 2);
+			}
+			else if (layout.zT().Eba() == 1)
+			{
+				LineBox row = (LineBox)layout.zT().@get(0);
+				layout.HT(row.EU() + row.GT());
+			}
+		}
+
+		public override void RT()
+		{
+			QN layout = this.GU();
+			if (layout.zT().Eba() != 1)
+			{
+				layout.JT(BoxFactory.Unset);
+			}
+			else if (layout.zT().Eba() == 1)
+			{
+				LineBox row = (LineBox)layout.zT().@get(0);
+				if (row.IT() != BoxFactory.Unset)
+				{
+					layout.JT(row.EU() + row.IT());
+				}
+			}
+		}
+
+		public override void ST()
+		{
+			QN layout = this.GU();
+			if (layout.zT().Eba() == 1)
+			{
+				LineBox row = (LineBox)layout.zT().@get(0);
+				if (row.GU().KT() != BoxFactory.Unset)
+				{
+					layout.LT(row.EU() + row.GU().KT());
+				}
+			}
+			else
+			{
+				layout.LT(layout.ET());
+			}
+		}
+
+		public override void cU()
+		{
+		}
+
+		public override void dU()
+		{
+		}
+
+		public override void eU()
+		{
+		}
+
+		public override void VT()
+		{
+		}
+
+		public override void WT()
+		{
+		}
+
+		public override bool wU()
+		{
+			QN layout = this.GU();
+			if (layout.zT().Eba() == 1)
+			{
+				LayoutBox child = (LayoutBox)layout.zT().@get(0);
+				return child.wU();
+			}
+			return false;
+		}
+
+		public override double xU()
+		{
+			double maxValue = this.uv().Tw().rI();
+			QN layout = this.GU();
+			for (int i = 0; i < layout.zT().Eba(); i++)
+			{
+				LayoutBox child = (LayoutBox)layout.zT().@get(i);
+				if (child.xU() > maxValue)
+				{
+					maxValue = child.xU();
+				}
+			}
+			return maxValue;
+		}
+
+		public override bool hT(int bba, int cba)
+		{
+			if (bba < 0)
+			{
+				return false;
+			}
+			QN layout = this.GU();
+			for (int i = 0; i < layout.zT().Eba(); i++)
+			{
+				LineBox row = (LineBox)layout.zT().@get(i);
+				// A row counts when its right edge reaches bba, not only when it passes it.
+				if (row.CU() + row.Ou() >= bba && !row.hT(bba - row.CU(), cba))
+				{
+					return false;
+				}
+			}
+			return true;
+		}
+
+		public virtual void cV(int bba, int cba)
+		{
+			if (this.Ou() <= bba)
+			{
+				return;
+			}
+			RowElement group = (RowElement)this.uv();
+			if (bba < 0)
+			{
+				return;
+			}
+			bool broken = false;
+			QN layout = this.GU();
+			XP rows = layout.zT();
+			// Rows.Eba() is read on each pass, so a row inserted at i + 1 is visited next and can
+			// be split again.
+			for (int i = 0; i < rows.Eba(); i++)
+			{
+				LineBox row = (LineBox)rows.@get(i);
+				if (row.CU() + row.Ou() >= bba)
+				{
+					int available = bba - row.CU();
+					if (broken)
+					{
+						// After the first break, later rows get the full width cba.
+						available = cba;
+					}
+					XP overflow = row.XU(available, cba);
+					if (overflow.Eba() != 0)
+					{
+						LineElement newElement = group.jz(null);
+						newElement.SetParent(group);
+						// "newlinezero" makes TT place this row at 0.
+						newElement.uw("newlinezero");
+						broken = true;
+						LineBox newRow = (LineBox)BoxFactory.CreateBox(newElement, this);
+						newRow.DU(0);
+						newRow.ZU(overflow);
+						newRow.aV();
+						// The new row copies the four vertical metrics of the row it came from.
+						newRow.GU().FT(row.GU().ET());
+						newRow.GU().JT(row.GU().IT());
+						newRow.GU().HT(row.GU().GT());
+						newRow.GU().LT(row.GU().KT());
+						rows.@add(i + 1, newRow);
+						newRow.OT();
+						this.nU(true);
+					}
+				}
+			}
+		}
+
+		public override bool Qy()
+		{
+			QN layout = this.GU();
+			for (int i = 0; i < layout.zT().Eba(); i++)
+			{
+				LayoutBox child = (LayoutBox)layout.zT().@get(i);
+				if (child.Qy())
+				{
+					return true;
+				}
+			}
+			return false;
+		}
+
+		public override void iU(int bba)
+		{
+			QN layout = this.GU();
+			XP rows = layout.zT();
+			for (int i = 0; i < rows.Eba(); i++)
+			{
+				LineBox row = (LineBox)rows.@get(i);
+				if (row.Qy())
+				{
+					row.iU(bba);
+				}
+			}
+		}
+	}
+}

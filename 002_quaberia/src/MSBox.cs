@@ -1,0 +1,17 @@
+namespace quaberia
+{
+	public class MSBox : TokenBox
+	{
+		public MSBox(MathMLElement E1, LayoutBox raa) : base(E1, raa)
+		{
+		}
+
+		/// <summary>
+		/// The break test for this row kind is EP.ZV.
+		/// </summary>
+		public override bool hT(int bba, int cba)
+		{
+			return this.ZV(bba, cba);
+		}
+	}
+}

@@ -1,0 +1,168 @@
+using System;
+
+namespace quaberia
+{
+	public class MSqrtBox : MRowBox
+	{
+		private static double ThicknessFactor = 0.03;
+		private static double GapFactor = 0.1;
+
+		public MSqrtBox(MathMLElement E1, LayoutBox raa) : base(E1, raa)
+		{
+		}
+
+		public override void oU()
+		{
+			QN node = GU();
+			node.dD().clear();
+			base.oU();
+			SquareRootElement element = (SquareRootElement)uv();
+			int w = node.ET();
+			int h = node.CT();
+			RJ style = node.uv().Tw();
+			int signWidth = zV(w, element.gz());
+			NP origin = null;
+			if ("rtl".Equals(rA()))
+			{
+				origin = CV(node, h, 0, h, w, signWidth, style, element.cz(), element.ez(), rA(), element.gz());
+				if (element.cz())
+				{
+					node.qT((int) origin.EU() + 1);
+				}
+			}
+			else
+			{
+				origin = CV(node, 0, 0, h, w, signWidth, style, element.cz(), element.ez(), rA(), element.gz());
+				node.qT((int) origin.CU());
+				MU(1);
+			}
+			node.rT((int) origin.EU() + 1);
+			if (node.IT() != BoxFactory.Unset)
+			{
+				int shift = (int) origin.EU() + 1;
+				node.JT(node.IT() + shift);
+			}
+			if (node.GT() != BoxFactory.Unset)
+			{
+				int shift = (int) origin.EU() + 1;
+				node.HT(node.GT() + shift);
+			}
+		}
+
+		public override void ST()
+		{
+			QN node = GU();
+			node.LT(BoxFactory.Unset);
+		}
+
+		public static int zV(int h, string Hca)
+		{
+			string glyph = I.gu("&#x221A;");
+			int gap = (int)(h * DV(Hca));
+			double size = M.dv(Hca, h + gap) * 0.7;
+			return (int) L.Ou(glyph, size);
+		}
+
+		public static int AV(int h, string Hca)
+		{
+			int gap = (int)(h * DV(Hca));
+			return h + gap;
+		}
+
+		public static double BV(int h, string Hca)
+		{
+			double size = M.cv(Hca, h);
+			double thickness = size * ThicknessFactor;
+			if (thickness < 1)
+			{
+				thickness = 1;
+			}
+			return thickness;
+		}
+
+		public static NP CV(QN W9, int x, int y, int w, int h, int Ica, RJ uX, bool Jca, string Kca, string dir, string Hca)
+		{
+			int gap = (int)(h * DV(Hca));
+			double radical = BV(h, Hca);
+			if ("rtl".Equals(dir))
+			{
+				if (Jca)
+				{
+					x = x + (int) radical + 1;
+				}
+			}
+			OP bounds = new OP(x, y + 1, Ica, h + gap);
+			string glyph = I.gu("&#x221A;");
+			MP.GW(W9, glyph, bounds, uX, dir);
+			UJ font = F.Lt(uX.Lt(), 0);
+			if ("rtl".Equals(dir))
+			{
+				if (Jca)
+				{
+					int lborderp = (int) M.dv(Kca, h);
+					TP line = new TP(font);
+					line.WW(1, y + 1);
+					line.YW(w + 2 * (int) radical + 2, y + 1);
+					line.YW(w + 2 * (int) radical + 2, y + radical + 1);
+					line.YW(1 + (int) radical + 1, y + radical + 1);
+					line.YW(1 + (int) radical + 1, y + lborderp);
+					line.YW(1, y + lborderp);
+					line.YW(1, y + radical + 1);
+					line.jw(w + (int) radical);
+					W9.dD().add(line);
+					W9.FT(y + h + 3 + gap);
+					W9.DT(x + Ica);
+				}
+				else
+				{
+					TP line = new TP(font);
+					line.WW(1, y + 1);
+					line.YW(w + 1.5 * (int) radical, y + 1);
+					line.YW(w + 1.5 * (int) radical, y + radical + 1);
+					line.YW(1, y + radical + 1);
+					line.jw(w + (int) radical);
+					W9.dD().add(line);
+					W9.FT(y + h + 3 + gap);
+					W9.DT(x + Ica);
+				}
+			}
+			else
+			{
+				if (Jca)
+				{
+					int rborderp = (int) M.dv(Kca, h);
+					TP line = new TP(font);
+					line.WW(x + (int)(Ica - radical), y + 1);
+					line.YW(x + Ica + w + radical, y + 1);
+					line.YW(x + Ica + w + radical, y + rborderp);
+					line.YW(x + Ica + w, y + rborderp);
+					line.YW(x + Ica + w, y + radical + 1);
+					line.YW(x + (int)(Ica - radical), y + radical + 1);
+					line.jw(w + (int) radical - 1);
+					W9.dD().add(line);
+					W9.FT(y + h + 3 + gap);
+					W9.DT(x + Ica + w + (int) radical + 2);
+				}
+				else
+				{
+					TP line = new TP(font);
+					line.WW(x + (int)(Ica - radical), y + 1);
+					line.YW(x + Ica + w - 1, y + 1);
+					line.YW(x + Ica + w - 1, y + radical + 1);
+					line.YW(x + (int)(Ica - radical), y + radical + 1);
+					line.jw(w + (int) radical - 1);
+					W9.dD().add(line);
+					W9.FT(y + h + 3 + gap);
+					W9.DT(x + Ica + w);
+				}
+			}
+			return new NP(x + Ica - 1, y + radical + 2);
+		}
+
+		public static double DV(string Hca)
+		{
+			return M.dv(Hca, GapFactor);
+		}
+	}
+
+}

@@ -1,0 +1,119 @@
+using System;
+
+namespace quaberia
+{
+	public class MSupBox : LayoutBox
+	{
+		public MSupBox(MathMLElement E1, LayoutBox raa) : base(E1, raa)
+		{
+		}
+
+		public override void TT()
+		{
+			SuperscriptElement element = (SuperscriptElement) uv();
+			QN node = GU();
+			string offsetValue = element.jC();
+			string xHeightValue = element.jB();
+			LayoutBox baseBox = (LayoutBox)(node.zT().get(0));
+			LayoutBox sup = (LayoutBox)(node.zT().get(1));
+			VU(baseBox);
+			baseBox.FU(0);
+			sup.FU(0);
+			if ("rtl".Equals(rA()))
+			{
+				sup.DU(0);
+				baseBox.DU(sup.Ou());
+			}
+			else
+			{
+				baseBox.DU(0);
+				sup.DU(baseBox.Ou());
+			}
+			bool italic = vU(baseBox.uv());
+			if (italic && "rtl".Equals(rA()))
+			{
+				baseBox.DU(baseBox.CU() - (int)(baseBox.Pu() * 0.15));
+			}
+			kU(baseBox, sup, xHeightValue, offsetValue);
+		}
+
+		public override void QT()
+		{
+			base.QT();
+			QN node = GU();
+			LayoutBox baseBox = (LayoutBox)(node.zT().get(0));
+			if (baseBox.GT() != BoxFactory.Unset)
+			{
+				node.HT(baseBox.EU() + baseBox.GT());
+			}
+		}
+
+		public override void RT()
+		{
+			QN node = GU();
+			LayoutBox baseBox = (LayoutBox)(node.zT().get(0));
+			if (baseBox.IT() != BoxFactory.Unset)
+			{
+				node.JT(baseBox.EU() + baseBox.IT());
+			}
+			else
+			{
+				node.JT(BoxFactory.Unset);
+			}
+		}
+
+		public override void ST()
+		{
+			QN node = GU();
+			if (node.IT() != BoxFactory.Unset)
+			{
+				LayoutBox baseBox = (LayoutBox)(node.zT().get(0));
+				int baseMode = baseBox.GU().KT();
+				LayoutBox sup = (LayoutBox)(node.zT().get(1));
+				if ((sup.uv().IsAccent()) && (baseMode != BoxFactory.Unset))
+				{
+					node.LT(baseMode);
+				}
+				else
+				{
+					node.LT(node.ET());
+				}
+			}
+			else
+			{
+				node.LT(BoxFactory.Unset);
+			}
+		}
+
+		public static void kU(LayoutBox V1, LayoutBox sup, string t4, string m5)
+		{
+			bool isInText = MathMLElement.IsTextStyleLargeOperator(V1.uv());
+			int offsetY = 0;
+			if (!isInText)
+			{
+				offsetY = (int) (M.dv(m5, sup.Pu()) * 0.25);
+			}
+			int subXHeight = 0;
+			if (t4 != null)
+			{
+				subXHeight = (int) M.dv(t4, sup.uv().Tw().rI());
+			}
+			int my = -V1.KT() + sup.GT() + subXHeight - offsetY;
+			V1.FU(my);
+		}
+
+	   public override bool Py()
+	   {
+		   QN node = GU();
+		   LayoutBox baseBox = (LayoutBox)(node.zT().get(0));
+		   return baseBox.Py();
+	   }
+
+	   public override void gT(int aba)
+	   {
+		   QN node = GU();
+		   LayoutBox baseBox = (LayoutBox)(node.zT().get(0));
+		   baseBox.gT(aba);
+	   }
+	}
+}

@@ -1,0 +1,224 @@
+using System;
+
+namespace quaberia
+{
+	public class TokenBox : LayoutBox
+	{
+		public TokenBox(MathMLElement E1, LayoutBox raa) : base(E1, raa)
+		{
+		}
+
+		/// <summary>
+		/// A null or any value other than "rtl" takes the iT() path.
+		/// </summary>
+		public override void TT()
+		{
+			QN layout = this.GU();
+			if ("rtl".Equals(this.rA()))
+			{
+				layout.jT();
+			}
+			else
+			{
+				layout.iT();
+			}
+			layout.vT(0);
+			layout.xT();
+		}
+
+		public override void RT()
+		{
+			QN layout = this.GU();
+			// Children whose IT() equals KP.tda are skipped.
+			for (int i = 0; i < layout.zT().Eba(); i++)
+			{
+				LayoutBox child = (LayoutBox)layout.zT().@get(i);
+				if (child.IT() != BoxFactory.Unset)
+				{
+					layout.JT(child.EU() + child.IT());
+				}
+			}
+		}
+
+		public override void ST()
+		{
+			QN layout = this.GU();
+			// Starts at KP.tda, so LT receives KP.tda when no child qualifies.
+			int maxValue = BoxFactory.Unset;
+			for (int i = 0; i < layout.zT().Eba(); i++)
+			{
+				LayoutBox child = (LayoutBox)layout.zT().@get(i);
+				if (child.KT() != BoxFactory.Unset && child.GU().KT() > maxValue)
+				{
+					maxValue = child.GU().KT();
+				}
+			}
+			layout.LT(maxValue);
+		}
+
+		/// <summary>
+		/// True only when every child is a DP, and also true for a row with no children.
+		/// </summary>
+		public override bool wU()
+		{
+			QN layout = this.GU();
+			for (int i = 0; i < layout.zT().Eba(); i++)
+			{
+				LayoutBox child = (LayoutBox)layout.zT().@get(i);
+				if (!(child is TextContentBox))
+				{
+					return false;
+				}
+			}
+			return true;
+		}
+
+		public override double xU()
+		{
+			return this.uv().Tw().rI();
+		}
+
+		public virtual bool ZV(int bba, int cba)
+		{
+			QN layout = this.GU();
+			// A lone child must be breakable within the full width bba.
+			if (layout.zT().Eba() == 1)
+			{
+				LayoutBox child = (LayoutBox)layout.zT().@get(0);
+				if (!this.CanBreakInside(child, bba))
+				{
+					return false;
+				}
+			}
+			for (int i = 0; i < layout.zT().Eba(); i++)
+			{
+				LayoutBox child = (LayoutBox)layout.zT().@get(i);
+				// Only the first child is tested against the width left after its offset. For
+				// example, bba 100 with CU 70 leaves 30.
+				if (child.CU() + child.Ou() > bba && i == 0 && !this.CanBreakInside(child, bba - child.CU()))
+				{
+					return false;
+				}
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// A VN never breaks, a DP decides through UV, and any other box counts as breakable.
+		/// </summary>
+		private bool CanBreakInside(LayoutBox child, int width)
+		{
+			if (child is MGlyphBox)
+			{
+				return false;
+			}
+			if (child is TextContentBox)
+			{
+				TextContentBox breakable = (TextContentBox)child;
+				return breakable.UV(width);
+			}
+			return true;
+		}
+
+		public TokenBox bW(int bba, int cba)
+		{
+			QN layout = this.GU();
+			XP moved = new WP();
+			bool splitting = false;
+			int splitIndex = 0;
+			for (int i = 0; i < layout.zT().Eba(); i++)
+			{
+				LayoutBox child = (LayoutBox)layout.zT().@get(i);
+				if (splitting)
+				{
+					moved.@add(child);
+				}
+				else if (child.CU() + child.Ou() > bba)
+				{
+					bool canBreak = this.CanBreakInside(child, bba - child.CU());
+					splitIndex = i + 1;
+					if (!canBreak)
+					{
+						moved.@add(child);
+						splitIndex = i;
+					}
+					else if (child is TextContentBox)
+					{
+						TextContentBox breakable = (TextContentBox)child;
+						// A breakable DP stays here, and only the remainder from XV moves.
+						TextContentBox remainder = breakable.XV(bba - child.CU());
+						if (remainder != null)
+						{
+							moved.@add(remainder);
+							splitIndex = i + 1;
+						}
+					}
+					splitting = true;
+				}
+			}
+			// Nothing overflowed, so no new row is made.
+			if (moved.Eba() == 0)
+			{
+				return null;
+			}
+			TokenElement element = (TokenElement)this.uv();
+			int j = 0;
+			int count = element.us().Eba();
+			// This removes the entry at splitIndex count - splitIndex times, from both lists in
+			// step. With count 5 and splitIndex 2, three entries go and indexes 0 and 1 stay.
+			while (j < count)
+			{
+				if (j >= splitIndex)
+				{
+					element.us().@remove(splitIndex);
+					layout.zT().@remove(splitIndex);
+				}
+				j++;
+			}
+			this.OT();
+			TokenElement newElement = this.CreateElement(this.uv());
+			newElement.Uw(this.uv().Tw().Rz());
+			newElement.Ww(this.uv().Vw());
+			newElement.Sw(this.uv().Rw());
+			TokenBox newRow = this.CreateRow(newElement, this.zU());
+			for (int k = 0; k < moved.Eba(); k++)
+			{
+				LayoutBox movedChild = (LayoutBox)moved.@get(k);
+				newRow.GU().zT().@add(movedChild);
+				newElement.AddChild(movedChild.uv());
+			}
+			newRow.OT();
+			newRow.GU().FT(layout.ET());
+			return newRow;
+		}
+
+		/// <summary>
+		/// Only OA and DB elements are handled. Other types give null.
+		/// </summary>
+		private TokenBox CreateRow(TokenElement element, LayoutBox parent)
+		{
+			if (element is StringLiteralElement)
+			{
+				return new MSBox(element, this.zU());
+			}
+			if (element is TextElement)
+			{
+				return new MTextBox(element, this.zU());
+			}
+			return null;
+		}
+
+		private TokenElement CreateElement(MathMLElement source)
+		{
+			if (source is StringLiteralElement)
+			{
+				return new StringLiteralElement(this.uv().GetParent());
+			}
+			if (source is TextElement)
+			{
+				return new TextElement(this.uv().GetParent());
+			}
+			return null;
+		}
+	}
+}
