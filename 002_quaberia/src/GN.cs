@@ -253,14 +253,14 @@ public class GN  {
 		if (font == null || text.Length == 0) {
 			return;
 		}
-		VP part=dS(StringEx.JavaSubstring( text, start, end), font, node.Tw());
+		TextRun part=dS(StringEx.JavaSubstring( text, start, end), font, node.Tw());
 		node.dD().@add(part);
 	}
 
 
-	public static  VP dS(string text, ON font, 
+	public static  TextRun dS(string text, ON font, 
 	RJ style){
-		VP part=new VP();
+		TextRun part=new TextRun();
 		part.cD(text);
 		part.dP(font);
 		part.fP((int) style.rI());

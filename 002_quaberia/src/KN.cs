@@ -21,7 +21,7 @@ namespace quaberia
 				if (element.Tw().rB())
 				{
 					int x = (int)M.dv(element.Lw(), V9.uv().Tw().rI());
-					RP line = new RP();
+					LineDrawable line = new LineDrawable();
 					line.LW(false);
 					line.aw(1);
 					line.Qs(new UJ("FF0000", "red"));
@@ -48,27 +48,27 @@ namespace quaberia
 			MathMLElement element;
 			C style;
 			XP items;
-			RP firstGuide;
-			RP secondGuide;
-			RP thirdGuide;
-			RP topBorder;
+			LineDrawable firstGuide;
+			LineDrawable secondGuide;
+			LineDrawable thirdGuide;
+			LineDrawable topBorder;
 			int topWidth;
 			int topHalf;
 			int topExtra;
-			RP leftBorder;
+			LineDrawable leftBorder;
 			int leftWidth;
 			int leftHalf;
 			int leftExtra;
-			RP bottomBorder;
+			LineDrawable bottomBorder;
 			int bottomWidth;
 			int bottomHalf;
 			int bottomExtra;
-			RP rightBorder;
+			LineDrawable rightBorder;
 			int rightWidth;
 			int rightHalf;
 			int rightExtra;
 			UJ fill;
-			UP background;
+			RectangleDrawable background;
 			if (decorate)
 			{
 				element = V9.uv();
@@ -79,7 +79,7 @@ namespace quaberia
 				// Guides are drawn only when their offset is above KP.tda.
 				if (element.Tw().lB() && V9.IT() > BoxFactory.Unset)
 				{
-					firstGuide = new RP();
+					firstGuide = new LineDrawable();
 					firstGuide.LW(false);
 					firstGuide.aw(1);
 					firstGuide.Qs(new UJ("FF0000", "red"));
@@ -93,7 +93,7 @@ namespace quaberia
 				}
 				if (element.Tw().pB() && V9.KT() > BoxFactory.Unset)
 				{
-					secondGuide = new RP();
+					secondGuide = new LineDrawable();
 					secondGuide.LW(false);
 					secondGuide.aw(1);
 					secondGuide.Qs(new UJ("0000FF", "blue"));
@@ -105,7 +105,7 @@ namespace quaberia
 				}
 				if (element.Tw().nB() && V9.GT() > BoxFactory.Unset)
 				{
-					thirdGuide = new RP();
+					thirdGuide = new LineDrawable();
 					thirdGuide.LW(false);
 					thirdGuide.aw(1);
 					thirdGuide.Qs(new UJ("00FF00", "green"));
@@ -117,7 +117,7 @@ namespace quaberia
 				}
 				if (V9.ot() > 0)
 				{
-					topBorder = new RP();
+					topBorder = new LineDrawable();
 					topWidth = V9.ot();
 					// A line is centred on its coordinate, so it is shifted by half its width to
 					// stay inside the box.
@@ -140,7 +140,7 @@ namespace quaberia
 				}
 				if (V9.it() > 0)
 				{
-					leftBorder = new RP();
+					leftBorder = new LineDrawable();
 					leftWidth = V9.it();
 					leftHalf = leftWidth / 2;
 					leftExtra = 0;
@@ -160,7 +160,7 @@ namespace quaberia
 				}
 				if (V9.ft() > 0)
 				{
-					bottomBorder = new RP();
+					bottomBorder = new LineDrawable();
 					bottomWidth = V9.ft();
 					bottomHalf = bottomWidth / 2;
 					// Bottom and right borders are inset inward from the far edge, with a
@@ -183,7 +183,7 @@ namespace quaberia
 				}
 				if (V9.lt() > 0)
 				{
-					rightBorder = new RP();
+					rightBorder = new LineDrawable();
 					rightWidth = V9.lt();
 					rightHalf = rightWidth / 2;
 					rightHalf -= FN.MR(rightWidth);
@@ -206,7 +206,7 @@ namespace quaberia
 				{
 					// An unparseable fill colour falls back to 16777215.
 					fill = F.Lt(element.Tw().vJ(), 16777215);
-					background = new UP();
+					background = new RectangleDrawable();
 					background.aw(0);
 					background.yW(true);
 					background.BW(fill);

@@ -392,7 +392,7 @@ namespace quaberia
 			XP items = layout.dD();
 			for (int i = 0; i < items.Eba(); i++)
 			{
-				PP item = (PP)items.@get(i);
+				Drawable item = (Drawable)items.@get(i);
 				right = Math.Max(right, item.CU() + item.Ou());
 			}
 			layout.DT(right + LU());
@@ -413,7 +413,7 @@ namespace quaberia
 			XP items = layout.dD();
 			for (int i = 0; i < items.Eba(); i++)
 			{
-				PP item = (PP)items.@get(i);
+				Drawable item = (Drawable)items.@get(i);
 				bottom = Math.Max(bottom, item.EU() + item.Pu());
 			}
 			layout.FT(bottom + PU());

@@ -237,7 +237,7 @@ namespace quaberia
             // the line thickness.
             if (notation.IndexOf("updiagonalstrike") > -1)
             {
-                RP shape = new RP();
+                LineDrawable shape = new LineDrawable();
                 shape.aw(lineWidth);
                 shape.Qs(F.Lt(encloseElement.Tw().Lt(), 0));
                 shape.DU(lineWidth / 2);
@@ -251,7 +251,7 @@ namespace quaberia
             }
             if (notation.IndexOf("downdiagonalstrike") > -1)
             {
-                RP shape = new RP();
+                LineDrawable shape = new LineDrawable();
                 shape.aw(lineWidth);
                 shape.Qs(F.Lt(encloseElement.Tw().Lt(), 0));
                 shape.DU(lineWidth / 2);
@@ -266,7 +266,7 @@ namespace quaberia
             // This runs after the "roundedbx" rewrite, so it matches only a plain box.
             if (notation.IndexOf("box") > -1)
             {
-                UP shape = new UP();
+                RectangleDrawable shape = new RectangleDrawable();
                 shape.LW(false);
                 shape.aw(lineWidth);
                 shape.Qs(F.Lt(encloseElement.Tw().Lt(), 0));
@@ -280,7 +280,7 @@ namespace quaberia
             }
             if (notation.IndexOf("roundedbx") > -1)
             {
-                UP shape = new UP();
+                RectangleDrawable shape = new RectangleDrawable();
                 shape.aw(lineWidth);
                 shape.Qs(F.Lt(encloseElement.Tw().Lt(), 0));
                 shape.DU(0);
@@ -296,7 +296,7 @@ namespace quaberia
                 // The centre is half the widened size, and the radii are smaller by half the line
                 // thickness so the stroke stays inside. A size of 61 by 41 with lineWidth 2 gives
                 // centre (30, 20) and radii 29 and 19.
-                LP shape = new LP();
+                EllipseDrawable shape = new EllipseDrawable();
                 shape.aw(lineWidth);
                 shape.Qs(F.Lt(encloseElement.Tw().Lt(), 0));
                 int circleWidth = width;
@@ -337,7 +337,7 @@ namespace quaberia
         /// </summary>
         private void DrawVerticalLine(int x, int y, int length, int thickness)
         {
-            RP shape = new RP();
+            LineDrawable shape = new LineDrawable();
             shape.LW(false);
             shape.aw(thickness);
             shape.Qs(F.Lt(encloseElement.Tw().Lt(), 0));
@@ -357,7 +357,7 @@ namespace quaberia
         /// </summary>
         private void DrawHorizontalLine(int x, int y, int length, int thickness)
         {
-            RP shape = new RP();
+            LineDrawable shape = new LineDrawable();
             shape.LW(false);
             shape.aw(thickness);
             shape.Qs(F.Lt(encloseElement.Tw().Lt(), 0));

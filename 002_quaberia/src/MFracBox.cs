@@ -74,7 +74,7 @@ public class MFracBox : LayoutBox {
 			box.HT(numerator.EU()+numerator.Pu()+lineGap+thickness/2);
 			box.JT(quaberia.BoxFactory.Unset);
 			if(drawLine) {
-				quaberia.RP line = new quaberia.RP();
+				quaberia.LineDrawable line = new quaberia.LineDrawable();
 				line.aw(thickness);
 				System.Int32 halfThickness = thickness/2;
 				System.Int32 endAdjust;
@@ -121,7 +121,7 @@ public class MFracBox : LayoutBox {
 				bottom = numerator.EU()+numerator.Pu();
 			}
 			if(drawLine) {
-				quaberia.RP slash = new quaberia.RP();
+				quaberia.LineDrawable slash = new quaberia.LineDrawable();
 				slash.aw(thickness);
 				slash.Qs(quaberia.F.Lt(fraction.Tw().Lt(), 0));
 				// The slash endpoints are inset by half the thickness, so the stroke stays between

@@ -2,7 +2,7 @@ namespace quaberia
 {
 	public class MGlyphBox : LayoutBox
 	{
-		private QP img = new QP();
+		private ImageDrawable img = new ImageDrawable();
 
 		public MGlyphBox(MathMLElement element, LayoutBox parent) : base(element, parent)
 		{

@@ -240,7 +240,7 @@ namespace quaberia
 
         private void AddVerticalLine(int x, int y, int length, int thickness)
         {
-            RP line = new RP();
+            LineDrawable line = new LineDrawable();
             line.LW(false);
             line.aw(thickness);
             line.Qs(F.Lt(notationElement.Tw().Lt(), 0));
@@ -253,7 +253,7 @@ namespace quaberia
 
         private void AddHorizontalLine(int x, int y, int length, int thickness)
         {
-            RP line = new RP();
+            LineDrawable line = new LineDrawable();
             line.LW(false);
             line.aw(thickness);
             line.Qs(F.Lt(notationElement.Tw().Lt(), 0));

@@ -232,10 +232,10 @@ namespace quaberia
 			XP en = ho.GU().dD();
 			if (en.Eba() == 1)
 			{
-				PP lp = (PP) en.@get(0);
-				if (lp is VP)
+				Drawable lp = (Drawable) en.@get(0);
+				if (lp is TextRun)
 				{
-					VP vp = (VP) lp;
+					TextRun vp = (TextRun) lp;
 					vp.jX(true);
 				}
 			}

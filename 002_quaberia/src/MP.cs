@@ -104,7 +104,7 @@ namespace quaberia
 					string[] segments = pathSpec.Split(',');
 					string[] start = segments[0].Split('/');
 					NP startPoint = ToPoint(start[0], start[1], symV, symH, stretchV, stretchH, viewSize, r);
-					TP path = new TP(color);
+					PathDrawable path = new PathDrawable(color);
 					path.kw((int)(r.EU() + r.Pu()));
 					path.jw((int)(r.CU() + r.Ou()));
 					path.WW(startPoint.CU(), startPoint.EU());
@@ -130,7 +130,7 @@ namespace quaberia
 						{
 							double radius = FN.RR(values[2], 0);
 							NP center = ToPoint(values[0], values[1], symV, symH, stretchV, stretchH, viewSize, r);
-							LP dot = new LP();
+							EllipseDrawable dot = new EllipseDrawable();
 							dot.yW(true);
 							dot.BW(color);
 							dot.DU((int)center.CU());
@@ -221,7 +221,7 @@ namespace quaberia
 			GW(W9, glyph, box, uX, "ltr");
 			int offset = 0;
 			double gap = b.Pu() / 20d;
-			TP path = new TP(K7);
+			PathDrawable path = new PathDrawable(K7);
 			path.WW(b.CU(), b.EU() + offset);
 			path.YW(b.CU() + gap + b.Ou() + w - Fda, b.EU() + offset);
 			path.YW(b.CU() + gap + b.Ou() + w - Fda, b.EU() + offset + Fda);

@@ -100,7 +100,7 @@ namespace quaberia
 				if (Jca)
 				{
 					int lborderp = (int) M.dv(Kca, h);
-					TP line = new TP(font);
+					PathDrawable line = new PathDrawable(font);
 					line.WW(1, y + 1);
 					line.YW(w + 2 * (int) radical + 2, y + 1);
 					line.YW(w + 2 * (int) radical + 2, y + radical + 1);
@@ -115,7 +115,7 @@ namespace quaberia
 				}
 				else
 				{
-					TP line = new TP(font);
+					PathDrawable line = new PathDrawable(font);
 					line.WW(1, y + 1);
 					line.YW(w + 1.5 * (int) radical, y + 1);
 					line.YW(w + 1.5 * (int) radical, y + radical + 1);
@@ -131,7 +131,7 @@ namespace quaberia
 				if (Jca)
 				{
 					int rborderp = (int) M.dv(Kca, h);
-					TP line = new TP(font);
+					PathDrawable line = new PathDrawable(font);
 					line.WW(x + (int)(Ica - radical), y + 1);
 					line.YW(x + Ica + w + radical, y + 1);
 					line.YW(x + Ica + w + radical, y + rborderp);
@@ -145,7 +145,7 @@ namespace quaberia
 				}
 				else
 				{
-					TP line = new TP(font);
+					PathDrawable line = new PathDrawable(font);
 					line.WW(x + (int)(Ica - radical), y + 1);
 					line.YW(x + Ica + w - 1, y + 1);
 					line.YW(x + Ica + w - 1, y + radical + 1);

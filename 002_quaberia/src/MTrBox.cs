@@ -321,7 +321,7 @@ namespace quaberia
 			}
 			for (int j = 0; j < box.dD().Eba(); j++)
 			{
-				PP line = (PP) box.dD().@get(j);
+				Drawable line = (Drawable) box.dD().@get(j);
 				if (line.EU() + line.Pu() > maxBottom)
 				{
 					maxBottom = line.EU() + line.Pu();
@@ -424,7 +424,7 @@ namespace quaberia
 			}
 			for (int j = 0; j < box.dD().Eba(); j++)
 			{
-				PP line = (PP) box.dD().@get(j);
+				Drawable line = (Drawable) box.dD().@get(j);
 				if (line.EU() < top)
 				{
 					top = line.EU();
@@ -439,7 +439,7 @@ namespace quaberia
 				}
 				for (int l = 0; l < box.dD().Eba(); l++)
 				{
-					PP line = (PP) box.dD().@get(l);
+					Drawable line = (Drawable) box.dD().@get(l);
 					line.NW(-top);
 				}
 			}
@@ -469,7 +469,7 @@ namespace quaberia
 					{
 						extra = 1;
 					}
-					RP line = new RP();
+					LineDrawable line = new LineDrawable();
 					line.iE(EX);
 					line.LW(false);
 					line.aw(nda);
@@ -533,7 +533,7 @@ namespace quaberia
 						{
 							extra = 1;
 						}
-						RP line = new RP();
+						LineDrawable line = new LineDrawable();
 						line.iE(lineStyle);
 						line.LW(false);
 						line.aw(rda[i]);

@@ -88,7 +88,7 @@ namespace quaberia
 			// several strikes draws each of them on the same cell.
 			if (notation.IndexOf("updiagonalstrike") > -1)
 			{
-				RP line = new RP();
+				LineDrawable line = new LineDrawable();
 				line.LW(true);
 				line.aw(lineWidth);
 				line.Qs(color);
@@ -102,7 +102,7 @@ namespace quaberia
 			}
 			if (notation.IndexOf("downdiagonalstrike") > -1)
 			{
-				RP line = new RP();
+				LineDrawable line = new LineDrawable();
 				line.LW(true);
 				line.aw(lineWidth);
 				line.Qs(color);
@@ -114,7 +114,7 @@ namespace quaberia
 			}
 			if (notation.IndexOf("verticalstrike") > -1)
 			{
-				RP line = new RP();
+				LineDrawable line = new LineDrawable();
 				line.LW(true);
 				line.aw(lineWidth);
 				line.Qs(color);
@@ -126,7 +126,7 @@ namespace quaberia
 			}
 			if (notation.IndexOf("horizontalstrike") > -1)
 			{
-				RP line = new RP();
+				LineDrawable line = new LineDrawable();
 				line.LW(true);
 				line.aw(lineWidth);
 				line.Qs(color);

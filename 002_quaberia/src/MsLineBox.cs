@@ -59,7 +59,7 @@ namespace quaberia
 			}
 			start -= (int)M.dv(element.Jz(), columnWidth);
 			end += (int)M.dv(element.Lz(), columnWidth);
-			RP rule = new RP();
+			LineDrawable rule = new LineDrawable();
 			rule.LW(false);
 			rule.aw(thickness);
 			rule.Qs(F.Lt(element.Tw().Lt(), 0));

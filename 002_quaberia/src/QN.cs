@@ -255,7 +255,7 @@ namespace quaberia
 		{
 			for (int i = 0; i < dD().Eba(); i++)
 			{
-				PP tab = (PP) dD().@get(i);
+				Drawable tab = (Drawable) dD().@get(i);
 				tab.MW(V7);
 			}
 		}
@@ -267,7 +267,7 @@ namespace quaberia
 		{
 			for (int i = 0; i < dD().Eba(); i++)
 			{
-				PP tab = (PP) dD().@get(i);
+				Drawable tab = (Drawable) dD().@get(i);
 				tab.NW(V7);
 			}
 		}
@@ -334,7 +334,7 @@ namespace quaberia
 			}
 			for (int i = 0; i < dD().Eba(); i++)
 			{
-				PP tab = (PP) dD().@get(i);
+				Drawable tab = (Drawable) dD().@get(i);
 				if (tab.EU() < lap)
 				{
 					lap = tab.EU();
@@ -350,7 +350,7 @@ namespace quaberia
 				}
 				for (int i = 0; i < dD().Eba(); i++)
 				{
-					PP tab = (PP) dD().@get(i);
+					Drawable tab = (Drawable) dD().@get(i);
 					tab.NW(-lap);
 				}
 			}
@@ -374,7 +374,7 @@ namespace quaberia
 			}
 			for (int i = 0; i < dD().Eba(); i++)
 			{
-				PP tab = (PP) dD().@get(i);
+				Drawable tab = (Drawable) dD().@get(i);
 				if (tab.CU() < lap)
 				{
 					lap = tab.CU();
@@ -389,7 +389,7 @@ namespace quaberia
 				}
 				for (int i = 0; i < dD().Eba(); i++)
 				{
-					PP tab = (PP) dD().@get(i);
+					Drawable tab = (Drawable) dD().@get(i);
 					tab.MW(-lap);
 				}
 			}

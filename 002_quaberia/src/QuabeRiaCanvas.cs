@@ -90,31 +90,31 @@ namespace quaberia
 		{
 			for (int i = 0; i < items.Eba(); i++)
 			{
-				PP item = (PP)items.@get(i);
+				Drawable item = (Drawable)items.@get(i);
 				g.SmoothingMode = item.KW() ? SmoothingMode.AntiAlias : SmoothingMode.None;
-				if (item is VP)
+				if (item is TextRun)
 				{
-					DrawText(g, (VP)item, x, y);
+					DrawText(g, (TextRun)item, x, y);
 				}
-				else if (item is RP)
+				else if (item is LineDrawable)
 				{
-					DrawLine(g, (RP)item, x, y);
+					DrawLine(g, (LineDrawable)item, x, y);
 				}
-				else if (item is UP)
+				else if (item is RectangleDrawable)
 				{
-					DrawRectangle(g, (UP)item, x, y);
+					DrawRectangle(g, (RectangleDrawable)item, x, y);
 				}
-				else if (item is LP)
+				else if (item is EllipseDrawable)
 				{
-					DrawEllipse(g, (LP)item, x, y);
+					DrawEllipse(g, (EllipseDrawable)item, x, y);
 				}
-				else if (item is TP)
+				else if (item is PathDrawable)
 				{
-					DrawPath(g, (TP)item, x, y);
+					DrawPath(g, (PathDrawable)item, x, y);
 				}
-				else if (item is QP)
+				else if (item is ImageDrawable)
 				{
-					DrawPicture(g, (QP)item, x, y);
+					DrawPicture(g, (ImageDrawable)item, x, y);
 				}
 			}
 			g.SmoothingMode = SmoothingMode.None;
@@ -129,7 +129,7 @@ namespace quaberia
 			return Color.FromArgb(color.sK() & 255, color.tK() & 255, color.uK() & 255);
 		}
 
-		private static void DrawText(Graphics g, VP item, int x, int y)
+		private static void DrawText(Graphics g, TextRun item, int x, int y)
 		{
 			string text = item.kq();
 			if (text == null || text.Length == 0)
@@ -169,7 +169,7 @@ namespace quaberia
 			}
 		}
 
-		private static void DrawLine(Graphics g, RP line, int x, int y)
+		private static void DrawLine(Graphics g, LineDrawable line, int x, int y)
 		{
 			string style = line.hE();
 			if ("none".Equals(style) || "hidden".Equals(style) || line.Zv() <= 0)
@@ -194,7 +194,7 @@ namespace quaberia
 		/// A rectangle: filled when the fill flag is on, outlined when it has a line width; the
 		/// outline stays inside the rectangle, with rounded corners when a corner radius is set.
 		/// </summary>
-		private static void DrawRectangle(Graphics g, UP shape, int x, int y)
+		private static void DrawRectangle(Graphics g, RectangleDrawable shape, int x, int y)
 		{
 			int left = x + shape.CU();
 			int top = y + shape.EU();
@@ -262,7 +262,7 @@ namespace quaberia
 		/// <summary>
 		/// An ellipse around the centre (CU, EU) with the two radii; filled and/or outlined.
 		/// </summary>
-		private static void DrawEllipse(Graphics g, LP shape, int x, int y)
+		private static void DrawEllipse(Graphics g, EllipseDrawable shape, int x, int y)
 		{
 			float centerX = x + shape.CU();
 			float centerY = y + shape.EU();
@@ -291,7 +291,7 @@ namespace quaberia
 		/// A glyph outline (stretched operators, radical signs): the Move, Line and Quad segments
 		/// make closed figures that are filled.
 		/// </summary>
-		private static void DrawPath(Graphics g, TP shape, int x, int y)
+		private static void DrawPath(Graphics g, PathDrawable shape, int x, int y)
 		{
 			XP segments = shape.ZW();
 			if (segments.Eba() == 0)
@@ -347,7 +347,7 @@ namespace quaberia
 			}
 		}
 
-		private static void DrawPicture(Graphics g, QP picture, int x, int y)
+		private static void DrawPicture(Graphics g, ImageDrawable picture, int x, int y)
 		{
 			if (picture.hw() == null)
 			{
@@ -524,7 +524,7 @@ namespace quaberia
 		/// Measures a text run for the layout: width (Ou), height (Pu), the top of the letters
 		/// (cX, 0), ascent (eX), descent (gX) and the superscript line (KT), all in pixels.
 		/// </summary>
-		public static void DR(VP item)
+		public static void DR(TextRun item)
 		{
 			string text = item.kq();
 			if (text == null)
@@ -571,7 +571,7 @@ namespace quaberia
 		/// when neither is set, else the missing side in the image's proportions. An image that
 		/// did not load leaves the drawable as it is.
 		/// </summary>
-		public static void JR(QP picture)
+		public static void JR(ImageDrawable picture)
 		{
 			if (picture.hw() == null)
 			{

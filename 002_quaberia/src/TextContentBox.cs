@@ -7,7 +7,7 @@ namespace quaberia {
 			TextNode element = (TextNode)uv();
 			XP items = element.dD();
 			for (int index = 0; index < items.Eba(); index++) {
-				VP item = (VP)items.get(index);
+				TextRun item = (TextRun)items.get(index);
 				QuabeRiaCanvas.DR(item);
 				GU().dD().add(item);
 			}
@@ -24,7 +24,7 @@ namespace quaberia {
 			int maxTop = BoxFactory.Unset;
 			int maxBottom = BoxFactory.Unset;
 			for (int index = 0; index < row.dD().Eba(); index++) {
-				VP item = (VP)row.dD().get(index);
+				TextRun item = (TextRun)row.dD().get(index);
 				item.DU(x);
 				x += item.Ou();
 				if (item.cX() + item.eX() > maxTop) {
@@ -36,7 +36,7 @@ namespace quaberia {
 				row.DT(x);
 			}
 			for (int index = 0; index < row.dD().Eba(); index++) {
-				VP item = (VP)row.dD().get(index);
+				TextRun item = (TextRun)row.dD().get(index);
 				// Moves each item down by its shortfall from the largest; sums 3 and 7 give
 				// offsets 4 and 0.
 				item.FU(maxTop - (item.cX() + item.eX()));
@@ -46,7 +46,7 @@ namespace quaberia {
 			}
 			int minY = row.ET();
 			for (int index = 0; index < row.dD().Eba(); index++) {
-				VP item = (VP)row.dD().get(index);
+				TextRun item = (TextRun)row.dD().get(index);
 				if (item.EU() < minY) {
 					minY = item.EU();
 				}
@@ -54,7 +54,7 @@ namespace quaberia {
 			// Lifts every item by the smallest offset so the topmost starts at zero.
 			if (minY != 0) {
 				for (int index = 0; index < row.dD().Eba(); index++) {
-					VP item = (VP)row.dD().get(index);
+					TextRun item = (TextRun)row.dD().get(index);
 					item.FU(item.EU() - minY);
 				}
 			}
@@ -96,12 +96,12 @@ namespace quaberia {
 			XP items = row.dD();
 			TextNode element = (TextNode)uv();
 			string fullText = element.kq();
-			VP splitItem = null;
+			TextRun splitItem = null;
 			bool canSplit = false;
 			int splitIndex = 0;
 			string headText = "";
 			for (int index = 0; index < items.Eba(); index++) {
-				VP item = (VP)items.get(index);
+				TextRun item = (TextRun)items.get(index);
 				if (item.CU() + item.Ou() > bba) {
 					splitIndex = index;
 					splitItem = item;
@@ -125,8 +125,8 @@ namespace quaberia {
 				}
 				firstPart = WJ.dL(firstPart);
 				restPart = WJ.cL(restPart);
-				VP firstItem = GN.dS(firstPart, splitItem.cP(), element.Tw());
-				VP secondItem = GN.dS(restPart, splitItem.cP(), element.Tw());
+				TextRun firstItem = GN.dS(firstPart, splitItem.cP(), element.Tw());
+				TextRun secondItem = GN.dS(restPart, splitItem.cP(), element.Tw());
 				QuabeRiaCanvas.DR(firstItem);
 				QuabeRiaCanvas.DR(secondItem);
 				items.remove(splitIndex);
@@ -149,17 +149,17 @@ namespace quaberia {
 			element.cD(headText);
 			// Each removal shifts the next item into splitIndex + 1.
 			for (int count = row.dD().Eba(), index = splitIndex + 1; index < count; index++) {
-				VP moved = (VP)row.dD().get(splitIndex + 1);
+				TextRun moved = (TextRun)row.dD().get(splitIndex + 1);
 				row.dD().remove(splitIndex + 1);
 				tailBox.GU().dD().add(moved);
 			}
-			VP lastItem = (VP)row.dD().get(splitIndex);
+			TextRun lastItem = (TextRun)row.dD().get(splitIndex);
 			row.DT(lastItem.CU() + lastItem.Ou());
 			nU(true);
 			tailBox.OT();
 			return tailBox;
 		}
-		private string FindSplitText(VP item, int width) {
+		private string FindSplitText(TextRun item, int width) {
 			TextNode element = (TextNode)uv();
 			string text = item.kq();
 			// Estimates the cut by width share: 40 chars, width 30, Ou() 120 gives 10; then scans

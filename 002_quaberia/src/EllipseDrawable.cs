@@ -4,7 +4,7 @@ namespace quaberia
 	/// Plain holder of an enabled flag, a number, two UJ items and two further numbers; no
 	/// validation is applied.
 	/// </summary>
-	public class LP : PP
+	public class EllipseDrawable : Drawable
 	{
 		private int number = 0;
 		private UJ firstItem = null;

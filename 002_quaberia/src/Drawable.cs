@@ -6,7 +6,7 @@ namespace quaberia
 	/// a position in the content of its box, a size (the extent the box must make room for) and
 	/// whether it is drawn with anti-aliasing. QuabeRiaCanvas draws them.
 	/// </summary>
-	public class PP
+	public class Drawable
 	{
 		private int x;
 

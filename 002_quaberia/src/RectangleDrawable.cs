@@ -5,7 +5,7 @@ namespace quaberia
 	/// Plain data carrier for an index, a count, a selection flag and two UJ parts; no consistency
 	/// between them is enforced.
 	/// </summary>
-	public class UP : PP
+	public class RectangleDrawable : Drawable
 	{
 		private int index;
 		private UJ firstPart;

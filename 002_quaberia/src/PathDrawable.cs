@@ -4,12 +4,12 @@ namespace quaberia
 	/// <summary>
 	/// Drawn path made of Move, Quad and Line segments in the order added.
 	/// </summary>
-	public class TP : PP
+	public class PathDrawable : Drawable
 	{
 		private UJ owner;
 		private XP segments = new WP();
 
-		public TP(UJ M7)
+		public PathDrawable(UJ M7)
 		{
 			owner = M7;
 		}

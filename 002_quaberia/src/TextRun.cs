@@ -5,7 +5,7 @@ namespace quaberia
 	/// Plain holder for style data such as text, variant, colour and size. Setters take any value
 	/// without checks.
 	/// </summary>
-	public class VP : PP
+	public class TextRun : Drawable
 	{
 		private string text;
 

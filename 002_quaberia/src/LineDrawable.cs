@@ -5,7 +5,7 @@ namespace quaberia
 	/// end point (OW, QW) with a thickness, a colour and a border style ("solid", "dashed",
 	/// "dotted"; null is solid). Fraction bars, table rules, borders, strikes and guides use it.
 	/// </summary>
-	public class RP : PP
+	public class LineDrawable : Drawable
 	{
 		private int endX;
 

@@ -5,7 +5,7 @@ namespace quaberia {
 	/// <summary>
 	/// Holds one text and one number.
 	/// </summary>
-	public class QP : PP {
+	public class ImageDrawable : Drawable {
 
 		private String text;
 
