@@ -69,7 +69,7 @@ namespace quaberia
 
 		public override OpenMathWriter GetValue()
 		{
-			OpenMathWriter result = MC.cE(GetCd(), GetName());
+			OpenMathWriter result = ContentDictionaries.WriterFor(GetCd(), GetName());
 			result.setSettings(zD());
 			return result;
 		}

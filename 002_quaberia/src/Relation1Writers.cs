@@ -3,9 +3,9 @@ namespace quaberia
 	/// <summary>
 	/// Maps relation keys to their node types. Unknown keys get a plain LC.
 	/// </summary>
-	public class SF
+	public class Relation1Writers
 	{
-		public static OpenMathWriter pD(string key)
+		public static OpenMathWriter ForName(string key)
 		{
 			if (key.Equals("eq"))
 			{

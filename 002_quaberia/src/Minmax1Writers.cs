@@ -4,7 +4,7 @@ namespace quaberia
 	/// 最大値や最小値を表現するクラスを生成するクラス。<br>
 	/// "pD(String key)"メソッドを持つ。
 	/// </summary>
-	public class HE
+	public class Minmax1Writers
 	{
 
 		/// <summary>
@@ -14,7 +14,7 @@ namespace quaberia
 		/// </summary>
 		/// <param name="key"> インスタンス生成に必要な名前 </param>
 		/// <returns> pD インスタンス生成されたクラス </returns>
-		public static OpenMathWriter pD(string key)
+		public static OpenMathWriter ForName(string key)
 		{
 			// Only min and max give a GE; any other key gives a plain LC, and a null key throws.
 			if (key.Equals("min") || key.Equals("max"))

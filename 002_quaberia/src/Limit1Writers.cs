@@ -6,10 +6,10 @@ namespace quaberia
 	/// <summary>
 	/// This is a helper class to translate LaTeX to MathML
 	/// </summary>
-	public class HD
+	public class Limit1Writers
 	{
 
-		public static OpenMathWriter pD(string key)
+		public static OpenMathWriter ForName(string key)
 		{
 			if (key.Equals("limit"))
 			{

@@ -1,12 +1,12 @@
 namespace quaberia
 {
-    public class SG
+    public class Set1Writers
     {
         /// <summary>
         /// Maps a content element name to its renderer. size and card share a type, as do both
         /// spellings of cartesian product.
         /// </summary>
-        public static OpenMathWriter pD(string key)
+        public static OpenMathWriter ForName(string key)
         {
             // Calling Equals on key throws when key is null.
             if (key.Equals("set"))

@@ -5,9 +5,9 @@ namespace quaberia {
 	/// <summary>
 	/// Maps a rounding key to its renderer; an unknown key gets a plain LC.
 	/// </summary>
-	public class XF {
+	public class Rounding1Writers {
 
-		public static OpenMathWriter pD( String key ) {
+		public static OpenMathWriter ForName( String key ) {
 			if (key.Equals("ceiling")) {
 				return new CeilingWriter();
 			}else if (key.Equals("floor")) {

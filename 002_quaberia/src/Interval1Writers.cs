@@ -6,9 +6,9 @@ namespace quaberia {
 	/// Maps an interval key to its bracket pair, open ends giving parentheses and closed ends
 	/// giving square brackets.
 	/// </summary>
-	public class DD {
+	public class Interval1Writers {
 
-		public static OpenMathWriter pD( String key ) {
+		public static OpenMathWriter ForName( String key ) {
 			if (key.Equals("integer_interval")) {
 				return new IntervalWriter( "[", "]" );
 			}else if (key.Equals("interval")

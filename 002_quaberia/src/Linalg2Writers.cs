@@ -3,10 +3,10 @@ namespace quaberia
 
 {
 	
-	public class SD
+	public class Linalg2Writers
 	{
 		
-		public static OpenMathWriter pD(System.String key)
+		public static OpenMathWriter ForName(System.String key)
 		{
 			if (key.Equals("vector"))
 			{

@@ -4,7 +4,7 @@ namespace quaberia
 	/// 高階関数を表す Calculusクラス。<br>
 	/// メンバ変数等はないが、pDメソッド（static）はある。
 	/// </summary>
-	public class WC
+	public class Fns1Writers
 	{
 
 		/// <summary>
@@ -13,7 +13,7 @@ namespace quaberia
 		/// </summary>
 		/// <param name="key"> 高階関数の要素名 </param>
 		/// <returns> pD 生成されたクラス </returns>
-		public static OpenMathWriter pD(string key)
+		public static OpenMathWriter ForName(string key)
 		{
 			// Falls through to a plain LC for any unknown name, so callers never receive null; a
 			// null key throws.

@@ -1,9 +1,9 @@
 using System;
 namespace quaberia
 {
-	public class FH
+	public class Veccalc1Writers
 	{
-		public static OpenMathWriter pD(System.String key)
+		public static OpenMathWriter ForName(System.String key)
 		{
 			
 			if (key.Equals("divergence"))

@@ -5,7 +5,7 @@ using System;
 /// </summary>
 namespace quaberia
 {
-	public class EC
+	public class Complex1Writers
 	{
 
 		/// <summary>
@@ -13,7 +13,7 @@ namespace quaberia
 		/// "arg" is an alias of "argument", and an unknown name gives a plain LC. A null key
 		/// throws.
 		/// </summary>
-		public static OpenMathWriter pD(string key)
+		public static OpenMathWriter ForName(string key)
 		{
 			string str = key;
 			if (str.Equals("conjugate"))

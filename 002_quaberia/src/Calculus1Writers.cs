@@ -1,14 +1,14 @@
 namespace quaberia
 {
 
-	public class YB
+	public class Calculus1Writers
 	{
 
 		/// <summary>
 		/// Maps a key to a renderer by exact, case-sensitive match; an unknown key, including an
 		/// empty one, falls back to a plain LC.
 		/// </summary>
-		public static OpenMathWriter pD(string key)
+		public static OpenMathWriter ForName(string key)
 		{
             // "int" and "defint" share one renderer.
             if (key.Equals("int") || key.Equals("defint")) {

@@ -3,9 +3,9 @@ namespace quaberia
 	/// <summary>
 	/// Every key gives a TG that keeps the key; no key is rejected.
 	/// </summary>
-	public class UG
+	public class Setname1Writers
 	{
-		public static OpenMathWriter pD(string key)
+		public static OpenMathWriter ForName(string key)
 		{
 			return new SetNameWriter(key);
 		}

@@ -3,13 +3,13 @@ using System;
 namespace quaberia {
 
 
-public class LB  {
+public class Arith1Writers  {
 	
 	/// <summary>
 	/// Maps arith1 symbol names to renderer nodes; an unmatched name falls back to a plain LC
 	/// rather than null.
 	/// </summary>
-	public static  OpenMathWriter pD(string key){
+	public static  OpenMathWriter ForName(string key){
 		if (key.Equals("lcm")) {
 			return  new LcmWriter();
 		}

@@ -5,10 +5,10 @@ namespace quaberia
 	/// Maps a content-markup operator name to the node that renders it; the comparison is exact and
 	/// case-sensitive, and any unmatched name gets a plain LC, never null.
 	/// </summary>
-	public class FE
+	public class Logic1Writers
 	{
 		
-		public static OpenMathWriter pD(System.String key)
+		public static OpenMathWriter ForName(System.String key)
 		{
 			if (key.Equals("and"))
 			{

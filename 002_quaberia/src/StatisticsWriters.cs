@@ -1,12 +1,12 @@
 using System;
 namespace quaberia
 {
-	public class CG
+	public class StatisticsWriters
 	{
 		/// <summary>
 		/// Maps statistics keys to their node types; an unknown key yields a plain LC.
 		/// </summary>
-		public static OpenMathWriter pD(string key)
+		public static OpenMathWriter ForName(string key)
 		{
 			if (key.Equals("mean"))
 			{

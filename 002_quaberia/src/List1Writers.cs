@@ -4,9 +4,9 @@ namespace quaberia
 	/// The writer factory of the OpenMath dictionary list1: map, suchthat
 	/// and list; an unknown name gives a plain LC.
 	/// </summary>
-	public class WD
+	public class List1Writers
 	{
-		public static OpenMathWriter pD(string name)
+		public static OpenMathWriter ForName(string name)
 		{
 			if (name.Equals("map"))
 			{

@@ -4,10 +4,10 @@ namespace quaberia
 	/// Returns a specific type for forall and exists, and a plain LC for any other name. A null
 	/// name throws.
 	/// </summary>
-	public class KF
+	public class Quant1Writers
 	{
 
-		public static OpenMathWriter pD(string funcName)
+		public static OpenMathWriter ForName(string funcName)
 		{
 			if (funcName.Equals("forall"))
 			{

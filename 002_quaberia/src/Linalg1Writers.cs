@@ -2,13 +2,13 @@ using System;
 
 namespace quaberia
 {
-    public class OD
+    public class Linalg1Writers
     {
         /// <summary>
         /// Keys must match exactly, including case. Both selector kinds map to LD(true) and plain
         /// "selector" to LD(false). An unknown key gives a plain LC; a null key throws.
         /// </summary>
-        public static OpenMathWriter pD(String key)
+        public static OpenMathWriter ForName(String key)
         {
             if (key.Equals("vectorproduct"))
                 return new VectorProductWriter();

@@ -2,10 +2,10 @@ using System;
 namespace quaberia
 {
 	
-	public class BD
+	public class Integer1Writers
 	{
 		
-		public static OpenMathWriter pD(System.String key)
+		public static OpenMathWriter ForName(System.String key)
 		{
 			
 			if (key.Equals("quotient"))

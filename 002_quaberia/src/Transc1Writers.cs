@@ -5,9 +5,9 @@ namespace quaberia
 	/// logbase have writers of their own, every other function (ln, sin, arccos, sinh ...) is a
 	/// named function application (YG).
 	/// </summary>
-	public class ZG
+	public class Transc1Writers
 	{
-		public static OpenMathWriter pD(string name)
+		public static OpenMathWriter ForName(string name)
 		{
 			if (name.Equals("log"))
 			{

@@ -5,9 +5,9 @@ namespace quaberia {
 	/// <summary>
 	/// Maps a piecewise key to its renderer; an unknown key gets a plain LC.
 	/// </summary>
-	public class GF {
+	public class Piece1Writers {
 
-		public static OpenMathWriter pD( String key ) {
+		public static OpenMathWriter ForName( String key ) {
 			if (key.Equals("piecewise")) {
 				return new FF();
 			}else if (key.Equals("piece")) {

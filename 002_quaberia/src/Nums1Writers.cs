@@ -5,13 +5,13 @@ namespace quaberia
 	/// 機能概要: MathContentからの出力にのみ使われている
 	/// </p>
 	/// </summary>
-	public class CF
+	public class Nums1Writers
 	{
 		/// <summary>
 		/// Maps a number or constant kind to its output class; unknown keys fall back to plain LC.
 		/// Key comparison is case-sensitive and throws on null.
 		/// </summary>
-		public static OpenMathWriter pD(string key)
+		public static OpenMathWriter ForName(string key)
 		{
 			if (key.Equals("based_integer") || key.Equals("integer") || key.Equals("based_float") || key.Equals("float"))
 			{
