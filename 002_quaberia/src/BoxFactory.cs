@@ -120,8 +120,8 @@ namespace quaberia
                     // box already had fT and the wrapper had JV.
                     LabeledTableBox wrapper = new LabeledTableBox(element, parent);
                     MTableBox inner = new MTableBox(element, wrapper);
-                    inner.fT();
-                    wrapper.GU().zT().add(inner);
+                    inner.BuildChildren();
+                    wrapper.GetLayout().zT().add(inner);
                     wrapper.JV();
                     return wrapper;
                 }
@@ -191,7 +191,7 @@ namespace quaberia
                 box = new LayoutBox(element, parent);
             }
             // Each box except the wrapper gets fT once here.
-            box.fT();
+            box.BuildChildren();
 
             return box;
         }

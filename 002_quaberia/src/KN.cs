@@ -14,13 +14,13 @@ namespace quaberia
 		public static void kS(LayoutBox V9)
 		{
 			lS(V9);
-			XP items = V9.IU();
+			XP items = V9.Decorations();
 			if (V9 is MathBox)
 			{
-				MathElement element = (MathElement)V9.uv();
+				MathElement element = (MathElement)V9.GetElement();
 				if (element.Tw().rB())
 				{
-					int x = (int)M.dv(element.Lw(), V9.uv().Tw().rI());
+					int x = (int)M.dv(element.Lw(), V9.GetElement().Tw().rI());
 					LineDrawable line = new LineDrawable();
 					line.LW(false);
 					line.aw(1);
@@ -71,11 +71,11 @@ namespace quaberia
 			RectangleDrawable background;
 			if (decorate)
 			{
-				element = V9.uv();
+				element = V9.GetElement();
 				style = element.Vw();
 				// The list is cleared first, so running this again does not duplicate decorations.
-				V9.IU().clear();
-				items = V9.IU();
+				V9.Decorations().clear();
+				items = V9.Decorations();
 				// Guides are drawn only when their offset is above KP.tda.
 				if (element.Tw().lB() && V9.IT() > BoxFactory.Unset)
 				{
@@ -115,10 +115,10 @@ namespace quaberia
 					thirdGuide.RW(V9.GT());
 					items.add(0, thirdGuide);
 				}
-				if (V9.ot() > 0)
+				if (V9.BorderTop() > 0)
 				{
 					topBorder = new LineDrawable();
-					topWidth = V9.ot();
+					topWidth = V9.BorderTop();
 					// A line is centred on its coordinate, so it is shifted by half its width to
 					// stay inside the box.
 					topHalf = topWidth / 2;
@@ -132,16 +132,16 @@ namespace quaberia
 					topBorder.aw(topWidth);
 					topBorder.Qs(style.Dt());
 					topBorder.iE(style.mt());
-					topBorder.DU(V9.qt());
-					topBorder.FU(V9.st() + topHalf);
-					topBorder.PW(V9.Ou() - 1 - V9.rt() + topExtra);
-					topBorder.RW(V9.st() + topHalf);
+					topBorder.DU(V9.MarginLeft());
+					topBorder.FU(V9.MarginTop() + topHalf);
+					topBorder.PW(V9.Ou() - 1 - V9.MarginRight() + topExtra);
+					topBorder.RW(V9.MarginTop() + topHalf);
 					items.add(0, topBorder);
 				}
-				if (V9.it() > 0)
+				if (V9.BorderLeft() > 0)
 				{
 					leftBorder = new LineDrawable();
-					leftWidth = V9.it();
+					leftWidth = V9.BorderLeft();
 					leftHalf = leftWidth / 2;
 					leftExtra = 0;
 					if (leftWidth > FN.LR())
@@ -152,16 +152,16 @@ namespace quaberia
 					leftBorder.aw(leftWidth);
 					leftBorder.Qs(style.zt());
 					leftBorder.iE(style.gt());
-					leftBorder.DU(V9.qt() + leftHalf);
-					leftBorder.FU(V9.st());
-					leftBorder.PW(V9.qt() + leftHalf);
-					leftBorder.RW(V9.Pu() - 1 - V9.pt() + leftExtra);
+					leftBorder.DU(V9.MarginLeft() + leftHalf);
+					leftBorder.FU(V9.MarginTop());
+					leftBorder.PW(V9.MarginLeft() + leftHalf);
+					leftBorder.RW(V9.Pu() - 1 - V9.MarginBottom() + leftExtra);
 					items.add(0, leftBorder);
 				}
-				if (V9.ft() > 0)
+				if (V9.BorderBottom() > 0)
 				{
 					bottomBorder = new LineDrawable();
-					bottomWidth = V9.ft();
+					bottomWidth = V9.BorderBottom();
 					bottomHalf = bottomWidth / 2;
 					// Bottom and right borders are inset inward from the far edge, with a
 					// correction from FN.MR that depends on the width.
@@ -175,16 +175,16 @@ namespace quaberia
 					bottomBorder.aw(bottomWidth);
 					bottomBorder.Qs(style.xt());
 					bottomBorder.iE(style.dt());
-					bottomBorder.DU(V9.qt());
-					bottomBorder.FU(V9.Pu() - 1 - V9.pt() - bottomHalf);
-					bottomBorder.PW(V9.Ou() - 1 - V9.rt() + bottomExtra);
-					bottomBorder.RW(V9.Pu() - 1 - V9.pt() - bottomHalf);
+					bottomBorder.DU(V9.MarginLeft());
+					bottomBorder.FU(V9.Pu() - 1 - V9.MarginBottom() - bottomHalf);
+					bottomBorder.PW(V9.Ou() - 1 - V9.MarginRight() + bottomExtra);
+					bottomBorder.RW(V9.Pu() - 1 - V9.MarginBottom() - bottomHalf);
 					items.add(0, bottomBorder);
 				}
-				if (V9.lt() > 0)
+				if (V9.BorderRight() > 0)
 				{
 					rightBorder = new LineDrawable();
-					rightWidth = V9.lt();
+					rightWidth = V9.BorderRight();
 					rightHalf = rightWidth / 2;
 					rightHalf -= FN.MR(rightWidth);
 					rightExtra = 0;
@@ -196,10 +196,10 @@ namespace quaberia
 					rightBorder.aw(rightWidth);
 					rightBorder.Qs(style.Bt());
 					rightBorder.iE(style.jt());
-					rightBorder.DU(V9.Ou() - 1 - V9.rt() - rightHalf);
-					rightBorder.FU(V9.st());
-					rightBorder.PW(V9.Ou() - 1 - V9.rt() - rightHalf);
-					rightBorder.RW(V9.Pu() - 1 - V9.pt() + rightExtra);
+					rightBorder.DU(V9.Ou() - 1 - V9.MarginRight() - rightHalf);
+					rightBorder.FU(V9.MarginTop());
+					rightBorder.PW(V9.Ou() - 1 - V9.MarginRight() - rightHalf);
+					rightBorder.RW(V9.Pu() - 1 - V9.MarginBottom() + rightExtra);
 					items.add(0, rightBorder);
 				}
 				if (element.Tw().vJ() != null)
@@ -210,14 +210,14 @@ namespace quaberia
 					background.aw(0);
 					background.yW(true);
 					background.BW(fill);
-					background.DU(V9.qt());
-					background.FU(V9.st());
-					background.jw(V9.Ou() - V9.rt() - V9.qt());
-					background.kw(V9.Pu() - V9.pt() - V9.st());
+					background.DU(V9.MarginLeft());
+					background.FU(V9.MarginTop());
+					background.jw(V9.Ou() - V9.MarginRight() - V9.MarginLeft());
+					background.kw(V9.Pu() - V9.MarginBottom() - V9.MarginTop());
 					items.add(0, background);
 				}
 			}
-			QN children = V9.GU();
+			QN children = V9.GetLayout();
 			for (int index = 0; index < children.zT().Eba(); index++)
 			{
 				LayoutBox child = (LayoutBox)children.zT().get(index);

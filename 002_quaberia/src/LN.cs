@@ -10,7 +10,7 @@ namespace quaberia
 		/// </summary>
 		public static void  mS(LayoutBox disMML)
 		{
-			QN base_noder = disMML.GU();
+			QN base_noder = disMML.GetLayout();
 			
 			int ns = getNonRezChildrenCount(disMML);
 			if (ns == 0)
@@ -105,8 +105,8 @@ namespace quaberia
 		/// </summary>
 		private static void  setSpace(LineBox space, LineBox prev)
 		{
-			XP span_children = space.GU().zT();
-			XP prev_children = prev.GU().zT();
+			XP span_children = space.GetLayout().zT();
+			XP prev_children = prev.GetLayout().zT();
 			
 			LayoutBox space_node = (LayoutBox) span_children.get(0);
 			if (!(space_node is MOBox))
@@ -115,13 +115,13 @@ namespace quaberia
 			}
 			
 			MOBox cmo = (MOBox) (Object) space_node;
-			LineElement placing_attrs = (LineElement) (Object) space.uv();
+			LineElement placing_attrs = (LineElement) (Object) space.GetElement();
 			
 			LayoutBox generic_space_node = null;
 			
 			if ("id".Equals(placing_attrs.tw()))
 			{
-				generic_space_node = space.BU().yU(placing_attrs.xw());
+				generic_space_node = space.GetRoot().FindById(placing_attrs.xw());
 			}
 			else if (prev_children.Eba() > 0)
 			{
@@ -141,7 +141,7 @@ namespace quaberia
 			else
 			{
 				// default is always 0
-				if ("rtl".Equals(space.rA()))
+				if ("rtl".Equals(space.Direction()))
 				{
 					// push content to left
 					cmo.qy(0);
@@ -156,7 +156,7 @@ namespace quaberia
 		/// <summary> return number of non-REZ children</summary>
 		private static int getNonRezChildrenCount(LayoutBox disMML)
 		{
-			QN base_noder = disMML.GU();
+			QN base_noder = disMML.GetLayout();
 			int num_nonrezs = 0;
 			for (int i = 0; i < base_noder.zT().Eba(); i++)
 			{
@@ -208,12 +208,12 @@ namespace quaberia
 		{
 			// An explicit form attribute on an EO wins over the requested one; EP nodes stop the
 			// descent.
-			QN base_noder = disMML.GU();
+			QN base_noder = disMML.GetLayout();
 			
 			if (disMML is MOBox)
 			{
 				MOBox mo = (MOBox) (Object) disMML;
-				OperatorElement attrs = (OperatorElement) (Object) mo.uv();
+				OperatorElement attrs = (OperatorElement) (Object) mo.GetElement();
 				if (attrs.cy() != ( null ))
 				{
 					val = attrs.cy();

@@ -20,15 +20,15 @@ namespace quaberia
 		/// <param name="raa">  a parent view or null. </param>
 		public LabeledTableBox(MathMLElement E1, LayoutBox raa) : base(E1, raa)
 		{
-			root = (TableElement) uv();
+			root = (TableElement) GetElement();
 		}
 
 		/// <summary>
 		/// Prepareds (change members) for output.
 		/// </summary>
-		public override void TT()
+		public override void PlaceChildren()
 		{
-			QN e = GU();
+			QN e = GetLayout();
 
 			// With one element or none there is nothing to align, so positions are left as they
 			// are.
@@ -43,7 +43,7 @@ namespace quaberia
 				int spaceLeft = (int) M.dv(root.bB(), root.Tw().rI());
 				int spaceRight = (int) M.dv(root.aD(), root.Tw().rI());
 
-				XP v = firstRow.GU().zT();
+				XP v = firstRow.GetLayout().zT();
 
 				// Widest child view inside the first row's GP entries; every entry is aligned
 				// against this width.
@@ -95,7 +95,7 @@ namespace quaberia
 							llO.DU(0);
 						}
 
-						TableRowElement mmD = (TableRowElement)((MTrBox)lV).uv();
+						TableRowElement mmD = (TableRowElement)((MTrBox)lV).GetElement();
 						string bU = mmD.kz();
 						// The entry's own vertical alignment wins; otherwise the root's value is
 						// used, and null means baseline.
@@ -141,7 +141,7 @@ namespace quaberia
 		{
 			// In right-to-left direction, right and rightoverlap count as start alignment, and in
 			// left-to-right direction, left and leftoverlap do.
-			if ("rtl".Equals(rA()))
+			if ("rtl".Equals(Direction()))
 			{
 				if ("right".Equals(root.hB()) || "rightoverlap".Equals(root.hB()))
 				{
@@ -160,7 +160,7 @@ namespace quaberia
 
 		public virtual void JV()
 		{
-			QN e = GU();
+			QN e = GetLayout();
 
 			// Only with exactly one element: the first row's GP child views are appended to the
 			// element list, so the row itself stays at index 0.
@@ -168,7 +168,7 @@ namespace quaberia
 			{
 				MTableBox firstRow = (MTableBox)e.zT().@get(0);
 
-				XP v = firstRow.GU().zT();
+				XP v = firstRow.GetLayout().zT();
 
 				for (int i = 0; i < v.Eba(); i++)
 				{

@@ -50,22 +50,22 @@ namespace quaberia
 			layout = new QN(E1);
 		}
 
-		public virtual MathMLElement uv()
+		public virtual MathMLElement GetElement()
 		{
 			return element;
 		}
 
-		public virtual LayoutBox zU()
+		public virtual LayoutBox GetParent()
 		{
 			return parent;
 		}
 
-		public virtual void AU(LayoutBox value)
+		public virtual void SetParent(LayoutBox value)
 		{
 			parent = value;
 		}
 
-		public virtual QN GU()
+		public virtual QN GetLayout()
 		{
 			return layout;
 		}
@@ -73,7 +73,7 @@ namespace quaberia
 		/// <summary>
 		/// Frame, background and guide drawables of this box, relative to the box's corner.
 		/// </summary>
-		public virtual XP IU()
+		public virtual XP Decorations()
 		{
 			return decorations;
 		}
@@ -103,7 +103,7 @@ namespace quaberia
 		/// </summary>
 		public virtual int Ou()
 		{
-			return tU() + layout.CT() + uU();
+			return ContentLeft() + layout.CT() + ContentRight();
 		}
 
 		/// <summary>
@@ -111,7 +111,7 @@ namespace quaberia
 		/// </summary>
 		public virtual int Pu()
 		{
-			return sU() + layout.ET() + rU();
+			return ContentTop() + layout.ET() + ContentBottom();
 		}
 
 		/// <summary>
@@ -144,24 +144,24 @@ namespace quaberia
 			{
 				return BoxFactory.Unset;
 			}
-			return sU() + value;
+			return ContentTop() + value;
 		}
 
 		/// <summary>
 		/// Whether this box sets the common baseline of its row by itself: the element carries
 		/// the baseline attribute.
 		/// </summary>
-		public virtual bool Gu()
+		public virtual bool HasBaselineAttribute()
 		{
 			return element.Tw().lB();
 		}
 
-		public virtual string rA()
+		public virtual string Direction()
 		{
 			return element.Tw().rA();
 		}
 
-		public virtual string qv()
+		public virtual string Id()
 		{
 			return element.GetId();
 		}
@@ -173,86 +173,86 @@ namespace quaberia
 
 		// Insets set by the layouts (table frame spacing, cell alignment, spacing after a sign).
 
-		public virtual int JU()
+		public virtual int InsetLeft()
 		{
 			return insetLeft;
 		}
 
-		public virtual void KU(int value)
+		public virtual void SetInsetLeft(int value)
 		{
 			insetLeft = value;
 		}
 
-		public virtual int LU()
+		public virtual int InsetRight()
 		{
 			return insetRight;
 		}
 
-		public virtual void MU(int value)
+		public virtual void SetInsetRight(int value)
 		{
 			insetRight = value;
 		}
 
-		public virtual int NU()
+		public virtual int InsetTop()
 		{
 			return insetTop;
 		}
 
-		public virtual void OU(int value)
+		public virtual void SetInsetTop(int value)
 		{
 			insetTop = value;
 		}
 
-		public virtual int PU()
+		public virtual int InsetBottom()
 		{
 			return insetBottom;
 		}
 
-		public virtual void QU(int value)
+		public virtual void SetInsetBottom(int value)
 		{
 			insetBottom = value;
 		}
 
 		// Margins of the element's style (the border is drawn inside them).
 
-		public virtual int qt()
+		public virtual int MarginLeft()
 		{
 			return element.Vw().ut(FontSize());
 		}
 
-		public virtual int st()
+		public virtual int MarginTop()
 		{
 			return element.Vw().wt(FontSize());
 		}
 
-		public virtual int rt()
+		public virtual int MarginRight()
 		{
 			return element.Vw().vt(FontSize());
 		}
 
-		public virtual int pt()
+		public virtual int MarginBottom()
 		{
 			return element.Vw().tt(FontSize());
 		}
 
 		// Border widths of the element's style; a border whose style is "none" has no width.
 
-		public virtual int it()
+		public virtual int BorderLeft()
 		{
 			return BorderWidth(element.Vw().it(FontSize()), element.Vw().gt());
 		}
 
-		public virtual int ot()
+		public virtual int BorderTop()
 		{
 			return BorderWidth(element.Vw().ot(FontSize()), element.Vw().mt());
 		}
 
-		public virtual int lt()
+		public virtual int BorderRight()
 		{
 			return BorderWidth(element.Vw().lt(FontSize()), element.Vw().jt());
 		}
 
-		public virtual int ft()
+		public virtual int BorderBottom()
 		{
 			return BorderWidth(element.Vw().ft(FontSize()), element.Vw().dt());
 		}
@@ -269,32 +269,32 @@ namespace quaberia
 		/// <summary>
 		/// Left offset of the content in the box: margin, border and padding.
 		/// </summary>
-		public virtual int tU()
+		public virtual int ContentLeft()
 		{
-			return qt() + it() + element.Vw().qt(FontSize());
+			return MarginLeft() + BorderLeft() + element.Vw().qt(FontSize());
 		}
 
-		public virtual int uU()
+		public virtual int ContentRight()
 		{
-			return rt() + lt() + element.Vw().rt(FontSize());
+			return MarginRight() + BorderRight() + element.Vw().rt(FontSize());
 		}
 
-		public virtual int sU()
+		public virtual int ContentTop()
 		{
-			return st() + ot() + element.Vw().st(FontSize());
+			return MarginTop() + BorderTop() + element.Vw().st(FontSize());
 		}
 
-		public virtual int rU()
+		public virtual int ContentBottom()
 		{
-			return pt() + ft() + element.Vw().pt(FontSize());
+			return MarginBottom() + BorderBottom() + element.Vw().pt(FontSize());
 		}
 
-		public virtual bool mU()
+		public virtual bool IsDirty()
 		{
 			return dirty;
 		}
 
-		public virtual void nU(bool value)
+		public virtual void SetDirty(bool value)
 		{
 			dirty = value;
 		}
@@ -302,7 +302,7 @@ namespace quaberia
 		/// <summary>
 		/// Builds the boxes of the children.
 		/// </summary>
-		public virtual void fT()
+		public virtual void BuildChildren()
 		{
 			layout.fT(this);
 		}
@@ -310,51 +310,51 @@ namespace quaberia
 		/// <summary>
 		/// Lays out this box and the boxes inside it.
 		/// </summary>
-		public virtual void oU()
+		public virtual void LayOut()
 		{
-			gU();
-			UT();
+			Reset();
+			LayOutChildren();
 			Arrange();
-			cU();
-			dU();
-			eU();
-			if (mU())
+			RecordNaturalSize();
+			StretchVertically();
+			StretchHorizontally();
+			if (IsDirty())
 			{
-				nU(false);
+				SetDirty(false);
 				Arrange();
 			}
 			VT();
 			WT();
-			nU(false);
+			SetDirty(false);
 		}
 
 		private void Arrange()
 		{
-			nU(false);
-			TT();
-			OT();
-			PT();
-			RT();
-			QT();
-			ST();
+			SetDirty(false);
+			PlaceChildren();
+			MeasureWidth();
+			MeasureHeight();
+			FindBaseline();
+			FindAxis();
+			FindSuperscriptLine();
 		}
 
 		/// <summary>
 		/// Reset before a layout; a box that drops or rebuilds parts does it here.
 		/// </summary>
-		public virtual void gU()
+		public virtual void Reset()
 		{
 		}
 
 		/// <summary>
 		/// Lays out the children.
 		/// </summary>
-		public virtual void UT()
+		public virtual void LayOutChildren()
 		{
 			XP children = layout.zT();
 			for (int i = 0; i < children.Eba(); i++)
 			{
-				((LayoutBox)children.@get(i)).oU();
+				((LayoutBox)children.@get(i)).LayOut();
 			}
 		}
 
@@ -362,9 +362,9 @@ namespace quaberia
 		/// Places the children: side by side (right to left for dir="rtl"), on a common baseline,
 		/// the topmost at 0.
 		/// </summary>
-		public virtual void TT()
+		public virtual void PlaceChildren()
 		{
-			if ("rtl".Equals(rA()))
+			if ("rtl".Equals(Direction()))
 			{
 				layout.jT();
 			}
@@ -380,7 +380,7 @@ namespace quaberia
 		/// <summary>
 		/// Content width: the right edge of the rightmost child or drawable, plus the right inset.
 		/// </summary>
-		public virtual void OT()
+		public virtual void MeasureWidth()
 		{
 			int right = 0;
 			XP children = layout.zT();
@@ -395,13 +395,13 @@ namespace quaberia
 				Drawable item = (Drawable)items.@get(i);
 				right = Math.Max(right, item.CU() + item.Ou());
 			}
-			layout.DT(right + LU());
+			layout.DT(right + InsetRight());
 		}
 
 		/// <summary>
 		/// Content height: the bottom edge of the lowest child or drawable, plus the bottom inset.
 		/// </summary>
-		public virtual void PT()
+		public virtual void MeasureHeight()
 		{
 			int bottom = 0;
 			XP children = layout.zT();
@@ -416,13 +416,13 @@ namespace quaberia
 				Drawable item = (Drawable)items.@get(i);
 				bottom = Math.Max(bottom, item.EU() + item.Pu());
 			}
-			layout.FT(bottom + PU());
+			layout.FT(bottom + InsetBottom());
 		}
 
 		/// <summary>
 		/// Baseline: that of the first child that has one.
 		/// </summary>
-		public virtual void RT()
+		public virtual void FindBaseline()
 		{
 			layout.wT();
 		}
@@ -431,7 +431,7 @@ namespace quaberia
 		/// Axis: that of the first child that has one; otherwise a quarter of the font size above
 		/// the baseline, or half the height without a baseline.
 		/// </summary>
-		public virtual void QT()
+		public virtual void FindAxis()
 		{
 			XP children = layout.zT();
 			for (int i = 0; i < children.Eba(); i++)
@@ -456,7 +456,7 @@ namespace quaberia
 		/// <summary>
 		/// Superscript line: that of the first child that has one, when the box has a baseline.
 		/// </summary>
-		public virtual void ST()
+		public virtual void FindSuperscriptLine()
 		{
 			if (layout.IT() == BoxFactory.Unset)
 			{
@@ -480,15 +480,15 @@ namespace quaberia
 		/// Stretch hooks: record the natural size (cU), stretch vertically (dU) and horizontally
 		/// (eU). A plain box does not stretch.
 		/// </summary>
-		public virtual void cU()
+		public virtual void RecordNaturalSize()
 		{
 		}
 
-		public virtual void dU()
+		public virtual void StretchVertically()
 		{
 		}
 
-		public virtual void eU()
+		public virtual void StretchHorizontally()
 		{
 		}
 
@@ -506,7 +506,7 @@ namespace quaberia
 		/// <summary>
 		/// Whether the box stretches vertically (a fence, a vertical arrow ...).
 		/// </summary>
-		public virtual bool Py()
+		public virtual bool StretchesVertically()
 		{
 			return false;
 		}
@@ -514,7 +514,7 @@ namespace quaberia
 		/// <summary>
 		/// Whether the box stretches horizontally (an over- or underbrace, an arrow ...).
 		/// </summary>
-		public virtual bool Qy()
+		public virtual bool StretchesHorizontally()
 		{
 			return false;
 		}
@@ -522,7 +522,7 @@ namespace quaberia
 		/// <summary>
 		/// Whether the box is an operator that has been stretched.
 		/// </summary>
-		public virtual bool jU()
+		public virtual bool IsStretched()
 		{
 			return false;
 		}
@@ -530,7 +530,7 @@ namespace quaberia
 		/// <summary>
 		/// Whether the box holds only text.
 		/// </summary>
-		public virtual bool wU()
+		public virtual bool IsTextOnly()
 		{
 			return false;
 		}
@@ -538,7 +538,7 @@ namespace quaberia
 		/// <summary>
 		/// The largest font size in the box.
 		/// </summary>
-		public virtual double xU()
+		public virtual double LargestFontSize()
 		{
 			return FontSize();
 		}
@@ -546,14 +546,14 @@ namespace quaberia
 		/// <summary>
 		/// Stretches the box to a height; a box that cannot stretch stays as it is.
 		/// </summary>
-		public virtual void gT(int aba)
+		public virtual void StretchToHeight(int aba)
 		{
 		}
 
 		/// <summary>
 		/// Stretches the box to a width; a box that cannot stretch stays as it is.
 		/// </summary>
-		public virtual void iU(int bba)
+		public virtual void StretchToWidth(int bba)
 		{
 		}
 
@@ -561,7 +561,7 @@ namespace quaberia
 		/// Whether the box can be broken inside to fit the width bba (cba is the width of the
 		/// following lines). A plain box cannot: it moves to the next line as a whole.
 		/// </summary>
-		public virtual bool hT(int bba, int cba)
+		public virtual bool CanBreak(int bba, int cba)
 		{
 			return false;
 		}
@@ -569,13 +569,13 @@ namespace quaberia
 		/// <summary>
 		/// The text of the box, in reading order.
 		/// </summary>
-		public virtual string ex()
+		public virtual string GetText()
 		{
 			string text = "";
 			XP children = layout.zT();
 			for (int i = 0; i < children.Eba(); i++)
 			{
-				text += ((LayoutBox)children.@get(i)).ex();
+				text += ((LayoutBox)children.@get(i)).GetText();
 			}
 			return text;
 		}
@@ -585,22 +585,22 @@ namespace quaberia
 		/// date, and a base without a superscript line (a fraction, a fenced group ...) takes the
 		/// top of its content as one.
 		/// </summary>
-		public virtual void VU(LayoutBox child)
+		public virtual void PrepareScriptBase(LayoutBox child)
 		{
-			if (child.mU())
+			if (child.IsDirty())
 			{
-				child.oU();
+				child.LayOut();
 			}
-			if (child.GU().KT() == BoxFactory.Unset)
+			if (child.GetLayout().KT() == BoxFactory.Unset)
 			{
-				child.GU().LT(0);
+				child.GetLayout().LT(0);
 			}
 		}
 
 		/// <summary>
 		/// Whether the element is set in an italic style.
 		/// </summary>
-		public virtual bool vU(MathMLElement node)
+		public virtual bool IsItalic(MathMLElement node)
 		{
 			return node.Tw().zJ();
 		}
@@ -608,12 +608,12 @@ namespace quaberia
 		/// <summary>
 		/// The box at the root of the layout.
 		/// </summary>
-		public virtual LayoutBox BU()
+		public virtual LayoutBox GetRoot()
 		{
 			LayoutBox box = this;
-			while (box.zU() != null)
+			while (box.GetParent() != null)
 			{
-				box = box.zU();
+				box = box.GetParent();
 			}
 			return box;
 		}
@@ -623,26 +623,26 @@ namespace quaberia
 		/// </summary>
 		public virtual MathMLElement getRootNode()
 		{
-			return BU().uv();
+			return GetRoot().GetElement();
 		}
 
 		/// <summary>
 		/// The box, in this box or below it, whose element has the id; null when none has.
 		/// </summary>
-		public virtual LayoutBox yU(string id)
+		public virtual LayoutBox FindById(string id)
 		{
 			if (id == null)
 			{
 				return null;
 			}
-			if (id.Equals(qv()))
+			if (id.Equals(Id()))
 			{
 				return this;
 			}
 			XP children = layout.zT();
 			for (int i = 0; i < children.Eba(); i++)
 			{
-				LayoutBox found = ((LayoutBox)children.@get(i)).yU(id);
+				LayoutBox found = ((LayoutBox)children.@get(i)).FindById(id);
 				if (found != null)
 				{
 					return found;
@@ -655,7 +655,7 @@ namespace quaberia
 		/// Splits a space-separated attribute list into one entry per position; missing
 		/// positions repeat the last entry. A null list gives null entries.
 		/// </summary>
-		public virtual string[] UU(string list, int count)
+		public virtual string[] SplitAttributeList(string list, int count)
 		{
 			string[] result = new string[count];
 			if (list == null)
@@ -677,9 +677,9 @@ namespace quaberia
 		/// <summary>
 		/// Like UU, with every entry turned into pixels for the font size.
 		/// </summary>
-		public virtual int[] TU(string list, int count, double size)
+		public virtual int[] AttributeListToPixels(string list, int count, double size)
 		{
-			string[] values = UU(list, count);
+			string[] values = SplitAttributeList(list, count);
 			int[] result = new int[count];
 			for (int i = 0; i < count; i++)
 			{

@@ -9,20 +9,20 @@ namespace quaberia
 		{
 		}
 
-		public override void TT()
+		public override void PlaceChildren()
 		{
-			LineElement node = (LineElement)uv();
+			LineElement node = (LineElement)GetElement();
 			LineBox.WU(this, node.qs().kz());
 		}
 		public static void WU(LayoutBox V9, string h3)
 		{
-			QN box = V9.GU();
+			QN box = V9.GetLayout();
 			// An empty row is left as it is, and xT is not called.
 			if(box.zT().Eba() == 0)
 			{
 				return;
 			}
-			if("rtl".Equals(V9.rA()))
+			if("rtl".Equals(V9.Direction()))
 			{
 				box.jT();
 			}
@@ -54,9 +54,9 @@ namespace quaberia
 			}
 			box.xT();
 		}
-		public override void QT()
+		public override void FindAxis()
 		{
-			QN box = GU();
+			QN box = GetLayout();
 			for(int i = 0; i < box.zT().Eba(); i++)
 			{
 				LayoutBox child = (LayoutBox)box.zT().get(i);
@@ -67,11 +67,11 @@ namespace quaberia
 				}
 			}
 		}
-		public override void RT()
+		public override void FindBaseline()
 		{
-			QN box = GU();
+			QN box = GetLayout();
 			box.JT(BoxFactory.Unset);
-			LineElement node = (LineElement)uv();
+			LineElement node = (LineElement)GetElement();
 			string valign = node.qs().kz();
 			// With these alignments JT is left at KP.tda.
 			if("top".Equals(valign) || "center".Equals(valign) || "axis".Equals(valign) || "bottom".Equals(valign))
@@ -88,9 +88,9 @@ namespace quaberia
 				}
 			}
 		}
-		public override void ST()
+		public override void FindSuperscriptLine()
 		{
-			QN box = GU();
+			QN box = GetLayout();
 			box.LT(BoxFactory.Unset);
 			// LT stays at KP.tda when IT is KP.tda or any child's KT is KP.tda.
 			if(box.IT() == BoxFactory.Unset)
@@ -100,7 +100,7 @@ namespace quaberia
 			for(int i = 0; i < box.zT().Eba(); i++)
 			{
 				LayoutBox child = (LayoutBox)box.zT().get(i);
-				if(child.GU().KT() == BoxFactory.Unset)
+				if(child.GetLayout().KT() == BoxFactory.Unset)
 				{
 					return;
 				}
@@ -120,7 +120,7 @@ namespace quaberia
 			}
 		}
 
-		public override void dU()
+		public override void StretchVertically()
 		{
 			// Stretching runs at most once for each instance, even if dU is called again.
 			if(stretchDone)
@@ -128,8 +128,8 @@ namespace quaberia
 				return;
 			}
 			stretchDone = true;
-			nU(true);
-			QN box = GU();
+			SetDirty(true);
+			QN box = GetLayout();
 			if(box.zT().Eba() < 2)
 			{
 				return;
@@ -138,7 +138,7 @@ namespace quaberia
 			for(int i = 0; i < box.zT().Eba(); i++)
 			{
 				LayoutBox child = (LayoutBox)box.zT().get(i);
-				if(child.Py())
+				if(child.StretchesVertically())
 				{
 					hasStretchy = true;
 					break;
@@ -153,7 +153,7 @@ namespace quaberia
 			for(int i = 0; i < box.zT().Eba(); i++)
 			{
 				LayoutBox child = (LayoutBox)box.zT().get(i);
-				if(!child.wU())
+				if(!child.IsTextOnly())
 				{
 					allMatch = false;
 					break;
@@ -165,9 +165,9 @@ namespace quaberia
 				for(int i = 0; i < box.zT().Eba(); i++)
 				{
 					LayoutBox child = (LayoutBox)box.zT().get(i);
-					if(child.xU() > maxSize)
+					if(child.LargestFontSize() > maxSize)
 					{
-						maxSize = child.xU();
+						maxSize = child.LargestFontSize();
 					}
 				}
 				// When every child passes wU(), stretching still goes ahead if some stretchy
@@ -176,7 +176,7 @@ namespace quaberia
 				for(int i = 0; i < box.zT().Eba(); i++)
 				{
 					LayoutBox child = (LayoutBox)box.zT().get(i);
-					if(child.Py() && child.uv().Tw().rI() < maxSize)
+					if(child.StretchesVertically() && child.GetElement().Tw().rI() < maxSize)
 					{
 						hasStretchy = true;
 						break;
@@ -192,7 +192,7 @@ namespace quaberia
 			for(int i = 0; i < box.zT().Eba(); i++)
 			{
 				LayoutBox child = (LayoutBox)box.zT().get(i);
-				if(child.Py())
+				if(child.StretchesVertically())
 				{
 					// With center 10, upperLimit 2 and lowerLimit 20, half is 10 and target is 20,
 					// so the stretched child spans both limits evenly about its centre.
@@ -209,37 +209,37 @@ namespace quaberia
 					int target = 2 * half;
 					if(child.Pu() < target)
 					{
-						int extra = target - child.sU() - child.rU();
-						child.gT(extra);
+						int extra = target - child.ContentTop() - child.ContentBottom();
+						child.StretchToHeight(extra);
 					}
 				}
 			}
 		}
 
-		public override bool Py()
+		public override bool StretchesVertically()
 		{
 			return false;
 		}
-		public override bool Qy()
+		public override bool StretchesHorizontally()
 		{
-			QN box = GU();
+			QN box = GetLayout();
 			for(int i = 0; i < box.zT().Eba(); i++)
 			{
 				LayoutBox child = (LayoutBox)box.zT().get(i);
-				if(child.Qy())
+				if(child.StretchesHorizontally())
 				{
 					return true;
 				}
 			}
 			return false;
 		}
-		public override bool wU()
+		public override bool IsTextOnly()
 		{
-			QN box = GU();
+			QN box = GetLayout();
 			for(int i = 0; i < box.zT().Eba(); i++)
 			{
 				LayoutBox child = (LayoutBox)box.zT().get(i);
-				bool b = child.wU();
+				bool b = child.IsTextOnly();
 				if(!b)
 				{
 					return false;
@@ -247,43 +247,43 @@ namespace quaberia
 			}
 			return true;
 		}
-		public override void gT(int aba)
+		public override void StretchToHeight(int aba)
 		{
-			QN box = GU();
+			QN box = GetLayout();
 			bool changed = false;
 			for(int i = 0; i < box.zT().Eba(); i++)
 			{
 				LayoutBox child = (LayoutBox)box.zT().get(i);
-				bool b = child.Py();
+				bool b = child.StretchesVertically();
 				if(b)
 				{
-					child.gT(aba);
+					child.StretchToHeight(aba);
 					changed = true;
 				}
 			}
 			if(changed)
 			{
-				TT();
+				PlaceChildren();
 			}
 		}
-		public override double xU()
+		public override double LargestFontSize()
 		{
-			double maxSize = uv().Tw().rI();
-			QN box = GU();
+			double maxSize = GetElement().Tw().rI();
+			QN box = GetLayout();
 			for(int i = 0; i < box.zT().Eba(); i++)
 			{
 				LayoutBox child = (LayoutBox)box.zT().get(i);
-				if(child.xU() > maxSize)
+				if(child.LargestFontSize() > maxSize)
 				{
-					maxSize = child.xU();
+					maxSize = child.LargestFontSize();
 				}
 			}
 			return maxSize;
 		}
 
-		public override void iU(int bba)
+		public override void StretchToWidth(int bba)
 		{
-			QN box = GU();
+			QN box = GetLayout();
 			int current = box.CT();
 			// The row only grows, and only when a child passes Qy().
 			if(bba < current)
@@ -295,7 +295,7 @@ namespace quaberia
 			for(int i = 0; i < box.zT().Eba(); i++)
 			{
 				LayoutBox child = (LayoutBox)box.zT().get(i);
-				if(child.Qy())
+				if(child.StretchesHorizontally())
 				{
 					count++;
 				}
@@ -307,23 +307,23 @@ namespace quaberia
 			for(int i = 0; i < box.zT().Eba(); i++)
 			{
 				LayoutBox child = (LayoutBox)box.zT().get(i);
-				if(child.Qy())
+				if(child.StretchesHorizontally())
 				{
 					// Spare width is shared by integer division, so 10 across 3 children gives 3
 					// each and 1 goes unused.
-					child.iU(child.GU().CT() + extra / count);
+					child.StretchToWidth(child.GetLayout().CT() + extra / count);
 				}
 			}
-			TT();
-			nU(true);
+			PlaceChildren();
+			SetDirty(true);
 		}
-		public override bool hT(int bba, int cba)
+		public override bool CanBreak(int bba, int cba)
 		{
-			QN box = GU();
+			QN box = GetLayout();
 			if(box.zT().Eba() == 1)
 			{
 				LayoutBox child = (LayoutBox)box.zT().get(0);
-				bool b = child.hT(bba, cba);
+				bool b = child.CanBreak(bba, cba);
 				if(!b)
 				{
 					return false;
@@ -338,7 +338,7 @@ namespace quaberia
 			{
 				return rest;
 			}
-			QN box = GU();
+			QN box = GetLayout();
 			bool splitFound = false;
 			int cutIndex = -1;
 			for(int i = 0; i < box.zT().Eba(); i++)
@@ -350,7 +350,7 @@ namespace quaberia
 				}
 				else if(child.CU() + child.Ou() > bba)
 				{
-					bool b = child.hT(bba - child.CU(), cba);
+					bool b = child.CanBreak(bba - child.CU(), cba);
 					if(!b)
 					{
 						// A first child that cannot split stays on this line and everything after
@@ -381,7 +381,7 @@ namespace quaberia
 						TokenBox part = source.bW(bba - child.CU(), cba);
 						if(part != null)
 						{
-							part.AU(source.zU());
+							part.SetParent(source.GetParent());
 							rest.add(part);
 							cutIndex = i + 1;
 						}
@@ -417,7 +417,7 @@ namespace quaberia
 				}
 			}
 			DropDuplicate(rest);
-			OT();
+			MeasureWidth();
 			return rest;
 		}
 
@@ -428,9 +428,9 @@ namespace quaberia
 			if(jca.Eba() == 1)
 			{
 				LayoutBox child = (LayoutBox)jca.get(0);
-				if(child.uv() is BreakableTokenElement)
+				if(child.GetElement() is BreakableTokenElement)
 				{
-					BreakableTokenElement x = (BreakableTokenElement)child.uv();
+					BreakableTokenElement x = (BreakableTokenElement)child.GetElement();
 					if("duplicate".Equals(x.Jw()))
 					{
 						jca.clear();
@@ -440,26 +440,26 @@ namespace quaberia
 		}
 		public virtual void ZU(XP kca)
 		{
-			QN box = GU();
+			QN box = GetLayout();
 			XP children = box.zT();
 			for(int i = 0; i < kca.Eba(); i++)
 			{
 				LayoutBox child = (LayoutBox)kca.get(i);
-				child.AU(this);
-				child.uv().SetParent(uv());
+				child.SetParent(this);
+				child.GetElement().SetParent(GetElement());
 				// Inserting at i puts the incoming children at the front in their given order.
 				children.add(i, child);
 			}
-			OT();
+			MeasureWidth();
 		}
 		public virtual void aV()
 		{
-			QN box = GU();
+			QN box = GetLayout();
 			int offset = 0;
 			int index = 0;
 			if(box.zT().Eba() > 0)
 			{
-				if("rtl".Equals(rA()))
+				if("rtl".Equals(Direction()))
 				{
 					index = box.zT().Eba() - 1;
 				}
@@ -480,8 +480,8 @@ namespace quaberia
 					child.DU(child.CU() - offset);
 				}
 			}
-			PT();
-			OT();
+			MeasureHeight();
+			MeasureWidth();
 		}
 	}
 }

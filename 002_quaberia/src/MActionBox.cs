@@ -16,10 +16,10 @@ namespace quaberia
 		/// <summary> 内部オブジェクトを作成する
 		/// </summary>
 		public override void
-		fT()
+		BuildChildren()
 		{
-			var element	= (ActionElement)uv();
-			QN container	= GU();			// 格納場所
+			var element	= (ActionElement)GetElement();
+			QN container	= GetLayout();			// 格納場所
 
 			string actionType	= element.iv();
 
@@ -80,28 +80,28 @@ namespace quaberia
 		/// trueを返す行は supなら基線は下がります。subなら基線は上がります。
 		/// </summary>
 		public override bool
-		Py()
+		StretchesVertically()
 		{
-			var container	= GU();		// 格納場所
+			var container	= GetLayout();		// 格納場所
 			// This expects fT to have added the displayed child at position 0, and the decision is
 			// passed on to it.
 			if(!hasChild)	return false;
 			var first	= (LayoutBox)container.zT().get(0);
 
-			return	first.Py();
+			return	first.StretchesVertically();
 		}
 
-		public override void gT(int aba)
+		public override void StretchToHeight(int aba)
 		{
 			if(!hasChild)	return;
-			QN container	= GU();		// 格納場所
+			QN container	= GetLayout();		// 格納場所
 			var first	= (LayoutBox)container.zT().get(0);
 
-			first.gT(aba);
+			first.StretchToHeight(aba);
 		}
 
 
-		public override bool hT(int bba, int cba)
+		public override bool CanBreak(int bba, int cba)
 		{
 			return false;
 		}

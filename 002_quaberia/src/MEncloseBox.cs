@@ -13,19 +13,19 @@ namespace quaberia
         public MEncloseBox(MathMLElement element, LayoutBox parent)
             : base(element, parent)
         {
-            encloseElement = (EncloseElement)uv();
-            layoutBox = GU();
+            encloseElement = (EncloseElement)GetElement();
+            layoutBox = GetLayout();
         }
         /// <summary>
         /// Notations are found by substring, so one value can switch on several of them at once.
         /// Each padding side keeps the largest amount any notation asks for, so the order of the
         /// padding checks does not matter.
         /// </summary>
-        public override void TT()
+        public override void PlaceChildren()
         {
-            base.TT();
-            OT();
-            PT();
+            base.PlaceChildren();
+            MeasureWidth();
+            MeasureHeight();
             String notation = encloseElement.fx();
             // With no notation attribute, "longdiv" is used.
             if (notation == null)
@@ -109,7 +109,7 @@ namespace quaberia
             {
                 // Right-to-left text puts the radical sign on the right, so its width pads that
                 // side instead of the left.
-                if (("rtl").Equals(rA()))
+                if (("rtl").Equals(Direction()))
                 {
                     if (rightSpace < radicalWidth)
                         rightSpace = radicalWidth;
@@ -246,7 +246,7 @@ namespace quaberia
                 shape.RW(lineWidth / 2);
                 shape.jw(width + lineWidth / 2);
                 shape.kw(lineWidth / 2);
-                GU().dD().add(shape);
+                GetLayout().dD().add(shape);
 
             }
             if (notation.IndexOf("downdiagonalstrike") > -1)
@@ -260,7 +260,7 @@ namespace quaberia
                 shape.RW(height + lineWidth / 2);
                 shape.jw(width + lineWidth / 2);
                 shape.kw(height + lineWidth / 2);
-                GU().dD().add(shape);
+                GetLayout().dD().add(shape);
 
             }
             // This runs after the "roundedbx" rewrite, so it matches only a plain box.
@@ -274,7 +274,7 @@ namespace quaberia
                 shape.FU(0);
                 shape.jw(width + lineWidth);
                 shape.kw(height + lineWidth);
-                GU().dD().add(shape);
+                GetLayout().dD().add(shape);
 
 
             }
@@ -288,7 +288,7 @@ namespace quaberia
                 shape.jw(width + lineWidth);
                 shape.kw(height + lineWidth);
                 shape.bX(cornerRadius);
-                GU().dD().add(shape);
+                GetLayout().dD().add(shape);
 
             }
             if (notation.IndexOf("circle") > -1)
@@ -311,26 +311,26 @@ namespace quaberia
                 shape.FW(circleHeight / 2 - lineWidth / 2);
                 shape.jw(circleWidth / 2);
                 shape.kw(circleHeight / 2);
-                GU().dD().add(shape);
+                GetLayout().dD().add(shape);
 
             }
 
             if (notation.IndexOf("radical") > -1)
             {
-                if (("rtl").Equals(rA()))
+                if (("rtl").Equals(Direction()))
                 {
                     // Right-to-left: the sign starts at width - radicalWidth.
                     MSqrtBox.CV(layoutBox, width - radicalWidth, 0, width - radicalWidth, layoutBox.ET(), radicalWidth,
-                            encloseElement.Tw(), false, "0", rA(), "100%");
+                            encloseElement.Tw(), false, "0", Direction(), "100%");
                 }
                 else
                 {
                     MSqrtBox.CV(layoutBox, 0, 0, width - radicalWidth + mediumWidth / 2, layoutBox.ET(), radicalWidth,
-                            encloseElement.Tw(), false, "0", rA(), "100%");
+                            encloseElement.Tw(), false, "0", Direction(), "100%");
                 }
             }
-            OT();
-            PT();
+            MeasureWidth();
+            MeasureHeight();
         }
         /// <summary>
         /// Half the thickness is rounded up, so thickness 3 gives 2 and thickness 4 gives 2.
@@ -350,7 +350,7 @@ namespace quaberia
             shape.RW(y + length);
             shape.jw(halfThickness);
             shape.kw(length);
-            GU().dD().add(shape);
+            GetLayout().dD().add(shape);
         }
         /// <summary>
         /// Same rounding as DrawVerticalLine: an odd thickness gets the larger half.
@@ -370,7 +370,7 @@ namespace quaberia
             shape.RW(y);
             shape.jw(length);
             shape.kw(halfThickness);
-            GU().dD().add(shape);
+            GetLayout().dD().add(shape);
         }
 
     }

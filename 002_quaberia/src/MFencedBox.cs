@@ -6,7 +6,7 @@ namespace quaberia
 		{
 		}
 
-		public override bool hT(int bba, int cba)
+		public override bool CanBreak(int bba, int cba)
 		{
 			return false;
 		}

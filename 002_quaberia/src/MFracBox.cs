@@ -6,10 +6,10 @@ public class MFracBox : LayoutBox {
 	public MFracBox(quaberia.MathMLElement renderContext, LayoutBox parent) : base(renderContext, parent) {
 	}
 
-	public override void TT() {
-		QN box = GU();
+	public override void PlaceChildren() {
+		QN box = GetLayout();
 		box.dD().clear();
-		FractionElement fraction = (quaberia.FractionElement) uv();
+		FractionElement fraction = (quaberia.FractionElement) GetElement();
 		System.String lineThicknessText = fraction.Zv();
 		System.Int32 thickness = (int)(quaberia.M.bv(lineThicknessText, fraction.Tw().rI()));
 		System.Boolean drawLine = true;
@@ -28,7 +28,7 @@ public class MFracBox : LayoutBox {
 		LayoutBox numerator = (LayoutBox) box.zT().get(0);
 		LayoutBox denominator = (LayoutBox) box.zT().get(1);
 		if(!fraction.dw() && fraction.Tw().oI()) {
-			MU(2);
+			SetInsetRight(2);
 			box.pT(numerator,0);
 			// The denominator starts below the numerator's bottom, leaving a gap on each side of
 			// the line.
@@ -95,10 +95,10 @@ public class MFracBox : LayoutBox {
 		} else {
 			// The cast truncates: 10 becomes 11, but 4 stays 4.
 			thickness = (int)((double) thickness*1.15);
-			base.TT();
-			PT();
+			base.PlaceChildren();
+			MeasureHeight();
 			box.uT();
-			PT();
+			MeasureHeight();
 			box.vT(box.ET()/2);
 			// ET 40 gives shift 10 and gap 5.
 			System.Int32 shift = (int)((double) box.ET()*0.25);
@@ -107,7 +107,7 @@ public class MFracBox : LayoutBox {
 			denominator.FU(denominator.EU()+shift);
 			box.xT();
 			// In right-to-left text the numerator sits to the right of the denominator.
-			if("rtl".Equals(rA())) {
+			if("rtl".Equals(Direction())) {
 				numerator.DU((denominator.CU() + denominator.Ou())+(gap+2*lineGap+thickness));
 			} else {
 				denominator.DU((numerator.CU() + numerator.Ou())+(gap+2*lineGap+thickness));
@@ -126,7 +126,7 @@ public class MFracBox : LayoutBox {
 				slash.Qs(quaberia.F.Lt(fraction.Tw().Lt(), 0));
 				// The slash endpoints are inset by half the thickness, so the stroke stays between
 				// top and bottom.
-				if("rtl".Equals(rA())) {
+				if("rtl".Equals(Direction())) {
 					slash.DU(denominator.CU()+denominator.Ou()+lineGap-gap/2);
 					slash.FU(top+thickness/2);
 					slash.PW(denominator.CU()+denominator.Ou()+lineGap+thickness+3*gap/2);
@@ -139,21 +139,21 @@ public class MFracBox : LayoutBox {
 				}
 				box.dD().add(slash);
 			}
-			OT();
-			PT();
+			MeasureWidth();
+			MeasureHeight();
 			box.HT(box.ET()/2);
 			box.JT(quaberia.BoxFactory.Unset);
 		}
 	}
 
-	public override void QT() {
+	public override void FindAxis() {
 	}
 
-	public override void RT() {
+	public override void FindBaseline() {
 	}
 
-	public override void ST() {
-		QN box = GU();
+	public override void FindSuperscriptLine() {
+		QN box = GetLayout();
 		box.LT(quaberia.BoxFactory.Unset);
 	}
 }

@@ -8,10 +8,10 @@ namespace quaberia
 		{
 		}
 
-		public override void fT()
+		public override void BuildChildren()
 		{
-		GlyphElement v = (GlyphElement) uv();
-		QN pn = GU();
+		GlyphElement v = (GlyphElement) GetElement();
+		QN pn = GetLayout();
 		img.iw(v.hw());
 		if (v.lw() != null)
 		{
@@ -37,36 +37,36 @@ namespace quaberia
 		}
 		}
 
-		public override void UT()
+		public override void LayOutChildren()
 		{
 		}
 
-		public override void TT()
+		public override void PlaceChildren()
 		{
 		}
 
-		public override void OT()
+		public override void MeasureWidth()
 		{
-		QN pn = GU();
+		QN pn = GetLayout();
 		pn.DT(img.Ou());
 		}
 
-		public override void PT()
+		public override void MeasureHeight()
 		{
-		QN pn = GU();
+		QN pn = GetLayout();
 		pn.FT(img.Pu());
 		}
 
-		public override void RT()
+		public override void FindBaseline()
 		{
-		GlyphElement v = (GlyphElement) uv();
-		QN pn = GU();
+		GlyphElement v = (GlyphElement) GetElement();
+		QN pn = GetLayout();
 		// The baseline is the image height plus lw() resolved against that height.
 		int i = img.Pu() + (int) M.dv(v.lw(), img.Pu());
 		pn.JT(i);
 		}
 
-		public override string ex()
+		public override string GetText()
 		{
 		return "";
 		}

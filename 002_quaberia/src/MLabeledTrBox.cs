@@ -8,28 +8,28 @@ namespace quaberia
 
 		public MLabeledTrBox(MathMLElement E1, LayoutBox raa) : base(E1, raa)
 		{
-			rowElement = (LabeledRowElement) uv();
+			rowElement = (LabeledRowElement) GetElement();
 		}
 
 		/// <summary>
 		/// The label cell is built after the base cells, and only when kD() is non-null; otherwise
 		/// eW() returns null.
 		/// </summary>
-		public override void fT()
+		public override void BuildChildren()
 		{
-			base.fT();
+			base.BuildChildren();
 			if (rowElement.kD() != null)
 			{
 				labelCell = (MTdBox) BoxFactory.CreateBox(rowElement.kD(), this);
 			}
 		}
 
-		public override void oU()
+		public override void LayOut()
 		{
-			base.oU();
+			base.LayOut();
 			if (labelCell != null)
 			{
-				labelCell.oU();
+				labelCell.LayOut();
 			}
 		}
 

@@ -7,8 +7,8 @@ namespace quaberia
         public MLongDivBox(MathMLElement node, LayoutBox parent) : base(node, parent)
         {
 
-            notationElement = (LongDivisionElement)uv();
-            layoutBox = GU();
+            notationElement = (LongDivisionElement)GetElement();
+            layoutBox = GetLayout();
         }
 
         /// <summary>
@@ -16,7 +16,7 @@ namespace quaberia
         /// and child 1 must exist. Children 2 to 4 are null when absent, and the branches that use
         /// them need them there.
         /// </summary>
-        public override void TT()
+        public override void PlaceChildren()
         {
             string notation = notationElement.kx();
             MStackBox stack = (MStackBox)layoutBox.zT().get(0);
@@ -248,7 +248,7 @@ namespace quaberia
             line.FU(y);
             line.PW(x);
             line.RW(y + length);
-            GU().dD().add(line);
+            GetLayout().dD().add(line);
         }
 
         private void AddHorizontalLine(int x, int y, int length, int thickness)
@@ -263,7 +263,7 @@ namespace quaberia
             line.RW(y);
             // Only horizontal lines set a length through jw; vertical lines do not.
             line.jw(length);
-            GU().dD().add(line);
+            GetLayout().dD().add(line);
         }
     }
 }

@@ -11,12 +11,12 @@ namespace quaberia
 		private QN layout;
 		public MMultiscriptsBox(MathMLElement node, LayoutBox parent):base(node, parent)
 		{
-			attributes = (MultiscriptsElement) uv();
-			layout = GU();
+			attributes = (MultiscriptsElement) GetElement();
+			layout = GetLayout();
 			return ;
 		}
 		
-		public override void  TT()
+		public override void  PlaceChildren()
 		{
 			// Sub and sup lists are filled in step, so index j in a sup list always pairs with
 			// index j in the matching sub list.
@@ -38,7 +38,7 @@ namespace quaberia
 				return ;
 			}
 			baseBox = (LayoutBox) children.@get(0);
-			VU(baseBox);
+			PrepareScriptBase(baseBox);
 			bool postScripts = true;
 			for (int i = 1; i < children.Eba(); i++)
 			{
@@ -58,7 +58,7 @@ namespace quaberia
 				{
 					// In rtl, postscripts go on the left side and are inserted at the front, so
 					// the pair nearest the base stays adjacent to it.
-					if ("rtl".Equals(rA()))
+					if ("rtl".Equals(Direction()))
 					{
 						leftSubs.@add(0, sub);
 						leftSupers.@add(0, sup);
@@ -69,7 +69,7 @@ namespace quaberia
 						rightSupers.@add(sup);
 					}
 				}
-				else if ("rtl".Equals(rA()))
+				else if ("rtl".Equals(Direction()))
 				{
 					rightSubs.@add(0, sub);
 					rightSupers.@add(0, sup);
@@ -120,13 +120,13 @@ namespace quaberia
 			{
 				LayoutBox sup = (LayoutBox) leftSupers.@get(j);
 				int raise = (int) (M.dv(scriptHeight, sup.Pu()) * 0.25);
-				int shift = (int) M.dv(supShift, sup.uv().Tw().rI());
+				int shift = (int) M.dv(supShift, sup.GetElement().Tw().rI());
 				sup.FU(baseBox.KT() - sup.GT() - shift + raise);
 			}
 			for (int j = 0; j < leftSubs.Eba(); j++)
 			{
 				LayoutBox sub = (LayoutBox) leftSubs.@get(j);
-				int shift = (int) M.dv(subShift, sub.uv().Tw().rI());
+				int shift = (int) M.dv(subShift, sub.GetElement().Tw().rI());
 				// When the base has a tda descent value, its height is used as the sub baseline
 				// instead.
 				if (baseBox.IT() != BoxFactory.Unset)
@@ -142,13 +142,13 @@ namespace quaberia
 			{
 				LayoutBox sup = (LayoutBox) rightSupers.@get(j);
 				int raise = (int) (M.dv(scriptHeight, sup.Pu()) * 0.25);
-				int shift = (int) M.dv(supShift, sup.uv().Tw().rI());
+				int shift = (int) M.dv(supShift, sup.GetElement().Tw().rI());
 				sup.FU(baseBox.KT() - sup.GT() - shift + raise);
 			}
 			for (int j = 0; j < rightSubs.Eba(); j++)
 			{
 				LayoutBox sub = (LayoutBox) rightSubs.@get(j);
-				int shift = (int) M.dv(subShift, sub.uv().Tw().rI());
+				int shift = (int) M.dv(subShift, sub.GetElement().Tw().rI());
 				if (baseBox.IT() != BoxFactory.Unset)
 				{
 					sub.FU(baseBox.EU() + baseBox.IT() - sub.GT() + shift);
@@ -190,7 +190,7 @@ namespace quaberia
 		/// The baseline comes from the first child, the base. This assumes at least one child
 		/// exists.
 		/// </summary>
-		public override void  RT()
+		public override void  FindBaseline()
 		{
 			LayoutBox first = (LayoutBox) layout.zT().@get(0);
 			if (first.IT() != BoxFactory.Unset)
@@ -205,9 +205,9 @@ namespace quaberia
 			return ;
 		}
 		
-		public override void  QT()
+		public override void  FindAxis()
 		{
-			base.QT();
+			base.FindAxis();
 			LayoutBox first = (LayoutBox) layout.zT().@get(0);
 			if (first.GT() != BoxFactory.Unset)
 			{
@@ -216,7 +216,7 @@ namespace quaberia
 			return ;
 		}
 		
-		public override void  ST()
+		public override void  FindSuperscriptLine()
 		{
 			if (layout.IT() != BoxFactory.Unset)
 			{
@@ -232,10 +232,10 @@ namespace quaberia
 		/// <summary>
 		/// This reports the same value as the base child.
 		/// </summary>
-		public override bool Py()
+		public override bool StretchesVertically()
 		{
 			LayoutBox first = (LayoutBox) layout.zT().@get(0);
-			return first.Py();
+			return first.StretchesVertically();
 		}
 	}
 }

@@ -25,12 +25,12 @@ namespace quaberia
 		{
 		}
 
-		public override void fT()
+		public override void BuildChildren()
 		{
-		base.fT();
-		OperatorElement mo = (OperatorElement) uv();
+		base.BuildChildren();
+		OperatorElement mo = (OperatorElement) GetElement();
 		// In right-to-left text the two spaces swap sides.
-		if ("rtl".Equals(rA()))
+		if ("rtl".Equals(Direction()))
 		{
 			rightSpace = mo.my();
 			leftSpace = mo.py();
@@ -42,23 +42,23 @@ namespace quaberia
 		}
 		}
 
-		public override void UT()
+		public override void LayOutChildren()
 		{
-		QN qn = GU();
+		QN qn = GetLayout();
 		for (int i = 0; i < qn.zT().Eba(); i++)
 		{
 			LayoutBox ho = (LayoutBox) qn.zT().@get(i);
-			if (ho.mU())
+			if (ho.IsDirty())
 			{
-				ho.oU();
+				ho.LayOut();
 			}
 		}
 		}
 
-		public override void TT()
+		public override void PlaceChildren()
 		{
-		base.TT();
-		QN qn = GU();
+		base.PlaceChildren();
+		QN qn = GetLayout();
 		// Only a positive left space shifts the content.
 		if(leftSpace > 0)
 		{
@@ -67,17 +67,17 @@ namespace quaberia
 		}
 		}
 
-		public override void OT()
+		public override void MeasureWidth()
 		{
-		base.OT();
-		QN pN = GU();
+		base.MeasureWidth();
+		QN pN = GetLayout();
 		pN.DT(pN.CT() + rightSpace);
 		}
 
-		public override void RT()
+		public override void FindBaseline()
 		{
-		OperatorElement mo = (OperatorElement) uv();
-		QN pN = GU();
+		OperatorElement mo = (OperatorElement) GetElement();
+		QN pN = GetLayout();
 
 			if (!L.Cu(getOperatorText()) || mo.Cy())
 			{
@@ -90,7 +90,7 @@ namespace quaberia
 			}
 		}
 
-		public override void cU()
+		public override void RecordNaturalSize()
 		{
 		// The unstretched size is captured once, so stretch factors always refer to it; before
 		// this call both values are zero.
@@ -98,15 +98,15 @@ namespace quaberia
 		{
 			return;
 		}
-		QN pn = GU();
+		QN pn = GetLayout();
 		baseHeight = pn.ET();
 		baseWidth = pn.CT();
 		baseSizeSaved = true;
 		}
 
-		public override void dU()
+		public override void StretchVertically()
 		{
-		OperatorElement mo = (OperatorElement) uv();
+		OperatorElement mo = (OperatorElement) GetElement();
 		if (mo.Py())
 		{
 			string s = mo.zy();
@@ -135,9 +135,9 @@ namespace quaberia
 		}
 		}
 
-		public override void eU()
+		public override void StretchHorizontally()
 		{
-		OperatorElement mo = (OperatorElement) uv();
+		OperatorElement mo = (OperatorElement) GetElement();
 		if (mo.Qy())
 		{
 			string s = mo.zy();
@@ -150,12 +150,12 @@ namespace quaberia
 				{
 					if (flag)
 					{
-						iU((int) d);
+						StretchToWidth((int) d);
 					}
 					else
 					{
 						int k = (int)(baseWidth * d);
-						iU(k);
+						StretchToWidth(k);
 					}
 				}
 			}
@@ -167,12 +167,12 @@ namespace quaberia
 				{
 					if (flag1)
 					{
-						iU((int) d1);
+						StretchToWidth((int) d1);
 					}
 					else
 					{
 						int l = (int)(baseWidth * d1);
-						iU(l);
+						StretchToWidth(l);
 					}
 				}
 			}
@@ -181,7 +181,7 @@ namespace quaberia
 
 		public override void WT()
 		{
-		if ("rtl".Equals(rA()))
+		if ("rtl".Equals(Direction()))
 		{
 			mirrorGlyph();
 		}
@@ -192,28 +192,28 @@ namespace quaberia
 		int i = (int)(baseHeight * factor);
 		if (absolute)
 		{
-			gT((int) factor);
+			StretchToHeight((int) factor);
 		}
 		else
 		{
-			gT(i);
+			StretchToHeight(i);
 		}
 		}
 
-		public override void gU()
+		public override void Reset()
 		{
 		// Once stretched, the previous child boxes are dropped.
 		if (resetRequested || stretched)
 		{
-			QN pn = GU();
+			QN pn = GetLayout();
 			pn.zT().clear();
 		}
 		}
 
 		private string getOperatorText()
 		{
-		OperatorElement mo = (OperatorElement) uv();
-		XP en = uv().us();
+		OperatorElement mo = (OperatorElement) GetElement();
+		XP en = GetElement().us();
 		if (en != null && en.Eba() > 0)
 		{
 			TextNode z1 = (TextNode) en.@get(0);
@@ -224,12 +224,12 @@ namespace quaberia
 
 		private void mirrorGlyph()
 		{
-		QN pn = GU();
+		QN pn = GetLayout();
 		// Mirroring applies only to a single child holding a single VP.
 		if (pn.zT().Eba() == 1)
 		{
 			LayoutBox ho = (LayoutBox) pn.zT().@get(0);
-			XP en = ho.GU().dD();
+			XP en = ho.GetLayout().dD();
 			if (en.Eba() == 1)
 			{
 				Drawable lp = (Drawable) en.@get(0);
@@ -242,11 +242,11 @@ namespace quaberia
 		}
 		}
 
-		public override void iU(int size)
+		public override void StretchToWidth(int size)
 		{
-		OperatorElement mo = (OperatorElement) uv();
-		QN pn = GU();
-		XP en = uv().us();
+		OperatorElement mo = (OperatorElement) GetElement();
+		QN pn = GetLayout();
+		XP en = GetElement().us();
 		if (en != null && en.Eba() > 0)
 		{
 			TextNode z1 = (TextNode) en.@get(0);
@@ -327,7 +327,7 @@ namespace quaberia
 				d2 = L.Pu(s, d3);
 			}
 			OP bp = new OP(1.0D, 1.0D, size, d2);
-			MP.GW(pn, s, bp, uv().Tw(), rA());
+			MP.GW(pn, s, bp, GetElement().Tw(), Direction());
 			pn.FT((int) d2 + 2);
 			pn.DT(size + 2);
 			pn.JT(BoxFactory.Unset);
@@ -337,11 +337,11 @@ namespace quaberia
 		}
 		}
 
-		public override void gT(int size)
+		public override void StretchToHeight(int size)
 		{
-		OperatorElement mo = (OperatorElement) uv();
-		QN pn = GU();
-		XP en = uv().us();
+		OperatorElement mo = (OperatorElement) GetElement();
+		QN pn = GetLayout();
+		XP en = GetElement().us();
 		if (en != null && en.Eba() > 0)
 		{
 			TextNode z1 = (TextNode) en.@get(0);
@@ -414,7 +414,7 @@ namespace quaberia
 			}
 			double d3 = L.Ou(s, d2);
 			OP bp = new OP(1.0D, 1.0D, d3, size);
-			MP.GW(pn, s, bp, uv().Tw(), rA());
+			MP.GW(pn, s, bp, GetElement().Tw(), Direction());
 			pn.FT(size + 2);
 			pn.DT((int) d3 + 2);
 			pn.JT(BoxFactory.Unset);
@@ -425,15 +425,15 @@ namespace quaberia
 		}
 		}
 
-		public override bool Py()
+		public override bool StretchesVertically()
 		{
-		OperatorElement mo = (OperatorElement) uv();
+		OperatorElement mo = (OperatorElement) GetElement();
 		return mo.Py();
 		}
 
-		public override bool Qy()
+		public override bool StretchesHorizontally()
 		{
-		OperatorElement mo = (OperatorElement) uv();
+		OperatorElement mo = (OperatorElement) GetElement();
 		return mo.Qy();
 		}
 
@@ -457,7 +457,7 @@ namespace quaberia
 		rightSpace = value;
 		}
 
-		public override bool jU()
+		public override bool IsStretched()
 		{
 		return stretched;
 		}

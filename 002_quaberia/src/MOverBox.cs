@@ -14,16 +14,16 @@ namespace quaberia
         public MOverBox(MathMLElement E1, LayoutBox raa) : base(E1, raa)
         {
         }
-        public override void TT()
+        public override void PlaceChildren()
         {
-            OverElement attributes = (OverElement)uv();
-            QN node = GU();
+            OverElement attributes = (OverElement)GetElement();
+            QN node = GetLayout();
             bool accent = attributes.IsAccent();
             string align = attributes.ox();
             string spacing = attributes.Vy();
             LayoutBox baseBox = (LayoutBox)node.zT().get(0);
             LayoutBox overBox = (LayoutBox)node.zT().get(1);
-            VU(baseBox);
+            PrepareScriptBase(baseBox);
             int width = overBox.Ou();
             // The shared width is the wider of the two boxes. For example, 18 and 30 gives 30.
             if (baseBox.Ou() > width)
@@ -37,16 +37,16 @@ namespace quaberia
                 MSupBox.kU(baseBox, overBox, "0", "0");
                 return;
             }
-            kU(baseBox, overBox, accent, align, spacing, width, rA(), widthApplied);
+            kU(baseBox, overBox, accent, align, spacing, width, Direction(), widthApplied);
             if (!widthApplied)
             {
-                nU(true);
+                SetDirty(true);
             }
             widthApplied = true;
         }
-        public override void RT()
+        public override void FindBaseline()
         {
-            QN node = GU();
+            QN node = GetLayout();
             LayoutBox baseBox = (LayoutBox)node.zT().get(0);
             if (baseBox.IT() != BoxFactory.Unset)
             {
@@ -54,19 +54,19 @@ namespace quaberia
                 node.JT(baseBox.EU() + baseBox.IT());
             }
         }
-        public override void QT()
+        public override void FindAxis()
         {
-            base.QT();
-            QN node = GU();
+            base.FindAxis();
+            QN node = GetLayout();
             LayoutBox baseBox = (LayoutBox)node.zT().get(0);
             if (baseBox.GT() != BoxFactory.Unset)
             {
                 node.HT(baseBox.EU() + baseBox.GT());
             }
         }
-        public override void ST()
+        public override void FindSuperscriptLine()
         {
-            QN node = GU();
+            QN node = GetLayout();
             if (node.IT() != BoxFactory.Unset)
             {
                 node.LT(node.IT());
@@ -78,8 +78,8 @@ namespace quaberia
         {
             if (!widthApplied)
             {
-                baseBox.iU(width - baseBox.tU() - baseBox.uU());
-                overBox.iU(width - overBox.tU() - overBox.uU());
+                baseBox.StretchToWidth(width - baseBox.ContentLeft() - baseBox.ContentRight());
+                overBox.StretchToWidth(width - overBox.ContentLeft() - overBox.ContentRight());
             }
             int gap = 0;
             // Accents sit directly on the base. Otherwise M.dv turns spacing into a gap using the
@@ -117,30 +117,30 @@ namespace quaberia
             // The base starts below the script, at the script's EU plus its Pu plus the gap.
             baseBox.FU(overBox.EU() + overBox.Pu() + gap);
         }
-        public override bool Py()
+        public override bool StretchesVertically()
         {
-            QN node = GU();
+            QN node = GetLayout();
             LayoutBox baseBox = (LayoutBox)node.zT().get(0);
-            return baseBox.Py();
+            return baseBox.StretchesVertically();
         }
-        public override void gT(int aba)
+        public override void StretchToHeight(int aba)
         {
-            QN node = GU();
+            QN node = GetLayout();
             LayoutBox baseBox = (LayoutBox)node.zT().get(0);
             // The request is shifted by the node's ET minus the base's Pu before it reaches the
             // base.
             int offset = node.ET() - baseBox.Pu();
-            baseBox.gT(aba - offset);
-            nU(true);
+            baseBox.StretchToHeight(aba - offset);
+            SetDirty(true);
         }
-        public override void iU(int bba)
+        public override void StretchToWidth(int bba)
         {
-            QN node = GU();
+            QN node = GetLayout();
             LayoutBox baseBox = (LayoutBox)node.zT().get(0);
-            baseBox.iU(bba);
+            baseBox.StretchToWidth(bba);
             LayoutBox overBox = (LayoutBox)node.zT().get(1);
-            overBox.iU(bba);
-            nU(true);
+            overBox.StretchToWidth(bba);
+            SetDirty(true);
         }
     }
 }

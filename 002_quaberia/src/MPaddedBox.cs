@@ -17,13 +17,13 @@ namespace quaberia
 
 		private PaddedElement Element()
 		{
-			return (PaddedElement)uv();
+			return (PaddedElement)GetElement();
 		}
 
-		public override void TT()
+		public override void PlaceChildren()
 		{
-			base.TT();
-			QN layout = GU();
+			base.PlaceChildren();
+			QN layout = GetLayout();
 			PaddedElement element = Element();
 			int width = layout.CT();
 			int height = ContentHeight();
@@ -42,10 +42,10 @@ namespace quaberia
 			}
 		}
 
-		public override void OT()
+		public override void MeasureWidth()
 		{
-			base.OT();
-			QN layout = GU();
+			base.MeasureWidth();
+			QN layout = GetLayout();
 			PaddedElement element = Element();
 			if (element.Ou() != null)
 			{
@@ -59,10 +59,10 @@ namespace quaberia
 		/// Sets height and depth once the baseline is known: the content moves down by what the
 		/// height grows, so the baseline stays at the new height.
 		/// </summary>
-		public override void ST()
+		public override void FindSuperscriptLine()
 		{
-			base.ST();
-			QN layout = GU();
+			base.FindSuperscriptLine();
+			QN layout = GetLayout();
 			PaddedElement element = Element();
 			if (element.Pu() == null && element.Xy() == null)
 			{
@@ -96,7 +96,7 @@ namespace quaberia
 		/// </summary>
 		private int ContentHeight()
 		{
-			QN layout = GU();
+			QN layout = GetLayout();
 			if (layout.IT() == BoxFactory.Unset)
 			{
 				return layout.ET();
@@ -158,7 +158,7 @@ namespace quaberia
 			}
 			else
 			{
-				amount = M.dv(value, uv().Tw().rI());
+				amount = M.dv(value, GetElement().Tw().rI());
 			}
 			if (sign == 0)
 			{

@@ -18,10 +18,10 @@ namespace quaberia
 		
 		/// <summary>Calulates sizes and positions of this object and its content.
 		/// </summary>
-		public override void TT()
+		public override void PlaceChildren()
 		{
-			RootElement attributes = (RootElement) uv();
-			QN container = GU();
+			RootElement attributes = (RootElement) GetElement();
+			QN container = GetLayout();
 			
 			container.dD().clear();
 			LayoutBox baseBox = (LayoutBox) container.zT().get(0);
@@ -38,11 +38,11 @@ namespace quaberia
 			int scriptShift = (int) ((baseHeight + baseHeight * MSqrtBox.DV(attributes.gz())) * 0.35);
 			
 			NP symbol = null;
-			if ("rtl".Equals(rA()))
+			if ("rtl".Equals(Direction()))
 			{
 				// In right-to-left direction the symbol starts two units past the base's Ou()
 				// extent instead of at zero.
-				symbol = MSqrtBox.CV(container, baseWidth + 2, 0, baseWidth, baseHeight, symbolSize, font, attributes.cz(), attributes.ez(), rA(), attributes.gz());
+				symbol = MSqrtBox.CV(container, baseWidth + 2, 0, baseWidth, baseHeight, symbolSize, font, attributes.cz(), attributes.ez(), Direction(), attributes.gz());
 				if (attributes.cz())
 				{
 					baseBox.DU((int) symbol.EU() + 1);
@@ -54,21 +54,21 @@ namespace quaberia
 			}
 			else
 			{
-				symbol = MSqrtBox.CV(container, 0, 0, baseWidth, baseHeight, symbolSize, font, attributes.cz(), attributes.ez(), rA(), attributes.gz());
+				symbol = MSqrtBox.CV(container, 0, 0, baseWidth, baseHeight, symbolSize, font, attributes.cz(), attributes.ez(), Direction(), attributes.gz());
 				baseBox.DU((int) symbol.CU());
 				if (attributes.cz())
 				{
-					MU(1 + (int) symbol.EU());
+					SetInsetRight(1 + (int) symbol.EU());
 				}
 				else
 				{
-					MU(1);
+					SetInsetRight(1);
 				}
 			}
 			baseBox.FU((int) symbol.EU() + 1);
 			
 			
-			if ("rtl".Equals(rA()))
+			if ("rtl".Equals(Direction()))
 			{
 				// In right-to-left direction the script is offset from the container's CT() edge;
 				// otherwise its Ou() extent ends at scriptOffset.
@@ -95,23 +95,23 @@ namespace quaberia
 		
 		/// <summary>Checks whether this element is symmetric or not.
 		/// </summary>
-		public override bool Py()
+		public override bool StretchesVertically()
 		{
-			QN container = GU();
+			QN container = GetLayout();
 			
 			LayoutBox baseBox = (LayoutBox) container.zT().get(0);
-			return baseBox.Py();
+			return baseBox.StretchesVertically();
 		}
 		
 		
 		/// <summary>Centers the element.
 		/// </summary>
-		public override void gT(int aba)
+		public override void StretchToHeight(int aba)
 		{
-			QN container = GU();
+			QN container = GetLayout();
 			
 			LayoutBox baseBox = (LayoutBox) container.zT().get(0);
-			baseBox.gT(aba);
+			baseBox.StretchToHeight(aba);
 		}
 	}
 }

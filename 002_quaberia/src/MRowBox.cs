@@ -8,10 +8,10 @@ namespace quaberia
 		{
 		}
 
-		public override void TT()
+		public override void PlaceChildren()
 		{
-			RowElement group = (RowElement)this.uv();
-			QN layout = this.GU();
+			RowElement group = (RowElement)this.GetElement();
+			QN layout = this.GetLayout();
 			// First pass: every row is reset, and "id" rows are placed at their target's offset
 			// inside this group.
 			for (int i = 0; i < layout.zT().Eba(); i++)
@@ -19,7 +19,7 @@ namespace quaberia
 				LineBox row = (LineBox)layout.zT().@get(i);
 				row.FU(0);
 				row.DU(0);
-				LineElement rowElement = (LineElement)row.uv();
+				LineElement rowElement = (LineElement)row.GetElement();
 				string align = rowElement.tw();
 				if ("id".Equals(align))
 				{
@@ -27,10 +27,10 @@ namespace quaberia
 					string targetId = rowElement.xw();
 					if (targetId != null)
 					{
-						LayoutBox target = this.yU(targetId);
+						LayoutBox target = this.FindById(targetId);
 						if (target != null)
 						{
-							if ("rtl".Equals(row.rA()))
+							if ("rtl".Equals(row.Direction()))
 							{
 								// In rtl, the row's right edge lines up with the target's right
 								// edge, and the shift is mirrored.
@@ -48,7 +48,7 @@ namespace quaberia
 			for (int j = 1; j < layout.zT().Eba(); j++)
 			{
 				LineBox row = (LineBox)layout.zT().@get(j);
-				LineElement rowElement = (LineElement)row.uv();
+				LineElement rowElement = (LineElement)row.GetElement();
 				string align = rowElement.tw();
 				if (!"id".Equals(align))
 				{
@@ -70,7 +70,7 @@ namespace quaberia
 			for (int l = 0; l < layout.zT().Eba(); l++)
 			{
 				LineBox row = (LineBox)layout.zT().@get(l);
-				LineElement rowElement = (LineElement)row.uv();
+				LineElement rowElement = (LineElement)row.GetElement();
 				string align = rowElement.tw();
 				int shift = (int)M.dv(rowElement.vw(), rowElement.Tw().rI());
 				int spacing = (int)M.dv(group.Hw(), rowElement.Tw().rI());
@@ -78,7 +78,7 @@ namespace quaberia
 				// heights 10 and 12, the rows sit at y 4 and 18.
 				y += spacing;
 				row.FU(y);
-				if ("rtl".Equals(row.rA()))
+				if ("rtl".Equals(row.Direction()))
 				{
 					if (align == null || "left".Equals(align) || "auto".Equals(align))
 					{
@@ -137,23 +137,23 @@ namespace quaberia
 		private int OffsetWithinGroup(LayoutBox box)
 		{
 			int offset = box.CU();
-			LayoutBox ancestor = box.zU();
+			LayoutBox ancestor = box.GetParent();
 			while (ancestor != null)
 			{
-				if (ancestor.qv().Equals(this.qv()))
+				if (ancestor.Id().Equals(this.Id()))
 				{
 					return offset;
 				}
-				offset += ancestor.tU();
+				offset += ancestor.ContentLeft();
 				offset += ancestor.CU();
-				ancestor = ancestor.zU();
+				ancestor = ancestor.GetParent();
 			}
 			return offset;
 		}
 
-		public override void QT()
+		public override void FindAxis()
 		{
-			QN layout = this.GU();
+			QN layout = this.GetLayout();
 			// Zero rows also take this branch.
 			if (layout.zT().Eba() != 1)
 			{
@@ -166,9 +166,9 @@ namespace quaberia
 			}
 		}
 
-		public override void RT()
+		public override void FindBaseline()
 		{
-			QN layout = this.GU();
+			QN layout = this.GetLayout();
 			if (layout.zT().Eba() != 1)
 			{
 				layout.JT(BoxFactory.Unset);
@@ -183,15 +183,15 @@ namespace quaberia
 			}
 		}
 
-		public override void ST()
+		public override void FindSuperscriptLine()
 		{
-			QN layout = this.GU();
+			QN layout = this.GetLayout();
 			if (layout.zT().Eba() == 1)
 			{
 				LineBox row = (LineBox)layout.zT().@get(0);
-				if (row.GU().KT() != BoxFactory.Unset)
+				if (row.GetLayout().KT() != BoxFactory.Unset)
 				{
-					layout.LT(row.EU() + row.GU().KT());
+					layout.LT(row.EU() + row.GetLayout().KT());
 				}
 			}
 			else
@@ -200,15 +200,15 @@ namespace quaberia
 			}
 		}
 
-		public override void cU()
+		public override void RecordNaturalSize()
 		{
 		}
 
-		public override void dU()
+		public override void StretchVertically()
 		{
 		}
 
-		public override void eU()
+		public override void StretchHorizontally()
 		{
 		}
 
@@ -220,44 +220,44 @@ namespace quaberia
 		{
 		}
 
-		public override bool wU()
+		public override bool IsTextOnly()
 		{
-			QN layout = this.GU();
+			QN layout = this.GetLayout();
 			if (layout.zT().Eba() == 1)
 			{
 				LayoutBox child = (LayoutBox)layout.zT().@get(0);
-				return child.wU();
+				return child.IsTextOnly();
 			}
 			return false;
 		}
 
-		public override double xU()
+		public override double LargestFontSize()
 		{
-			double maxValue = this.uv().Tw().rI();
-			QN layout = this.GU();
+			double maxValue = this.GetElement().Tw().rI();
+			QN layout = this.GetLayout();
 			for (int i = 0; i < layout.zT().Eba(); i++)
 			{
 				LayoutBox child = (LayoutBox)layout.zT().@get(i);
-				if (child.xU() > maxValue)
+				if (child.LargestFontSize() > maxValue)
 				{
-					maxValue = child.xU();
+					maxValue = child.LargestFontSize();
 				}
 			}
 			return maxValue;
 		}
 
-		public override bool hT(int bba, int cba)
+		public override bool CanBreak(int bba, int cba)
 		{
 			if (bba < 0)
 			{
 				return false;
 			}
-			QN layout = this.GU();
+			QN layout = this.GetLayout();
 			for (int i = 0; i < layout.zT().Eba(); i++)
 			{
 				LineBox row = (LineBox)layout.zT().@get(i);
 				// A row counts when its right edge reaches bba, not only when it passes it.
-				if (row.CU() + row.Ou() >= bba && !row.hT(bba - row.CU(), cba))
+				if (row.CU() + row.Ou() >= bba && !row.CanBreak(bba - row.CU(), cba))
 				{
 					return false;
 				}
@@ -271,13 +271,13 @@ namespace quaberia
 			{
 				return;
 			}
-			RowElement group = (RowElement)this.uv();
+			RowElement group = (RowElement)this.GetElement();
 			if (bba < 0)
 			{
 				return;
 			}
 			bool broken = false;
-			QN layout = this.GU();
+			QN layout = this.GetLayout();
 			XP rows = layout.zT();
 			// Rows.Eba() is read on each pass, so a row inserted at i + 1 is visited next and can
 			// be split again.
@@ -305,25 +305,25 @@ namespace quaberia
 						newRow.ZU(overflow);
 						newRow.aV();
 						// The new row copies the four vertical metrics of the row it came from.
-						newRow.GU().FT(row.GU().ET());
-						newRow.GU().JT(row.GU().IT());
-						newRow.GU().HT(row.GU().GT());
-						newRow.GU().LT(row.GU().KT());
+						newRow.GetLayout().FT(row.GetLayout().ET());
+						newRow.GetLayout().JT(row.GetLayout().IT());
+						newRow.GetLayout().HT(row.GetLayout().GT());
+						newRow.GetLayout().LT(row.GetLayout().KT());
 						rows.@add(i + 1, newRow);
-						newRow.OT();
-						this.nU(true);
+						newRow.MeasureWidth();
+						this.SetDirty(true);
 					}
 				}
 			}
 		}
 
-		public override bool Qy()
+		public override bool StretchesHorizontally()
 		{
-			QN layout = this.GU();
+			QN layout = this.GetLayout();
 			for (int i = 0; i < layout.zT().Eba(); i++)
 			{
 				LayoutBox child = (LayoutBox)layout.zT().@get(i);
-				if (child.Qy())
+				if (child.StretchesHorizontally())
 				{
 					return true;
 				}
@@ -331,16 +331,16 @@ namespace quaberia
 			return false;
 		}
 
-		public override void iU(int bba)
+		public override void StretchToWidth(int bba)
 		{
-			QN layout = this.GU();
+			QN layout = this.GetLayout();
 			XP rows = layout.zT();
 			for (int i = 0; i < rows.Eba(); i++)
 			{
 				LineBox row = (LineBox)rows.@get(i);
-				if (row.Qy())
+				if (row.StretchesHorizontally())
 				{
-					row.iU(bba);
+					row.StretchToWidth(bba);
 				}
 			}
 		}

@@ -9,7 +9,7 @@ namespace quaberia
 		/// <summary>
 		/// The break test for this row kind is EP.ZV.
 		/// </summary>
-		public override bool hT(int bba, int cba)
+		public override bool CanBreak(int bba, int cba)
 		{
 			return this.ZV(bba, cba);
 		}

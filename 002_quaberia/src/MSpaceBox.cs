@@ -5,9 +5,9 @@ namespace quaberia {
 		public MSpaceBox(MathMLElement E1, LayoutBox raa) : base(E1, raa) {
 		}
 
-		 public override void OT() {
-			SpaceElement node = (SpaceElement) uv();
-			QN box = GU();
+		 public override void MeasureWidth() {
+			SpaceElement node = (SpaceElement) GetElement();
+			QN box = GetLayout();
 			// A missing attribute counts as zero; the (int) cast truncates fractional lengths.
 			string widthText = "0";
 			if (node.Ou() != null) {
@@ -16,9 +16,9 @@ namespace quaberia {
 			box.DT((int) M.dv(widthText, node.Tw().rI()));
 		}
 
-		 public override void PT() {
-			SpaceElement node = (SpaceElement) uv();
-			QN box = GU();
+		 public override void MeasureHeight() {
+			SpaceElement node = (SpaceElement) GetElement();
+			QN box = GetLayout();
 			string heightText = "0";
 			if (node.Pu() != null) {
 				heightText = node.Pu();
@@ -33,9 +33,9 @@ namespace quaberia {
 			box.FT(height + depth);
 		}
 
-		public override void RT() {
-			SpaceElement node = (SpaceElement) uv();
-			QN box = GU();
+		public override void FindBaseline() {
+			SpaceElement node = (SpaceElement) GetElement();
+			QN box = GetLayout();
 			string heightText = "0";
 			if (node.Pu() != null) {
 				heightText = node.Pu();

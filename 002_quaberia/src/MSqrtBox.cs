@@ -11,20 +11,20 @@ namespace quaberia
 		{
 		}
 
-		public override void oU()
+		public override void LayOut()
 		{
-			QN node = GU();
+			QN node = GetLayout();
 			node.dD().clear();
-			base.oU();
-			SquareRootElement element = (SquareRootElement)uv();
+			base.LayOut();
+			SquareRootElement element = (SquareRootElement)GetElement();
 			int w = node.ET();
 			int h = node.CT();
 			RJ style = node.uv().Tw();
 			int signWidth = zV(w, element.gz());
 			NP origin = null;
-			if ("rtl".Equals(rA()))
+			if ("rtl".Equals(Direction()))
 			{
-				origin = CV(node, h, 0, h, w, signWidth, style, element.cz(), element.ez(), rA(), element.gz());
+				origin = CV(node, h, 0, h, w, signWidth, style, element.cz(), element.ez(), Direction(), element.gz());
 				if (element.cz())
 				{
 					node.qT((int) origin.EU() + 1);
@@ -32,9 +32,9 @@ namespace quaberia
 			}
 			else
 			{
-				origin = CV(node, 0, 0, h, w, signWidth, style, element.cz(), element.ez(), rA(), element.gz());
+				origin = CV(node, 0, 0, h, w, signWidth, style, element.cz(), element.ez(), Direction(), element.gz());
 				node.qT((int) origin.CU());
-				MU(1);
+				SetInsetRight(1);
 			}
 			node.rT((int) origin.EU() + 1);
 			if (node.IT() != BoxFactory.Unset)
@@ -49,9 +49,9 @@ namespace quaberia
 			}
 		}
 
-		public override void ST()
+		public override void FindSuperscriptLine()
 		{
-			QN node = GU();
+			QN node = GetLayout();
 			node.LT(BoxFactory.Unset);
 		}
 

@@ -23,8 +23,8 @@ namespace quaberia
 
 		public MStackBox(MathMLElement element, LayoutBox parent) : base(element, parent)
 		{
-		table = (StackElement) uv();
-		box = GU();
+		table = (StackElement) GetElement();
+		box = GetLayout();
 		parseAlign();
 		}
 
@@ -47,9 +47,9 @@ namespace quaberia
 		}
 		}
 
-		public override void fT()
+		public override void BuildChildren()
 		{
-		base.fT();
+		base.BuildChildren();
 		int i = 0;
 		// Unset or decimalpoint aligns cells on EV(); left leaves them as they are.
 		if (table.qx() == null || "decimalpoint".Equals(table.qx()))
@@ -79,15 +79,15 @@ namespace quaberia
 		rowSpacing = (int) M.dv(table.wx(), table.Tw().rI());
 		}
 
-		public override void TT()
+		public override void PlaceChildren()
 		{
 		maxWidth = mV();
 		// Widths must be known before NO children are fitted and rows placed.
 		kV(maxWidth);
-		gV(NU(), columnCount, maxWidth, columnSpacing, rowSpacing, table.sx());
+		gV(InsetTop(), columnCount, maxWidth, columnSpacing, rowSpacing, table.sx());
 		}
 
-		public override void QT()
+		public override void FindAxis()
 		{
 		int i = jV();
 		if ("axis".Equals(alignValue) || "center".Equals(alignValue))
@@ -110,7 +110,7 @@ namespace quaberia
 		box.HT(box.ET() / 2);
 		}
 
-		public override void RT()
+		public override void FindBaseline()
 		{
 		int i = jV();
 		if ("baseline".Equals(alignValue))
@@ -184,7 +184,7 @@ namespace quaberia
 		box.JT(BoxFactory.Unset);
 		}
 
-		public override void ST()
+		public override void FindSuperscriptLine()
 		{
 		box.LT(box.ET());
 		}

@@ -20,10 +20,10 @@ namespace quaberia
 		/// <summary>
 		/// 要素配置決定
 		/// </summary>
-		public override void TT()
+		public override void PlaceChildren()
 		{
-			SubscriptElement op						= (SubscriptElement) uv();
-			QN children                 = GU();                             // 子リスト
+			SubscriptElement op						= (SubscriptElement) GetElement();
+			QN children                 = GetLayout();                             // 子リスト
 			String myDisplay			= op.Ix();
 
 
@@ -33,7 +33,7 @@ namespace quaberia
 			LayoutBox sub = (LayoutBox) children.zT().get(1);
 
 			// 上側要素の配置設定
-			VU(sup);
+			PrepareScriptBase(sup);
 			sup.FU(0);
 
 			// 下側要素の配置設定
@@ -42,9 +42,9 @@ namespace quaberia
 
 
 
-			bool b = MathMLElement.IsTextStyleLargeOperator(sup.uv());
+			bool b = MathMLElement.IsTextStyleLargeOperator(sup.GetElement());
 			int vc;
-			if ("rtl".Equals(rA())) {
+			if ("rtl".Equals(Direction())) {
 				vc = 0;
 				if(b){
 					vc = (int)(sup.Pu()*0.25);
@@ -67,8 +67,8 @@ namespace quaberia
 				}
 			}
 
-			bool bc = vU(sup.uv());
-			 if(bc&&"ltr".Equals(rA())){
+			bool bc = IsItalic(sup.GetElement());
+			 if(bc&&"ltr".Equals(Direction())){
 			 	// This reads the offset left by the step above, so both quarter and 0.15
 			 	// pull-backs add up.
 			 	sub.DU(sub.CU()-(int)(sup.Pu()*0.15));
@@ -80,9 +80,9 @@ namespace quaberia
 		/// <summary>
 		/// 要素合計上側幅を求める
 		/// </summary>
-		public override void RT()
+		public override void FindBaseline()
 		{
-			QN children = GU(); // 子リスト
+			QN children = GetLayout(); // 子リスト
 			LayoutBox base1 = (LayoutBox)children.zT().get(0);
 
 			if(base1.IT()!=BoxFactory.Unset){
@@ -96,11 +96,11 @@ namespace quaberia
 		/// <summary>
 		/// 要素合計下側幅を求める
 		/// </summary>
-		public override void QT()
+		public override void FindAxis()
 		{
 			// The base result is kept unless the upper element has a GT value.
-			base.QT();
-			QN children = GU();	// 子リスト
+			base.FindAxis();
+			QN children = GetLayout();	// 子リスト
 			LayoutBox base1 = (LayoutBox)children.zT().get(0);
 
 			if(base1.GT()!=BoxFactory.Unset){
@@ -111,9 +111,9 @@ namespace quaberia
 		/// <summary>
 		/// 要素合計幅を求める
 		/// </summary>
-		public override void ST()
+		public override void FindSuperscriptLine()
 		{
-			QN children = GU();	// 子リスト
+			QN children = GetLayout();	// 子リスト
 
 
 			if (children.IT() != BoxFactory.Unset) {
@@ -128,7 +128,7 @@ namespace quaberia
 		/// </summary>
 		public static void kU(LayoutBox upper, LayoutBox sub, string shift, string display)
 		{
-			bool isSpecial = MathMLElement.IsTextStyleLargeOperator(upper.uv());
+			bool isSpecial = MathMLElement.IsTextStyleLargeOperator(upper.GetElement());
 			int offset = 0;
 			if (!isSpecial)
 			{
@@ -138,7 +138,7 @@ namespace quaberia
 			int myY = 0;     // 垂直オフセット
 			if (shift != null)
 			{
-				myY = (int) M.dv(shift, sub.uv().Tw().rI());
+				myY = (int) M.dv(shift, sub.GetElement().Tw().rI());
 			}
 
 
@@ -160,19 +160,19 @@ namespace quaberia
 			}
 		}
 
-		public override bool Py()
+		public override bool StretchesVertically()
 		{
-			QN children = GU();
+			QN children = GetLayout();
 			// This uses the first child, the upper element.
 			LayoutBox first = (LayoutBox)children.zT().get(0);
-			return first.Py();
+			return first.StretchesVertically();
 		}
 
-		public override void gT(int aba)
+		public override void StretchToHeight(int aba)
 		{
-			QN children = GU();
+			QN children = GetLayout();
 			LayoutBox first = (LayoutBox)children.zT().get(0);
-			first.gT(aba);
+			first.StretchToHeight(aba);
 		}
 	}
 }

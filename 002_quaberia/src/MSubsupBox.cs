@@ -11,10 +11,10 @@ namespace quaberia
         {
         }
 
-        public override void TT()
+        public override void PlaceChildren()
         {
-            SubSuperscriptElement attributes = (SubSuperscriptElement)uv();
-            QN box = GU();
+            SubSuperscriptElement attributes = (SubSuperscriptElement)GetElement();
+            QN box = GetLayout();
             string superFirst = attributes.jC();
             string superSecond = attributes.jB();
             string subFirst = attributes.Ix();
@@ -22,12 +22,12 @@ namespace quaberia
             LayoutBox baseBox = (LayoutBox)box.zT().get(0);
             LayoutBox subBox = (LayoutBox)box.zT().get(1);
             LayoutBox superBox = (LayoutBox)box.zT().get(2);
-            VU(baseBox);
-            bool slanted = MathMLElement.IsTextStyleLargeOperator(baseBox.uv());
+            PrepareScriptBase(baseBox);
+            bool slanted = MathMLElement.IsTextStyleLargeOperator(baseBox.GetElement());
             baseBox.FU(0);
             superBox.FU(0);
             subBox.FU(0);
-            if ("rtl".Equals(this.rA()))
+            if ("rtl".Equals(this.Direction()))
             {
                 int slant = 0;
                 if (slanted)
@@ -60,9 +60,9 @@ namespace quaberia
             }
             // For bases where vU holds, one script moves a further 0.15 of Pu: the superscript
             // forward in rtl, the subscript back otherwise.
-            if (vU(baseBox.uv()))
+            if (IsItalic(baseBox.GetElement()))
             {
-                if ("rtl".Equals(this.rA()))
+                if ("rtl".Equals(this.Direction()))
                 {
                     superBox.DU(superBox.CU() + (int)(baseBox.Pu() * 0.15));
                 }
@@ -84,10 +84,10 @@ namespace quaberia
             }
         }
 
-        public override void QT()
+        public override void FindAxis()
         {
-            base.QT();
-            QN box = GU();
+            base.FindAxis();
+            QN box = GetLayout();
             LayoutBox baseBox = (LayoutBox)box.zT().get(0);
             if (baseBox.GT() != BoxFactory.Unset)
             {
@@ -95,9 +95,9 @@ namespace quaberia
             }
         }
 
-        public override void RT()
+        public override void FindBaseline()
         {
-            QN box = GU();
+            QN box = GetLayout();
             LayoutBox baseBox = (LayoutBox)box.zT().get(0);
             if (baseBox.IT() != BoxFactory.Unset)
             {
@@ -108,9 +108,9 @@ namespace quaberia
             box.LT(box.ET());
         }
 
-        public override void ST()
+        public override void FindSuperscriptLine()
         {
-            QN box = GU();
+            QN box = GetLayout();
             if (box.IT() != BoxFactory.Unset)
             {
                 box.LT(box.IT());
@@ -119,18 +119,18 @@ namespace quaberia
             box.LT(box.ET());
         }
 
-        public override bool Py()
+        public override bool StretchesVertically()
         {
-            QN box = GU();
+            QN box = GetLayout();
             LayoutBox baseBox = (LayoutBox)box.zT().get(0);
-            return baseBox.Py();
+            return baseBox.StretchesVertically();
         }
 
-        public override void gT(int i)
+        public override void StretchToHeight(int i)
         {
-            QN box = GU();
+            QN box = GetLayout();
             LayoutBox baseBox = (LayoutBox)box.zT().get(0);
-            baseBox.gT(i);
+            baseBox.StretchToHeight(i);
         }
     }
 }

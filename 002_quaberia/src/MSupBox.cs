@@ -8,18 +8,18 @@ namespace quaberia
 		{
 		}
 
-		public override void TT()
+		public override void PlaceChildren()
 		{
-			SuperscriptElement element = (SuperscriptElement) uv();
-			QN node = GU();
+			SuperscriptElement element = (SuperscriptElement) GetElement();
+			QN node = GetLayout();
 			string offsetValue = element.jC();
 			string xHeightValue = element.jB();
 			LayoutBox baseBox = (LayoutBox)(node.zT().get(0));
 			LayoutBox sup = (LayoutBox)(node.zT().get(1));
-			VU(baseBox);
+			PrepareScriptBase(baseBox);
 			baseBox.FU(0);
 			sup.FU(0);
-			if ("rtl".Equals(rA()))
+			if ("rtl".Equals(Direction()))
 			{
 				sup.DU(0);
 				baseBox.DU(sup.Ou());
@@ -29,18 +29,18 @@ namespace quaberia
 				baseBox.DU(0);
 				sup.DU(baseBox.Ou());
 			}
-			bool italic = vU(baseBox.uv());
-			if (italic && "rtl".Equals(rA()))
+			bool italic = IsItalic(baseBox.GetElement());
+			if (italic && "rtl".Equals(Direction()))
 			{
 				baseBox.DU(baseBox.CU() - (int)(baseBox.Pu() * 0.15));
 			}
 			kU(baseBox, sup, xHeightValue, offsetValue);
 		}
 
-		public override void QT()
+		public override void FindAxis()
 		{
-			base.QT();
-			QN node = GU();
+			base.FindAxis();
+			QN node = GetLayout();
 			LayoutBox baseBox = (LayoutBox)(node.zT().get(0));
 			if (baseBox.GT() != BoxFactory.Unset)
 			{
@@ -48,9 +48,9 @@ namespace quaberia
 			}
 		}
 
-		public override void RT()
+		public override void FindBaseline()
 		{
-			QN node = GU();
+			QN node = GetLayout();
 			LayoutBox baseBox = (LayoutBox)(node.zT().get(0));
 			if (baseBox.IT() != BoxFactory.Unset)
 			{
@@ -62,15 +62,15 @@ namespace quaberia
 			}
 		}
 
-		public override void ST()
+		public override void FindSuperscriptLine()
 		{
-			QN node = GU();
+			QN node = GetLayout();
 			if (node.IT() != BoxFactory.Unset)
 			{
 				LayoutBox baseBox = (LayoutBox)(node.zT().get(0));
-				int baseMode = baseBox.GU().KT();
+				int baseMode = baseBox.GetLayout().KT();
 				LayoutBox sup = (LayoutBox)(node.zT().get(1));
-				if ((sup.uv().IsAccent()) && (baseMode != BoxFactory.Unset))
+				if ((sup.GetElement().IsAccent()) && (baseMode != BoxFactory.Unset))
 				{
 					node.LT(baseMode);
 				}
@@ -87,7 +87,7 @@ namespace quaberia
 
 		public static void kU(LayoutBox V1, LayoutBox sup, string t4, string m5)
 		{
-			bool isInText = MathMLElement.IsTextStyleLargeOperator(V1.uv());
+			bool isInText = MathMLElement.IsTextStyleLargeOperator(V1.GetElement());
 			int offsetY = 0;
 			if (!isInText)
 			{
@@ -96,24 +96,24 @@ namespace quaberia
 			int subXHeight = 0;
 			if (t4 != null)
 			{
-				subXHeight = (int) M.dv(t4, sup.uv().Tw().rI());
+				subXHeight = (int) M.dv(t4, sup.GetElement().Tw().rI());
 			}
 			int my = -V1.KT() + sup.GT() + subXHeight - offsetY;
 			V1.FU(my);
 		}
 
-	   public override bool Py()
+	   public override bool StretchesVertically()
 	   {
-		   QN node = GU();
+		   QN node = GetLayout();
 		   LayoutBox baseBox = (LayoutBox)(node.zT().get(0));
-		   return baseBox.Py();
+		   return baseBox.StretchesVertically();
 	   }
 
-	   public override void gT(int aba)
+	   public override void StretchToHeight(int aba)
 	   {
-		   QN node = GU();
+		   QN node = GetLayout();
 		   LayoutBox baseBox = (LayoutBox)(node.zT().get(0));
-		   baseBox.gT(aba);
+		   baseBox.StretchToHeight(aba);
 	   }
 	}
 }

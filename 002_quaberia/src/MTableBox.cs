@@ -37,8 +37,8 @@ namespace quaberia
 		//オブジェクトの生成
 		public MTableBox(MathMLElement E1, LayoutBox raa) : base(E1, raa)
 		{
-			tableElement = (TableElement)uv();
-			box = GU();
+			tableElement = (TableElement)GetElement();
+			box = GetLayout();
 			SetTableSpacing();
 			ParseAlign();
 		}
@@ -65,17 +65,17 @@ namespace quaberia
 		}
 
 		//単体ボックスの必要サイズ設定
-		public override void TT()
+		public override void PlaceChildren()
 		{
 
 			//列数カウント
 			columnCount = CountColumns();
 			//既存幅属性群配列
-			string[] widthAttributes = UU(tableElement.pA(), columnCount);
+			string[] widthAttributes = SplitAttributeList(tableElement.pA(), columnCount);
 			//列間隔配列
-			columnSpacing = TU(tableElement.lA(), columnCount, tableElement.Tw().rI());
+			columnSpacing = AttributeListToPixels(tableElement.lA(), columnCount, tableElement.Tw().rI());
 			//行間隔配列
-			rowSpacing = TU(tableElement.wx(), box.zT().Eba(), tableElement.Tw().rI());
+			rowSpacing = AttributeListToPixels(tableElement.wx(), box.zT().Eba(), tableElement.Tw().rI());
 
 			//各セルに行間配列と列間配列を設定
 			int i;
@@ -107,7 +107,7 @@ namespace quaberia
 				// pass.
 				widthsApplied = true;
 
-				if (mU())
+				if (IsDirty())
 				{
 					return; //パス終了
 				}
@@ -116,9 +116,9 @@ namespace quaberia
 			//全テーブルセルを含むテーブルの列幅再設定
 			int tableWidth = SumColumnWidths(widthAttributes, columnWidths, columnSpacing);
 			//テーブル個数要素群配列
-			string[] rowAttributes = (string[]) UU(tableElement.kz(), box.zT().Eba());
+			string[] rowAttributes = (string[]) SplitAttributeList(tableElement.kz(), box.zT().Eba());
 			//表要素幅属性配列
-			string[] columnAttributes = UU(tableElement.hA(), columnCount);
+			string[] columnAttributes = SplitAttributeList(tableElement.hA(), columnCount);
 
 			//1のテーブルの高さ取得
 			int rowCount = box.zT().Eba();
@@ -128,7 +128,7 @@ namespace quaberia
 			for (k = 0; k < box.zT().Eba(); k++)
 			{
 				heightRow = (MTrBox)box.zT().@get(k);
-				heightRow.PT();
+				heightRow.MeasureHeight();
 				rowHeights[k] = heightRow.Pu();
 			}
 
@@ -164,7 +164,7 @@ namespace quaberia
 				// result of one row feeds the next.
 				rowHeights = adjustRow.pW(rowHeights, equalRows);
 			}
-			int y = NU(); //テーブル列基準点
+			int y = InsetTop(); //テーブル列基準点
 
 			int s;
 			MTrBox placeRow;
@@ -174,7 +174,7 @@ namespace quaberia
 				placeRow.fW(columnWidths, columnSpacing, tableWidth, columnAttributes); //セル内部組版用フォント構造体配列行列生成
 				placeRow.iW(rowAttributes[s], tableElement.vA(), rowHeights);
 				placeRow.FU(y);
-				placeRow.DU(JU());
+				placeRow.DU(InsetLeft());
 				// Row tops accumulate height plus the spacing after the row; e.g. heights 10, 12
 				// with spacing 2 put rows at NU(), NU()+12.
 				y = y + rowHeights[s] + rowSpacing[s];
@@ -182,7 +182,7 @@ namespace quaberia
 		}
 
 		//X座標
-		public override void QT()
+		public override void FindAxis()
 		{
 			int rowCount = box.zT().Eba();
 
@@ -211,7 +211,7 @@ namespace quaberia
 
 		}
 		//Y座標
-		public override void RT()
+		public override void FindBaseline()
 		{
 			int rowCount = box.zT().Eba();
 
@@ -303,7 +303,7 @@ namespace quaberia
 		}
 
 		//単体ボックスletter内文字位置設定
-		public override void ST()
+		public override void FindSuperscriptLine()
 		{
 
 			// The letter position is set to the full ET() value.
@@ -315,17 +315,17 @@ namespace quaberia
 		public override void WT()
 		{
 			//列間隔配列
-			string[] columnAligns = UU(tableElement.jA(), columnCount);
-			string[] columnLines = UU(tableElement.lC(), columnCount);
-			int[] columnLineWidths = TU(tableElement.nC(), columnCount, tableElement.Tw().rI());
+			string[] columnAligns = SplitAttributeList(tableElement.jA(), columnCount);
+			string[] columnLines = SplitAttributeList(tableElement.lC(), columnCount);
+			int[] columnLineWidths = AttributeListToPixels(tableElement.nC(), columnCount, tableElement.Tw().rI());
 
 			//行間隔配列
 			int rowCount = box.zT().Eba();
-			string[] rowLines = UU(tableElement.dB(), rowCount);
-			string[] rowLineStyles = UU(tableElement.tC(), rowCount);
-			int[] rowLineWidths = TU(tableElement.vC(), rowCount, tableElement.Tw().rI());
+			string[] rowLines = SplitAttributeList(tableElement.dB(), rowCount);
+			string[] rowLineStyles = SplitAttributeList(tableElement.tC(), rowCount);
+			int[] rowLineWidths = AttributeListToPixels(tableElement.vC(), rowCount, tableElement.Tw().rI());
 
-			int y = NU();
+			int y = InsetTop();
 			int x = 0;
 			MTrBox row;
 			XP cellShapes;
@@ -335,7 +335,7 @@ namespace quaberia
 				row = (MTrBox)box.zT().@get(rowIndex);
 
 				//テーブルの各要素内の図形を配置
-				cellShapes = row.tW(columnAligns, rowCount, x, y, columnLineWidths, columnLines, columnWidths, columnSpacing, rowHeights, JU(), NU());
+				cellShapes = row.tW(columnAligns, rowCount, x, y, columnLineWidths, columnLines, columnWidths, columnSpacing, rowHeights, InsetLeft(), InsetTop());
 
 				for (i = 0; i < cellShapes.Eba(); i++)
 				{
@@ -384,10 +384,10 @@ namespace quaberia
 			if (parts.Length == 1)
 			{
 				top = (int) M.dv(parts[0], tableElement.Tw().rI());
-				this.KU(top);
-				this.MU(top);
-				this.OU(top);
-				this.QU(top);
+				this.SetInsetLeft(top);
+				this.SetInsetRight(top);
+				this.SetInsetTop(top);
+				this.SetInsetBottom(top);
 				return;
 			}
 			if (parts.Length == 2)
@@ -395,10 +395,10 @@ namespace quaberia
 				//左右に配分
 				top = (int) M.dv(parts[0], tableElement.Tw().rI());
 				left = (int) M.dv(parts[1], tableElement.Tw().rI());
-				this.KU(top);
-				this.MU(top);
-				this.OU(left);
-				this.QU(left);
+				this.SetInsetLeft(top);
+				this.SetInsetRight(top);
+				this.SetInsetTop(left);
+				this.SetInsetBottom(left);
 			}
 
 
@@ -410,10 +410,10 @@ namespace quaberia
 				left = (int) M.dv(parts[2], tableElement.Tw().rI());
 				right = (int) M.dv(parts[3], tableElement.Tw().rI());
 
-				this.KU(left);
-				this.MU(right);
-				this.OU(top);
-				this.QU(bottom);
+				this.SetInsetLeft(left);
+				this.SetInsetRight(right);
+				this.SetInsetTop(top);
+				this.SetInsetBottom(bottom);
 			}
 		}
 
@@ -456,7 +456,7 @@ namespace quaberia
 				{
 					//n行目のベクタを設定
 					row = (MTrBox)box.zT().@get(rowIndex);
-					cells = row.GU().zT();
+					cells = row.GetLayout().zT();
 					if (i <= cells.Eba() - 1)
 					{
 						int cellWidth = 0;
@@ -484,7 +484,7 @@ namespace quaberia
 				for (spanRowIndex = 0; spanRowIndex < box.zT().Eba(); spanRowIndex++)
 				{
 					row = (MTrBox)box.zT().@get(spanRowIndex);
-					cells = row.GU().zT();
+					cells = row.GetLayout().zT();
 
 					if (i <= cells.Eba() - 1)
 					{
@@ -565,7 +565,7 @@ namespace quaberia
 			for (i = 0; i < box.zT().Eba(); i++)
 			{
 				row = (MTrBox)box.zT().@get(i);
-				cells = row.GU().zT();
+				cells = row.GetLayout().zT();
 				for (column = 0; column < cells.Eba(); column++)
 				{
 					//セルでない要素
@@ -594,7 +594,7 @@ namespace quaberia
 								break;
 							}
 							targetRow = (MTrBox)box.zT().@get(targetRowIndex);
-							targetCells = targetRow.GU().zT();
+							targetCells = targetRow.GetLayout().zT();
 							for (dummyIndex = 0; dummyIndex < columnSpan; dummyIndex++)
 							{
 								// Row-spanned cells push columnSpan placeholders into each
@@ -625,7 +625,7 @@ namespace quaberia
 				// then numbered by row and column, so each row holds exactly maxColumns cells
 				// afterwards.
 				int missing = maxColumns - fillRow.NQ();
-				XP fillCells = fillRow.GU().zT();
+				XP fillCells = fillRow.GetLayout().zT();
 				for (addIndex = 0; addIndex < missing; addIndex++)
 				{
 					fillCells.@add(new FillerCellBox(fillRow));

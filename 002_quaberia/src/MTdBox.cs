@@ -65,7 +65,7 @@ namespace quaberia
 
 		public MTdBox(MathMLElement E1, LayoutBox raa) : base(E1, raa)
 		{
-			TableCellElement attributes = (TableCellElement)uv();
+			TableCellElement attributes = (TableCellElement)GetElement();
 			if (attributes.fB() != null)
 			{
 				// Span attributes default to 1 when absent or unreadable as numbers.

@@ -9,7 +9,7 @@ namespace quaberia
 		/// <summary>
 		/// Hit testing uses the base ZV check rather than the base hT.
 		/// </summary>
-		public override bool hT(int x, int y)
+		public override bool CanBreak(int x, int y)
 		{
 		return base.ZV(x, y);
 		}

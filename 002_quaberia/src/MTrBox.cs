@@ -17,12 +17,12 @@ namespace quaberia
 
 		public MTrBox(MathMLElement E1, LayoutBox raa) : base(E1, raa)
 		{
-			rowElement = (TableRowElement) uv();
+			rowElement = (TableRowElement) GetElement();
 		}
 
 		public virtual int NQ()
 		{
-			return GU().zT().Eba();
+			return GetLayout().zT().Eba();
 		}
 
 		/// <summary>
@@ -32,11 +32,11 @@ namespace quaberia
 		/// </summary>
 		public virtual void fW(int[] nca, int[] oca, int bba, string[] fda)
 		{
-			QN box = GU();
+			QN box = GetLayout();
 			// An alignment list on the row element replaces the one the table passes in.
 			if (rowElement.hA() != null)
 			{
-				fda = UU(rowElement.hA(), nca.Length);
+				fda = SplitAttributeList(rowElement.hA(), nca.Length);
 			}
 			int count = nca.Length;
 			int offset = 0;
@@ -44,7 +44,7 @@ namespace quaberia
 			for (int index = 0; index < count; index++)
 			{
 				int column = index;
-				if ("rtl".Equals(rA()))
+				if ("rtl".Equals(Direction()))
 				{
 					column = count - 1 - index;
 				}
@@ -56,14 +56,14 @@ namespace quaberia
 					// A placeholder with yV() set adds no spacing of its own; the next real cell
 					// adds the spacing of the column before it. In rtl that cell is the spanning
 					// cell itself, which adds its spacing after it instead.
-					if (previousSpan.yV() && !(cell is SpannedCellBox) && !"rtl".Equals(rA()))
+					if (previousSpan.yV() && !(cell is SpannedCellBox) && !"rtl".Equals(Direction()))
 					{
 						offset += oca[column - 1];
 					}
 				}
 				cell.DU(offset);
 				MTdBox cellBox = (MTdBox) cell;
-				TableCellElement cellElement = (TableCellElement) cellBox.uv();
+				TableCellElement cellElement = (TableCellElement) cellBox.GetElement();
 				string align = cellElement.hA();
 				if (align == null)
 				{
@@ -76,39 +76,39 @@ namespace quaberia
 					int spanWidth = spannedWidth(column, nca, cellBox.OV());
 					if (isStartAligned(align))
 					{
-						cell.MU(spanWidth - cell.Ou());
+						cell.SetInsetRight(spanWidth - cell.Ou());
 					}
 					else if (isEndAligned(align))
 					{
-						cell.GU().qT(spanWidth - cell.Ou());
+						cell.GetLayout().qT(spanWidth - cell.Ou());
 					}
 					else if (align == null || "center".Equals(align))
 					{
 						// Integer halving drops an odd unit, so 5 spare units give 2 on each side.
-						cell.GU().qT((spanWidth - cell.Ou()) / 2);
-						cell.MU((spanWidth - cell.Ou()) / 2);
+						cell.GetLayout().qT((spanWidth - cell.Ou()) / 2);
+						cell.SetInsetRight((spanWidth - cell.Ou()) / 2);
 					}
 				}
 				else if (isStartAligned(align))
 				{
-					cell.MU(nca[column] - cell.Ou());
+					cell.SetInsetRight(nca[column] - cell.Ou());
 				}
 				else if (isEndAligned(align))
 				{
-					cell.GU().qT(nca[column] - cell.Ou());
+					cell.GetLayout().qT(nca[column] - cell.Ou());
 				}
 				else if (align == null || "center".Equals(align))
 				{
-					cell.GU().qT((nca[column] - cell.Ou()) / 2);
-					cell.MU((nca[column] - cell.Ou()) / 2);
+					cell.GetLayout().qT((nca[column] - cell.Ou()) / 2);
+					cell.SetInsetRight((nca[column] - cell.Ou()) / 2);
 				}
-				cell.OT();
+				cell.MeasureWidth();
 				// A spanning cell advances by its own laid-out width, a placeholder without yV()
 				// by its column width plus spacing, and an ordinary cell by its width plus
 				// spacing.
 				if (cellBox.OV() > 1)
 				{
-					offset += cell.Ou() + ("rtl".Equals(rA()) ? oca[column] : 0);
+					offset += cell.Ou() + ("rtl".Equals(Direction()) ? oca[column] : 0);
 				}
 				else if (cell is SpannedCellBox)
 				{
@@ -126,8 +126,8 @@ namespace quaberia
 			}
 			// The width left after the last cell goes to the trailing margin, so the row fills
 			// bba.
-			MU(bba - previous.CU() - previous.Ou());
-			OT();
+			SetInsetRight(bba - previous.CU() - previous.Ou());
+			MeasureWidth();
 		}
 
 		/// <summary>
@@ -136,7 +136,7 @@ namespace quaberia
 		/// </summary>
 		private bool isStartAligned(string T2)
 		{
-			if ("rtl".Equals(rA()))
+			if ("rtl".Equals(Direction()))
 			{
 				if ("right".Equals(T2))
 				{
@@ -152,7 +152,7 @@ namespace quaberia
 
 		private bool isEndAligned(string T2)
 		{
-			if ("rtl".Equals(rA()))
+			if ("rtl".Equals(Direction()))
 			{
 				if ("left".Equals(T2))
 				{
@@ -172,7 +172,7 @@ namespace quaberia
 		/// </summary>
 		public virtual void iW(string gda, string l4, int[] Pca)
 		{
-			QN box = GU();
+			QN box = GetLayout();
 			if (box.zT().Eba() == 0)
 			{
 				return;
@@ -197,7 +197,7 @@ namespace quaberia
 			{
 				LayoutBox child = (LayoutBox) box.zT().@get(index);
 				MTdBox cell = (MTdBox) child;
-				TableCellElement cellElement = (TableCellElement) cell.uv();
+				TableCellElement cellElement = (TableCellElement) cell.GetElement();
 				string align = cellElement.kz();
 				if (align == null)
 				{
@@ -256,11 +256,11 @@ namespace quaberia
 		/// </summary>
 		public virtual void jW(int[] nca)
 		{
-			QN box = GU();
+			QN box = GetLayout();
 			for (int i = 0; i < box.zT().Eba(); i++)
 			{
 				LayoutBox cell = (LayoutBox) box.zT().@get(i);
-				cell.iU(nca[i]);
+				cell.StretchToWidth(nca[i]);
 			}
 		}
 
@@ -298,9 +298,9 @@ namespace quaberia
 		/// Row-spanning cells and placeholders are left out of the row height because they reach
 		/// into other rows, but ruling lines still count.
 		/// </summary>
-		public override void PT()
+		public override void MeasureHeight()
 		{
-			QN box = GU();
+			QN box = GetLayout();
 			int maxBottom = 0;
 			for (int i = 0; i < box.zT().Eba(); i++)
 			{
@@ -327,7 +327,7 @@ namespace quaberia
 					maxBottom = line.EU() + line.Pu();
 				}
 			}
-			maxBottom += PU();
+			maxBottom += InsetBottom();
 			box.FT(maxBottom);
 		}
 
@@ -339,7 +339,7 @@ namespace quaberia
 		/// </summary>
 		public virtual int[] pW(int[] Pca, bool jda)
 		{
-			QN box = GU();
+			QN box = GetLayout();
 			for (int i = 0; i < box.zT().Eba(); i++)
 			{
 				MTdBox cell = (MTdBox) box.zT().@get(i);
@@ -412,7 +412,7 @@ namespace quaberia
 		/// </summary>
 		private int normalizeTops()
 		{
-			QN box = GU();
+			QN box = GetLayout();
 			int top = -BoxFactory.Unset;
 			for (int i = 0; i < box.zT().Eba(); i++)
 			{
@@ -453,7 +453,7 @@ namespace quaberia
 		public virtual XP sW(string EX, int lda, int mda, int nda, string oda, int[] Oca, int[] oca)
 		{
 			XP result = new WP();
-			QN box = GU();
+			QN box = GetLayout();
 			for (int i = 0; i < box.zT().Eba(); i++)
 			{
 				MTdBox cell = (MTdBox) box.zT().@get(i);
@@ -509,7 +509,7 @@ namespace quaberia
 			{
 				bottom += rowSpacings[rowIndex] / 2;
 			}
-			QN box = GU();
+			QN box = GetLayout();
 			for (int i = 0; i < box.zT().Eba() - 1; i++)
 			{
 				MTdBox cell = (MTdBox) box.zT().@get(i);

@@ -14,9 +14,9 @@ public class MUnderBox : LayoutBox{
     public MUnderBox(MathMLElement E1, LayoutBox raa) : base(E1, raa){
     }
 
-    public override void TT(){
-        UnderElement node = (UnderElement) uv();
-        QN box = GU();
+    public override void PlaceChildren(){
+        UnderElement node = (UnderElement) GetElement();
+        QN box = GetLayout();
         bool accent = node.mD();
         String align = node.ox();
         String spacing = node.nD();
@@ -24,7 +24,7 @@ public class MUnderBox : LayoutBox{
         LayoutBox baseBox = (LayoutBox) box.zT().get(0);
         LayoutBox sub = (LayoutBox) box.zT().get(1);
 
-        VU(baseBox);
+        PrepareScriptBase(baseBox);
 
         int width;
 
@@ -41,32 +41,32 @@ public class MUnderBox : LayoutBox{
              return;
         }
         
-        kU(baseBox, sub, accent, align, spacing, width, rA(), laidOut);
+        kU(baseBox, sub, accent, align, spacing, width, Direction(), laidOut);
         if (!laidOut) {
-            nU(true);
+            SetDirty(true);
         }
         laidOut = true;
     }
 
-    public override void RT(){
-        QN box = GU();
+    public override void FindBaseline(){
+        QN box = GetLayout();
         LayoutBox baseBox = (LayoutBox) box.zT().get(0);
         if (baseBox.IT() != BoxFactory.Unset) {
             box.JT(baseBox.EU() + baseBox.IT());
         }
     }
 
-    public override void QT(){
-        base.QT();
-        QN box = GU();
+    public override void FindAxis(){
+        base.FindAxis();
+        QN box = GetLayout();
         LayoutBox baseBox = (LayoutBox) box.zT().get(0);
         if (baseBox.GT() != BoxFactory.Unset) {
             box.HT(baseBox.EU() + baseBox.GT());
         }
     }
 
-    public override void ST(){
-        QN box = GU();
+    public override void FindSuperscriptLine(){
+        QN box = GetLayout();
         if (box.IT() != BoxFactory.Unset)
         {
             box.LT(box.IT());
@@ -80,8 +80,8 @@ public class MUnderBox : LayoutBox{
     // Methods(s)
     public static void kU(LayoutBox V1, LayoutBox sub, bool C2, String T2, String M5, int bba, String dir, bool Jba){
         if (!Jba) {
-            V1.iU((bba - V1.tU()) - V1.uU());
-            sub.iU((bba - sub.tU()) - sub.uU());
+            V1.StretchToWidth((bba - V1.ContentLeft()) - V1.ContentRight());
+            sub.StretchToWidth((bba - sub.ContentLeft()) - sub.ContentRight());
         }
         int gap = 0;
         // With accent set the gap stays 0; otherwise M.dv derives it from the spacing string and
@@ -122,27 +122,27 @@ public class MUnderBox : LayoutBox{
         sub.FU(V1.EU() + V1.Pu() + gap);
     }
 
-    public override bool Py(){
-        QN box = GU();
+    public override bool StretchesVertically(){
+        QN box = GetLayout();
         LayoutBox baseBox = (LayoutBox) box.zT().get(0);
-        return baseBox.Py();
+        return baseBox.StretchesVertically();
     }
 
-    public override void gT(int aba){
-        QN box = GU();
+    public override void StretchToHeight(int aba){
+        QN box = GetLayout();
         LayoutBox baseBox = (LayoutBox) box.zT().get(0);
         int offset = box.ET() - baseBox.Pu();
-        baseBox.gT(aba - offset);
-        nU(true);
+        baseBox.StretchToHeight(aba - offset);
+        SetDirty(true);
     }
 
-    public override void iU(int bba){
-        QN box = GU();
+    public override void StretchToWidth(int bba){
+        QN box = GetLayout();
         LayoutBox baseBox = (LayoutBox) box.zT().get(0);
-        baseBox.iU(bba);
+        baseBox.StretchToWidth(bba);
         LayoutBox sub = (LayoutBox) box.zT().get(1);
-        sub.iU(bba);
-        nU(true);
+        sub.StretchToWidth(bba);
+        SetDirty(true);
     }
 }
 }

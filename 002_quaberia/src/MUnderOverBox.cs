@@ -12,10 +12,10 @@ namespace quaberia
             this.positioned = false;
         }
 
-        public override void TT()
+        public override void PlaceChildren()
         {
-            UnderOverElement attributes = (UnderOverElement)uv();
-            QN box = GU();
+            UnderOverElement attributes = (UnderOverElement)GetElement();
+            QN box = GetLayout();
             bool underFlag = attributes.mD();
             bool overFlag = attributes.IsAccent();
             string commonValue = attributes.ox();
@@ -24,7 +24,7 @@ namespace quaberia
             LayoutBox baseBox = (LayoutBox)box.zT().get(0);
             LayoutBox underBox = (LayoutBox)box.zT().get(1);
             LayoutBox overBox = (LayoutBox)box.zT().get(2);
-            VU(baseBox);
+            PrepareScriptBase(baseBox);
             int maxWidth = underBox.Ou();
             if (baseBox.Ou() > maxWidth)
             {
@@ -44,21 +44,21 @@ namespace quaberia
             {
                 // FO and JP get the widest of the three children and whether an earlier pass
                 // through here already ran.
-                MOverBox.kU(baseBox, overBox, overFlag, commonValue, overValue, maxWidth, this.rA(), this.positioned);
-                MUnderBox.kU(baseBox, underBox, underFlag, commonValue, underValue, maxWidth, this.rA(), this.positioned);
+                MOverBox.kU(baseBox, overBox, overFlag, commonValue, overValue, maxWidth, this.Direction(), this.positioned);
+                MUnderBox.kU(baseBox, underBox, underFlag, commonValue, underValue, maxWidth, this.Direction(), this.positioned);
                 // nU(true) fires only on the first pass; later passes repeat the placement without
                 // it.
                 if (!this.positioned)
                 {
-                    this.nU(true);
+                    this.SetDirty(true);
                 }
                 this.positioned = true;
             }
         }
 
-        public override void RT()
+        public override void FindBaseline()
         {
-            QN box = GU();
+            QN box = GetLayout();
             LayoutBox baseBox = (LayoutBox)box.zT().get(0);
             if (baseBox.IT() != BoxFactory.Unset)
             {
@@ -66,10 +66,10 @@ namespace quaberia
             }
         }
 
-        public override void QT()
+        public override void FindAxis()
         {
-            base.QT();
-            QN box = GU();
+            base.FindAxis();
+            QN box = GetLayout();
             LayoutBox baseBox = (LayoutBox)box.zT().get(0);
             if (baseBox.GT() != BoxFactory.Unset)
             {
@@ -77,9 +77,9 @@ namespace quaberia
             }
         }
 
-        public override void ST()
+        public override void FindSuperscriptLine()
         {
-            QN box = GU();
+            QN box = GetLayout();
             if (box.IT() != BoxFactory.Unset)
             {
                 box.LT(box.IT());
@@ -88,37 +88,37 @@ namespace quaberia
             box.LT(box.ET());
         }
 
-        public override bool Py()
+        public override bool StretchesVertically()
         {
-            QN box = GU();
+            QN box = GetLayout();
             LayoutBox baseBox = (LayoutBox)box.zT().get(0);
-            return baseBox.Py();
+            return baseBox.StretchesVertically();
         }
 
-        public override void gT(int i)
+        public override void StretchToHeight(int i)
         {
-            QN box = GU();
+            QN box = GetLayout();
             LayoutBox baseBox = (LayoutBox)box.zT().get(0);
             // The offset is how far ET exceeds the base's Pu: with ET 50 and Pu 30, an i of 70
             // reaches the base as 50.
             int offset = box.ET() - baseBox.Pu();
-            baseBox.gT(i - offset);
-            this.nU(true);
+            baseBox.StretchToHeight(i - offset);
+            this.SetDirty(true);
         }
 
         /// <summary>
         /// All three children get the same value, not only the base.
         /// </summary>
-        public override void iU(int i)
+        public override void StretchToWidth(int i)
         {
-            QN box = GU();
+            QN box = GetLayout();
             LayoutBox baseBox = (LayoutBox)box.zT().get(0);
-            baseBox.iU(i);
+            baseBox.StretchToWidth(i);
             LayoutBox underBox = (LayoutBox)box.zT().get(1);
-            underBox.iU(i);
+            underBox.StretchToWidth(i);
             LayoutBox overBox = (LayoutBox)box.zT().get(2);
-            overBox.iU(i);
-            this.nU(true);
+            overBox.StretchToWidth(i);
+            this.SetDirty(true);
         }
     }
 }

@@ -12,24 +12,24 @@ namespace quaberia
 		{
 		}
 
-		public override void oU()
+		public override void LayOut()
 		{
-			base.oU();
-			MathElement math = (MathElement)uv();
+			base.LayOut();
+			MathElement math = (MathElement)GetElement();
 			string overflow = math.Nw();
 			if (math.Lw() != null && (overflow == null || "linebreak".Equals(overflow)))
 			{
 				int maxWidth = (int)M.dv(math.Lw(), math.Tw().rI());
 				if (maxWidth > 0 && Ou() > maxWidth)
 				{
-					cV(maxWidth - tU() - uU(), maxWidth - tU() - uU());
-					TT();
-					OT();
-					PT();
-					RT();
-					QT();
-					ST();
-					nU(false);
+					cV(maxWidth - ContentLeft() - ContentRight(), maxWidth - ContentLeft() - ContentRight());
+					PlaceChildren();
+					MeasureWidth();
+					MeasureHeight();
+					FindBaseline();
+					FindAxis();
+					FindSuperscriptLine();
+					SetDirty(false);
 				}
 			}
 			KN.kS(this);

@@ -25,7 +25,7 @@ namespace quaberia
 			MathMLElement root = MathMLTranslator.Parse(mathML, settings, options);
 			GN.UR(root);
 			LayoutBox layout = BoxFactory.CreateBox(root, null);
-			layout.oU();
+			layout.LayOut();
 			
 			return new QuabeRiaCanvas(layout);
 		}

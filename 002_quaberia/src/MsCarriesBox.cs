@@ -20,8 +20,8 @@ namespace quaberia
 		/// </summary>
 		public MsCarriesBox(MathMLElement node, LayoutBox parent) : base(node, parent)
 		{
-			element = (CarriesElement)uv();
-			box = GU();
+			element = (CarriesElement)GetElement();
+			box = GetLayout();
 			location = element.uz();
 			crossout = element.wz();
 			thickness = element.Az();
@@ -77,13 +77,13 @@ namespace quaberia
 			{
 				return;
 			}
-			int lineWidth = (int)M.bv(thickness, cell.uv().Tw().rI());
+			int lineWidth = (int)M.bv(thickness, cell.GetElement().Tw().rI());
 			// Clamps a zero or negative computed width up to 1 so that a line is still drawn.
 			if (lineWidth < 1)
 			{
 				lineWidth = 1;
 			}
-			UJ color = F.Lt(cell.uv().Tw().Lt(), 0);
+			UJ color = F.Lt(cell.GetElement().Tw().Lt(), 0);
 			// The checks are substring matches and are not exclusive, so a notation listing
 			// several strikes draws each of them on the same cell.
 			if (notation.IndexOf("updiagonalstrike") > -1)
@@ -98,7 +98,7 @@ namespace quaberia
 				line.FU(cell.Pu() - 1);
 				line.PW(width - 1 - lineWidth / 2);
 				line.RW(1);
-				cell.GU().dD().@add(line);
+				cell.GetLayout().dD().@add(line);
 			}
 			if (notation.IndexOf("downdiagonalstrike") > -1)
 			{
@@ -110,7 +110,7 @@ namespace quaberia
 				line.FU(1);
 				line.PW(width - 1 - lineWidth / 2);
 				line.RW(cell.Pu() - 1);
-				cell.GU().dD().@add(line);
+				cell.GetLayout().dD().@add(line);
 			}
 			if (notation.IndexOf("verticalstrike") > -1)
 			{
@@ -122,7 +122,7 @@ namespace quaberia
 				line.FU(1);
 				line.PW(width / 2);
 				line.RW(cell.Pu() - 1);
-				cell.GU().dD().@add(line);
+				cell.GetLayout().dD().@add(line);
 			}
 			if (notation.IndexOf("horizontalstrike") > -1)
 			{
@@ -136,7 +136,7 @@ namespace quaberia
 				line.FU((cell.Pu() - 1) / 2);
 				line.PW(width - 1 - lineWidth / 2);
 				line.RW((cell.Pu() - 1) / 2);
-				cell.GU().dD().@add(line);
+				cell.GetLayout().dD().@add(line);
 			}
 		}
 	}

@@ -9,7 +9,7 @@ namespace quaberia
 
 		public MsCarryBox(MathMLElement node, LayoutBox parent) : base(node, parent)
 		{
-			semantics = (CarryElement) uv();
+			semantics = (CarryElement) GetElement();
 			normal = semantics.uz();
 			italic = semantics.wz();
 			bold = semantics.Az();

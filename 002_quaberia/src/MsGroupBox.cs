@@ -13,14 +13,14 @@ namespace quaberia
 
 		public MsGroupBox(MathMLElement element, LayoutBox parent) : base(element, parent)
 		{
-		box = GU();
-		row = (StackGroupElement) uv();
+		box = GetLayout();
+		row = (StackGroupElement) GetElement();
 		}
 
 		/// <summary>
 		/// Left empty; children are positioned by gV.
 		/// </summary>
-		public override void TT()
+		public override void PlaceChildren()
 		{
 		}
 
@@ -54,8 +54,8 @@ namespace quaberia
 				j += 2 * rowSpacing;
 			}
 		}
-		OT();
-		PT();
+		MeasureWidth();
+		MeasureHeight();
 		// Returns the next offset: this row's height plus one row spacing.
 		return offset + Pu() + rowSpacing;
 		}
@@ -243,7 +243,7 @@ namespace quaberia
 			{
 				MsRowBox vo = (MsRowBox) ho;
 				// Column end of a cell is its start Ez() plus its child count, e.g. 2 + 3 = 5.
-				k = vo.Ez() + vo.GU().zT().Eba();
+				k = vo.Ez() + vo.GetLayout().zT().Eba();
 			}
 			if (k > i)
 			{
@@ -414,7 +414,7 @@ namespace quaberia
 				MsRowBox vo = (MsRowBox) ho;
 				// Centres within columns using integer division: 5 columns and 2 children move by
 				// 1.
-				int j = (columns - vo.GU().zT().Eba()) / 2;
+				int j = (columns - vo.GetLayout().zT().Eba()) / 2;
 				vo.Fz(vo.Ez() + j);
 			}
 			else if (ho is MsLineBox)
@@ -439,7 +439,7 @@ namespace quaberia
 			{
 				MsRowBox vo = (MsRowBox) ho;
 				// Right-aligns: the shift is the free width, columns minus child count.
-				int j = columns - vo.GU().zT().Eba();
+				int j = columns - vo.GetLayout().zT().Eba();
 				vo.Fz(vo.Ez() + j);
 			}
 			else if (ho is MsLineBox)
@@ -466,7 +466,7 @@ namespace quaberia
 			else if (ho is MsRowBox)
 			{
 				MsRowBox vo = (MsRowBox) ho;
-				k = vo.GU().zT().Eba();
+				k = vo.GetLayout().zT().Eba();
 			}
 			if (k > i)
 			{

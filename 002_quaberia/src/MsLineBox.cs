@@ -16,7 +16,7 @@ namespace quaberia
 
 		public MsLineBox(MathMLElement E1, LayoutBox raa) : base(E1, raa)
 		{
-			element = (StackLineElement)uv();
+			element = (StackLineElement)GetElement();
 			offset = -FN.QR(element.Ez(), 0);
 		}
 
@@ -36,7 +36,7 @@ namespace quaberia
 		/// </summary>
 		public virtual int fV(int y, int columns, int columnWidth, int columnSpacing, int rowSpacing)
 		{
-			QN layout = GU();
+			QN layout = GetLayout();
 			layout.dD().clear();
 			double size = element.Tw().rI();
 			int thickness = (int)M.bv(element.Nz() == null ? "medium" : element.Nz(), size);

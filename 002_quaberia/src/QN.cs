@@ -138,7 +138,7 @@ namespace quaberia
 			for (int i = 0; i < zT().Eba(); i++)
 			{
 				LayoutBox ev = (LayoutBox) zT().@get(i);
-				if (!ev.jU() && ev.EU() < min_upper)
+				if (!ev.IsStretched() && ev.EU() < min_upper)
 				{
 					min_upper = ev.EU();
 				}
@@ -150,7 +150,7 @@ namespace quaberia
 			for (int i = 0; i < zT().Eba(); i++)
 			{
 				LayoutBox ev = (LayoutBox) zT().@get(i);
-				if (ev.jU())
+				if (ev.IsStretched())
 				{
 					// Every operator is moved to that top so it does not overlap neighbouring
 					// elements.
@@ -174,7 +174,7 @@ namespace quaberia
 				{
 					// An element flagged by Gu() decides the baseline at once; otherwise the one
 					// with the largest baseline value wins.
-					if (ev.Gu())
+					if (ev.HasBaselineAttribute())
 					{
 						return ev.EU() + ev.GT();
 					}
@@ -549,7 +549,7 @@ namespace quaberia
 			for (int i = 0; i < zT().Eba(); i++)
 			{
 				LayoutBox ev = (LayoutBox) zT().@get(i);
-				if (!ev.Py() && min_upper > ev.EU())
+				if (!ev.StretchesVertically() && min_upper > ev.EU())
 				{
 					min_upper = ev.EU();
 				}
@@ -567,7 +567,7 @@ namespace quaberia
 			for (int i = 0; i < zT().Eba(); i++)
 			{
 				LayoutBox ev = (LayoutBox) zT().@get(i);
-				if (!ev.Py() && min_lower < ev.EU() + ev.Pu())
+				if (!ev.StretchesVertically() && min_lower < ev.EU() + ev.Pu())
 				{
 					min_lower = ev.EU() + ev.Pu();
 				}

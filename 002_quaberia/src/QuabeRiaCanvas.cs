@@ -64,18 +64,18 @@ namespace quaberia
 
 		private static void DrawBox(Graphics g, LayoutBox box, int originX, int originY)
 		{
-			if (box.uv() is PhantomElement)
+			if (box.GetElement() is PhantomElement)
 			{
 				return;
 			}
 			int x = originX + box.CU();
 			int y = originY + box.EU();
-			DrawItems(g, box.IU(), x, y);
-			int contentX = x + box.tU();
-			int contentY = y + box.sU();
-			QN content = box.GU();
+			DrawItems(g, box.Decorations(), x, y);
+			int contentX = x + box.ContentLeft();
+			int contentY = y + box.ContentTop();
+			QN content = box.GetLayout();
 			DrawItems(g, content.dD(), contentX, contentY);
-			if (box.jU())
+			if (box.IsStretched())
 			{
 				return;
 			}

@@ -15,38 +15,38 @@ namespace quaberia
 		{
 			this.owner = owner;
 			this.special = special;
-			QN insets = GU();
+			QN insets = GetLayout();
 			insets.DT(0);
 			insets.FT(0);
 			insets.HT(0);
 			insets.LT(0);
 		}
 
-		public override void OT()
+		public override void MeasureWidth()
 		{
-			QN insets = GU();
+			QN insets = GetLayout();
 			insets.DT(0);
 		}
 
-		public override void PT()
+		public override void MeasureHeight()
 		{
-			QN insets = GU();
+			QN insets = GetLayout();
 			insets.FT(0);
 		}
 
-		public override void QT()
+		public override void FindAxis()
 		{
-			QN insets = GU();
+			QN insets = GetLayout();
 			insets.HT(BoxFactory.Unset);
 		}
 
-		public override void RT()
+		public override void FindBaseline()
 		{
 		}
 
-		public override void ST()
+		public override void FindSuperscriptLine()
 		{
-			QN insets = GU();
+			QN insets = GetLayout();
 			insets.LT(BoxFactory.Unset);
 		}
 
@@ -55,19 +55,19 @@ namespace quaberia
 			return owner;
 		}
 
-		public override void KU(int value)
+		public override void SetInsetLeft(int value)
 		{
 		}
 
-		public override void OU(int value)
+		public override void SetInsetTop(int value)
 		{
 		}
 
-		public override void MU(int value)
+		public override void SetInsetRight(int value)
 		{
 		}
 
-		public override void QU(int value)
+		public override void SetInsetBottom(int value)
 		{
 		}
 

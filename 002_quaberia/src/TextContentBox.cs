@@ -3,23 +3,23 @@ namespace quaberia {
 	public class TextContentBox : LayoutBox {
 		public TextContentBox(MathMLElement E1, LayoutBox raa) : base(E1, raa) {
 		}
-		public override void fT() {
-			TextNode element = (TextNode)uv();
+		public override void BuildChildren() {
+			TextNode element = (TextNode)GetElement();
 			XP items = element.dD();
 			for (int index = 0; index < items.Eba(); index++) {
 				TextRun item = (TextRun)items.get(index);
 				QuabeRiaCanvas.DR(item);
-				GU().dD().add(item);
+				GetLayout().dD().add(item);
 			}
 		}
-		public override void UT() {
+		public override void LayOutChildren() {
 		}
 		/// <summary>
 		/// Places items left to right, aligns them on the largest cX()+eX(), then shifts all so the
 		/// highest sits at zero.
 		/// </summary>
-		public override void TT() {
-			QN row = GU();
+		public override void PlaceChildren() {
+			QN row = GetLayout();
 			int x = 0;
 			int maxTop = BoxFactory.Unset;
 			int maxBottom = BoxFactory.Unset;
@@ -61,10 +61,10 @@ namespace quaberia {
 			row.JT(maxTop - minY);
 			row.LT(maxBottom);
 		}
-		public override void ST() {
+		public override void FindSuperscriptLine() {
 		}
 		public virtual bool UV(int bba) {
-			TextNode element = (TextNode)uv();
+			TextNode element = (TextNode)GetElement();
 			string text = element.kq();
 			return HasInnerSeparator(text);
 		}
@@ -92,9 +92,9 @@ namespace quaberia {
 		/// when no text would move.
 		/// </summary>
 		public TextContentBox XV(int bba) {
-			QN row = GU();
+			QN row = GetLayout();
 			XP items = row.dD();
-			TextNode element = (TextNode)uv();
+			TextNode element = (TextNode)GetElement();
 			string fullText = element.kq();
 			TextRun splitItem = null;
 			bool canSplit = false;
@@ -145,22 +145,22 @@ namespace quaberia {
 			}
 			TextNode tailElement = MathMLTranslator.mr(element.GetParent(), tailText);
 			element.Jv(tailElement);
-			TextContentBox tailBox = (TextContentBox)BoxFactory.CreateBox(tailElement, zU());
+			TextContentBox tailBox = (TextContentBox)BoxFactory.CreateBox(tailElement, GetParent());
 			element.cD(headText);
 			// Each removal shifts the next item into splitIndex + 1.
 			for (int count = row.dD().Eba(), index = splitIndex + 1; index < count; index++) {
 				TextRun moved = (TextRun)row.dD().get(splitIndex + 1);
 				row.dD().remove(splitIndex + 1);
-				tailBox.GU().dD().add(moved);
+				tailBox.GetLayout().dD().add(moved);
 			}
 			TextRun lastItem = (TextRun)row.dD().get(splitIndex);
 			row.DT(lastItem.CU() + lastItem.Ou());
-			nU(true);
-			tailBox.OT();
+			SetDirty(true);
+			tailBox.MeasureWidth();
 			return tailBox;
 		}
 		private string FindSplitText(TextRun item, int width) {
-			TextNode element = (TextNode)uv();
+			TextNode element = (TextNode)GetElement();
 			string text = item.kq();
 			// Estimates the cut by width share: 40 chars, width 30, Ou() 120 gives 10; then scans
 			// forward.
@@ -187,8 +187,8 @@ namespace quaberia {
 			}
 			return text.Substring(0, position);
 		}
-		public override string ex() {
-			TextNode element = (TextNode)uv();
+		public override string GetText() {
+			TextNode element = (TextNode)GetElement();
 			return element.kq();
 		}
 	}

@@ -11,10 +11,10 @@ namespace quaberia
 		/// <summary>
 		/// A null or any value other than "rtl" takes the iT() path.
 		/// </summary>
-		public override void TT()
+		public override void PlaceChildren()
 		{
-			QN layout = this.GU();
-			if ("rtl".Equals(this.rA()))
+			QN layout = this.GetLayout();
+			if ("rtl".Equals(this.Direction()))
 			{
 				layout.jT();
 			}
@@ -26,9 +26,9 @@ namespace quaberia
 			layout.xT();
 		}
 
-		public override void RT()
+		public override void FindBaseline()
 		{
-			QN layout = this.GU();
+			QN layout = this.GetLayout();
 			// Children whose IT() equals KP.tda are skipped.
 			for (int i = 0; i < layout.zT().Eba(); i++)
 			{
@@ -40,17 +40,17 @@ namespace quaberia
 			}
 		}
 
-		public override void ST()
+		public override void FindSuperscriptLine()
 		{
-			QN layout = this.GU();
+			QN layout = this.GetLayout();
 			// Starts at KP.tda, so LT receives KP.tda when no child qualifies.
 			int maxValue = BoxFactory.Unset;
 			for (int i = 0; i < layout.zT().Eba(); i++)
 			{
 				LayoutBox child = (LayoutBox)layout.zT().@get(i);
-				if (child.KT() != BoxFactory.Unset && child.GU().KT() > maxValue)
+				if (child.KT() != BoxFactory.Unset && child.GetLayout().KT() > maxValue)
 				{
-					maxValue = child.GU().KT();
+					maxValue = child.GetLayout().KT();
 				}
 			}
 			layout.LT(maxValue);
@@ -59,9 +59,9 @@ namespace quaberia
 		/// <summary>
 		/// True only when every child is a DP, and also true for a row with no children.
 		/// </summary>
-		public override bool wU()
+		public override bool IsTextOnly()
 		{
-			QN layout = this.GU();
+			QN layout = this.GetLayout();
 			for (int i = 0; i < layout.zT().Eba(); i++)
 			{
 				LayoutBox child = (LayoutBox)layout.zT().@get(i);
@@ -73,14 +73,14 @@ namespace quaberia
 			return true;
 		}
 
-		public override double xU()
+		public override double LargestFontSize()
 		{
-			return this.uv().Tw().rI();
+			return this.GetElement().Tw().rI();
 		}
 
 		public virtual bool ZV(int bba, int cba)
 		{
-			QN layout = this.GU();
+			QN layout = this.GetLayout();
 			// A lone child must be breakable within the full width bba.
 			if (layout.zT().Eba() == 1)
 			{
@@ -122,7 +122,7 @@ namespace quaberia
 
 		public TokenBox bW(int bba, int cba)
 		{
-			QN layout = this.GU();
+			QN layout = this.GetLayout();
 			XP moved = new WP();
 			bool splitting = false;
 			int splitIndex = 0;
@@ -161,7 +161,7 @@ namespace quaberia
 			{
 				return null;
 			}
-			TokenElement element = (TokenElement)this.uv();
+			TokenElement element = (TokenElement)this.GetElement();
 			int j = 0;
 			int count = element.us().Eba();
 			// This removes the entry at splitIndex count - splitIndex times, from both lists in
@@ -175,20 +175,20 @@ namespace quaberia
 				}
 				j++;
 			}
-			this.OT();
-			TokenElement newElement = this.CreateElement(this.uv());
-			newElement.Uw(this.uv().Tw().Rz());
-			newElement.Ww(this.uv().Vw());
-			newElement.Sw(this.uv().Rw());
-			TokenBox newRow = this.CreateRow(newElement, this.zU());
+			this.MeasureWidth();
+			TokenElement newElement = this.CreateElement(this.GetElement());
+			newElement.Uw(this.GetElement().Tw().Rz());
+			newElement.Ww(this.GetElement().Vw());
+			newElement.Sw(this.GetElement().Rw());
+			TokenBox newRow = this.CreateRow(newElement, this.GetParent());
 			for (int k = 0; k < moved.Eba(); k++)
 			{
 				LayoutBox movedChild = (LayoutBox)moved.@get(k);
-				newRow.GU().zT().@add(movedChild);
-				newElement.AddChild(movedChild.uv());
+				newRow.GetLayout().zT().@add(movedChild);
+				newElement.AddChild(movedChild.GetElement());
 			}
-			newRow.OT();
-			newRow.GU().FT(layout.ET());
+			newRow.MeasureWidth();
+			newRow.GetLayout().FT(layout.ET());
 			return newRow;
 		}
 
@@ -199,11 +199,11 @@ namespace quaberia
 		{
 			if (element is StringLiteralElement)
 			{
-				return new MSBox(element, this.zU());
+				return new MSBox(element, this.GetParent());
 			}
 			if (element is TextElement)
 			{
-				return new MTextBox(element, this.zU());
+				return new MTextBox(element, this.GetParent());
 			}
 			return null;
 		}
@@ -212,11 +212,11 @@ namespace quaberia
 		{
 			if (source is StringLiteralElement)
 			{
-				return new StringLiteralElement(this.uv().GetParent());
+				return new StringLiteralElement(this.GetElement().GetParent());
 			}
 			if (source is TextElement)
 			{
-				return new TextElement(this.uv().GetParent());
+				return new TextElement(this.GetElement().GetParent());
 			}
 			return null;
 		}

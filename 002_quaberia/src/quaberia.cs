@@ -1390,17 +1390,17 @@ namespace quaberia
 		private int offset;
 		public MsRowBox(MathMLElement node, LayoutBox parent) : base(node, parent)
 		{
-			element = (StackRowElement)(uv());
-			box = GU();
+			element = (StackRowElement)(GetElement());
+			box = GetLayout();
 			offset = -1 * element.Ez();
 		}
 
-		public override void TT()
+		public override void PlaceChildren()
 		{
 			LineBox.WU(this, "baseline");
 		}
 
-		public override void RT()
+		public override void FindBaseline()
 		{
 			for (int i = 0; i < box.zT().Eba(); i++)
 			{
@@ -1413,7 +1413,7 @@ namespace quaberia
 			}
 		}
 
-		public override void ST()
+		public override void FindSuperscriptLine()
 		{
 			if (box.IT() != BoxFactory.Unset)
 			{
@@ -1445,13 +1445,13 @@ namespace quaberia
 				child.DU(x);
 				if (shift > 0)
 				{
-					child.GU().qT(shift);
-					child.MU(columnWidth - child.Ou() - shift);
-					child.OT();
+					child.GetLayout().qT(shift);
+					child.SetInsetRight(columnWidth - child.Ou() - shift);
+					child.MeasureWidth();
 				}
 				x = x + columnWidth + columnSpacing;
 			}
-			OT();
+			MeasureWidth();
 			return position + Pu() + trailing;
 		}
 

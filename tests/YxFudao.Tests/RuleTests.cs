@@ -295,8 +295,8 @@ namespace YxFudao.Tests
             // framespacing "top bottom left right" sets the table box's insets: left 30, right 40, top 1, bottom 2
             var settings = new quaberia.QJ(); var options = new quaberia.RJ(); options.nJ(settings);
             quaberia.LayoutBox box = quaberia.BoxFactory.CreateBox(quaberia.MathMLTranslator.Parse("<math><mtable framespacing=\"1px 2px 30px 40px\"><mtr><mtd><mi>x</mi></mtd></mtr></mtable></math>", settings, options), null);
-            while (!(box is quaberia.MTableBox)) box = (quaberia.LayoutBox)box.GU().zT().@get(0);
-            Assert.Equal(new[] { 30, 40, 1, 2 }, new[] { box.JU(), box.LU(), box.NU(), box.PU() });
+            while (!(box is quaberia.MTableBox)) box = (quaberia.LayoutBox)box.GetLayout().zT().@get(0);
+            Assert.Equal(new[] { 30, 40, 1, 2 }, new[] { box.InsetLeft(), box.InsetRight(), box.InsetTop(), box.InsetBottom() });
         }
 
         // ---- 003: the resource library's marks, pins and deletes
@@ -424,15 +424,15 @@ namespace YxFudao.Tests
             quaberia.MathMLElement root = quaberia.MathMLTranslator.Parse(mathml, settings, options);
             quaberia.GN.UR(root);
             quaberia.LayoutBox box = quaberia.BoxFactory.CreateBox(root, null);
-            box.oU();
+            box.LayOut();
             return box;
         }
 
         // The text of every text box, in box order: what the lines show.
         private static string Text(quaberia.LayoutBox box)
         {
-            string text = box is quaberia.TextContentBox ? box.ex() : "";
-            for (int i = 0; i < box.GU().zT().Eba(); i++) text += Text((quaberia.LayoutBox)box.GU().zT().@get(i));
+            string text = box is quaberia.TextContentBox ? box.GetText() : "";
+            for (int i = 0; i < box.GetLayout().zT().Eba(); i++) text += Text((quaberia.LayoutBox)box.GetLayout().zT().@get(i));
             return text;
         }
 
@@ -448,8 +448,8 @@ namespace YxFudao.Tests
         {
             quaberia.LayoutBox table = Layout("<math dir=\"rtl\"><mtable><mtr><mtd columnspan=\"2\"><mspace width=\"30px\" height=\"10px\"/></mtd></mtr>"
                 + "<mtr><mtd><mspace width=\"10px\" height=\"10px\"/></mtd><mtd><mspace width=\"10px\" height=\"10px\"/></mtd></mtr></mtable></math>");
-            while (!(table is quaberia.MTableBox)) table = (quaberia.LayoutBox)table.GU().zT().@get(0);
-            Func<int, int, quaberia.LayoutBox> cell = (row, column) => (quaberia.LayoutBox)((quaberia.LayoutBox)table.GU().zT().@get(row)).GU().zT().@get(column);
+            while (!(table is quaberia.MTableBox)) table = (quaberia.LayoutBox)table.GetLayout().zT().@get(0);
+            Func<int, int, quaberia.LayoutBox> cell = (row, column) => (quaberia.LayoutBox)((quaberia.LayoutBox)table.GetLayout().zT().@get(row)).GetLayout().zT().@get(column);
             Assert.Equal(cell(1, 1).CU(), cell(0, 0).CU()); // right to left: the second column is on the left
             Assert.Equal(cell(1, 0).CU() + cell(1, 0).Ou(), cell(0, 0).CU() + cell(0, 0).Ou());
         }
@@ -505,7 +505,7 @@ namespace YxFudao.Tests
         {
             var settings = new quaberia.QJ(); var options = new quaberia.RJ(); options.nJ(settings);
             quaberia.LayoutBox box = quaberia.BoxFactory.CreateBox(quaberia.MathMLTranslator.Parse("<math><mrow><maction><mi>x</mi></maction><mo>(</mo><mi>y</mi><mo>)</mo></mrow></math>", settings, options), null);
-            box.oU(); // the action shows no child: nothing to lay out, nothing to throw
+            box.LayOut(); // the action shows no child: nothing to lay out, nothing to throw
         }
 
         [Fact]
