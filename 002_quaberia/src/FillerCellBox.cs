@@ -10,7 +10,7 @@ namespace quaberia
 		/// </summary>
 		public FillerCellBox(LayoutBox raa) : base(new TableCellElement(raa.GetElement()), raa)
 		{
-			QN padding = GetLayout();
+			MathLayoutManager padding = GetLayout();
 			padding.DT(0);
 			padding.FT(0);
 			padding.HT(0);
@@ -19,13 +19,13 @@ namespace quaberia
 
 		public override void MeasureWidth()
 		{
-			QN padding = GetLayout();
+			MathLayoutManager padding = GetLayout();
 			padding.DT(0);
 		}
 
 		public override void MeasureHeight()
 		{
-			QN padding = GetLayout();
+			MathLayoutManager padding = GetLayout();
 			padding.FT(0);
 		}
 
@@ -34,7 +34,7 @@ namespace quaberia
 		/// </summary>
 		public override void FindAxis()
 		{
-			QN padding = GetLayout();
+			MathLayoutManager padding = GetLayout();
 			padding.HT(BoxFactory.Unset);
 		}
 
@@ -44,7 +44,7 @@ namespace quaberia
 
 		public override void FindSuperscriptLine()
 		{
-			QN padding = GetLayout();
+			MathLayoutManager padding = GetLayout();
 			padding.LT(BoxFactory.Unset);
 		}
 	}

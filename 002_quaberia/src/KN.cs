@@ -217,7 +217,7 @@ namespace quaberia
 					items.add(0, background);
 				}
 			}
-			QN children = V9.GetLayout();
+			MathLayoutManager children = V9.GetLayout();
 			for (int index = 0; index < children.zT().Eba(); index++)
 			{
 				LayoutBox child = (LayoutBox)children.zT().get(index);

@@ -10,7 +10,7 @@ namespace quaberia
 		/// </summary>
 		public static void  mS(LayoutBox disMML)
 		{
-			QN base_noder = disMML.GetLayout();
+			MathLayoutManager base_noder = disMML.GetLayout();
 			
 			int ns = getNonRezChildrenCount(disMML);
 			if (ns == 0)
@@ -156,7 +156,7 @@ namespace quaberia
 		/// <summary> return number of non-REZ children</summary>
 		private static int getNonRezChildrenCount(LayoutBox disMML)
 		{
-			QN base_noder = disMML.GetLayout();
+			MathLayoutManager base_noder = disMML.GetLayout();
 			int num_nonrezs = 0;
 			for (int i = 0; i < base_noder.zT().Eba(); i++)
 			{
@@ -208,7 +208,7 @@ namespace quaberia
 		{
 			// An explicit form attribute on an EO wins over the requested one; EP nodes stop the
 			// descent.
-			QN base_noder = disMML.GetLayout();
+			MathLayoutManager base_noder = disMML.GetLayout();
 			
 			if (disMML is MOBox)
 			{

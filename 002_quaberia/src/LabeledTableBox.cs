@@ -28,7 +28,7 @@ namespace quaberia
 		/// </summary>
 		public override void PlaceChildren()
 		{
-			QN e = GetLayout();
+			MathLayoutManager e = GetLayout();
 
 			// With one element or none there is nothing to align, so positions are left as they
 			// are.
@@ -160,7 +160,7 @@ namespace quaberia
 
 		public virtual void JV()
 		{
-			QN e = GetLayout();
+			MathLayoutManager e = GetLayout();
 
 			// Only with exactly one element: the first row's GP child views are appended to the
 			// element list, so the row itself stays at index 0.

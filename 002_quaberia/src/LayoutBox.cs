@@ -22,7 +22,7 @@ namespace quaberia
 
 		private LayoutBox parent;
 
-		private QN layout;
+		private MathLayoutManager layout;
 
 		private XP decorations = new WP();
 
@@ -47,7 +47,7 @@ namespace quaberia
 		{
 			element = E1;
 			parent = raa;
-			layout = new QN(E1);
+			layout = new MathLayoutManager(E1);
 		}
 
 		public virtual MathMLElement GetElement()
@@ -65,7 +65,7 @@ namespace quaberia
 			parent = value;
 		}
 
-		public virtual QN GetLayout()
+		public virtual MathLayoutManager GetLayout()
 		{
 			return layout;
 		}

@@ -16,7 +16,7 @@ namespace quaberia
 		}
 		public static void WU(LayoutBox V9, string h3)
 		{
-			QN box = V9.GetLayout();
+			MathLayoutManager box = V9.GetLayout();
 			// An empty row is left as it is, and xT is not called.
 			if(box.zT().Eba() == 0)
 			{
@@ -56,7 +56,7 @@ namespace quaberia
 		}
 		public override void FindAxis()
 		{
-			QN box = GetLayout();
+			MathLayoutManager box = GetLayout();
 			for(int i = 0; i < box.zT().Eba(); i++)
 			{
 				LayoutBox child = (LayoutBox)box.zT().get(i);
@@ -69,7 +69,7 @@ namespace quaberia
 		}
 		public override void FindBaseline()
 		{
-			QN box = GetLayout();
+			MathLayoutManager box = GetLayout();
 			box.JT(BoxFactory.Unset);
 			LineElement node = (LineElement)GetElement();
 			string valign = node.qs().kz();
@@ -90,7 +90,7 @@ namespace quaberia
 		}
 		public override void FindSuperscriptLine()
 		{
-			QN box = GetLayout();
+			MathLayoutManager box = GetLayout();
 			box.LT(BoxFactory.Unset);
 			// LT stays at KP.tda when IT is KP.tda or any child's KT is KP.tda.
 			if(box.IT() == BoxFactory.Unset)
@@ -129,7 +129,7 @@ namespace quaberia
 			}
 			stretchDone = true;
 			SetDirty(true);
-			QN box = GetLayout();
+			MathLayoutManager box = GetLayout();
 			if(box.zT().Eba() < 2)
 			{
 				return;
@@ -222,7 +222,7 @@ namespace quaberia
 		}
 		public override bool StretchesHorizontally()
 		{
-			QN box = GetLayout();
+			MathLayoutManager box = GetLayout();
 			for(int i = 0; i < box.zT().Eba(); i++)
 			{
 				LayoutBox child = (LayoutBox)box.zT().get(i);
@@ -235,7 +235,7 @@ namespace quaberia
 		}
 		public override bool IsTextOnly()
 		{
-			QN box = GetLayout();
+			MathLayoutManager box = GetLayout();
 			for(int i = 0; i < box.zT().Eba(); i++)
 			{
 				LayoutBox child = (LayoutBox)box.zT().get(i);
@@ -249,7 +249,7 @@ namespace quaberia
 		}
 		public override void StretchToHeight(int aba)
 		{
-			QN box = GetLayout();
+			MathLayoutManager box = GetLayout();
 			bool changed = false;
 			for(int i = 0; i < box.zT().Eba(); i++)
 			{
@@ -269,7 +269,7 @@ namespace quaberia
 		public override double LargestFontSize()
 		{
 			double maxSize = GetElement().Tw().rI();
-			QN box = GetLayout();
+			MathLayoutManager box = GetLayout();
 			for(int i = 0; i < box.zT().Eba(); i++)
 			{
 				LayoutBox child = (LayoutBox)box.zT().get(i);
@@ -283,7 +283,7 @@ namespace quaberia
 
 		public override void StretchToWidth(int bba)
 		{
-			QN box = GetLayout();
+			MathLayoutManager box = GetLayout();
 			int current = box.CT();
 			// The row only grows, and only when a child passes Qy().
 			if(bba < current)
@@ -319,7 +319,7 @@ namespace quaberia
 		}
 		public override bool CanBreak(int bba, int cba)
 		{
-			QN box = GetLayout();
+			MathLayoutManager box = GetLayout();
 			if(box.zT().Eba() == 1)
 			{
 				LayoutBox child = (LayoutBox)box.zT().get(0);
@@ -338,7 +338,7 @@ namespace quaberia
 			{
 				return rest;
 			}
-			QN box = GetLayout();
+			MathLayoutManager box = GetLayout();
 			bool splitFound = false;
 			int cutIndex = -1;
 			for(int i = 0; i < box.zT().Eba(); i++)
@@ -440,7 +440,7 @@ namespace quaberia
 		}
 		public virtual void ZU(XP kca)
 		{
-			QN box = GetLayout();
+			MathLayoutManager box = GetLayout();
 			XP children = box.zT();
 			for(int i = 0; i < kca.Eba(); i++)
 			{
@@ -454,7 +454,7 @@ namespace quaberia
 		}
 		public virtual void aV()
 		{
-			QN box = GetLayout();
+			MathLayoutManager box = GetLayout();
 			int offset = 0;
 			int index = 0;
 			if(box.zT().Eba() > 0)

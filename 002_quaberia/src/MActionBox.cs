@@ -19,7 +19,7 @@ namespace quaberia
 		BuildChildren()
 		{
 			var element	= (ActionElement)GetElement();
-			QN container	= GetLayout();			// 格納場所
+			MathLayoutManager container	= GetLayout();			// 格納場所
 
 			string actionType	= element.iv();
 
@@ -94,7 +94,7 @@ namespace quaberia
 		public override void StretchToHeight(int aba)
 		{
 			if(!hasChild)	return;
-			QN container	= GetLayout();		// 格納場所
+			MathLayoutManager container	= GetLayout();		// 格納場所
 			var first	= (LayoutBox)container.zT().get(0);
 
 			first.StretchToHeight(aba);

@@ -9,7 +9,7 @@ namespace quaberia
     public class MEncloseBox : MRowBox
     {
         private EncloseElement encloseElement;
-        private QN layoutBox;
+        private MathLayoutManager layoutBox;
         public MEncloseBox(MathMLElement element, LayoutBox parent)
             : base(element, parent)
         {

@@ -7,7 +7,7 @@ public class MFracBox : LayoutBox {
 	}
 
 	public override void PlaceChildren() {
-		QN box = GetLayout();
+		MathLayoutManager box = GetLayout();
 		box.dD().clear();
 		FractionElement fraction = (quaberia.FractionElement) GetElement();
 		System.String lineThicknessText = fraction.Zv();
@@ -153,7 +153,7 @@ public class MFracBox : LayoutBox {
 	}
 
 	public override void FindSuperscriptLine() {
-		QN box = GetLayout();
+		MathLayoutManager box = GetLayout();
 		box.LT(quaberia.BoxFactory.Unset);
 	}
 }

@@ -11,7 +11,7 @@ namespace quaberia
 		public override void BuildChildren()
 		{
 		GlyphElement v = (GlyphElement) GetElement();
-		QN pn = GetLayout();
+		MathLayoutManager pn = GetLayout();
 		img.iw(v.hw());
 		if (v.lw() != null)
 		{
@@ -47,20 +47,20 @@ namespace quaberia
 
 		public override void MeasureWidth()
 		{
-		QN pn = GetLayout();
+		MathLayoutManager pn = GetLayout();
 		pn.DT(img.Ou());
 		}
 
 		public override void MeasureHeight()
 		{
-		QN pn = GetLayout();
+		MathLayoutManager pn = GetLayout();
 		pn.FT(img.Pu());
 		}
 
 		public override void FindBaseline()
 		{
 		GlyphElement v = (GlyphElement) GetElement();
-		QN pn = GetLayout();
+		MathLayoutManager pn = GetLayout();
 		// The baseline is the image height plus lw() resolved against that height.
 		int i = img.Pu() + (int) M.dv(v.lw(), img.Pu());
 		pn.JT(i);

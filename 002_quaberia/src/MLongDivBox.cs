@@ -3,7 +3,7 @@ namespace quaberia
     public class MLongDivBox : LayoutBox
     {
         private LongDivisionElement notationElement;
-        private QN layoutBox;
+        private MathLayoutManager layoutBox;
         public MLongDivBox(MathMLElement node, LayoutBox parent) : base(node, parent)
         {
 

@@ -8,7 +8,7 @@ namespace quaberia
 	public class MMultiscriptsBox:LayoutBox
 	{
 		private MultiscriptsElement attributes;
-		private QN layout;
+		private MathLayoutManager layout;
 		public MMultiscriptsBox(MathMLElement node, LayoutBox parent):base(node, parent)
 		{
 			attributes = (MultiscriptsElement) GetElement();

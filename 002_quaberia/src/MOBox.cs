@@ -44,7 +44,7 @@ namespace quaberia
 
 		public override void LayOutChildren()
 		{
-		QN qn = GetLayout();
+		MathLayoutManager qn = GetLayout();
 		for (int i = 0; i < qn.zT().Eba(); i++)
 		{
 			LayoutBox ho = (LayoutBox) qn.zT().@get(i);
@@ -58,7 +58,7 @@ namespace quaberia
 		public override void PlaceChildren()
 		{
 		base.PlaceChildren();
-		QN qn = GetLayout();
+		MathLayoutManager qn = GetLayout();
 		// Only a positive left space shifts the content.
 		if(leftSpace > 0)
 		{
@@ -70,14 +70,14 @@ namespace quaberia
 		public override void MeasureWidth()
 		{
 		base.MeasureWidth();
-		QN pN = GetLayout();
+		MathLayoutManager pN = GetLayout();
 		pN.DT(pN.CT() + rightSpace);
 		}
 
 		public override void FindBaseline()
 		{
 		OperatorElement mo = (OperatorElement) GetElement();
-		QN pN = GetLayout();
+		MathLayoutManager pN = GetLayout();
 
 			if (!L.Cu(getOperatorText()) || mo.Cy())
 			{
@@ -98,7 +98,7 @@ namespace quaberia
 		{
 			return;
 		}
-		QN pn = GetLayout();
+		MathLayoutManager pn = GetLayout();
 		baseHeight = pn.ET();
 		baseWidth = pn.CT();
 		baseSizeSaved = true;
@@ -205,7 +205,7 @@ namespace quaberia
 		// Once stretched, the previous child boxes are dropped.
 		if (resetRequested || stretched)
 		{
-			QN pn = GetLayout();
+			MathLayoutManager pn = GetLayout();
 			pn.zT().clear();
 		}
 		}
@@ -224,7 +224,7 @@ namespace quaberia
 
 		private void mirrorGlyph()
 		{
-		QN pn = GetLayout();
+		MathLayoutManager pn = GetLayout();
 		// Mirroring applies only to a single child holding a single VP.
 		if (pn.zT().Eba() == 1)
 		{
@@ -245,7 +245,7 @@ namespace quaberia
 		public override void StretchToWidth(int size)
 		{
 		OperatorElement mo = (OperatorElement) GetElement();
-		QN pn = GetLayout();
+		MathLayoutManager pn = GetLayout();
 		XP en = GetElement().us();
 		if (en != null && en.Eba() > 0)
 		{
@@ -340,7 +340,7 @@ namespace quaberia
 		public override void StretchToHeight(int size)
 		{
 		OperatorElement mo = (OperatorElement) GetElement();
-		QN pn = GetLayout();
+		MathLayoutManager pn = GetLayout();
 		XP en = GetElement().us();
 		if (en != null && en.Eba() > 0)
 		{

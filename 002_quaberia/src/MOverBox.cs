@@ -17,7 +17,7 @@ namespace quaberia
         public override void PlaceChildren()
         {
             OverElement attributes = (OverElement)GetElement();
-            QN node = GetLayout();
+            MathLayoutManager node = GetLayout();
             bool accent = attributes.IsAccent();
             string align = attributes.ox();
             string spacing = attributes.Vy();
@@ -46,7 +46,7 @@ namespace quaberia
         }
         public override void FindBaseline()
         {
-            QN node = GetLayout();
+            MathLayoutManager node = GetLayout();
             LayoutBox baseBox = (LayoutBox)node.zT().get(0);
             if (baseBox.IT() != BoxFactory.Unset)
             {
@@ -57,7 +57,7 @@ namespace quaberia
         public override void FindAxis()
         {
             base.FindAxis();
-            QN node = GetLayout();
+            MathLayoutManager node = GetLayout();
             LayoutBox baseBox = (LayoutBox)node.zT().get(0);
             if (baseBox.GT() != BoxFactory.Unset)
             {
@@ -66,7 +66,7 @@ namespace quaberia
         }
         public override void FindSuperscriptLine()
         {
-            QN node = GetLayout();
+            MathLayoutManager node = GetLayout();
             if (node.IT() != BoxFactory.Unset)
             {
                 node.LT(node.IT());
@@ -119,13 +119,13 @@ namespace quaberia
         }
         public override bool StretchesVertically()
         {
-            QN node = GetLayout();
+            MathLayoutManager node = GetLayout();
             LayoutBox baseBox = (LayoutBox)node.zT().get(0);
             return baseBox.StretchesVertically();
         }
         public override void StretchToHeight(int aba)
         {
-            QN node = GetLayout();
+            MathLayoutManager node = GetLayout();
             LayoutBox baseBox = (LayoutBox)node.zT().get(0);
             // The request is shifted by the node's ET minus the base's Pu before it reaches the
             // base.
@@ -135,7 +135,7 @@ namespace quaberia
         }
         public override void StretchToWidth(int bba)
         {
-            QN node = GetLayout();
+            MathLayoutManager node = GetLayout();
             LayoutBox baseBox = (LayoutBox)node.zT().get(0);
             baseBox.StretchToWidth(bba);
             LayoutBox overBox = (LayoutBox)node.zT().get(1);

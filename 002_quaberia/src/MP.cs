@@ -34,7 +34,7 @@ namespace quaberia
 		/// Draws the outline of the single-character operator c into box r and returns false when c
 		/// is longer than one character or has no definition.
 		/// </summary>
-		public static bool GW(QN W9, string c, OP r, RJ uX, String dir)
+		public static bool GW(MathLayoutManager W9, string c, OP r, RJ uX, String dir)
 		{
 			if (c == null || c.Length > 1)
 			{
@@ -214,7 +214,7 @@ namespace quaberia
 		/// Draws a ")" of width w followed by a filled bar of thickness Fda across the top of b,
 		/// and returns w.
 		/// </summary>
-		public static int IW(QN W9, OP b, RJ uX, int Fda, UJ K7, int w)
+		public static int IW(MathLayoutManager W9, OP b, RJ uX, int Fda, UJ K7, int w)
 		{
 			string glyph = ")";
 			OP box = new OP(b.CU(), b.EU(), w, b.Pu());
@@ -231,7 +231,7 @@ namespace quaberia
 			return w;
 		}
 
-		public static void JW(QN W9, OP b, RJ uX, string dir)
+		public static void JW(MathLayoutManager W9, OP b, RJ uX, string dir)
 		{
 			// The glyph box is 11 percent wider than b and starts at b.
 			string glyph = E.Ft("644");

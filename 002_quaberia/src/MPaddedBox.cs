@@ -23,7 +23,7 @@ namespace quaberia
 		public override void PlaceChildren()
 		{
 			base.PlaceChildren();
-			QN layout = GetLayout();
+			MathLayoutManager layout = GetLayout();
 			PaddedElement element = Element();
 			int width = layout.CT();
 			int height = ContentHeight();
@@ -45,7 +45,7 @@ namespace quaberia
 		public override void MeasureWidth()
 		{
 			base.MeasureWidth();
-			QN layout = GetLayout();
+			MathLayoutManager layout = GetLayout();
 			PaddedElement element = Element();
 			if (element.Ou() != null)
 			{
@@ -62,7 +62,7 @@ namespace quaberia
 		public override void FindSuperscriptLine()
 		{
 			base.FindSuperscriptLine();
-			QN layout = GetLayout();
+			MathLayoutManager layout = GetLayout();
 			PaddedElement element = Element();
 			if (element.Pu() == null && element.Xy() == null)
 			{
@@ -96,7 +96,7 @@ namespace quaberia
 		/// </summary>
 		private int ContentHeight()
 		{
-			QN layout = GetLayout();
+			MathLayoutManager layout = GetLayout();
 			if (layout.IT() == BoxFactory.Unset)
 			{
 				return layout.ET();

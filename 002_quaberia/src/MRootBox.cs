@@ -21,7 +21,7 @@ namespace quaberia
 		public override void PlaceChildren()
 		{
 			RootElement attributes = (RootElement) GetElement();
-			QN container = GetLayout();
+			MathLayoutManager container = GetLayout();
 			
 			container.dD().clear();
 			LayoutBox baseBox = (LayoutBox) container.zT().get(0);
@@ -97,7 +97,7 @@ namespace quaberia
 		/// </summary>
 		public override bool StretchesVertically()
 		{
-			QN container = GetLayout();
+			MathLayoutManager container = GetLayout();
 			
 			LayoutBox baseBox = (LayoutBox) container.zT().get(0);
 			return baseBox.StretchesVertically();
@@ -108,7 +108,7 @@ namespace quaberia
 		/// </summary>
 		public override void StretchToHeight(int aba)
 		{
-			QN container = GetLayout();
+			MathLayoutManager container = GetLayout();
 			
 			LayoutBox baseBox = (LayoutBox) container.zT().get(0);
 			baseBox.StretchToHeight(aba);

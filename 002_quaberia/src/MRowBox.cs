@@ -11,7 +11,7 @@ namespace quaberia
 		public override void PlaceChildren()
 		{
 			RowElement group = (RowElement)this.GetElement();
-			QN layout = this.GetLayout();
+			MathLayoutManager layout = this.GetLayout();
 			// First pass: every row is reset, and "id" rows are placed at their target's offset
 			// inside this group.
 			for (int i = 0; i < layout.zT().Eba(); i++)
@@ -153,7 +153,7 @@ namespace quaberia
 
 		public override void FindAxis()
 		{
-			QN layout = this.GetLayout();
+			MathLayoutManager layout = this.GetLayout();
 			// Zero rows also take this branch.
 			if (layout.zT().Eba() != 1)
 			{
@@ -168,7 +168,7 @@ namespace quaberia
 
 		public override void FindBaseline()
 		{
-			QN layout = this.GetLayout();
+			MathLayoutManager layout = this.GetLayout();
 			if (layout.zT().Eba() != 1)
 			{
 				layout.JT(BoxFactory.Unset);
@@ -185,7 +185,7 @@ namespace quaberia
 
 		public override void FindSuperscriptLine()
 		{
-			QN layout = this.GetLayout();
+			MathLayoutManager layout = this.GetLayout();
 			if (layout.zT().Eba() == 1)
 			{
 				LineBox row = (LineBox)layout.zT().@get(0);
@@ -222,7 +222,7 @@ namespace quaberia
 
 		public override bool IsTextOnly()
 		{
-			QN layout = this.GetLayout();
+			MathLayoutManager layout = this.GetLayout();
 			if (layout.zT().Eba() == 1)
 			{
 				LayoutBox child = (LayoutBox)layout.zT().@get(0);
@@ -234,7 +234,7 @@ namespace quaberia
 		public override double LargestFontSize()
 		{
 			double maxValue = this.GetElement().Tw().rI();
-			QN layout = this.GetLayout();
+			MathLayoutManager layout = this.GetLayout();
 			for (int i = 0; i < layout.zT().Eba(); i++)
 			{
 				LayoutBox child = (LayoutBox)layout.zT().@get(i);
@@ -252,7 +252,7 @@ namespace quaberia
 			{
 				return false;
 			}
-			QN layout = this.GetLayout();
+			MathLayoutManager layout = this.GetLayout();
 			for (int i = 0; i < layout.zT().Eba(); i++)
 			{
 				LineBox row = (LineBox)layout.zT().@get(i);
@@ -277,7 +277,7 @@ namespace quaberia
 				return;
 			}
 			bool broken = false;
-			QN layout = this.GetLayout();
+			MathLayoutManager layout = this.GetLayout();
 			XP rows = layout.zT();
 			// Rows.Eba() is read on each pass, so a row inserted at i + 1 is visited next and can
 			// be split again.
@@ -319,7 +319,7 @@ namespace quaberia
 
 		public override bool StretchesHorizontally()
 		{
-			QN layout = this.GetLayout();
+			MathLayoutManager layout = this.GetLayout();
 			for (int i = 0; i < layout.zT().Eba(); i++)
 			{
 				LayoutBox child = (LayoutBox)layout.zT().@get(i);
@@ -333,7 +333,7 @@ namespace quaberia
 
 		public override void StretchToWidth(int bba)
 		{
-			QN layout = this.GetLayout();
+			MathLayoutManager layout = this.GetLayout();
 			XP rows = layout.zT();
 			for (int i = 0; i < rows.Eba(); i++)
 			{

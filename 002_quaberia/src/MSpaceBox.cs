@@ -7,7 +7,7 @@ namespace quaberia {
 
 		 public override void MeasureWidth() {
 			SpaceElement node = (SpaceElement) GetElement();
-			QN box = GetLayout();
+			MathLayoutManager box = GetLayout();
 			// A missing attribute counts as zero; the (int) cast truncates fractional lengths.
 			string widthText = "0";
 			if (node.Ou() != null) {
@@ -18,7 +18,7 @@ namespace quaberia {
 
 		 public override void MeasureHeight() {
 			SpaceElement node = (SpaceElement) GetElement();
-			QN box = GetLayout();
+			MathLayoutManager box = GetLayout();
 			string heightText = "0";
 			if (node.Pu() != null) {
 				heightText = node.Pu();
@@ -35,7 +35,7 @@ namespace quaberia {
 
 		public override void FindBaseline() {
 			SpaceElement node = (SpaceElement) GetElement();
-			QN box = GetLayout();
+			MathLayoutManager box = GetLayout();
 			string heightText = "0";
 			if (node.Pu() != null) {
 				heightText = node.Pu();

@@ -13,7 +13,7 @@ namespace quaberia
 
 		public override void LayOut()
 		{
-			QN node = GetLayout();
+			MathLayoutManager node = GetLayout();
 			node.dD().clear();
 			base.LayOut();
 			SquareRootElement element = (SquareRootElement)GetElement();
@@ -51,7 +51,7 @@ namespace quaberia
 
 		public override void FindSuperscriptLine()
 		{
-			QN node = GetLayout();
+			MathLayoutManager node = GetLayout();
 			node.LT(BoxFactory.Unset);
 		}
 
@@ -80,7 +80,7 @@ namespace quaberia
 			return thickness;
 		}
 
-		public static NP CV(QN W9, int x, int y, int w, int h, int Ica, RJ uX, bool Jca, string Kca, string dir, string Hca)
+		public static NP CV(MathLayoutManager W9, int x, int y, int w, int h, int Ica, RJ uX, bool Jca, string Kca, string dir, string Hca)
 		{
 			int gap = (int)(h * DV(Hca));
 			double radical = BV(h, Hca);

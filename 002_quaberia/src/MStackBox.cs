@@ -7,7 +7,7 @@ namespace quaberia
 
 		private StackElement table;
 
-		private QN box;
+		private MathLayoutManager box;
 
 		private int columnCount;
 

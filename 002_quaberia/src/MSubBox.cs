@@ -23,7 +23,7 @@ namespace quaberia
 		public override void PlaceChildren()
 		{
 			SubscriptElement op						= (SubscriptElement) GetElement();
-			QN children                 = GetLayout();                             // 子リスト
+			MathLayoutManager children                 = GetLayout();                             // 子リスト
 			String myDisplay			= op.Ix();
 
 
@@ -82,7 +82,7 @@ namespace quaberia
 		/// </summary>
 		public override void FindBaseline()
 		{
-			QN children = GetLayout(); // 子リスト
+			MathLayoutManager children = GetLayout(); // 子リスト
 			LayoutBox base1 = (LayoutBox)children.zT().get(0);
 
 			if(base1.IT()!=BoxFactory.Unset){
@@ -100,7 +100,7 @@ namespace quaberia
 		{
 			// The base result is kept unless the upper element has a GT value.
 			base.FindAxis();
-			QN children = GetLayout();	// 子リスト
+			MathLayoutManager children = GetLayout();	// 子リスト
 			LayoutBox base1 = (LayoutBox)children.zT().get(0);
 
 			if(base1.GT()!=BoxFactory.Unset){
@@ -113,7 +113,7 @@ namespace quaberia
 		/// </summary>
 		public override void FindSuperscriptLine()
 		{
-			QN children = GetLayout();	// 子リスト
+			MathLayoutManager children = GetLayout();	// 子リスト
 
 
 			if (children.IT() != BoxFactory.Unset) {
@@ -162,7 +162,7 @@ namespace quaberia
 
 		public override bool StretchesVertically()
 		{
-			QN children = GetLayout();
+			MathLayoutManager children = GetLayout();
 			// This uses the first child, the upper element.
 			LayoutBox first = (LayoutBox)children.zT().get(0);
 			return first.StretchesVertically();
@@ -170,7 +170,7 @@ namespace quaberia
 
 		public override void StretchToHeight(int aba)
 		{
-			QN children = GetLayout();
+			MathLayoutManager children = GetLayout();
 			LayoutBox first = (LayoutBox)children.zT().get(0);
 			first.StretchToHeight(aba);
 		}

@@ -14,7 +14,7 @@ namespace quaberia
         public override void PlaceChildren()
         {
             SubSuperscriptElement attributes = (SubSuperscriptElement)GetElement();
-            QN box = GetLayout();
+            MathLayoutManager box = GetLayout();
             string superFirst = attributes.jC();
             string superSecond = attributes.jB();
             string subFirst = attributes.Ix();
@@ -87,7 +87,7 @@ namespace quaberia
         public override void FindAxis()
         {
             base.FindAxis();
-            QN box = GetLayout();
+            MathLayoutManager box = GetLayout();
             LayoutBox baseBox = (LayoutBox)box.zT().get(0);
             if (baseBox.GT() != BoxFactory.Unset)
             {
@@ -97,7 +97,7 @@ namespace quaberia
 
         public override void FindBaseline()
         {
-            QN box = GetLayout();
+            MathLayoutManager box = GetLayout();
             LayoutBox baseBox = (LayoutBox)box.zT().get(0);
             if (baseBox.IT() != BoxFactory.Unset)
             {
@@ -110,7 +110,7 @@ namespace quaberia
 
         public override void FindSuperscriptLine()
         {
-            QN box = GetLayout();
+            MathLayoutManager box = GetLayout();
             if (box.IT() != BoxFactory.Unset)
             {
                 box.LT(box.IT());
@@ -121,14 +121,14 @@ namespace quaberia
 
         public override bool StretchesVertically()
         {
-            QN box = GetLayout();
+            MathLayoutManager box = GetLayout();
             LayoutBox baseBox = (LayoutBox)box.zT().get(0);
             return baseBox.StretchesVertically();
         }
 
         public override void StretchToHeight(int i)
         {
-            QN box = GetLayout();
+            MathLayoutManager box = GetLayout();
             LayoutBox baseBox = (LayoutBox)box.zT().get(0);
             baseBox.StretchToHeight(i);
         }

@@ -11,7 +11,7 @@ namespace quaberia
 		public override void PlaceChildren()
 		{
 			SuperscriptElement element = (SuperscriptElement) GetElement();
-			QN node = GetLayout();
+			MathLayoutManager node = GetLayout();
 			string offsetValue = element.jC();
 			string xHeightValue = element.jB();
 			LayoutBox baseBox = (LayoutBox)(node.zT().get(0));
@@ -40,7 +40,7 @@ namespace quaberia
 		public override void FindAxis()
 		{
 			base.FindAxis();
-			QN node = GetLayout();
+			MathLayoutManager node = GetLayout();
 			LayoutBox baseBox = (LayoutBox)(node.zT().get(0));
 			if (baseBox.GT() != BoxFactory.Unset)
 			{
@@ -50,7 +50,7 @@ namespace quaberia
 
 		public override void FindBaseline()
 		{
-			QN node = GetLayout();
+			MathLayoutManager node = GetLayout();
 			LayoutBox baseBox = (LayoutBox)(node.zT().get(0));
 			if (baseBox.IT() != BoxFactory.Unset)
 			{
@@ -64,7 +64,7 @@ namespace quaberia
 
 		public override void FindSuperscriptLine()
 		{
-			QN node = GetLayout();
+			MathLayoutManager node = GetLayout();
 			if (node.IT() != BoxFactory.Unset)
 			{
 				LayoutBox baseBox = (LayoutBox)(node.zT().get(0));
@@ -104,14 +104,14 @@ namespace quaberia
 
 	   public override bool StretchesVertically()
 	   {
-		   QN node = GetLayout();
+		   MathLayoutManager node = GetLayout();
 		   LayoutBox baseBox = (LayoutBox)(node.zT().get(0));
 		   return baseBox.StretchesVertically();
 	   }
 
 	   public override void StretchToHeight(int aba)
 	   {
-		   QN node = GetLayout();
+		   MathLayoutManager node = GetLayout();
 		   LayoutBox baseBox = (LayoutBox)(node.zT().get(0));
 		   baseBox.StretchToHeight(aba);
 	   }

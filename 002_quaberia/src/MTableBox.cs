@@ -15,7 +15,7 @@ namespace quaberia
 
 		private TableElement tableElement;
 
-		private QN box;
+		private MathLayoutManager box;
 
 		private int columnCount;
 

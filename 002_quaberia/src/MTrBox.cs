@@ -32,7 +32,7 @@ namespace quaberia
 		/// </summary>
 		public virtual void fW(int[] nca, int[] oca, int bba, string[] fda)
 		{
-			QN box = GetLayout();
+			MathLayoutManager box = GetLayout();
 			// An alignment list on the row element replaces the one the table passes in.
 			if (rowElement.hA() != null)
 			{
@@ -172,7 +172,7 @@ namespace quaberia
 		/// </summary>
 		public virtual void iW(string gda, string l4, int[] Pca)
 		{
-			QN box = GetLayout();
+			MathLayoutManager box = GetLayout();
 			if (box.zT().Eba() == 0)
 			{
 				return;
@@ -256,7 +256,7 @@ namespace quaberia
 		/// </summary>
 		public virtual void jW(int[] nca)
 		{
-			QN box = GetLayout();
+			MathLayoutManager box = GetLayout();
 			for (int i = 0; i < box.zT().Eba(); i++)
 			{
 				LayoutBox cell = (LayoutBox) box.zT().@get(i);
@@ -300,7 +300,7 @@ namespace quaberia
 		/// </summary>
 		public override void MeasureHeight()
 		{
-			QN box = GetLayout();
+			MathLayoutManager box = GetLayout();
 			int maxBottom = 0;
 			for (int i = 0; i < box.zT().Eba(); i++)
 			{
@@ -339,7 +339,7 @@ namespace quaberia
 		/// </summary>
 		public virtual int[] pW(int[] Pca, bool jda)
 		{
-			QN box = GetLayout();
+			MathLayoutManager box = GetLayout();
 			for (int i = 0; i < box.zT().Eba(); i++)
 			{
 				MTdBox cell = (MTdBox) box.zT().@get(i);
@@ -412,7 +412,7 @@ namespace quaberia
 		/// </summary>
 		private int normalizeTops()
 		{
-			QN box = GetLayout();
+			MathLayoutManager box = GetLayout();
 			int top = -BoxFactory.Unset;
 			for (int i = 0; i < box.zT().Eba(); i++)
 			{
@@ -453,7 +453,7 @@ namespace quaberia
 		public virtual XP sW(string EX, int lda, int mda, int nda, string oda, int[] Oca, int[] oca)
 		{
 			XP result = new WP();
-			QN box = GetLayout();
+			MathLayoutManager box = GetLayout();
 			for (int i = 0; i < box.zT().Eba(); i++)
 			{
 				MTdBox cell = (MTdBox) box.zT().@get(i);
@@ -509,7 +509,7 @@ namespace quaberia
 			{
 				bottom += rowSpacings[rowIndex] / 2;
 			}
-			QN box = GetLayout();
+			MathLayoutManager box = GetLayout();
 			for (int i = 0; i < box.zT().Eba() - 1; i++)
 			{
 				MTdBox cell = (MTdBox) box.zT().@get(i);

@@ -16,7 +16,7 @@ public class MUnderBox : LayoutBox{
 
     public override void PlaceChildren(){
         UnderElement node = (UnderElement) GetElement();
-        QN box = GetLayout();
+        MathLayoutManager box = GetLayout();
         bool accent = node.mD();
         String align = node.ox();
         String spacing = node.nD();
@@ -49,7 +49,7 @@ public class MUnderBox : LayoutBox{
     }
 
     public override void FindBaseline(){
-        QN box = GetLayout();
+        MathLayoutManager box = GetLayout();
         LayoutBox baseBox = (LayoutBox) box.zT().get(0);
         if (baseBox.IT() != BoxFactory.Unset) {
             box.JT(baseBox.EU() + baseBox.IT());
@@ -58,7 +58,7 @@ public class MUnderBox : LayoutBox{
 
     public override void FindAxis(){
         base.FindAxis();
-        QN box = GetLayout();
+        MathLayoutManager box = GetLayout();
         LayoutBox baseBox = (LayoutBox) box.zT().get(0);
         if (baseBox.GT() != BoxFactory.Unset) {
             box.HT(baseBox.EU() + baseBox.GT());
@@ -66,7 +66,7 @@ public class MUnderBox : LayoutBox{
     }
 
     public override void FindSuperscriptLine(){
-        QN box = GetLayout();
+        MathLayoutManager box = GetLayout();
         if (box.IT() != BoxFactory.Unset)
         {
             box.LT(box.IT());
@@ -123,13 +123,13 @@ public class MUnderBox : LayoutBox{
     }
 
     public override bool StretchesVertically(){
-        QN box = GetLayout();
+        MathLayoutManager box = GetLayout();
         LayoutBox baseBox = (LayoutBox) box.zT().get(0);
         return baseBox.StretchesVertically();
     }
 
     public override void StretchToHeight(int aba){
-        QN box = GetLayout();
+        MathLayoutManager box = GetLayout();
         LayoutBox baseBox = (LayoutBox) box.zT().get(0);
         int offset = box.ET() - baseBox.Pu();
         baseBox.StretchToHeight(aba - offset);
@@ -137,7 +137,7 @@ public class MUnderBox : LayoutBox{
     }
 
     public override void StretchToWidth(int bba){
-        QN box = GetLayout();
+        MathLayoutManager box = GetLayout();
         LayoutBox baseBox = (LayoutBox) box.zT().get(0);
         baseBox.StretchToWidth(bba);
         LayoutBox sub = (LayoutBox) box.zT().get(1);

@@ -15,7 +15,7 @@ namespace quaberia
         public override void PlaceChildren()
         {
             UnderOverElement attributes = (UnderOverElement)GetElement();
-            QN box = GetLayout();
+            MathLayoutManager box = GetLayout();
             bool underFlag = attributes.mD();
             bool overFlag = attributes.IsAccent();
             string commonValue = attributes.ox();
@@ -58,7 +58,7 @@ namespace quaberia
 
         public override void FindBaseline()
         {
-            QN box = GetLayout();
+            MathLayoutManager box = GetLayout();
             LayoutBox baseBox = (LayoutBox)box.zT().get(0);
             if (baseBox.IT() != BoxFactory.Unset)
             {
@@ -69,7 +69,7 @@ namespace quaberia
         public override void FindAxis()
         {
             base.FindAxis();
-            QN box = GetLayout();
+            MathLayoutManager box = GetLayout();
             LayoutBox baseBox = (LayoutBox)box.zT().get(0);
             if (baseBox.GT() != BoxFactory.Unset)
             {
@@ -79,7 +79,7 @@ namespace quaberia
 
         public override void FindSuperscriptLine()
         {
-            QN box = GetLayout();
+            MathLayoutManager box = GetLayout();
             if (box.IT() != BoxFactory.Unset)
             {
                 box.LT(box.IT());
@@ -90,14 +90,14 @@ namespace quaberia
 
         public override bool StretchesVertically()
         {
-            QN box = GetLayout();
+            MathLayoutManager box = GetLayout();
             LayoutBox baseBox = (LayoutBox)box.zT().get(0);
             return baseBox.StretchesVertically();
         }
 
         public override void StretchToHeight(int i)
         {
-            QN box = GetLayout();
+            MathLayoutManager box = GetLayout();
             LayoutBox baseBox = (LayoutBox)box.zT().get(0);
             // The offset is how far ET exceeds the base's Pu: with ET 50 and Pu 30, an i of 70
             // reaches the base as 50.
@@ -111,7 +111,7 @@ namespace quaberia
         /// </summary>
         public override void StretchToWidth(int i)
         {
-            QN box = GetLayout();
+            MathLayoutManager box = GetLayout();
             LayoutBox baseBox = (LayoutBox)box.zT().get(0);
             baseBox.StretchToWidth(i);
             LayoutBox underBox = (LayoutBox)box.zT().get(1);

@@ -6,7 +6,7 @@ namespace quaberia
 	{
 		private CarriesElement element;
 
-		private QN box;
+		private MathLayoutManager box;
 
 		private string location;
 

@@ -9,7 +9,7 @@ namespace quaberia
 
 		private StackGroupElement row;
 
-		private QN box;
+		private MathLayoutManager box;
 
 		public MsGroupBox(MathMLElement element, LayoutBox parent) : base(element, parent)
 		{

@@ -36,7 +36,7 @@ namespace quaberia
 		/// </summary>
 		public virtual int fV(int y, int columns, int columnWidth, int columnSpacing, int rowSpacing)
 		{
-			QN layout = GetLayout();
+			MathLayoutManager layout = GetLayout();
 			layout.dD().clear();
 			double size = element.Tw().rI();
 			int thickness = (int)M.bv(element.Nz() == null ? "medium" : element.Nz(), size);

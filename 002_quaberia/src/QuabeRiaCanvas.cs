@@ -73,7 +73,7 @@ namespace quaberia
 			DrawItems(g, box.Decorations(), x, y);
 			int contentX = x + box.ContentLeft();
 			int contentY = y + box.ContentTop();
-			QN content = box.GetLayout();
+			MathLayoutManager content = box.GetLayout();
 			DrawItems(g, content.dD(), contentX, contentY);
 			if (box.IsStretched())
 			{

@@ -15,7 +15,7 @@ namespace quaberia
 		{
 			this.owner = owner;
 			this.special = special;
-			QN insets = GetLayout();
+			MathLayoutManager insets = GetLayout();
 			insets.DT(0);
 			insets.FT(0);
 			insets.HT(0);
@@ -24,19 +24,19 @@ namespace quaberia
 
 		public override void MeasureWidth()
 		{
-			QN insets = GetLayout();
+			MathLayoutManager insets = GetLayout();
 			insets.DT(0);
 		}
 
 		public override void MeasureHeight()
 		{
-			QN insets = GetLayout();
+			MathLayoutManager insets = GetLayout();
 			insets.FT(0);
 		}
 
 		public override void FindAxis()
 		{
-			QN insets = GetLayout();
+			MathLayoutManager insets = GetLayout();
 			insets.HT(BoxFactory.Unset);
 		}
 
@@ -46,7 +46,7 @@ namespace quaberia
 
 		public override void FindSuperscriptLine()
 		{
-			QN insets = GetLayout();
+			MathLayoutManager insets = GetLayout();
 			insets.LT(BoxFactory.Unset);
 		}
 

@@ -19,7 +19,7 @@ namespace quaberia {
 		/// highest sits at zero.
 		/// </summary>
 		public override void PlaceChildren() {
-			QN row = GetLayout();
+			MathLayoutManager row = GetLayout();
 			int x = 0;
 			int maxTop = BoxFactory.Unset;
 			int maxBottom = BoxFactory.Unset;
@@ -92,7 +92,7 @@ namespace quaberia {
 		/// when no text would move.
 		/// </summary>
 		public TextContentBox XV(int bba) {
-			QN row = GetLayout();
+			MathLayoutManager row = GetLayout();
 			XP items = row.dD();
 			TextNode element = (TextNode)GetElement();
 			string fullText = element.kq();

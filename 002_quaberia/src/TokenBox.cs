@@ -13,7 +13,7 @@ namespace quaberia
 		/// </summary>
 		public override void PlaceChildren()
 		{
-			QN layout = this.GetLayout();
+			MathLayoutManager layout = this.GetLayout();
 			if ("rtl".Equals(this.Direction()))
 			{
 				layout.jT();
@@ -28,7 +28,7 @@ namespace quaberia
 
 		public override void FindBaseline()
 		{
-			QN layout = this.GetLayout();
+			MathLayoutManager layout = this.GetLayout();
 			// Children whose IT() equals KP.tda are skipped.
 			for (int i = 0; i < layout.zT().Eba(); i++)
 			{
@@ -42,7 +42,7 @@ namespace quaberia
 
 		public override void FindSuperscriptLine()
 		{
-			QN layout = this.GetLayout();
+			MathLayoutManager layout = this.GetLayout();
 			// Starts at KP.tda, so LT receives KP.tda when no child qualifies.
 			int maxValue = BoxFactory.Unset;
 			for (int i = 0; i < layout.zT().Eba(); i++)
@@ -61,7 +61,7 @@ namespace quaberia
 		/// </summary>
 		public override bool IsTextOnly()
 		{
-			QN layout = this.GetLayout();
+			MathLayoutManager layout = this.GetLayout();
 			for (int i = 0; i < layout.zT().Eba(); i++)
 			{
 				LayoutBox child = (LayoutBox)layout.zT().@get(i);
@@ -80,7 +80,7 @@ namespace quaberia
 
 		public virtual bool ZV(int bba, int cba)
 		{
-			QN layout = this.GetLayout();
+			MathLayoutManager layout = this.GetLayout();
 			// A lone child must be breakable within the full width bba.
 			if (layout.zT().Eba() == 1)
 			{
@@ -122,7 +122,7 @@ namespace quaberia
 
 		public TokenBox bW(int bba, int cba)
 		{
-			QN layout = this.GetLayout();
+			MathLayoutManager layout = this.GetLayout();
 			XP moved = new WP();
 			bool splitting = false;
 			int splitIndex = 0;

@@ -1386,7 +1386,7 @@ namespace quaberia
 	public class MsRowBox : LayoutBox
 	{
 		private StackRowElement element;
-		private QN box;
+		private MathLayoutManager box;
 		private int offset;
 		public MsRowBox(MathMLElement node, LayoutBox parent) : base(node, parent)
 		{

@@ -3,7 +3,7 @@ namespace quaberia
 	/// <summary>
 	/// The MathLayoutManager class manages lays of MathElements.
 	/// </summary>
-	public class QN
+	public class MathLayoutManager
 	{
 
 		/// <summary>
@@ -50,7 +50,7 @@ namespace quaberia
 		/// Constructs a MathLayoutManager object.
 		/// </summary>
 		/// <param name="E1">  an SubExpression object. </param>
-		public QN(MathMLElement E1)
+		public MathLayoutManager(MathMLElement E1)
 		{
 			subExpression = E1;
 		}
