@@ -11,7 +11,7 @@ namespace quaberia
         public override String toMathML(TJ format)
         {
             AQ result = new AQ("");
-            if (getArguments().Eba() > 0)
+            if (getArguments().size() > 0)
             {
                 result.append(WJ.rL(format) + "<mfenced open='|' close='|'" + WJ.sL(">", format));
                 result.append(WJ.rL(format.pK(1)) + "<mo>-</mo" + WJ.sL(">", format));

@@ -17,7 +17,7 @@ namespace quaberia
 		{
 			// Two children with a lambda as the second are written as a big-wedge operator form
 			// through bE.
-			if (getArguments().Eba() == 2)
+			if (getArguments().size() == 2)
 			{
 				OpenMathWriter s = (OpenMathWriter) getArguments().@get(1);
 				if (s is LambdaWriter)
@@ -26,7 +26,7 @@ namespace quaberia
 				}
 			}
 			AQ strBuf = new AQ("");
-			for (int i = 0; i < getArguments().Eba(); i++)
+			for (int i = 0; i < getArguments().size(); i++)
 			{
 				if (i > 0)
 				{

@@ -32,7 +32,7 @@ namespace quaberia
 				node.kE(GetLabel(0));
 				SetNode(node);
 			}
-			else if (us().Eba() == 1)
+			else if (us().size() == 1)
 			{
 				isStandalone = false;
 				ContentElement child = (ContentElement)us().@get(0);

@@ -12,8 +12,8 @@ namespace quaberia
 		private DegreeElement whItem;
 		private ContentElement lastChild;
 		private bool simpleForm = true;
-		private XP lhChildren = new WP();
-		private XP riChildren = new WP();
+		private XP lhChildren = new JavaArrayList();
+		private XP riChildren = new JavaArrayList();
 
 		public ApplicationBase(QJ sX) : base(sX)
 		{
@@ -58,7 +58,7 @@ namespace quaberia
 		/// </summary>
 		public virtual void fF(int w6)
 		{
-			if (us().Eba() > w6)
+			if (us().size() > w6)
 			{
 				ContentElement candidate = (ContentElement) us().get(w6);
 				if (candidate is BoundVariableElement || candidate is QualifierElement)
@@ -72,7 +72,7 @@ namespace quaberia
 				ContentElement child;
 				// LH children are collected in their original order. This order becomes the order
 				// of the lambda's bound variables in iF.
-				for (i = 0; i < us().Eba(); i++)
+				for (i = 0; i < us().size(); i++)
 				{
 					child = (ContentElement) us().get(i);
 					if (child is BoundVariableElement)
@@ -84,7 +84,7 @@ namespace quaberia
 				int j;
 				ContentElement item;
 				// Only the first WH child is kept.
-				for (j = 0; j < us().Eba(); j++)
+				for (j = 0; j < us().size(); j++)
 				{
 					item = (ContentElement) us().get(j);
 					if (item is DegreeElement)
@@ -97,7 +97,7 @@ namespace quaberia
 				ConditionElement conditionItem = null;
 				int k;
 				ContentElement current;
-				for (k = 0; k < us().Eba(); k++)
+				for (k = 0; k < us().size(); k++)
 				{
 					current = (ContentElement) us().get(k);
 					if (current is DomainOfApplicationElement)
@@ -123,7 +123,7 @@ namespace quaberia
 					}
 				}
 				// The body is always the last child, whatever its type.
-				int lastIndex = us().Eba() - 1;
+				int lastIndex = us().size() - 1;
 				lastChild = (ContentElement) us().get(lastIndex);
 			}
 		}
@@ -139,7 +139,7 @@ namespace quaberia
 			ConditionElement condition = null;
 			int index;
 			ContentElement item;
-			for (index = 0; index < dF().Eba(); index++)
+			for (index = 0; index < dF().size(); index++)
 			{
 				item = (ContentElement) dF().get(index);
 				if (item is DomainOfApplicationElement)
@@ -236,7 +236,7 @@ namespace quaberia
 			DomainOfApplicationElement domain = null;
 			int index;
 			ContentElement item;
-			for (index = 0; index < dF().Eba(); index++)
+			for (index = 0; index < dF().size(); index++)
 			{
 				item = (ContentElement) dF().get(index);
 				if (item is LowLimitElement)
@@ -367,7 +367,7 @@ namespace quaberia
 				lambdaNode.AddChild(kF().GetNode());
 				applyNode.Build();
 			}
-			else if (lhChildren.Eba() > 0)
+			else if (lhChildren.size() > 0)
 			{
 			   OpenMathApplication applyNode = new OpenMathApplication(zD()); //sum A J
 			   SetNode(applyNode);
@@ -401,7 +401,7 @@ namespace quaberia
 		/// </summary>
 		private void iF(OpenMathApplication y6)
 		{
-			for (int i = 0; i < bF().Eba(); i++)
+			for (int i = 0; i < bF().size(); i++)
 			{
 				ContentElement item = (ContentElement) bF().get(i);
 				y6.AddChild(item.GetNode());

@@ -25,7 +25,7 @@ namespace quaberia {
                 if (fj is OpenMathSymbol ) {
                     OpenMathSymbol gj = (OpenMathSymbol) fj;
                     aj.SetSymbol(gj);
-                    for (int i = 1; i < this.us().Eba(); ++i) {
+                    for (int i = 1; i < this.us().size(); ++i) {
                         ContentElement uh2 = (ContentElement) this.us().@get(i);
                         aj.AddChild(uh2.GetNode());
                     }
@@ -38,7 +38,7 @@ namespace quaberia {
                 CSymbolElement xi = (CSymbolElement) uh;
                 OpenMathSymbol gj = (OpenMathSymbol) xi.GetNode();
                 aj.SetSymbol(gj);
-                for (int j = 1; j < this.us().Eba(); ++j) {
+                for (int j = 1; j < this.us().size(); ++j) {
                     ContentElement uh3 = (ContentElement) this.us().@get(j);
                     aj.AddChild(uh3.GetNode());
                 }
@@ -49,7 +49,7 @@ namespace quaberia {
                 gj.SetCd("no");
                 gj.SetName("applyfunction");
                 aj.SetSymbol(gj);
-                for (int k = 0; k < this.us().Eba(); ++k) {
+                for (int k = 0; k < this.us().size(); ++k) {
                     ContentElement uh4 = (ContentElement) this.us().@get(k);
                     aj.AddChild(uh4.GetNode());
                 }
@@ -61,7 +61,7 @@ namespace quaberia {
                 gj.SetName("applyfunction");
 
                 aj.SetSymbol(gj);
-                for (int l = 0; l < this.us().Eba(); ++l) {
+                for (int l = 0; l < this.us().size(); ++l) {
                     ContentElement uh5 = (ContentElement) this.us().@get(l);
                     aj.AddChild(uh5.GetNode());
                 }
@@ -71,7 +71,7 @@ namespace quaberia {
                 // In the fallback, the arguments are appended directly onto the first child's own
                 // output.
                 OpenMathNode fj = uh.GetNode();
-                for (int m = 1; m < this.us().Eba(); ++m) {
+                for (int m = 1; m < this.us().size(); ++m) {
                     ContentElement uh6 = (ContentElement) this.us().@get(m);
                     fj.AddChild(uh6.GetNode());
                 }

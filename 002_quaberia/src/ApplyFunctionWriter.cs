@@ -19,7 +19,7 @@ namespace quaberia
 			result.append(function.toMathML(HX.qK(0, true)));
 			result.append(WJ.rL(HX.pK(1)) + "<mfenced" + WJ.sL(">", HX));
 			// Arguments from the second child on are wrapped in one mfenced.
-			for (int i = 1; i < getArguments().Eba(); i++)
+			for (int i = 1; i < getArguments().size(); i++)
 			{
 				OpenMathWriter argument = (OpenMathWriter)getArguments().@get(i);
 				result.append(argument.toMathML(HX.pK(1)));

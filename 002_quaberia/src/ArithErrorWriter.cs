@@ -14,10 +14,10 @@ namespace quaberia
 			StringBuilder sb = new StringBuilder("");
 			sb.Append(WJ.rL(context.pK(1)) + "<merror" + WJ.sL(">", context));
 			sb.Append(WJ.rL(context.pK(2)) + "<mtext>" + mf.getText() + "</mtext" + WJ.sL(">", context));
-			if (getArguments().Eba() > 1)
+			if (getArguments().size() > 1)
 			{
 				sb.Append(WJ.rL(context.pK(2)) + "<mo>:</mo" + WJ.sL(">", context));
-				for (int i = 1;i < getArguments().Eba();i++)
+				for (int i = 1;i < getArguments().size();i++)
 				{
 					OpenMathWriter mf2 = (OpenMathWriter) getArguments().get(i);
 					sb.Append(mf2.toMathML(context.pK(2)));

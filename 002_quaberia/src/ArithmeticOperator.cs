@@ -15,7 +15,7 @@ namespace quaberia {
 
 		public override void Build() {
 			// Changes the stored name, so a later call keeps "unary_minus".
-			if ("minus".Equals(this.operatorName) && this.us().Eba() == 1) {
+			if ("minus".Equals(this.operatorName) && this.us().size() == 1) {
 				this.operatorName = ("unary_minus");
 			}
 			this.hF("arith1", this.operatorName);

@@ -11,7 +11,7 @@ namespace quaberia
 		public static void wL(LatexNode xX)
 		{
 			XP children = xX.us();
-			for (int i = 0; i < children.Eba(); i++)
+			for (int i = 0; i < children.size(); i++)
 			{
 				LatexNode child = (LatexNode) children.@get(i);
 				if (child is LatexMathMode)
@@ -30,11 +30,11 @@ namespace quaberia
 		public static void xL(LatexNode xX)
 		{
 			XP children = xX.us();
-			for (int i = 0; i < children.Eba(); i++)
+			for (int i = 0; i < children.size(); i++)
 			{
 				LatexNode child = (LatexNode) children.@get(i);
 				XP grandChildren = child.us();
-				if (grandChildren.Eba() == 1)
+				if (grandChildren.size() == 1)
 				{
 					LatexNode onlyChild = (LatexNode) grandChildren.@get(0);
 					if (yL(child, onlyChild))
@@ -53,7 +53,7 @@ namespace quaberia
 				}
 			}
 			children = xX.us();
-			for (int j = 0; j < children.Eba(); j++)
+			for (int j = 0; j < children.size(); j++)
 			{
 				LatexNode child = (LatexNode) children.@get(j);
 				xL(child);
@@ -111,14 +111,14 @@ namespace quaberia
 		public static void zL(LatexNode xX)
 		{
 			XP children = xX.us();
-			for (int i = 0; i < children.Eba(); i++)
+			for (int i = 0; i < children.size(); i++)
 			{
 				LatexNode child = (LatexNode) children.@get(i);
 				if (aM(xX, child))
 				{
 					children.@remove(i);
 					XP grandChildren = child.us();
-					for (int j = 0; j < grandChildren.Eba(); j++)
+					for (int j = 0; j < grandChildren.size(); j++)
 					{
 						children.@add(i + j, grandChildren.@get(j));
 					}
@@ -126,7 +126,7 @@ namespace quaberia
 				}
 			}
 			children = xX.us();
-			for (int k = 0; k < children.Eba(); k++)
+			for (int k = 0; k < children.size(); k++)
 			{
 				LatexNode child = (LatexNode) children.@get(k);
 				zL(child);
@@ -140,7 +140,7 @@ namespace quaberia
 			{
 				return false;
 			}
-			if (P5.us().Eba() == 0)
+			if (P5.us().size() == 0)
 			{
 				return false;
 			}
@@ -162,7 +162,7 @@ namespace quaberia
 		public static void bM(LatexNode xX)
 		{
 			XP children = xX.us();
-			for (int i = 0; i < children.Eba(); i++)
+			for (int i = 0; i < children.size(); i++)
 			{
 				LatexNode child = (LatexNode) children.@get(i);
 				if (child is LatexText)
@@ -195,7 +195,7 @@ namespace quaberia
 					}
 				}
 			}
-			for (int j = 0; j < children.Eba(); j++)
+			for (int j = 0; j < children.size(); j++)
 			{
 				LatexNode child = (LatexNode) children.@get(j);
 				bM(child);

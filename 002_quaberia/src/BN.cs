@@ -14,7 +14,7 @@ namespace quaberia
         {
             AQ sb = new AQ("");
             sb.append("<math>\n");
-            for (int i = 0; i < ommls.Eba(); i++)
+            for (int i = 0; i < ommls.size(); i++)
             {
                 try
                 {
@@ -28,7 +28,7 @@ namespace quaberia
                 {
                     sb.append("<merror>Error</merror>");
                 }
-                if (i < ommls.Eba() - 1)
+                if (i < ommls.size() - 1)
                 {
                     sb.append("<mspace linebreak='newline'/>\n");
                 }
@@ -257,7 +257,7 @@ namespace quaberia
         private static void ProcessMatrix(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
         {
             RJ styleCopy = baseStyle.Rz();
-            XP columnAligns = new WP();
+            XP columnAligns = new JavaArrayList();
             string baseAlign = "center";
             XmlTreeNode matrixProps = BN.FindChild(node, "mPr");
             if (matrixProps != null)
@@ -271,7 +271,7 @@ namespace quaberia
                 if (columns != null)
                 {
                     XP columnList = BN.FindChildren(columns, "mc");
-                    for (int i = 0; i < columnList.Eba(); i++)
+                    for (int i = 0; i < columnList.size(); i++)
                     {
                         XmlTreeNode column = (XmlTreeNode)columnList.@get(i);
                         XmlTreeNode columnProps = BN.FindChild(column, "mcPr");
@@ -495,7 +495,7 @@ namespace quaberia
             }
             AQ aligns = new AQ("");
             int i;
-            for (i = 0; i < columnAligns.Eba(); i++)
+            for (i = 0; i < columnAligns.size(); i++)
             {
                 string align = (string)columnAligns.@get(i);
                 align = align.ToLower();
@@ -980,15 +980,15 @@ namespace quaberia
                 closeChar = WJ.eL(closeChar);
             }
             XP elements = BN.FindChildren(node, "e");
-            if (elements != null && elements.Eba() > 0)
+            if (elements != null && elements.size() > 0)
             {
                 string separators = "";
-                if (elements.Eba() > 1)
+                if (elements.size() > 1)
                 {
                     separators = " separators='" + separatorChar + "'";
                 }
                 sb.append(BN.Indent(level) + "<mfenced open='" + openChar + "' close='" + closeChar + "'" + separators + ">\n");
-                for (int i = 0; i < elements.Eba(); i++)
+                for (int i = 0; i < elements.size(); i++)
                 {
                     XmlTreeNode element = (XmlTreeNode)elements.@get(i);
                     BN.ProcessNode(element, sb, level + 1, null, styleCopy);
@@ -1041,7 +1041,7 @@ namespace quaberia
 
         private static XP FindChildren(XmlTreeNode parent, string name)
         {
-            XP list = new WP();
+            XP list = new JavaArrayList();
             XmlTreeNode[] children = parent.GetChildren();
             for (int i = 0; i < children.Length; i++)
             {
@@ -1079,14 +1079,14 @@ namespace quaberia
                 return;
             }
             XP parts = BN.SplitByOperators(text);
-            if (parts.Eba() == 1)
+            if (parts.size() == 1)
             {
                 string str = (string)parts.@get(0);
                 BN.AppendToken(str, sb, level, style, baseStyle);
                 return;
             }
             sb.append(BN.Indent(level) + "<mrow>\n");
-            for (int i = 0; i < parts.Eba(); i++)
+            for (int i = 0; i < parts.size(); i++)
             {
                 string str2 = (string)parts.@get(i);
                 BN.AppendToken(str2, sb, level + 1, style, baseStyle);
@@ -1101,7 +1101,7 @@ namespace quaberia
                 string operatorList = L.Eu();
                 BN.operators = operatorList.Split(';');
             }
-            XP list = new WP();
+            XP list = new JavaArrayList();
             list.@add(text);
             for (int i = 0; i < BN.operators.Length; i++)
             {
@@ -1119,7 +1119,7 @@ namespace quaberia
             {
                 return;
             }
-            for (int i = 0; i < parts.Eba(); i++)
+            for (int i = 0; i < parts.size(); i++)
             {
                 string text = (string)parts.@get(i);
                 if (!"&".Equals(op) || StringEx.JavaIndexOf(text, "&") != 0 || StringEx.JavaIndexOf(text, ";") != text.Length - 1)

@@ -23,7 +23,7 @@ namespace quaberia
 		  variable.SetCd("fns1");
 		  variable.SetName("bvar");
 		  result.SetSymbol(variable);
-		  for (int i = 0; i < us().Eba(); i++)
+		  for (int i = 0; i < us().size(); i++)
 		  {
 			  ContentElement child = (ContentElement)us().@get(i);
 			  result.AddChild(child.GetNode());

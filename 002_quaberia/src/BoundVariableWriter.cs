@@ -9,7 +9,7 @@ namespace quaberia
         /// </summary>
         public virtual String getDegree()
         {
-            for (int i = 0; i < getArguments().Eba(); i++)
+            for (int i = 0; i < getArguments().size(); i++)
             {
                 OpenMathWriter child = (OpenMathWriter)getArguments().get(i);
                 if (child is DegreeWriter)
@@ -25,12 +25,12 @@ namespace quaberia
         public override String toMathML(TJ format)
         {
             AQ result = new AQ("");
-            if (getArguments().Eba() == 1)
+            if (getArguments().size() == 1)
             {
                 OpenMathWriter only = (OpenMathWriter)getArguments().get(0);
                 return only.toMathML(format);
             }
-            if (getArguments().Eba() == 2)
+            if (getArguments().size() == 2)
             {
                 OpenMathWriter first = (OpenMathWriter)getArguments().get(0);
                 OpenMathWriter second = (OpenMathWriter)getArguments().get(1);

@@ -18,7 +18,7 @@ namespace quaberia
 			symbol.SetCd("no");
 			symbol.SetName("aritherror");
 			application.SetSymbol(symbol);
-			for (int i = 0; i < us().Eba(); i++)
+			for (int i = 0; i < us().size(); i++)
 			{
 				ContentElement child = (ContentElement)us().@get(i);
 				if (child is CSymbolElement && child.HasLabels())

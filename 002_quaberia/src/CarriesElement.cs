@@ -35,7 +35,7 @@ namespace quaberia
 		{
 			if (us() == null)
 			{
-				SetChildren(new WP());
+				SetChildren(new JavaArrayList());
 			}
 			rZ.SetParent(this);
 			

@@ -8,7 +8,7 @@ namespace quaberia
 		public override string toMathML(TJ options)
 		{
 			AQ builder = new AQ("");
-			for (int i = 0; i < getArguments().Eba(); i++)
+			for (int i = 0; i < getArguments().size(); i++)
 			{
 				if (i > 0)
 				{

@@ -9,7 +9,7 @@ namespace quaberia
 		public override string toMathML(TJ format)
 		{
 			AQ result = new AQ("");
-			if (getArguments().Eba() > 0)
+			if (getArguments().size() > 0)
 			{
 				result.append(WJ.rL(format) + "<mfenced open='&#x2308;' close='&#x2309;'" + WJ.sL(">", format));
 				OpenMathWriter child = (OpenMathWriter)getArguments().@get(0);

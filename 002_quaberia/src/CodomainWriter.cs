@@ -7,7 +7,7 @@ namespace quaberia
             OpenMathWriter argument = null;
 
             // With no children, this still writes "codomain()" with empty parentheses.
-            if (getArguments().Eba() > 0)
+            if (getArguments().size() > 0)
             {
                 argument = (OpenMathWriter)getArguments().get(0);
             }

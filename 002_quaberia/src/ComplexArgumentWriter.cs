@@ -17,7 +17,7 @@ namespace quaberia
 		{
 			AQ s = new AQ("");
 			// Only one argument is written; any other count gives an empty string.
-			if (getArguments().Eba() == 1)
+			if (getArguments().size() == 1)
 			{
 				s.append(WJ.rL(HX) + "<mrow" + WJ.sL(">", HX));
 				s.append(WJ.rL(HX.pK(1)) + "<mi>arg</mi" + WJ.sL(">", HX));

@@ -11,7 +11,7 @@ namespace quaberia
 		public override string toMathML(TJ context)
 		{
 			StringBuilder sb = new StringBuilder("");
-			if (getArguments().Eba() == 1)
+			if (getArguments().size() == 1)
 			{
 				OpenMathWriter mf = (OpenMathWriter) getArguments().get(0);
 				sb.Append(WJ.rL(context) + "<mover" + WJ.sL(">", context));

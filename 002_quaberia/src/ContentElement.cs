@@ -15,9 +15,9 @@ namespace quaberia
 
 		private QJ settings;
 		private OpenMathNode node;
-		private XP labels = new WP();
+		private XP labels = new JavaArrayList();
 
-		private XP children = new WP();
+		private XP children = new JavaArrayList();
 
 		public ContentElement(QJ sX)
 		{
@@ -44,7 +44,7 @@ namespace quaberia
 		/// </summary>
 		public virtual void AppendChildNodes()
 		{
-			for (int i = 0; i < children.Eba(); i++)
+			for (int i = 0; i < children.size(); i++)
 			{
 				ContentElement child = (ContentElement) children.get(i);
 				node.AddChild(child.GetNode());
@@ -78,7 +78,7 @@ namespace quaberia
 
 		public virtual bool HasLabels()
 		{
-			return labels.Eba() > 0;
+			return labels.size() > 0;
 		}
 
 		/// <summary>
@@ -86,7 +86,7 @@ namespace quaberia
 		/// </summary>
 		public virtual string GetLabel(int tY)
 		{
-			if (labels.Eba() <= tY)
+			if (labels.size() <= tY)
 			{
 				return "";
 			}

@@ -35,7 +35,7 @@ namespace quaberia
                 SetNode(number);
                 return;
             }
-            if (us().Eba() == 1)
+            if (us().size() == 1)
             {
                 ContentElement child = (ContentElement)us().get(0);
                 if (child is PresentationLeafElement)

@@ -4,7 +4,7 @@ public class CurlWriter : VectorOperatorWriter {
 
 	public override string toMathML(TJ format){
 		// With no operands only the nabla symbol is produced.
-		if (getArguments().Eba() == 0) {
+		if (getArguments().size() == 0) {
 			return WJ.rL(format) + "<mo>&#x2207;</mo" + WJ.sL(">", format);
 		}
 		AQ sb=new AQ("");

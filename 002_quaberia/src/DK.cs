@@ -64,17 +64,17 @@ public class DK  {
 	/// </summary>
 	public static  void hM( LatexNode node){
 		XP children=node.us();
-		for (int i=0; i < children.Eba(); i++) {
+		for (int i=0; i < children.size(); i++) {
 			LatexNode child=(LatexNode) children.get(i);
-			if (child  is  LatexBlock && i < children.Eba() - 2) {
+			if (child  is  LatexBlock && i < children.size() - 2) {
 				string text=child.kq();
 				if (text != null && StringEx.JavaIndexOf( text, j8) == 0) {
 					LatexNode content=null;
-					if (i + 1 < children.Eba()) {
+					if (i + 1 < children.size()) {
 						content=(LatexNode) children.get(i + 1);
 					}
 					LatexNode closing=null;
-					if (i + 2 < children.Eba()) {
+					if (i + 2 < children.size()) {
 						closing=(LatexNode) children.get(i + 2);
 					}
 					string open=fenceSymbol(child);

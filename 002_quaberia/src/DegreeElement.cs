@@ -20,7 +20,7 @@ namespace quaberia
 			fx0.SetCd("no");
 			fx0.SetName("degree");
 			
-			for (int i = 0; i < us().Eba(); i++)
+			for (int i = 0; i < us().size(); i++)
 			{
 				ContentElement kt2 = (ContentElement) us().get(i);
 				ex0.AddChild(kt2.GetNode());

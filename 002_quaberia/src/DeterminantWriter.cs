@@ -10,7 +10,7 @@ namespace quaberia
 	{
 		public override string toMathML(TJ context)
 		{
-			if (getArguments().Eba() == 0)
+			if (getArguments().size() == 0)
 			{
 				return "";
 			}

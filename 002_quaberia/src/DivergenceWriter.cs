@@ -6,7 +6,7 @@ namespace quaberia
         {
             // With no children, only the nabla operator is written; with children, it is nabla
             // followed by a dot operator.
-            if (getArguments().Eba() == 0)
+            if (getArguments().size() == 0)
             {
                 return WJ.rL(format) + "<mo>&#x2207;</mo" + WJ.sL(">", format);
             }

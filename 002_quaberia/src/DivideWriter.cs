@@ -6,7 +6,7 @@ namespace quaberia
         {
             AQ output = new AQ("");
             // Only exactly two children give a fraction. Any other count returns an empty string.
-            if (getArguments().Eba() == 2)
+            if (getArguments().size() == 2)
             {
                 output.append(WJ.rL(format) + "<mfrac" + WJ.sL(">", format));
                 OpenMathWriter numerator = (OpenMathWriter)getArguments().get(0);

@@ -28,7 +28,7 @@ namespace quaberia
 				SetNode(setNode);
 				return ;
 			}
-			if (us().Eba() > 0)
+			if (us().size() > 0)
 			{
 				ContentElement first = (ContentElement) us().@get(0);
 				SetNode(first.GetNode());

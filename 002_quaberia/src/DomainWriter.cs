@@ -11,7 +11,7 @@ namespace quaberia
 		public override System.String toMathML(TJ hx0)
 		{
 			OpenMathWriter child1 = null;
-			if (getArguments().Eba() > 0)
+			if (getArguments().size() > 0)
 			{
 				child1 = (OpenMathWriter) getArguments().get(0);
 			}

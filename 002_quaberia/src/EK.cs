@@ -30,21 +30,21 @@ namespace quaberia
             XP children = parent.us();
 
             // Children is read again on each pass because entries are removed inside the loop.
-            for (int index = 0; index < children.Eba(); index++)
+            for (int index = 0; index < children.size(); index++)
             {
                 LatexNode child = (LatexNode)children.get(index);
                 LatexNode next = null;
 
                 // next and afterNext are taken before the marker is removed, so they still point
                 // at the siblings that came after the marker.
-                if (index + 1 < children.Eba())
+                if (index + 1 < children.size())
                 {
                     next = (LatexNode)children.get(index + 1);
                 }
 
                 LatexNode afterNext = null;
 
-                if (index + 2 < children.Eba())
+                if (index + 2 < children.size())
                 {
                     afterNext = (LatexNode)children.get(index + 2);
                 }

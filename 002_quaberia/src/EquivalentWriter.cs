@@ -11,7 +11,7 @@ namespace quaberia
 			// Puts the equivalence sign between operands, never before the first, so one child
 			// gives just that child.
 			AQ result = new AQ("");
-			for (int index = 0; index < getArguments().Eba(); index++)
+			for (int index = 0; index < getArguments().size(); index++)
 			{
 			  if (index > 0)
 			  {

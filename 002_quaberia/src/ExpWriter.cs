@@ -11,7 +11,7 @@ namespace quaberia
 		public override System.String toMathML(TJ hx0)
 		{
 			AQ sb = new AQ("");
-			if (getArguments().Eba() == 1)
+			if (getArguments().size() == 1)
 			{
 				OpenMathWriter child1 = (OpenMathWriter) getArguments().get(0);
 				sb.append(WJ.rL(hx0.pK(1)) + "<msup" + WJ.sL(">", hx0));

@@ -13,7 +13,7 @@ namespace quaberia {
 			AQ aq = new AQ("   ");
 			aq.append(WJ.rL(HX) + "<mfenced open='{' close=''" + WJ.sL(">", HX));
 			aq.append(WJ.rL(HX.pK(1)) + "<mtable" + WJ.sL(">", HX));
-			for (int i = 0; i < this.getArguments().Eba(); ++i) {
+			for (int i = 0; i < this.getArguments().size(); ++i) {
 				OpenMathWriter lc = (OpenMathWriter) this.getArguments().@get(i);
 				aq.append(lc.toMathML(HX.pK(2)));
 			}

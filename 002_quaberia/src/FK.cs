@@ -26,10 +26,10 @@ namespace quaberia
 			bool binom = false;
 			bool sfrac = false;
 			bool cfrac = false;
-			for (int i = 0; i < children.Eba(); i++)
+			for (int i = 0; i < children.size(); i++)
 			{
 				LatexNode child = (LatexNode) children.@get(i);
-				if (child is LatexBlock && i < children.Eba() - 2)
+				if (child is LatexBlock && i < children.size() - 2)
 				{
 					string command = child.kq();
 					if (command != null && System.StringEx.JavaIndexOf(command, fracPrefix) == 0)

@@ -11,7 +11,7 @@ namespace quaberia
 		public override string toMathML(TJ context)
 		{
 			StringBuilder sb = new StringBuilder("");
-			if (getArguments().Eba() == 2)
+			if (getArguments().size() == 2)
 			{
 				sb.Append(WJ.rL(context) + "<mrow" + WJ.sL(">", context));
 				OpenMathWriter mf = (OpenMathWriter) getArguments().get(0);

@@ -12,7 +12,7 @@ namespace quaberia
 		public override string toMathML(TJ HX)
 		{
 			AQ result = new AQ("");
-			if (getArguments().Eba() == 1)
+			if (getArguments().size() == 1)
 			{
 			  result.append(WJ.rL(HX) + "<mrow" + WJ.sL(">", HX));
 			  OpenMathWriter child = (OpenMathWriter)getArguments().@get(0);

@@ -35,18 +35,18 @@ namespace quaberia {
 			int i = 0;
 			XP xp = this.us();
 			if (xp != null) {
-				for (int j = 0; j < xp.Eba(); ++j) {
+				for (int j = 0; j < xp.size(); ++j) {
 					LineElement na = (LineElement) xp.@get(j);
-					i += na.us().Eba();
+					i += na.us().size();
 				}
 			}
 			int k = 0;
 			if (xp != null) {
-				for (int j = 0; j < xp.Eba(); ++j) {
+				for (int j = 0; j < xp.size(); ++j) {
 					LineElement na = (LineElement) xp.@get(j);
 					XP xp2 = na.us();
 					if (xp2 != null) {
-						for (int l = 0; l < xp2.Eba(); ++l) {
+						for (int l = 0; l < xp2.size(); ++l) {
 							String sv = this.separatorAt(k);
 							if ((sv.Length > 0) && (k < i - 1)) {
 								OperatorElement ga = MathMLTranslator.kr( na, sv );
@@ -82,7 +82,7 @@ namespace quaberia {
 				if (xp == null) {
 					this.AddChild(ga);
 				} else {
-					int j = this.us().Eba();
+					int j = this.us().size();
 					LineElement na = (LineElement) this.us().@get(j - 1);
 					na.AddChild(ga);
 				}

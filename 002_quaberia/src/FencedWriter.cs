@@ -15,14 +15,14 @@ namespace quaberia
 			XP lines = fenced.us();
 			if (lines != null)
 			{
-				for (int i = 0; i < lines.Eba(); i++)
+				for (int i = 0; i < lines.size(); i++)
 				{
 					XP items = ((MathMLElement)lines.@get(i)).us();
 					if (items == null)
 					{
 						continue;
 					}
-					for (int j = 0; j < items.Eba(); j++)
+					for (int j = 0; j < items.size(); j++)
 					{
 						MathMLElement item = (MathMLElement)items.@get(j);
 						if (IsFence(fenced, item))
@@ -50,14 +50,14 @@ namespace quaberia
 			XP lines = fenced.us();
 			if (lines != null)
 			{
-				for (int i = 0; i < lines.Eba(); i++)
+				for (int i = 0; i < lines.size(); i++)
 				{
 					XP items = ((MathMLElement)lines.@get(i)).us();
 					if (items == null)
 					{
 						continue;
 					}
-					for (int j = 0; j < items.Eba(); j++)
+					for (int j = 0; j < items.size(); j++)
 					{
 						MathMLElement item = (MathMLElement)items.@get(j);
 						if (!IsFence(fenced, item))

@@ -12,7 +12,7 @@ namespace quaberia
 		{
 			AQ sb = new AQ("");
 			
-			if (getArguments().Eba() > 0)
+			if (getArguments().size() > 0)
 			{
 				sb.append(WJ.rL(hx0) + "<mfenced open='&#x230a;' close='&#x230b;'" + WJ.sL(">", hx0));
 				OpenMathWriter child = (OpenMathWriter) getArguments().get(0);

@@ -18,11 +18,11 @@ namespace quaberia
 		public static string writeQuantifier(TJ HX, XP tZ, string tag)
 		{
 			// No children gives an empty string.
-			if (tZ.Eba() == 0)
+			if (tZ.size() == 0)
 			{
 				return "";
 			}
-			int lastIndex = tZ.Eba() - 1;
+			int lastIndex = tZ.size() - 1;
 			OpenMathWriter body = (OpenMathWriter)tZ.@get(lastIndex);
 			AQ result = new AQ("");
 			result.append(WJ.rL(HX) + "<mrow" + WJ.sL(">", HX));

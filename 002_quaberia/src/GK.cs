@@ -19,7 +19,7 @@ namespace quaberia
 		public static void nM(LatexNode node)
 		{
 			XP children = node.us();
-			for (int i = 0; i < children.Eba(); i++)
+			for (int i = 0; i < children.size(); i++)
 			{
 				LatexNode child = (LatexNode)children.@get(i);
 				if (child is LatexBlock)

@@ -16,11 +16,11 @@ public class GN  {
 
 		private static bool initialized=false;
 		
-		private static XP loadedFonts=new WP();
+		private static XP loadedFonts=new JavaArrayList();
 		
-		private static XP imageNames=new WP();
+		private static XP imageNames=new JavaArrayList();
 
-		private static XP images=new WP();
+		private static XP images=new JavaArrayList();
 
 
 		public static PrivateFontCollection naa=new PrivateFontCollection();
@@ -58,7 +58,7 @@ public class GN  {
 		}
 		XP children=node.us();
 		if (children != null) {
-			for (int i=0; i < children.Eba(); i++) {
+			for (int i=0; i < children.size(); i++) {
 				MathMLElement child=(MathMLElement) children.get(i);
 				processNode(child);
 			}
@@ -71,7 +71,7 @@ public class GN  {
 	/// stores null, so null means missing or failed.
 	/// </summary>
 	public static   Bitmap WR(string src){
-		for (int i=0; i < imageNames.Eba(); i++) {
+		for (int i=0; i < imageNames.size(); i++) {
 			string name=(string) imageNames.get(i);
 			if (src.Equals(name)) {
 				return (Bitmap) images.get(i);
@@ -114,7 +114,7 @@ public class GN  {
 	/// </summary>
 	private static  void loadFontDescriptor(bool fromURL, string folder, string familyFolder, NN fontFamily){
 		YP descriptor=loadProperties(fromURL, folder + "/" + familyFolder, "descriptor.properties");
-		XP fonts=new WP();
+		XP fonts=new JavaArrayList();
         string loadOrder = descriptor.lX("load_order");
 		if (loadOrder == null || loadOrder.Length == 0) {
 			IEnumerator keys=descriptor.keySet().GetEnumerator();
@@ -278,7 +278,7 @@ public class GN  {
 		if (font == null) {
 			return;
 		}
-		for (int i=0; i < loadedFonts.Eba(); i++) {
+		for (int i=0; i < loadedFonts.size(); i++) {
 			ON loaded=(ON) loadedFonts.get(i);
 			if (loaded.Equals(font)) {
 				return;
@@ -318,7 +318,7 @@ public class GN  {
 		if (name == null) {
 			return;
 		}
-		for (int i=0; i < imageNames.Eba(); i++) {
+		for (int i=0; i < imageNames.size(); i++) {
 			string loaded=(string) imageNames.get(i);
 			if (name.Equals(loaded)) {
 				return;

@@ -8,7 +8,7 @@ namespace quaberia
 	{
 		public override string toMathML(TJ format)
 		{
-			if (getArguments().Eba() == 0)
+			if (getArguments().size() == 0)
 			{
 				return WJ.rL(format) + "<mo>&#x2207;</mo" + WJ.sL(">", format);
 			}

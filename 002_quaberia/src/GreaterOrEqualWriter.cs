@@ -9,7 +9,7 @@ namespace quaberia
 		{
 			AQ buf = new AQ("");
 
-			for (int n = 0; n < this.getArguments().Eba(); n++)
+			for (int n = 0; n < this.getArguments().size(); n++)
 			{
 				// The operator goes only between neighbours. Three children give two operators,
 				// and one child gives none.

@@ -6,8 +6,8 @@ namespace quaberia
 		/// <summary>
 		/// Parallel lists filled lazily on the first Wt call; index i in zY matches index i in yY.
 		/// </summary>
-		public static XP yY = new WP();
-		public static XP zY = new WP();
+		public static XP yY = new JavaArrayList();
+		public static XP zY = new JavaArrayList();
 		public static bool Rt(string name)
 		{
 			string text = N.latexEntities;
@@ -60,7 +60,7 @@ namespace quaberia
 			for (; code.IndexOf("0", StringComparison.Ordinal) == 0; code = code.Substring(1, (int)(code.Length - 1)))
 			{
 			}
-			if (zY.Eba() == 0)
+			if (zY.size() == 0)
 			{
 				// MY and LY must split into the same number of entries, or names[i] throws.
 				string[] codes = N.MY.Split(new Char[]{','});
@@ -75,7 +75,7 @@ namespace quaberia
 				}
 			}
 			// The explicit code table wins over the entity string.
-			for (int i = 0; i < zY.Eba(); i++)
+			for (int i = 0; i < zY.size(); i++)
 			{
 				if (code.Equals((String)zY.@get(i)))
 				{

@@ -21,12 +21,12 @@ namespace quaberia
 		public static void oM(LatexNode xX)
 		{
 			XP children = xX.us();
-			for (int index = 0; index < children.Eba(); index++)
+			for (int index = 0; index < children.size(); index++)
 			{
 				LatexNode child = (LatexNode)children.get(index);
 				// Only RK children with at least one sibling after them are examined, so index
 				// + 1 always exists.
-				if (index < children.Eba() - 1 && child is LatexBlock)
+				if (index < children.size() - 1 && child is LatexBlock)
 				{
 					string text = child.kq();
 					if (text != null && text.Equals(hardcodedPrefix + "bar"))

@@ -12,7 +12,7 @@ namespace quaberia
 		public static string du(int code)
 		{
 			XP names = cu(code);
-			if (names.Eba() == 0)
+			if (names.size() == 0)
 			{
 				return "";
 			}
@@ -22,7 +22,7 @@ namespace quaberia
 		public static string eu(string hex)
 		{
 			XP names = NamesForCode(hex);
-			if (names.Eba() == 0)
+			if (names.size() == 0)
 			{
 				return "";
 			}
@@ -211,7 +211,7 @@ namespace quaberia
 		
 		private static XP NamesForCode(string code)
 		{
-			XP names = new WP();
+			XP names = new JavaArrayList();
 			string hex = code;
 			if (hex.Equals(""))
 			{

@@ -29,7 +29,7 @@ namespace quaberia
 		private static void  fixDoubleDollars(LatexNode x8)
 		{
 			XP acs = x8.us();
-			for (int i = 0; i < acs.Eba(); i++)
+			for (int i = 0; i < acs.size(); i++)
 			{
 				LatexNode child = (LatexNode) acs.get(i);
 				System.String str = child.kq();
@@ -60,7 +60,7 @@ namespace quaberia
 			do 
 			{
 				mangled = false;
-				for (int i = 0; i < acs.Eba(); i++)
+				for (int i = 0; i < acs.size(); i++)
 				{
 					LatexNode child = (LatexNode) acs.get(i);
 					if (child is LatexText)

@@ -26,7 +26,7 @@ namespace quaberia
 		virtual public bool pw()
 		{
 			XP children = us();
-			if (children != ( null ) && children.Eba() == 1)
+			if (children != ( null ) && children.size() == 1)
 			{
 				MathMLElement child = (MathMLElement) children.@get(0);
 				if (child is TextNode)

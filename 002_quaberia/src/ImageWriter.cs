@@ -5,7 +5,7 @@ namespace quaberia
 		public override string toMathML(TJ context)
 		{
 			OpenMathWriter p1 = null;
-			if (getArguments().Eba() > 0)
+			if (getArguments().size() > 0)
 			{
 				p1 = (OpenMathWriter)getArguments().get(0);
 			}

@@ -7,7 +7,7 @@ namespace quaberia
 		{
 		AQ buf = new AQ("");
 		// Markup is built only for exactly one child; any other count returns empty.
-		if (getArguments().Eba() == 1)
+		if (getArguments().size() == 1)
 		{
 			buf.append(WJ.rL(context) + "<mrow" + WJ.sL(">", context));
 			buf.append(WJ.rL(context.pK(1)) + "<mo>&#x2111;</mo" + WJ.sL(">", context));

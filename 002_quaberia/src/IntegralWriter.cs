@@ -19,19 +19,19 @@ namespace quaberia
 		{
 			AQ sb = new AQ("");
 			OpenMathWriter apply1 = (OpenMathWriter) kd.get(0);
-			if (kd.Eba() == 1)
+			if (kd.size() == 1)
 			{
 				if (apply1 is LambdaWriter)
 				{
 					LambdaWriter child = (LambdaWriter) apply1;
-					if (child.getArguments().Eba() == 1)
+					if (child.getArguments().size() == 1)
 					{
 						sb.append(WJ.rL(hx0) + "<mrow" + WJ.sL(">", hx0));
 						sb.append(WJ.rL(hx0.pK(2)) + "<mo>" + tag + "</mo" + WJ.sL(">", hx0));
 						sb.append(apply1.toMathML(hx0.pK(2)));
 						sb.append(WJ.rL(hx0) + "</mrow" + WJ.sL(">", hx0));
 					}
-					else if (child.getArguments().Eba() == 2)
+					else if (child.getArguments().size() == 2)
 					{
 						OpenMathWriter bvar = (OpenMathWriter) child.getArguments().get(0);
 						OpenMathWriter lowlimit = (OpenMathWriter) child.getArguments().get(1);
@@ -72,12 +72,12 @@ namespace quaberia
 						return "";
 					}
 					
-					if (apply2.getArguments().Eba() < 1)
+					if (apply2.getArguments().size() < 1)
 					{
 						return "";
 					}
 					
-					if (cd.getArguments().Eba() < 2)
+					if (cd.getArguments().size() < 2)
 					{
 						return "";
 					}
@@ -85,7 +85,7 @@ namespace quaberia
 					OpenMathWriter lowlimit = (OpenMathWriter) cd.getArguments().get(0);
 					OpenMathWriter upperLimit = (OpenMathWriter) cd.getArguments().get(1);
 					OpenMathWriter var = (OpenMathWriter) apply2.getArguments().get(0);
-					if (apply2.getArguments().Eba() == 1)
+					if (apply2.getArguments().size() == 1)
 					{
 						sb.append(WJ.rL(hx0) + "<mrow" + WJ.sL(">", hx0));
 						sb.append(WJ.rL(hx0.pK(1)) + "<msubsup" + WJ.sL(">", hx0));
@@ -96,7 +96,7 @@ namespace quaberia
 						sb.append(var.toMathML(hx0.pK(1)));
 						sb.append(WJ.rL(hx0) + "</mrow" + WJ.sL(">", hx0));
 					}
-					else if (apply2.getArguments().Eba() == 2)
+					else if (apply2.getArguments().size() == 2)
 					{
 						OpenMathWriter bvar = (OpenMathWriter) apply2.getArguments().get(1);
 						sb.append(WJ.rL(hx0) + "<mrow" + WJ.sL(">", hx0));
@@ -125,7 +125,7 @@ namespace quaberia
 						return "";
 					}
 					
-					if (apply2.getArguments().Eba() < 2)
+					if (apply2.getArguments().size() < 2)
 					{
 						return "";
 					}
@@ -154,7 +154,7 @@ namespace quaberia
 						return "";
 					}
 					
-					if (apply2.getArguments().Eba() < 1)
+					if (apply2.getArguments().size() < 1)
 					{
 						return "";
 					}

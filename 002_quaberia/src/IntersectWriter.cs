@@ -10,14 +10,14 @@ namespace quaberia {
 
 		public override String toMathML( TJ HX ) {
 			OpenMathWriter lc;
-			if (this.getArguments().Eba() == 2) {
+			if (this.getArguments().size() == 2) {
 				lc = (OpenMathWriter) this.getArguments().@get(1);
 				if (lc is LambdaWriter) {
 					return this.writeBigOperator( HX, this.getArguments(), "&#x22c2;" );
 				}
 			}
 			AQ aq = new AQ("   ");
-			for (int i = 0; i < this.getArguments().Eba(); ++i) {
+			for (int i = 0; i < this.getArguments().size(); ++i) {
 				if (i > 0) {
 					aq.append(WJ.rL(HX.pK(1)) + "<mo>&#x2229;</mo" + WJ.sL(">", HX));
 				}

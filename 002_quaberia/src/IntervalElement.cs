@@ -42,7 +42,7 @@ namespace quaberia
 			{
 				symbol.SetName("interval_co");
 			}
-			for (int i = 0; i < us().Eba(); i++)
+			for (int i = 0; i < us().size(); i++)
 			{
 				ContentElement item = (ContentElement)us().@get(i);
 				container.AddChild(item.GetNode());

@@ -73,11 +73,11 @@ namespace quaberia
 		public static void vM(LatexNode node)
 		{
 			XP children = node.us();
-			for (int i = 0; i < children.Eba(); i++)
+			for (int i = 0; i < children.size(); i++)
 			{
 				LatexNode child = (LatexNode)children.@get(i);
 				// Needs a following sibling, because that sibling holds the environment body.
-				if (child is LatexBlock && i < children.Eba() - 1)
+				if (child is LatexBlock && i < children.size() - 1)
 				{
 					string text = child.kq();
 					if (text != null && text.IndexOf(j8) == 0)
@@ -95,7 +95,7 @@ namespace quaberia
 						LatexMatrix matrix = new LatexMatrix(text3);
 						LatexNode body = (LatexNode)children.@get(i + 1);
 						XP rows = body.us();
-						for (int j = 0; j < rows.Eba(); j++)
+						for (int j = 0; j < rows.size(); j++)
 						{
 							LatexNode row = (LatexNode)rows.@get(j);
 							// With flag T, the body's first group holds the environment's
@@ -121,7 +121,7 @@ namespace quaberia
 			// Recurses only after this level has been rewritten, so the new matrix nodes are
 			// descended into as well.
 			children = node.us();
-			for (int i = 0; i < children.Eba(); i++)
+			for (int i = 0; i < children.size(); i++)
 			{
 				LatexNode child = (LatexNode)children.@get(i);
 				vM(child);

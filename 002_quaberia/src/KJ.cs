@@ -28,7 +28,7 @@ namespace quaberia {
 
 		private Boolean extraFlag3;
 
-		private XP formEntries = new WP();
+		private XP formEntries = new JavaArrayList();
 
 		/// <summary>
 		/// Encodes the six flags as two uppercase hexadecimal digits, then each form's
@@ -58,7 +58,7 @@ namespace quaberia {
 			if (result.Length < 2) {
 				result = ("0" + result);
 			}
-			for (int i = 0; i < this.formEntries.Eba(); ++i) {
+			for (int i = 0; i < this.formEntries.size(); ++i) {
 				JJ jj = (JJ) this.formEntries.@get(i);
 				result += (jj.iH());
 			}
@@ -195,10 +195,10 @@ namespace quaberia {
 		/// </summary>
 		public virtual void dy( String E2 ) {
 			E2 = this.toFormCode(E2);
-			if (this.formEntries.Eba() > 0) {
+			if (this.formEntries.size() > 0) {
 				JJ p = null;
 				JJ pThis = null;
-				for (int i = 0; i < this.formEntries.Eba(); ++i) {
+				for (int i = 0; i < this.formEntries.size(); ++i) {
 					JJ jj = (JJ) this.formEntries.@get(i);
 					if (jj.cy().Equals(E2)) {
 						p = jj;
@@ -214,7 +214,7 @@ namespace quaberia {
 					this.formEntries.@add(pThis);
 				}
 			}
-			if (this.formEntries.Eba() == 0) {
+			if (this.formEntries.size() == 0) {
 				JJ jj = new JJ();
 				jj.dy(E2);
 				this.formEntries.@add(jj);
@@ -237,7 +237,7 @@ namespace quaberia {
 		}
 
 		public virtual String cy() {
-			if (this.formEntries.Eba() == 0) {
+			if (this.formEntries.size() == 0) {
 				return null;
 			}
 			JJ jj = (JJ) this.formEntries.@get(0);
@@ -245,7 +245,7 @@ namespace quaberia {
 		}
 
 		public virtual JJ zH() {
-			if (formEntries.Eba() == 0) {
+			if (formEntries.size() == 0) {
 				return null;
 			}
 			return (JJ) this.formEntries.@get(0);
@@ -268,22 +268,22 @@ namespace quaberia {
 		/// the value to every form.
 		/// </summary>
 		public virtual void ny( int H2 ) {
-			if (formEntries.Eba() == 0) {
+			if (formEntries.size() == 0) {
 				JJ jj = new JJ();
 				this.formEntries.@add(jj);
 			}
-			for (int i = 0; i < formEntries.Eba(); ++i) {
+			for (int i = 0; i < formEntries.size(); ++i) {
 				JJ jj = (JJ) this.formEntries.@get(i);
 				jj.ny(H2);
 			}
 		}
 
 		public virtual void qy( int I2 ) {
-			if (this.formEntries.Eba() == 0) {
+			if (this.formEntries.size() == 0) {
 				JJ jj = new JJ();
 				this.formEntries.@add(jj);
 			}
-			for (int i = 0; i < this.formEntries.Eba(); ++i) {
+			for (int i = 0; i < this.formEntries.size(); ++i) {
 				JJ jj = (JJ) this.formEntries.@get(i);
 				jj.qy(I2);
 			}
@@ -301,22 +301,22 @@ namespace quaberia {
 		}
 
 		public virtual void Iy( String P2 ) {
-			if (this.formEntries.Eba() == 0) {
+			if (this.formEntries.size() == 0) {
 				JJ jj = new JJ();
 				this.formEntries.@add(jj);
 			}
-			for (int i = 0; i < this.formEntries.Eba(); ++i) {
+			for (int i = 0; i < this.formEntries.size(); ++i) {
 				JJ jj = (JJ) this.formEntries.@get(i);
 				jj.Iy("true".Equals(P2));
 			}
 		}
 
 		public virtual void ty( String J2 ) {
-			if (this.formEntries.Eba() == 0) {
+			if (this.formEntries.size() == 0) {
 				JJ jj = new JJ();
 				this.formEntries.@add(jj);
 			}
-			for (int i = 0; i < this.formEntries.Eba(); ++i) {
+			for (int i = 0; i < this.formEntries.size(); ++i) {
 				JJ jj = (JJ) this.formEntries.@get(i);
 				jj.ty("true".Equals(J2));
 			}

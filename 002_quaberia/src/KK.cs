@@ -13,7 +13,7 @@ namespace quaberia
 		private static void splitOperators(LatexNode node, string[] operators)
 		{
 			XP children = node.us();
-			for (int i = 0; i < children.Eba(); i++)
+			for (int i = 0; i < children.size(); i++)
 			{
 				LatexNode child = (LatexNode) children.get(i);
 				if ((child is LatexOperator) == false && (child is LatexText) == false)
@@ -84,7 +84,7 @@ namespace quaberia
 					}
 				}
 			}
-			for (int i = 0; i < children.Eba(); i++)
+			for (int i = 0; i < children.size(); i++)
 			{
 				LatexNode child = (LatexNode) children.get(i);
 				splitOperators(child, operators);

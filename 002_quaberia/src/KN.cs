@@ -218,7 +218,7 @@ namespace quaberia
 				}
 			}
 			MathLayoutManager children = V9.GetLayout();
-			for (int index = 0; index < children.zT().Eba(); index++)
+			for (int index = 0; index < children.zT().size(); index++)
 			{
 				LayoutBox child = (LayoutBox)children.zT().get(index);
 				lS(child);

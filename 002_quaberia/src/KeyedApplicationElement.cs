@@ -20,7 +20,7 @@ public class KeyedApplicationElement : CSymbolElement {
         symbol.SetCd(dictionary);
         symbol.SetName(key);
 		application.SetSymbol(symbol);
-		for (int i=0; i < us().Eba(); i++) {
+		for (int i=0; i < us().size(); i++) {
 			ContentElement child=(ContentElement) us().get(i);
 			application.AddChild(child.GetNode());
 		}

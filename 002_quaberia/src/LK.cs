@@ -10,7 +10,7 @@ namespace quaberia {
 
 		public static void yM( LatexNode xX, String[] r8, String j8 ) {
 			XP xp = xX.us();
-			for (int i = 0; i < xp.Eba(); ++i) {
+			for (int i = 0; i < xp.size(); ++i) {
 				LatexNode xk = (LatexNode) xp.@get(i);
 				if (xk is LatexMathMode) {
 					String sv = xk.kq();

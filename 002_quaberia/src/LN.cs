@@ -22,7 +22,7 @@ namespace quaberia
 			{
 				// If we have just one child, it gets infix setting
 				LayoutBox dchild = null;
-				for (int i = 0; i < base_noder.zT().Eba(); i++)
+				for (int i = 0; i < base_noder.zT().size(); i++)
 				{
 					LayoutBox child = (LayoutBox) base_noder.zT().get(i);
 					if (!isRez(child))
@@ -45,7 +45,7 @@ namespace quaberia
 				LayoutBox firstOne = null;
 				
 				// take care of non-REZ kids
-				for (int i = 0; i < base_noder.zT().Eba(); i++)
+				for (int i = 0; i < base_noder.zT().size(); i++)
 				{
 					LayoutBox child = (LayoutBox) base_noder.zT().get(i);
 					if (!isRez(child))
@@ -61,7 +61,7 @@ namespace quaberia
 				
 				// Counts down from the end, so lastOne is the last non-REZ child; with exactly
 				// two, both get an end form and none is infix.
-				for (int i = base_noder.zT().Eba(); i > 0; i--)
+				for (int i = base_noder.zT().size(); i > 0; i--)
 				{
 					LayoutBox child = (LayoutBox) base_noder.zT().get(i - 1);
 					if (!isRez(child))
@@ -73,7 +73,7 @@ namespace quaberia
 				}
 				
 				// take care of any stragglers
-				for (int i = 0; i < base_noder.zT().Eba(); i++)
+				for (int i = 0; i < base_noder.zT().size(); i++)
 				{
 					LayoutBox child = (LayoutBox) base_noder.zT().get(i);
 					if (child != firstOne && child != lastOne)
@@ -90,7 +90,7 @@ namespace quaberia
 			if (disMML is MRowBox)
 			{
 				LineBox prev = (LineBox) base_noder.zT().get(0);
-				for (int j = 1; j < base_noder.zT().Eba(); j++)
+				for (int j = 1; j < base_noder.zT().size(); j++)
 				{
 					LineBox space = (LineBox) base_noder.zT().get(j);
 					setSpace(space, prev);
@@ -123,7 +123,7 @@ namespace quaberia
 			{
 				generic_space_node = space.GetRoot().FindById(placing_attrs.xw());
 			}
-			else if (prev_children.Eba() > 0)
+			else if (prev_children.size() > 0)
 			{
 				LayoutBox possible_node = (LayoutBox) prev_children.get(0);
 				if (possible_node is MOBox)
@@ -158,7 +158,7 @@ namespace quaberia
 		{
 			MathLayoutManager base_noder = disMML.GetLayout();
 			int num_nonrezs = 0;
-			for (int i = 0; i < base_noder.zT().Eba(); i++)
+			for (int i = 0; i < base_noder.zT().size(); i++)
 			{
 				LayoutBox child = (LayoutBox) base_noder.zT().get(i);
 				if (!isRez(child))
@@ -233,7 +233,7 @@ namespace quaberia
 			// pass down to REZ node
 			if (num_nonrezs == 1)
 			{
-				for (int i = 0; i < base_noder.zT().Eba(); i++)
+				for (int i = 0; i < base_noder.zT().size(); i++)
 				{
 					LayoutBox child = (LayoutBox) base_noder.zT().get(i);
 					if (!isRez(child))

@@ -13,7 +13,7 @@ namespace quaberia
 		{
 		base.ApplyContext(context);
 		// The first child is taken out of the list into firstChild; each hv call removes one more.
-		if (us() != null && us().Eba() > 0)
+		if (us() != null && us().size() > 0)
 		{
 			firstChild = (TableCellElement) us().@get(0);
 			us().@remove(0);

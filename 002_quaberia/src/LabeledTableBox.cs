@@ -32,7 +32,7 @@ namespace quaberia
 
 			// With one element or none there is nothing to align, so positions are left as they
 			// are.
-			if (e.zT().Eba() <= 1)
+			if (e.zT().size() <= 1)
 			{
 			}
 			else
@@ -48,7 +48,7 @@ namespace quaberia
 				// Widest child view inside the first row's GP entries; every entry is aligned
 				// against this width.
 				int maxWidth = 0;
-				for (int i = 0; i < v.Eba(); i++)
+				for (int i = 0; i < v.size(); i++)
 				{
 					MTrBox lV = (MTrBox)v.@get(i);
 					if (lV is MLabeledTrBox)
@@ -77,7 +77,7 @@ namespace quaberia
 					firstRow.DU(maxWidth + spaceRight);
 				}
 
-				for (int i = 0; i < v.Eba(); i++)
+				for (int i = 0; i < v.size(); i++)
 				{
 					MTrBox lV = (MTrBox)v.@get(i);
 					if (lV is MLabeledTrBox)
@@ -164,13 +164,13 @@ namespace quaberia
 
 			// Only with exactly one element: the first row's GP child views are appended to the
 			// element list, so the row itself stays at index 0.
-			if (e.zT().Eba() == 1)
+			if (e.zT().size() == 1)
 			{
 				MTableBox firstRow = (MTableBox)e.zT().@get(0);
 
 				XP v = firstRow.GetLayout().zT();
 
-				for (int i = 0; i < v.Eba(); i++)
+				for (int i = 0; i < v.size(); i++)
 				{
 					MTrBox lV = (MTrBox)v.@get(i);
 					if (lV is MLabeledTrBox)

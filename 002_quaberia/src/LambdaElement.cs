@@ -17,7 +17,7 @@ namespace quaberia
 			symbol.SetCd("fns1");
 			symbol.SetName("lambda");
 			application.SetSymbol(symbol);
-			for (int i = 0; i < us().Eba(); i++)
+			for (int i = 0; i < us().size(); i++)
 			{
 				ContentElement child = (ContentElement)us().@get(i);
 				application.AddChild(child.GetNode());

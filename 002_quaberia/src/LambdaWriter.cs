@@ -36,12 +36,12 @@ namespace quaberia
 		public override string toMathML(TJ format)
 		{
 			XP parts = getArguments();
-			if (parts.Eba() == 0)
+			if (parts.size() == 0)
 			{
 				return "";
 			}
-			OpenMathWriter body = (OpenMathWriter)parts.@get(parts.Eba() - 1);
-			if (parts.Eba() == 1 && domain == null && condition == null && open == null)
+			OpenMathWriter body = (OpenMathWriter)parts.@get(parts.size() - 1);
+			if (parts.size() == 1 && domain == null && condition == null && open == null)
 			{
 				return body.toMathML(format);
 			}
@@ -55,7 +55,7 @@ namespace quaberia
 			if (domain == null && condition == null)
 			{
 				AppendVariables(result, parts, inner, format);
-				if (parts.Eba() > 1)
+				if (parts.size() > 1)
 				{
 					result.append(WJ.rL(inner) + "<mo>&#x21a6;</mo" + WJ.sL(">", format));
 				}
@@ -69,16 +69,16 @@ namespace quaberia
 				{
 					// A condition given as a function of the variables is written as its body.
 					OpenMathWriter test = condition;
-					if (test is LambdaWriter && test.getArguments().Eba() > 0)
+					if (test is LambdaWriter && test.getArguments().size() > 0)
 					{
-						test = (OpenMathWriter)test.getArguments().@get(test.getArguments().Eba() - 1);
+						test = (OpenMathWriter)test.getArguments().@get(test.getArguments().size() - 1);
 					}
 					result.append(test.toMathML(format.qK(1, true)));
 				}
 				else
 				{
 					AppendVariables(result, parts, inner, format);
-					if (parts.Eba() > 1)
+					if (parts.size() > 1)
 					{
 						result.append(WJ.rL(inner) + "<mo>&#x2208;</mo" + WJ.sL(">", format));
 					}
@@ -98,7 +98,7 @@ namespace quaberia
 		/// </summary>
 		private static void AppendVariables(AQ result, XP parts, TJ inner, TJ format)
 		{
-			for (int i = 0; i < parts.Eba() - 1; i++)
+			for (int i = 0; i < parts.size() - 1; i++)
 			{
 				if (i > 0)
 				{

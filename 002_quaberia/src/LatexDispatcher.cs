@@ -217,7 +217,7 @@ namespace quaberia
 			XP children = DX.us();
 			if (children != null)
 			{
-				for (int i = 0; i < children.Eba(); i++)
+				for (int i = 0; i < children.size(); i++)
 				{
 					MathMLElement child = (MathMLElement) children.@get(i);
 					string s = ToLatex(child, uX);

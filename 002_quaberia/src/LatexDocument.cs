@@ -116,7 +116,7 @@ namespace quaberia
 		private void AssignTags()
 		{
 			XP lines = this.us();
-			for (int n = 0; n < lines.Eba(); n++)
+			for (int n = 0; n < lines.size(); n++)
 			{
 				LatexNode line = (LatexNode) lines.get(n);
 
@@ -138,7 +138,7 @@ namespace quaberia
 		{
 			XP lines = this.us();
 
-			if (lines.Eba() == 1)
+			if (lines.size() == 1)
 			{
 				LatexNode line = (LatexNode) lines.get(0);
 
@@ -194,10 +194,10 @@ namespace quaberia
 				sb.append(fw(s8 + 1) + "<mtable columnalign='left'>\n");
 				// Consecutive untagged lines collect here and share one row. Each tagged line
 				// flushes them first, which keeps document order.
-				XP untagged = new WP();
+				XP untagged = new JavaArrayList();
 
 				XP lines = this.us();
-				for (int n = 0; n < lines.Eba(); n++)
+				for (int n = 0; n < lines.size(); n++)
 				{
 					LatexNode line = (LatexNode) lines.get(n);
 					AppendLine(sb, s8, line, untagged);
@@ -262,12 +262,12 @@ namespace quaberia
 		private void AppendUntaggedRow(AQ sb, int s8, XP untagged)
 		{
 			// An empty group writes no row.
-			if (untagged.Eba() > 0)
+			if (untagged.size() > 0)
 			{
 				sb.append(fw(s8+2) + "<mtr>\n");
 				sb.append(fw(s8+3) + "<mtd>\n");
 
-				for (int n = 0; n < untagged.Eba(); n++)
+				for (int n = 0; n < untagged.size(); n++)
 				{
 					LatexNode line = (LatexNode) untagged.get(n);
 					sb.append(line.ToMathML(s8+4));

@@ -28,7 +28,7 @@ namespace quaberia
 			sb.append(fw(s8) + "<mfenced" + rN() + fenceAttributes() + ">\n");
 			// Two or more children are wrapped in one mrow, so mfenced receives a single argument
 			// and adds no separators.
-			if (us().Eba() < 2)
+			if (us().size() < 2)
 			{
 				dO(sb, s8);
 			}

@@ -96,10 +96,10 @@ namespace quaberia
 		/// </summary>
 		private void  addtable(AQ sb, XP xx, int start)
 		{
-			XP v = new WP();
+			XP v = new JavaArrayList();
 			sb.append(fw(start) + "<mtable" + borderString() + ">\n");
 			
-			for (int j = 0; j < xx.Eba(); j++)
+			for (int j = 0; j < xx.size(); j++)
 			{
 				
 				LatexNode m8 = (LatexNode) xx.get(j);
@@ -130,16 +130,16 @@ namespace quaberia
 		/// </summary>
 		private void  addtablerow(AQ sb, XP xx, int start)
 		{
-			if (xx.Eba() == 0)
+			if (xx.size() == 0)
 			{
 				return ;
 			}
 			
-			XP v = new WP();
+			XP v = new JavaArrayList();
 			sb.append(fw(start) + "<mtr>" + "\n");
 			int index = 0;
 			
-			for (int j = 0; j < xx.Eba(); j++)
+			for (int j = 0; j < xx.size(); j++)
 			{
 				
 				LatexNode m8 = (LatexNode) xx.get(j);
@@ -183,7 +183,7 @@ namespace quaberia
 		{
 			sb.append(fw(start) + "<mtd" + this.cellWidthString(colNum) + ">" + "\n");
 			
-			for (int j = 0; j < xx.Eba(); j++)
+			for (int j = 0; j < xx.size(); j++)
 			{
 				
 				LatexNode m8 = (LatexNode) xx.get(j);

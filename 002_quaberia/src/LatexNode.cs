@@ -11,7 +11,7 @@ namespace quaberia
 		private string tagName;
         private string attribute;
         private IL style = new IL();
-        private XP children = new WP();
+        private XP children = new JavaArrayList();
         private bool marked;
         private string text;
 
@@ -103,7 +103,7 @@ namespace quaberia
         public virtual void wN()
         {
             text = CK.eM(text);
-            for(int i = 0; i < children.Eba(); i++) 
+            for(int i = 0; i < children.size(); i++) 
             {
                 LatexNode child = (LatexNode)children.@get(i);
                 child.wN();
@@ -160,7 +160,7 @@ namespace quaberia
 
         public virtual void dO(AQ sb, int level)
         {
-            for (int i = 0; i < children.Eba(); i++)
+            for (int i = 0; i < children.size(); i++)
             {
                 LatexNode child = (LatexNode)children.@get(i);
                 sb.append(child.ToMathML(level + 1));
@@ -187,7 +187,7 @@ namespace quaberia
 
         public virtual void eO()
         {
-            for (int i = 0; i < children.Eba(); i++)
+            for (int i = 0; i < children.size(); i++)
             {
                 LatexNode child = (LatexNode)children.@get(i);
                 child.oN();
@@ -201,7 +201,7 @@ namespace quaberia
         /// </summary>
         public virtual void fO(IL parentStyle)
         {
-            for (int i = 0; i < children.Eba(); i++)
+            for (int i = 0; i < children.size(); i++)
             {
                 LatexNode child = (LatexNode)children.@get(i);
                 IL childStyle = parentStyle.iP();

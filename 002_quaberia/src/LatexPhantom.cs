@@ -17,7 +17,7 @@ namespace quaberia
 		private void simplify()
 		{
 		XP en = us();
-		if (en.Eba() == 1)
+		if (en.size() == 1)
 		{
 			LatexNode child = (LatexNode) en.@get(0);
 			// A lone block without kq is absorbed through aO, then removed from the list.

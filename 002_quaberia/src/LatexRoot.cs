@@ -33,7 +33,7 @@ namespace quaberia
 		private void unwrapSingleChild()
 		{
 			XP children = us();
-			if (children.Eba() == 1)
+			if (children.size() == 1)
 			{
 				LatexNode child = (LatexNode) children.@get(0);
 				if (child is LatexBlock && child.kq() == null && "block".Equals(child.oF()))

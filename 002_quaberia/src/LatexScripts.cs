@@ -127,7 +127,7 @@ namespace quaberia
 				{
 					return WJ.eL(part.kq());
 				}
-				if (part.us().Eba() != 1)
+				if (part.us().size() != 1)
 				{
 					return null;
 				}

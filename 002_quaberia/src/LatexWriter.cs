@@ -29,22 +29,22 @@ namespace quaberia
 					if (hasStyledRows(node))
 					{
 						XP segs = node.us();
-						for (int i = 0; i < segs.Eba(); i++)
+						for (int i = 0; i < segs.size(); i++)
 						{
 							LineElement seg = (LineElement) segs.get(i);
 							XP nStrings = seg.us();
-							if (nStrings.Eba() == 1)
+							if (nStrings.size() == 1)
 							{
 								MathMLElement temp = (MathMLElement) nStrings.get(0);
 								if (temp is TableElement)
 								{
 									TableElement mrow = (TableElement)temp;
 									XP rows = mrow.us();
-									for (int j = 0; j < rows.Eba(); j++)
+									for (int j = 0; j < rows.size(); j++)
 									{
 										TableRowElement mstyle = (TableRowElement) rows.get(j);
 										XP items = mstyle.us();
-										for (int k = 0; k < items.Eba(); k++)
+										for (int k = 0; k < items.size(); k++)
 										{
 											TableCellElement m = (TableCellElement) items.get(k);
 											tex += convertSegments(m, options);
@@ -68,11 +68,11 @@ namespace quaberia
 		{
 			string tex = "";
 			XP segs = node.us();
-			for (int i = 0; i < segs.Eba(); i++)
+			for (int i = 0; i < segs.size(); i++)
 			{
 				LineElement kSegment = (LineElement) segs.get(i);
 				XP cStrings = kSegment.us();
-				for (int j = 0; j < cStrings.Eba(); j++)
+				for (int j = 0; j < cStrings.size(); j++)
 				{
 					MathMLElement n = (MathMLElement) cStrings.get(j);
 					if (n is StyleElement)
@@ -100,18 +100,18 @@ namespace quaberia
 			if (node is MathElement)
 			{
 				XP segs = node.us();
-				for (int i = 0; i < segs.Eba(); i++)
+				for (int i = 0; i < segs.size(); i++)
 				{
 					LineElement kSegment = (LineElement) segs.get(i);
 					XP cStrings = kSegment.us();
-					if (cStrings.Eba() == 1)
+					if (cStrings.size() == 1)
 					{
 						MathMLElement temp = (MathMLElement) cStrings.get(0);
 						if (temp is TableElement)
 						{
 							TableElement mrow = (TableElement)temp;
 							XP mstyles = mrow.us();
-							for (int j = 0; j < mstyles.Eba(); j++)
+							for (int j = 0; j < mstyles.size(); j++)
 							{
 								TableRowElement mstyle = (TableRowElement) mstyles.get(j);
 								if (mstyle is LabeledRowElement)
@@ -129,18 +129,18 @@ namespace quaberia
 		private void removeRedundantText(MathMLElement node)
 		{
 			XP segs = node.us();
-			for (int i = 0; i < segs.Eba() - 1; i++)
+			for (int i = 0; i < segs.size() - 1; i++)
 			{
 				LineElement kSegment = (LineElement) segs.get(i);
 				XP cStrings = kSegment.us();
-				if (cStrings.Eba() == 3)
+				if (cStrings.size() == 3)
 				{
 					MathMLElement n1 = (MathMLElement) cStrings.get(0);
 					MathMLElement n2 = (MathMLElement) cStrings.get(1);
 					MathMLElement n3 = (MathMLElement) cStrings.get(2);
 					LineElement next = (LineElement) segs.get(i + 1);
 					XP nextStrings = next.us();
-					if (nextStrings.Eba() > 0)
+					if (nextStrings.size() > 0)
 					{
 						MathMLElement n = (MathMLElement) nextStrings.get(0);
 						if (n1 is SpaceElement && n2 is SpaceElement && n3 is StyleElement && n is SpaceElement)

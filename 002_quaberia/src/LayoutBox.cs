@@ -24,7 +24,7 @@ namespace quaberia
 
 		private MathLayoutManager layout;
 
-		private XP decorations = new WP();
+		private XP decorations = new JavaArrayList();
 
 		private int x;
 
@@ -352,7 +352,7 @@ namespace quaberia
 		public virtual void LayOutChildren()
 		{
 			XP children = layout.zT();
-			for (int i = 0; i < children.Eba(); i++)
+			for (int i = 0; i < children.size(); i++)
 			{
 				((LayoutBox)children.@get(i)).LayOut();
 			}
@@ -384,13 +384,13 @@ namespace quaberia
 		{
 			int right = 0;
 			XP children = layout.zT();
-			for (int i = 0; i < children.Eba(); i++)
+			for (int i = 0; i < children.size(); i++)
 			{
 				LayoutBox child = (LayoutBox)children.@get(i);
 				right = Math.Max(right, child.CU() + child.Ou());
 			}
 			XP items = layout.dD();
-			for (int i = 0; i < items.Eba(); i++)
+			for (int i = 0; i < items.size(); i++)
 			{
 				Drawable item = (Drawable)items.@get(i);
 				right = Math.Max(right, item.CU() + item.Ou());
@@ -405,13 +405,13 @@ namespace quaberia
 		{
 			int bottom = 0;
 			XP children = layout.zT();
-			for (int i = 0; i < children.Eba(); i++)
+			for (int i = 0; i < children.size(); i++)
 			{
 				LayoutBox child = (LayoutBox)children.@get(i);
 				bottom = Math.Max(bottom, child.EU() + child.Pu());
 			}
 			XP items = layout.dD();
-			for (int i = 0; i < items.Eba(); i++)
+			for (int i = 0; i < items.size(); i++)
 			{
 				Drawable item = (Drawable)items.@get(i);
 				bottom = Math.Max(bottom, item.EU() + item.Pu());
@@ -434,7 +434,7 @@ namespace quaberia
 		public virtual void FindAxis()
 		{
 			XP children = layout.zT();
-			for (int i = 0; i < children.Eba(); i++)
+			for (int i = 0; i < children.size(); i++)
 			{
 				LayoutBox child = (LayoutBox)children.@get(i);
 				if (child.GT() != BoxFactory.Unset)
@@ -464,7 +464,7 @@ namespace quaberia
 				return;
 			}
 			XP children = layout.zT();
-			for (int i = 0; i < children.Eba(); i++)
+			for (int i = 0; i < children.size(); i++)
 			{
 				LayoutBox child = (LayoutBox)children.@get(i);
 				if (child.KT() != BoxFactory.Unset)
@@ -573,7 +573,7 @@ namespace quaberia
 		{
 			string text = "";
 			XP children = layout.zT();
-			for (int i = 0; i < children.Eba(); i++)
+			for (int i = 0; i < children.size(); i++)
 			{
 				text += ((LayoutBox)children.@get(i)).GetText();
 			}
@@ -640,7 +640,7 @@ namespace quaberia
 				return this;
 			}
 			XP children = layout.zT();
-			for (int i = 0; i < children.Eba(); i++)
+			for (int i = 0; i < children.size(); i++)
 			{
 				LayoutBox found = ((LayoutBox)children.@get(i)).FindById(id);
 				if (found != null)

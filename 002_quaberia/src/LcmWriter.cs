@@ -12,7 +12,7 @@ namespace quaberia
 			result.append(WJ.rL(format) + "<mrow" + WJ.sL(">", format));
 			result.append(WJ.rL(format.pK(1)) + "<mtext>lcm</mtext" + WJ.sL(">", format));
 			result.append(WJ.rL(format.pK(1)) + "<mfenced" + WJ.sL(">", format));
-			for (int i = 0; i < getArguments().Eba(); i++)
+			for (int i = 0; i < getArguments().size(); i++)
 			{
 				OpenMathWriter child = (OpenMathWriter)getArguments().@get(i);
 				result.append(child.toMathML(format.qK(2, false)));

@@ -11,7 +11,7 @@ namespace quaberia
         public override String toMathML(TJ format)
         {
             AQ result = new AQ("");
-            for (int i = 0; i < getArguments().Eba(); i++)
+            for (int i = 0; i < getArguments().size(); i++)
             {
                 if (i > 0)
                     result.append(WJ.rL(format.pK(1)) + "<mo>&lt;</mo" + WJ.sL(">", format));

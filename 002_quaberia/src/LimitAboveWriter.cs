@@ -15,7 +15,7 @@ namespace quaberia
 		public override System.String toMathML(TJ HX)
 		{
 			AQ buf = new AQ("");
-			if (getArguments().Eba() == 2)
+			if (getArguments().size() == 2)
 			{
 				OpenMathWriter arg0 = (OpenMathWriter) getArguments().get(0);
 				OpenMathWriter arg1 = (OpenMathWriter) getArguments().get(1);

@@ -13,7 +13,7 @@ namespace quaberia
 		public override string toMathML(TJ HX)
 		{
 			AQ builder = new AQ("");
-			if (getArguments().Eba() == 2)
+			if (getArguments().size() == 2)
 			{
 				OpenMathWriter first = (OpenMathWriter) getArguments().get(0);
 				OpenMathWriter second = (OpenMathWriter) getArguments().get(1);

@@ -12,7 +12,7 @@ namespace quaberia {
             LowLimitElement fi = null;
             ConditionElement ci = null;
             // The last matching child of each kind wins when several are present.
-            for (int ind = 0; ind < this.dF().Eba(); ind++) {
+            for (int ind = 0; ind < this.dF().size(); ind++) {
                 ContentElement uh = (ContentElement) this.dF().@get(ind);
                 if (uh is LowLimitElement ) {
                     fi = (LowLimitElement) uh;

@@ -16,7 +16,7 @@ namespace quaberia
 		public override string toMathML(TJ HX)
 		{
 			AQ strBuf = new AQ("");
-			if (getArguments().Eba() == 3)
+			if (getArguments().size() == 3)
 			{
 				OpenMathWriter pD = (OpenMathWriter) getArguments().@get(0);
 				OpenMathWriter pD2 = (OpenMathWriter) getArguments().@get(2);
@@ -27,13 +27,13 @@ namespace quaberia
 				{
 					IntervalWriter degree = (IntervalWriter) pD;
 					LambdaWriter lambda = (LambdaWriter) pD2;
-					if (lambda.getArguments().Eba() < 2)
+					if (lambda.getArguments().size() < 2)
 					{
 						// An incomplete lambda or a degree with no child writes nothing at all.
 						return "";
 					}
 
-					if (degree.getArguments().Eba() < 1)
+					if (degree.getArguments().size() < 1)
 					{
 						return "";
 					}
@@ -58,7 +58,7 @@ namespace quaberia
 				{
 					ConditionWriter condition = (ConditionWriter) pD;
 					LambdaWriter lambda = (LambdaWriter) pD2;
-					if (lambda.getArguments().Eba() < 2)
+					if (lambda.getArguments().size() < 2)
 					{
 						return "";
 					}
@@ -75,7 +75,7 @@ namespace quaberia
 					strBuf.append(WJ.rL(HX) + "</mrow" + WJ.sL(">", HX));
 				}
 			}
-			else if (getArguments().Eba() == 2)
+			else if (getArguments().size() == 2)
 			{
 				OpenMathWriter pD = (OpenMathWriter) getArguments().@get(0);
 				OpenMathWriter pD2 = (OpenMathWriter) getArguments().@get(1);

@@ -18,7 +18,7 @@ namespace quaberia
 		{
 			MathLayoutManager box = V9.GetLayout();
 			// An empty row is left as it is, and xT is not called.
-			if(box.zT().Eba() == 0)
+			if(box.zT().size() == 0)
 			{
 				return;
 			}
@@ -42,7 +42,7 @@ namespace quaberia
 			}
 			else if(h3.Equals("bottom"))
 			{
-				for(int i = 0; i < box.zT().Eba(); i++)
+				for(int i = 0; i < box.zT().size(); i++)
 				{
 					LayoutBox child = (LayoutBox)box.zT().get(i);
 					child.FU(box.ET() - child.Pu());
@@ -57,7 +57,7 @@ namespace quaberia
 		public override void FindAxis()
 		{
 			MathLayoutManager box = GetLayout();
-			for(int i = 0; i < box.zT().Eba(); i++)
+			for(int i = 0; i < box.zT().size(); i++)
 			{
 				LayoutBox child = (LayoutBox)box.zT().get(i);
 				if(child.GT() != BoxFactory.Unset)
@@ -78,7 +78,7 @@ namespace quaberia
 			{
 				return;
 			}
-			for(int i = 0; i < box.zT().Eba(); i++)
+			for(int i = 0; i < box.zT().size(); i++)
 			{
 				LayoutBox child = (LayoutBox)box.zT().get(i);
 				if(child.IT() != BoxFactory.Unset)
@@ -97,7 +97,7 @@ namespace quaberia
 			{
 				return;
 			}
-			for(int i = 0; i < box.zT().Eba(); i++)
+			for(int i = 0; i < box.zT().size(); i++)
 			{
 				LayoutBox child = (LayoutBox)box.zT().get(i);
 				if(child.GetLayout().KT() == BoxFactory.Unset)
@@ -106,7 +106,7 @@ namespace quaberia
 				}
 			}
 			int lowest = -BoxFactory.Unset;
-			for(int i = 0; i < box.zT().Eba(); i++)
+			for(int i = 0; i < box.zT().size(); i++)
 			{
 				LayoutBox child = (LayoutBox)box.zT().get(i);
 				if(lowest > child.EU() + child.KT())
@@ -130,12 +130,12 @@ namespace quaberia
 			stretchDone = true;
 			SetDirty(true);
 			MathLayoutManager box = GetLayout();
-			if(box.zT().Eba() < 2)
+			if(box.zT().size() < 2)
 			{
 				return;
 			}
 			bool hasStretchy = false;
-			for(int i = 0; i < box.zT().Eba(); i++)
+			for(int i = 0; i < box.zT().size(); i++)
 			{
 				LayoutBox child = (LayoutBox)box.zT().get(i);
 				if(child.StretchesVertically())
@@ -150,7 +150,7 @@ namespace quaberia
 			}
 
 			bool allMatch = true;
-			for(int i = 0; i < box.zT().Eba(); i++)
+			for(int i = 0; i < box.zT().size(); i++)
 			{
 				LayoutBox child = (LayoutBox)box.zT().get(i);
 				if(!child.IsTextOnly())
@@ -162,7 +162,7 @@ namespace quaberia
 			if(allMatch)
 			{
 				double maxSize = 0.0;
-				for(int i = 0; i < box.zT().Eba(); i++)
+				for(int i = 0; i < box.zT().size(); i++)
 				{
 					LayoutBox child = (LayoutBox)box.zT().get(i);
 					if(child.LargestFontSize() > maxSize)
@@ -173,7 +173,7 @@ namespace quaberia
 				// When every child passes wU(), stretching still goes ahead if some stretchy
 				// child's size is below the largest xU().
 				hasStretchy = false;
-				for(int i = 0; i < box.zT().Eba(); i++)
+				for(int i = 0; i < box.zT().size(); i++)
 				{
 					LayoutBox child = (LayoutBox)box.zT().get(i);
 					if(child.StretchesVertically() && child.GetElement().Tw().rI() < maxSize)
@@ -189,7 +189,7 @@ namespace quaberia
 			}
 			int upperLimit = box.MT();
 			int lowerLimit = box.NT();
-			for(int i = 0; i < box.zT().Eba(); i++)
+			for(int i = 0; i < box.zT().size(); i++)
 			{
 				LayoutBox child = (LayoutBox)box.zT().get(i);
 				if(child.StretchesVertically())
@@ -223,7 +223,7 @@ namespace quaberia
 		public override bool StretchesHorizontally()
 		{
 			MathLayoutManager box = GetLayout();
-			for(int i = 0; i < box.zT().Eba(); i++)
+			for(int i = 0; i < box.zT().size(); i++)
 			{
 				LayoutBox child = (LayoutBox)box.zT().get(i);
 				if(child.StretchesHorizontally())
@@ -236,7 +236,7 @@ namespace quaberia
 		public override bool IsTextOnly()
 		{
 			MathLayoutManager box = GetLayout();
-			for(int i = 0; i < box.zT().Eba(); i++)
+			for(int i = 0; i < box.zT().size(); i++)
 			{
 				LayoutBox child = (LayoutBox)box.zT().get(i);
 				bool b = child.IsTextOnly();
@@ -251,7 +251,7 @@ namespace quaberia
 		{
 			MathLayoutManager box = GetLayout();
 			bool changed = false;
-			for(int i = 0; i < box.zT().Eba(); i++)
+			for(int i = 0; i < box.zT().size(); i++)
 			{
 				LayoutBox child = (LayoutBox)box.zT().get(i);
 				bool b = child.StretchesVertically();
@@ -270,7 +270,7 @@ namespace quaberia
 		{
 			double maxSize = GetElement().Tw().rI();
 			MathLayoutManager box = GetLayout();
-			for(int i = 0; i < box.zT().Eba(); i++)
+			for(int i = 0; i < box.zT().size(); i++)
 			{
 				LayoutBox child = (LayoutBox)box.zT().get(i);
 				if(child.LargestFontSize() > maxSize)
@@ -292,7 +292,7 @@ namespace quaberia
 			}
 			int extra = bba - current;
 			int count = 0;
-			for(int i = 0; i < box.zT().Eba(); i++)
+			for(int i = 0; i < box.zT().size(); i++)
 			{
 				LayoutBox child = (LayoutBox)box.zT().get(i);
 				if(child.StretchesHorizontally())
@@ -304,7 +304,7 @@ namespace quaberia
 			{
 				return;
 			}
-			for(int i = 0; i < box.zT().Eba(); i++)
+			for(int i = 0; i < box.zT().size(); i++)
 			{
 				LayoutBox child = (LayoutBox)box.zT().get(i);
 				if(child.StretchesHorizontally())
@@ -320,7 +320,7 @@ namespace quaberia
 		public override bool CanBreak(int bba, int cba)
 		{
 			MathLayoutManager box = GetLayout();
-			if(box.zT().Eba() == 1)
+			if(box.zT().size() == 1)
 			{
 				LayoutBox child = (LayoutBox)box.zT().get(0);
 				bool b = child.CanBreak(bba, cba);
@@ -333,7 +333,7 @@ namespace quaberia
 		}
 		public virtual XP XU(int bba, int cba)
 		{
-			XP rest = new WP();
+			XP rest = new JavaArrayList();
 			if(bba < 0)
 			{
 				return rest;
@@ -341,7 +341,7 @@ namespace quaberia
 			MathLayoutManager box = GetLayout();
 			bool splitFound = false;
 			int cutIndex = -1;
-			for(int i = 0; i < box.zT().Eba(); i++)
+			for(int i = 0; i < box.zT().size(); i++)
 			{
 				LayoutBox child = (LayoutBox)box.zT().get(i);
 				if(splitFound)
@@ -402,13 +402,13 @@ namespace quaberia
 			}
 			// When nothing moved to the rest, the row is returned untouched and no child is
 			// removed.
-			if(rest.Eba() == 0)
+			if(rest.size() == 0)
 			{
 				return rest;
 			}
 			if(cutIndex > -1)
 			{
-				int total = box.zT().Eba();
+				int total = box.zT().size();
 				for(int i = cutIndex; i < total; i++)
 				{
 					// Each removal shifts the later children down, so the same index is removed
@@ -425,7 +425,7 @@ namespace quaberia
 		{
 			// A rest holding only one child whose node is an X with Jw() "duplicate" comes back
 			// empty.
-			if(jca.Eba() == 1)
+			if(jca.size() == 1)
 			{
 				LayoutBox child = (LayoutBox)jca.get(0);
 				if(child.GetElement() is BreakableTokenElement)
@@ -442,7 +442,7 @@ namespace quaberia
 		{
 			MathLayoutManager box = GetLayout();
 			XP children = box.zT();
-			for(int i = 0; i < kca.Eba(); i++)
+			for(int i = 0; i < kca.size(); i++)
 			{
 				LayoutBox child = (LayoutBox)kca.get(i);
 				child.SetParent(this);
@@ -457,11 +457,11 @@ namespace quaberia
 			MathLayoutManager box = GetLayout();
 			int offset = 0;
 			int index = 0;
-			if(box.zT().Eba() > 0)
+			if(box.zT().size() > 0)
 			{
 				if("rtl".Equals(Direction()))
 				{
-					index = box.zT().Eba() - 1;
+					index = box.zT().size() - 1;
 				}
 				else
 				{
@@ -474,7 +474,7 @@ namespace quaberia
 			// position 0.
 			if(offset != 0)
 			{
-				for(int i = 0; i < box.zT().Eba(); i++)
+				for(int i = 0; i < box.zT().size(); i++)
 				{
 					LayoutBox child = (LayoutBox)box.zT().get(i);
 					child.DU(child.CU() - offset);

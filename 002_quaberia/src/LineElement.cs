@@ -25,7 +25,7 @@ namespace quaberia
 			if (child is SpaceElement && child.GetAttribute("linebreak") != null)
 			{
 				XP children = us();
-				if (children == null || children.Eba() == 0)
+				if (children == null || children.size() == 0)
 				{
 					return;
 				}
@@ -39,7 +39,7 @@ namespace quaberia
 		public override bool IsAccent()
 		{
 			XP children = us();
-			if (children != null && children.Eba() == 1)
+			if (children != null && children.size() == 1)
 			{
 				MathMLElement child = (MathMLElement)children.@get(0);
 				return child.IsAccent();
@@ -49,7 +49,7 @@ namespace quaberia
 		public override bool HasMovableLimits()
 		{
 			XP children = us();
-			if (children != null && children.Eba() == 1)
+			if (children != null && children.size() == 1)
 			{
 				MathMLElement child = (MathMLElement)children.@get(0);
 				return child.HasMovableLimits();

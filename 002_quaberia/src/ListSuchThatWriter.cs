@@ -8,7 +8,7 @@ namespace quaberia {
 	public class ListSuchThatWriter : OpenMathWriter {
 
 		public override String toMathML( TJ HX ) {
-			if (this.getArguments().Eba() < 2) {
+			if (this.getArguments().size() < 2) {
 				return "";
 			}
 			OpenMathWriter lc = (OpenMathWriter) this.getArguments().@get(1);

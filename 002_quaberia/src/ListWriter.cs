@@ -8,7 +8,7 @@ namespace quaberia
 			// Every child goes inside one parenthesised mfenced, which supplies its own separators
 			// between them.
 			builder.append(WJ.rL(options) + "<mfenced open='(' close=')'" + WJ.sL(">", options));
-			for (int i = 0; i < getArguments().Eba(); i++)
+			for (int i = 0; i < getArguments().size(); i++)
 			{
 				OpenMathWriter child = (OpenMathWriter)getArguments().@get(i);
 				builder.append(child.toMathML(options.pK(1)));

@@ -9,7 +9,7 @@ namespace quaberia
 		public override string toMathML(TJ options)
 		{
 			OpenMathWriter child = null;
-			if (getArguments().Eba() > 0)
+			if (getArguments().size() > 0)
 			{
 				child = (OpenMathWriter)getArguments().@get(0);
 				return child.toMathML(options.qK(1, true));

@@ -5,7 +5,7 @@ namespace quaberia
 		public override string toMathML(TJ context)
 		{
 			AQ buf = new AQ("");
-			if (getArguments().Eba() == 1)
+			if (getArguments().size() == 1)
 			{
 				OpenMathWriter y0 = (OpenMathWriter)getArguments().get(0);
 				buf.append(WJ.rL(context) + "<mrow" + WJ.sL(">", context));
@@ -20,7 +20,7 @@ namespace quaberia
 			}
 			else
 			{
-				if (getArguments().Eba() == 2)
+				if (getArguments().size() == 2)
 				{
 					OpenMathWriter z0 = (OpenMathWriter)getArguments().get(0);
 					OpenMathWriter a1 = (OpenMathWriter)getArguments().get(1);

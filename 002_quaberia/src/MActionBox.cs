@@ -29,10 +29,10 @@ namespace quaberia
 				int selectedIndex	= FN.QR(element.kv(), 0);	// 現在表示状態にあるノード
 				XP candidates	= element.us();		// 候補のリスト
 
-				if(candidates != null && candidates.Eba() > 0)
+				if(candidates != null && candidates.size() > 0)
 				{
 					// はみ出ないようにする
-					if(selectedIndex > candidates.Eba() - 1)	selectedIndex	= candidates.Eba() - 1;
+					if(selectedIndex > candidates.size() - 1)	selectedIndex	= candidates.size() - 1;
 					// The upper bound is applied first, so with 3 candidates an index of 7 becomes
 					// 2 and -1 becomes 0. The list is non-empty here, so the result is always a
 					// valid index.
@@ -53,7 +53,7 @@ namespace quaberia
 				// selectionのテスト(ver 1.01-)
 				XP candidates	= element.us();		// 候補のリスト
 
-				if(candidates != null && candidates.Eba() > 0)
+				if(candidates != null && candidates.size() > 0)
 				{
 					// Any non-null action type other than toggle shows the first candidate,
 					// ignoring the selection index.

@@ -33,10 +33,10 @@ namespace quaberia
 		public static void aN(LatexNode node)
 		{
 			XP children = node.us();
-			for (int i = 0; i < children.Eba(); i++)
+			for (int i = 0; i < children.size(); i++)
 			{
 				LatexNode child = (LatexNode)children.@get(i);
-				if (child is LatexBlock && i < children.Eba() - 1)
+				if (child is LatexBlock && i < children.size() - 1)
 				{
 					string text = child.kq();
 					if (text != null && text.IndexOf(phantomCommand, StringComparison.Ordinal) == 0)
@@ -49,7 +49,7 @@ namespace quaberia
 					}
 				}
 			}
-			for (int i = 0; i < children.Eba(); i++)
+			for (int i = 0; i < children.size(); i++)
 			{
 				aN((LatexNode)children.@get(i));
 			}

@@ -24,17 +24,17 @@ namespace quaberia
             LayoutBox third = null;
             LayoutBox fourth = null;
             LayoutBox fifth = null;
-            if (layoutBox.zT().Eba() > 2)
+            if (layoutBox.zT().size() > 2)
             {
                 third = (LayoutBox)layoutBox.zT().get(2);
             }
 
-            if (layoutBox.zT().Eba() > 3)
+            if (layoutBox.zT().size() > 3)
             {
                 fourth = (LayoutBox)layoutBox.zT().get(3);
             }
 
-            if (layoutBox.zT().Eba() > 4)
+            if (layoutBox.zT().size() > 4)
             {
                 fifth = (LayoutBox)layoutBox.zT().get(4);
             }
@@ -86,7 +86,7 @@ namespace quaberia
             {
                 XP rows = stack.HV();
                 // With fewer than two rows, nothing is placed or drawn.
-                if (rows.Eba() > 1)
+                if (rows.size() > 1)
                 {
                     LayoutBox firstRow = (LayoutBox)rows.get(0);
                     LayoutBox secondRow = (LayoutBox)rows.get(1);
@@ -120,7 +120,7 @@ namespace quaberia
             else if ("shortstackedrightright".Equals(notation))
             {
                 XP rows = stack.HV();
-                if (rows.Eba() > 1)
+                if (rows.size() > 1)
                 {
                     LayoutBox firstRow = (LayoutBox)rows.get(0);
                     LayoutBox secondRow = (LayoutBox)rows.get(1);
@@ -152,7 +152,7 @@ namespace quaberia
             else if ("left/\\right".Equals(notation) || "left)(right".Equals(notation))
             {
                 XP rows = stack.HV();
-                if (rows.Eba() > 0)
+                if (rows.size() > 0)
                 {
                     LayoutBox firstRow = (LayoutBox)rows.get(0);
                     fourth.DU(second.Ou() + 4 * stack.GV());
@@ -170,7 +170,7 @@ namespace quaberia
             else if (":right=right".Equals(notation))
             {
                 XP rows = stack.HV();
-                if (rows.Eba() > 0)
+                if (rows.size() > 0)
                 {
                     LayoutBox firstRow = (LayoutBox)rows.get(0);
                     fourth.DU(firstRow.Ou() + (4 * stack.GV()));

@@ -20,11 +20,11 @@ namespace quaberia
 		{
 			// Sub and sup lists are filled in step, so index j in a sup list always pairs with
 			// index j in the matching sub list.
-			XP leftSupers = new WP();
-			XP leftSubs = new WP();
+			XP leftSupers = new JavaArrayList();
+			XP leftSubs = new JavaArrayList();
 			LayoutBox baseBox = null;
-			XP rightSupers = new WP();
-			XP rightSubs = new WP();
+			XP rightSupers = new JavaArrayList();
+			XP rightSubs = new JavaArrayList();
 			string supShift = attributes.Fx();
 			string subShift = attributes.Ex();
 			string scriptHeight = attributes.Kx();
@@ -33,14 +33,14 @@ namespace quaberia
 			attributes.Ix();
 			XP children = layout.zT();
 			// With no children there is no base, so nothing is positioned.
-			if (children == null || children.Eba() == 0)
+			if (children == null || children.size() == 0)
 			{
 				return ;
 			}
 			baseBox = (LayoutBox) children.@get(0);
 			PrepareScriptBase(baseBox);
 			bool postScripts = true;
-			for (int i = 1; i < children.Eba(); i++)
+			for (int i = 1; i < children.size(); i++)
 			{
 				LayoutBox child = (LayoutBox) children.@get(i);
 				// A JO child only marks the switch to prescripts and is not placed itself.
@@ -82,7 +82,7 @@ namespace quaberia
 			}
 			// x advances by the wider of each pair. A sup 8 wide and a sub 5 wide move x by 8.
 			int x = 0;
-			for (int j = 0; j < leftSupers.Eba(); j++)
+			for (int j = 0; j < leftSupers.size(); j++)
 			{
 				LayoutBox sup = (LayoutBox) leftSupers.@get(j);
 				LayoutBox sub = (LayoutBox) leftSubs.@get(j);
@@ -99,7 +99,7 @@ namespace quaberia
 			}
 			baseBox.DU(x);
 			x += baseBox.Ou();
-			for (int j = 0; j < rightSupers.Eba(); j++)
+			for (int j = 0; j < rightSupers.size(); j++)
 			{
 				LayoutBox sup = (LayoutBox) rightSupers.@get(j);
 				LayoutBox sub = (LayoutBox) rightSubs.@get(j);
@@ -116,14 +116,14 @@ namespace quaberia
 			}
 			// Superscripts are aligned to the base top, lowered by the shift and raised by a
 			// quarter of the script height.
-			for (int j = 0; j < leftSupers.Eba(); j++)
+			for (int j = 0; j < leftSupers.size(); j++)
 			{
 				LayoutBox sup = (LayoutBox) leftSupers.@get(j);
 				int raise = (int) (M.dv(scriptHeight, sup.Pu()) * 0.25);
 				int shift = (int) M.dv(supShift, sup.GetElement().Tw().rI());
 				sup.FU(baseBox.KT() - sup.GT() - shift + raise);
 			}
-			for (int j = 0; j < leftSubs.Eba(); j++)
+			for (int j = 0; j < leftSubs.size(); j++)
 			{
 				LayoutBox sub = (LayoutBox) leftSubs.@get(j);
 				int shift = (int) M.dv(subShift, sub.GetElement().Tw().rI());
@@ -138,14 +138,14 @@ namespace quaberia
 					sub.FU(baseBox.EU() + baseBox.Pu() - sub.GT() + shift);
 				}
 			}
-			for (int j = 0; j < rightSupers.Eba(); j++)
+			for (int j = 0; j < rightSupers.size(); j++)
 			{
 				LayoutBox sup = (LayoutBox) rightSupers.@get(j);
 				int raise = (int) (M.dv(scriptHeight, sup.Pu()) * 0.25);
 				int shift = (int) M.dv(supShift, sup.GetElement().Tw().rI());
 				sup.FU(baseBox.KT() - sup.GT() - shift + raise);
 			}
-			for (int j = 0; j < rightSubs.Eba(); j++)
+			for (int j = 0; j < rightSubs.size(); j++)
 			{
 				LayoutBox sub = (LayoutBox) rightSubs.@get(j);
 				int shift = (int) M.dv(subShift, sub.GetElement().Tw().rI());
@@ -160,7 +160,7 @@ namespace quaberia
 			}
 			// If a sup's bottom passes its sub's top, each moves apart by half the overlap. An
 			// overlap of 6 moves each by 3, and an odd overlap loses one unit to integer division.
-			for (int j = 0; j < leftSupers.Eba(); j++)
+			for (int j = 0; j < leftSupers.size(); j++)
 			{
 				LayoutBox sup = (LayoutBox) leftSupers.@get(j);
 				LayoutBox sub = (LayoutBox) leftSubs.@get(j);
@@ -171,7 +171,7 @@ namespace quaberia
 					sub.FU(sub.EU() + overlap / 2);
 				}
 			}
-			for (int j = 0; j < rightSupers.Eba(); j++)
+			for (int j = 0; j < rightSupers.size(); j++)
 			{
 				LayoutBox sup = (LayoutBox) rightSupers.@get(j);
 				LayoutBox sub = (LayoutBox) rightSubs.@get(j);

@@ -99,7 +99,7 @@ namespace quaberia
 
 		public static string wS(string style)
 		{
-			for (int i = 0; i < yS().Eba(); i++)
+			for (int i = 0; i < yS().size(); i++)
 			{
 				NN config = (NN)yS().@get(i);
 				if (config.QS(style))
@@ -118,7 +118,7 @@ namespace quaberia
 			{
 				family = defaultFamily;
 			}
-			for (int i = 0; i < yS().Eba(); i++)
+			for (int i = 0; i < yS().size(); i++)
 			{
 				NN config = (NN)yS().@get(i);
 				if (config.wS().Equals(family))
@@ -134,7 +134,7 @@ namespace quaberia
 			// Created lazily on first access. There is no locking here.
 			if (families == null)
 			{
-				families = new WP();
+				families = new JavaArrayList();
 			}
 			return families;
 		}

@@ -45,7 +45,7 @@ namespace quaberia
 		public override void LayOutChildren()
 		{
 		MathLayoutManager qn = GetLayout();
-		for (int i = 0; i < qn.zT().Eba(); i++)
+		for (int i = 0; i < qn.zT().size(); i++)
 		{
 			LayoutBox ho = (LayoutBox) qn.zT().@get(i);
 			if (ho.IsDirty())
@@ -214,7 +214,7 @@ namespace quaberia
 		{
 		OperatorElement mo = (OperatorElement) GetElement();
 		XP en = GetElement().us();
-		if (en != null && en.Eba() > 0)
+		if (en != null && en.size() > 0)
 		{
 			TextNode z1 = (TextNode) en.@get(0);
 			return z1.kq();
@@ -226,11 +226,11 @@ namespace quaberia
 		{
 		MathLayoutManager pn = GetLayout();
 		// Mirroring applies only to a single child holding a single VP.
-		if (pn.zT().Eba() == 1)
+		if (pn.zT().size() == 1)
 		{
 			LayoutBox ho = (LayoutBox) pn.zT().@get(0);
 			XP en = ho.GetLayout().dD();
-			if (en.Eba() == 1)
+			if (en.size() == 1)
 			{
 				Drawable lp = (Drawable) en.@get(0);
 				if (lp is TextRun)
@@ -247,7 +247,7 @@ namespace quaberia
 		OperatorElement mo = (OperatorElement) GetElement();
 		MathLayoutManager pn = GetLayout();
 		XP en = GetElement().us();
-		if (en != null && en.Eba() > 0)
+		if (en != null && en.size() > 0)
 		{
 			TextNode z1 = (TextNode) en.@get(0);
 			string s = z1.kq();
@@ -342,7 +342,7 @@ namespace quaberia
 		OperatorElement mo = (OperatorElement) GetElement();
 		MathLayoutManager pn = GetLayout();
 		XP en = GetElement().us();
-		if (en != null && en.Eba() > 0)
+		if (en != null && en.size() > 0)
 		{
 			TextNode z1 = (TextNode) en.@get(0);
 			string s = z1.kq();

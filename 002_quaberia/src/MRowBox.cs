@@ -14,7 +14,7 @@ namespace quaberia
 			MathLayoutManager layout = this.GetLayout();
 			// First pass: every row is reset, and "id" rows are placed at their target's offset
 			// inside this group.
-			for (int i = 0; i < layout.zT().Eba(); i++)
+			for (int i = 0; i < layout.zT().size(); i++)
 			{
 				LineBox row = (LineBox)layout.zT().@get(i);
 				row.FU(0);
@@ -45,7 +45,7 @@ namespace quaberia
 				}
 			}
 			layout.yT();
-			for (int j = 1; j < layout.zT().Eba(); j++)
+			for (int j = 1; j < layout.zT().size(); j++)
 			{
 				LineBox row = (LineBox)layout.zT().@get(j);
 				LineElement rowElement = (LineElement)row.GetElement();
@@ -58,7 +58,7 @@ namespace quaberia
 			// Width is the widest row's right edge, including the offsets of "id" rows. With no
 			// rows it is 0.
 			int width = 0;
-			for (int k = 0; k < layout.zT().Eba(); k++)
+			for (int k = 0; k < layout.zT().size(); k++)
 			{
 				LineBox row = (LineBox)layout.zT().@get(k);
 				if (row.CU() + row.Ou() > width)
@@ -67,7 +67,7 @@ namespace quaberia
 				}
 			}
 			int y = 0;
-			for (int l = 0; l < layout.zT().Eba(); l++)
+			for (int l = 0; l < layout.zT().size(); l++)
 			{
 				LineBox row = (LineBox)layout.zT().@get(l);
 				LineElement rowElement = (LineElement)row.GetElement();
@@ -155,11 +155,11 @@ namespace quaberia
 		{
 			MathLayoutManager layout = this.GetLayout();
 			// Zero rows also take this branch.
-			if (layout.zT().Eba() != 1)
+			if (layout.zT().size() != 1)
 			{
 				layout.HT(layout.ET() / 2);
 			}
-			else if (layout.zT().Eba() == 1)
+			else if (layout.zT().size() == 1)
 			{
 				LineBox row = (LineBox)layout.zT().@get(0);
 				layout.HT(row.EU() + row.GT());
@@ -169,11 +169,11 @@ namespace quaberia
 		public override void FindBaseline()
 		{
 			MathLayoutManager layout = this.GetLayout();
-			if (layout.zT().Eba() != 1)
+			if (layout.zT().size() != 1)
 			{
 				layout.JT(BoxFactory.Unset);
 			}
-			else if (layout.zT().Eba() == 1)
+			else if (layout.zT().size() == 1)
 			{
 				LineBox row = (LineBox)layout.zT().@get(0);
 				if (row.IT() != BoxFactory.Unset)
@@ -186,7 +186,7 @@ namespace quaberia
 		public override void FindSuperscriptLine()
 		{
 			MathLayoutManager layout = this.GetLayout();
-			if (layout.zT().Eba() == 1)
+			if (layout.zT().size() == 1)
 			{
 				LineBox row = (LineBox)layout.zT().@get(0);
 				if (row.GetLayout().KT() != BoxFactory.Unset)
@@ -223,7 +223,7 @@ namespace quaberia
 		public override bool IsTextOnly()
 		{
 			MathLayoutManager layout = this.GetLayout();
-			if (layout.zT().Eba() == 1)
+			if (layout.zT().size() == 1)
 			{
 				LayoutBox child = (LayoutBox)layout.zT().@get(0);
 				return child.IsTextOnly();
@@ -235,7 +235,7 @@ namespace quaberia
 		{
 			double maxValue = this.GetElement().Tw().rI();
 			MathLayoutManager layout = this.GetLayout();
-			for (int i = 0; i < layout.zT().Eba(); i++)
+			for (int i = 0; i < layout.zT().size(); i++)
 			{
 				LayoutBox child = (LayoutBox)layout.zT().@get(i);
 				if (child.LargestFontSize() > maxValue)
@@ -253,7 +253,7 @@ namespace quaberia
 				return false;
 			}
 			MathLayoutManager layout = this.GetLayout();
-			for (int i = 0; i < layout.zT().Eba(); i++)
+			for (int i = 0; i < layout.zT().size(); i++)
 			{
 				LineBox row = (LineBox)layout.zT().@get(i);
 				// A row counts when its right edge reaches bba, not only when it passes it.
@@ -281,7 +281,7 @@ namespace quaberia
 			XP rows = layout.zT();
 			// Rows.Eba() is read on each pass, so a row inserted at i + 1 is visited next and can
 			// be split again.
-			for (int i = 0; i < rows.Eba(); i++)
+			for (int i = 0; i < rows.size(); i++)
 			{
 				LineBox row = (LineBox)rows.@get(i);
 				if (row.CU() + row.Ou() >= bba)
@@ -293,7 +293,7 @@ namespace quaberia
 						available = cba;
 					}
 					XP overflow = row.XU(available, cba);
-					if (overflow.Eba() != 0)
+					if (overflow.size() != 0)
 					{
 						LineElement newElement = group.jz(null);
 						newElement.SetParent(group);
@@ -320,7 +320,7 @@ namespace quaberia
 		public override bool StretchesHorizontally()
 		{
 			MathLayoutManager layout = this.GetLayout();
-			for (int i = 0; i < layout.zT().Eba(); i++)
+			for (int i = 0; i < layout.zT().size(); i++)
 			{
 				LayoutBox child = (LayoutBox)layout.zT().@get(i);
 				if (child.StretchesHorizontally())
@@ -335,7 +335,7 @@ namespace quaberia
 		{
 			MathLayoutManager layout = this.GetLayout();
 			XP rows = layout.zT();
-			for (int i = 0; i < rows.Eba(); i++)
+			for (int i = 0; i < rows.size(); i++)
 			{
 				LineBox row = (LineBox)rows.@get(i);
 				if (row.StretchesHorizontally())

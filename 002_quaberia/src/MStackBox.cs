@@ -196,7 +196,7 @@ namespace quaberia
 
 		public virtual XP HV()
 		{
-		XP en = new WP();
+		XP en = new JavaArrayList();
 		hV(en);
 		return en;
 		}

@@ -75,12 +75,12 @@ namespace quaberia
 			//列間隔配列
 			columnSpacing = AttributeListToPixels(tableElement.lA(), columnCount, tableElement.Tw().rI());
 			//行間隔配列
-			rowSpacing = AttributeListToPixels(tableElement.wx(), box.zT().Eba(), tableElement.Tw().rI());
+			rowSpacing = AttributeListToPixels(tableElement.wx(), box.zT().size(), tableElement.Tw().rI());
 
 			//各セルに行間配列と列間配列を設定
 			int i;
 			MTrBox row;
-			for (i = 0; i < box.zT().Eba(); i++)
+			for (i = 0; i < box.zT().size(); i++)
 			{
 				row = (MTrBox)box.zT().@get(i);
 				row.mW(rowSpacing);
@@ -98,7 +98,7 @@ namespace quaberia
 			{
 				int j;
 				MTrBox widthRow;
-				for (j = 0; j < box.zT().Eba(); j++)
+				for (j = 0; j < box.zT().size(); j++)
 				{
 					widthRow = (MTrBox)box.zT().@get(j);
 					widthRow.jW(columnWidths);
@@ -116,16 +116,16 @@ namespace quaberia
 			//全テーブルセルを含むテーブルの列幅再設定
 			int tableWidth = SumColumnWidths(widthAttributes, columnWidths, columnSpacing);
 			//テーブル個数要素群配列
-			string[] rowAttributes = (string[]) SplitAttributeList(tableElement.kz(), box.zT().Eba());
+			string[] rowAttributes = (string[]) SplitAttributeList(tableElement.kz(), box.zT().size());
 			//表要素幅属性配列
 			string[] columnAttributes = SplitAttributeList(tableElement.hA(), columnCount);
 
 			//1のテーブルの高さ取得
-			int rowCount = box.zT().Eba();
+			int rowCount = box.zT().size();
 			rowHeights = new int[rowCount];
 			int k;
 			MTrBox heightRow;
-			for (k = 0; k < box.zT().Eba(); k++)
+			for (k = 0; k < box.zT().size(); k++)
 			{
 				heightRow = (MTrBox)box.zT().@get(k);
 				heightRow.MeasureHeight();
@@ -157,7 +157,7 @@ namespace quaberia
 
 			int q;
 			MTrBox adjustRow;
-			for (q = 0; q < box.zT().Eba(); q++)
+			for (q = 0; q < box.zT().size(); q++)
 			{
 				adjustRow = (MTrBox)box.zT().@get(q);
 				// Each row may enlarge the heights array, e.g. for row-spanned cells, so the
@@ -168,7 +168,7 @@ namespace quaberia
 
 			int s;
 			MTrBox placeRow;
-			for (s = 0; s < box.zT().Eba(); s++)
+			for (s = 0; s < box.zT().size(); s++)
 			{
 				placeRow = (MTrBox)box.zT().@get(s);
 				placeRow.fW(columnWidths, columnSpacing, tableWidth, columnAttributes); //セル内部組版用フォント構造体配列行列生成
@@ -184,7 +184,7 @@ namespace quaberia
 		//X座標
 		public override void FindAxis()
 		{
-			int rowCount = box.zT().Eba();
+			int rowCount = box.zT().size();
 
 			if ("axis".Equals(alignType) || "center".Equals(alignType))
 			{
@@ -213,7 +213,7 @@ namespace quaberia
 		//Y座標
 		public override void FindBaseline()
 		{
-			int rowCount = box.zT().Eba();
+			int rowCount = box.zT().size();
 
 			//baseline指定
 			if ("baseline".Equals(alignType))
@@ -320,7 +320,7 @@ namespace quaberia
 			int[] columnLineWidths = AttributeListToPixels(tableElement.nC(), columnCount, tableElement.Tw().rI());
 
 			//行間隔配列
-			int rowCount = box.zT().Eba();
+			int rowCount = box.zT().size();
 			string[] rowLines = SplitAttributeList(tableElement.dB(), rowCount);
 			string[] rowLineStyles = SplitAttributeList(tableElement.tC(), rowCount);
 			int[] rowLineWidths = AttributeListToPixels(tableElement.vC(), rowCount, tableElement.Tw().rI());
@@ -337,7 +337,7 @@ namespace quaberia
 				//テーブルの各要素内の図形を配置
 				cellShapes = row.tW(columnAligns, rowCount, x, y, columnLineWidths, columnLines, columnWidths, columnSpacing, rowHeights, InsetLeft(), InsetTop());
 
-				for (i = 0; i < cellShapes.Eba(); i++)
+				for (i = 0; i < cellShapes.size(); i++)
 				{
 					box.dD().@add(cellShapes.@get(i));
 				}
@@ -355,7 +355,7 @@ namespace quaberia
 						XP lineShapes = row.sW(lineType, x, y, rowLineWidths[rowIndex], rowLineStyles[rowIndex], columnWidths, columnSpacing);
 						int j;
 
-						for (j = 0; j < lineShapes.Eba(); j++)
+						for (j = 0; j < lineShapes.size(); j++)
 						{
 							box.dD().@add(lineShapes.@get(j));
 						}
@@ -452,12 +452,12 @@ namespace quaberia
 			for (i = 0; i < count; i++)
 			{
 				int columnMax = 0;
-				for (rowIndex = 0; rowIndex < box.zT().Eba(); rowIndex++)
+				for (rowIndex = 0; rowIndex < box.zT().size(); rowIndex++)
 				{
 					//n行目のベクタを設定
 					row = (MTrBox)box.zT().@get(rowIndex);
 					cells = row.GetLayout().zT();
-					if (i <= cells.Eba() - 1)
+					if (i <= cells.size() - 1)
 					{
 						int cellWidth = 0;
 
@@ -481,12 +481,12 @@ namespace quaberia
 			for (i = 0; i < count; i++)
 			{
 				//m行n列のベクタを設定
-				for (spanRowIndex = 0; spanRowIndex < box.zT().Eba(); spanRowIndex++)
+				for (spanRowIndex = 0; spanRowIndex < box.zT().size(); spanRowIndex++)
 				{
 					row = (MTrBox)box.zT().@get(spanRowIndex);
 					cells = row.GetLayout().zT();
 
-					if (i <= cells.Eba() - 1)
+					if (i <= cells.size() - 1)
 					{
 						//ダミーセル以外の場合
 						if (!(cells.@get(i) is FillerCellBox))
@@ -562,11 +562,11 @@ namespace quaberia
 
 			int maxIndex, fillIndex, addIndex, numberIndex;
 
-			for (i = 0; i < box.zT().Eba(); i++)
+			for (i = 0; i < box.zT().size(); i++)
 			{
 				row = (MTrBox)box.zT().@get(i);
 				cells = row.GetLayout().zT();
-				for (column = 0; column < cells.Eba(); column++)
+				for (column = 0; column < cells.size(); column++)
 				{
 					//セルでない要素
 					if (!(cells.@get(column) is FillerCellBox))
@@ -589,7 +589,7 @@ namespace quaberia
 						for (spanRow = 0; spanRow < rowSpan - 1; spanRow++)
 						{
 							targetRowIndex = i + spanRow + 1;
-							if (targetRowIndex > box.zT().Eba() - 1) //存在しない要素
+							if (targetRowIndex > box.zT().size() - 1) //存在しない要素
 							{
 								break;
 							}
@@ -610,7 +610,7 @@ namespace quaberia
 
 			//列の数を揃える(要素不足の場合のダミーセル追加)
 			int maxColumns = 0;
-			for (maxIndex = 0; maxIndex < box.zT().Eba(); maxIndex++)
+			for (maxIndex = 0; maxIndex < box.zT().size(); maxIndex++)
 			{
 				MTrBox countRow = (MTrBox)box.zT().@get(maxIndex);
 				if (countRow.NQ() > maxColumns)
@@ -618,7 +618,7 @@ namespace quaberia
 					maxColumns = countRow.NQ();
 				}
 			}
-			for (fillIndex = 0; fillIndex < box.zT().Eba(); fillIndex++)
+			for (fillIndex = 0; fillIndex < box.zT().size(); fillIndex++)
 			{
 				MTrBox fillRow = (MTrBox)box.zT().@get(fillIndex);
 				// Every row is padded with RN cells to the widest row's count, and all cells are
@@ -630,7 +630,7 @@ namespace quaberia
 				{
 					fillCells.@add(new FillerCellBox(fillRow));
 				}
-				for (numberIndex = 0; numberIndex < fillCells.Eba(); numberIndex++)
+				for (numberIndex = 0; numberIndex < fillCells.size(); numberIndex++)
 				{
 					MTdBox numberedCell = (MTdBox)fillCells.@get(numberIndex);
 					numberedCell.QV(fillIndex);

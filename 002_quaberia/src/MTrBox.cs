@@ -22,7 +22,7 @@ namespace quaberia
 
 		public virtual int NQ()
 		{
-			return GetLayout().zT().Eba();
+			return GetLayout().zT().size();
 		}
 
 		/// <summary>
@@ -173,7 +173,7 @@ namespace quaberia
 		public virtual void iW(string gda, string l4, int[] Pca)
 		{
 			MathLayoutManager box = GetLayout();
-			if (box.zT().Eba() == 0)
+			if (box.zT().size() == 0)
 			{
 				return;
 			}
@@ -193,7 +193,7 @@ namespace quaberia
 			// The row axis sits at half the row height, and the default "axis" alignment lines
 			// each cell's axis up with it.
 			box.HT(rowHeight / 2);
-			for (int index = 0; index < box.zT().Eba(); index++)
+			for (int index = 0; index < box.zT().size(); index++)
 			{
 				LayoutBox child = (LayoutBox) box.zT().@get(index);
 				MTdBox cell = (MTdBox) child;
@@ -240,7 +240,7 @@ namespace quaberia
 			}
 			// Only the first child whose IT() differs from KP.tda sets JT; later children are not
 			// consulted.
-			for (int index = 0; index < box.zT().Eba(); index++)
+			for (int index = 0; index < box.zT().size(); index++)
 			{
 				LayoutBox child = (LayoutBox) box.zT().@get(index);
 				if (child.IT() != BoxFactory.Unset)
@@ -257,7 +257,7 @@ namespace quaberia
 		public virtual void jW(int[] nca)
 		{
 			MathLayoutManager box = GetLayout();
-			for (int i = 0; i < box.zT().Eba(); i++)
+			for (int i = 0; i < box.zT().size(); i++)
 			{
 				LayoutBox cell = (LayoutBox) box.zT().@get(i);
 				cell.StretchToWidth(nca[i]);
@@ -302,7 +302,7 @@ namespace quaberia
 		{
 			MathLayoutManager box = GetLayout();
 			int maxBottom = 0;
-			for (int i = 0; i < box.zT().Eba(); i++)
+			for (int i = 0; i < box.zT().size(); i++)
 			{
 				MTdBox cell = (MTdBox) box.zT().@get(i);
 				int bottom = cell.EU() + cell.Pu();
@@ -319,7 +319,7 @@ namespace quaberia
 					maxBottom = bottom;
 				}
 			}
-			for (int j = 0; j < box.dD().Eba(); j++)
+			for (int j = 0; j < box.dD().size(); j++)
 			{
 				Drawable line = (Drawable) box.dD().@get(j);
 				if (line.EU() + line.Pu() > maxBottom)
@@ -340,7 +340,7 @@ namespace quaberia
 		public virtual int[] pW(int[] Pca, bool jda)
 		{
 			MathLayoutManager box = GetLayout();
-			for (int i = 0; i < box.zT().Eba(); i++)
+			for (int i = 0; i < box.zT().size(); i++)
 			{
 				MTdBox cell = (MTdBox) box.zT().@get(i);
 				if (cell.fB() > 1)
@@ -414,7 +414,7 @@ namespace quaberia
 		{
 			MathLayoutManager box = GetLayout();
 			int top = -BoxFactory.Unset;
-			for (int i = 0; i < box.zT().Eba(); i++)
+			for (int i = 0; i < box.zT().size(); i++)
 			{
 				MTdBox cell = (MTdBox) box.zT().@get(i);
 				if (cell.fB() <= 1 && cell.EU() < top)
@@ -422,7 +422,7 @@ namespace quaberia
 					top = cell.EU();
 				}
 			}
-			for (int j = 0; j < box.dD().Eba(); j++)
+			for (int j = 0; j < box.dD().size(); j++)
 			{
 				Drawable line = (Drawable) box.dD().@get(j);
 				if (line.EU() < top)
@@ -432,12 +432,12 @@ namespace quaberia
 			}
 			if (top != 0)
 			{
-				for (int k = 0; k < box.zT().Eba(); k++)
+				for (int k = 0; k < box.zT().size(); k++)
 				{
 					LayoutBox child = (LayoutBox) box.zT().@get(k);
 					child.FU(child.EU() - top);
 				}
-				for (int l = 0; l < box.dD().Eba(); l++)
+				for (int l = 0; l < box.dD().size(); l++)
 				{
 					Drawable line = (Drawable) box.dD().@get(l);
 					line.NW(-top);
@@ -452,9 +452,9 @@ namespace quaberia
 		/// </summary>
 		public virtual XP sW(string EX, int lda, int mda, int nda, string oda, int[] Oca, int[] oca)
 		{
-			XP result = new WP();
+			XP result = new JavaArrayList();
 			MathLayoutManager box = GetLayout();
-			for (int i = 0; i < box.zT().Eba(); i++)
+			for (int i = 0; i < box.zT().size(); i++)
 			{
 				MTdBox cell = (MTdBox) box.zT().@get(i);
 				int left = lda;
@@ -490,7 +490,7 @@ namespace quaberia
 		/// </summary>
 		public virtual XP tW(string[] pda, int qda, int lda, int mda, int[] rda, string[] sda, int[] Oca, int[] oca, int[] Pca, int Pba, int Rba)
 		{
-			XP result = new WP();
+			XP result = new JavaArrayList();
 			int top = mda;
 			int bottom = mda + Pca[rowIndex];
 			// Lines reach half way into the spacing around the row; the first row instead reaches
@@ -510,7 +510,7 @@ namespace quaberia
 				bottom += rowSpacings[rowIndex] / 2;
 			}
 			MathLayoutManager box = GetLayout();
-			for (int i = 0; i < box.zT().Eba() - 1; i++)
+			for (int i = 0; i < box.zT().size() - 1; i++)
 			{
 				MTdBox cell = (MTdBox) box.zT().@get(i);
 				// Steps to the middle of the gap after column i, and the remainder is added after

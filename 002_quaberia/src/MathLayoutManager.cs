@@ -24,12 +24,12 @@ namespace quaberia
 		/// <summary>
 		/// SubExpressions for arrangement
 		/// </summary>
-		private XP elements = new WP();
+		private XP elements = new JavaArrayList();
 
 		/// <summary>
 		/// SubSubExpressions for arrangement
 		/// </summary>
-		private XP subElements = new WP();
+		private XP subElements = new JavaArrayList();
 
 		/// <summary>
 		/// A baseline of this MathLayoutManager
@@ -66,7 +66,7 @@ namespace quaberia
 			XP hba = subExpression.us();
 			if (hba != null)
 			{
-				for (int i = 0; i < hba.Eba(); i++)
+				for (int i = 0; i < hba.size(); i++)
 				{
 					MathMLElement hi = (MathMLElement) hba.@get(i);
 					LayoutBox llO = BoxFactory.CreateBox(hi, V9);
@@ -83,7 +83,7 @@ namespace quaberia
 			// Left to right: each x is the sum of the widths before it, e.g. widths 10 and 20 give
 			// x 0 and 10; y is reset to 0.
 			int wid = 0;
-			for (int i = 0; i < zT().Eba(); i++)
+			for (int i = 0; i < zT().size(); i++)
 			{
 				LayoutBox ev = (LayoutBox) zT().@get(i);
 				ev.DU(wid);
@@ -100,7 +100,7 @@ namespace quaberia
 			int wid = 0;
 			// Same packing in reverse order, so the last element gets x 0 for right-to-left
 			// layout.
-			for (int i = zT().Eba() - 1;i >  - 1; i--)
+			for (int i = zT().size() - 1;i >  - 1; i--)
 			{
 				LayoutBox ev = (LayoutBox) zT().@get(i);
 				ev.DU(wid);
@@ -117,7 +117,7 @@ namespace quaberia
 			// Only elements whose baseline is unset are moved, so they line up with the common
 			// baseline.
 			int la = CommonBaseline();
-			for (int i = 0; i < zT().Eba(); i++)
+			for (int i = 0; i < zT().size(); i++)
 			{
 				LayoutBox ev = (LayoutBox) zT().@get(i);
 				if (ev.IT() == BoxFactory.Unset)
@@ -135,7 +135,7 @@ namespace quaberia
 			// Starting from -KP.tda, the smallest top of non-operator elements is found; if it
 			// stays at the start value no such element exists and nothing moves.
 			int min_upper = -BoxFactory.Unset;
-			for (int i = 0; i < zT().Eba(); i++)
+			for (int i = 0; i < zT().size(); i++)
 			{
 				LayoutBox ev = (LayoutBox) zT().@get(i);
 				if (!ev.IsStretched() && ev.EU() < min_upper)
@@ -147,7 +147,7 @@ namespace quaberia
 			{
 				return;
 			}
-			for (int i = 0; i < zT().Eba(); i++)
+			for (int i = 0; i < zT().size(); i++)
 			{
 				LayoutBox ev = (LayoutBox) zT().@get(i);
 				if (ev.IsStretched())
@@ -167,7 +167,7 @@ namespace quaberia
 		{
 			int maxbline = BoxFactory.Unset;
 			int y = 0;
-			for (int i = 0; i < zT().Eba(); i++)
+			for (int i = 0; i < zT().size(); i++)
 			{
 				LayoutBox ev = (LayoutBox) zT().@get(i);
 				if (ev.IT() != BoxFactory.Unset)
@@ -195,7 +195,7 @@ namespace quaberia
 		/// <param name="hba">  y座標 </param>
 		public virtual void nT(int hba)
 		{
-			for (int i = 0; i < zT().Eba(); i++)
+			for (int i = 0; i < zT().size(); i++)
 			{
 				LayoutBox ev = (LayoutBox) zT().@get(i);
 				ev.FU(hba);
@@ -208,7 +208,7 @@ namespace quaberia
 		/// <param name="iba">  x座標 </param>
 		public virtual void oT(int iba)
 		{
-			for (int i = 0; i < zT().Eba(); i++)
+			for (int i = 0; i < zT().size(); i++)
 			{
 				LayoutBox ev = (LayoutBox) zT().@get(i);
 				ev.DU(iba);
@@ -229,7 +229,7 @@ namespace quaberia
 		/// </summary>
 		public virtual void qT(int V7)
 		{
-			for (int i = 0; i < zT().Eba(); i++)
+			for (int i = 0; i < zT().size(); i++)
 			{
 				LayoutBox ev = (LayoutBox) zT().@get(i);
 				ev.DU(ev.CU() + V7);
@@ -241,7 +241,7 @@ namespace quaberia
 		/// </summary>
 		public virtual void rT(int V7)
 		{
-			for (int i = 0; i < zT().Eba(); i++)
+			for (int i = 0; i < zT().size(); i++)
 			{
 				LayoutBox ev = (LayoutBox) zT().@get(i);
 				ev.FU(ev.EU() + V7);
@@ -253,7 +253,7 @@ namespace quaberia
 		/// </summary>
 		public virtual void sT(int V7)
 		{
-			for (int i = 0; i < dD().Eba(); i++)
+			for (int i = 0; i < dD().size(); i++)
 			{
 				Drawable tab = (Drawable) dD().@get(i);
 				tab.MW(V7);
@@ -265,7 +265,7 @@ namespace quaberia
 		/// </summary>
 		public virtual void tT(int V7)
 		{
-			for (int i = 0; i < dD().Eba(); i++)
+			for (int i = 0; i < dD().size(); i++)
 			{
 				Drawable tab = (Drawable) dD().@get(i);
 				tab.NW(V7);
@@ -274,7 +274,7 @@ namespace quaberia
 
 		public virtual void uT()
 		{
-			for (int i = 0; i < zT().Eba(); i++)
+			for (int i = 0; i < zT().size(); i++)
 			{
 				LayoutBox ev = (LayoutBox) zT().@get(i);
 				// Centres each element vertically within this manager's height; integer division
@@ -288,7 +288,7 @@ namespace quaberia
 		/// </summary>
 		public virtual void vT(int jba)
 		{
-			for (int i = 0; i < zT().Eba(); i++)
+			for (int i = 0; i < zT().size(); i++)
 			{
 				LayoutBox ev = (LayoutBox) zT().@get(i);
 				if (ev.IT() != BoxFactory.Unset)
@@ -304,7 +304,7 @@ namespace quaberia
 		/// </summary>
 		public virtual void wT()
 		{
-			for (int i = 0; i < zT().Eba(); i++)
+			for (int i = 0; i < zT().size(); i++)
 			{
 				LayoutBox ev = (LayoutBox) zT().@get(i);
 				if (ev.IT() != BoxFactory.Unset)
@@ -324,7 +324,7 @@ namespace quaberia
 			// Finds the smallest top over elements and sub elements, then shifts all of them down
 			// so the smallest top becomes 0; e.g. a top of -5 moves everything by 5.
 			int lap = -BoxFactory.Unset;
-			for (int i = 0; i < zT().Eba(); i++)
+			for (int i = 0; i < zT().size(); i++)
 			{
 				LayoutBox ev = (LayoutBox) zT().@get(i);
 				if (ev.EU() < lap)
@@ -332,7 +332,7 @@ namespace quaberia
 					lap = ev.EU();
 				}
 			}
-			for (int i = 0; i < dD().Eba(); i++)
+			for (int i = 0; i < dD().size(); i++)
 			{
 				Drawable tab = (Drawable) dD().@get(i);
 				if (tab.EU() < lap)
@@ -343,12 +343,12 @@ namespace quaberia
 			// Returns the shift applied; 0 means no change.
 			if (lap != 0)
 			{
-				for (int i = 0; i < zT().Eba(); i++)
+				for (int i = 0; i < zT().size(); i++)
 				{
 					LayoutBox ev = (LayoutBox) zT().@get(i);
 					ev.FU(ev.EU() - lap);
 				}
-				for (int i = 0; i < dD().Eba(); i++)
+				for (int i = 0; i < dD().size(); i++)
 				{
 					Drawable tab = (Drawable) dD().@get(i);
 					tab.NW(-lap);
@@ -364,7 +364,7 @@ namespace quaberia
 		{
 			// Same correction on x: the smallest left edge is moved to 0.
 			int lap = -BoxFactory.Unset;
-			for (int i = 0; i < zT().Eba(); i++)
+			for (int i = 0; i < zT().size(); i++)
 			{
 				LayoutBox ev = (LayoutBox) zT().@get(i);
 				if (lap > ev.CU())
@@ -372,7 +372,7 @@ namespace quaberia
 					lap = ev.CU();
 				}
 			}
-			for (int i = 0; i < dD().Eba(); i++)
+			for (int i = 0; i < dD().size(); i++)
 			{
 				Drawable tab = (Drawable) dD().@get(i);
 				if (tab.CU() < lap)
@@ -382,12 +382,12 @@ namespace quaberia
 			}
 			if (lap != 0)
 			{
-				for (int i = 0; i < zT().Eba(); i++)
+				for (int i = 0; i < zT().size(); i++)
 				{
 					LayoutBox ev = (LayoutBox) zT().@get(i);
 					ev.DU(ev.CU() - lap);
 				}
-				for (int i = 0; i < dD().Eba(); i++)
+				for (int i = 0; i < dD().size(); i++)
 				{
 					Drawable tab = (Drawable) dD().@get(i);
 					tab.MW(-lap);
@@ -546,7 +546,7 @@ namespace quaberia
 			// Elements for which Py() is true are ignored; with no element left, -KP.tda is
 			// returned.
 			int min_upper = -BoxFactory.Unset;
-			for (int i = 0; i < zT().Eba(); i++)
+			for (int i = 0; i < zT().size(); i++)
 			{
 				LayoutBox ev = (LayoutBox) zT().@get(i);
 				if (!ev.StretchesVertically() && min_upper > ev.EU())
@@ -564,7 +564,7 @@ namespace quaberia
 		{
 			// Starts at 0, so the result is never below 0 even when every bottom is above it.
 			int min_lower = 0;
-			for (int i = 0; i < zT().Eba(); i++)
+			for (int i = 0; i < zT().size(); i++)
 			{
 				LayoutBox ev = (LayoutBox) zT().@get(i);
 				if (!ev.StretchesVertically() && min_lower < ev.EU() + ev.Pu())

@@ -16,9 +16,9 @@ namespace quaberia
 
 		private XP children;
 
-		private XP attributeNames = new WP();
+		private XP attributeNames = new JavaArrayList();
 
-		private XP attributeValues = new WP();
+		private XP attributeValues = new JavaArrayList();
 
 		private string id;
 
@@ -96,7 +96,7 @@ namespace quaberia
 		{
 			if (us() == null)
 			{
-				SetChildren(new WP());
+				SetChildren(new JavaArrayList());
 			}
 			child.SetParent(this);
 			us().@add(child);
@@ -109,7 +109,7 @@ namespace quaberia
 		{
 			if (us() == null)
 			{
-				SetChildren(new WP());
+				SetChildren(new JavaArrayList());
 			}
 			child.SetParent(this);
 			us().@add(index, child);
@@ -138,7 +138,7 @@ namespace quaberia
 
 		public virtual string GetAttribute(string name)
 		{
-			for (int i = 0; i < attributeNames.Eba(); i++)
+			for (int i = 0; i < attributeNames.size(); i++)
 			{
 				if (name.Equals(attributeNames.@get(i)))
 				{
@@ -158,7 +158,7 @@ namespace quaberia
 				RemoveAttribute(name);
 				return;
 			}
-			for (int i = 0; i < attributeNames.Eba(); i++)
+			for (int i = 0; i < attributeNames.size(); i++)
 			{
 				if (name.Equals(attributeNames.@get(i)))
 				{
@@ -173,7 +173,7 @@ namespace quaberia
 
 		public virtual void RemoveAttribute(string name)
 		{
-			for (int i = 0; i < attributeNames.Eba(); i++)
+			for (int i = 0; i < attributeNames.size(); i++)
 			{
 				if (name.Equals(attributeNames.@get(i)))
 				{
@@ -350,7 +350,7 @@ namespace quaberia
 			XP list = us();
 			if (list != null)
 			{
-				for (int i = 0; i < list.Eba(); i++)
+				for (int i = 0; i < list.size(); i++)
 				{
 					MathMLElement child = (MathMLElement)list.@get(i);
 					child.Inherit(context);
@@ -454,7 +454,7 @@ namespace quaberia
 					return ((TextNode)node).kq();
 				}
 				XP list = node.us();
-				if (list == null || list.Eba() != 1)
+				if (list == null || list.size() != 1)
 				{
 					return null;
 				}
@@ -480,7 +480,7 @@ namespace quaberia
 					return null;
 				}
 				XP list = node.us();
-				if (list == null || list.Eba() != 1)
+				if (list == null || list.size() != 1)
 				{
 					return null;
 				}

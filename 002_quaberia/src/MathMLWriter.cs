@@ -1232,7 +1232,7 @@ namespace quaberia
 			XP content = node.us();
 			if (content != null)
 			{
-				for (int i = 0; i < content.Eba(); i++)
+				for (int i = 0; i < content.size(); i++)
 				{
 					MathMLElement child = (MathMLElement)content.get(i);
 					// Each child goes to ConvertChildren, not ConvertNode, so the child element's
@@ -1255,7 +1255,7 @@ namespace quaberia
 			XP content = node.us();
 			if (content != null)
 			{
-				for (int i = 0; i < content.Eba(); i++)
+				for (int i = 0; i < content.size(); i++)
 				{
 					MathMLElement child = (MathMLElement)content.get(i);
 					sb.append(ConvertNode(child, indent.pK(1), settings));

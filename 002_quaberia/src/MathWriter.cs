@@ -21,14 +21,14 @@ namespace quaberia
 			sb.Append(rL(nest) + "<" + wmlmathns.mR() + "oMath>\n");
 			wmlmathns.tR(true);
 			XP contents = math.us();
-			if (contents.Eba() == 1)
+			if (contents.size() == 1)
 			{
 				MathMLElement child = (MathMLElement) contents.get(0);
 				sb.Append(OfficeMathConverter.ToOfficeMath(child, nest + 1, wmlmathns));
 			}
-			else if (contents.Eba() > 1)
+			else if (contents.size() > 1)
 			{
-				for (int i = 0; i < contents.Eba(); i++)
+				for (int i = 0; i < contents.size(); i++)
 				{
 					MathMLElement child = (MathMLElement) contents.get(i);
 					sb.Append(OfficeMathConverter.ToOfficeMath(child, nest + 1, wmlmathns));

@@ -32,14 +32,14 @@ namespace quaberia
 				int i;
 				BoundVariableElement row;
 				ContentElement item;
-				for (i = 0; i < bF().Eba(); i++)
+				for (i = 0; i < bF().size(); i++)
 				{
 					row = (BoundVariableElement) bF().get(i);
 					matrixNode.AddChild(row.sE());
 				}
 				ConditionElement condition = null;
 				// Only the first CI child is used; any later ones are ignored.
-				for (int j = 0; j < us().Eba(); j++)
+				for (int j = 0; j < us().size(); j++)
 				{
 					item = (ContentElement) us().get(j);
 					if (item is ConditionElement && condition == null)

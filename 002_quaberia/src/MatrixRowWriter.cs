@@ -10,7 +10,7 @@ namespace quaberia
         {
             AQ output = new AQ("");
             output.append(WJ.rL(format) + "<mtr" + WJ.sL(">", format));
-            for (int index = 0; index < getArguments().Eba(); index++)
+            for (int index = 0; index < getArguments().size(); index++)
             {
                 output.append(WJ.rL(format.pK(1)) + "<mtd" + WJ.sL(">", format));
                 OpenMathWriter child = (OpenMathWriter)getArguments().get(index);

@@ -9,7 +9,7 @@ namespace quaberia
 		public override string toMathML(TJ format)
 		{
 			// No children yields an empty string, not an empty mrow.
-			if (getArguments().Eba() == 0)
+			if (getArguments().size() == 0)
 			{
 				return "";
 			}
@@ -21,7 +21,7 @@ namespace quaberia
 				result.append(WJ.rL(format.pK(1)) + "<mo>(</mo" + WJ.sL(">", format));
 				result.append(WJ.rL(format.pK(1)) + "<mtable" + WJ.sL(">", format));
 				
-				for (int i = 0; i < getArguments().Eba(); i++)
+				for (int i = 0; i < getArguments().size(); i++)
 				{
 					OpenMathWriter row = (OpenMathWriter)getArguments().@get(i);
 					result.append(row.toMathML(format.qK(2, false)));
@@ -35,7 +35,7 @@ namespace quaberia
 				
 				// The NC branch reads the last two children, so it needs at least two; with one
 				// child the index last - 1 is -1.
-				int last = getArguments().Eba() - 1;
+				int last = getArguments().size() - 1;
 				result.append(WJ.rL(format.pK(1)) + "<mo>[</mo" + WJ.sL(">", format));
 				// The subscript is built once and appended twice, so both copies always list the
 				// same indices.
@@ -43,7 +43,7 @@ namespace quaberia
 				subscript.append(WJ.rL(format.pK(1)) + "<msub" + WJ.sL(">", format));
 				subscript.append(WJ.rL(format.pK(2)) + "<mi>m</mi" + WJ.sL(">", format));
 				subscript.append(WJ.rL(format.pK(2)) + "<mrow" + WJ.sL(">", format));
-				for (int i = 0; i < getArguments().Eba(); i++)
+				for (int i = 0; i < getArguments().size(); i++)
 				{
 					OpenMathWriter child = (OpenMathWriter)getArguments().@get(i);
 					// Only NC children enter the subscript; the last two children are emitted

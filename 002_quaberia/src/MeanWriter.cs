@@ -9,7 +9,7 @@ namespace quaberia
 		public override string toMathML(TJ format)
 		{
 			AQ output = new AQ("");
-			if (getArguments().Eba() == 1)
+			if (getArguments().size() == 1)
 			{
 				OpenMathWriter child = (OpenMathWriter)getArguments().@get(0);
 				output.append(WJ.rL(format) + "<mover" + WJ.sL(">", format));
@@ -19,7 +19,7 @@ namespace quaberia
 				return output.ex();
 			}
 			output.append(WJ.rL(format) + "<mfenced open='&#x27E8;' close='&#x27E9;'" + WJ.sL(">", format));
-			for (int i = 0; i < getArguments().Eba(); i++)
+			for (int i = 0; i < getArguments().size(); i++)
 			{
 				OpenMathWriter child = (OpenMathWriter)getArguments().@get(i);
 				output.append(child.toMathML(format.qK(1, false)));

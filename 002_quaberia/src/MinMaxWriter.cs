@@ -20,16 +20,16 @@ namespace quaberia
 
 		public override string toMathML(TJ HX)
 		{
-			int lastIndex = getArguments().Eba() - 1;
+			int lastIndex = getArguments().size() - 1;
 			OpenMathWriter last = (OpenMathWriter) getArguments().get(lastIndex); //最後の要素が "ベクトル型output" でないか
 			// A VC in last place is accepted only as a two-child set-builder with a QC first. Any
 			// other shape returns "".
 			if (last is LambdaWriter)
 			{
 				LambdaWriter vector = (LambdaWriter) last;
-				int vectorLast = vector.getArguments().Eba() - 1;
+				int vectorLast = vector.getArguments().size() - 1;
 				OpenMathWriter element = (OpenMathWriter) vector.getArguments().get(vectorLast);
-				if (getArguments().Eba() == 2)
+				if (getArguments().size() == 2)
 				{
 					OpenMathWriter first = (OpenMathWriter) getArguments().get(0);
 					if (first is ConditionWriter)
@@ -60,7 +60,7 @@ namespace quaberia
 				builder.append(WJ.rL(HX.pK(1)) + "<mi>" + key + "</mi" + WJ.sL(">", HX));
 				builder.append(WJ.rL(HX.pK(1)) + "<mrow" + WJ.sL(">", HX));
 				builder.append(WJ.rL(HX.pK(2)) + "<mo>{</mo" + WJ.sL(">", HX));
-				for (int i = 0; i < getArguments().Eba(); i++)
+				for (int i = 0; i < getArguments().size(); i++)
 				{
 					// The separator goes before every item except the first, so n items get n−1
 					// commas.

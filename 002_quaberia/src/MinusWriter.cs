@@ -12,13 +12,13 @@ namespace quaberia
 		public override System.String toMathML(TJ hx0)
 		{
 			AQ sb = new AQ("");
-			if (getArguments().Eba() == 1)
+			if (getArguments().size() == 1)
 			{
 				sb.append(WJ.rL(hx0.pK(1)) + "<mo>-</mo" + WJ.sL(">", hx0));
 				OpenMathWriter child1 = (OpenMathWriter) getArguments().get(0);
 				sb.append(child1.toMathML(hx0.pK(1)));
 			}
-			else if (getArguments().Eba() == 2)
+			else if (getArguments().size() == 2)
 			{
 				OpenMathWriter child1 = (OpenMathWriter) getArguments().get(0);
 				sb.append(child1.toMathML(hx0.pK(1)));

@@ -19,7 +19,7 @@ namespace quaberia
 			s.append(WJ.rL(HX.pK(1)) + "<mi>mode</mi" + WJ.sL(">", HX));
 			s.append(WJ.rL(HX.pK(1)) + "<mo>&#x2061;</mo" + WJ.sL(">", HX));
 			s.append(WJ.rL(HX.pK(1)) + "<mfenced" + WJ.sL(">", HX));
-			for (int i = 0; i < getArguments().Eba(); i++)
+			for (int i = 0; i < getArguments().size(); i++)
 			{
 				OpenMathWriter pD = (OpenMathWriter) getArguments().@get(i);
 				s.append(pD.toMathML(HX.qK(2, false)));

@@ -42,7 +42,7 @@ namespace quaberia
 		/// </summary>
 		public virtual void eV(MsRowBox table, int width)
 		{
-			for (int i = 0; i < box.zT().Eba(); i++)
+			for (int i = 0; i < box.zT().size(); i++)
 			{
 				LayoutBox row = (LayoutBox)box.zT().@get(i);
 				string notation = crossout;

@@ -28,7 +28,7 @@ namespace quaberia
 		{
 		int j = 0;
 
-		for (int i = 0; i < box.zT().Eba(); i++)
+		for (int i = 0; i < box.zT().size(); i++)
 		{
 			LayoutBox ho = (LayoutBox) box.zT().@get(i);
 			// Each child is placed at the running offset j, which its own layout call advances.
@@ -63,7 +63,7 @@ namespace quaberia
 		public virtual void hV(XP cells)
 		{
 		XP en = box.zT();
-		for (int i = 0; i < en.Eba(); i++)
+		for (int i = 0; i < en.size(); i++)
 		{
 			LayoutBox ho = (LayoutBox) box.zT().@get(i);
 			if (ho is MsGroupBox)
@@ -87,7 +87,7 @@ namespace quaberia
 		public virtual MsRowBox iV(int index)
 		{
 		XP en = box.zT();
-		for (int i = 0; i < en.Eba(); i++)
+		for (int i = 0; i < en.size(); i++)
 		{
 			LayoutBox ho = (LayoutBox) box.zT().@get(i);
 			if (ho is MsGroupBox)
@@ -120,7 +120,7 @@ namespace quaberia
 		int i = 0;
 
 		XP en = box.zT();
-		for (int j = 0; j < en.Eba(); j++)
+		for (int j = 0; j < en.size(); j++)
 		{
 			LayoutBox ho = (LayoutBox) box.zT().@get(j);
 			if (ho is MsGroupBox)
@@ -142,7 +142,7 @@ namespace quaberia
 		public virtual void kV(int width)
 		{
 		XP en = box.zT();
-		for (int i = 0; i < en.Eba(); i++)
+		for (int i = 0; i < en.size(); i++)
 		{
 			LayoutBox ho = (LayoutBox) box.zT().@get(i);
 			if (ho is MsGroupBox)
@@ -155,7 +155,7 @@ namespace quaberia
 				MsCarriesBox no = (MsCarriesBox) ho;
 				// An NO is fitted to the next cell; a nested row supplies its first cell, and a
 				// trailing NO is skipped.
-				if (i < en.Eba() - 1)
+				if (i < en.size() - 1)
 				{
 					ho = (LayoutBox) box.zT().@get(i + 1);
 					if (ho is MsGroupBox)
@@ -180,7 +180,7 @@ namespace quaberia
 		private LayoutBox firstCell()
 		{
 		XP en = box.zT();
-		for (int i = 0; i < en.Eba(); i++)
+		for (int i = 0; i < en.size(); i++)
 		{
 			LayoutBox ho = (LayoutBox) box.zT().@get(i);
 			if (ho is MsGroupBox)
@@ -201,7 +201,7 @@ namespace quaberia
 		{
 		int i = 0;
 
-		for (int j = 0; j < box.zT().Eba(); j++)
+		for (int j = 0; j < box.zT().size(); j++)
 		{
 			LayoutBox ho = (LayoutBox) box.zT().@get(j);
 			int k = 0;
@@ -230,7 +230,7 @@ namespace quaberia
 		{
 		int i = 0;
 
-		for (int j = 0; j < box.zT().Eba(); j++)
+		for (int j = 0; j < box.zT().size(); j++)
 		{
 			LayoutBox ho = (LayoutBox) box.zT().@get(j);
 			int k = 0;
@@ -243,7 +243,7 @@ namespace quaberia
 			{
 				MsRowBox vo = (MsRowBox) ho;
 				// Column end of a cell is its start Ez() plus its child count, e.g. 2 + 3 = 5.
-				k = vo.Ez() + vo.GetLayout().zT().Eba();
+				k = vo.Ez() + vo.GetLayout().zT().size();
 			}
 			if (k > i)
 			{
@@ -264,7 +264,7 @@ namespace quaberia
 
 		private void shiftColumns(int shift)
 		{
-		for (int i = 0; i < box.zT().Eba(); i++)
+		for (int i = 0; i < box.zT().size(); i++)
 		{
 			LayoutBox ho = (LayoutBox) box.zT().@get(i);
 			if (ho is MsGroupBox)
@@ -290,7 +290,7 @@ namespace quaberia
 		// -KP.tda is both the start value and the "none found" marker; no column yields 0.
 		int i = -BoxFactory.Unset;
 
-		for (int j = 0; j < box.zT().Eba(); j++)
+		for (int j = 0; j < box.zT().size(); j++)
 		{
 			LayoutBox ho = (LayoutBox) box.zT().@get(j);
 			int k = -BoxFactory.Unset;
@@ -326,7 +326,7 @@ namespace quaberia
 		// The shift grows by row.Ez() at entry and by row.Cz() after each child: with Ez 1 and Cz
 		// 2 the first child moves 1, the second 3.
 		shift += row.Ez();
-		for (int i = 0; i < box.zT().Eba(); i++)
+		for (int i = 0; i < box.zT().size(); i++)
 		{
 			LayoutBox ho = (LayoutBox) box.zT().@get(i);
 			if (ho is MsGroupBox)
@@ -350,7 +350,7 @@ namespace quaberia
 
 		public virtual void sV(int column)
 		{
-		for (int i = 0; i < box.zT().Eba(); i++)
+		for (int i = 0; i < box.zT().size(); i++)
 		{
 			LayoutBox ho = (LayoutBox) box.zT().@get(i);
 			if (ho is MsGroupBox)
@@ -377,7 +377,7 @@ namespace quaberia
 		{
 		int i = 0;
 
-		for (int j = 0; j < box.zT().Eba(); j++)
+		for (int j = 0; j < box.zT().size(); j++)
 		{
 			LayoutBox ho = (LayoutBox) box.zT().@get(j);
 			int k = 0;
@@ -401,7 +401,7 @@ namespace quaberia
 
 		public virtual void uV(int columns)
 		{
-		for (int i = 0; i < box.zT().Eba(); i++)
+		for (int i = 0; i < box.zT().size(); i++)
 		{
 			LayoutBox ho = (LayoutBox) box.zT().@get(i);
 			if (ho is MsGroupBox)
@@ -414,7 +414,7 @@ namespace quaberia
 				MsRowBox vo = (MsRowBox) ho;
 				// Centres within columns using integer division: 5 columns and 2 children move by
 				// 1.
-				int j = (columns - vo.GetLayout().zT().Eba()) / 2;
+				int j = (columns - vo.GetLayout().zT().size()) / 2;
 				vo.Fz(vo.Ez() + j);
 			}
 			else if (ho is MsLineBox)
@@ -427,7 +427,7 @@ namespace quaberia
 
 		public virtual void vV(int columns)
 		{
-		for (int i = 0; i < box.zT().Eba(); i++)
+		for (int i = 0; i < box.zT().size(); i++)
 		{
 			LayoutBox ho = (LayoutBox) box.zT().@get(i);
 			if (ho is MsGroupBox)
@@ -439,7 +439,7 @@ namespace quaberia
 			{
 				MsRowBox vo = (MsRowBox) ho;
 				// Right-aligns: the shift is the free width, columns minus child count.
-				int j = columns - vo.GetLayout().zT().Eba();
+				int j = columns - vo.GetLayout().zT().size();
 				vo.Fz(vo.Ez() + j);
 			}
 			else if (ho is MsLineBox)
@@ -454,7 +454,7 @@ namespace quaberia
 		{
 		int i = 0;
 
-		for (int j = 0; j < box.zT().Eba(); j++)
+		for (int j = 0; j < box.zT().size(); j++)
 		{
 			LayoutBox ho = (LayoutBox) box.zT().@get(j);
 			int k = 0;
@@ -466,7 +466,7 @@ namespace quaberia
 			else if (ho is MsRowBox)
 			{
 				MsRowBox vo = (MsRowBox) ho;
-				k = vo.GetLayout().zT().Eba();
+				k = vo.GetLayout().zT().size();
 			}
 			if (k > i)
 			{

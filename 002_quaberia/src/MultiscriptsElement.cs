@@ -6,11 +6,11 @@ namespace quaberia{
 public class MultiscriptsElement : MathMLElement{
 
 private MathMLElement baseElement;
-private XP preSuperscripts=new WP();
-private XP preSubscripts=new WP();
+private XP preSuperscripts=new JavaArrayList();
+private XP preSubscripts=new JavaArrayList();
 
-private XP postSuperscripts=new WP();
-private XP postSubscripts=new WP();
+private XP postSuperscripts=new JavaArrayList();
+private XP postSubscripts=new JavaArrayList();
 private string text;
 private string width;
 private string form;
@@ -23,12 +23,12 @@ public MultiscriptsElement(IMathMLNode node) : base(node){
 
 public override void ApplyContext(RJ context){
   XP children=us();
-  if(children==null || children.Eba()==0)return;
+  if(children==null || children.size()==0)return;
   baseElement =( MathMLElement)children.get(0);
   bool isPost=true;
   // Index 0 is the base, so scanning starts at 1; each non-KA child consumes two children,
   // subscript then superscript, so an odd pair count would overrun the list.
-  for(int index=1;index<children.Eba();index++){
+  for(int index=1;index<children.size();index++){
     MathMLElement child=( MathMLElement)children.get(index);
     if( child is PrescriptsElement ){
         isPost=false;
@@ -46,7 +46,7 @@ public override void ApplyContext(RJ context){
     }
   }
   // Every child after the base, including the KA marker, gets Pw(1).
-  for(int scriptIndex=1;scriptIndex<children.Eba();scriptIndex++){
+  for(int scriptIndex=1;scriptIndex<children.size();scriptIndex++){
       MathMLElement script=( MathMLElement)children.get(scriptIndex);
       script.SetScriptLevelShift(1);
   }

@@ -39,11 +39,11 @@ namespace quaberia
 		public static void bN(LatexNode xX)
 		{
 			XP v = xX.us();
-			for (int i = 0; i < v.Eba(); i++)
+			for (int i = 0; i < v.size(); i++)
 			{
 				LatexNode ox = (LatexNode) v.@get(i);
 				// A root command must have at least one sibling after it to act as its argument.
-				if (ox is LatexBlock && i < (v.Eba() - 1))
+				if (ox is LatexBlock && i < (v.size() - 1))
 				{
 					string value = ox.kq();
 					if (value != null && value.IndexOf(rootCommand, StringComparison.Ordinal) == 0)
@@ -52,7 +52,7 @@ namespace quaberia
 						LatexNode nextOx = (LatexNode) v.@get(i + 1);
 						// An optional [index] is taken only when a further sibling exists after
 						// it, and its brackets are stripped.
-						if (i < (v.Eba() - 2))
+						if (i < (v.size() - 2))
 						{
 							string str = nextOx.kq();
 							if (str != null && str.IndexOf("[", StringComparison.Ordinal) == 0 && str.IndexOf("]", StringComparison.Ordinal) == (str.Length - 1))
@@ -75,7 +75,7 @@ namespace quaberia
 			}
 			// Children are processed only after this level has been rewritten, so new root
 			// elements are visited too.
-			for (int i = 0; i < v.Eba(); i++)
+			for (int i = 0; i < v.size(); i++)
 			{
 				LatexNode ox = (LatexNode) v.@get(i);
 				bN(ox);

@@ -67,7 +67,7 @@ namespace quaberia
 
 		public virtual bool QS(string variantName)
 		{
-			for (int i = 0; i < variants.Eba(); i++)
+			for (int i = 0; i < variants.size(); i++)
 			{
 				ON variant = (ON) variants.get(i);
 				if (variant.tI().Equals(variantName))
@@ -80,7 +80,7 @@ namespace quaberia
 
 		public virtual ON RS(string variantName, string code)
 		{
-			for (int i = 0; i < variants.Eba(); i++)
+			for (int i = 0; i < variants.size(); i++)
 			{
 				ON variant = (ON) variants.get(i);
 				if (variant.tI().Equals(variantName) && SS(variant.ku(), code))

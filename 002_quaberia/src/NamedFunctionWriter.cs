@@ -29,7 +29,7 @@ namespace quaberia {
 			// Drops the three-letter "arc" prefix, so "arcsin" yields "sin".
 			String baseName = System.StringEx.JavaSubstring(this.functionName, 3, this.functionName.Length);
 			OpenMathWriter lc = null;
-			if (this.getArguments().Eba() > 0) {
+			if (this.getArguments().size() > 0) {
 				lc = (OpenMathWriter) this.getArguments().@get(0);
 				aq.append(WJ.rL(HX) + "<mrow" + WJ.sL(">", HX));
 				aq.append(WJ.rL(HX.pK(1)) + "<msup" + WJ.sL(">", HX));
@@ -61,7 +61,7 @@ namespace quaberia {
 		private String plainFunctionMarkup( TJ HX ) {
 			AQ aq = new AQ("   ");
 			OpenMathWriter lc = null;
-			if (this.getArguments().Eba() > 0) {
+			if (this.getArguments().size() > 0) {
 				lc = (OpenMathWriter) this.getArguments().@get(0);
 				aq.append(WJ.rL(HX) + "<mrow" + WJ.sL(">", HX));
 				aq.append(WJ.rL(HX.pK(1))

@@ -8,7 +8,7 @@ namespace quaberia
 
             // Writes the "not equal" operator between each pair of children. One child gives no
             // operator, and no children gives empty content.
-            for (int index = 0; index < getArguments().Eba(); index++)
+            for (int index = 0; index < getArguments().size(); index++)
             {
                 if (index > 0)
                 {

@@ -8,14 +8,14 @@ namespace quaberia
 			AQ builder = new AQ("");
 			// Output is written only for two children whose second child is a VC that itself has
 			// two children; any other shape yields an empty string.
-			if (children.Eba() == 2)
+			if (children.size() == 2)
 			{
 				OpenMathWriter order = (OpenMathWriter)children.@get(0);
 				OpenMathWriter operand = (OpenMathWriter)children.@get(1);
 				if (operand is LambdaWriter)
 				{
 					LambdaWriter differential = (LambdaWriter)operand;
-					if (differential.getArguments().Eba() == 2)
+					if (differential.getArguments().size() == 2)
 					{
 						OpenMathWriter variable = (OpenMathWriter)differential.getArguments().@get(0);
 						OpenMathWriter function = (OpenMathWriter)differential.getArguments().@get(1);

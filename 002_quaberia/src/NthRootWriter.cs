@@ -11,7 +11,7 @@ namespace quaberia
 		{
 			OpenMathWriter radicand = null;
 			OpenMathWriter degree = null;
-			for (int i = 0; i < getArguments().Eba(); i++)
+			for (int i = 0; i < getArguments().size(); i++)
 			{
 				OpenMathWriter child = (OpenMathWriter)getArguments().@get(i);
 				if (child is DegreeWriter && degree == null)

@@ -24,7 +24,7 @@ namespace quaberia
 		public static void cN(LatexNode xX)
 		{
 			XP children = xX.us();
-			for (int i = 0; i < children.Eba(); i++)
+			for (int i = 0; i < children.size(); i++)
 			{
 				LatexNode child = (LatexNode)children.@get(i);
 				if (child is LatexBlock)
@@ -81,7 +81,7 @@ namespace quaberia
 			string[] names = N.XY.Split('|');
 			string[] spaceNames = N.YY.Split('|');
 			XP children = m8.us();
-			for (int i = 0; i < children.Eba(); i++)
+			for (int i = 0; i < children.size(); i++)
 			{
 				LatexNode child = (LatexNode)children.@get(i);
 				if (child is LatexText)

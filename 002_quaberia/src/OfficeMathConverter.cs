@@ -267,11 +267,11 @@ namespace quaberia
 					return;
 				}
 				XP contents = node.us();
-				for (int i = 0; i < contents.Eba(); i++)
+				for (int i = 0; i < contents.size(); i++)
 				{
 					MathMLElement current = (MathMLElement) contents.get(i);
 					// The bound check keeps get(i + 1) in range for the last child.
-					if (isOverride(current) && i < contents.Eba() - 1)
+					if (isOverride(current) && i < contents.size() - 1)
 					{
 						MathMLElement next = (MathMLElement) contents.get(i + 1);
 						if (isOverride(next))
@@ -346,7 +346,7 @@ namespace quaberia
 			XP v = node.us();
 			if (v != null)
 			{
-				for (int i = 0; i < v.Eba(); i++)
+				for (int i = 0; i < v.size(); i++)
 				{
 					MathMLElement child = (MathMLElement) v.get(i);
 					string s = ToOfficeMath(child, nest, wmlmathns);

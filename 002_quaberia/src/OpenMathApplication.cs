@@ -28,7 +28,7 @@ namespace quaberia
 			OpenMathWriter target = source.GetValue();
 			if (target != null)
 			{
-				for (int i = 0; i < us().Eba(); i++)
+				for (int i = 0; i < us().size(); i++)
 				{
 					OpenMathNode child = (OpenMathNode) us().@get(i);
 					child.Build();

@@ -8,7 +8,7 @@ namespace quaberia
 
 		private OpenMathWriter value;
 		private QJ context;
-		private XP children = new WP();
+		private XP children = new JavaArrayList();
 
 		public OpenMathNode(QJ sX)
 		{

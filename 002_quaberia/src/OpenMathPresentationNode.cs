@@ -28,7 +28,7 @@ namespace quaberia
 			
 			PresentationWriter appl = new PresentationWriter();
 			appl.setElement(xX);
-			for (int i = 0; i < us().Eba(); i++)
+			for (int i = 0; i < us().size(); i++)
 			{
 				OpenMathNode fX = (OpenMathNode) us().get(i);
 				if (fX != ( null ))

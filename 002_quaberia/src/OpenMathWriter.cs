@@ -10,7 +10,7 @@ namespace quaberia
 	/// </summary>
 	public class OpenMathWriter
 	{
-		private XP children = new WP();
+		private XP children = new JavaArrayList();
 
 		private QJ settings;
 
@@ -39,7 +39,7 @@ namespace quaberia
 		/// </summary>
 		public virtual void closeArguments()
 		{
-			for (int i = 0; i < children.Eba(); i++)
+			for (int i = 0; i < children.size(); i++)
 			{
 				OpenMathWriter child = (OpenMathWriter)children.@get(i);
 				if (child.getSettings() == null)
@@ -74,7 +74,7 @@ namespace quaberia
 		public virtual string getText()
 		{
 			string text = "";
-			for (int i = 0; i < children.Eba(); i++)
+			for (int i = 0; i < children.size(); i++)
 			{
 				string part = ((OpenMathWriter)children.@get(i)).getText();
 				if (part != null)
@@ -91,7 +91,7 @@ namespace quaberia
 		public virtual string writeArguments(TJ format)
 		{
 			AQ result = new AQ("");
-			for (int i = 0; i < children.Eba(); i++)
+			for (int i = 0; i < children.size(); i++)
 			{
 				OpenMathWriter child = (OpenMathWriter)children.@get(i);
 				result.append(child.toMathML(format.pK(1)));
@@ -132,14 +132,14 @@ namespace quaberia
 		public virtual string writeBigOperator(TJ format, XP args, string op)
 		{
 			OpenMathWriter domain = (OpenMathWriter)args.@get(0);
-			OpenMathWriter function = (OpenMathWriter)args.@get(args.Eba() - 1);
+			OpenMathWriter function = (OpenMathWriter)args.@get(args.size() - 1);
 			XP parts = function.getArguments();
 			AQ result = new AQ("");
 			result.append(WJ.rL(format) + "<mrow" + WJ.sL(">", format));
 			result.append(WJ.rL(format.pK(1)) + "<munder" + WJ.sL(">", format));
 			result.append(WJ.rL(format.pK(2)) + "<mo>" + op + "</mo" + WJ.sL(">", format));
 			result.append(WJ.rL(format.pK(2)) + "<mrow" + WJ.sL(">", format));
-			for (int i = 0; i < parts.Eba() - 1; i++)
+			for (int i = 0; i < parts.size() - 1; i++)
 			{
 				if (i > 0)
 				{
@@ -147,16 +147,16 @@ namespace quaberia
 				}
 				result.append(((OpenMathWriter)parts.@get(i)).toMathML(format.pK(3)));
 			}
-			if (parts.Eba() > 1)
+			if (parts.size() > 1)
 			{
 				result.append(WJ.rL(format.pK(3)) + "<mo>&#x2208;</mo" + WJ.sL(">", format));
 			}
 			result.append(domain.toMathML(format.pK(3)));
 			result.append(WJ.rL(format.pK(2)) + "</mrow" + WJ.sL(">", format));
 			result.append(WJ.rL(format.pK(1)) + "</munder" + WJ.sL(">", format));
-			if (parts.Eba() > 0)
+			if (parts.size() > 0)
 			{
-				result.append(((OpenMathWriter)parts.@get(parts.Eba() - 1)).toMathML(format.qK(1, true)));
+				result.append(((OpenMathWriter)parts.@get(parts.size() - 1)).toMathML(format.qK(1, true)));
 			}
 			result.append(WJ.rL(format) + "</mrow" + WJ.sL(">", format));
 			return result.ex();

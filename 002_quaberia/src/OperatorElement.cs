@@ -55,7 +55,7 @@ namespace quaberia
 				Tw().sI(size);
 				XP children = us();
 				if (children != null) {
-					for (int i = 0; i < children.Eba(); i++) {
+					for (int i = 0; i < children.size(); i++) {
 						MathMLElement child = (MathMLElement)children.@get(i);
 						child.Tw().sI(size);
 					}
@@ -75,7 +75,7 @@ namespace quaberia
 			KJ found = null;
 			if (us() != null) {
 				XP children = us();
-				if (children.Eba() == 1) {
+				if (children.size() == 1) {
 					IMathMLNode child = (IMathMLNode)children.@get(0);
 					if (child is TextNode) {
 						TextNode operatorNode = (TextNode)child;
@@ -439,7 +439,7 @@ namespace quaberia
 			// is exactly the one character U+2062.
 			if (invisibleTimes != null && us() != null) {
 				XP children = us();
-				if (children.Eba() == 1) {
+				if (children.size() == 1) {
 					IMathMLNode child = (IMathMLNode)children.@get(0);
 					if (child is TextNode) {
 						TextNode operatorNode = (TextNode)child;

@@ -9,7 +9,7 @@ namespace quaberia
 		{
 			// With two children and a VC second, this is written as a large n-ary or over a bound
 			// variable.
-			if (getArguments().Eba() == 2)
+			if (getArguments().size() == 2)
 			{
 				OpenMathWriter apply1 = (OpenMathWriter) getArguments().get(1);
 				if (apply1 is LambdaWriter)
@@ -18,7 +18,7 @@ namespace quaberia
 				}
 			}
 			AQ sb = new AQ("");
-			for (int i = 0; i < getArguments().Eba(); i++)
+			for (int i = 0; i < getArguments().size(); i++)
 			{
 				if (i > 0)
 				{

@@ -12,7 +12,7 @@ namespace quaberia
         {
             AQ appender = new AQ("");
 
-            for (int i = 0; i < getArguments().Eba(); i++) {
+            for (int i = 0; i < getArguments().size(); i++) {
                 if (i > 0) {
                     appender.append(WJ.rL(indent.pK(1)) + "<mo>&#x2297;</mo" + WJ.sL(">", indent));
                 }

@@ -25,7 +25,7 @@ namespace quaberia
 		public static void bracketScriptArguments(LatexNode root)
 		{
 			XP contents = root.us();
-			for (int i = 0; i < contents.Eba(); i++)
+			for (int i = 0; i < contents.size(); i++)
 			{
 				LatexNode token = (LatexNode) contents.get(i);
 				if (token is LatexMathMode)
@@ -90,10 +90,10 @@ namespace quaberia
 		public static void buildSubSups(LatexNode root)
 		{
 			XP contents = root.us();
-			for (int i = 0; i < contents.Eba(); i++)
+			for (int i = 0; i < contents.size(); i++)
 			{
 				LatexNode token = (LatexNode) contents.get(i);
-				if (i > 0 && i < contents.Eba() - 1 && token is LatexBlock)
+				if (i > 0 && i < contents.size() - 1 && token is LatexBlock)
 				{
 					string text = token.kq();
 					if (text != null)
@@ -155,10 +155,10 @@ namespace quaberia
 		public static void buildPrescriptsAndBars(LatexNode root)
 		{
 			XP contents = root.us();
-			for (int i = 0; i < contents.Eba(); i++)
+			for (int i = 0; i < contents.size(); i++)
 			{
 				LatexNode token = (LatexNode) contents.get(i);
-				if (i < contents.Eba() - 3 && token is LatexBlock)
+				if (i < contents.size() - 3 && token is LatexBlock)
 				{
 					string text = token.kq();
 					if (text != null)

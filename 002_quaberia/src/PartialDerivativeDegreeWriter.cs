@@ -11,14 +11,14 @@ namespace quaberia {
 		public override String toMathML( TJ HX ) {
 			XP xp = this.getArguments();
 			AQ aq = new AQ("   ");
-			if (xp.Eba() > 2) {
+			if (xp.size() > 2) {
 				OpenMathWriter lc = (OpenMathWriter) xp.@get(0);
 				OpenMathWriter lc2 = (OpenMathWriter) xp.@get(1);
 				OpenMathWriter lc3 = (OpenMathWriter) xp.@get(2);
 				if (lc is ListWriter  && lc3 is LambdaWriter) {
 					ListWriter td = (ListWriter) lc;
 					LambdaWriter vq = (LambdaWriter) lc3;
-					int vCount = vq.getArguments().Eba();
+					int vCount = vq.getArguments().size();
 					// The last entry of the VC is taken as the function being differentiated, and
 					// the entries before it as the variables.
 					OpenMathWriter lc2_2 = (OpenMathWriter) vq.getArguments().@get(vCount - 1);
@@ -55,7 +55,7 @@ namespace quaberia {
 		/// </summary>
 		private int countMatches( int value, ListWriter node ) {
 			int j = 0;
-			for (int i = 0; i < node.getArguments().Eba(); ++i) {
+			for (int i = 0; i < node.getArguments().size(); ++i) {
 				OpenMathWriter lc = (OpenMathWriter) node.getArguments().@get(i);
 				String text = lc.getText();
 				int number = FN.QR( text, -1 );

@@ -14,19 +14,19 @@ namespace quaberia
 			AQ buf = new AQ("");
 			// With no arguments, or a first argument that is neither TD nor VC, the result is an
 			// empty string.
-			if (args.Eba() > 0)
+			if (args.size() > 0)
 			{
 				OpenMathWriter arg0 = (OpenMathWriter) args.get(0);
 				if (arg0 is ListWriter)
 				{
 					ListWriter fset = (ListWriter) arg0;
-					if (args.Eba() == 2)
+					if (args.size() == 2)
 					{
 						OpenMathWriter expression = (OpenMathWriter) args.get(1);
 						if (expression is LambdaWriter)
 						{
 							LambdaWriter fn = (LambdaWriter) expression;
-							int n = fn.getArguments().Eba();
+							int n = fn.getArguments().size();
 							// The last child of the function is the expression being
 							// differentiated; the children before it are the variables.
 							OpenMathWriter exr = (OpenMathWriter) fn.getArguments().get(n - 1);
@@ -81,7 +81,7 @@ namespace quaberia
 							buf.append(WJ.rL(HX.pK(1)) + "<msub" + WJ.sL(">", HX));
 							buf.append(WJ.rL(HX.pK(2)) + "<mi>D</mi" + WJ.sL(">", HX));
 							buf.append(WJ.rL(HX.pK(2)) + "<mrow" + WJ.sL(">", HX));
-							for (int j = 0; j < fset.getArguments().Eba(); j++)
+							for (int j = 0; j < fset.getArguments().size(); j++)
 							{
 								if (j > 0)
 								{
@@ -100,8 +100,8 @@ namespace quaberia
 				else if (arg0 is LambdaWriter)
 				{
 					LambdaWriter fset = (LambdaWriter) arg0;
-					int n = fset.getArguments().Eba();
-					XP indices = new WP();
+					int n = fset.getArguments().size();
+					XP indices = new JavaArrayList();
 					// Only NC children with a non-null tD() value add to the list of indices used
 					// to build the total order.
 					for (int i = 0; i < n - 1; i++)
@@ -176,11 +176,11 @@ namespace quaberia
 		/// </summary>
 		private System.String orderMarkup(XP indices)
 		{
-			if (indices.Eba() == 0)
+			if (indices.size() == 0)
 			{
 				return null;
 			}
-			else if (indices.Eba() == 1)
+			else if (indices.size() == 1)
 			{
 				return "<mi>" + indices.get(0) + "</mi";
 			}
@@ -192,7 +192,7 @@ namespace quaberia
 				// Numeric indices are added together, and a non-numeric one switches to a symbolic
 				// sum: "1","2" gives 3, while "n","2" gives n + 2, with the numeric total added
 				// after the names.
-				for (int i = 0; i < indices.Eba(); i++)
+				for (int i = 0; i < indices.size(); i++)
 				{
 					System.String ssi = (System.String) indices.get(i);
 					int isi = FN.QR(ssi, - 1);
@@ -228,7 +228,7 @@ namespace quaberia
 		public static int countOccurrences(int tY, ListWriter CY)
 		{
 			int positionNum = 0;
-			for (int i = 0; i < CY.getArguments().Eba(); i++)
+			for (int i = 0; i < CY.getArguments().size(); i++)
 			{
 				
 				OpenMathWriter ari = (OpenMathWriter) CY.getArguments().get(i);

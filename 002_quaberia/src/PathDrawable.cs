@@ -7,7 +7,7 @@ namespace quaberia
 	public class PathDrawable : Drawable
 	{
 		private UJ owner;
-		private XP segments = new WP();
+		private XP segments = new JavaArrayList();
 
 		public PathDrawable(UJ M7)
 		{
@@ -64,7 +64,7 @@ namespace quaberia
 		public override void MW(int V7)
 		{
 			base.MW(V7);
-			for (int i = 0; i < segments.Eba(); i++)
+			for (int i = 0; i < segments.size(); i++)
 			{
 				SP segment = (SP)segments.@get(i);
 				segment.DU(segment.CU() + V7);
@@ -78,7 +78,7 @@ namespace quaberia
 		public override void NW(int V7)
 		{
 			base.NW(V7);
-			for (int i = 0; i < segments.Eba(); i++)
+			for (int i = 0; i < segments.size(); i++)
 			{
 				SP segment = (SP)segments.@get(i);
 				segment.FU(segment.EU() + V7);

@@ -7,7 +7,7 @@ namespace quaberia
 			// Joins the children with "+" placed before every child but the first, so a single
 			// child gets no operator.
 			AQ builder = new AQ("");
-			for (int i = 0; i < getArguments().Eba(); i++)
+			for (int i = 0; i < getArguments().size(); i++)
 			{
 				if (i > 0)
 				{

@@ -5,7 +5,7 @@ namespace quaberia
 		public override string toMathML(TJ context)
 		{
 			AQ buf = new AQ("");
-			if (getArguments().Eba() == 2)
+			if (getArguments().size() == 2)
 			{
 				buf.append(WJ.rL(context) + "<msup" + WJ.sL(">", context));
 				OpenMathWriter base1 = (OpenMathWriter)getArguments().get(0);

@@ -72,8 +72,8 @@ namespace quaberia
 
 			if (variableNames == null)
 			{
-				variableNames = new WP();
-				variableValues = new WP();
+				variableNames = new JavaArrayList();
+				variableValues = new JavaArrayList();
 			}
 
 			if (F6 == null)
@@ -101,7 +101,7 @@ namespace quaberia
 			}
 
 			// Only the first matching entry is removed, from both lists at the same index.
-			for (int n = 0; n < variableNames.Eba(); n++)
+			for (int n = 0; n < variableNames.size(); n++)
 			{
 				string str = (string) variableNames.get(n);
 				if (e6.Equals(str))

@@ -38,7 +38,7 @@ namespace quaberia
         {
             AQ result = new AQ("");
             if (element.pF() != null)
-                for (int i = 0; i < element.pF().Eba(); i++)
+                for (int i = 0; i < element.pF().size(); i++)
                 {
                     String attributeName = (String)element.pF().get(i);
                     String attributeValue = (String)element.rF().get(i);

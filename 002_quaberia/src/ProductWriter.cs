@@ -9,7 +9,7 @@ namespace quaberia {
 	public class ProductWriter : OpenMathWriter {
 
 		public override String toMathML( TJ HX ) {
-			if (this.getArguments().Eba() == 2) {
+			if (this.getArguments().size() == 2) {
 				OpenMathWriter lc = (OpenMathWriter) this.getArguments().@get(1);
 				if (lc is LambdaWriter) {
 					return this.writeBigOperator( HX, this.getArguments(), "&#x220f;" );

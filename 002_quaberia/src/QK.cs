@@ -40,12 +40,12 @@ namespace quaberia
         public static void iN(LatexNode node)
         {
             XP children = node.us();
-            for (int i = 0; i < children.Eba(); i++) {
+            for (int i = 0; i < children.size(); i++) {
                 LatexNode child = (LatexNode) children.@get(i);
                 if (child is LatexBlock) {
                     string text = child.kq();
                     // A marker that is the last child has no text to take and is left as it is.
-                    if (text != null && text.IndexOf(textModeMarker) == 0 && i + 1 < children.Eba()) {
+                    if (text != null && text.IndexOf(textModeMarker) == 0 && i + 1 < children.size()) {
                         // Keeps what follows the marker as the command name. For
                         // "\latexTextModetextit" the key is "textit".
                         string key = text.Substring(textModeMarker.Length, text.Length - textModeMarker.Length);

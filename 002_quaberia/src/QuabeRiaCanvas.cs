@@ -80,7 +80,7 @@ namespace quaberia
 				return;
 			}
 			XP children = content.zT();
-			for (int i = 0; i < children.Eba(); i++)
+			for (int i = 0; i < children.size(); i++)
 			{
 				DrawBox(g, (LayoutBox)children.@get(i), contentX, contentY);
 			}
@@ -88,7 +88,7 @@ namespace quaberia
 
 		private static void DrawItems(Graphics g, XP items, int x, int y)
 		{
-			for (int i = 0; i < items.Eba(); i++)
+			for (int i = 0; i < items.size(); i++)
 			{
 				Drawable item = (Drawable)items.@get(i);
 				g.SmoothingMode = item.KW() ? SmoothingMode.AntiAlias : SmoothingMode.None;
@@ -294,7 +294,7 @@ namespace quaberia
 		private static void DrawPath(Graphics g, PathDrawable shape, int x, int y)
 		{
 			XP segments = shape.ZW();
-			if (segments.Eba() == 0)
+			if (segments.size() == 0)
 			{
 				return;
 			}
@@ -302,7 +302,7 @@ namespace quaberia
 			{
 				PointF current = new PointF(x, y);
 				bool open = false;
-				for (int i = 0; i < segments.Eba(); i++)
+				for (int i = 0; i < segments.size(); i++)
 				{
 					SP segment = (SP)segments.@get(i);
 					PointF point = new PointF((float)(x + segment.CU()), (float)(y + segment.EU()));

@@ -11,7 +11,7 @@ namespace quaberia
         public override string toMathML(TJ indent)
         {
             AQ appender = new AQ("");
-            if (getArguments().Eba() == 2) {
+            if (getArguments().size() == 2) {
                 appender.append(WJ.rL(indent) + "<mrow" + WJ.sL(">", indent));
                 appender.append(WJ.rL(indent.pK(1)) + "<mo>&#x230a;</mo" + WJ.sL(">", indent));
                 // Uses a bevelled fraction so the quotient reads inline between the floor

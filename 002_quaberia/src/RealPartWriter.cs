@@ -8,7 +8,7 @@ namespace quaberia
 
 			// Only a single child is rendered, wrapped in a fixed operator name and parentheses.
 			// Any other child count writes nothing.
-			if (this.getArguments().Eba() == 1)
+			if (this.getArguments().size() == 1)
 			{
 				buf.append(WJ.rL(HX) + "<mrow" + WJ.sL(">", HX));
 				buf.append(WJ.rL(HX.pK(1)) + "<mo>&#x211b;</mo" + WJ.sL(">", HX));

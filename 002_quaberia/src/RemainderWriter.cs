@@ -7,7 +7,7 @@ namespace quaberia
 			AQ output = new AQ("");
 			// Output is produced only for exactly two operands; any other count gives an empty
 			// string.
-			if (getArguments().Eba() == 2)
+			if (getArguments().size() == 2)
 			{
 				output.append(WJ.rL(HX) + "<mrow" + WJ.sL(">", HX));
 				OpenMathWriter left = (OpenMathWriter)getArguments().get(0);

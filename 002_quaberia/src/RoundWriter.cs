@@ -9,7 +9,7 @@ namespace quaberia
 		public override string toMathML(TJ options)
 		{
 			AQ builder = new AQ("");
-			if (getArguments().Eba() == 1)
+			if (getArguments().size() == 1)
 			{
 				builder.append(WJ.rL(options) + "<mrow" + WJ.sL(">", options));
 				builder.append(WJ.rL(options.pK(1)) + "<mi>round</mi" + WJ.sL(">", options));

@@ -47,16 +47,16 @@ namespace quaberia
 			}
 			LineElement line = null;
 			XP lines = us();
-			if (lines != null && lines.Eba() > 0)
+			if (lines != null && lines.size() > 0)
 			{
-				line = (LineElement)lines.@get(lines.Eba() - 1);
+				line = (LineElement)lines.@get(lines.size() - 1);
 			}
 			BreakableTokenElement breaker = null;
 			if (child is BreakableTokenElement && "newline".Equals(((BreakableTokenElement)child).rw()))
 			{
 				breaker = (BreakableTokenElement)child;
 			}
-			bool lineHasContent = line != null && line.us() != null && line.us().Eba() > 0;
+			bool lineHasContent = line != null && line.us() != null && line.us().size() > 0;
 			if (line == null)
 			{
 				line = jz(null);
@@ -105,7 +105,7 @@ namespace quaberia
 		public override void ApplyContext(RJ dZ)
 		{
 			XP lines = us();
-			if (lines != null && lines.Eba() > 0)
+			if (lines != null && lines.size() > 0)
 			{
 				LineElement first = (LineElement)lines.@get(0);
 				if (first.tw() == null && indentalignfirst != null)
@@ -116,9 +116,9 @@ namespace quaberia
 				{
 					first.ww(indentshiftfirst);
 				}
-				if (lines.Eba() > 1)
+				if (lines.size() > 1)
 				{
-					LineElement last = (LineElement)lines.@get(lines.Eba() - 1);
+					LineElement last = (LineElement)lines.@get(lines.size() - 1);
 					if (last.tw() == null && indentalignlast != null)
 					{
 						last.uw(indentalignlast);

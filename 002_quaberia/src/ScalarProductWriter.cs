@@ -6,7 +6,7 @@ namespace quaberia
 		public override string toMathML(TJ context)
 		{
 		AQ buf = new AQ("");
-		for (int i = 0; i < getArguments().Eba(); i++)
+		for (int i = 0; i < getArguments().size(); i++)
 		{
 		if (i > 0)
 		{

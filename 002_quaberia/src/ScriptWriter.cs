@@ -150,7 +150,7 @@ namespace quaberia
 				// Dx must hold at least as many entries as Cx. Entries of Cx are written after ^
 				// and entries of Dx after _. An empty entry writes nothing, so either script of a
 				// pair may be absent.
-				for (int n = 0; n < node.Cx().Eba(); n++)
+				for (int n = 0; n < node.Cx().size(); n++)
 				{
 					MathMLElement rightsup = (MathMLElement) node.Dx().get(n);
 					MathMLElement rightsub = (MathMLElement) node.Cx().get(n);
@@ -180,14 +180,14 @@ namespace quaberia
 		private string ListToTeX(XP list, DN context)
 		{
 			DN newCtx = context.Ry();
-			if (list == null || list.Eba() == 0)
+			if (list == null || list.size() == 0)
 			{
 				return "";
 			}
 			else
 			{
 				string str = "";
-				for (int n = 0; n < list.Eba(); n++)
+				for (int n = 0; n < list.size(); n++)
 				{
 					MathMLElement item = (MathMLElement) list.get(n);
 					str += LatexDispatcher.ToLatex(item, newCtx);

@@ -15,7 +15,7 @@ namespace quaberia
 		public override string toMathML(TJ HX)
 		{
 			// Exactly two children are needed. Otherwise nothing is written.
-			if (this.getArguments().Eba() != 2)
+			if (this.getArguments().size() != 2)
 			{
 				return "";
 			}

@@ -8,7 +8,7 @@ public class SemanticsElement : ContentElement {
 	/// children, get(0) is reached.
 	/// </summary>
 	public override void Build(){
-		for (int i=0; i < us().Eba(); i++) {
+		for (int i=0; i < us().size(); i++) {
 			ContentElement child=(ContentElement) us().get(i);
 			if (child  is  AnnotationXmlElement) {
 				AnnotationXmlElement candidate=(AnnotationXmlElement) child;
@@ -18,7 +18,7 @@ public class SemanticsElement : ContentElement {
 				}
 			}
 		}
-		for (int i=0; i < us().Eba(); i++) {
+		for (int i=0; i < us().size(); i++) {
 			ContentElement child=(ContentElement) us().get(i);
 			if (child  is  PresentationLeafElement) {
                 SetNode(child.GetNode());

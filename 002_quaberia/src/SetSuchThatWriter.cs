@@ -6,7 +6,7 @@ public class SetSuchThatWriter : OpenMathWriter {
 	/// Renders only the second child; fewer than two children yields an empty string.
 	/// </summary>
 	public override string toMathML(TJ format){
-		if (getArguments().Eba() < 2) {
+		if (getArguments().size() < 2) {
 			return "";
 		}
 		OpenMathWriter second=(OpenMathWriter) getArguments().get(1);

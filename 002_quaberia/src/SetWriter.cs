@@ -13,7 +13,7 @@ namespace quaberia
 			// here.
 			buf.append(WJ.rL(HX) + "<mfenced open='{' close='}'" + WJ.sL(">", HX));
 
-			for (int n = 0; n < this.getArguments().Eba(); n++)
+			for (int n = 0; n < this.getArguments().size(); n++)
 			{
 				OpenMathWriter mb = (OpenMathWriter) this.getArguments().get(n);
 				buf.append(mb.toMathML(HX.pK(1)));

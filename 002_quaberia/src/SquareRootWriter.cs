@@ -22,7 +22,7 @@ namespace quaberia
 			buf.append(rL(depth + 1) + "<" + oMaths.mR() + "e>\n");
 			oMaths.tR(true);
 			XP children = node.us();
-			for (int i = 0; i < children.Eba(); i++)
+			for (int i = 0; i < children.size(); i++)
 			{
 				MathMLElement child = (MathMLElement) children.get(i);
 				buf.append(OfficeMathConverter.ToOfficeMath(child, depth + 2, NestedSettings(oMaths)));

@@ -50,7 +50,7 @@ namespace quaberia
 				// character wins.
 				if (letter.Equals(alignChar))
 				{
-					alignIndex = us().Eba() - 1;
+					alignIndex = us().size() - 1;
 				}
 			  }
 			}
@@ -60,7 +60,7 @@ namespace quaberia
 				// children so far.
 				if (hasSplitText)
 				{
-					alignIndex = us().Eba();
+					alignIndex = us().size();
 				}
 				base.AddChild(rZ);
 				if (rZ is OperatorElement)
@@ -87,7 +87,7 @@ namespace quaberia
 			  // child; with no children it is 0.
 			  if (alignIndex == -1)
 			  {
-				  alignIndex = children.Eba();
+				  alignIndex = children.size();
 			  }
 			}
 		}

@@ -13,7 +13,7 @@ namespace quaberia
             output.append(WJ.rL(format.pK(1)) + "<mo>&#x3c3;</mo" + WJ.sL(">", format));
             output.append(WJ.rL(format.pK(1)) + "<mo>&#x2061;</mo" + WJ.sL(">", format));
             output.append(WJ.rL(format.pK(1)) + "<mfenced" + WJ.sL(">", format));
-            for (int index = 0; index < getArguments().Eba(); index++)
+            for (int index = 0; index < getArguments().size(); index++)
             {
                 OpenMathWriter child = (OpenMathWriter)getArguments().get(index);
                 output.append(child.toMathML(format.qK(2, false)));

@@ -9,7 +9,7 @@ namespace quaberia
 		public override string toMathML(TJ format)
 		{
 			AQ output = new AQ("");
-			for (int i = 0; i < getArguments().Eba(); i++)
+			for (int i = 0; i < getArguments().size(); i++)
 			{
 				if (i > 0)
 				{

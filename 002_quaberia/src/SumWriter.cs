@@ -17,7 +17,7 @@ namespace quaberia
 		{
 			// Only two children with a lambda second give output; any other shape writes an empty
 			// string.
-			if (getArguments().Eba() == 2)
+			if (getArguments().size() == 2)
 			{
 				OpenMathWriter s = (OpenMathWriter) getArguments().@get(1);
 				if (s is LambdaWriter)

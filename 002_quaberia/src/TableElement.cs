@@ -71,7 +71,7 @@ namespace quaberia
 			XP vsubList = us();
 			if (vsubList != null)
 			{
-				for (int i = 0; i < vsubList.Eba(); i++)
+				for (int i = 0; i < vsubList.size(); i++)
 				{
 					object vobj = vsubList.get(i);
 					if (vobj is LabeledRowElement)

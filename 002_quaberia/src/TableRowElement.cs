@@ -24,7 +24,7 @@ namespace quaberia
 		{
 			XP children = us();
 			if (children != null) {
-				for (int i = 0; i < children.Eba(); i++) {
+				for (int i = 0; i < children.size(); i++) {
 					MathMLElement child = (MathMLElement)children.@get(i);
 					if (!(child is TableCellElement)) {
 						// The child gets the wrapper as its parent and becomes the wrapper's

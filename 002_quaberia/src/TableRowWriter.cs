@@ -13,7 +13,7 @@ namespace quaberia
         {
             AQ result = new AQ("");
             XP children = node.us();
-            for (int i = 0; i < children.Eba(); i++)
+            for (int i = 0; i < children.size(); i++)
             {
                 MathMLElement child = (MathMLElement)children.get(i);
                 String text = LatexDispatcher.ToLatex(child, settings);

@@ -33,7 +33,7 @@ namespace quaberia {
 			} else {
 				gj.SetName("limit");
 			}
-			for (int i = 0; i < this.us().Eba(); ++i) {
+			for (int i = 0; i < this.us().size(); ++i) {
 				ContentElement uh = (ContentElement) this.us().@get(i);
 				aj.AddChild(uh.GetNode());
 			}

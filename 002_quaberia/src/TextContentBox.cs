@@ -6,7 +6,7 @@ namespace quaberia {
 		public override void BuildChildren() {
 			TextNode element = (TextNode)GetElement();
 			XP items = element.dD();
-			for (int index = 0; index < items.Eba(); index++) {
+			for (int index = 0; index < items.size(); index++) {
 				TextRun item = (TextRun)items.get(index);
 				QuabeRiaCanvas.DR(item);
 				GetLayout().dD().add(item);
@@ -23,7 +23,7 @@ namespace quaberia {
 			int x = 0;
 			int maxTop = BoxFactory.Unset;
 			int maxBottom = BoxFactory.Unset;
-			for (int index = 0; index < row.dD().Eba(); index++) {
+			for (int index = 0; index < row.dD().size(); index++) {
 				TextRun item = (TextRun)row.dD().get(index);
 				item.DU(x);
 				x += item.Ou();
@@ -35,7 +35,7 @@ namespace quaberia {
 				}
 				row.DT(x);
 			}
-			for (int index = 0; index < row.dD().Eba(); index++) {
+			for (int index = 0; index < row.dD().size(); index++) {
 				TextRun item = (TextRun)row.dD().get(index);
 				// Moves each item down by its shortfall from the largest; sums 3 and 7 give
 				// offsets 4 and 0.
@@ -45,7 +45,7 @@ namespace quaberia {
 				}
 			}
 			int minY = row.ET();
-			for (int index = 0; index < row.dD().Eba(); index++) {
+			for (int index = 0; index < row.dD().size(); index++) {
 				TextRun item = (TextRun)row.dD().get(index);
 				if (item.EU() < minY) {
 					minY = item.EU();
@@ -53,7 +53,7 @@ namespace quaberia {
 			}
 			// Lifts every item by the smallest offset so the topmost starts at zero.
 			if (minY != 0) {
-				for (int index = 0; index < row.dD().Eba(); index++) {
+				for (int index = 0; index < row.dD().size(); index++) {
 					TextRun item = (TextRun)row.dD().get(index);
 					item.FU(item.EU() - minY);
 				}
@@ -100,7 +100,7 @@ namespace quaberia {
 			bool canSplit = false;
 			int splitIndex = 0;
 			string headText = "";
-			for (int index = 0; index < items.Eba(); index++) {
+			for (int index = 0; index < items.size(); index++) {
 				TextRun item = (TextRun)items.get(index);
 				if (item.CU() + item.Ou() > bba) {
 					splitIndex = index;
@@ -148,7 +148,7 @@ namespace quaberia {
 			TextContentBox tailBox = (TextContentBox)BoxFactory.CreateBox(tailElement, GetParent());
 			element.cD(headText);
 			// Each removal shifts the next item into splitIndex + 1.
-			for (int count = row.dD().Eba(), index = splitIndex + 1; index < count; index++) {
+			for (int count = row.dD().size(), index = splitIndex + 1; index < count; index++) {
 				TextRun moved = (TextRun)row.dD().get(splitIndex + 1);
 				row.dD().remove(splitIndex + 1);
 				tailBox.GetLayout().dD().add(moved);

@@ -7,7 +7,7 @@ namespace quaberia
 	{
 
 		private string text;
-		private XP items = new WP();
+		private XP items = new JavaArrayList();
 
 		public TextNode(IMathMLNode yZ) : base(yZ)
 		{

@@ -14,7 +14,7 @@ namespace quaberia
 		{
 			AQ result = new AQ("");
 			result.append(WJ.rL(HX) + "<mrow" + WJ.sL(">", HX));
-			for (int index = 0; index < getArguments().Eba(); index++)
+			for (int index = 0; index < getArguments().size(); index++)
 			{
 				if (index > 0)
 				{

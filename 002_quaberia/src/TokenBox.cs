@@ -30,7 +30,7 @@ namespace quaberia
 		{
 			MathLayoutManager layout = this.GetLayout();
 			// Children whose IT() equals KP.tda are skipped.
-			for (int i = 0; i < layout.zT().Eba(); i++)
+			for (int i = 0; i < layout.zT().size(); i++)
 			{
 				LayoutBox child = (LayoutBox)layout.zT().@get(i);
 				if (child.IT() != BoxFactory.Unset)
@@ -45,7 +45,7 @@ namespace quaberia
 			MathLayoutManager layout = this.GetLayout();
 			// Starts at KP.tda, so LT receives KP.tda when no child qualifies.
 			int maxValue = BoxFactory.Unset;
-			for (int i = 0; i < layout.zT().Eba(); i++)
+			for (int i = 0; i < layout.zT().size(); i++)
 			{
 				LayoutBox child = (LayoutBox)layout.zT().@get(i);
 				if (child.KT() != BoxFactory.Unset && child.GetLayout().KT() > maxValue)
@@ -62,7 +62,7 @@ namespace quaberia
 		public override bool IsTextOnly()
 		{
 			MathLayoutManager layout = this.GetLayout();
-			for (int i = 0; i < layout.zT().Eba(); i++)
+			for (int i = 0; i < layout.zT().size(); i++)
 			{
 				LayoutBox child = (LayoutBox)layout.zT().@get(i);
 				if (!(child is TextContentBox))
@@ -82,7 +82,7 @@ namespace quaberia
 		{
 			MathLayoutManager layout = this.GetLayout();
 			// A lone child must be breakable within the full width bba.
-			if (layout.zT().Eba() == 1)
+			if (layout.zT().size() == 1)
 			{
 				LayoutBox child = (LayoutBox)layout.zT().@get(0);
 				if (!this.CanBreakInside(child, bba))
@@ -90,7 +90,7 @@ namespace quaberia
 					return false;
 				}
 			}
-			for (int i = 0; i < layout.zT().Eba(); i++)
+			for (int i = 0; i < layout.zT().size(); i++)
 			{
 				LayoutBox child = (LayoutBox)layout.zT().@get(i);
 				// Only the first child is tested against the width left after its offset. For
@@ -123,10 +123,10 @@ namespace quaberia
 		public TokenBox bW(int bba, int cba)
 		{
 			MathLayoutManager layout = this.GetLayout();
-			XP moved = new WP();
+			XP moved = new JavaArrayList();
 			bool splitting = false;
 			int splitIndex = 0;
-			for (int i = 0; i < layout.zT().Eba(); i++)
+			for (int i = 0; i < layout.zT().size(); i++)
 			{
 				LayoutBox child = (LayoutBox)layout.zT().@get(i);
 				if (splitting)
@@ -157,13 +157,13 @@ namespace quaberia
 				}
 			}
 			// Nothing overflowed, so no new row is made.
-			if (moved.Eba() == 0)
+			if (moved.size() == 0)
 			{
 				return null;
 			}
 			TokenElement element = (TokenElement)this.GetElement();
 			int j = 0;
-			int count = element.us().Eba();
+			int count = element.us().size();
 			// This removes the entry at splitIndex count - splitIndex times, from both lists in
 			// step. With count 5 and splitIndex 2, three entries go and indexes 0 and 1 stay.
 			while (j < count)
@@ -181,7 +181,7 @@ namespace quaberia
 			newElement.Ww(this.GetElement().Vw());
 			newElement.Sw(this.GetElement().Rw());
 			TokenBox newRow = this.CreateRow(newElement, this.GetParent());
-			for (int k = 0; k < moved.Eba(); k++)
+			for (int k = 0; k < moved.size(); k++)
 			{
 				LayoutBox movedChild = (LayoutBox)moved.@get(k);
 				newRow.GetLayout().zT().@add(movedChild);

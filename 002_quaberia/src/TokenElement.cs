@@ -19,7 +19,7 @@ namespace quaberia
 			XP list = us();
 			if (list != null)
 			{
-				for (int i = 0; i < list.Eba(); i++)
+				for (int i = 0; i < list.size(); i++)
 				{
 					object child = list.@get(i);
 					if (child is TextNode)

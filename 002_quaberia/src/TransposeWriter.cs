@@ -7,7 +7,7 @@ namespace quaberia
 	{
 		public override string toMathML(TJ format)
 		{
-			if (getArguments().Eba() == 0)
+			if (getArguments().size() == 0)
 			{
 				return "";
 			}

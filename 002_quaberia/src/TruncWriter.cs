@@ -5,7 +5,7 @@ namespace quaberia
 		public override string toMathML(TJ context)
 		{
 			AQ buf = new AQ("");
-			if (getArguments().Eba() == 1)
+			if (getArguments().size() == 1)
 			{
 				buf.append(WJ.rL(context) + "<mrow" + WJ.sL(">", context));
 				buf.append(WJ.rL(context.pK(1)) + "<mi>trunc</mi" + WJ.sL(">", context));

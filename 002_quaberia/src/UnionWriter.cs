@@ -8,7 +8,7 @@ namespace quaberia
         {
             // Exactly two children with a VC second child take the bE path with its own operator.
             // All other cases join the children with an mo operator.
-            if (getArguments().Eba() == 2)
+            if (getArguments().size() == 2)
             {
                 OpenMathWriter second = (OpenMathWriter)getArguments().get(1);
                 if (second is LambdaWriter)
@@ -16,7 +16,7 @@ namespace quaberia
             }
 
             AQ result = new AQ("");
-            for (int i = 0; i < getArguments().Eba(); i++)
+            for (int i = 0; i < getArguments().size(); i++)
             {
                 if (i > 0)
                     result.append(WJ.rL(format.pK(1)) + "<mo>&#x222a;</mo" + WJ.sL(">", format));

@@ -15,7 +15,7 @@ namespace quaberia
 			sb.append(WJ.rL(format.pK(1)) + "</msup" + WJ.sL(">", format));
 			sb.append(WJ.rL(format.pK(1)) + "<mo>&#x2061;</mo" + WJ.sL(">", format));
 			sb.append(WJ.rL(format.pK(1)) + "<mfenced" + WJ.sL(">", format));
-			for (int i = 0; i < getArguments().Eba(); i++)
+			for (int i = 0; i < getArguments().size(); i++)
 			{
 				OpenMathWriter child = (OpenMathWriter) getArguments().@get(i);
 				sb.append(child.toMathML(format.qK(2, false)));

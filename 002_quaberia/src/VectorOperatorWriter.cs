@@ -8,12 +8,12 @@ public class VectorOperatorWriter : OpenMathWriter {
 	/// arrow, body.
 	/// </summary>
 	public virtual void appendOperand( AQ sb, TJ format, bool parenthesize){
-		if (getArguments().Eba() == 1) {
+		if (getArguments().size() == 1) {
 			OpenMathWriter variable=(OpenMathWriter) getArguments().get(0);
 			sb.append( variable.toMathML( format.qK( 1, true)));
 			return;
 		}
-		int last=getArguments().Eba() - 1;
+		int last=getArguments().size() - 1;
 		OpenMathWriter body=(OpenMathWriter) getArguments().get( last);
 		if (body  is  VectorWriter) {
 			sb.append( WJ.rL( format) + "<mrow" 
@@ -26,7 +26,7 @@ public class VectorOperatorWriter : OpenMathWriter {
 					+ WJ.sL(">", format));
 			// Rows follow the body's children, and the i-th variable comes from this node. A body
 			// with more children than this node has variables makes get(i) fail.
-			for (int i=0; i < body.getArguments().Eba(); i++) {
+			for (int i=0; i < body.getArguments().size(); i++) {
 				OpenMathWriter variable=(OpenMathWriter) getArguments().get(i);
 				OpenMathWriter value=(OpenMathWriter) body.getArguments().get(i);
 				sb.append( WJ.rL(format.pK( 2)) + "<mtr" 
@@ -67,13 +67,13 @@ public class VectorOperatorWriter : OpenMathWriter {
 			}
 			// Exactly one variable is not bracketed; two or more are comma-separated inside
 			// parentheses.
-			if (getArguments().Eba() == 2) {
+			if (getArguments().size() == 2) {
 				OpenMathWriter variable=(OpenMathWriter) getArguments().get(0);
 				sb.append( variable.toMathML(format.qK( 4, false)));
 			} else {
 				sb.append( WJ.rL(format.pK( 1)) + 
 						"<mo>(</mo" + WJ.sL(">", format));
-				for (int i=0; i < getArguments().Eba() - 1; i++) {
+				for (int i=0; i < getArguments().size() - 1; i++) {
 					OpenMathWriter variable=(OpenMathWriter) getArguments().get(i);
 					if (i > 0) {
 						sb.append( WJ.rL(format.pK( 1)) + 

@@ -9,7 +9,7 @@ public class VectorProductWriter : OpenMathWriter {
 	public override string toMathML(TJ format){
 		AQ result=new AQ("");
 		
-		for (int i=0; i < getArguments().Eba(); i++) {
+		for (int i=0; i < getArguments().size(); i++) {
 			if (i > 0) {
 				result.append(WJ.rL(format.pK(1)) + "<mo>&#xd7;</mo" + WJ.sL(">", format));
 			}

@@ -12,7 +12,7 @@ namespace quaberia
 			result.append(WJ.rL(format) + "<mrow" + WJ.sL(">", format));
 			result.append(WJ.rL(format.pK(1)) + "<mo>(</mo" + WJ.sL(">", format));
 			result.append(WJ.rL(format.pK(1)) + "<mtable" + WJ.sL(">", format));
-			for (int i = 0; i < getArguments().Eba(); i++)
+			for (int i = 0; i < getArguments().size(); i++)
 			{
 				result.append(WJ.rL(format.pK(2)) + "<mtr" + WJ.sL(">", format));
 				result.append(WJ.rL(format.pK(3)) + "<mtd" + WJ.sL(">", format));

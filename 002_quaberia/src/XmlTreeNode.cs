@@ -20,11 +20,11 @@ namespace quaberia
 
 		private XmlTreeNode parent;
 
-		private XP children = new WP();
+		private XP children = new JavaArrayList();
 
-		private XP attributeNames = new WP();
+		private XP attributeNames = new JavaArrayList();
 
-		private XP attributeValues = new WP();
+		private XP attributeValues = new JavaArrayList();
 
 		public XmlTreeNode()
 		{
@@ -53,7 +53,7 @@ namespace quaberia
 				return text;
 			}
 			string result = "";
-			for (int i = 0; i < children.Eba(); i++)
+			for (int i = 0; i < children.size(); i++)
 			{
 				result += ((XmlTreeNode)children.@get(i)).GetText();
 			}
@@ -89,7 +89,7 @@ namespace quaberia
 			{
 				return -1;
 			}
-			for (int i = 0; i < parent.children.Eba(); i++)
+			for (int i = 0; i < parent.children.size(); i++)
 			{
 				if (ReferenceEquals(parent.children.@get(i), this))
 				{
@@ -125,7 +125,7 @@ namespace quaberia
 
 		public virtual void deleteChild(int index)
 		{
-			if (index < 0 || index >= children.Eba())
+			if (index < 0 || index >= children.size())
 			{
 				return;
 			}
@@ -138,7 +138,7 @@ namespace quaberia
 		/// </summary>
 		public virtual string JX(string attribute)
 		{
-			for (int i = 0; i < attributeNames.Eba(); i++)
+			for (int i = 0; i < attributeNames.size(); i++)
 			{
 				if (attribute.Equals(attributeNames.@get(i)))
 				{
@@ -150,7 +150,7 @@ namespace quaberia
 
 		public virtual void SetAttribute(string attribute, string value)
 		{
-			for (int i = 0; i < attributeNames.Eba(); i++)
+			for (int i = 0; i < attributeNames.size(); i++)
 			{
 				if (attribute.Equals(attributeNames.@get(i)))
 				{
@@ -165,7 +165,7 @@ namespace quaberia
 
 		public virtual void RemoveAttribute(string attribute)
 		{
-			for (int i = 0; i < attributeNames.Eba(); i++)
+			for (int i = 0; i < attributeNames.size(); i++)
 			{
 				if (attribute.Equals(attributeNames.@get(i)))
 				{
@@ -192,11 +192,11 @@ namespace quaberia
 			XmlTreeNode result = new XmlTreeNode();
 			result.name = name;
 			result.text = text;
-			for (int i = 0; i < attributeNames.Eba(); i++)
+			for (int i = 0; i < attributeNames.size(); i++)
 			{
 				result.SetAttribute((string)attributeNames.@get(i), (string)attributeValues.@get(i));
 			}
-			for (int i = 0; i < children.Eba(); i++)
+			for (int i = 0; i < children.size(); i++)
 			{
 				result.appendChild(((XmlTreeNode)children.@get(i)).copy());
 			}

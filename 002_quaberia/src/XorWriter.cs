@@ -10,7 +10,7 @@ namespace quaberia {
 
 		public override String toMathML( TJ HX ) {
 			AQ aq = new AQ("");
-			for (int i = 0; i < this.getArguments().Eba(); ++i) {
+			for (int i = 0; i < this.getArguments().size(); ++i) {
 				if (i > 0) {
 					aq.append(WJ.rL(HX.pK(1)) + "<mo>xor</mo" + WJ.sL(">", HX));
 				}

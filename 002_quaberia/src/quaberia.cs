@@ -16,7 +16,7 @@ namespace quaberia
 		public override string ToMathML(int level)
 		{
 			AQ builder = new AQ("");
-			if (kq() == null && us().Eba() > 0)
+			if (kq() == null && us().size() > 0)
 			{
 				builder.append(fw(level) + "<mrow" + rN() + ">\n");
 				dO(builder, level);
@@ -155,12 +155,12 @@ namespace quaberia
 			XP children = getArguments();
 			AQ sb = new AQ("");
 			OpenMathWriter argument = (OpenMathWriter)children.@get(0);
-			if (children.Eba() == 1)
+			if (children.size() == 1)
 			{
 				if (argument is LambdaWriter)
 				{
 					LambdaWriter pair = (LambdaWriter)argument;
-					if (pair.getArguments().Eba() == 2)
+					if (pair.getArguments().size() == 2)
 					{
 						OpenMathWriter first = (OpenMathWriter)pair.getArguments().@get(0);
 						OpenMathWriter second = (OpenMathWriter)pair.getArguments().@get(1);
@@ -1313,7 +1313,7 @@ namespace quaberia
 
 	public abstract class XP
 	{
-		public abstract int Eba();
+		public abstract int size();
 
 		public abstract object @get(int index);
 
@@ -1333,11 +1333,11 @@ namespace quaberia
 namespace quaberia
 {
 
-	public class WP : XP
+	public class JavaArrayList : XP
 	{
 		private System.Collections.ArrayList items = new System.Collections.ArrayList();
 
-		public override int Eba()
+		public override int size()
 		{
 			return items.Count;
 		}
@@ -1369,8 +1369,8 @@ namespace quaberia
 
 		public override T[] toArray<T>(T[] array)
 		{
-			T[] result = new T[Eba()];
-			for (int i = 0; i < Eba(); i++)
+			T[] result = new T[size()];
+			for (int i = 0; i < size(); i++)
 			{
 				result[i] = (T)@get(i);
 			}
@@ -1402,7 +1402,7 @@ namespace quaberia
 
 		public override void FindBaseline()
 		{
-			for (int i = 0; i < box.zT().Eba(); i++)
+			for (int i = 0; i < box.zT().size(); i++)
 			{
 				LayoutBox child = (LayoutBox)box.zT().@get(i);
 				if (child.IT() != BoxFactory.Unset)
@@ -1430,7 +1430,7 @@ namespace quaberia
 			{
 				x = x + columnWidth + columnSpacing;
 			}
-			for (int i = 0; i < box.zT().Eba(); i++)
+			for (int i = 0; i < box.zT().size(); i++)
 			{
 				LayoutBox child = (LayoutBox)box.zT().@get(i);
 				int shift = (columnWidth - child.Ou()) / 2;
@@ -1458,7 +1458,7 @@ namespace quaberia
 		public virtual int mV()
 		{
 			int max = 0;
-			for (int i = 0; i < box.zT().Eba(); i++)
+			for (int i = 0; i < box.zT().size(); i++)
 			{
 				LayoutBox child = (LayoutBox)box.zT().@get(i);
 				int width = child.Ou();
@@ -1492,7 +1492,7 @@ namespace quaberia
 				return null;
 			}
 			index = index - Ez();
-			if (index > box.zT().Eba() - 1)
+			if (index > box.zT().size() - 1)
 			{
 				return null;
 			}
@@ -1524,7 +1524,7 @@ namespace quaberia
 		{
 			AQ builder = new AQ("");
 			XP rows = table.us();
-			for (int i = 0; i < rows.Eba(); i++)
+			for (int i = 0; i < rows.size(); i++)
 			{
 				MathMLElement row = (MathMLElement)rows.@get(i);
 				string text = LatexDispatcher.ToLatex(row, options);
@@ -1635,7 +1635,7 @@ namespace quaberia
 				return ParseAlignments(table.hA());
 			}
 			XP rows = table.us();
-			if (rows.Eba() > 0)
+			if (rows.size() > 0)
 			{
 				TableRowElement firstRow = (TableRowElement)rows.@get(0);
 				if (firstRow.hA() != null)
@@ -1643,7 +1643,7 @@ namespace quaberia
 					return ParseAlignments(firstRow.hA());
 				}
 				XP cells = firstRow.us();
-				for (int i = 0; i < cells.Eba(); i++)
+				for (int i = 0; i < cells.size(); i++)
 				{
 					TableCellElement cell = (TableCellElement)cells.@get(i);
 					if (cell.hA() != null)
@@ -1659,7 +1659,7 @@ namespace quaberia
 			string result = "";
 			TableRowElement row = (TableRowElement)rows.@get(0);
 			XP rowCells = row.us();
-			for (int j = 0; j < rowCells.Eba(); j++)
+			for (int j = 0; j < rowCells.size(); j++)
 			{
 				TableCellElement rowCell = (TableCellElement)rowCells.@get(j);
 				result += AlignmentLetter(rowCell.hA());
@@ -1706,15 +1706,15 @@ namespace quaberia
 			builder.append(rL(level + 2) + "<" + options.mR() + "ctrlPr>\n");
 			builder.append(rL(level + 2) + "</" + options.mR() + "ctrlPr>\n");
 			builder.append(rL(level + 1) + "</" + options.mR() + "eqArrPr>\n");
-			for (int i = 0; i < node.us().Eba(); i++)
+			for (int i = 0; i < node.us().size(); i++)
 			{
 				TableRowElement row = (TableRowElement)node.us().@get(i);
 				builder.append(rL(level + 1) + "<" + options.mR() + "e>\n");
 				options.tR(true);
-				for (int j = 0; j < row.us().Eba(); j++)
+				for (int j = 0; j < row.us().size(); j++)
 				{
 					TableCellElement cell = (TableCellElement)row.us().@get(j);
-					for (int k = 0; k < cell.us().Eba(); k++)
+					for (int k = 0; k < cell.us().size(); k++)
 					{
 						MathMLElement child = (MathMLElement)cell.us().@get(k);
 						builder.append(OfficeMathConverter.ToOfficeMath(child, level + 2, NestedSettings(options)));

@@ -432,7 +432,7 @@ namespace YxFudao.Tests
         private static string Text(quaberia.LayoutBox box)
         {
             string text = box is quaberia.TextContentBox ? box.GetText() : "";
-            for (int i = 0; i < box.GetLayout().zT().Eba(); i++) text += Text((quaberia.LayoutBox)box.GetLayout().zT().@get(i));
+            for (int i = 0; i < box.GetLayout().zT().size(); i++) text += Text((quaberia.LayoutBox)box.GetLayout().zT().@get(i));
             return text;
         }
 
@@ -513,7 +513,7 @@ namespace YxFudao.Tests
         {
             // a family without the character: the lookup steps bold-italic, bold, normal, then the (empty) fallback list
             string family = quaberia.MN.CS(), fallback = quaberia.MN.AS(); bool searchAll = quaberia.MN.ES();
-            var empty = new quaberia.NN(); empty.GS("quaberia-test-empty"); empty.PS(new quaberia.WP());
+            var empty = new quaberia.NN(); empty.GS("quaberia-test-empty"); empty.PS(new quaberia.JavaArrayList());
             quaberia.MN.zS(empty);
             quaberia.MN.DS("quaberia-test-empty"); quaberia.MN.BS(""); quaberia.MN.FS(true);
             try { Assert.Null(Within(() => quaberia.MN.tS("quaberia-test-empty", "bold-italic", "a"))); }
