@@ -12,7 +12,7 @@ namespace quaberia
 
 		private static string glyphsFolderUrl = "";
 
-		public static bool bq()
+		public static bool isWebApp()
 		{
 		return webApp;
 		}
@@ -22,7 +22,7 @@ namespace quaberia
 		webApp = value;
 		}
 
-		public static string cq()
+		public static string getFolderUrlForFonts()
 		{
 		return fontsFolderUrl;
 		}
@@ -32,7 +32,7 @@ namespace quaberia
 		fontsFolderUrl = url;
 		}
 
-		public static string dq()
+		public static string getFolderUrlForGlyphs()
 		{
 		return glyphsFolderUrl;
 		}

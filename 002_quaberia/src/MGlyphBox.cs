@@ -28,7 +28,7 @@ namespace quaberia
 		// When width or height is unset, QuabeRiaCanvas.JR is called on the image.
 		if (v.Pu() == null || v.Ou() == null)
 		{
-			QuabeRiaCanvas.JR(img);
+			QuabeRiaCanvas.MeasureImage(img);
 		}
 		// An image with zero width or height gets no drawable.
 		if (img.Ou() > 0 && img.Pu() > 0)

@@ -23,7 +23,7 @@ namespace quaberia
 			// Parsing, preparation, layout and oU must run in this order before the canvas
 			// receives the layout.
 			MathMLElement root = MathMLTranslator.Parse(mathML, settings, options);
-			GN.UR(root);
+			FontLoader.UR(root);
 			LayoutBox layout = BoxFactory.CreateBox(root, null);
 			layout.LayOut();
 			

@@ -353,7 +353,7 @@ namespace quaberia
 			{
 				return;
 			}
-			Bitmap image = GN.WR(picture.hw());
+			Bitmap image = FontLoader.getImage(picture.hw());
 			if (image == null)
 			{
 				return;
@@ -374,7 +374,7 @@ namespace quaberia
 		/// <summary>
 		/// The style of a font file record: bold and/or italic from its style name.
 		/// </summary>
-		private static FontStyle StyleOf(ON font)
+		private static FontStyle StyleOf(FontFile font)
 		{
 			FontStyle style = FontStyle.Regular;
 			string name = font == null ? null : font.tI();
@@ -399,14 +399,14 @@ namespace quaberia
 		/// generic serif family. A family the graphics library cannot use (some libraries cannot
 		/// measure fonts of a private collection) is passed over.
 		/// </summary>
-		private static FontFamily FamilyOf(ON font)
+		private static FontFamily FamilyOf(FontFile font)
 		{
 			if (font != null)
 			{
 				string name = font.VS();
 				if (name != null)
 				{
-					FontFamily[] families = GN.naa.Families;
+					FontFamily[] families = FontLoader.naa.Families;
 					for (int i = 0; i < families.Length; i++)
 					{
 						if (string.Compare(families[i].Name, name, StringComparison.OrdinalIgnoreCase) == 0 && Usable(families[i]))
@@ -487,7 +487,7 @@ namespace quaberia
 		/// A font for the record at the size in pixels, in the record's style when the family has
 		/// it, else in the first style the family has.
 		/// </summary>
-		private static Font CreateFont(ON record, int size)
+		private static Font CreateFont(FontFile record, int size)
 		{
 			FontFamily family;
 			FontStyle style;
@@ -498,7 +498,7 @@ namespace quaberia
 		/// As CreateFont, also giving the family and style used (the family of a font read from a
 		/// file is not found again by name through the font).
 		/// </summary>
-		private static Font CreateFont(ON record, int size, out FontFamily family, out FontStyle style)
+		private static Font CreateFont(FontFile record, int size, out FontFamily family, out FontStyle style)
 		{
 			lock (fontLock)
 			{
@@ -524,7 +524,7 @@ namespace quaberia
 		/// Measures a text run for the layout: width (Ou), height (Pu), the top of the letters
 		/// (cX, 0), ascent (eX), descent (gX) and the superscript line (KT), all in pixels.
 		/// </summary>
-		public static void DR(TextRun item)
+		public static void MeasureTextRun(TextRun item)
 		{
 			string text = item.kq();
 			if (text == null)
@@ -571,13 +571,13 @@ namespace quaberia
 		/// when neither is set, else the missing side in the image's proportions. An image that
 		/// did not load leaves the drawable as it is.
 		/// </summary>
-		public static void JR(ImageDrawable picture)
+		public static void MeasureImage(ImageDrawable picture)
 		{
 			if (picture.hw() == null)
 			{
 				return;
 			}
-			Bitmap image = GN.WR(picture.hw());
+			Bitmap image = FontLoader.getImage(picture.hw());
 			if (image == null)
 			{
 				return;

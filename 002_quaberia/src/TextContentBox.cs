@@ -8,7 +8,7 @@ namespace quaberia {
 			XP items = element.dD();
 			for (int index = 0; index < items.size(); index++) {
 				TextRun item = (TextRun)items.get(index);
-				QuabeRiaCanvas.DR(item);
+				QuabeRiaCanvas.MeasureTextRun(item);
 				GetLayout().dD().add(item);
 			}
 		}
@@ -125,10 +125,10 @@ namespace quaberia {
 				}
 				firstPart = WJ.dL(firstPart);
 				restPart = WJ.cL(restPart);
-				TextRun firstItem = GN.dS(firstPart, splitItem.cP(), element.Tw());
-				TextRun secondItem = GN.dS(restPart, splitItem.cP(), element.Tw());
-				QuabeRiaCanvas.DR(firstItem);
-				QuabeRiaCanvas.DR(secondItem);
+				TextRun firstItem = FontLoader.createTextRun(firstPart, splitItem.cP(), element.Tw());
+				TextRun secondItem = FontLoader.createTextRun(restPart, splitItem.cP(), element.Tw());
+				QuabeRiaCanvas.MeasureTextRun(firstItem);
+				QuabeRiaCanvas.MeasureTextRun(secondItem);
 				items.remove(splitIndex);
 				int insertAt = splitIndex;
 				// Both insert at one index, so firstItem lands before secondItem.

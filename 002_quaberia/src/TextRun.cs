@@ -9,7 +9,7 @@ namespace quaberia
 	{
 		private string text;
 
-		private ON variant;
+		private FontFile variant;
 
 		private UJ color;
 
@@ -38,12 +38,12 @@ namespace quaberia
 			text = value;
 		}
 
-		public virtual ON cP()
+		public virtual FontFile cP()
 		{
 			return variant;
 		}
 
-		public virtual void dP(ON value)
+		public virtual void dP(FontFile value)
 		{
 			variant = value;
 		}

@@ -6,7 +6,7 @@ namespace quaberia {
       /// <summary>
       /// Opens the Url's Value as a file path through StreamReader.
       /// </summary>
-      public static StreamReader iS(this Url self) {
+      public static StreamReader openStream(this Url self) {
          return new StreamReader(self.Value);
       }
    }

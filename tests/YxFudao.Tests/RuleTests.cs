@@ -422,7 +422,7 @@ namespace YxFudao.Tests
             quaberia.controls.MathMLFormulaControl.setFolderUrlForFonts(System.IO.Path.Combine(dir, "fonts"));
             var settings = new quaberia.QJ(); var options = new quaberia.RJ(); options.nJ(settings);
             quaberia.MathMLElement root = quaberia.MathMLTranslator.Parse(mathml, settings, options);
-            quaberia.GN.UR(root);
+            quaberia.FontLoader.UR(root);
             quaberia.LayoutBox box = quaberia.BoxFactory.CreateBox(root, null);
             box.LayOut();
             return box;
@@ -512,12 +512,12 @@ namespace YxFudao.Tests
         public void Font_LookupOfAMissingBoldItalicCharacterEnds()
         {
             // a family without the character: the lookup steps bold-italic, bold, normal, then the (empty) fallback list
-            string family = quaberia.MN.CS(), fallback = quaberia.MN.AS(); bool searchAll = quaberia.MN.ES();
-            var empty = new quaberia.NN(); empty.GS("quaberia-test-empty"); empty.PS(new quaberia.JavaArrayList());
-            quaberia.MN.zS(empty);
-            quaberia.MN.DS("quaberia-test-empty"); quaberia.MN.BS(""); quaberia.MN.FS(true);
-            try { Assert.Null(Within(() => quaberia.MN.tS("quaberia-test-empty", "bold-italic", "a"))); }
-            finally { quaberia.MN.DS(family); quaberia.MN.BS(fallback); quaberia.MN.FS(searchAll); }
+            string family = quaberia.FontFamilies.CS(), fallback = quaberia.FontFamilies.AS(); bool searchAll = quaberia.FontFamilies.ES();
+            var empty = new quaberia.FontFamilyConfig(); empty.GS("quaberia-test-empty"); empty.PS(new quaberia.JavaArrayList());
+            quaberia.FontFamilies.zS(empty);
+            quaberia.FontFamilies.DS("quaberia-test-empty"); quaberia.FontFamilies.BS(""); quaberia.FontFamilies.FS(true);
+            try { Assert.Null(Within(() => quaberia.FontFamilies.tS("quaberia-test-empty", "bold-italic", "a"))); }
+            finally { quaberia.FontFamilies.DS(family); quaberia.FontFamilies.BS(fallback); quaberia.FontFamilies.FS(searchAll); }
         }
     }
 

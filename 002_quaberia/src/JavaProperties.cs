@@ -6,10 +6,10 @@ using System.Text.RegularExpressions;
 
 namespace quaberia
 {
-	internal class YP
+	internal class JavaProperties
 	{
 
-		public YP()
+		public JavaProperties()
 		{
 			properties = new Dictionary<string,string>();
 		}
@@ -23,7 +23,7 @@ namespace quaberia
 		/// Reads key=value lines. Blank lines are skipped, lines without "=" are only logged, and a
 		/// later duplicate key overwrites an earlier one.
 		/// </summary>
-		public void kX(StreamReader Oda)
+		public void load(StreamReader Oda)
 		{
 			while (!Oda.EndOfStream)
 			{
@@ -47,7 +47,7 @@ namespace quaberia
 		/// <summary>
 		/// A missing key gives an empty string, not null.
 		/// </summary>
-		public string lX(string key)
+		public string getProperty(string key)
 		{
 			if (!properties.ContainsKey(key))
 			{

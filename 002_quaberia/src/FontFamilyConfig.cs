@@ -1,7 +1,7 @@
 using System;
 namespace quaberia
 {
-	public class NN
+	public class FontFamilyConfig
 	{
 		private string name;
 		private string value;
@@ -69,7 +69,7 @@ namespace quaberia
 		{
 			for (int i = 0; i < variants.size(); i++)
 			{
-				ON variant = (ON) variants.get(i);
+				FontFile variant = (FontFile) variants.get(i);
 				if (variant.tI().Equals(variantName))
 				{
 					return true;
@@ -78,11 +78,11 @@ namespace quaberia
 			return false;
 		}
 
-		public virtual ON RS(string variantName, string code)
+		public virtual FontFile RS(string variantName, string code)
 		{
 			for (int i = 0; i < variants.size(); i++)
 			{
-				ON variant = (ON) variants.get(i);
+				FontFile variant = (FontFile) variants.get(i);
 				if (variant.tI().Equals(variantName) && SS(variant.ku(), code))
 				{
 					return variant;

@@ -2,7 +2,7 @@ using System;
 
 namespace quaberia
 {
-	public class MN
+	public class FontFamilies
 	{
 		private static bool useFallbackFamilies = false;
 
@@ -17,15 +17,15 @@ namespace quaberia
 		/// with each stage also trying plainer styles. Throws when the requested family has no
 		/// configuration, and returns null when nothing matches.
 		/// </summary>
-		public static ON tS(string family, string style, string character)
+		public static FontFile tS(string family, string style, string character)
 		{
 			string tried = "";
-			NN config = FindFamily(family);
+			FontFamilyConfig config = FindFamily(family);
 			if (config == null)
 			{
 				throw new System.Exception("No configuration for family:" + family);
 			}
-			ON font = FindFont(config, style, character);
+			FontFile font = FindFont(config, style, character);
 			if (font != null)
 			{
 				return font;
@@ -62,7 +62,7 @@ namespace quaberia
 			return null;
 		}
 
-		private static NN NextFallbackFamily(string tried)
+		private static FontFamilyConfig NextFallbackFamily(string tried)
 		{
 			// Returns the first listed name that has not yet been tried. If that name has no
 			// configuration, the result is null and the search stops there.
@@ -77,9 +77,9 @@ namespace quaberia
 			return null;
 		}
 
-		private static ON FindFont(NN config, string style, string character)
+		private static FontFile FindFont(FontFamilyConfig config, string style, string character)
 		{
-			ON font;
+			FontFile font;
 			if ((font = config.RS(style, character)) != null)
 			{
 				return font;
@@ -101,7 +101,7 @@ namespace quaberia
 		{
 			for (int i = 0; i < yS().size(); i++)
 			{
-				NN config = (NN)yS().@get(i);
+				FontFamilyConfig config = (FontFamilyConfig)yS().@get(i);
 				if (config.QS(style))
 				{
 					return config.wS();
@@ -111,7 +111,7 @@ namespace quaberia
 			return defaultFamily;
 		}
 
-		private static NN FindFamily(string family)
+		private static FontFamilyConfig FindFamily(string family)
 		{
 			// A null or empty name means the default family.
 			if (family == null || family.Length == 0)
@@ -120,7 +120,7 @@ namespace quaberia
 			}
 			for (int i = 0; i < yS().size(); i++)
 			{
-				NN config = (NN)yS().@get(i);
+				FontFamilyConfig config = (FontFamilyConfig)yS().@get(i);
 				if (config.wS().Equals(family))
 				{
 					return config;
@@ -139,14 +139,14 @@ namespace quaberia
 			return families;
 		}
 
-		public static void zS(NN config)
+		public static void zS(FontFamilyConfig config)
 		{
 			yS().@add(config);
 		}
 
-		public static ON GR()
+		public static FontFile GR()
 		{
-			NN config = FindFamily(defaultFamily);
+			FontFamilyConfig config = FindFamily(defaultFamily);
 			// Throws if the default family is not registered, because config would be null.
 			return config.RS("normal", "X");
 		}

@@ -12,7 +12,7 @@ using System.Runtime.CompilerServices;
 namespace quaberia {
 
 
-public class GN  {
+public class FontLoader  {
 
 		private static bool initialized=false;
 		
@@ -33,9 +33,9 @@ public class GN  {
 	[MethodImpl(MethodImplOptions.Synchronized)]
 	public static  void UR(MathMLElement node){
 		if (!initialized) {
-			loadFontConfiguration(ApplicationConfiguration.bq(), ApplicationConfiguration.cq());
+			loadFontConfiguration(ApplicationConfiguration.isWebApp(), ApplicationConfiguration.getFolderUrlForFonts());
 			initialized=true;
-			registerFont(MN.GR());
+			registerFont(FontFamilies.GR());
 		}
 		processNode(node);
 	}
@@ -70,7 +70,7 @@ public class GN  {
 	/// Linear lookup by exact name; imageNames and images stay index-aligned. A failed load still
 	/// stores null, so null means missing or failed.
 	/// </summary>
-	public static   Bitmap WR(string src){
+	public static   Bitmap getImage(string src){
 		for (int i=0; i < imageNames.size(); i++) {
 			string name=(string) imageNames.get(i);
 			if (src.Equals(name)) {
@@ -87,21 +87,21 @@ public class GN  {
 	/// a flag on.
 	/// </summary>
 	private static  void loadFontConfiguration(bool fromURL, string folder){
-		YP properties=loadProperties(fromURL, folder, "fonts.properties");
-		MN.FS("true".Equals((properties.lX("searchSymbolInAllFonts"))));
-		MN.BS(properties.lX("availableFontFamilies"));
-		MN.DS(properties.lX("defaultFontFamily"));
-		string families=properties.lX("availableFontFamilies");
+		JavaProperties properties=loadProperties(fromURL, folder, "fonts.properties");
+		FontFamilies.FS("true".Equals((properties.getProperty("searchSymbolInAllFonts"))));
+		FontFamilies.BS(properties.getProperty("availableFontFamilies"));
+		FontFamilies.DS(properties.getProperty("defaultFontFamily"));
+		string families=properties.getProperty("availableFontFamilies");
 		char[] separators= { ',' };
 		string[] names=families.Split(separators);
 		for (int i=0; i < names.Length; i++) {
 			string family=names[i];
-			NN fontFamily=new NN();
+			FontFamilyConfig fontFamily=new FontFamilyConfig();
 			fontFamily.GS(family);
-			fontFamily.IS(properties.lX("font." + family + ".urlFolder"));
-			fontFamily.MS("true".Equals((properties.lX("font." + family + ".preload"))));
-			fontFamily.KS("true".Equals((properties.lX("font." + family + ".useClientFont"))));
-			MN.zS(fontFamily);
+			fontFamily.IS(properties.getProperty("font." + family + ".urlFolder"));
+			fontFamily.MS("true".Equals((properties.getProperty("font." + family + ".preload"))));
+			fontFamily.KS("true".Equals((properties.getProperty("font." + family + ".useClientFont"))));
+			FontFamilies.zS(fontFamily);
 			loadFontDescriptor(fromURL, folder, fontFamily.HS(), fontFamily);
 		}
 	}
@@ -112,15 +112,15 @@ public class GN  {
 	/// order follows keySet enumeration. Any suffix from the first underscore is dropped to get the
 	/// style.
 	/// </summary>
-	private static  void loadFontDescriptor(bool fromURL, string folder, string familyFolder, NN fontFamily){
-		YP descriptor=loadProperties(fromURL, folder + "/" + familyFolder, "descriptor.properties");
+	private static  void loadFontDescriptor(bool fromURL, string folder, string familyFolder, FontFamilyConfig fontFamily){
+		JavaProperties descriptor=loadProperties(fromURL, folder + "/" + familyFolder, "descriptor.properties");
 		XP fonts=new JavaArrayList();
-        string loadOrder = descriptor.lX("load_order");
+        string loadOrder = descriptor.getProperty("load_order");
 		if (loadOrder == null || loadOrder.Length == 0) {
 			IEnumerator keys=descriptor.keySet().GetEnumerator();
 			while (keys.MoveNext()) {
 				string key=(string) keys.Current;
-				string value=descriptor.lX(key);
+				string value=descriptor.getProperty(key);
 				if (key.IndexOf("_") > -1) {
 					key=key.Substring(0, key.IndexOf("_"));
 				}
@@ -132,7 +132,7 @@ public class GN  {
 			for (int i=0; i < names.Length; i++) {
 				if (names[i].Length != 0) {
 					string name=names[i];
-					string value=descriptor.lX(name);
+					string value=descriptor.getProperty(name);
 					if (name.IndexOf("_") > -1) {
 						name=name.Substring(0, name.IndexOf("_"));
 					}
@@ -148,9 +148,9 @@ public class GN  {
 	/// Descriptor layout is path|value|name;rest. The part kept by ZS still starts with the
 	/// semicolon. A missing separator makes Substring throw.
 	/// </summary>
-	private static  ON parseFontFile(string descriptor, string folder, 
-	string familyFolder, NN fontFamily, string style){
-		ON fontFile=new ON();
+	private static  FontFile parseFontFile(string descriptor, string folder, 
+	string familyFolder, FontFamilyConfig fontFamily, string style){
+		FontFile fontFile=new FontFile();
 		fontFile.US(fontFamily.wS());
 		fontFile.uI(style);
 		fontFile.YS(folder + "/" 
@@ -165,7 +165,7 @@ public class GN  {
 	}
 
 
-	private static  YP loadProperties(bool fromURL, string url, 
+	private static  JavaProperties loadProperties(bool fromURL, string url, 
 	string fileName){
 		if (fromURL) {
 			return loadConfigurationFromURL(url, fileName);
@@ -174,29 +174,29 @@ public class GN  {
 	}
 
 
-	private static  YP loadConfigurationFromURL(string 
+	private static  JavaProperties loadConfigurationFromURL(string 
 	urlRepository, string fileName){
-		YP properties=new YP();
+		JavaProperties properties=new JavaProperties();
 		Url url=null;
 		try {
             url = new Url(urlRepository + "/" + fileName);
-            properties.kX(url.iS());
+            properties.load(url.openStream());
             
 		} catch (IOException e) {
-			throw new ZP( e);
+			throw new FontConfigurationException( e);
 		}
 		return properties;
 	}
 
 
-	private static  YP loadConfigurationFromFile(string folder, string fileName){
-		YP properties=new YP();
+	private static  JavaProperties loadConfigurationFromFile(string folder, string fileName){
+		JavaProperties properties=new JavaProperties();
 		StreamReader bufReader=null;
 		try {
 			bufReader=new StreamReader(folder + "/" + fileName);
-			properties.kX(bufReader);
+			properties.load(bufReader);
 		} catch (Exception e) {
-			throw new ZP( e);
+			throw new FontConfigurationException( e);
 		} finally {
 			if (bufReader != null) {
 				try {
@@ -215,16 +215,16 @@ public class GN  {
 	private static  void splitText(TextNode node){
 		string text=node.kq();
 		string style=node.Tw().tI();
-		string family=MN.wS(style);
+		string family=FontFamilies.wS(style);
 		if (family == null || family.Length == 0) {
-			family=MN.CS();
+			family=FontFamilies.CS();
 		}
 		int start=-1;
-		ON font=null;
-		ON currentFont=null;
+		FontFile font=null;
+		FontFile currentFont=null;
 		for (int i=0; i < text.Length; i++) {
 			char c=text[i];
-			font=MN.tS(family, style, "" + c);
+			font=FontFamilies.tS(family, style, "" + c);
 			if (font != null) {
 				if (currentFont == null) {
 					currentFont=font;
@@ -245,7 +245,7 @@ public class GN  {
 
 
 	private static  void addTextPart(string text, 
-	int start, int end, ON font, TextNode node){
+	int start, int end, FontFile font, TextNode node){
 		if (start == -1) {
 			start=0;
 		}
@@ -253,12 +253,12 @@ public class GN  {
 		if (font == null || text.Length == 0) {
 			return;
 		}
-		TextRun part=dS(StringEx.JavaSubstring( text, start, end), font, node.Tw());
+		TextRun part=createTextRun(StringEx.JavaSubstring( text, start, end), font, node.Tw());
 		node.dD().@add(part);
 	}
 
 
-	public static  TextRun dS(string text, ON font, 
+	public static  TextRun createTextRun(string text, FontFile font, 
 	RJ style){
 		TextRun part=new TextRun();
 		part.cD(text);
@@ -274,12 +274,12 @@ public class GN  {
 	/// threads.
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Synchronized)]
-	private static void registerFont(ON font){
+	private static void registerFont(FontFile font){
 		if (font == null) {
 			return;
 		}
 		for (int i=0; i < loadedFonts.size(); i++) {
-			ON loaded=(ON) loadedFonts.get(i);
+			FontFile loaded=(FontFile) loadedFonts.get(i);
 			if (loaded.Equals(font)) {
 				return;
 			}
@@ -289,9 +289,9 @@ public class GN  {
 	}
 
 
-	private static  void loadFontFile(ON font){
+	private static  void loadFontFile(FontFile font){
 		// Both branches add by the path from XS() to the private collection.
-		if (ApplicationConfiguration.bq()) {
+		if (ApplicationConfiguration.isWebApp()) {
 			loadFontFileFromURL(font);
 			return;
 		}
@@ -299,12 +299,12 @@ public class GN  {
 	}
 
 
-	private static  void loadFontFileFromFile(ON font){
+	private static  void loadFontFileFromFile(FontFile font){
  		naa.AddFontFile( font.XS());		
 	}
 
 
-	private static  void loadFontFileFromURL(ON font){
+	private static  void loadFontFileFromURL(FontFile font){
         naa.AddFontFile(font.XS());
 	}
 
@@ -326,16 +326,16 @@ public class GN  {
 		}
 		Image image=null;
 		try {
-			if (ApplicationConfiguration.bq()) {
-				WebRequest requestObj = WebRequest.Create(ApplicationConfiguration.dq() + "/" + name);
+			if (ApplicationConfiguration.isWebApp()) {
+				WebRequest requestObj = WebRequest.Create(ApplicationConfiguration.getFolderUrlForGlyphs() + "/" + name);
 				WebResponse response = requestObj.GetResponse();
 				Stream stream = response.GetResponseStream();
 				image=Image.FromStream(stream);
 			} else {
-				image=Image.FromFile(ApplicationConfiguration.dq() + "/" + name);
+				image=Image.FromFile(ApplicationConfiguration.getFolderUrlForGlyphs() + "/" + name);
 			}
 		} catch (IOException) {
-			Trace.TraceInformation("" + "Error loading image:" + ApplicationConfiguration.dq()
+			Trace.TraceInformation("" + "Error loading image:" + ApplicationConfiguration.getFolderUrlForGlyphs()
 					+ "/" + name);
 		}
 		imageNames.@add(name);

@@ -5,7 +5,7 @@ namespace quaberia {
 	/// <summary>
 	/// Record with a key, five texts and a flag.
 	/// </summary>
-	public class ON {
+	public class FontFile {
 
 		private String key;
 
@@ -81,8 +81,8 @@ namespace quaberia {
 		/// Records match on key alone; a null key on this record throws.
 		/// </summary>
 		public virtual Boolean eT( Object o ) {
-			if (o is ON) {
-				ON on = (ON) o;
+			if (o is FontFile) {
+				FontFile on = (FontFile) o;
 				if (this.key.Equals(on.XS())) {
 					return true;
 				}
