@@ -13,7 +13,7 @@ namespace quaberia
 		{
 		}
 
-		public override void ApplyContext(RJ context)
+		public override void ApplyContext(StyleContext context)
 		{
 			base.ApplyContext(context);
 		}

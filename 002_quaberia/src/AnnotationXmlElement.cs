@@ -8,7 +8,7 @@ namespace quaberia
 
 		private bool isStandalone = true;
 
-		public AnnotationXmlElement(QJ settings) : base(settings)
+		public AnnotationXmlElement(FormulaSettings settings) : base(settings)
 		{
 		}
 

@@ -15,7 +15,7 @@ namespace quaberia
 		private XP lhChildren = new JavaArrayList();
 		private XP riChildren = new JavaArrayList();
 
-		public ApplicationBase(QJ sX) : base(sX)
+		public ApplicationBase(FormulaSettings sX) : base(sX)
 		{
 		}
 		public virtual void aF(XP q6, XP r6, ContentElement s6, DegreeElement t6)

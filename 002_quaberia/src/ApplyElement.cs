@@ -6,7 +6,7 @@ namespace quaberia {
 	/// </summary>
 	public class ApplyElement : ApplicationBase {
 
-		public ApplyElement(QJ sX) : base(sX) {
+		public ApplyElement(FormulaSettings sX) : base(sX) {
 		}
 
 		public override void Build() {

@@ -9,7 +9,7 @@ namespace quaberia {
 
 		private String operatorName;
 
-		public ArithmeticOperator(QJ sX, String e6) : base(sX) {
+		public ArithmeticOperator(FormulaSettings sX, String e6) : base(sX) {
 			this.operatorName = e6;
 		}
 

@@ -78,22 +78,22 @@ namespace quaberia
             return BN.ConvertOmml(OMML, BN.CreateDefaultParam());
         }
 
-        private static RJ CreateDefaultParam()
+        private static StyleContext CreateDefaultParam()
         {
-            RJ param = new RJ();
+            StyleContext param = new StyleContext();
             param.uI("italic");
             param.sI(24d);
             param.tJ("#000000");
             return param;
         }
 
-        private static string ConvertOmml(string OMML, RJ param)
+        private static string ConvertOmml(string OMML, StyleContext param)
         {
             OMML = VJ.yK(OMML);
             return BN.ConvertXml(XmlTreeReader.Parse(OMML), param);
         }
 
-        private static string ConvertXml(XmlTreeNode xml, RJ param)
+        private static string ConvertXml(XmlTreeNode xml, StyleContext param)
         {
             AQ mml = new AQ("");
             VJ.wK(xml);
@@ -101,7 +101,7 @@ namespace quaberia
             return I.bu(mml.ex());
         }
 
-        private static void ProcessNode(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessNode(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
             if (node == null || node.localName() == null)
             {
@@ -205,7 +205,7 @@ namespace quaberia
             }
         }
 
-        private static void ProcessNodeOrDefault(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle, string def)
+        private static void ProcessNodeOrDefault(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle, string def)
         {
             AQ inner = new AQ("");
             BN.ProcessNode(node, inner, level, null, baseStyle);
@@ -218,14 +218,14 @@ namespace quaberia
             sb.append(inner.ex());
         }
 
-        private static void ProcessOMath(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessOMath(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
             sb.append(BN.Indent(level) + "<math mathvariant='italic'>\n");
             BN.ProcessChildren(node, sb, level + 1, null, style);
             sb.append(BN.Indent(level) + "</math>\n");
         }
 
-        private static void ProcessChildren(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessChildren(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
             XmlTreeNode[] children = node.GetChildren();
             for (int i = 0; i < children.Length; i++)
@@ -237,9 +237,9 @@ namespace quaberia
             }
         }
 
-        private static void ProcessLim(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessLim(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
-            RJ styleCopy = baseStyle.Rz();
+            StyleContext styleCopy = baseStyle.Rz();
             if (node.GetChildren().Length > 1)
             {
                 sb.append(BN.Indent(level) + "<mrow>\n");
@@ -254,9 +254,9 @@ namespace quaberia
             }
         }
 
-        private static void ProcessMatrix(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessMatrix(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
-            RJ styleCopy = baseStyle.Rz();
+            StyleContext styleCopy = baseStyle.Rz();
             XP columnAligns = new JavaArrayList();
             string baseAlign = "center";
             XmlTreeNode matrixProps = BN.FindChild(node, "mPr");
@@ -288,9 +288,9 @@ namespace quaberia
             sb.append(BN.Indent(level) + "</mtable>\n");
         }
 
-        private static void ProcessEquationArray(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessEquationArray(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
-            RJ styleCopy = baseStyle.Rz();
+            StyleContext styleCopy = baseStyle.Rz();
             int columnCount = BN.GetColumnCount(node);
             sb.append(BN.Indent(level) + "<mtable>\n");
             XmlTreeNode[] children = node.GetChildren();
@@ -459,9 +459,9 @@ namespace quaberia
             return true;
         }
 
-        private static void ProcessMatrixRow(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessMatrixRow(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
-            RJ styleCopy = baseStyle.Rz();
+            StyleContext styleCopy = baseStyle.Rz();
             sb.append(BN.Indent(level) + "<mtr>\n");
             XmlTreeNode[] children = node.GetChildren();
             for (int i = 0; i < children.Length; i++)
@@ -518,9 +518,9 @@ namespace quaberia
             return " columnalign='" + str + "'";
         }
 
-        private static void ProcessGroupChar(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessGroupChar(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
-            RJ styleCopy = baseStyle.Rz();
+            StyleContext styleCopy = baseStyle.Rz();
             string character = "&UnderBrace;";
             string position = "under";
             XmlTreeNode groupProps = BN.FindChild(node, "groupChrPr");
@@ -552,9 +552,9 @@ namespace quaberia
             sb.append(BN.Indent(level) + "</munder>\n");
         }
 
-        private static void ProcessLimLow(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessLimLow(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
-            RJ styleCopy = baseStyle.Rz();
+            StyleContext styleCopy = baseStyle.Rz();
             XmlTreeNode element = BN.FindChild(node, "e");
             XmlTreeNode limit = BN.FindChild(node, "lim");
             sb.append(BN.Indent(level) + "<munder>\n");
@@ -563,9 +563,9 @@ namespace quaberia
             sb.append(BN.Indent(level) + "</munder>\n");
         }
 
-        private static void ProcessLimUpp(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessLimUpp(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
-            RJ styleCopy = baseStyle.Rz();
+            StyleContext styleCopy = baseStyle.Rz();
             XmlTreeNode element = BN.FindChild(node, "e");
             XmlTreeNode limit = BN.FindChild(node, "lim");
             sb.append(BN.Indent(level) + "<mover>\n");
@@ -574,9 +574,9 @@ namespace quaberia
             sb.append(BN.Indent(level) + "</mover>\n");
         }
 
-        private static void ProcessAccent(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessAccent(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
-            RJ styleCopy = baseStyle.Rz();
+            StyleContext styleCopy = baseStyle.Rz();
             XmlTreeNode element = BN.FindChild(node, "e");
             XmlTreeNode accentProps = BN.FindChild(node, "accPr");
             string character = "&Hat;";
@@ -594,9 +594,9 @@ namespace quaberia
             sb.append(BN.Indent(level) + "</mover>\n");
         }
 
-        private static void ProcessBar(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessBar(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
-            RJ styleCopy = baseStyle.Rz();
+            StyleContext styleCopy = baseStyle.Rz();
             bool top = true;
             XmlTreeNode barProps = BN.FindChild(node, "barPr");
             XmlTreeNode pos = BN.FindChild(barProps, "pos");
@@ -624,9 +624,9 @@ namespace quaberia
             sb.append(BN.Indent(level) + "</munder>\n");
         }
 
-        private static void ProcessNary(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessNary(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
-            RJ styleCopy = baseStyle.Rz();
+            StyleContext styleCopy = baseStyle.Rz();
             bool subSup = false;
             bool subHidden = false;
             bool supHidden = false;
@@ -747,9 +747,9 @@ namespace quaberia
             return "";
         }
 
-        private static void ProcessRun(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessRun(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
-            RJ styleCopy = baseStyle.Rz();
+            StyleContext styleCopy = baseStyle.Rz();
             XmlTreeNode runProps = BN.FindChild(node, "rPr");
             if (runProps != null)
             {
@@ -759,7 +759,7 @@ namespace quaberia
             BN.ProcessNode(content, sb, level, styleCopy, baseStyle);
         }
 
-        private static void ApplyRunProperties(XmlTreeNode runProps, RJ style)
+        private static void ApplyRunProperties(XmlTreeNode runProps, StyleContext style)
         {
             XmlTreeNode sty = BN.FindChild(runProps, "sty");
             XmlTreeNode scr = BN.FindChild(runProps, "scr");
@@ -820,9 +820,9 @@ namespace quaberia
             }
         }
 
-        private static void ProcessArgument(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessArgument(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
-            RJ styleCopy = baseStyle.Rz();
+            StyleContext styleCopy = baseStyle.Rz();
             if (node.GetChildren().Length > 1)
             {
                 sb.append(BN.Indent(level) + "<mrow>\n");
@@ -842,9 +842,9 @@ namespace quaberia
             }
         }
 
-        private static void ProcessFraction(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessFraction(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
-            RJ styleCopy = baseStyle.Rz();
+            StyleContext styleCopy = baseStyle.Rz();
             XmlTreeNode fractionProps = BN.FindChild(node, "fPr");
             string type = "bar";
             if (fractionProps != null)
@@ -880,9 +880,9 @@ namespace quaberia
             return "";
         }
 
-        private static void ProcessRadical(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessRadical(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
-            RJ styleCopy = baseStyle.Rz();
+            StyleContext styleCopy = baseStyle.Rz();
             XmlTreeNode element = BN.FindChild(node, "e");
             XmlTreeNode degree = BN.FindChild(node, "deg");
             XmlTreeNode degreeRun = null;
@@ -903,9 +903,9 @@ namespace quaberia
             sb.append(BN.Indent(level) + "</msqrt>\n");
         }
 
-        private static void ProcessSuperscript(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessSuperscript(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
-            RJ styleCopy = baseStyle.Rz();
+            StyleContext styleCopy = baseStyle.Rz();
             XmlTreeNode element = BN.FindChild(node, "e");
             XmlTreeNode sup = BN.FindChild(node, "sup");
             sb.append(BN.Indent(level) + "<msup>\n");
@@ -914,9 +914,9 @@ namespace quaberia
             sb.append(BN.Indent(level) + "</msup>\n");
         }
 
-        private static void ProcessSubscript(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessSubscript(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
-            RJ styleCopy = baseStyle.Rz();
+            StyleContext styleCopy = baseStyle.Rz();
             XmlTreeNode element = BN.FindChild(node, "e");
             XmlTreeNode sub = BN.FindChild(node, "sub");
             sb.append(BN.Indent(level) + "<msub>\n");
@@ -925,9 +925,9 @@ namespace quaberia
             sb.append(BN.Indent(level) + "</msub>\n");
         }
 
-        private static void ProcessSubSuperscript(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessSubSuperscript(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
-            RJ styleCopy = baseStyle.Rz();
+            StyleContext styleCopy = baseStyle.Rz();
             sb.append(BN.Indent(level) + "<msubsup>\n");
             XmlTreeNode element = BN.FindChild(node, "e");
             XmlTreeNode sub = BN.FindChild(node, "sub");
@@ -938,9 +938,9 @@ namespace quaberia
             sb.append(BN.Indent(level) + "</msubsup>\n");
         }
 
-        private static void ProcessPreScripts(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessPreScripts(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
-            RJ styleCopy = baseStyle.Rz();
+            StyleContext styleCopy = baseStyle.Rz();
             sb.append(BN.Indent(level) + "<mmultiscripts>\n");
             XmlTreeNode element = BN.FindChild(node, "e");
             XmlTreeNode sub = BN.FindChild(node, "sub");
@@ -952,9 +952,9 @@ namespace quaberia
             sb.append(BN.Indent(level) + "</mmultiscripts>\n");
         }
 
-        private static void ProcessDelimiter(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessDelimiter(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
-            RJ styleCopy = baseStyle.Rz();
+            StyleContext styleCopy = baseStyle.Rz();
             string openChar = "(";
             string closeChar = ")";
             string separatorChar = "|";
@@ -997,9 +997,9 @@ namespace quaberia
             }
         }
 
-        private static void ProcessFunction(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessFunction(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
-            RJ styleCopy = baseStyle.Rz();
+            StyleContext styleCopy = baseStyle.Rz();
             XmlTreeNode functionName = BN.FindChild(node, "fName");
             XmlTreeNode element = BN.FindChild(node, "e");
             sb.append(BN.Indent(level) + "<mrow>\n");
@@ -1054,7 +1054,7 @@ namespace quaberia
             return list;
         }
 
-        private static void ProcessText(XmlTreeNode node, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void ProcessText(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
             bool preserve = false;
             string space = node.JX("space");
@@ -1147,7 +1147,7 @@ namespace quaberia
             }
         }
 
-        private static void AppendToken(string text, AQ sb, int level, RJ style, RJ baseStyle)
+        private static void AppendToken(string text, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
             text = WJ.oL(text);
             text = text.Trim();
@@ -1189,7 +1189,7 @@ namespace quaberia
             sb.append(BN.Indent(level) + "<mtext" + BN.GetVariantAttribute(style, baseStyle) + ">" + text + "</mtext>\n");
         }
 
-        private static string GetVariantAttribute(RJ style, RJ baseStyle)
+        private static string GetVariantAttribute(StyleContext style, StyleContext baseStyle)
         {
             if (style == null || style.tI() == null)
             {

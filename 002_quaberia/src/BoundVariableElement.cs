@@ -5,7 +5,7 @@ namespace quaberia
 	/// </summary>
 	public class BoundVariableElement : ContentElement
 	{
-		public BoundVariableElement(QJ sX) : base(sX)
+		public BoundVariableElement(FormulaSettings sX) : base(sX)
 		{
 		}
 

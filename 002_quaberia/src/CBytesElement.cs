@@ -2,7 +2,7 @@ namespace quaberia
 {
 	public class CBytesElement : ContentElement
 	{
-		public CBytesElement(QJ sX) : base(sX)
+		public CBytesElement(FormulaSettings sX) : base(sX)
 		{
 		}
 

@@ -7,7 +7,7 @@ namespace quaberia
 	/// </summary>
 	public class CErrorElement : ContentElement
 	{
-		public CErrorElement(QJ settings) : base(settings)
+		public CErrorElement(FormulaSettings settings) : base(settings)
 		{
 		}
 

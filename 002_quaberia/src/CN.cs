@@ -9,7 +9,7 @@ namespace quaberia
         private string mathPrefix = "m:";
         private string otherPrefix = "";
         private bool state;
-        private RJ context;
+        private StyleContext context;
 
 		public virtual string mR()
 		{
@@ -31,12 +31,12 @@ namespace quaberia
 			otherPrefix = n;
 		}
 
-		public virtual RJ qR()
+		public virtual StyleContext qR()
 		{
 			return context;
 		}
 
-		public virtual void rR(RJ value)
+		public virtual void rR(StyleContext value)
 		{
 			context = value;
 		}

@@ -13,7 +13,7 @@ namespace quaberia
 		/// </summary>
 		private string cdBase = "http://www.openmath.org/cd";
 
-		public CSymbolElement(QJ context) : base(context)
+		public CSymbolElement(FormulaSettings context) : base(context)
 		{
 		}
 

@@ -19,9 +19,9 @@ namespace quaberia
 		/// The scale factor comes from seqEnd read as a number, defaulting to 1.0, and is applied
 		/// to a copy so dZ itself is left as it was.
 		/// </summary>
-		override public void  ApplyContext(RJ dZ)
+		override public void  ApplyContext(StyleContext dZ)
 		{
-			RJ td0 = dZ.Rz();
+			StyleContext td0 = dZ.Rz();
 			double d_doubleleft = M.dv(seqEnd, 1.0);
 			td0.sI(d_doubleleft * td0.rI());
 			base.ApplyContext(td0);

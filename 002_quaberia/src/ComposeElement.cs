@@ -2,7 +2,7 @@ namespace quaberia
 {
 	public class ComposeElement : CSymbolElement
 	{
-		public ComposeElement(QJ settings) : base(settings)
+		public ComposeElement(FormulaSettings settings) : base(settings)
 		{
 		}
 

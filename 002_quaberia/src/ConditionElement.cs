@@ -2,7 +2,7 @@ namespace quaberia
 {
     public class ConditionElement : QualifierElement
     {
-        public ConditionElement(QJ context) : base(context)
+        public ConditionElement(FormulaSettings context) : base(context)
         {
         }
 

@@ -13,13 +13,13 @@ namespace quaberia
 	public class ContentElement
 	{
 
-		private QJ settings;
+		private FormulaSettings settings;
 		private OpenMathNode node;
 		private XP labels = new JavaArrayList();
 
 		private XP children = new JavaArrayList();
 
-		public ContentElement(QJ sX)
+		public ContentElement(FormulaSettings sX)
 		{
 			settings = sX;
 		}
@@ -61,7 +61,7 @@ namespace quaberia
 			children.add(P5);
 		}
 
-		public virtual QJ zD()
+		public virtual FormulaSettings zD()
 		{
 			return settings;
 		}

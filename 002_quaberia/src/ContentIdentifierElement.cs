@@ -8,7 +8,7 @@ namespace quaberia
         /// Lowercased on set; the default is "real".
         /// </summary>
         private String numberType = "real";
-        public ContentIdentifierElement(QJ context)
+        public ContentIdentifierElement(FormulaSettings context)
             : base(context)
         {
         }

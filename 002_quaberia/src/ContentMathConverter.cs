@@ -3,10 +3,10 @@ namespace quaberia
 {
 	public class ContentMathConverter
 	{
-		private QJ document;
+		private FormulaSettings document;
 		private int guidCount;
 
-		public ContentMathConverter(QJ doc)
+		public ContentMathConverter(FormulaSettings doc)
 		{
 			document = doc;
 		}

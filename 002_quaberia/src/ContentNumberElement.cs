@@ -5,7 +5,7 @@ namespace quaberia
         private string numberBase = "10";
         private string numberType = "real";
 
-        public ContentNumberElement(QJ context) : base(context)
+        public ContentNumberElement(FormulaSettings context) : base(context)
         {
         }
 

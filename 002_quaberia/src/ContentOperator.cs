@@ -9,7 +9,7 @@ namespace quaberia
 	public class ContentOperator : ApplicationBase
 	{
 
-		public ContentOperator(QJ sX) : base(sX)
+		public ContentOperator(FormulaSettings sX) : base(sX)
 		{
 		}
 

@@ -5,7 +5,7 @@ namespace quaberia
 	/// </summary>
 	public class ContentStringElement : ContentElement
 	{
-		public ContentStringElement(QJ settings) : base(settings)
+		public ContentStringElement(FormulaSettings settings) : base(settings)
 		{
 		}
 		public override void Build()

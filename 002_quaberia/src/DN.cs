@@ -6,7 +6,7 @@ namespace quaberia
 
 		private bool flag;
 
-		private IL settings = new IL();
+		private DisplayAttributes settings = new DisplayAttributes();
 
 		public virtual bool uR()
 		{
@@ -18,7 +18,7 @@ namespace quaberia
 		flag = value;
 		}
 
-		public virtual IL wR()
+		public virtual DisplayAttributes wR()
 		{
 		return settings;
 		}

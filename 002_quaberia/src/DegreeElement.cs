@@ -3,7 +3,7 @@ namespace quaberia
 	public class DegreeElement:ContentElement
 	{
 		
-		public DegreeElement(QJ eX):base(eX)
+		public DegreeElement(FormulaSettings eX):base(eX)
 		{
 		}
 		

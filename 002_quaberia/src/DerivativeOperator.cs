@@ -6,7 +6,7 @@ namespace quaberia
 	/// </summary>
 	public class DerivativeOperator : ContentOperator
 	{
-		public DerivativeOperator(QJ settings) : base(settings)
+		public DerivativeOperator(FormulaSettings settings) : base(settings)
 		{
 		}
 

@@ -3,7 +3,7 @@ namespace quaberia
 	public class DomainOfApplicationElement:QualifierElement
 	{
 		private string defaultName;
-		public DomainOfApplicationElement(QJ context):base(context)
+		public DomainOfApplicationElement(FormulaSettings context):base(context)
 		{
 			return ;
 		}

@@ -61,7 +61,7 @@ namespace quaberia
 			CN nested = NestedSettings(settings);
 			if (settings.qR() != null)
 			{
-				RJ smaller = settings.qR().Rz();
+				StyleContext smaller = settings.qR().Rz();
 				smaller.sI(smaller.rI() * 0.71);
 				nested.rR(smaller);
 			}

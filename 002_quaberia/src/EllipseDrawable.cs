@@ -7,11 +7,11 @@ namespace quaberia
 	public class EllipseDrawable : Drawable
 	{
 		private int number = 0;
-		private UJ firstItem = null;
+		private RgbColor firstItem = null;
 		private int firstNumber = 0;
 		private int secondNumber = 0;
 		private bool enabled = false;
-		private UJ secondItem = null;
+		private RgbColor secondItem = null;
 		public virtual bool xW()
 		{
 			return enabled;
@@ -30,21 +30,21 @@ namespace quaberia
 		{
 			number = value;
 		}
-		public virtual UJ zW()
+		public virtual RgbColor zW()
 		{
 			return firstItem;
 		}
 		
-		public virtual void Qs(UJ value)
+		public virtual void Qs(RgbColor value)
 		{
 			firstItem = value;
 		}
-		public virtual UJ AW()
+		public virtual RgbColor AW()
 		{
 			return secondItem;
 		}
 		
-		public virtual void BW(UJ value)
+		public virtual void BW(RgbColor value)
 		{
 			secondItem = value;
 		}

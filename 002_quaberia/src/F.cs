@@ -8,7 +8,7 @@ namespace quaberia
 		/// Named colours go through Mt first and the leading '#' is removed; an empty string throws
 		/// here.
 		/// </summary>
-		public static UJ Lt(System.String zX, int def)
+		public static RgbColor Lt(System.String zX, int def)
 		{
 			if (zX == ( null ))
 			{
@@ -24,7 +24,7 @@ namespace quaberia
 			rgb = System.StringEx.JavaSubstring(rgb, 1, rgb.Length);
 			
 			System.String uY = Nt(rgb);
-			UJ col = new UJ(rgb, uY);
+			RgbColor col = new RgbColor(rgb, uY);
 			
 			return col;
 		}

@@ -19,7 +19,7 @@ namespace quaberia {
 		}
 
 
-		public override void ApplyContext( RJ dZ ) {
+		public override void ApplyContext( StyleContext dZ ) {
 			// A null open or close text defaults to parentheses, but an empty string is kept and
 			// means no fence.
 			if (this.openText == null) {

@@ -88,7 +88,7 @@ namespace quaberia
 			// that chain actually arrives at "normal".
 			while (!"normal".Equals(style))
 			{
-				style = RJ.fK(style);
+				style = StyleContext.fK(style);
 				if ((font = config.RS(style, character)) != null)
 				{
 					return font;

@@ -259,7 +259,7 @@ public class FontLoader  {
 
 
 	public static  TextRun createTextRun(string text, FontFile font, 
-	RJ style){
+	StyleContext style){
 		TextRun part=new TextRun();
 		part.cD(text);
 		part.dP(font);

@@ -23,7 +23,7 @@ namespace quaberia
 			SetPositionalChildren(true);
 		}
 
-		public override void ApplyContext(RJ context)
+		public override void ApplyContext(StyleContext context)
 		{
 			num = (MathMLElement)us().get(0);
 			denom = (MathMLElement)us().get(1);

@@ -19,7 +19,7 @@ namespace quaberia
 		/// <summary>
 		/// Its own fields are not used here; it only defers to the base layout.
 		/// </summary>
-		public override void ApplyContext(RJ context)
+		public override void ApplyContext(StyleContext context)
 		{
 			base.ApplyContext(context);
 		}

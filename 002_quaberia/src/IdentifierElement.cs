@@ -13,7 +13,7 @@ namespace quaberia
 		/// <summary>
 		/// A single one-character FB child gets the mathvariant from Tw when none is set.
 		/// </summary>
-		override public void  ApplyContext(RJ dZ)
+		override public void  ApplyContext(StyleContext dZ)
 		{
 			if (GetAttribute("mathvariant") == ( null ) && pw())
 			{

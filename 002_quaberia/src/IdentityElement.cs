@@ -2,7 +2,7 @@ namespace quaberia
 {
 	public class IdentityElement : CSymbolElement
 	{
-		public IdentityElement(QJ document) : base(document)
+		public IdentityElement(FormulaSettings document) : base(document)
 		{
 		}
 

@@ -7,7 +7,7 @@ namespace quaberia
 	public class IntegralOperator : ContentOperator
 	{
 
-		public IntegralOperator(QJ parser) : base(parser)
+		public IntegralOperator(FormulaSettings parser) : base(parser)
 		{
 		}
 

@@ -7,7 +7,7 @@ namespace quaberia
 	public class IntervalElement : QualifierElement
 	{
 		private string intervalType = "closed";
-		public IntervalElement(QJ settings) : base(settings)
+		public IntervalElement(FormulaSettings settings) : base(settings)
 		{
 		}
 		public virtual string mF()

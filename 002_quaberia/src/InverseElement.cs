@@ -6,7 +6,7 @@ namespace quaberia {
 	/// </summary>
 	public class InverseElement : CSymbolElement {
 
-		public InverseElement(QJ sX) : base(sX) {
+		public InverseElement(FormulaSettings sX) : base(sX) {
 		}
 
 		public override void Build() {

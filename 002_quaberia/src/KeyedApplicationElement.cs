@@ -4,7 +4,7 @@ public class KeyedApplicationElement : CSymbolElement {
     private string dictionary;
     private string key;
 
-	public KeyedApplicationElement( QJ parent, string dictionary, string name) : base( parent) {
+	public KeyedApplicationElement( FormulaSettings parent, string dictionary, string name) : base( parent) {
         this.dictionary = dictionary;
         key = name;
 	}

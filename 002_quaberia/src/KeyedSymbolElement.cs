@@ -5,7 +5,7 @@ namespace quaberia
 		private string cd;
 		private string key;
 
-		public KeyedSymbolElement(QJ context, string _cd, string symbolKey) : base(context)
+		public KeyedSymbolElement(FormulaSettings context, string _cd, string symbolKey) : base(context)
 		{
 			cd = _cd;
 			key = symbolKey;

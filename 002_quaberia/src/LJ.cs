@@ -7,7 +7,7 @@ namespace quaberia
 	/// Settings for the alternative sum and product notation. Only the script size and the
 	/// sub/superscript ratios differ; every other setting is inherited from QJ.
 	/// </summary>
-	public class LJ : QJ
+	public class LJ : FormulaSettings
 	{
 
 		/// <summary>

@@ -9,7 +9,7 @@ namespace quaberia
 		{
 		}
 
-		public override void ApplyContext(RJ context)
+		public override void ApplyContext(StyleContext context)
 		{
 		base.ApplyContext(context);
 		// The first child is taken out of the list into firstChild; each hv call removes one more.

@@ -6,7 +6,7 @@ namespace quaberia
 	/// </summary>
 	public class LambdaElement : ContentElement
 	{
-		public LambdaElement(QJ settings) : base(settings)
+		public LambdaElement(FormulaSettings settings) : base(settings)
 		{
 		}
 

@@ -10,7 +10,7 @@ namespace quaberia
 	{
 		private string tagName;
         private string attribute;
-        private IL style = new IL();
+        private DisplayAttributes style = new DisplayAttributes();
         private XP children = new JavaArrayList();
         private bool marked;
         private string text;
@@ -64,12 +64,12 @@ namespace quaberia
 			children = value;
 		}
 
-		public virtual IL Tw()
+		public virtual DisplayAttributes Tw()
 		{
 			return style;
 		}
 
-		public virtual void Uw(IL value)
+		public virtual void Uw(DisplayAttributes value)
 		{
 			style = value;
 		}
@@ -199,12 +199,12 @@ namespace quaberia
         /// cleared as redundant. A different variant becomes the inherited one for its own subtree.
         /// Each child starts from a fresh iP() copy, so siblings do not affect one another.
         /// </summary>
-        public virtual void fO(IL parentStyle)
+        public virtual void fO(DisplayAttributes parentStyle)
         {
             for (int i = 0; i < children.size(); i++)
             {
                 LatexNode child = (LatexNode)children.@get(i);
-                IL childStyle = parentStyle.iP();
+                DisplayAttributes childStyle = parentStyle.iP();
                 string parentVariant = childStyle.cP();
                 string childVariant = child.Tw().cP();
                 if (childVariant != null)

@@ -5,7 +5,7 @@ namespace quaberia {
 	/// </summary>
 	public class LimitOperator : ContentOperator {
 
-		public LimitOperator(QJ sX) : base(sX) {
+		public LimitOperator(FormulaSettings sX) : base(sX) {
 		}
 
 		public override void Build() {

@@ -13,7 +13,7 @@ namespace quaberia
 
 		private int thickness = 1;
 
-		private UJ color;
+		private RgbColor color;
 
 		private string lineStyle;
 
@@ -47,12 +47,12 @@ namespace quaberia
 			thickness = value;
 		}
 
-		public virtual UJ zW()
+		public virtual RgbColor zW()
 		{
 			return color;
 		}
 
-		public virtual void Qs(UJ value)
+		public virtual void Qs(RgbColor value)
 		{
 			color = value;
 		}

@@ -14,7 +14,7 @@ namespace quaberia
 		{
 			element = (RowElement)source;
 		}
-		public override void ApplyContext(RJ settings)
+		public override void ApplyContext(StyleContext settings)
 		{
 			base.ApplyContext(settings);
 		}

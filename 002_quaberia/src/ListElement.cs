@@ -12,7 +12,7 @@ namespace quaberia
 		/// Constructs a List object.
 		/// </summary>
 		/// <param name="sX">   a THT object to be possessed. </param>
-		public ListElement(QJ sX) : base(sX)
+		public ListElement(FormulaSettings sX) : base(sX)
 		{
 		}
 		public override void Build()

@@ -7,7 +7,7 @@ namespace quaberia
 	{
 		private string text;
 
-		public LogicOperator(QJ sX, string e6) : base(sX)
+		public LogicOperator(FormulaSettings sX, string e6) : base(sX)
 		{
 			text = e6;
 		}

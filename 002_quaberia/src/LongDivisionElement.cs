@@ -59,7 +59,7 @@ namespace quaberia
 			stack.Sw(y1);
 		}
 		
-		public override void ApplyContext(RJ dZ)
+		public override void ApplyContext(StyleContext dZ)
 		{
 			// The paired symbols must be added before base.hv so that they are laid out with the
 			// other children; the style match is exact and case-sensitive.

@@ -8,7 +8,7 @@ namespace quaberia
     /// </summary>
     public class LowLimitElement : QualifierElement
     {
-        public LowLimitElement(QJ sX)
+        public LowLimitElement(FormulaSettings sX)
             : base(sX)
         {
         }

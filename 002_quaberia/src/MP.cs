@@ -34,7 +34,7 @@ namespace quaberia
 		/// Draws the outline of the single-character operator c into box r and returns false when c
 		/// is longer than one character or has no definition.
 		/// </summary>
-		public static bool GW(MathLayoutManager W9, string c, OP r, RJ uX, String dir)
+		public static bool GW(MathLayoutManager W9, string c, OP r, StyleContext uX, String dir)
 		{
 			if (c == null || c.Length > 1)
 			{
@@ -93,7 +93,7 @@ namespace quaberia
 			// This uniform scale sizes the "R:" dots, so they stay round even when the path is
 			// stretched.
 			double scale = System.Math.Max(FN.RR(viewSize[0], 0) / r.Ou(), FN.RR(viewSize[1], 0) / r.Pu());
-			UJ color = F.Lt(uX.Lt(), 0);
+			RgbColor color = F.Lt(uX.Lt(), 0);
 			for (int index = 3; index < tokens.Length; index++)
 			{
 				if (tokens[index].StartsWith("P{"))
@@ -214,7 +214,7 @@ namespace quaberia
 		/// Draws a ")" of width w followed by a filled bar of thickness Fda across the top of b,
 		/// and returns w.
 		/// </summary>
-		public static int IW(MathLayoutManager W9, OP b, RJ uX, int Fda, UJ K7, int w)
+		public static int IW(MathLayoutManager W9, OP b, StyleContext uX, int Fda, RgbColor K7, int w)
 		{
 			string glyph = ")";
 			OP box = new OP(b.CU(), b.EU(), w, b.Pu());
@@ -231,7 +231,7 @@ namespace quaberia
 			return w;
 		}
 
-		public static void JW(MathLayoutManager W9, OP b, RJ uX, string dir)
+		public static void JW(MathLayoutManager W9, OP b, StyleContext uX, string dir)
 		{
 			// The glyph box is 11 percent wider than b and starts at b.
 			string glyph = E.Ft("644");

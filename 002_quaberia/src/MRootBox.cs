@@ -30,7 +30,7 @@ namespace quaberia
 			int baseHeight = baseBox.Pu();
 			int baseWidth = baseBox.Ou();
 			
-			RJ font = container.uv().Tw();
+			StyleContext font = container.uv().Tw();
 			int symbolSize = MSqrtBox.zV(baseHeight, attributes.gz());
 			// With symbolSize 20, scriptOffset is (int)14.0 = 14; the cast truncates toward zero.
 			int scriptOffset = (int) (symbolSize * 0.7);

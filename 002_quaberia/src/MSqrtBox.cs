@@ -19,7 +19,7 @@ namespace quaberia
 			SquareRootElement element = (SquareRootElement)GetElement();
 			int w = node.ET();
 			int h = node.CT();
-			RJ style = node.uv().Tw();
+			StyleContext style = node.uv().Tw();
 			int signWidth = zV(w, element.gz());
 			NP origin = null;
 			if ("rtl".Equals(Direction()))
@@ -80,7 +80,7 @@ namespace quaberia
 			return thickness;
 		}
 
-		public static NP CV(MathLayoutManager W9, int x, int y, int w, int h, int Ica, RJ uX, bool Jca, string Kca, string dir, string Hca)
+		public static NP CV(MathLayoutManager W9, int x, int y, int w, int h, int Ica, StyleContext uX, bool Jca, string Kca, string dir, string Hca)
 		{
 			int gap = (int)(h * DV(Hca));
 			double radical = BV(h, Hca);
@@ -94,7 +94,7 @@ namespace quaberia
 			OP bounds = new OP(x, y + 1, Ica, h + gap);
 			string glyph = I.gu("&#x221A;");
 			MP.GW(W9, glyph, bounds, uX, dir);
-			UJ font = F.Lt(uX.Lt(), 0);
+			RgbColor font = F.Lt(uX.Lt(), 0);
 			if ("rtl".Equals(dir))
 			{
 				if (Jca)

@@ -32,7 +32,7 @@ namespace quaberia
 					SetDirty(false);
 				}
 			}
-			KN.kS(this);
+			BoxDecorations.kS(this);
 		}
 	}
 }

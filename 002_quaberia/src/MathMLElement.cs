@@ -28,9 +28,9 @@ namespace quaberia
 
 		private YA style;
 
-		private RJ context = new RJ();
+		private StyleContext context = new StyleContext();
 
-		private C boxStyle = new C();
+		private BoxStyle boxStyle = new BoxStyle();
 
 		/// <summary>
 		/// Scriptlevel offset given by the parent (msup, mfrac ...) or by mstyle.
@@ -224,22 +224,22 @@ namespace quaberia
 			style = value;
 		}
 
-		public virtual RJ Tw()
+		public virtual StyleContext Tw()
 		{
 			return context;
 		}
 
-		public virtual void Uw(RJ value)
+		public virtual void Uw(StyleContext value)
 		{
 			context = value;
 		}
 
-		public virtual C Vw()
+		public virtual BoxStyle Vw()
 		{
 			return boxStyle;
 		}
 
-		public virtual void Ww(C value)
+		public virtual void Ww(BoxStyle value)
 		{
 			boxStyle = value;
 		}
@@ -308,7 +308,7 @@ namespace quaberia
 		/// Builds the element for the context of the builder: the element's font context and that
 		/// of its children, as hv does.
 		/// </summary>
-		public virtual void createNodes(RJ builder)
+		public virtual void createNodes(StyleContext builder)
 		{
 			ApplyContext(builder);
 		}
@@ -318,7 +318,7 @@ namespace quaberia
 		/// displaystyle and scriptlevel. The background colour and the guide switches are the
 		/// element's own.
 		/// </summary>
-		private void Inherit(RJ from)
+		private void Inherit(StyleContext from)
 		{
 			inherited = true;
 			context.uI(from.tI());
@@ -336,7 +336,7 @@ namespace quaberia
 		/// the scriptlevel change and the attributes mathvariant, fontweight, fontstyle, mathsize,
 		/// mathcolor, mathbackground and dir; then hands it on to every child.
 		/// </summary>
-		public virtual void ApplyContext(RJ dZ)
+		public virtual void ApplyContext(StyleContext dZ)
 		{
 			if (!inherited && dZ != null)
 			{

@@ -7,8 +7,8 @@ namespace quaberia
 	/// </summary>
 	public class MathMLFormula
 	{
-		private RJ options = new RJ();
-		private QJ settings = new QJ();
+		private StyleContext options = new StyleContext();
+		private FormulaSettings settings = new FormulaSettings();
 		
 		public MathMLFormula()
 		{
@@ -30,11 +30,11 @@ namespace quaberia
 			return new QuabeRiaCanvas(layout);
 		}
 		
-		public RJ Tw()
+		public StyleContext Tw()
 		{
 			return options;
 		}
-		public QJ zD()
+		public FormulaSettings zD()
 		{
 			return settings;
 		}
@@ -42,12 +42,12 @@ namespace quaberia
 		{
 			// Each preset replaces the settings object, so changes made through zD() to the
 			// previous one are lost.
-			settings = new MJ();
+			settings = new LatexSettings();
 			options.nJ(settings);
 		}
 		public void setMathMLSettings()
 		{
-			settings = new QJ();
+			settings = new FormulaSettings();
 			options.nJ(settings);
 		}
 		public void setWordSettings()

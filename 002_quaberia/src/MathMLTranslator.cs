@@ -10,7 +10,7 @@ namespace quaberia
 	public class MathMLTranslator
 	{
 
-		private QJ config;
+		private FormulaSettings config;
 
 		private IJ idGenerator;
 
@@ -22,7 +22,7 @@ namespace quaberia
 		//@param config
 		//          the configuration providing the default values.
 		//
-		public MathMLTranslator(QJ config)
+		public MathMLTranslator(FormulaSettings config)
 		{
 			this.config = config;
 			this.idGenerator = new IJ();
@@ -38,9 +38,9 @@ namespace quaberia
 		//          the configuration
 		//@return the Object component.
 		//
-		public static MathMLElement Parse(string mathML, QJ config)
+		public static MathMLElement Parse(string mathML, FormulaSettings config)
 		{
-			RJ context = new RJ();
+			StyleContext context = new StyleContext();
 			context.nJ(config);
 			return Parse(mathML, config, context);
 		}
@@ -58,7 +58,7 @@ namespace quaberia
 		//          the context needed to convert to Object component
 		//@return the Object component.
 		//
-		public static MathMLElement Parse(string mathML, QJ config, RJ initContext)
+		public static MathMLElement Parse(string mathML, FormulaSettings config, StyleContext initContext)
 		{
 			MathMLTranslator api = new MathMLTranslator(config);
 			MathMLElement parsed = api.Parse(mathML);

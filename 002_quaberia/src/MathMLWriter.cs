@@ -40,7 +40,7 @@ namespace quaberia
 			// Converts the tree and then re-encodes the text. The I.bu or I.hu step runs only when
 			// the encoding is one of the two known PJ values, and any other value leaves the text
 			// as built.
-			QJ settings = new QJ();
+			FormulaSettings settings = new FormulaSettings();
 			MathMLWriter converter = new MathMLWriter(encoding);
 			TJ indent = new TJ(0, flag);
 			string val = converter.ConvertNode(root, indent, settings);
@@ -60,7 +60,7 @@ namespace quaberia
 		/// Dispatches on the runtime node type. Hidden nodes and nodes marked with "ignoreNode"
 		/// produce nothing, and so do types not listed here.
 		/// </summary>
-		private string ConvertNode(MathMLElement node, TJ indent, QJ settings)
+		private string ConvertNode(MathMLElement node, TJ indent, FormulaSettings settings)
 		{
 			if (node.IsGenerated() || node.GetAttribute("ignoreNode") != null)
 			{
@@ -240,7 +240,7 @@ namespace quaberia
 			return "";
 		}
 
-		private string ConvertMaction(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMaction(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			ActionElement maction = (ActionElement)node;
 			AQ sb = new AQ("");
@@ -255,14 +255,14 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertNone(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertNone(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			AQ sb = new AQ("");
 			sb.append(WJ.rL(indent) + "<none/" + WJ.sL(">", indent));
 			return sb.ex();
 		}
 
-		private string ConvertMsline(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMsline(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			StackLineElement ms = (StackLineElement)node;
 			AQ sb = new AQ("");
@@ -279,7 +279,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMscarry(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMscarry(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			CarryElement mc = (CarryElement)node;
 			AQ sb = new AQ("");
@@ -294,7 +294,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMscarries(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMscarries(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			CarriesElement kb = (CarriesElement)node;
 			AQ sb = new AQ("");
@@ -312,7 +312,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMsrow(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMsrow(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			StackRowElement msrow = (StackRowElement)node;
 			AQ sb = new AQ("");
@@ -324,7 +324,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMsgroup(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMsgroup(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			StackGroupElement msgroup = (StackGroupElement)node;
 			AQ sb = new AQ("");
@@ -337,7 +337,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMlongdiv(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMlongdiv(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			LongDivisionElement stack = (LongDivisionElement)node;
 			AQ sb = new AQ("");
@@ -354,7 +354,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMstack(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMstack(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			StackElement stack = (StackElement)node;
 			AQ sb = new AQ("");
@@ -370,7 +370,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMalignmark(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMalignmark(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			AlignMarkElement malignmark = (AlignMarkElement)node;
 			AQ sb = new AQ("");
@@ -380,7 +380,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMaligngroup(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMaligngroup(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			AlignGroupElement maligngroup = (AlignGroupElement)node;
 			AQ sb = new AQ("");
@@ -390,7 +390,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMtd(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMtd(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			TableCellElement mtd = (TableCellElement)node;
 			AQ sb = new AQ("");
@@ -405,7 +405,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMtr(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMtr(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			TableRowElement mtr = (TableRowElement)node;
 			AQ sb = new AQ("");
@@ -416,7 +416,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMlabeledtr(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMlabeledtr(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			LabeledRowElement mlabeledtr = (LabeledRowElement)node;
 			AQ sb = new AQ("");
@@ -430,7 +430,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string GetTableRowAttributes(TableRowElement mr, QJ settings)
+		private string GetTableRowAttributes(TableRowElement mr, FormulaSettings settings)
 		{
 			string keyVal = GetCommonAttributes(mr, settings);
 			keyVal = AppendAttribute(keyVal, "rowalign", mr.kz());
@@ -439,7 +439,7 @@ namespace quaberia
 			return keyVal;
 		}
 
-		private string ConvertMtable(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMtable(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			TableElement mtable = (TableElement)node;
 			AQ sb = new AQ("");
@@ -475,14 +475,14 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMprescripts(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMprescripts(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			AQ sb = new AQ("");
 			sb.append(WJ.rL(indent) + "<mprescripts/" + WJ.sL(">", indent));
 			return sb.ex();
 		}
 
-		private string ConvertMmultiscripts(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMmultiscripts(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			MultiscriptsElement mm = (MultiscriptsElement)node;
 			AQ sb = new AQ("");
@@ -498,7 +498,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMunderover(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMunderover(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			UnderOverElement munderover = (UnderOverElement)node;
 			AQ sb = new AQ("");
@@ -551,7 +551,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMover(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMover(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			OverElement mover = (OverElement)node;
 			AQ sb = new AQ("");
@@ -581,7 +581,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMunder(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMunder(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			UnderElement munder = (UnderElement)node;
 			AQ sb = new AQ("");
@@ -611,7 +611,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMsubsup(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMsubsup(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			SubSuperscriptElement msubsup = (SubSuperscriptElement)node;
 			AQ sb = new AQ("");
@@ -627,7 +627,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMsup(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMsup(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			SuperscriptElement msup = (SuperscriptElement)node;
 			AQ sb = new AQ("");
@@ -641,7 +641,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMsub(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMsub(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			SubscriptElement msub = (SubscriptElement)node;
 			AQ sb = new AQ("");
@@ -655,7 +655,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMenclose(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMenclose(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			EncloseElement menclose = (EncloseElement)node;
 			AQ sb = new AQ("");
@@ -673,7 +673,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMfenced(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMfenced(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			FencedElement mfenced = (FencedElement)node;
 			AQ sb = new AQ("");
@@ -702,7 +702,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMphantom(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMphantom(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			PhantomElement mphantom = (PhantomElement)node;
 			AQ sb = new AQ("");
@@ -713,7 +713,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMpadded(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMpadded(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			PaddedElement mpadded = (PaddedElement)node;
 			AQ sb = new AQ("");
@@ -729,7 +729,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMerror(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMerror(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			ErrorElement merror = (ErrorElement)node;
 			AQ sb = new AQ("");
@@ -751,7 +751,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMroot(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMroot(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			RootElement mroot = (RootElement)node;
 			AQ sb = new AQ("");
@@ -780,7 +780,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMsqrt(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMsqrt(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			SquareRootElement msqrt = (SquareRootElement)node;
 			AQ sb = new AQ("");
@@ -804,7 +804,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMfrac(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMfrac(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			FractionElement mfrac = (FractionElement)node;
 			AQ sb = new AQ("");
@@ -839,7 +839,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMs(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMs(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			StringLiteralElement ms = (StringLiteralElement)node;
 			AQ sb = new AQ("");
@@ -865,7 +865,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMspace(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMspace(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			SpaceElement mspace = (SpaceElement)node;
 			AQ sb = new AQ("");
@@ -877,7 +877,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertText(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertText(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			TextNode mtext = (TextNode)node;
 			return EscapeText(mtext.kq());
@@ -893,7 +893,7 @@ namespace quaberia
 			return source;
 		}
 
-		private string ConvertMtext(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMtext(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			TextElement mtext = (TextElement)node;
 			AQ sb = new AQ("");
@@ -902,7 +902,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMo(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMo(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			OperatorElement mo = (OperatorElement)node;
 			AQ sb = new AQ("");
@@ -986,7 +986,7 @@ namespace quaberia
 			return attributes;
 		}
 
-		private string GetTokenAttributes(BreakableTokenElement node, QJ settings)
+		private string GetTokenAttributes(BreakableTokenElement node, FormulaSettings settings)
 		{
 			string keyVal = GetCommonAttributes(node, settings);
 			keyVal = AppendIfNotDefault(keyVal, "linebreak", node.rw(), node.Rw().rw());
@@ -1018,7 +1018,7 @@ namespace quaberia
 			return keyVal;
 		}
 
-		private string ConvertMn(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMn(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			NumberElement mn = (NumberElement)node;
 			AQ sb = new AQ("");
@@ -1027,7 +1027,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMi(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMi(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			IdentifierElement mi = (IdentifierElement)node;
 			AQ sb = new AQ("");
@@ -1048,7 +1048,7 @@ namespace quaberia
 				}
 				else if (mathvariant != null)
 				{
-					mathvariant = RJ.dK(mathvariant, false);
+					mathvariant = StyleContext.dK(mathvariant, false);
 					mi.SetAttribute("mathvariant", mathvariant);
 				}
 				keyVal = GetCommonAttributes(mi, settings);
@@ -1069,7 +1069,7 @@ namespace quaberia
 		/// mglyph is written with no indent and no line ending, so it sits inline inside its parent
 		/// token element.
 		/// </summary>
-		private string ConvertMglyph(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMglyph(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			GlyphElement mglyph = (GlyphElement)node;
 			string keyVal = GetCommonAttributes(mglyph, settings);
@@ -1085,7 +1085,7 @@ namespace quaberia
 			return sbg.ex();
 		}
 
-		private string ConvertMstyle(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMstyle(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			StyleElement ms = (StyleElement)node;
 			AQ sb = new AQ("");
@@ -1097,7 +1097,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMrow(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMrow(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			RowElement mrow = (RowElement)node;
 			AQ sb = new AQ("");
@@ -1108,7 +1108,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string ConvertMath(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertMath(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			MathElement math = (MathElement)node;
 			AQ sb = new AQ("");
@@ -1132,7 +1132,7 @@ namespace quaberia
 			return sb.ex();
 		}
 
-		private string GetRowAttributes(RowElement node, QJ settings)
+		private string GetRowAttributes(RowElement node, FormulaSettings settings)
 		{
 			string keyVal = GetCommonAttributes(node, settings);
 			keyVal = AppendAttribute(keyVal, "rowalign", node.kz());
@@ -1141,7 +1141,7 @@ namespace quaberia
 			return keyVal;
 		}
 
-		private string GetCommonAttributes(MathMLElement node, QJ settings)
+		private string GetCommonAttributes(MathMLElement node, FormulaSettings settings)
 		{
 			string keyVal = GetFontAttributes(node, settings);
 			if (node.GetAttribute("id") != null)
@@ -1195,7 +1195,7 @@ namespace quaberia
 			return false;
 		}
 
-		private string GetFontAttributes(MathMLElement node, QJ settings)
+		private string GetFontAttributes(MathMLElement node, FormulaSettings settings)
 		{
 			string keyVal = StyleAttribute(node, settings);
 			keyVal = AppendAttribute(keyVal, "mathvariant", node.GetAttribute("mathvariant"));
@@ -1210,7 +1210,7 @@ namespace quaberia
 		/// Always starts with a single space, so callers can append "name=\"v\" " pairs directly. A
 		/// null or empty style adds nothing else.
 		/// </summary>
-		public static string StyleAttribute(MathMLElement node, QJ settings)
+		public static string StyleAttribute(MathMLElement node, FormulaSettings settings)
 		{
 			string keyVal = " ";
 			string value = node.GetAttribute("style");
@@ -1226,7 +1226,7 @@ namespace quaberia
 		/// so each child's own children land one level deeper while the child itself stays at this
 		/// element's level. Compare ConvertChildren, which indents the child itself.
 		/// </summary>
-		private string ConvertInferredRowChildren(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertInferredRowChildren(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			AQ sb = new AQ("");
 			XP content = node.us();
@@ -1249,7 +1249,7 @@ namespace quaberia
 		/// list yields an empty string, and any child of an unknown type also yields an empty
 		/// string through ConvertNode.
 		/// </summary>
-		private string ConvertChildren(IMathMLNode node, TJ indent, QJ settings)
+		private string ConvertChildren(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			AQ sb = new AQ("");
 			XP content = node.us();
@@ -1269,7 +1269,7 @@ namespace quaberia
 		/// values inherited unchanged are left out. With no parent, a fresh YA stands in, and each
 		/// value is compared with that object's own values.
 		/// </summary>
-		private string GetStyleAttributes(MathMLElement node, QJ settings)
+		private string GetStyleAttributes(MathMLElement node, FormulaSettings settings)
 		{
 			YA la = node.Rw();
 			YA ra = new YA();

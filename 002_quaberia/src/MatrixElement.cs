@@ -9,7 +9,7 @@ namespace quaberia
 	public class MatrixElement : ApplicationBase
 	{
 
-		public MatrixElement(QJ sX) : base(sX)
+		public MatrixElement(FormulaSettings sX) : base(sX)
 		{
 		}
 

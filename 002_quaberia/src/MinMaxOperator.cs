@@ -8,7 +8,7 @@ namespace quaberia
 	{
 		private string symbolName;
 
-		public MinMaxOperator(QJ settings, string symbolName) : base(settings)
+		public MinMaxOperator(FormulaSettings settings, string symbolName) : base(settings)
 		{
 			this.symbolName = symbolName;
 		}

@@ -83,7 +83,7 @@ namespace quaberia
 			{
 				lineWidth = 1;
 			}
-			UJ color = F.Lt(cell.GetElement().Tw().Lt(), 0);
+			RgbColor color = F.Lt(cell.GetElement().Tw().Lt(), 0);
 			// The checks are substring matches and are not exclusive, so a notation listing
 			// several strikes draws each of them on the same cell.
 			if (notation.IndexOf("updiagonalstrike") > -1)

@@ -21,7 +21,7 @@ public MultiscriptsElement(IMathMLNode node) : base(node){
 }
 
 
-public override void ApplyContext(RJ context){
+public override void ApplyContext(StyleContext context){
   XP children=us();
   if(children==null || children.size()==0)return;
   baseElement =( MathMLElement)children.get(0);

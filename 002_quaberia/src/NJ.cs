@@ -4,7 +4,7 @@ namespace quaberia
 	/// This setting class contains setting parametes of
 	/// general set within mathml to latex translation.
 	/// </summary>
-	public class NJ : QJ
+	public class NJ : FormulaSettings
 	{
 
 		/// <summary>

@@ -64,7 +64,7 @@ namespace quaberia
 		/// <summary>
 		/// Only passes the call on to the base.
 		/// </summary>
-		public override void ApplyContext(RJ dZ)
+		public override void ApplyContext(StyleContext dZ)
 		{
 			base.ApplyContext(dZ);
 		}

@@ -6,7 +6,7 @@ namespace quaberia
 	public class NumberSetElement : QualifierElement
 	{
 		private string key;
-		public NumberSetElement(QJ settings, string name) : base(settings)
+		public NumberSetElement(FormulaSettings settings, string name) : base(settings)
 		{
 			key = name;
 		}

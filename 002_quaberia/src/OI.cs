@@ -7,7 +7,7 @@ namespace quaberia
 	public class OI : ContentElement
 	{
 
-		public OI(QJ parser) : base(parser)
+		public OI(FormulaSettings parser) : base(parser)
 		{
 		}
 

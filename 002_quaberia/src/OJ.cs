@@ -4,7 +4,7 @@ namespace quaberia
 	/// <summary>
 	/// Settings with fixed defaults: a scale of 0.65, an indent of 35% and spacing of 14%.
 	/// </summary>
-	public class OJ : QJ
+	public class OJ : FormulaSettings
 	{
 		public override string jC()
 		{

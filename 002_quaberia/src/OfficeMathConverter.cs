@@ -36,7 +36,7 @@ namespace quaberia
 			// escape any entities that step produces.
 			text = WJ.fL(text, "&", "&amp;");
 			text = I.hu(text);
-			QJ settings = new QJ();
+			FormulaSettings settings = new FormulaSettings();
 			MathMLElement root = MathMLTranslator.Parse(text, settings);
 			return doConvert(root);
 		}

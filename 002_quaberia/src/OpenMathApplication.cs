@@ -5,7 +5,7 @@ namespace quaberia
 
 		private OpenMathSymbol source;
 
-		public OpenMathApplication(QJ sX) : base(sX)
+		public OpenMathApplication(FormulaSettings sX) : base(sX)
 		{
 		}
 

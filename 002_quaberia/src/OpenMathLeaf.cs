@@ -6,7 +6,7 @@ namespace quaberia
 	/// </summary>
 	public class OpenMathLeaf : OpenMathNode
 	{
-		public OpenMathLeaf(QJ settings) : base(settings)
+		public OpenMathLeaf(FormulaSettings settings) : base(settings)
 		{
 		}
 	}

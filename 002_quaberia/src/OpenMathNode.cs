@@ -7,10 +7,10 @@ namespace quaberia
 	{
 
 		private OpenMathWriter value;
-		private QJ context;
+		private FormulaSettings context;
 		private XP children = new JavaArrayList();
 
-		public OpenMathNode(QJ sX)
+		public OpenMathNode(FormulaSettings sX)
 		{
 			context = sX;
 		}
@@ -35,7 +35,7 @@ namespace quaberia
 			value = V6;
 		}
 
-		public virtual QJ zD()
+		public virtual FormulaSettings zD()
 		{
 			return context;
 		}

@@ -8,7 +8,7 @@ namespace quaberia
         private string textValue;
 
 
-        public OpenMathNumber(QJ context) : base(context)
+        public OpenMathNumber(FormulaSettings context) : base(context)
         {
         }
 

@@ -10,7 +10,7 @@ namespace quaberia
 		}
 		private PresentationLeafElement xX;
 		
-		public OpenMathPresentationNode(QJ eX):base(eX)
+		public OpenMathPresentationNode(FormulaSettings eX):base(eX)
 		{
 		}
 		

@@ -6,7 +6,7 @@ namespace quaberia
 	public class OpenMathString:OpenMathLeaf
 	{
 		private string text;
-		public OpenMathString(QJ context):base(context)
+		public OpenMathString(FormulaSettings context):base(context)
 		{
 			return ;
 		}

@@ -9,7 +9,7 @@ namespace quaberia
 		private string cdName;
 		private string symbolName;
 
-		public OpenMathSymbol(QJ sX) : base(sX)
+		public OpenMathSymbol(FormulaSettings sX) : base(sX)
 		{
 		}
 

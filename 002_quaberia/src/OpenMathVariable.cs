@@ -5,7 +5,7 @@ public class OpenMathVariable : OpenMathLeaf {
     private string format;
     private string alternative;
 	
-	public OpenMathVariable( QJ parent) : base( parent) {}
+	public OpenMathVariable( FormulaSettings parent) : base( parent) {}
 
 	public virtual  void cD( string value){
         text = value;

@@ -12,7 +12,7 @@ namespace quaberia
 	{
 		private XP children = new JavaArrayList();
 
-		private QJ settings;
+		private FormulaSettings settings;
 
 		public OpenMathWriter()
 		{
@@ -49,12 +49,12 @@ namespace quaberia
 			}
 		}
 
-		public virtual QJ getSettings()
+		public virtual FormulaSettings getSettings()
 		{
 			return settings;
 		}
 
-		public virtual void setSettings(QJ value)
+		public virtual void setSettings(FormulaSettings value)
 		{
 			settings = value;
 		}

@@ -44,7 +44,7 @@ namespace quaberia
 		/// The entry must exist before the base pass and before Cy, since the defaults are read
 		/// from it.
 		/// </summary>
-		public override void ApplyContext(RJ context)
+		public override void ApplyContext(StyleContext context)
 		{
 			ensureEntry();
 			base.ApplyContext(context);

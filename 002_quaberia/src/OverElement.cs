@@ -18,7 +18,7 @@ namespace quaberia
 			SetPositionalChildren(true);
 		}
 
-		public override void ApplyContext(RJ context)
+		public override void ApplyContext(StyleContext context)
 		{
 		loadChildren();
 		// Unless Xw() is true, the exponent gets Pw(1) before the base pass.

@@ -3,7 +3,7 @@ namespace quaberia
 
 	public class PartialDerivativeOperator : ContentOperator
 	{
-		public PartialDerivativeOperator(QJ context) : base(context)
+		public PartialDerivativeOperator(FormulaSettings context) : base(context)
 		{
 		}
 

@@ -6,10 +6,10 @@ namespace quaberia
 	/// </summary>
 	public class PathDrawable : Drawable
 	{
-		private UJ owner;
+		private RgbColor owner;
 		private XP segments = new JavaArrayList();
 
-		public PathDrawable(UJ M7)
+		public PathDrawable(RgbColor M7)
 		{
 			owner = M7;
 		}
@@ -43,12 +43,12 @@ namespace quaberia
 			segments.@add(segment);
 		}
 
-		public virtual UJ Lt()
+		public virtual RgbColor Lt()
 		{
 			return owner;
 		}
 
-		public virtual void tJ(UJ M7)
+		public virtual void tJ(RgbColor M7)
 		{
 			owner = M7;
 		}

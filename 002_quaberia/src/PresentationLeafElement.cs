@@ -13,7 +13,7 @@ namespace quaberia
 		private XP variableNames = null; // string MathML variable
 		private XP variableValues = null; // string TeX variable
 
-		public PresentationLeafElement(QJ sX) : base(sX)
+		public PresentationLeafElement(FormulaSettings sX) : base(sX)
 		{
 		}
 

@@ -9,7 +9,7 @@ namespace quaberia
 	public class ProductOperator : ContentOperator
 	{
 
-		public ProductOperator(QJ sX) : base(sX)
+		public ProductOperator(FormulaSettings sX) : base(sX)
 		{
 		}
 

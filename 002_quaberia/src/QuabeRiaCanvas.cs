@@ -120,7 +120,7 @@ namespace quaberia
 			g.SmoothingMode = SmoothingMode.None;
 		}
 
-		private static Color ToColor(UJ color)
+		private static Color ToColor(RgbColor color)
 		{
 			if (color == null)
 			{

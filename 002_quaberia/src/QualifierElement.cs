@@ -7,7 +7,7 @@ namespace quaberia
 	/// </summary>
 	public class QualifierElement : ContentElement
 	{
-		public QualifierElement(QJ settings) : base(settings)
+		public QualifierElement(FormulaSettings settings) : base(settings)
 		{
 		}
 	}

@@ -8,10 +8,10 @@ namespace quaberia
 	public class RectangleDrawable : Drawable
 	{
 		private int index;
-		private UJ firstPart;
+		private RgbColor firstPart;
 		private int count;
 		private bool selected;
-		private UJ secondPart;
+		private RgbColor secondPart;
 
 		public virtual bool isSelected()
 		{
@@ -29,19 +29,19 @@ namespace quaberia
 		{
 			index = value;
 		}
-		public virtual UJ getFirstPart()
+		public virtual RgbColor getFirstPart()
 		{
 			return firstPart;
 		}
-		public virtual void Qs(UJ value)
+		public virtual void Qs(RgbColor value)
 		{
 			firstPart = value;
 		}
-		public virtual UJ getSecondPart()
+		public virtual RgbColor getSecondPart()
 		{
 			return secondPart;
 		}
-		public virtual void BW(UJ value)
+		public virtual void BW(RgbColor value)
 		{
 			secondPart = value;
 		}

@@ -17,7 +17,7 @@ namespace quaberia
         /// Needs at least two children. Pw(2) is set on the second before base.hv runs, so the base
         /// step already sees it.
         /// </summary>
-        public override void ApplyContext(RJ context)
+        public override void ApplyContext(StyleContext context)
         {
             first = (MathMLElement)us().get(0);
             second = (MathMLElement)us().get(1);

@@ -102,7 +102,7 @@ namespace quaberia
 		/// The first line takes indentalignfirst/indentshiftfirst and the last line
 		/// indentalignlast/indentshiftlast where its own values are not set.
 		/// </summary>
-		public override void ApplyContext(RJ dZ)
+		public override void ApplyContext(StyleContext dZ)
 		{
 			XP lines = us();
 			if (lines != null && lines.size() > 0)

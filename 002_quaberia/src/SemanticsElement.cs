@@ -1,7 +1,7 @@
 
 namespace quaberia {
 public class SemanticsElement : ContentElement {
-	public SemanticsElement( QJ parent) : base( parent) {}
+	public SemanticsElement( FormulaSettings parent) : base( parent) {}
 
 	/// <summary>
 	/// Preference order: first child whose jq() holds, else first QI child, else child 0. With no

@@ -5,7 +5,7 @@ namespace quaberia
         /// <summary>
         /// Adds nothing beyond passing the context to UH.
         /// </summary>
-        public SeparatorElement(QJ context)
+        public SeparatorElement(FormulaSettings context)
             : base(context)
         {
         }

@@ -5,7 +5,7 @@ namespace quaberia
         private string setType = "set";
 
 
-        public SetElement(QJ context, string type) : base(context)
+        public SetElement(FormulaSettings context, string type) : base(context)
         {
             setType = type;
         }

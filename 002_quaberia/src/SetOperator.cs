@@ -6,7 +6,7 @@ namespace quaberia
 	public class SetOperator:ContentOperator
 	{
 		private string setName;
-		public SetOperator(QJ context, string name):base(context)
+		public SetOperator(FormulaSettings context, string name):base(context)
 		{
 			setName = name;
 			return ;

@@ -14,7 +14,7 @@ namespace quaberia
 		{
 		}
 
-		public override void createNodes(RJ builder)
+		public override void createNodes(StyleContext builder)
 		{
 			// The label node must exist, with the label text, before the base builds
 			// nodes. It is built afterwards through the base's node builder, so its nodes come

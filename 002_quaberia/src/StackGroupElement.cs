@@ -27,7 +27,7 @@ namespace quaberia
 			}
 		}
 
-		public override void createNodes(RJ builder)
+		public override void createNodes(StyleContext builder)
 		{
 			base.createNodes(builder);
 		}

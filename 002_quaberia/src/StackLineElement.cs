@@ -20,7 +20,7 @@ namespace quaberia {
 		public StackLineElement(IMathMLNode yZ) : base(yZ) {
 		}
 
-		public override void ApplyContext( RJ dZ ) {
+		public override void ApplyContext( StyleContext dZ ) {
 
 			base.ApplyContext(dZ);
 		}

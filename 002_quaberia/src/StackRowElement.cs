@@ -73,7 +73,7 @@ namespace quaberia
 			}
 		}
 
-		public override void ApplyContext(RJ dZ)
+		public override void ApplyContext(StyleContext dZ)
 		{
 			base.ApplyContext(dZ);
 			XP children = us();

@@ -11,7 +11,7 @@ namespace quaberia
 		public StringLiteralElement(IMathMLNode source) : base(source)
 		{
 		}
-		public override void ApplyContext(RJ settings)
+		public override void ApplyContext(StyleContext settings)
 		{
 			if (open == null)
 			{

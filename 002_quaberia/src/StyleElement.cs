@@ -10,7 +10,7 @@ namespace quaberia
         /// A leading '+' or '-' makes the value an offset passed to Pw, negated for '-'; any other
         /// value is set directly through Tz.
         /// </summary>
-        public override void ApplyContext(RJ context)
+        public override void ApplyContext(StyleContext context)
         {
             if (Rw().Sz() != null) {
                 string value = Rw().Sz();

@@ -25,7 +25,7 @@ namespace quaberia
 		/// the subscript always, and to the superscript only when Xw() is false, before the base
 		/// layout runs.
 		/// </summary>
-		public override void ApplyContext(RJ context)
+		public override void ApplyContext(StyleContext context)
 		{
 			baseNode = (MathMLElement)us().@get(0);
 			subscript = (MathMLElement)us().@get(1);

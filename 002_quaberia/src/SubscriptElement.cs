@@ -15,7 +15,7 @@ namespace quaberia
 		{
 		}
 
-		public override void ApplyContext(RJ context)
+		public override void ApplyContext(StyleContext context)
 		{
 		// At least two children are needed: base first, subscript second; they are re-read on
 		// every hv.

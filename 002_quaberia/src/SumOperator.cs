@@ -11,7 +11,7 @@ namespace quaberia
 		/// Constructs a SUM object.
 		/// </summary>
 		/// <param name="sX">   a THT object to be possessed. </param>
-		public SumOperator(QJ sX) : base(sX)
+		public SumOperator(FormulaSettings sX) : base(sX)
 		{
 		}
 

@@ -18,7 +18,7 @@ namespace quaberia {
 		public SuperscriptElement(IMathMLNode yZ) : base(yZ) {
 		}
 
-		public override void ApplyContext( RJ dZ ) {
+		public override void ApplyContext( StyleContext dZ ) {
 			this.baseNode = (MathMLElement) this.us().@get(0);
 			this.exp = (MathMLElement) this.us().@get(1);
 			// An exponent not yet flagged by Xw is given value 1 through Pw before base processing

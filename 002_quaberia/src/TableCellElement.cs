@@ -28,7 +28,7 @@ namespace quaberia
 
 		}
 
-		public override void ApplyContext(RJ dZ)
+		public override void ApplyContext(StyleContext dZ)
 		{
 			XP v = us();
 			// An mfrac with no children gets one FA child before the base handling, so later code

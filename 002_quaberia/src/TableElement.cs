@@ -64,7 +64,7 @@ namespace quaberia
 		{
 		}
 		
-		public override void ApplyContext(RJ dZ)
+		public override void ApplyContext(StyleContext dZ)
 		{
 			// containsRows must be set before base.hv, which may read xC() while laying out the
 			// table.

@@ -13,7 +13,7 @@ namespace quaberia
 		{
 		}
 
-		public override void ApplyContext(RJ context)
+		public override void ApplyContext(StyleContext context)
 		{
 			// Wrapping comes before the base pass, so layout only ever sees EB children.
 			wrapChildren();

@@ -10,7 +10,7 @@ namespace quaberia {
 
 		private String position;
 
-		public TendsToElement(QJ sX) : base(sX) {
+		public TendsToElement(FormulaSettings sX) : base(sX) {
 		}
 
 		public virtual String hE() {

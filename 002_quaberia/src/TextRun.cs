@@ -11,7 +11,7 @@ namespace quaberia
 
 		private FontFile variant;
 
-		private UJ color;
+		private RgbColor color;
 
 		private int size;
 
@@ -88,12 +88,12 @@ namespace quaberia
 			thirdValue = value;
 		}
 
-		public virtual UJ Lt()
+		public virtual RgbColor Lt()
 		{
 			return color;
 		}
 
-		public virtual void tJ(UJ value)
+		public virtual void tJ(RgbColor value)
 		{
 			color = value;
 		}

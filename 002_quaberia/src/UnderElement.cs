@@ -30,7 +30,7 @@ namespace quaberia
 			this.SetPositionalChildren(true);
 		}
 
-		public override void ApplyContext(RJ dZ)
+		public override void ApplyContext(StyleContext dZ)
 		{
 			ResolveChildren();
 

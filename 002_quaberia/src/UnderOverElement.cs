@@ -43,7 +43,7 @@ namespace quaberia
 			over = (MathMLElement)us().@get(2);
 		}
 
-		public override void ApplyContext(RJ dZ)
+		public override void ApplyContext(StyleContext dZ)
 		{
 			ResolveChildren();
 			if (!mD())

@@ -4,7 +4,7 @@ namespace quaberia
 	{
 		private string text;
 
-		public UnknownElement(string value, QJ settings) : base(settings)
+		public UnknownElement(string value, FormulaSettings settings) : base(settings)
 		{
 			text = value;
 		}

@@ -4,7 +4,7 @@ namespace quaberia
 	public class UpLimitElement:QualifierElement
 	{
 		
-		public UpLimitElement(QJ eX):base(eX)
+		public UpLimitElement(FormulaSettings eX):base(eX)
 		{
 		}
 		

@@ -4,7 +4,7 @@ namespace quaberia
 {
 	public class ZJ
 	{
-		public static QJ vX = new QJ();
+		public static FormulaSettings vX = new FormulaSettings();
 
 		public static bool d8 = false;
 

@@ -293,7 +293,7 @@ namespace YxFudao.Tests
         public void Formula_FourFrameSpacingsGoToTopBottomLeftRight()
         {
             // framespacing "top bottom left right" sets the table box's insets: left 30, right 40, top 1, bottom 2
-            var settings = new quaberia.QJ(); var options = new quaberia.RJ(); options.nJ(settings);
+            var settings = new quaberia.FormulaSettings(); var options = new quaberia.StyleContext(); options.nJ(settings);
             quaberia.LayoutBox box = quaberia.BoxFactory.CreateBox(quaberia.MathMLTranslator.Parse("<math><mtable framespacing=\"1px 2px 30px 40px\"><mtr><mtd><mi>x</mi></mtd></mtr></mtable></math>", settings, options), null);
             while (!(box is quaberia.MTableBox)) box = (quaberia.LayoutBox)box.GetLayout().zT().@get(0);
             Assert.Equal(new[] { 30, 40, 1, 2 }, new[] { box.InsetLeft(), box.InsetRight(), box.InsetTop(), box.InsetBottom() });
@@ -420,7 +420,7 @@ namespace YxFudao.Tests
                 System.IO.File.Copy("/usr/share/fonts/truetype/dejavu/DejaVuSerif.ttf", System.IO.Path.Combine(family, "DejaVuSerif.ttf"));
             }
             quaberia.controls.MathMLFormulaControl.setFolderUrlForFonts(System.IO.Path.Combine(dir, "fonts"));
-            var settings = new quaberia.QJ(); var options = new quaberia.RJ(); options.nJ(settings);
+            var settings = new quaberia.FormulaSettings(); var options = new quaberia.StyleContext(); options.nJ(settings);
             quaberia.MathMLElement root = quaberia.MathMLTranslator.Parse(mathml, settings, options);
             quaberia.FontLoader.UR(root);
             quaberia.LayoutBox box = quaberia.BoxFactory.CreateBox(root, null);
@@ -503,7 +503,7 @@ namespace YxFudao.Tests
         [Fact]
         public void Formula_ActionWithoutActionTypeIsLaidOut()
         {
-            var settings = new quaberia.QJ(); var options = new quaberia.RJ(); options.nJ(settings);
+            var settings = new quaberia.FormulaSettings(); var options = new quaberia.StyleContext(); options.nJ(settings);
             quaberia.LayoutBox box = quaberia.BoxFactory.CreateBox(quaberia.MathMLTranslator.Parse("<math><mrow><maction><mi>x</mi></maction><mo>(</mo><mi>y</mi><mo>)</mo></mrow></math>", settings, options), null);
             box.LayOut(); // the action shows no child: nothing to lay out, nothing to throw
         }

@@ -5,7 +5,7 @@ namespace quaberia
 	/// 機能概要: mrowなどの要素の描画を行う
 	/// </p>
 	/// </summary>
-	public class KN
+	public class BoxDecorations
 	{
 		/// <summary>
 		/// Applies the decorations of lS, then, for XN items whose flag is set, adds a red vertical
@@ -24,7 +24,7 @@ namespace quaberia
 					LineDrawable line = new LineDrawable();
 					line.LW(false);
 					line.aw(1);
-					line.Qs(new UJ("FF0000", "red"));
+					line.Qs(new RgbColor("FF0000", "red"));
 					line.DU(x);
 					line.FU(0);
 					line.PW(x);
@@ -46,7 +46,7 @@ namespace quaberia
 				decorate = false;
 			}
 			MathMLElement element;
-			C style;
+			BoxStyle style;
 			XP items;
 			LineDrawable firstGuide;
 			LineDrawable secondGuide;
@@ -67,7 +67,7 @@ namespace quaberia
 			int rightWidth;
 			int rightHalf;
 			int rightExtra;
-			UJ fill;
+			RgbColor fill;
 			RectangleDrawable background;
 			if (decorate)
 			{
@@ -82,7 +82,7 @@ namespace quaberia
 					firstGuide = new LineDrawable();
 					firstGuide.LW(false);
 					firstGuide.aw(1);
-					firstGuide.Qs(new UJ("FF0000", "red"));
+					firstGuide.Qs(new RgbColor("FF0000", "red"));
 					firstGuide.DU(0);
 					firstGuide.FU(V9.IT());
 					firstGuide.PW(V9.Ou() - 1);
@@ -96,7 +96,7 @@ namespace quaberia
 					secondGuide = new LineDrawable();
 					secondGuide.LW(false);
 					secondGuide.aw(1);
-					secondGuide.Qs(new UJ("0000FF", "blue"));
+					secondGuide.Qs(new RgbColor("0000FF", "blue"));
 					secondGuide.DU(0);
 					secondGuide.FU(V9.KT());
 					secondGuide.PW(V9.Ou() - 1);
@@ -108,7 +108,7 @@ namespace quaberia
 					thirdGuide = new LineDrawable();
 					thirdGuide.LW(false);
 					thirdGuide.aw(1);
-					thirdGuide.Qs(new UJ("00FF00", "green"));
+					thirdGuide.Qs(new RgbColor("00FF00", "green"));
 					thirdGuide.DU(0);
 					thirdGuide.FU(V9.GT());
 					thirdGuide.PW(V9.Ou() - 1);

@@ -3,7 +3,7 @@
 /// </summary>
 namespace quaberia
 {
-	public class QJ
+	public class FormulaSettings
 	{
 		/// <summary>
 		/// Settings with no initializer start at the C# defaults: 0 for ints, false for bools, and

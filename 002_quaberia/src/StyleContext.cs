@@ -6,7 +6,7 @@ namespace quaberia
 	/// <summary>
 	/// Font state for formula output: name, size, color, variant, direction and layout switches.
 	/// </summary>
-	public class RJ
+	public class StyleContext
 	{
 		private string fontName;
 		private double fontSize;
@@ -23,11 +23,11 @@ namespace quaberia
 		/// <summary>
 		/// Create a Clone
 		/// </summary>
-		public RJ Rz()
+		public StyleContext Rz()
 		{
 			// Copies every field. A field added to this class must also be copied here, or clones
 			// lose it.
-			RJ clone = new RJ();
+			StyleContext clone = new StyleContext();
 			clone.uI(fontName);
 			clone.sI(fontSize);
 			clone.tJ(color);
@@ -68,7 +68,7 @@ namespace quaberia
 		/// <summary>
 		/// Set name and size from the given font
 		/// </summary>
-		public virtual void nJ(QJ vX)
+		public virtual void nJ(FormulaSettings vX)
 		{
 			// Color is always reset to black. Variant, direction and the switches keep their
 			// values.

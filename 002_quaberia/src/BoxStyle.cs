@@ -5,7 +5,7 @@ namespace quaberia
 	/// Parses border, padding and margin shorthand into values for each side; widths and spacing
 	/// stay as strings until the int getters turn them into numbers.
 	/// </summary>
-	public class C
+	public class BoxStyle
 	{
 		/// <summary>
 		/// The commas on both ends let a whole-word test match ",solid," without also matching
@@ -21,13 +21,13 @@ namespace quaberia
 		
 		private System.String marginTop;
 		
-		private UJ borderColorBottom;
+		private RgbColor borderColorBottom;
 		
-		private UJ borderColorLeft;
+		private RgbColor borderColorLeft;
 		
-		private UJ borderColorRight;
+		private RgbColor borderColorRight;
 		
-		private UJ borderColorTop;
+		private RgbColor borderColorTop;
 		
 		private System.String borderStyleBottom;
 		
@@ -785,42 +785,42 @@ namespace quaberia
 			return (int) res;
 		}
 		
-		public virtual UJ xt()
+		public virtual RgbColor xt()
 		{
 			return borderColorBottom;
 		}
 		
-		public virtual void yt(UJ nY)
+		public virtual void yt(RgbColor nY)
 		{
 			borderColorBottom = nY;
 		}
 		
-		public virtual UJ zt()
+		public virtual RgbColor zt()
 		{
 			return borderColorLeft;
 		}
 		
-		public virtual void At(UJ oY)
+		public virtual void At(RgbColor oY)
 		{
 			borderColorLeft = oY;
 		}
 		
-		public virtual UJ Bt()
+		public virtual RgbColor Bt()
 		{
 			return borderColorRight;
 		}
 		
-		public virtual void Ct(UJ pY)
+		public virtual void Ct(RgbColor pY)
 		{
 			borderColorRight = pY;
 		}
 		
-		public virtual UJ Dt()
+		public virtual RgbColor Dt()
 		{
 			return borderColorTop;
 		}
 		
-		public virtual void Et(UJ qY)
+		public virtual void Et(RgbColor qY)
 		{
 			borderColorTop = qY;
 		}

@@ -7,7 +7,7 @@ namespace quaberia
 	/// An object of this defines the column widths of table(cd)
 	/// 
 	/// </summary>
-	public class MJ : QJ
+	public class LatexSettings : FormulaSettings
 	{
 
 		/// <summary>

@@ -3,7 +3,7 @@ namespace quaberia
 	/// <summary>
 	/// 数式表示時に用いられる属性値の保持を行う
 	/// </summary>
-	public class IL
+	public class DisplayAttributes
 	{
 		private string extraValue;
 		private string background;
@@ -93,11 +93,11 @@ namespace quaberia
 		/// 指定属性値の複製。
 		/// </summary>
 		/// <returns></returns>
-		public IL iP()
+		public DisplayAttributes iP()
 		{
 			// Copies every attribute, including the unset -1 column alignment, into a fresh
 			// instance.
-			IL copy = new IL();
+			DisplayAttributes copy = new DisplayAttributes();
 			copy.dP(background);
 			copy.fP(columnAlign);
 			copy.oJ(fontSize);
@@ -112,7 +112,7 @@ namespace quaberia
 		/// 親要素から属性値を受け継ぐ
 		/// </summary>
 		/// <param name="uX">属性値を受け継ぐ親要素</param>
-		virtual public void aO(IL uX)
+		virtual public void aO(DisplayAttributes uX)
 		{
 			// Only unset attributes, null strings or -1 for column alignment, are taken from the
 			// parent, so values set on this element always win.

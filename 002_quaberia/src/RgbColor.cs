@@ -2,7 +2,7 @@ using System;
 
 namespace quaberia
 {
-    public class UJ
+    public class RgbColor
     {
         private String colorText;
         private String name;
@@ -16,7 +16,7 @@ namespace quaberia
         /// each doubled, so "abc" reads as "aa", "bb", "cc". Null or shorter text leaves r, g and b
         /// at 0.
         /// </summary>
-        public UJ(String color, String colorName) 
+        public RgbColor(String color, String colorName) 
         {
             colorText = color;
             name = colorName;
