@@ -48,7 +48,7 @@ namespace quaberia
             XmlTreeNode.qaa = false;
             OMML = WJ.nL(OMML, "<w:rPr>", "</w:rPr>");
             OMML = K.Au(OMML);
-            OMML = I.qu(OMML, "");
+            OMML = CharacterEntities.qu(OMML, "");
             return ConvertWithDefaults(OMML);
         }
 
@@ -59,7 +59,7 @@ namespace quaberia
                 int code = text[i];
                 if (code > 127)
                 {
-                    string unicode = I.du(code);
+                    string unicode = CharacterEntities.du(code);
                     if (unicode != null)
                     {
                         unicode = WJ.eL(unicode);
@@ -98,7 +98,7 @@ namespace quaberia
             AQ mml = new AQ("");
             VJ.wK(xml);
             BN.ProcessNode(xml, mml, 0, param, null);
-            return I.bu(mml.ex());
+            return CharacterEntities.bu(mml.ex());
         }
 
         private static void ProcessNode(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
@@ -1098,7 +1098,7 @@ namespace quaberia
         {
             if (BN.operators == null)
             {
-                string operatorList = L.Eu();
+                string operatorList = OperatorTables.Eu();
                 BN.operators = operatorList.Split(';');
             }
             XP list = new JavaArrayList();
@@ -1168,7 +1168,7 @@ namespace quaberia
             }
             if (BN.IsOperator(text))
             {
-                if (L.Fu(text).pH())
+                if (OperatorTables.Fu(text).pH())
                 {
                     sb.append(BN.Indent(level) + "<mo" + BN.GetVariantAttribute(style, baseStyle) + BN.GetAccentAttribute(text) + " w2='false'>" + text + "</mo>\n");
                     return;
@@ -1206,7 +1206,7 @@ namespace quaberia
         {
             if (c.Length > 1)
             {
-                c = I.fu(c);
+                c = CharacterEntities.fu(c);
             }
             return "";
         }
@@ -1241,7 +1241,7 @@ namespace quaberia
             }
             if (BN.operators == null)
             {
-                BN.operators = L.Eu().Split(';');
+                BN.operators = OperatorTables.Eu().Split(';');
             }
             for (int i = 0; i < BN.operators.Length; i++)
             {

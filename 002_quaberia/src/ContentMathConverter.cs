@@ -697,7 +697,7 @@ namespace quaberia
 			mText = WJ.eL(mText);
 			// A no-break space stays encoded through the clean-up, so a space kept at the edge of
 			// a text is not trimmed away.
-			mText = I.iu(mText, ",&nbsp;,");
+			mText = CharacterEntities.iu(mText, ",&nbsp;,");
 			if(mText == null || mText.Length == 0)
 			{
 				return null;

@@ -11,7 +11,7 @@ public class DK  {
 	/// j8 so the parser keeps them as separate nodes that hM rejoins.
 	/// </summary>
 	public static  string fM( string latex){
-		string fences=N.RY;
+		string fences=NameTables.RY;
 		char[] separators= { ','};
 		string[] parts = fences.Split(separators);
 		for (int i=0; i < parts.Length; i++) {
@@ -112,10 +112,10 @@ public class DK  {
 			symbol="\\}";
 		}
 		symbol=WJ.fL(symbol, "?", "\\");
-		string latexFences=N.RY;
+		string latexFences=NameTables.RY;
 		char[] latexSeparators= { ','};
 		string[] latexParts=latexFences.Split( latexSeparators);
-		string mathmlFences=N.SY;
+		string mathmlFences=NameTables.SY;
 		char[] mathmlSeparators= { ','};
 		string[] mathmlParts=mathmlFences.Split( mathmlSeparators);
 		for (int i=0; i < latexParts.Length; i++) {

@@ -45,7 +45,7 @@ namespace quaberia
 			// Looks up ";name=hex;" in the colour table, e.g. ";red=FF0000;" gives "#FF0000";
 			// unknown names give black.
 			zX = zX.ToLower();
-			System.String allcol = N.allColorsNames;
+			System.String allcol = NameTables.allColorsNames;
 			
 			if (System.StringEx.JavaIndexOf(allcol, ";" + zX + "=") > - 1)
 			{
@@ -72,7 +72,7 @@ namespace quaberia
 			}
 			
 			uY = uY.ToUpper();
-			System.String allcol = N.allColorsNames;
+			System.String allcol = NameTables.allColorsNames;
 			if (System.StringEx.JavaIndexOf(allcol, "=" + uY + ";") > - 1)
 			{
 				int c = System.StringEx.JavaIndexOf(allcol, "=" + uY + ";");

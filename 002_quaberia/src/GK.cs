@@ -10,7 +10,7 @@ namespace quaberia
 		private static string functionPrefix = "\\latexFunction";
 		public static string[] jM()
 		{
-			return N.WY.Split(new Char[]{','});
+			return NameTables.WY.Split(new Char[]{','});
 		}
 		public static string kM()
 		{

@@ -10,13 +10,13 @@ namespace quaberia
 		public static XP zY = new JavaArrayList();
 		public static bool Rt(string name)
 		{
-			string text = N.latexEntities;
+			string text = NameTables.latexEntities;
 			// Prefix match only: "al" also matches an entry beginning with "al".
 			return text.IndexOf("|" + name, StringComparison.Ordinal) > -1;
 		}
 		public static bool St(string name)
 		{
-			return N.latexEntities.IndexOf("|" + name + "|", StringComparison.Ordinal) > -1;
+			return NameTables.latexEntities.IndexOf("|" + name + "|", StringComparison.Ordinal) > -1;
 		}
 		public static string Tt(string name)
 		{
@@ -29,7 +29,7 @@ namespace quaberia
 		}
 		public static string Ut(string name)
 		{
-			string latexEntities = N.latexEntities;
+			string latexEntities = NameTables.latexEntities;
 			int index = latexEntities.IndexOf("|" + name + "|", StringComparison.Ordinal);
 			if (index == -1)
 			{
@@ -63,11 +63,11 @@ namespace quaberia
 			if (zY.size() == 0)
 			{
 				// MY and LY must split into the same number of entries, or names[i] throws.
-				string[] codes = N.MY.Split(new Char[]{','});
-				string[] names = N.LY.Split(new Char[]{','});
+				string[] codes = NameTables.MY.Split(new Char[]{','});
+				string[] names = NameTables.LY.Split(new Char[]{','});
 				for (int i = 0; i < codes.Length; i++)
 				{
-					string normalized = I.ku(codes[i]);
+					string normalized = CharacterEntities.ku(codes[i]);
 					
 					zY.@add(normalized);
 					
@@ -82,7 +82,7 @@ namespace quaberia
 					return "\\" + (string)yY.@get(i);
 				}
 			}
-			string entities = N.latexEntities;
+			string entities = NameTables.latexEntities;
 			int start = entities.IndexOf("|" + code + "|", StringComparison.Ordinal);
 			if (start == -1)
 			{
@@ -181,7 +181,7 @@ namespace quaberia
 					}
 					else
 					{
-						latex = I.du(code);
+						latex = CharacterEntities.du(code);
 						if (latex.Length > 0)
 						{
 							result.append("\\" + latex);

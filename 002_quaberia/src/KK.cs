@@ -6,7 +6,7 @@ namespace quaberia
 
 		public static void wM(LatexNode node)
 		{
-			string specialChars = L.Eu();
+			string specialChars = OperatorTables.Eu();
 			splitOperators(node, specialChars.Split(';'));
 		}
 

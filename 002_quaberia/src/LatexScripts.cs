@@ -112,7 +112,7 @@ namespace quaberia
 			{
 				return false;
 			}
-			KJ entry = L.Fu(text);
+			OperatorEntry entry = OperatorTables.Fu(text);
 			return entry != null && entry.qH() && entry.rH();
 		}
 

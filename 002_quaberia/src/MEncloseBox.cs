@@ -49,7 +49,7 @@ namespace quaberia
                 mediumWidth = 1;
 
             String parenthesis = ")";
-            int parenthesisWidth = (int)L.Ou(parenthesis, layoutBox.ET() + mediumWidth + spacing);
+            int parenthesisWidth = (int)OperatorTables.Ou(parenthesis, layoutBox.ET() + mediumWidth + spacing);
             int radicalWidth = MSqrtBox.zV(layoutBox.ET() + spacing, "100%");
             int radicalHeight = MSqrtBox.AV(layoutBox.ET() + spacing, "100%");
             int radicalGap = (int)MSqrtBox.BV(layoutBox.ET() + spacing, "100%");
@@ -151,8 +151,8 @@ namespace quaberia
 
                 // The parenthesis width is taken off the bounds, plus one unit: divWidth 60 with
                 // parenthesisWidth 8 gives bounds 53 wide.
-                OP bounds = new OP(0, 0, divWidth - parenthesisWidth + 1, divHeight);
-                MP.IW(layoutBox, bounds, encloseElement.Tw(), mediumWidth, F.Lt(encloseElement.Tw().Lt(), 0),
+                DoubleRect bounds = new DoubleRect(0, 0, divWidth - parenthesisWidth + 1, divHeight);
+                StretchyGlyphs.IW(layoutBox, bounds, encloseElement.Tw(), mediumWidth, F.Lt(encloseElement.Tw().Lt(), 0),
                         parenthesisWidth);
 
             }
@@ -178,8 +178,8 @@ namespace quaberia
                     boxHeight += lineWidth;
 
                 // The bounds reach madruwbDepth below the padded height.
-                OP bounds = new OP(0, 0, boxWidth, boxHeight + madruwbDepth);
-                MP.JW(layoutBox, bounds, encloseElement.Tw(), "ltr");
+                DoubleRect bounds = new DoubleRect(0, 0, boxWidth, boxHeight + madruwbDepth);
+                StretchyGlyphs.JW(layoutBox, bounds, encloseElement.Tw(), "ltr");
 
             }
 

@@ -222,15 +222,15 @@ namespace quaberia
                 int rowHeight = firstRow.Pu();
                 // The fallback draws a ")"-shaped bracket. Its width is measured at the height of
                 // the bracket area, and the stack then sits right of that width.
-                OP bracketArea = new OP(second.Ou() + stack.GV(), rowHeight + stack.GV() * 1.5, stack.Ou() + stack.GV(), second.Pu() + 3 * stack.GV());
+                DoubleRect bracketArea = new DoubleRect(second.Ou() + stack.GV(), rowHeight + stack.GV() * 1.5, stack.Ou() + stack.GV(), second.Pu() + 3 * stack.GV());
                 string bracket = ")";
-                int bracketWidth = (int)L.Ou(bracket, bracketArea.Pu());
+                int bracketWidth = (int)OperatorTables.Ou(bracket, bracketArea.Pu());
                 int thickness = (int)M.bv("medium", notationElement.Tw().rI());
                 if (thickness < 1)
                 {
                     thickness = 1;
                 }
-                MP.IW(layoutBox, bracketArea, notationElement.Tw(), thickness, F.Lt(notationElement.Tw().Lt(), 0), bracketWidth);
+                StretchyGlyphs.IW(layoutBox, bracketArea, notationElement.Tw(), thickness, F.Lt(notationElement.Tw().Lt(), 0), bracketWidth);
                 second.FU(rowHeight + 3 * stack.GV());
                 stack.DU(second.Ou() + bracketWidth + 2 * stack.GV());
             }

@@ -79,7 +79,7 @@ namespace quaberia
 		OperatorElement mo = (OperatorElement) GetElement();
 		MathLayoutManager pN = GetLayout();
 
-			if (!L.Cu(getOperatorText()) || mo.Cy())
+			if (!OperatorTables.Cu(getOperatorText()) || mo.Cy())
 			{
 				pN.JT(BoxFactory.Unset);
 				pN.LT(BoxFactory.Unset);
@@ -254,13 +254,13 @@ namespace quaberia
 			// Doubled and tripled bars become single characters before the stretchability check.
 			if (s.Equals("|||"))
 			{
-				s = I.gu("&#x2980;");
+				s = CharacterEntities.gu("&#x2980;");
 			}
 			else if (s.Equals("||"))
 			{
-				s = I.gu("&#x2016;");
+				s = CharacterEntities.gu("&#x2016;");
 			}
-			if (!L.Qu(s))
+			if (!OperatorTables.Qu(s))
 			{
 				return;
 			}
@@ -324,10 +324,10 @@ namespace quaberia
 				{
 					d3 = size;
 				}
-				d2 = L.Pu(s, d3);
+				d2 = OperatorTables.Pu(s, d3);
 			}
-			OP bp = new OP(1.0D, 1.0D, size, d2);
-			MP.GW(pn, s, bp, GetElement().Tw(), Direction());
+			DoubleRect bp = new DoubleRect(1.0D, 1.0D, size, d2);
+			StretchyGlyphs.GW(pn, s, bp, GetElement().Tw(), Direction());
 			pn.FT((int) d2 + 2);
 			pn.DT(size + 2);
 			pn.JT(BoxFactory.Unset);
@@ -348,13 +348,13 @@ namespace quaberia
 			string s = z1.kq();
 			if (s.Equals("|||"))
 			{
-				s = I.gu("&#x2980;");
+				s = CharacterEntities.gu("&#x2980;");
 			}
 			else if (s.Equals("||"))
 			{
-				s = I.gu("&#x2016;");
+				s = CharacterEntities.gu("&#x2016;");
 			}
-			if (!L.Ru(s))
+			if (!OperatorTables.Ru(s))
 			{
 				return;
 			}
@@ -412,9 +412,9 @@ namespace quaberia
 			{
 				d2 = size;
 			}
-			double d3 = L.Ou(s, d2);
-			OP bp = new OP(1.0D, 1.0D, d3, size);
-			MP.GW(pn, s, bp, GetElement().Tw(), Direction());
+			double d3 = OperatorTables.Ou(s, d2);
+			DoubleRect bp = new DoubleRect(1.0D, 1.0D, d3, size);
+			StretchyGlyphs.GW(pn, s, bp, GetElement().Tw(), Direction());
 			pn.FT(size + 2);
 			pn.DT((int) d3 + 2);
 			pn.JT(BoxFactory.Unset);

@@ -37,7 +37,7 @@ namespace quaberia
 			// With baseHeight 20 and UO.DV returning 0.5, this gives (int)((20 + 10) * 0.35) = 10.
 			int scriptShift = (int) ((baseHeight + baseHeight * MSqrtBox.DV(attributes.gz())) * 0.35);
 			
-			NP symbol = null;
+			DoublePoint symbol = null;
 			if ("rtl".Equals(Direction()))
 			{
 				// In right-to-left direction the symbol starts two units past the base's Ou()

@@ -21,7 +21,7 @@ namespace quaberia
 			int h = node.CT();
 			StyleContext style = node.uv().Tw();
 			int signWidth = zV(w, element.gz());
-			NP origin = null;
+			DoublePoint origin = null;
 			if ("rtl".Equals(Direction()))
 			{
 				origin = CV(node, h, 0, h, w, signWidth, style, element.cz(), element.ez(), Direction(), element.gz());
@@ -57,10 +57,10 @@ namespace quaberia
 
 		public static int zV(int h, string Hca)
 		{
-			string glyph = I.gu("&#x221A;");
+			string glyph = CharacterEntities.gu("&#x221A;");
 			int gap = (int)(h * DV(Hca));
 			double size = M.dv(Hca, h + gap) * 0.7;
-			return (int) L.Ou(glyph, size);
+			return (int) OperatorTables.Ou(glyph, size);
 		}
 
 		public static int AV(int h, string Hca)
@@ -80,7 +80,7 @@ namespace quaberia
 			return thickness;
 		}
 
-		public static NP CV(MathLayoutManager W9, int x, int y, int w, int h, int Ica, StyleContext uX, bool Jca, string Kca, string dir, string Hca)
+		public static DoublePoint CV(MathLayoutManager W9, int x, int y, int w, int h, int Ica, StyleContext uX, bool Jca, string Kca, string dir, string Hca)
 		{
 			int gap = (int)(h * DV(Hca));
 			double radical = BV(h, Hca);
@@ -91,9 +91,9 @@ namespace quaberia
 					x = x + (int) radical + 1;
 				}
 			}
-			OP bounds = new OP(x, y + 1, Ica, h + gap);
-			string glyph = I.gu("&#x221A;");
-			MP.GW(W9, glyph, bounds, uX, dir);
+			DoubleRect bounds = new DoubleRect(x, y + 1, Ica, h + gap);
+			string glyph = CharacterEntities.gu("&#x221A;");
+			StretchyGlyphs.GW(W9, glyph, bounds, uX, dir);
 			RgbColor font = F.Lt(uX.Lt(), 0);
 			if ("rtl".Equals(dir))
 			{
@@ -156,7 +156,7 @@ namespace quaberia
 					W9.DT(x + Ica + w);
 				}
 			}
-			return new NP(x + Ica - 1, y + radical + 2);
+			return new DoublePoint(x + Ica - 1, y + radical + 2);
 		}
 
 		public static double DV(string Hca)

@@ -503,7 +503,7 @@ namespace quaberia
 			{
 				return FN.SR(op.By(), false);
 			}
-			KJ entry = op.Jy();
+			OperatorEntry entry = op.Jy();
 			return entry != null && entry.qH();
 		}
 

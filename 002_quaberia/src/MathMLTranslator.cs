@@ -340,7 +340,7 @@ namespace quaberia
 		{
 			string text = xml.GetText();
 			text = WJ.eL(text);
-			text = I.iu(text, "");
+			text = CharacterEntities.iu(text, "");
 			if (text == null || text.Length == 0)
 			{
 				return null;
@@ -386,11 +386,11 @@ namespace quaberia
 			}
 			if (xml.JX("decimalpoint").Length > 0)
 			{
-				style.bA(I.gu(xml.JX("decimalpoint")));
+				style.bA(CharacterEntities.gu(xml.JX("decimalpoint")));
 			}
 			else
 			{
-				style.bA(I.gu(config.aA()));
+				style.bA(CharacterEntities.gu(config.aA()));
 			}
 			if (xml.JX("accent").Length > 0)
 			{
@@ -1249,7 +1249,7 @@ namespace quaberia
 
 			if (literal.qz() != null)
 			{
-				literal.rz(I.gu(literal.qz()));
+				literal.rz(CharacterEntities.gu(literal.qz()));
 			}
 
 			if (xml.JX("rquote").Length > 0)
@@ -1263,7 +1263,7 @@ namespace quaberia
 
 			if (literal.sz() != null)
 			{
-				literal.tz(I.gu(literal.sz()));
+				literal.tz(CharacterEntities.gu(literal.sz()));
 			}
 
 			return literal;
@@ -1394,11 +1394,11 @@ namespace quaberia
 
 			if (xml.JX("linebreakmultchar").Length > 0)
 			{
-				op.My(I.gu(xml.JX("linebreakmultchar")));
+				op.My(CharacterEntities.gu(xml.JX("linebreakmultchar")));
 			}
 			else if (style.Ly() != null)
 			{
-				op.My(I.gu(style.Ly()));
+				op.My(CharacterEntities.gu(style.Ly()));
 			}
 
 			applyLineBreakAttributes(xml, op);
@@ -1858,7 +1858,7 @@ namespace quaberia
 
 			if (fenced.Nv() != null)
 			{
-				fenced.Ov(I.gu(fenced.Nv()));
+				fenced.Ov(CharacterEntities.gu(fenced.Nv()));
 			}
 
 			if (xml.JX("close").Length > 0)
@@ -1873,7 +1873,7 @@ namespace quaberia
 
 			if (fenced.Pv() != null)
 			{
-				fenced.Qv(I.gu(fenced.Pv()));
+				fenced.Qv(CharacterEntities.gu(fenced.Pv()));
 			}
 
 			if (xml.JX("separators").Length > 0)
@@ -1888,7 +1888,7 @@ namespace quaberia
 
 			if (fenced.Rv() != null)
 			{
-				fenced.Sv(I.gu(fenced.Rv()));
+				fenced.Sv(CharacterEntities.gu(fenced.Rv()));
 			}
 
 			applyRowAttributes(xml, fenced);

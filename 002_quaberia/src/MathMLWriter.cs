@@ -23,7 +23,7 @@ namespace quaberia
 			// construction.
 			if (this.encoding == null)
 			{
-				this.encoding = PJ.m7;
+				this.encoding = CharacterModes.Entities;
 			}
 		}
 
@@ -44,13 +44,13 @@ namespace quaberia
 			MathMLWriter converter = new MathMLWriter(encoding);
 			TJ indent = new TJ(0, flag);
 			string val = converter.ConvertNode(root, indent, settings);
-			if (converter.encoding.Equals(PJ.m7))
+			if (converter.encoding.Equals(CharacterModes.Entities))
 			{
-				val = I.bu(val);
+				val = CharacterEntities.bu(val);
 			}
-			else if (converter.encoding.Equals(PJ.n7))
+			else if (converter.encoding.Equals(CharacterModes.Unicode))
 			{
-				val = I.hu(val);
+				val = CharacterEntities.hu(val);
 			}
 
 			return val;

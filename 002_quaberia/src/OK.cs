@@ -13,7 +13,7 @@ namespace quaberia
 
 		public static string[] jM()
 		{
-			return N.XY.Split('|');
+			return NameTables.XY.Split('|');
 		}
 
 		public static string kM()
@@ -59,8 +59,8 @@ namespace quaberia
 
 		private static string lookupWidth(string name)
 		{
-			string[] names = N.XY.Split('|');
-			string[] widths = N.YY.Split('|');
+			string[] names = NameTables.XY.Split('|');
+			string[] widths = NameTables.YY.Split('|');
 			for (int index = 0; index < names.Length; index++)
 			{
 				// Names and widths are parallel lists; an unknown name gets 1em.
@@ -78,8 +78,8 @@ namespace quaberia
 		/// <param name="m8"> the root element of the MathML parse tree. </param>
 		public static void fN(LatexNode m8)
 		{
-			string[] names = N.XY.Split('|');
-			string[] spaceNames = N.YY.Split('|');
+			string[] names = NameTables.XY.Split('|');
+			string[] spaceNames = NameTables.YY.Split('|');
 			XP children = m8.us();
 			for (int i = 0; i < children.size(); i++)
 			{

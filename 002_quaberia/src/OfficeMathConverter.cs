@@ -35,7 +35,7 @@ namespace quaberia
 			// Ampersands are escaped first; escaping after the character replacement would also
 			// escape any entities that step produces.
 			text = WJ.fL(text, "&", "&amp;");
-			text = I.hu(text);
+			text = CharacterEntities.hu(text);
 			FormulaSettings settings = new FormulaSettings();
 			MathMLElement root = MathMLTranslator.Parse(text, settings);
 			return doConvert(root);

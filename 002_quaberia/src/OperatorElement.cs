@@ -6,7 +6,7 @@ namespace quaberia
 	/// </summary>
 	public class OperatorElement : BreakableTokenElement
 	{
-		private KJ entry;
+		private OperatorEntry entry;
 
 		private string largeSize;
 
@@ -72,7 +72,7 @@ namespace quaberia
 			if (entry != null) {
 				return;
 			}
-			KJ found = null;
+			OperatorEntry found = null;
 			if (us() != null) {
 				XP children = us();
 				if (children.size() == 1) {
@@ -81,13 +81,13 @@ namespace quaberia
 						TextNode operatorNode = (TextNode)child;
 						string text = operatorNode.kq();
 						if (!(text.Length <= 0)) {
-							found = L.Fu(text);
+							found = OperatorTables.Fu(text);
 						}
 					}
 				}
 			}
 			if (found == null) {
-				found = L.Iu();
+				found = OperatorTables.Iu();
 			}
 			Ky(found);
 		}
@@ -173,7 +173,7 @@ namespace quaberia
 				return (int)M.dv(leftSpace, Tw().rI());
 			}
 			int size = entry.zH().my();
-			return (int)L.Hu(size, Tw().rI());
+			return (int)OperatorTables.Hu(size, Tw().rI());
 		}
 
 		public virtual void ny(string value)
@@ -192,7 +192,7 @@ namespace quaberia
 				return (int)M.dv(rightSpace, Tw().rI());
 			}
 			int size = entry.zH().py();
-			return (int)L.Hu(size, Tw().rI());
+			return (int)OperatorTables.Hu(size, Tw().rI());
 		}
 
 		public virtual void qy(string value)
@@ -324,12 +324,12 @@ namespace quaberia
 			accent = value;
 		}
 
-		public virtual KJ Jy()
+		public virtual OperatorEntry Jy()
 		{
 			return entry;
 		}
 
-		public virtual void Ky(KJ value)
+		public virtual void Ky(OperatorEntry value)
 		{
 			entry = value;
 		}
@@ -376,11 +376,11 @@ namespace quaberia
 				TextNode operatorNode = (TextNode)us().@get(0);
 				string text = operatorNode.kq();
 				if (text.Equals("|||")) {
-					text = I.gu("&#x2980;");
+					text = CharacterEntities.gu("&#x2980;");
 				} else if (text.Equals("||")) {
-					text = I.gu("&#x2016;");
+					text = CharacterEntities.gu("&#x2016;");
 				}
-				return L.Ru(text);
+				return OperatorTables.Ru(text);
 			}
 			return false;
 		}
@@ -400,11 +400,11 @@ namespace quaberia
 				TextNode operatorNode = (TextNode)us().@get(0);
 				string text = operatorNode.kq();
 				if (text.Equals("|||")) {
-					text = I.gu("&#x2980;");
+					text = CharacterEntities.gu("&#x2980;");
 				} else if (text.Equals("||")) {
-					text = I.gu("&#x2016;");
+					text = CharacterEntities.gu("&#x2016;");
 				}
-				return L.Qu(text);
+				return OperatorTables.Qu(text);
 			}
 			return false;
 		}

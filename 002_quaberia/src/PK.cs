@@ -195,7 +195,7 @@ namespace quaberia
 							contents.remove(i + 1);
 							contents.add(i + 1, subSup);
 							contents.remove(i);
-							LatexOperator bar = new LatexOperator(I.fu("&oline;"));
+							LatexOperator bar = new LatexOperator(CharacterEntities.fu("&oline;"));
 							subSup.setSuperscript(bar);
 							i--;
 						}

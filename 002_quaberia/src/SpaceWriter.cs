@@ -19,8 +19,8 @@ namespace quaberia
 				System.String s = flag.Ou();
 				if (s != null)
 				{
-					System.String[] OPENNAMES = N.XY.Split('|');
-					System.String[] CLOSENAMES = N.YY.Split('|');
+					System.String[] OPENNAMES = NameTables.XY.Split('|');
+					System.String[] CLOSENAMES = NameTables.YY.Split('|');
 					for (int j = 0; j < CLOSENAMES.Length; j++)
 					{
 						if (s.Equals(CLOSENAMES[j]))

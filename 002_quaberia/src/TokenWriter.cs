@@ -87,7 +87,7 @@ namespace quaberia
 
 		private static bool isCommand(string name)
 		{
-			string[] commands = N.WY.Split(',');
+			string[] commands = NameTables.WY.Split(',');
 			foreach (string command in commands)
 			{
 				// Empty entries from the comma list never match.

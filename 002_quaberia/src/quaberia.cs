@@ -72,7 +72,7 @@ namespace quaberia
 		{
 			AQ builder = new AQ("");
 			string value = "";
-			if (L.Ru(kq()))
+			if (OperatorTables.Ru(kq()))
 			{
 				value = " maxsize='1'";
 			}

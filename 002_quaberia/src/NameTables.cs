@@ -6,7 +6,7 @@ namespace quaberia
 	/// spaces of LaTeX, and the tables that join a character with a following combining mark
 	/// into one precomposed character.
 	/// </summary>
-	public static class N
+	public static class NameTables
 	{
 		/// <summary>
 		/// LaTeX commands that stand for one character, as |hex|\name| records; a character

@@ -2,7 +2,7 @@ using System;
 
 namespace quaberia
 {
-    public class J
+    public class MathAlphanumerics
     {
         /// <summary>
         /// Each UTF-16 code unit goes through FN.TR and the results are concatenated; empty text

@@ -6,7 +6,7 @@ namespace quaberia {
 	/// Operator settings: six flag bits, three more flags not encoded, and a list of per-form
 	/// layouts.
 	/// </summary>
-	public class KJ {
+	public class OperatorEntry {
 
 		private String operatorName;
 
@@ -59,7 +59,7 @@ namespace quaberia {
 				result = ("0" + result);
 			}
 			for (int i = 0; i < this.formEntries.size(); ++i) {
-				JJ jj = (JJ) this.formEntries.@get(i);
+				OperatorForm jj = (OperatorForm) this.formEntries.@get(i);
 				result += (jj.iH());
 			}
 			return result;
@@ -109,7 +109,7 @@ namespace quaberia {
 			f7 = (System.StringEx.JavaSubstring(f7, 2, f7.Length));
 			// A trailing chunk shorter than six characters is dropped.
 			while (f7.Length > 5) {
-				JJ jj = new JJ();
+				OperatorForm jj = new OperatorForm();
 				jj.jH((System.StringEx.JavaSubstring(f7, 0, 6)));
 				this.formEntries.@add(jj);
 				f7 = (System.StringEx.JavaSubstring(f7, 6, f7.Length));
@@ -196,10 +196,10 @@ namespace quaberia {
 		public virtual void dy( String E2 ) {
 			E2 = this.toFormCode(E2);
 			if (this.formEntries.size() > 0) {
-				JJ p = null;
-				JJ pThis = null;
+				OperatorForm p = null;
+				OperatorForm pThis = null;
 				for (int i = 0; i < this.formEntries.size(); ++i) {
-					JJ jj = (JJ) this.formEntries.@get(i);
+					OperatorForm jj = (OperatorForm) this.formEntries.@get(i);
 					if (jj.cy().Equals(E2)) {
 						p = jj;
 					} else if (jj.cy().Equals("i")) {
@@ -215,7 +215,7 @@ namespace quaberia {
 				}
 			}
 			if (this.formEntries.size() == 0) {
-				JJ jj = new JJ();
+				OperatorForm jj = new OperatorForm();
 				jj.dy(E2);
 				this.formEntries.@add(jj);
 			}
@@ -240,15 +240,15 @@ namespace quaberia {
 			if (this.formEntries.size() == 0) {
 				return null;
 			}
-			JJ jj = (JJ) this.formEntries.@get(0);
+			OperatorForm jj = (OperatorForm) this.formEntries.@get(0);
 			return this.fromFormCode(jj.cy());
 		}
 
-		public virtual JJ zH() {
+		public virtual OperatorForm zH() {
 			if (formEntries.size() == 0) {
 				return null;
 			}
-			return (JJ) this.formEntries.@get(0);
+			return (OperatorForm) this.formEntries.@get(0);
 		}
 
 		private String fromFormCode( String E2 ) {
@@ -269,22 +269,22 @@ namespace quaberia {
 		/// </summary>
 		public virtual void ny( int H2 ) {
 			if (formEntries.size() == 0) {
-				JJ jj = new JJ();
+				OperatorForm jj = new OperatorForm();
 				this.formEntries.@add(jj);
 			}
 			for (int i = 0; i < formEntries.size(); ++i) {
-				JJ jj = (JJ) this.formEntries.@get(i);
+				OperatorForm jj = (OperatorForm) this.formEntries.@get(i);
 				jj.ny(H2);
 			}
 		}
 
 		public virtual void qy( int I2 ) {
 			if (this.formEntries.size() == 0) {
-				JJ jj = new JJ();
+				OperatorForm jj = new OperatorForm();
 				this.formEntries.@add(jj);
 			}
 			for (int i = 0; i < this.formEntries.size(); ++i) {
-				JJ jj = (JJ) this.formEntries.@get(i);
+				OperatorForm jj = (OperatorForm) this.formEntries.@get(i);
 				jj.qy(I2);
 			}
 		}
@@ -302,22 +302,22 @@ namespace quaberia {
 
 		public virtual void Iy( String P2 ) {
 			if (this.formEntries.size() == 0) {
-				JJ jj = new JJ();
+				OperatorForm jj = new OperatorForm();
 				this.formEntries.@add(jj);
 			}
 			for (int i = 0; i < this.formEntries.size(); ++i) {
-				JJ jj = (JJ) this.formEntries.@get(i);
+				OperatorForm jj = (OperatorForm) this.formEntries.@get(i);
 				jj.Iy("true".Equals(P2));
 			}
 		}
 
 		public virtual void ty( String J2 ) {
 			if (this.formEntries.size() == 0) {
-				JJ jj = new JJ();
+				OperatorForm jj = new OperatorForm();
 				this.formEntries.@add(jj);
 			}
 			for (int i = 0; i < this.formEntries.size(); ++i) {
-				JJ jj = (JJ) this.formEntries.@get(i);
+				OperatorForm jj = (OperatorForm) this.formEntries.@get(i);
 				jj.ty("true".Equals(J2));
 			}
 		}
@@ -346,7 +346,7 @@ namespace quaberia {
 		/// Falls back to the default spacing of 5 when there is no form entry.
 		/// </summary>
 		public virtual int my() {
-			JJ jj = this.zH();
+			OperatorForm jj = this.zH();
 			if (jj == null) {
 				return 5;
 			}
@@ -354,7 +354,7 @@ namespace quaberia {
 		}
 
 		public virtual int py() {
-			JJ jj = this.zH();
+			OperatorForm jj = this.zH();
 			if (jj == null) {
 				return 5;
 			}
@@ -362,7 +362,7 @@ namespace quaberia {
 		}
 
 		public virtual Boolean mH() {
-			JJ jj = this.zH();
+			OperatorForm jj = this.zH();
 			if (jj == null) {
 				return false;
 			}

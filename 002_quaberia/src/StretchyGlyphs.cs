@@ -7,15 +7,15 @@ namespace quaberia
 	/// 機能概要: mo要素の描画を行う
 	/// </p>
 	/// </summary>
-	public class MP
+	public class StretchyGlyphs
 	{
 		/// <summary>
 		/// Returns the height the glyph for c occupies when its view box is fitted into r without
 		/// distortion, or -1 when c has no definition.
 		/// </summary>
-		public static double Pu(string c, OP r)
+		public static double Pu(string c, DoubleRect r)
 		{
-			string[] parts = L.Tu(c);
+			string[] parts = OperatorTables.Tu(c);
 			if (parts == null)
 			{
 				return -1;
@@ -34,13 +34,13 @@ namespace quaberia
 		/// Draws the outline of the single-character operator c into box r and returns false when c
 		/// is longer than one character or has no definition.
 		/// </summary>
-		public static bool GW(MathLayoutManager W9, string c, OP r, StyleContext uX, String dir)
+		public static bool GW(MathLayoutManager W9, string c, DoubleRect r, StyleContext uX, String dir)
 		{
 			if (c == null || c.Length > 1)
 			{
 				return false;
 			}
-			string definition = L.Uu(c);
+			string definition = OperatorTables.Uu(c);
 			if (definition == null)
 			{
 				return false;
@@ -67,7 +67,7 @@ namespace quaberia
 					symV = true;
 					symH = true;
 				}
-				definition = L.Wu(tokens[2]);
+				definition = OperatorTables.Wu(tokens[2]);
 				tokens = definition.Split(' ');
 			}
 			if (tokens[1].Equals("SV"))
@@ -103,7 +103,7 @@ namespace quaberia
 					string pathSpec = tokens[index].Substring(2, tokens[index].Length - 3);
 					string[] segments = pathSpec.Split(',');
 					string[] start = segments[0].Split('/');
-					NP startPoint = ToPoint(start[0], start[1], symV, symH, stretchV, stretchH, viewSize, r);
+					DoublePoint startPoint = ToPoint(start[0], start[1], symV, symH, stretchV, stretchH, viewSize, r);
 					PathDrawable path = new PathDrawable(color);
 					path.kw((int)(r.EU() + r.Pu()));
 					path.jw((int)(r.CU() + r.Ou()));
@@ -117,19 +117,19 @@ namespace quaberia
 						// radius.
 						if (segments[segmentIndex].StartsWith("C:"))
 						{
-							NP control = ToPoint(values[0], values[1], symV, symH, stretchV, stretchH, viewSize, r);
-							NP end = ToPoint(values[2], values[3], symV, symH, stretchV, stretchH, viewSize, r);
+							DoublePoint control = ToPoint(values[0], values[1], symV, symH, stretchV, stretchH, viewSize, r);
+							DoublePoint end = ToPoint(values[2], values[3], symV, symH, stretchV, stretchH, viewSize, r);
 							path.XW(control.CU(), control.EU(), end.CU(), end.EU());
 						}
 						else if (segments[segmentIndex].StartsWith("L:"))
 						{
-							NP lineEnd = ToPoint(values[0], values[1], symV, symH, stretchV, stretchH, viewSize, r);
+							DoublePoint lineEnd = ToPoint(values[0], values[1], symV, symH, stretchV, stretchH, viewSize, r);
 							path.YW(lineEnd.CU(), lineEnd.EU());
 						}
 						else if (segments[segmentIndex].StartsWith("R:"))
 						{
 							double radius = FN.RR(values[2], 0);
-							NP center = ToPoint(values[0], values[1], symV, symH, stretchV, stretchH, viewSize, r);
+							DoublePoint center = ToPoint(values[0], values[1], symV, symH, stretchV, stretchH, viewSize, r);
 							EllipseDrawable dot = new EllipseDrawable();
 							dot.yW(true);
 							dot.BW(color);
@@ -150,7 +150,7 @@ namespace quaberia
 		/// Maps a view-box point into r. Stretching keeps the uniform scale and moves points beyond
 		/// the middle by the spare length, so both ends keep their shape.
 		/// </summary>
-		private static NP ToPoint(string x, string y, bool symV, bool symH, bool sv, bool sh, string[] viewSize, OP r)
+		private static DoublePoint ToPoint(string x, string y, bool symV, bool symH, bool sv, bool sh, string[] viewSize, DoubleRect r)
 		{
 			double viewWidth = FN.RR(viewSize[0], 0);
 			double viewHeight = FN.RR(viewSize[1], 0);
@@ -183,11 +183,11 @@ namespace quaberia
 				double extraHeight = r.Pu() - viewHeight / scale;
 				if (extraHeight > 0 && py > viewHeight / 2)
 				{
-					return new NP(r.CU() + px / scale, r.EU() + py / scale + extraHeight);
+					return new DoublePoint(r.CU() + px / scale, r.EU() + py / scale + extraHeight);
 				}
 				else
 				{
-					return new NP(r.CU() + px / scale, r.EU() + py / scale);
+					return new DoublePoint(r.CU() + px / scale, r.EU() + py / scale);
 				}
 			}
 			else if (sh)
@@ -195,18 +195,18 @@ namespace quaberia
 				double extraWidth = r.Ou() - viewWidth / scale;
 				if (extraWidth > 0 && px > viewWidth / 2)
 				{
-					return new NP(r.CU() + px / scale + extraWidth, r.EU() + py / scale);
+					return new DoublePoint(r.CU() + px / scale + extraWidth, r.EU() + py / scale);
 				}
 				else
 				{
-					return new NP(r.CU() + px / scale, r.EU() + py / scale);
+					return new DoublePoint(r.CU() + px / scale, r.EU() + py / scale);
 				}
 			}
 			else
 			{
 				// Without stretching, each axis has its own scale, so the glyph fills r exactly
 				// and may be distorted.
-				return new NP(r.CU() + px / scaleX, r.EU() + py / scaleY);
+				return new DoublePoint(r.CU() + px / scaleX, r.EU() + py / scaleY);
 			}
 		}
 
@@ -214,10 +214,10 @@ namespace quaberia
 		/// Draws a ")" of width w followed by a filled bar of thickness Fda across the top of b,
 		/// and returns w.
 		/// </summary>
-		public static int IW(MathLayoutManager W9, OP b, StyleContext uX, int Fda, RgbColor K7, int w)
+		public static int IW(MathLayoutManager W9, DoubleRect b, StyleContext uX, int Fda, RgbColor K7, int w)
 		{
 			string glyph = ")";
-			OP box = new OP(b.CU(), b.EU(), w, b.Pu());
+			DoubleRect box = new DoubleRect(b.CU(), b.EU(), w, b.Pu());
 			GW(W9, glyph, box, uX, "ltr");
 			int offset = 0;
 			double gap = b.Pu() / 20d;
@@ -231,11 +231,11 @@ namespace quaberia
 			return w;
 		}
 
-		public static void JW(MathLayoutManager W9, OP b, StyleContext uX, string dir)
+		public static void JW(MathLayoutManager W9, DoubleRect b, StyleContext uX, string dir)
 		{
 			// The glyph box is 11 percent wider than b and starts at b.
 			string glyph = E.Ft("644");
-			OP box = new OP(b.CU(), b.EU(), b.Ou() * 1.11, b.Pu());
+			DoubleRect box = new DoubleRect(b.CU(), b.EU(), b.Ou() * 1.11, b.Pu());
 			GW(W9, glyph, box, uX, dir);
 		}
 	}

@@ -13,7 +13,7 @@ namespace quaberia
 	/// A stretched glyph keeps its proportions and grows in its middle: the parts beyond the middle
 	/// of the view box move out by the extra length.
 	/// </summary>
-	public static class L
+	public static class OperatorTables
 	{
 		/// <summary>
 		/// Operator texts and their entries.
@@ -196,7 +196,7 @@ namespace quaberia
 		/// The dictionary entry of an operator, or null when it has none. Each call gives a new
 		/// entry, since the element narrows it to its form.
 		/// </summary>
-		public static KJ Fu(string text)
+		public static OperatorEntry Fu(string text)
 		{
 			for (int i = 0; i < dictionary.Length; i += 2)
 			{
@@ -211,14 +211,14 @@ namespace quaberia
 		/// <summary>
 		/// The entry used for an operator that is not in the dictionary.
 		/// </summary>
-		public static KJ Iu()
+		public static OperatorEntry Iu()
 		{
 			return Entry(null, defaultEntry);
 		}
 
-		private static KJ Entry(string text, string code)
+		private static OperatorEntry Entry(string text, string code)
 		{
-			KJ entry = new KJ();
+			OperatorEntry entry = new OperatorEntry();
 			entry.hI(text);
 			entry.jH(code);
 			return entry;

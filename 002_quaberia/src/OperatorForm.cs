@@ -7,7 +7,7 @@ namespace quaberia
     /// Operator layout for one form: a form code plus left and right spacing, priority and two
     /// option bits, kept as a six-character text record.
     /// </summary>
-    public class JJ
+    public class OperatorForm
     {
         private String form = "p";
         private int leftSpace = 5;

@@ -2,7 +2,7 @@ using System;
 
 namespace quaberia
 {
-	public class G
+	public class FunctionNames
 	{
 		/// <summary>
 		/// The longer names come first, so a prefix search finds, for instance, \arcsinh before

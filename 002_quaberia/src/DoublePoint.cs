@@ -1,6 +1,6 @@
 namespace quaberia
 {
-	public class NP{
+	public class DoublePoint{
 		virtual public double CU()
 		{
 			return x_def;
@@ -11,7 +11,7 @@ namespace quaberia
 		}
 		private double x_def = 0;
 		private double y_def = 0;
-		public NP(double _x, double _y){
+		public DoublePoint(double _x, double _y){
 			x_def=_x;
 			y_def=_y;
 		}

@@ -1,7 +1,7 @@
 using System;
 namespace quaberia
 {
-	public class I
+	public class CharacterEntities
 	{
 		public static XP cu(int code)
 		{
@@ -48,7 +48,7 @@ namespace quaberia
 			{
 				result = lu(System.StringEx.JavaSubstring(entity, 1, entity.Length - 1));
 			}
-			result = J.xu(result);
+			result = MathAlphanumerics.xu(result);
 			return result;
 		}
 		
@@ -63,7 +63,7 @@ namespace quaberia
 			}
 			text = qu(text, "");
 			text = RestoreEntityPrefixes(text);
-			text = J.xu(text);
+			text = MathAlphanumerics.xu(text);
 			text = CombineDoubleChars(text);
 			text = NormalizeSpaces(text);
 			return text;
@@ -141,7 +141,7 @@ namespace quaberia
 			}
 			text = qu(text, excluded);
 			text = RestoreEntityPrefixes(text);
-			text = J.xu(text);
+			text = MathAlphanumerics.xu(text);
 			text = CombineDoubleChars(text);
 			text = NormalizeSpaces(text);
 			text = DecodeExcluded(text, excluded);
@@ -172,7 +172,7 @@ namespace quaberia
 				return "";
 			}
 			string result = "";
-			string table = N.mathMLEntities;
+			string table = NameTables.mathMLEntities;
 			// The table holds ";HEX=name=name;" records. A name followed by ";" or "=" gives its
 			// hex, found by searching back to the previous ";".
 			int index = System.StringEx.JavaIndexOf(table, "=" + name + ";");
@@ -201,7 +201,7 @@ namespace quaberia
 		
 		public static string lu(string name)
 		{
-			string hex = I.ku(name);
+			string hex = CharacterEntities.ku(name);
 			if (hex.Equals(""))
 			{
 				return "";
@@ -236,7 +236,7 @@ namespace quaberia
 			{
 				hex = "1" + hex;
 			}
-			string table = N.mathMLEntities;
+			string table = NameTables.mathMLEntities;
 			int index = System.StringEx.JavaIndexOf(table, ";" + hex + "=");
 			if (index > -1)
 			{
@@ -278,45 +278,45 @@ namespace quaberia
 			{
 				return null;
 			}
-			string table6A = N.NY;
+			string table6A = NameTables.NY;
 			if (System.StringEx.JavaIndexOf(table6A, "=" + hex + ";") > -1)
 			{
-				return I.BaseCharFor(hex, table6A);
+				return CharacterEntities.BaseCharFor(hex, table6A);
 			}
-			string table331 = N.PY;
+			string table331 = NameTables.PY;
 			if (System.StringEx.JavaIndexOf(table331, "=" + hex + ";") > -1)
 			{
-				return I.BaseCharFor(hex, table331);
+				return CharacterEntities.BaseCharFor(hex, table331);
 			}
-			string table333 = N.QY;
+			string table333 = NameTables.QY;
 			if (System.StringEx.JavaIndexOf(table333, "=" + hex + ";") > -1)
 			{
-				return I.BaseCharFor(hex, table333);
+				return CharacterEntities.BaseCharFor(hex, table333);
 			}
-			string table338 = N.doubleChars338;
+			string table338 = NameTables.doubleChars338;
 			if (System.StringEx.JavaIndexOf(table338, "=" + hex + ";") > -1)
 			{
-				return I.BaseCharFor(hex, table338);
+				return CharacterEntities.BaseCharFor(hex, table338);
 			}
-			string table200A = N.OY;
+			string table200A = NameTables.OY;
 			if (System.StringEx.JavaIndexOf(table200A, "=" + hex + ";") > -1)
 			{
-				return I.BaseCharFor(hex, table200A);
+				return CharacterEntities.BaseCharFor(hex, table200A);
 			}
-			string table20D2 = N.doubleChars20D2;
+			string table20D2 = NameTables.doubleChars20D2;
 			if (System.StringEx.JavaIndexOf(table20D2, "=" + hex + ";") > -1)
 			{
-				return I.BaseCharFor(hex, table20D2);
+				return CharacterEntities.BaseCharFor(hex, table20D2);
 			}
-			string table20E5 = N.doubleChars20E5;
+			string table20E5 = NameTables.doubleChars20E5;
 			if (System.StringEx.JavaIndexOf(table20E5, "=" + hex + ";") > -1)
 			{
-				return I.BaseCharFor(hex, table20E5);
+				return CharacterEntities.BaseCharFor(hex, table20E5);
 			}
-			string tableFE00 = N.doubleCharsFE00;
+			string tableFE00 = NameTables.doubleCharsFE00;
 			if (System.StringEx.JavaIndexOf(tableFE00, "=" + hex + ";") > -1)
 			{
-				return I.BaseCharFor(hex, tableFE00);
+				return CharacterEntities.BaseCharFor(hex, tableFE00);
 			}
 			return null;
 		}
@@ -343,7 +343,7 @@ namespace quaberia
 				if (end > -1)
 				{
 					string entity = System.StringEx.JavaSubstring(text, start, end + 1);
-					string newText = I.fu(entity);
+					string newText = CharacterEntities.fu(entity);
 					if (newText.Length > 0 && System.StringEx.JavaIndexOf(excluded, "," + entity + ",") == -1)
 					{
 						text = System.StringEx.JavaSubstring(text, 0, start) + newText + System.StringEx.JavaSubstring(text, end + 1);
@@ -363,13 +363,13 @@ namespace quaberia
 		
 		public static bool Rt(string name)
 		{
-			string table = N.mathMLEntities;
+			string table = NameTables.mathMLEntities;
 			return System.StringEx.JavaIndexOf(table, "=" + name) > -1;
 		}
 		
 		public static bool St(string name)
 		{
-			string table = N.mathMLEntities;
+			string table = NameTables.mathMLEntities;
 			return System.StringEx.JavaIndexOf(table, "=" + name + ";") > -1 || System.StringEx.JavaIndexOf(table, "=" + name + "=") > -1;
 		}
 		
@@ -379,45 +379,45 @@ namespace quaberia
 			// into ">cc;". This pass rewrites it back to the original entity text.
 			for (int i = 0; i < text.Length; i++)
 			{
-				text = I.RestorePrefixAt(text, i, '\x00f7', "ontimes;", "&divide");
-				text = I.RestorePrefixAt(text, i, '>', "cc;", "&gt");
-				text = I.RestorePrefixAt(text, i, '>', "cir;", "&gt");
-				text = I.RestorePrefixAt(text, i, '>', "dot;", "&gt");
-				text = I.RestorePrefixAt(text, i, '>', "lPar;", "&gt");
-				text = I.RestorePrefixAt(text, i, '>', "quest;", "&gt");
-				text = I.RestorePrefixAt(text, i, '>', "rapprox;", "&gt");
-				text = I.RestorePrefixAt(text, i, '>', "rarr;", "&gt");
-				text = I.RestorePrefixAt(text, i, '>', "rdot;", "&gt");
-				text = I.RestorePrefixAt(text, i, '>', "reqless;", "&gt");
-				text = I.RestorePrefixAt(text, i, '>', "reqqless;", "&gt");
-				text = I.RestorePrefixAt(text, i, '>', "rless;", "&gt");
-				text = I.RestorePrefixAt(text, i, '>', "rsim;", "&gt");
-				text = I.RestorePrefixAt(text, i, '<', "cc;", "&lt");
-				text = I.RestorePrefixAt(text, i, '<', "cir;", "&lt");
-				text = I.RestorePrefixAt(text, i, '<', "dot;", "&lt");
-				text = I.RestorePrefixAt(text, i, '<', "hree;", "&lt");
-				text = I.RestorePrefixAt(text, i, '<', "imes;", "&lt");
-				text = I.RestorePrefixAt(text, i, '<', "larr;", "&lt");
-				text = I.RestorePrefixAt(text, i, '<', "quest;", "&lt");
-				text = I.RestorePrefixAt(text, i, '<', "ri;", "&lt");
-				text = I.RestorePrefixAt(text, i, '<', "rie;", "&lt");
-				text = I.RestorePrefixAt(text, i, '<', "rif;", "&lt");
-				text = I.RestorePrefixAt(text, i, '<', "rPar;", "&lt");
-				text = I.RestorePrefixAt(text, i, '¬', "indot;", "&not");
-				text = I.RestorePrefixAt(text, i, '¬', "inE;", "&not");
-				text = I.RestorePrefixAt(text, i, '¬', "inva;", "&not");
-				text = I.RestorePrefixAt(text, i, '¬', "invb;", "&not");
-				text = I.RestorePrefixAt(text, i, '¬', "invc;", "&not");
-				text = I.RestorePrefixAt(text, i, '¬', "niva;", "&not");
-				text = I.RestorePrefixAt(text, i, '¬', "nivb;", "&not");
-				text = I.RestorePrefixAt(text, i, '¬', "nivc;", "&not");
-				text = I.RestorePrefixAt(text, i, '¬', "ni;", "&not");
-				text = I.RestorePrefixAt(text, i, '\x00b6', "llel;", "&para");
-				text = I.RestorePrefixAt(text, i, '×', "b;", "&times");
-				text = I.RestorePrefixAt(text, i, '×', "bar;", "&times");
-				text = I.RestorePrefixAt(text, i, '×', "d;", "&times");
-				text = I.RestorePrefixAt(text, i, '¢', "erdot;", "&cent");
-				text = I.RestorePrefixAt(text, i, '©', "sr;", "&copy");
+				text = CharacterEntities.RestorePrefixAt(text, i, '\x00f7', "ontimes;", "&divide");
+				text = CharacterEntities.RestorePrefixAt(text, i, '>', "cc;", "&gt");
+				text = CharacterEntities.RestorePrefixAt(text, i, '>', "cir;", "&gt");
+				text = CharacterEntities.RestorePrefixAt(text, i, '>', "dot;", "&gt");
+				text = CharacterEntities.RestorePrefixAt(text, i, '>', "lPar;", "&gt");
+				text = CharacterEntities.RestorePrefixAt(text, i, '>', "quest;", "&gt");
+				text = CharacterEntities.RestorePrefixAt(text, i, '>', "rapprox;", "&gt");
+				text = CharacterEntities.RestorePrefixAt(text, i, '>', "rarr;", "&gt");
+				text = CharacterEntities.RestorePrefixAt(text, i, '>', "rdot;", "&gt");
+				text = CharacterEntities.RestorePrefixAt(text, i, '>', "reqless;", "&gt");
+				text = CharacterEntities.RestorePrefixAt(text, i, '>', "reqqless;", "&gt");
+				text = CharacterEntities.RestorePrefixAt(text, i, '>', "rless;", "&gt");
+				text = CharacterEntities.RestorePrefixAt(text, i, '>', "rsim;", "&gt");
+				text = CharacterEntities.RestorePrefixAt(text, i, '<', "cc;", "&lt");
+				text = CharacterEntities.RestorePrefixAt(text, i, '<', "cir;", "&lt");
+				text = CharacterEntities.RestorePrefixAt(text, i, '<', "dot;", "&lt");
+				text = CharacterEntities.RestorePrefixAt(text, i, '<', "hree;", "&lt");
+				text = CharacterEntities.RestorePrefixAt(text, i, '<', "imes;", "&lt");
+				text = CharacterEntities.RestorePrefixAt(text, i, '<', "larr;", "&lt");
+				text = CharacterEntities.RestorePrefixAt(text, i, '<', "quest;", "&lt");
+				text = CharacterEntities.RestorePrefixAt(text, i, '<', "ri;", "&lt");
+				text = CharacterEntities.RestorePrefixAt(text, i, '<', "rie;", "&lt");
+				text = CharacterEntities.RestorePrefixAt(text, i, '<', "rif;", "&lt");
+				text = CharacterEntities.RestorePrefixAt(text, i, '<', "rPar;", "&lt");
+				text = CharacterEntities.RestorePrefixAt(text, i, '¬', "indot;", "&not");
+				text = CharacterEntities.RestorePrefixAt(text, i, '¬', "inE;", "&not");
+				text = CharacterEntities.RestorePrefixAt(text, i, '¬', "inva;", "&not");
+				text = CharacterEntities.RestorePrefixAt(text, i, '¬', "invb;", "&not");
+				text = CharacterEntities.RestorePrefixAt(text, i, '¬', "invc;", "&not");
+				text = CharacterEntities.RestorePrefixAt(text, i, '¬', "niva;", "&not");
+				text = CharacterEntities.RestorePrefixAt(text, i, '¬', "nivb;", "&not");
+				text = CharacterEntities.RestorePrefixAt(text, i, '¬', "nivc;", "&not");
+				text = CharacterEntities.RestorePrefixAt(text, i, '¬', "ni;", "&not");
+				text = CharacterEntities.RestorePrefixAt(text, i, '\x00b6', "llel;", "&para");
+				text = CharacterEntities.RestorePrefixAt(text, i, '×', "b;", "&times");
+				text = CharacterEntities.RestorePrefixAt(text, i, '×', "bar;", "&times");
+				text = CharacterEntities.RestorePrefixAt(text, i, '×', "d;", "&times");
+				text = CharacterEntities.RestorePrefixAt(text, i, '¢', "erdot;", "&cent");
+				text = CharacterEntities.RestorePrefixAt(text, i, '©', "sr;", "&copy");
 			}
 			return text;
 		}
@@ -447,14 +447,14 @@ namespace quaberia
 			{
 				return text;
 			}
-			text = I.CombineWith(text, "6A", N.NY);
-			text = I.CombineWith(text, "331", N.PY);
-			text = I.CombineWith(text, "333", N.QY);
-			text = I.CombineWith(text, "338", N.doubleChars338);
-			text = I.CombineWith(text, "200A", N.OY);
-			text = I.CombineWith(text, "20D2", N.doubleChars20D2);
-			text = I.CombineWith(text, "20E5", N.doubleChars20E5);
-			text = I.CombineWith(text, "FE00", N.doubleCharsFE00);
+			text = CharacterEntities.CombineWith(text, "6A", NameTables.NY);
+			text = CharacterEntities.CombineWith(text, "331", NameTables.PY);
+			text = CharacterEntities.CombineWith(text, "333", NameTables.QY);
+			text = CharacterEntities.CombineWith(text, "338", NameTables.doubleChars338);
+			text = CharacterEntities.CombineWith(text, "200A", NameTables.OY);
+			text = CharacterEntities.CombineWith(text, "20D2", NameTables.doubleChars20D2);
+			text = CharacterEntities.CombineWith(text, "20E5", NameTables.doubleChars20E5);
+			text = CharacterEntities.CombineWith(text, "FE00", NameTables.doubleCharsFE00);
 			return text;
 		}
 		
@@ -471,9 +471,9 @@ namespace quaberia
 				if (index > 0)
 				{
 					string previous = E.Kt(text, index - 1);
-					if (I.HasCombination(table, previous))
+					if (CharacterEntities.HasCombination(table, previous))
 					{
-						string combinedHex = I.CombinationFor(table, previous);
+						string combinedHex = CharacterEntities.CombinationFor(table, previous);
 						string combined = E.Ft(combinedHex);
 						text = System.StringEx.JavaSubstring(text, 0, index - 1) + combined + System.StringEx.JavaSubstring(text, index + 1, text.Length);
 						index--;

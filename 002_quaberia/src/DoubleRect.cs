@@ -3,7 +3,7 @@ namespace quaberia
 	/// <summary>
 	/// A rectangle stored as doubles; all values are read-only once constructed.
 	/// </summary>
-	public class OP
+	public class DoubleRect
 	{
 		private double x;
 
@@ -13,7 +13,7 @@ namespace quaberia
 
 		private double height;
 
-		public OP(double x, double y, double width, double height)
+		public DoubleRect(double x, double y, double width, double height)
 		{
 			this.x = x;
 			this.y = y;
