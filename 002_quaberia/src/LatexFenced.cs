@@ -17,8 +17,8 @@ namespace quaberia
 		/// </summary>
 		public override void wN()
 		{
-			open = CK.eM(open);
-			close = CK.eM(close);
+			open = LatexCharacters.eM(open);
+			close = LatexCharacters.eM(close);
 			base.wN();
 		}
 

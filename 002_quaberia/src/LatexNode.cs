@@ -102,7 +102,7 @@ namespace quaberia
 
         public virtual void wN()
         {
-            text = CK.eM(text);
+            text = LatexCharacters.eM(text);
             for(int i = 0; i < children.size(); i++) 
             {
                 LatexNode child = (LatexNode)children.@get(i);

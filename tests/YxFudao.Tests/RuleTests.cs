@@ -493,7 +493,7 @@ namespace YxFudao.Tests
         [Fact]
         public void Omml_AnyNamespaceDeclarationIsRemoved()
         {
-            Func<string, string> mathml = omml => Regex.Replace(Within(() => quaberia.BN.DQ(omml)), @"\s+", "");
+            Func<string, string> mathml = omml => Regex.Replace(Within(() => quaberia.OmmlConverter.DQ(omml)), @"\s+", "");
             Assert.Equal("<mathmathvariant='italic'><mi>x</mi></math>", mathml("<m:oMath xmlns:m=\"urn:m\"><m:r><m:t>x</m:t></m:r></m:oMath>"));
             Assert.Equal("<mathmathvariant='italic'><mi>x</mi></math>", mathml("<m:oMath xmlns:m=\"http://schemas.openxmlformats.org/officeDocument/2006/math\"><m:r><m:t>x</m:t></m:r></m:oMath>"));
             Assert.Equal("<oMath><r><t>x y</t></r></oMath>", quaberia.VJ.yK("<m:oMath xmlns:m=\"urn:m\"><m:r xmlns:w=\"http://w\"><m:t>x y</m:t></m:r></m:oMath>"));

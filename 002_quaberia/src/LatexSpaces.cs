@@ -6,17 +6,17 @@ namespace quaberia
 	/// <summary>
 	/// This is a helper class to perform conversion from parsed LaTeX to MathML.
 	/// </summary>
-	public class OK
+	public class LatexSpaces
 	{
 
 		private static string latexSpacePrefix = "\\latexSpace";
 
-		public static string[] jM()
+		public static string[] getKeywords()
 		{
 			return NameTables.XY.Split('|');
 		}
 
-		public static string kM()
+		public static string getPrefix()
 		{
 			return latexSpacePrefix;
 		}

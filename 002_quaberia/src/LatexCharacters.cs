@@ -11,7 +11,7 @@ namespace quaberia
 	/// before MathML is written: it turns the commands left into their characters and escapes
 	/// the characters that XML reserves. Unknown commands are kept as they are.
 	/// </summary>
-	public class CK
+	public class LatexCharacters
 	{
 		public static string dM(string text)
 		{

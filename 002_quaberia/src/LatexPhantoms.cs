@@ -7,7 +7,7 @@ namespace quaberia
 	/// group, and aN replaces each marker and the argument after it with an mphantom element
 	/// (BL), so the argument takes its room but is not drawn.
 	/// </summary>
-	public class MK
+	public class LatexPhantoms
 	{
 		private static string phantomCommand = "\\latexPhantom";
 
@@ -16,12 +16,12 @@ namespace quaberia
 		/// <summary>
 		/// The command names; the leading and trailing bars give empty first and last entries.
 		/// </summary>
-		public static string[] jM()
+		public static string[] getKeywords()
 		{
 			return phantomNames.Split(new char[] { '|' });
 		}
 
-		public static string kM()
+		public static string getPrefix()
 		{
 			return phantomCommand;
 		}

@@ -7,7 +7,7 @@ namespace quaberia
 	/// The keyword list starts and ends with a separator, so splitting it gives empty first and
 	/// last entries.
 	/// </summary>
-	public class PK
+	public class LatexSubSuperscripts
 	{
 		private static string keywords = "|nolimits|limits|prescript|";
 		private static string latexSubSupPrefix = "\\latexSubSup";

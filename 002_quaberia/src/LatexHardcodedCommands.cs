@@ -2,18 +2,18 @@ using System;
 
 namespace quaberia
 {
-	public class HK
+	public class LatexHardcodedCommands
 	{
 		private static string hardcodedNames = "|bar|";
 		private static string hardcodedPrefix = "\\latexHardcoded";
 
-		public static string[] jM()
+		public static string[] getKeywords()
 		{
 			// The leading and trailing separators produce empty strings at both ends of the array.
 			return hardcodedNames.Split('|');
 		}
 
-		public static string kM()
+		public static string getPrefix()
 		{
 			return hardcodedPrefix;
 		}

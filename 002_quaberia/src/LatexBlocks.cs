@@ -1,7 +1,7 @@
 namespace quaberia
 {
 
-	public class BK
+	public class LatexBlocks
 	{
 
 		/// <summary>

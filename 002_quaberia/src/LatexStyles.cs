@@ -1,7 +1,7 @@
 using System;
 namespace quaberia
 {
-    public class EK
+    public class LatexStyles
     {
         private static string stylePrefix = "\\latexStyle";
 
@@ -11,12 +11,12 @@ namespace quaberia
         /// </summary>
         private static string styleNames = "|mathnormal|mathrm|mathit|mathbfup|mathbf|mathbi|mathsfbi|mathsfb|mathsfi|mathsf|mathtt|mathfrakb|mathfrak|mathcalb|mathcal|mathbbbi|mathbbb|mathbbi|mathbb|mathscrb|mathscr|textcolor|emph|";
 
-        public static string[] jM()
+        public static string[] getKeywords()
         {
             return styleNames.Split('|');
         }
 
-        public static string kM()
+        public static string getPrefix()
         {
             return stylePrefix;
         }

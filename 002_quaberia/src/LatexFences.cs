@@ -3,7 +3,7 @@ using System;
 namespace quaberia {
 
 
-public class DK  {
+public class LatexFences  {
 		public static string j8="\\fencedLatex";
 
 	/// <summary>

@@ -3,7 +3,7 @@ namespace quaberia
 {
 	
 	
-	public class IK
+	public class LatexMathModes
 	{
 		
 		/// <summary>

@@ -6,9 +6,9 @@ namespace quaberia {
 	/// Replaces each backslash command listed in r8 with a braced, prefixed form, only in YK
 	/// children; empty keys are skipped.
 	/// </summary>
-	public class LK {
+	public class LatexCommandMarkers {
 
-		public static void yM( LatexNode xX, String[] r8, String j8 ) {
+		public static void markCommands( LatexNode xX, String[] r8, String j8 ) {
 			XP xp = xX.us();
 			for (int i = 0; i < xp.size(); ++i) {
 				LatexNode xk = (LatexNode) xp.@get(i);
@@ -16,7 +16,7 @@ namespace quaberia {
 					String sv = xk.kq();
 					for (int j = 0; j < r8.Length; ++j) {
 						if (r8[j].Length > 0) {
-							sv = LK.replaceCommand( sv, r8[j], j8 );
+							sv = LatexCommandMarkers.replaceCommand( sv, r8[j], j8 );
 						}
 					}
 					xk.cD(sv);

@@ -1,7 +1,7 @@
 namespace quaberia
 {
 
-    public class QK
+    public class LatexTextModes
     {
         /// <summary>
         /// A text command comes in as a sibling whose text is this marker followed straight by the
@@ -18,7 +18,7 @@ namespace quaberia
         /// <summary>
         /// Returns the command names. Callers get empty strings at both ends of the array.
         /// </summary>
-        public static string[] jM()
+        public static string[] getKeywords()
         {
             string str = textCommands;
             char[] chArr =
@@ -28,7 +28,7 @@ namespace quaberia
             return str.Split(chArr);
         }
 
-        public static string kM()
+        public static string getPrefix()
         {
             return textModeMarker;
         }

@@ -1,7 +1,7 @@
 using System;
 namespace quaberia
 {
-	public class KK
+	public class LatexOperators
 	{
 
 		public static void wM(LatexNode node)

@@ -2,7 +2,7 @@ using System;
 
 namespace quaberia
 {
-	public class JK
+	public class LatexMatrices
 	{
 		/// <summary>
 		/// Marker prefix that fM places before an environment's name; vM later looks for it to

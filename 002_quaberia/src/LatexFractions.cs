@@ -1,17 +1,17 @@
 using System;
 namespace quaberia
 {
-	public class FK
+	public class LatexFractions
 	{
 		private static string fracPrefix = "\\latexFrac";
 		private static string fracNames = "|frac|binom|sfrac|cfrac|";
 		
-		public static string[] jM()
+		public static string[] getKeywords()
 		{
 			return fracNames.Split('|');
 		}
 		
-		public static string kM()
+		public static string getPrefix()
 		{
 			return fracPrefix;
 		}
@@ -49,7 +49,7 @@ namespace quaberia
 						children.@add(i, child);
 					}
 				}
-				FK.mM(child);
+				LatexFractions.mM(child);
 			}
 			return ;
 		}

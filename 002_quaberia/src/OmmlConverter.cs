@@ -1,7 +1,7 @@
 using System;
 namespace quaberia
 {
-    public class BN
+    public class OmmlConverter
     {
         private static string[] operators;
 
@@ -75,7 +75,7 @@ namespace quaberia
 
         private static string ConvertWithDefaults(string OMML)
         {
-            return BN.ConvertOmml(OMML, BN.CreateDefaultParam());
+            return OmmlConverter.ConvertOmml(OMML, OmmlConverter.CreateDefaultParam());
         }
 
         private static StyleContext CreateDefaultParam()
@@ -90,14 +90,14 @@ namespace quaberia
         private static string ConvertOmml(string OMML, StyleContext param)
         {
             OMML = VJ.yK(OMML);
-            return BN.ConvertXml(XmlTreeReader.Parse(OMML), param);
+            return OmmlConverter.ConvertXml(XmlTreeReader.Parse(OMML), param);
         }
 
         private static string ConvertXml(XmlTreeNode xml, StyleContext param)
         {
             AQ mml = new AQ("");
             VJ.wK(xml);
-            BN.ProcessNode(xml, mml, 0, param, null);
+            OmmlConverter.ProcessNode(xml, mml, 0, param, null);
             return CharacterEntities.bu(mml.ex());
         }
 
@@ -114,105 +114,105 @@ namespace quaberia
             }
             if (localName.Equals("omath"))
             {
-                BN.ProcessOMath(node, sb, level, style, baseStyle);
+                OmmlConverter.ProcessOMath(node, sb, level, style, baseStyle);
             }
             else if (localName.Equals("r"))
             {
-                BN.ProcessRun(node, sb, level, style, baseStyle);
+                OmmlConverter.ProcessRun(node, sb, level, style, baseStyle);
             }
             else if (localName.Equals("t"))
             {
-                BN.ProcessText(node, sb, level, style, baseStyle);
+                OmmlConverter.ProcessText(node, sb, level, style, baseStyle);
             }
             else if (localName.Equals("f"))
             {
-                BN.ProcessFraction(node, sb, level, style, baseStyle);
+                OmmlConverter.ProcessFraction(node, sb, level, style, baseStyle);
             }
             else if (localName.Equals("rad"))
             {
-                BN.ProcessRadical(node, sb, level, style, baseStyle);
+                OmmlConverter.ProcessRadical(node, sb, level, style, baseStyle);
             }
             else if (localName.Equals("ssup"))
             {
-                BN.ProcessSuperscript(node, sb, level, style, baseStyle);
+                OmmlConverter.ProcessSuperscript(node, sb, level, style, baseStyle);
             }
             else if (localName.Equals("ssub"))
             {
-                BN.ProcessSubscript(node, sb, level, style, baseStyle);
+                OmmlConverter.ProcessSubscript(node, sb, level, style, baseStyle);
             }
             else if (localName.Equals("ssubsup"))
             {
-                BN.ProcessSubSuperscript(node, sb, level, style, baseStyle);
+                OmmlConverter.ProcessSubSuperscript(node, sb, level, style, baseStyle);
             }
             else if (localName.Equals("spre"))
             {
-                BN.ProcessPreScripts(node, sb, level, style, baseStyle);
+                OmmlConverter.ProcessPreScripts(node, sb, level, style, baseStyle);
             }
             else if (localName.Equals("num") || localName.Equals("den") || localName.Equals("e") || localName.Equals("sup") || localName.Equals("sub"))
             {
-                BN.ProcessArgument(node, sb, level, style, baseStyle);
+                OmmlConverter.ProcessArgument(node, sb, level, style, baseStyle);
             }
             else if (localName.Equals("d"))
             {
-                BN.ProcessDelimiter(node, sb, level, style, baseStyle);
+                OmmlConverter.ProcessDelimiter(node, sb, level, style, baseStyle);
             }
             else if (localName.Equals("func"))
             {
-                BN.ProcessFunction(node, sb, level, style, baseStyle);
+                OmmlConverter.ProcessFunction(node, sb, level, style, baseStyle);
             }
             else if (localName.Equals("nary"))
             {
-                BN.ProcessNary(node, sb, level, style, baseStyle);
+                OmmlConverter.ProcessNary(node, sb, level, style, baseStyle);
             }
             else if (localName.Equals("bar"))
             {
-                BN.ProcessBar(node, sb, level, style, baseStyle);
+                OmmlConverter.ProcessBar(node, sb, level, style, baseStyle);
             }
             else if (localName.Equals("limlow"))
             {
-                BN.ProcessLimLow(node, sb, level, style, baseStyle);
+                OmmlConverter.ProcessLimLow(node, sb, level, style, baseStyle);
             }
             else if (localName.Equals("limupp"))
             {
-                BN.ProcessLimUpp(node, sb, level, style, baseStyle);
+                OmmlConverter.ProcessLimUpp(node, sb, level, style, baseStyle);
             }
             else if (localName.Equals("acc"))
             {
-                BN.ProcessAccent(node, sb, level, style, baseStyle);
+                OmmlConverter.ProcessAccent(node, sb, level, style, baseStyle);
             }
             else if (localName.Equals("lim"))
             {
-                BN.ProcessLim(node, sb, level, style, baseStyle);
+                OmmlConverter.ProcessLim(node, sb, level, style, baseStyle);
             }
             else if (localName.Equals("m"))
             {
-                BN.ProcessMatrix(node, sb, level, style, baseStyle);
+                OmmlConverter.ProcessMatrix(node, sb, level, style, baseStyle);
             }
             else if (localName.Equals("eqarr"))
             {
-                BN.ProcessEquationArray(node, sb, level, style, baseStyle);
+                OmmlConverter.ProcessEquationArray(node, sb, level, style, baseStyle);
             }
             else if (localName.Equals("mpr"))
             {
             }
             else if (localName.Equals("mr"))
             {
-                BN.ProcessMatrixRow(node, sb, level, style, baseStyle);
+                OmmlConverter.ProcessMatrixRow(node, sb, level, style, baseStyle);
             }
             else if (localName.Equals("groupchr"))
             {
-                BN.ProcessGroupChar(node, sb, level, style, baseStyle);
+                OmmlConverter.ProcessGroupChar(node, sb, level, style, baseStyle);
             }
         }
 
         private static void ProcessNodeOrDefault(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle, string def)
         {
             AQ inner = new AQ("");
-            BN.ProcessNode(node, inner, level, null, baseStyle);
+            OmmlConverter.ProcessNode(node, inner, level, null, baseStyle);
             string result = inner.ex();
             if (result.Length == 0)
             {
-                sb.append(BN.Indent(level) + def + "\n");
+                sb.append(OmmlConverter.Indent(level) + def + "\n");
                 return;
             }
             sb.append(inner.ex());
@@ -220,9 +220,9 @@ namespace quaberia
 
         private static void ProcessOMath(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
-            sb.append(BN.Indent(level) + "<math mathvariant='italic'>\n");
-            BN.ProcessChildren(node, sb, level + 1, null, style);
-            sb.append(BN.Indent(level) + "</math>\n");
+            sb.append(OmmlConverter.Indent(level) + "<math mathvariant='italic'>\n");
+            OmmlConverter.ProcessChildren(node, sb, level + 1, null, style);
+            sb.append(OmmlConverter.Indent(level) + "</math>\n");
         }
 
         private static void ProcessChildren(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
@@ -232,7 +232,7 @@ namespace quaberia
             {
                 if (children[i].localName() != null)
                 {
-                    BN.ProcessNode(children[i], sb, level, style, baseStyle);
+                    OmmlConverter.ProcessNode(children[i], sb, level, style, baseStyle);
                 }
             }
         }
@@ -242,15 +242,15 @@ namespace quaberia
             StyleContext styleCopy = baseStyle.Rz();
             if (node.GetChildren().Length > 1)
             {
-                sb.append(BN.Indent(level) + "<mrow>\n");
-                BN.ProcessChildren(node, sb, level + 1, null, styleCopy);
-                sb.append(BN.Indent(level) + "</mrow>\n");
+                sb.append(OmmlConverter.Indent(level) + "<mrow>\n");
+                OmmlConverter.ProcessChildren(node, sb, level + 1, null, styleCopy);
+                sb.append(OmmlConverter.Indent(level) + "</mrow>\n");
                 return;
             }
             if (node.GetChildren().Length == 1)
             {
                 XmlTreeNode child = node.GetChildren()[0];
-                BN.ProcessNode(child, sb, level, style, baseStyle);
+                OmmlConverter.ProcessNode(child, sb, level, style, baseStyle);
             }
         }
 
@@ -259,72 +259,72 @@ namespace quaberia
             StyleContext styleCopy = baseStyle.Rz();
             XP columnAligns = new JavaArrayList();
             string baseAlign = "center";
-            XmlTreeNode matrixProps = BN.FindChild(node, "mPr");
+            XmlTreeNode matrixProps = OmmlConverter.FindChild(node, "mPr");
             if (matrixProps != null)
             {
-                XmlTreeNode baseJc = BN.FindChild(node, "baseJc");
+                XmlTreeNode baseJc = OmmlConverter.FindChild(node, "baseJc");
                 if (baseJc != null)
                 {
                     baseAlign = baseJc.JX("val");
                 }
-                XmlTreeNode columns = BN.FindChild(matrixProps, "mcs");
+                XmlTreeNode columns = OmmlConverter.FindChild(matrixProps, "mcs");
                 if (columns != null)
                 {
-                    XP columnList = BN.FindChildren(columns, "mc");
+                    XP columnList = OmmlConverter.FindChildren(columns, "mc");
                     for (int i = 0; i < columnList.size(); i++)
                     {
                         XmlTreeNode column = (XmlTreeNode)columnList.@get(i);
-                        XmlTreeNode columnProps = BN.FindChild(column, "mcPr");
+                        XmlTreeNode columnProps = OmmlConverter.FindChild(column, "mcPr");
                         if (columnProps != null)
                         {
-                            XmlTreeNode columnJc = BN.FindChild(columnProps, "mcJc");
+                            XmlTreeNode columnJc = OmmlConverter.FindChild(columnProps, "mcJc");
                             columnAligns.@add(columnJc.JX("val"));
                         }
                     }
                 }
             }
-            sb.append(BN.Indent(level) + "<mtable" + BN.GetColumnAlignAttribute(baseAlign, columnAligns) + ">\n");
-            BN.ProcessChildren(node, sb, level + 1, null, styleCopy);
-            sb.append(BN.Indent(level) + "</mtable>\n");
+            sb.append(OmmlConverter.Indent(level) + "<mtable" + OmmlConverter.GetColumnAlignAttribute(baseAlign, columnAligns) + ">\n");
+            OmmlConverter.ProcessChildren(node, sb, level + 1, null, styleCopy);
+            sb.append(OmmlConverter.Indent(level) + "</mtable>\n");
         }
 
         private static void ProcessEquationArray(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
             StyleContext styleCopy = baseStyle.Rz();
-            int columnCount = BN.GetColumnCount(node);
-            sb.append(BN.Indent(level) + "<mtable>\n");
+            int columnCount = OmmlConverter.GetColumnCount(node);
+            sb.append(OmmlConverter.Indent(level) + "<mtable>\n");
             XmlTreeNode[] children = node.GetChildren();
             for (int i = 0; i < children.Length; i++)
             {
                 XmlTreeNode row = children[i];
                 if (row.localName() != null && row.localName().Equals("e"))
                 {
-                    sb.append(BN.Indent(level + 1) + "<mtr>\n");
+                    sb.append(OmmlConverter.Indent(level + 1) + "<mtr>\n");
                     if (columnCount > 1)
                     {
                         for (int j = 0; j < columnCount; j++)
                         {
-                            sb.append(BN.Indent(level + 2) + "<mtd" + BN.GetColumnAlign(j) + ">\n");
-                            string cellText = BN.GetColumnText(j, row);
-                            BN.AppendToken(cellText, sb, level + 3, style, styleCopy);
-                            sb.append(BN.Indent(level + 2) + "</mtd>\n");
+                            sb.append(OmmlConverter.Indent(level + 2) + "<mtd" + OmmlConverter.GetColumnAlign(j) + ">\n");
+                            string cellText = OmmlConverter.GetColumnText(j, row);
+                            OmmlConverter.AppendToken(cellText, sb, level + 3, style, styleCopy);
+                            sb.append(OmmlConverter.Indent(level + 2) + "</mtd>\n");
                         }
                     }
                     else
                     {
-                        sb.append(BN.Indent(level + 2) + "<mtd>\n");
+                        sb.append(OmmlConverter.Indent(level + 2) + "<mtd>\n");
                         XmlTreeNode[] rowChildren = row.GetChildren();
                         for (int k = 0; k < rowChildren.Length; k++)
                         {
                             XmlTreeNode rowChild = rowChildren[k];
-                            BN.ProcessNode(rowChild, sb, level + 3, style, styleCopy);
+                            OmmlConverter.ProcessNode(rowChild, sb, level + 3, style, styleCopy);
                         }
-                        sb.append(BN.Indent(level + 2) + "</mtd>\n");
+                        sb.append(OmmlConverter.Indent(level + 2) + "</mtd>\n");
                     }
-                    sb.append(BN.Indent(level + 1) + "</mtr>\n");
+                    sb.append(OmmlConverter.Indent(level + 1) + "</mtr>\n");
                 }
             }
-            sb.append(BN.Indent(level) + "</mtable>\n");
+            sb.append(OmmlConverter.Indent(level) + "</mtable>\n");
         }
 
         private static string GetColumnAlign(int k)
@@ -339,10 +339,10 @@ namespace quaberia
         private static string GetColumnText(int k, XmlTreeNode row)
         {
             string result = "";
-            XmlTreeNode run = BN.FindChild(row, "r");
+            XmlTreeNode run = OmmlConverter.FindChild(row, "r");
             if (run != null)
             {
-                XmlTreeNode textNode = BN.FindChild(run, "t");
+                XmlTreeNode textNode = OmmlConverter.FindChild(run, "t");
                 if (textNode != null)
                 {
                     string text = textNode.GetChildren()[0].GetText();
@@ -354,7 +354,7 @@ namespace quaberia
                     bool opening = true;
                     while ((index = StringEx.JavaIndexOf(text, "&", from)) > -1)
                     {
-                        if (BN.IsAlignmentMark(text, index))
+                        if (OmmlConverter.IsAlignmentMark(text, index))
                         {
                             text = StringEx.JavaSubstring(text, 0, index) + StringEx.JavaSubstring(text, index + 1, text.Length);
                             cell = StringEx.JavaSubstring(text, start, index);
@@ -398,14 +398,14 @@ namespace quaberia
                 XmlTreeNode row = children[i];
                 if (row.localName() != null && row.localName().Equals("e"))
                 {
-                    XmlTreeNode run = BN.FindChild(row, "r");
+                    XmlTreeNode run = OmmlConverter.FindChild(row, "r");
                     if (run != null)
                     {
-                        XmlTreeNode textNode = BN.FindChild(run, "t");
+                        XmlTreeNode textNode = OmmlConverter.FindChild(run, "t");
                         if (textNode != null)
                         {
                             string text = textNode.GetChildren()[0].GetText();
-                            int rowCount = BN.CountColumns(text);
+                            int rowCount = OmmlConverter.CountColumns(text);
                             count = Math.Max(count, rowCount);
                         }
                     }
@@ -421,7 +421,7 @@ namespace quaberia
             bool opening = true;
             while ((index = StringEx.JavaIndexOf(text, "&", index)) > -1)
             {
-                if (BN.IsAlignmentMark(text, index))
+                if (OmmlConverter.IsAlignmentMark(text, index))
                 {
                     if (opening)
                     {
@@ -462,24 +462,24 @@ namespace quaberia
         private static void ProcessMatrixRow(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
             StyleContext styleCopy = baseStyle.Rz();
-            sb.append(BN.Indent(level) + "<mtr>\n");
+            sb.append(OmmlConverter.Indent(level) + "<mtr>\n");
             XmlTreeNode[] children = node.GetChildren();
             for (int i = 0; i < children.Length; i++)
             {
                 XmlTreeNode cell = children[i];
                 if (cell.localName() != null)
                 {
-                    sb.append(BN.Indent(level + 1) + "<mtd>\n");
+                    sb.append(OmmlConverter.Indent(level + 1) + "<mtd>\n");
                     XmlTreeNode[] cellChildren = cell.GetChildren();
                     for (int j = 0; j < cellChildren.Length; j++)
                     {
                         XmlTreeNode cellChild = cellChildren[j];
-                        BN.ProcessNode(cellChild, sb, level + 2, style, styleCopy);
+                        OmmlConverter.ProcessNode(cellChild, sb, level + 2, style, styleCopy);
                     }
-                    sb.append(BN.Indent(level + 1) + "</mtd>\n");
+                    sb.append(OmmlConverter.Indent(level + 1) + "</mtd>\n");
                 }
             }
-            sb.append(BN.Indent(level) + "</mtr>\n");
+            sb.append(OmmlConverter.Indent(level) + "</mtr>\n");
         }
 
         private static string GetColumnAlignAttribute(string baseAlign, XP columnAligns)
@@ -523,105 +523,105 @@ namespace quaberia
             StyleContext styleCopy = baseStyle.Rz();
             string character = "&UnderBrace;";
             string position = "under";
-            XmlTreeNode groupProps = BN.FindChild(node, "groupChrPr");
+            XmlTreeNode groupProps = OmmlConverter.FindChild(node, "groupChrPr");
             if (groupProps != null)
             {
-                XmlTreeNode chr = BN.FindChild(groupProps, "chr");
+                XmlTreeNode chr = OmmlConverter.FindChild(groupProps, "chr");
                 if (chr != null)
                 {
                     character = chr.JX("val");
                 }
-                XmlTreeNode pos = BN.FindChild(groupProps, "pos");
+                XmlTreeNode pos = OmmlConverter.FindChild(groupProps, "pos");
                 if (pos != null)
                 {
                     position = pos.JX("val");
                 }
             }
-            XmlTreeNode element = BN.FindChild(node, "e");
+            XmlTreeNode element = OmmlConverter.FindChild(node, "e");
             if (position.Equals("top"))
             {
-                sb.append(BN.Indent(level) + "<mover>\n");
-                BN.ProcessNode(element, sb, level + 1, null, styleCopy);
-                sb.append(BN.Indent(level + 1) + "<mo>" + character + "</mo>\n");
-                sb.append(BN.Indent(level) + "</mover>\n");
+                sb.append(OmmlConverter.Indent(level) + "<mover>\n");
+                OmmlConverter.ProcessNode(element, sb, level + 1, null, styleCopy);
+                sb.append(OmmlConverter.Indent(level + 1) + "<mo>" + character + "</mo>\n");
+                sb.append(OmmlConverter.Indent(level) + "</mover>\n");
                 return;
             }
-            sb.append(BN.Indent(level) + "<munder>\n");
-            BN.ProcessNode(element, sb, level + 1, null, styleCopy);
-            sb.append(BN.Indent(level + 1) + "<mo>" + character + "</mo>\n");
-            sb.append(BN.Indent(level) + "</munder>\n");
+            sb.append(OmmlConverter.Indent(level) + "<munder>\n");
+            OmmlConverter.ProcessNode(element, sb, level + 1, null, styleCopy);
+            sb.append(OmmlConverter.Indent(level + 1) + "<mo>" + character + "</mo>\n");
+            sb.append(OmmlConverter.Indent(level) + "</munder>\n");
         }
 
         private static void ProcessLimLow(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
             StyleContext styleCopy = baseStyle.Rz();
-            XmlTreeNode element = BN.FindChild(node, "e");
-            XmlTreeNode limit = BN.FindChild(node, "lim");
-            sb.append(BN.Indent(level) + "<munder>\n");
-            BN.ProcessNode(element, sb, level + 1, null, styleCopy);
-            BN.ProcessNode(limit, sb, level + 1, null, styleCopy);
-            sb.append(BN.Indent(level) + "</munder>\n");
+            XmlTreeNode element = OmmlConverter.FindChild(node, "e");
+            XmlTreeNode limit = OmmlConverter.FindChild(node, "lim");
+            sb.append(OmmlConverter.Indent(level) + "<munder>\n");
+            OmmlConverter.ProcessNode(element, sb, level + 1, null, styleCopy);
+            OmmlConverter.ProcessNode(limit, sb, level + 1, null, styleCopy);
+            sb.append(OmmlConverter.Indent(level) + "</munder>\n");
         }
 
         private static void ProcessLimUpp(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
             StyleContext styleCopy = baseStyle.Rz();
-            XmlTreeNode element = BN.FindChild(node, "e");
-            XmlTreeNode limit = BN.FindChild(node, "lim");
-            sb.append(BN.Indent(level) + "<mover>\n");
-            BN.ProcessNode(element, sb, level + 1, null, styleCopy);
-            BN.ProcessNode(limit, sb, level + 1, null, styleCopy);
-            sb.append(BN.Indent(level) + "</mover>\n");
+            XmlTreeNode element = OmmlConverter.FindChild(node, "e");
+            XmlTreeNode limit = OmmlConverter.FindChild(node, "lim");
+            sb.append(OmmlConverter.Indent(level) + "<mover>\n");
+            OmmlConverter.ProcessNode(element, sb, level + 1, null, styleCopy);
+            OmmlConverter.ProcessNode(limit, sb, level + 1, null, styleCopy);
+            sb.append(OmmlConverter.Indent(level) + "</mover>\n");
         }
 
         private static void ProcessAccent(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
             StyleContext styleCopy = baseStyle.Rz();
-            XmlTreeNode element = BN.FindChild(node, "e");
-            XmlTreeNode accentProps = BN.FindChild(node, "accPr");
+            XmlTreeNode element = OmmlConverter.FindChild(node, "e");
+            XmlTreeNode accentProps = OmmlConverter.FindChild(node, "accPr");
             string character = "&Hat;";
             if (accentProps != null)
             {
-                XmlTreeNode chr = BN.FindChild(accentProps, "chr");
+                XmlTreeNode chr = OmmlConverter.FindChild(accentProps, "chr");
                 if (chr != null)
                 {
                     character = chr.JX("val");
                 }
             }
-            sb.append(BN.Indent(level) + "<mover>\n");
-            BN.ProcessNode(element, sb, level + 1, null, styleCopy);
-            sb.append(BN.Indent(level + 1) + "<mo accent='true'>" + character + "</mo>\n");
-            sb.append(BN.Indent(level) + "</mover>\n");
+            sb.append(OmmlConverter.Indent(level) + "<mover>\n");
+            OmmlConverter.ProcessNode(element, sb, level + 1, null, styleCopy);
+            sb.append(OmmlConverter.Indent(level + 1) + "<mo accent='true'>" + character + "</mo>\n");
+            sb.append(OmmlConverter.Indent(level) + "</mover>\n");
         }
 
         private static void ProcessBar(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
             StyleContext styleCopy = baseStyle.Rz();
             bool top = true;
-            XmlTreeNode barProps = BN.FindChild(node, "barPr");
-            XmlTreeNode pos = BN.FindChild(barProps, "pos");
+            XmlTreeNode barProps = OmmlConverter.FindChild(node, "barPr");
+            XmlTreeNode pos = OmmlConverter.FindChild(barProps, "pos");
             if (pos != null)
             {
                 string value = pos.JX("val");
                 top = "top".Equals(value);
             }
-            XmlTreeNode element = BN.FindChild(node, "e");
+            XmlTreeNode element = OmmlConverter.FindChild(node, "e");
             if (top)
             {
-                sb.append(BN.Indent(level) + "<mover>\n");
+                sb.append(OmmlConverter.Indent(level) + "<mover>\n");
             }
             else
             {
-                sb.append(BN.Indent(level) + "<munder>\n");
+                sb.append(OmmlConverter.Indent(level) + "<munder>\n");
             }
-            BN.ProcessNode(element, sb, level + 1, null, styleCopy);
-            sb.append(BN.Indent(level + 1) + "<mo accent='true'>&macr;</mo>\n");
+            OmmlConverter.ProcessNode(element, sb, level + 1, null, styleCopy);
+            sb.append(OmmlConverter.Indent(level + 1) + "<mo accent='true'>&macr;</mo>\n");
             if (top)
             {
-                sb.append(BN.Indent(level) + "</mover>\n");
+                sb.append(OmmlConverter.Indent(level) + "</mover>\n");
                 return;
             }
-            sb.append(BN.Indent(level) + "</munder>\n");
+            sb.append(OmmlConverter.Indent(level) + "</munder>\n");
         }
 
         private static void ProcessNary(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
@@ -630,19 +630,19 @@ namespace quaberia
             bool subSup = false;
             bool subHidden = false;
             bool supHidden = false;
-            XmlTreeNode naryProps = BN.FindChild(node, "naryPr");
-            XmlTreeNode chr = BN.FindChild(naryProps, "chr");
+            XmlTreeNode naryProps = OmmlConverter.FindChild(node, "naryPr");
+            XmlTreeNode chr = OmmlConverter.FindChild(naryProps, "chr");
             string character = "&int;";
             if (chr != null)
             {
                 character = chr.JX("val");
             }
-            XmlTreeNode limLoc = BN.FindChild(naryProps, "limLoc");
+            XmlTreeNode limLoc = OmmlConverter.FindChild(naryProps, "limLoc");
             if (limLoc != null)
             {
                 subSup = limLoc.JX("val").Equals("subSup");
             }
-            XmlTreeNode supHide = BN.FindChild(naryProps, "supHide");
+            XmlTreeNode supHide = OmmlConverter.FindChild(naryProps, "supHide");
             if (supHide != null)
             {
                 string supHideValue = supHide.JX("val");
@@ -651,7 +651,7 @@ namespace quaberia
                     supHidden = supHideValue.Equals("on");
                 }
             }
-            XmlTreeNode subHide = BN.FindChild(naryProps, "subHide");
+            XmlTreeNode subHide = OmmlConverter.FindChild(naryProps, "subHide");
             if (subHide != null)
             {
                 string subHideValue = subHide.JX("val");
@@ -660,11 +660,11 @@ namespace quaberia
                     subHidden = subHideValue.Equals("on");
                 }
             }
-            XmlTreeNode element = BN.FindChild(node, "e");
-            XmlTreeNode sub = BN.FindChild(node, "sub");
-            XmlTreeNode sup = BN.FindChild(node, "sup");
+            XmlTreeNode element = OmmlConverter.FindChild(node, "e");
+            XmlTreeNode sub = OmmlConverter.FindChild(node, "sub");
+            XmlTreeNode sup = OmmlConverter.FindChild(node, "sup");
             AQ elementBuffer = new AQ("");
-            BN.ProcessNode(element, elementBuffer, level + 1, null, styleCopy);
+            OmmlConverter.ProcessNode(element, elementBuffer, level + 1, null, styleCopy);
             bool wrapInRow = false;
             string elementText = elementBuffer.ex();
             elementText = WJ.eL(elementText);
@@ -684,31 +684,31 @@ namespace quaberia
             int offset = 0;
             if (wrapInRow)
             {
-                sb.append(BN.Indent(level) + "<mrow>\n");
+                sb.append(OmmlConverter.Indent(level) + "<mrow>\n");
                 offset = 1;
             }
             if (subHidden && supHidden)
             {
-                sb.append(BN.Indent(level + offset) + "<mo>" + character + "</mo>\n");
+                sb.append(OmmlConverter.Indent(level + offset) + "<mo>" + character + "</mo>\n");
             }
             else
             {
-                sb.append(BN.Indent(level + offset) + "<" + BN.GetNaryTag(subSup, subHidden, supHidden) + ">\n");
-                sb.append(BN.Indent(level + offset + 1) + "<mo>" + character + "</mo>\n");
+                sb.append(OmmlConverter.Indent(level + offset) + "<" + OmmlConverter.GetNaryTag(subSup, subHidden, supHidden) + ">\n");
+                sb.append(OmmlConverter.Indent(level + offset + 1) + "<mo>" + character + "</mo>\n");
                 if (!subHidden)
                 {
-                    BN.ProcessNode(sub, sb, level + offset + 1, null, styleCopy);
+                    OmmlConverter.ProcessNode(sub, sb, level + offset + 1, null, styleCopy);
                 }
                 if (!supHidden)
                 {
-                    BN.ProcessNode(sup, sb, level + offset + 1, null, styleCopy);
+                    OmmlConverter.ProcessNode(sup, sb, level + offset + 1, null, styleCopy);
                 }
-                sb.append(BN.Indent(level + offset) + "</" + BN.GetNaryTag(subSup, subHidden, supHidden) + ">\n");
+                sb.append(OmmlConverter.Indent(level + offset) + "</" + OmmlConverter.GetNaryTag(subSup, subHidden, supHidden) + ">\n");
             }
-            BN.ProcessNode(element, sb, level + offset, null, styleCopy);
+            OmmlConverter.ProcessNode(element, sb, level + offset, null, styleCopy);
             if (wrapInRow)
             {
-                sb.append(BN.Indent(level) + "</mrow>\n");
+                sb.append(OmmlConverter.Indent(level) + "</mrow>\n");
             }
         }
 
@@ -750,19 +750,19 @@ namespace quaberia
         private static void ProcessRun(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
             StyleContext styleCopy = baseStyle.Rz();
-            XmlTreeNode runProps = BN.FindChild(node, "rPr");
+            XmlTreeNode runProps = OmmlConverter.FindChild(node, "rPr");
             if (runProps != null)
             {
-                BN.ApplyRunProperties(runProps, styleCopy);
+                OmmlConverter.ApplyRunProperties(runProps, styleCopy);
             }
-            XmlTreeNode content = BN.FindOtherChild(node, "rPr");
-            BN.ProcessNode(content, sb, level, styleCopy, baseStyle);
+            XmlTreeNode content = OmmlConverter.FindOtherChild(node, "rPr");
+            OmmlConverter.ProcessNode(content, sb, level, styleCopy, baseStyle);
         }
 
         private static void ApplyRunProperties(XmlTreeNode runProps, StyleContext style)
         {
-            XmlTreeNode sty = BN.FindChild(runProps, "sty");
-            XmlTreeNode scr = BN.FindChild(runProps, "scr");
+            XmlTreeNode sty = OmmlConverter.FindChild(runProps, "sty");
+            XmlTreeNode scr = OmmlConverter.FindChild(runProps, "scr");
             if (scr != null)
             {
                 string script = scr.JX("val");
@@ -825,42 +825,42 @@ namespace quaberia
             StyleContext styleCopy = baseStyle.Rz();
             if (node.GetChildren().Length > 1)
             {
-                sb.append(BN.Indent(level) + "<mrow>\n");
-                BN.ProcessChildren(node, sb, level + 1, null, styleCopy);
-                sb.append(BN.Indent(level) + "</mrow>\n");
+                sb.append(OmmlConverter.Indent(level) + "<mrow>\n");
+                OmmlConverter.ProcessChildren(node, sb, level + 1, null, styleCopy);
+                sb.append(OmmlConverter.Indent(level) + "</mrow>\n");
                 return;
             }
             if (node.GetChildren().Length == 1)
             {
-                BN.ProcessChildren(node, sb, level, null, styleCopy);
+                OmmlConverter.ProcessChildren(node, sb, level, null, styleCopy);
                 return;
             }
             XmlTreeNode parent = node.GetParent();
             if (parent != null && ("sSub".Equals(parent.localName()) || "sSup".Equals(parent.localName())))
             {
-                sb.append(BN.Indent(level) + "<mrow />\n");
+                sb.append(OmmlConverter.Indent(level) + "<mrow />\n");
             }
         }
 
         private static void ProcessFraction(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
             StyleContext styleCopy = baseStyle.Rz();
-            XmlTreeNode fractionProps = BN.FindChild(node, "fPr");
+            XmlTreeNode fractionProps = OmmlConverter.FindChild(node, "fPr");
             string type = "bar";
             if (fractionProps != null)
             {
-                XmlTreeNode typeNode = BN.FindChild(fractionProps, "type");
+                XmlTreeNode typeNode = OmmlConverter.FindChild(fractionProps, "type");
                 if (typeNode != null)
                 {
                     type = typeNode.JX("val");
                 }
             }
-            XmlTreeNode numerator = BN.FindChild(node, "num");
-            XmlTreeNode denominator = BN.FindChild(node, "den");
-            sb.append(BN.Indent(level) + "<mfrac" + BN.GetFractionAttributes(type) + ">\n");
-            BN.ProcessNode(numerator, sb, level + 1, null, styleCopy);
-            BN.ProcessNode(denominator, sb, level + 1, null, styleCopy);
-            sb.append(BN.Indent(level) + "</mfrac>\n");
+            XmlTreeNode numerator = OmmlConverter.FindChild(node, "num");
+            XmlTreeNode denominator = OmmlConverter.FindChild(node, "den");
+            sb.append(OmmlConverter.Indent(level) + "<mfrac" + OmmlConverter.GetFractionAttributes(type) + ">\n");
+            OmmlConverter.ProcessNode(numerator, sb, level + 1, null, styleCopy);
+            OmmlConverter.ProcessNode(denominator, sb, level + 1, null, styleCopy);
+            sb.append(OmmlConverter.Indent(level) + "</mfrac>\n");
         }
 
         private static string GetFractionAttributes(string type)
@@ -883,73 +883,73 @@ namespace quaberia
         private static void ProcessRadical(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
             StyleContext styleCopy = baseStyle.Rz();
-            XmlTreeNode element = BN.FindChild(node, "e");
-            XmlTreeNode degree = BN.FindChild(node, "deg");
+            XmlTreeNode element = OmmlConverter.FindChild(node, "e");
+            XmlTreeNode degree = OmmlConverter.FindChild(node, "deg");
             XmlTreeNode degreeRun = null;
             if (degree != null)
             {
-                degreeRun = BN.FindChild(degree, "r");
+                degreeRun = OmmlConverter.FindChild(degree, "r");
             }
             if (degreeRun != null)
             {
-                sb.append(BN.Indent(level) + "<mroot>\n");
-                BN.ProcessChildren(element, sb, level + 1, null, styleCopy);
-                BN.ProcessNodeOrDefault(degreeRun, sb, level + 1, null, styleCopy, "<mrow />");
-                sb.append(BN.Indent(level) + "</mroot>\n");
+                sb.append(OmmlConverter.Indent(level) + "<mroot>\n");
+                OmmlConverter.ProcessChildren(element, sb, level + 1, null, styleCopy);
+                OmmlConverter.ProcessNodeOrDefault(degreeRun, sb, level + 1, null, styleCopy, "<mrow />");
+                sb.append(OmmlConverter.Indent(level) + "</mroot>\n");
                 return;
             }
-            sb.append(BN.Indent(level) + "<msqrt>\n");
-            BN.ProcessChildren(element, sb, level + 1, null, styleCopy);
-            sb.append(BN.Indent(level) + "</msqrt>\n");
+            sb.append(OmmlConverter.Indent(level) + "<msqrt>\n");
+            OmmlConverter.ProcessChildren(element, sb, level + 1, null, styleCopy);
+            sb.append(OmmlConverter.Indent(level) + "</msqrt>\n");
         }
 
         private static void ProcessSuperscript(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
             StyleContext styleCopy = baseStyle.Rz();
-            XmlTreeNode element = BN.FindChild(node, "e");
-            XmlTreeNode sup = BN.FindChild(node, "sup");
-            sb.append(BN.Indent(level) + "<msup>\n");
-            BN.ProcessNodeOrDefault(element, sb, level + 1, null, styleCopy, "<mrow />");
-            BN.ProcessNodeOrDefault(sup, sb, level + 1, null, styleCopy, "<mrow />");
-            sb.append(BN.Indent(level) + "</msup>\n");
+            XmlTreeNode element = OmmlConverter.FindChild(node, "e");
+            XmlTreeNode sup = OmmlConverter.FindChild(node, "sup");
+            sb.append(OmmlConverter.Indent(level) + "<msup>\n");
+            OmmlConverter.ProcessNodeOrDefault(element, sb, level + 1, null, styleCopy, "<mrow />");
+            OmmlConverter.ProcessNodeOrDefault(sup, sb, level + 1, null, styleCopy, "<mrow />");
+            sb.append(OmmlConverter.Indent(level) + "</msup>\n");
         }
 
         private static void ProcessSubscript(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
             StyleContext styleCopy = baseStyle.Rz();
-            XmlTreeNode element = BN.FindChild(node, "e");
-            XmlTreeNode sub = BN.FindChild(node, "sub");
-            sb.append(BN.Indent(level) + "<msub>\n");
-            BN.ProcessNodeOrDefault(element, sb, level + 1, null, styleCopy, "<mrow />");
-            BN.ProcessNodeOrDefault(sub, sb, level + 1, null, styleCopy, "<mrow />");
-            sb.append(BN.Indent(level) + "</msub>\n");
+            XmlTreeNode element = OmmlConverter.FindChild(node, "e");
+            XmlTreeNode sub = OmmlConverter.FindChild(node, "sub");
+            sb.append(OmmlConverter.Indent(level) + "<msub>\n");
+            OmmlConverter.ProcessNodeOrDefault(element, sb, level + 1, null, styleCopy, "<mrow />");
+            OmmlConverter.ProcessNodeOrDefault(sub, sb, level + 1, null, styleCopy, "<mrow />");
+            sb.append(OmmlConverter.Indent(level) + "</msub>\n");
         }
 
         private static void ProcessSubSuperscript(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
             StyleContext styleCopy = baseStyle.Rz();
-            sb.append(BN.Indent(level) + "<msubsup>\n");
-            XmlTreeNode element = BN.FindChild(node, "e");
-            XmlTreeNode sub = BN.FindChild(node, "sub");
-            XmlTreeNode sup = BN.FindChild(node, "sup");
-            BN.ProcessNodeOrDefault(element, sb, level + 1, null, styleCopy, "<mrow />");
-            BN.ProcessNodeOrDefault(sub, sb, level + 1, null, styleCopy, "<mrow />");
-            BN.ProcessNodeOrDefault(sup, sb, level + 1, null, styleCopy, "<mrow />");
-            sb.append(BN.Indent(level) + "</msubsup>\n");
+            sb.append(OmmlConverter.Indent(level) + "<msubsup>\n");
+            XmlTreeNode element = OmmlConverter.FindChild(node, "e");
+            XmlTreeNode sub = OmmlConverter.FindChild(node, "sub");
+            XmlTreeNode sup = OmmlConverter.FindChild(node, "sup");
+            OmmlConverter.ProcessNodeOrDefault(element, sb, level + 1, null, styleCopy, "<mrow />");
+            OmmlConverter.ProcessNodeOrDefault(sub, sb, level + 1, null, styleCopy, "<mrow />");
+            OmmlConverter.ProcessNodeOrDefault(sup, sb, level + 1, null, styleCopy, "<mrow />");
+            sb.append(OmmlConverter.Indent(level) + "</msubsup>\n");
         }
 
         private static void ProcessPreScripts(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
             StyleContext styleCopy = baseStyle.Rz();
-            sb.append(BN.Indent(level) + "<mmultiscripts>\n");
-            XmlTreeNode element = BN.FindChild(node, "e");
-            XmlTreeNode sub = BN.FindChild(node, "sub");
-            XmlTreeNode sup = BN.FindChild(node, "sup");
-            BN.ProcessNodeOrDefault(element, sb, level + 1, null, styleCopy, "<mrow />");
-            sb.append(BN.Indent(level + 1) + "<mprescripts/>\n");
-            BN.ProcessNodeOrDefault(sub, sb, level + 1, null, styleCopy, "<mrow />");
-            BN.ProcessNodeOrDefault(sup, sb, level + 1, null, styleCopy, "<mrow />");
-            sb.append(BN.Indent(level) + "</mmultiscripts>\n");
+            sb.append(OmmlConverter.Indent(level) + "<mmultiscripts>\n");
+            XmlTreeNode element = OmmlConverter.FindChild(node, "e");
+            XmlTreeNode sub = OmmlConverter.FindChild(node, "sub");
+            XmlTreeNode sup = OmmlConverter.FindChild(node, "sup");
+            OmmlConverter.ProcessNodeOrDefault(element, sb, level + 1, null, styleCopy, "<mrow />");
+            sb.append(OmmlConverter.Indent(level + 1) + "<mprescripts/>\n");
+            OmmlConverter.ProcessNodeOrDefault(sub, sb, level + 1, null, styleCopy, "<mrow />");
+            OmmlConverter.ProcessNodeOrDefault(sup, sb, level + 1, null, styleCopy, "<mrow />");
+            sb.append(OmmlConverter.Indent(level) + "</mmultiscripts>\n");
         }
 
         private static void ProcessDelimiter(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
@@ -958,12 +958,12 @@ namespace quaberia
             string openChar = "(";
             string closeChar = ")";
             string separatorChar = "|";
-            XmlTreeNode delimiterProps = BN.FindChild(node, "dPr");
+            XmlTreeNode delimiterProps = OmmlConverter.FindChild(node, "dPr");
             if (delimiterProps != null)
             {
-                XmlTreeNode begChr = BN.FindChild(delimiterProps, "begChr");
-                XmlTreeNode endChr = BN.FindChild(delimiterProps, "endChr");
-                XmlTreeNode sepChr = BN.FindChild(delimiterProps, "sepChr");
+                XmlTreeNode begChr = OmmlConverter.FindChild(delimiterProps, "begChr");
+                XmlTreeNode endChr = OmmlConverter.FindChild(delimiterProps, "endChr");
+                XmlTreeNode sepChr = OmmlConverter.FindChild(delimiterProps, "sepChr");
                 if (begChr != null)
                 {
                     openChar = begChr.JX("val");
@@ -979,7 +979,7 @@ namespace quaberia
                 openChar = WJ.eL(openChar);
                 closeChar = WJ.eL(closeChar);
             }
-            XP elements = BN.FindChildren(node, "e");
+            XP elements = OmmlConverter.FindChildren(node, "e");
             if (elements != null && elements.size() > 0)
             {
                 string separators = "";
@@ -987,28 +987,28 @@ namespace quaberia
                 {
                     separators = " separators='" + separatorChar + "'";
                 }
-                sb.append(BN.Indent(level) + "<mfenced open='" + openChar + "' close='" + closeChar + "'" + separators + ">\n");
+                sb.append(OmmlConverter.Indent(level) + "<mfenced open='" + openChar + "' close='" + closeChar + "'" + separators + ">\n");
                 for (int i = 0; i < elements.size(); i++)
                 {
                     XmlTreeNode element = (XmlTreeNode)elements.@get(i);
-                    BN.ProcessNode(element, sb, level + 1, null, styleCopy);
+                    OmmlConverter.ProcessNode(element, sb, level + 1, null, styleCopy);
                 }
-                sb.append(BN.Indent(level) + "</mfenced>\n");
+                sb.append(OmmlConverter.Indent(level) + "</mfenced>\n");
             }
         }
 
         private static void ProcessFunction(XmlTreeNode node, AQ sb, int level, StyleContext style, StyleContext baseStyle)
         {
             StyleContext styleCopy = baseStyle.Rz();
-            XmlTreeNode functionName = BN.FindChild(node, "fName");
-            XmlTreeNode element = BN.FindChild(node, "e");
-            sb.append(BN.Indent(level) + "<mrow>\n");
-            BN.ProcessChildren(functionName, sb, level + 1, null, styleCopy);
+            XmlTreeNode functionName = OmmlConverter.FindChild(node, "fName");
+            XmlTreeNode element = OmmlConverter.FindChild(node, "e");
+            sb.append(OmmlConverter.Indent(level) + "<mrow>\n");
+            OmmlConverter.ProcessChildren(functionName, sb, level + 1, null, styleCopy);
             if (element != null)
             {
-                BN.ProcessChildren(element, sb, level + 1, null, styleCopy);
+                OmmlConverter.ProcessChildren(element, sb, level + 1, null, styleCopy);
             }
-            sb.append(BN.Indent(level) + "</mrow>\n");
+            sb.append(OmmlConverter.Indent(level) + "</mrow>\n");
         }
 
         private static XmlTreeNode FindChild(XmlTreeNode parent, string name)
@@ -1075,39 +1075,39 @@ namespace quaberia
             {
                 text = WJ.oL(text);
                 text = WJ.qL(text);
-                sb.append(BN.Indent(level) + "<mtext" + BN.GetVariantAttribute(style, baseStyle) + ">" + text + "</mtext>\n");
+                sb.append(OmmlConverter.Indent(level) + "<mtext" + OmmlConverter.GetVariantAttribute(style, baseStyle) + ">" + text + "</mtext>\n");
                 return;
             }
-            XP parts = BN.SplitByOperators(text);
+            XP parts = OmmlConverter.SplitByOperators(text);
             if (parts.size() == 1)
             {
                 string str = (string)parts.@get(0);
-                BN.AppendToken(str, sb, level, style, baseStyle);
+                OmmlConverter.AppendToken(str, sb, level, style, baseStyle);
                 return;
             }
-            sb.append(BN.Indent(level) + "<mrow>\n");
+            sb.append(OmmlConverter.Indent(level) + "<mrow>\n");
             for (int i = 0; i < parts.size(); i++)
             {
                 string str2 = (string)parts.@get(i);
-                BN.AppendToken(str2, sb, level + 1, style, baseStyle);
+                OmmlConverter.AppendToken(str2, sb, level + 1, style, baseStyle);
             }
-            sb.append(BN.Indent(level) + "</mrow>\n");
+            sb.append(OmmlConverter.Indent(level) + "</mrow>\n");
         }
 
         private static XP SplitByOperators(string text)
         {
-            if (BN.operators == null)
+            if (OmmlConverter.operators == null)
             {
                 string operatorList = OperatorTables.Eu();
-                BN.operators = operatorList.Split(';');
+                OmmlConverter.operators = operatorList.Split(';');
             }
             XP list = new JavaArrayList();
             list.@add(text);
-            for (int i = 0; i < BN.operators.Length; i++)
+            for (int i = 0; i < OmmlConverter.operators.Length; i++)
             {
-                if (!".".Equals(BN.operators[i]))
+                if (!".".Equals(OmmlConverter.operators[i]))
                 {
-                    BN.SplitByOperator(list, BN.operators[i]);
+                    OmmlConverter.SplitByOperator(list, OmmlConverter.operators[i]);
                 }
             }
             return list;
@@ -1155,38 +1155,38 @@ namespace quaberia
             {
                 return;
             }
-            text = BN.EscapeNonAscii(text);
-            string variant = BN.GetVariantAttribute(style, baseStyle);
+            text = OmmlConverter.EscapeNonAscii(text);
+            string variant = OmmlConverter.GetVariantAttribute(style, baseStyle);
             if (text.Equals("&thinsp;"))
             {
                 return;
             }
             if (FN.NR(text))
             {
-                sb.append(BN.Indent(level) + "<mn" + BN.GetVariantAttribute(style, baseStyle) + ">" + text + "</mn>\n");
+                sb.append(OmmlConverter.Indent(level) + "<mn" + OmmlConverter.GetVariantAttribute(style, baseStyle) + ">" + text + "</mn>\n");
                 return;
             }
-            if (BN.IsOperator(text))
+            if (OmmlConverter.IsOperator(text))
             {
                 if (OperatorTables.Fu(text).pH())
                 {
-                    sb.append(BN.Indent(level) + "<mo" + BN.GetVariantAttribute(style, baseStyle) + BN.GetAccentAttribute(text) + " w2='false'>" + text + "</mo>\n");
+                    sb.append(OmmlConverter.Indent(level) + "<mo" + OmmlConverter.GetVariantAttribute(style, baseStyle) + OmmlConverter.GetAccentAttribute(text) + " w2='false'>" + text + "</mo>\n");
                     return;
                 }
-                sb.append(BN.Indent(level) + "<mo" + BN.GetVariantAttribute(style, baseStyle) + ">" + text + "</mo>\n");
+                sb.append(OmmlConverter.Indent(level) + "<mo" + OmmlConverter.GetVariantAttribute(style, baseStyle) + ">" + text + "</mo>\n");
                 return;
             }
             else if (text.Length == 1 && text[0] > '\u007f')
             {
-                sb.append(BN.Indent(level) + "<mo" + BN.GetVariantAttribute(style, baseStyle) + BN.GetAccentAttribute(text) + ">" + text + "</mo>\n");
+                sb.append(OmmlConverter.Indent(level) + "<mo" + OmmlConverter.GetVariantAttribute(style, baseStyle) + OmmlConverter.GetAccentAttribute(text) + ">" + text + "</mo>\n");
                 return;
             }
             if ("".Equals(variant))
             {
-                sb.append(BN.Indent(level) + "<mi" + BN.GetVariantAttribute(style, baseStyle) + ">" + text + "</mi>\n");
+                sb.append(OmmlConverter.Indent(level) + "<mi" + OmmlConverter.GetVariantAttribute(style, baseStyle) + ">" + text + "</mi>\n");
                 return;
             }
-            sb.append(BN.Indent(level) + "<mtext" + BN.GetVariantAttribute(style, baseStyle) + ">" + text + "</mtext>\n");
+            sb.append(OmmlConverter.Indent(level) + "<mtext" + OmmlConverter.GetVariantAttribute(style, baseStyle) + ">" + text + "</mtext>\n");
         }
 
         private static string GetVariantAttribute(StyleContext style, StyleContext baseStyle)
@@ -1239,13 +1239,13 @@ namespace quaberia
             {
                 return true;
             }
-            if (BN.operators == null)
+            if (OmmlConverter.operators == null)
             {
-                BN.operators = OperatorTables.Eu().Split(';');
+                OmmlConverter.operators = OperatorTables.Eu().Split(';');
             }
-            for (int i = 0; i < BN.operators.Length; i++)
+            for (int i = 0; i < OmmlConverter.operators.Length; i++)
             {
-                if (BN.operators[i].Equals(text))
+                if (OmmlConverter.operators[i].Equals(text))
                 {
                     return true;
                 }

@@ -5,16 +5,16 @@ namespace quaberia
 	/// Items whose text starts with the function prefix become FUNCTION nodes in upright style,
 	/// with the prefix removed.
 	/// </summary>
-	public class GK
+	public class LatexFunctions
 	{
 		private static string functionPrefix = "\\latexFunction";
-		public static string[] jM()
+		public static string[] getKeywords()
 		{
 			return NameTables.WY.Split(new Char[]{','});
 		}
-		public static string kM()
+		public static string getPrefix()
 		{
-			return GK.functionPrefix;
+			return LatexFunctions.functionPrefix;
 		}
 		public static void nM(LatexNode node)
 		{
@@ -25,15 +25,15 @@ namespace quaberia
 				if (child is LatexBlock)
 				{
 					string text = child.kq();
-					if (text != null && text.IndexOf(GK.functionPrefix, StringComparison.Ordinal) == 0)
+					if (text != null && text.IndexOf(LatexFunctions.functionPrefix, StringComparison.Ordinal) == 0)
 					{
 						child.iE("FUNCTION");
-						child.cD(text.Substring(GK.functionPrefix.Length, (int)(text.Length - GK.functionPrefix.Length)));
+						child.cD(text.Substring(LatexFunctions.functionPrefix.Length, (int)(text.Length - LatexFunctions.functionPrefix.Length)));
 						child.Tw().dP("normal");
 					}
 				}
 				// Recurses into every child, including one that was just converted.
-				GK.nM(child);
+				LatexFunctions.nM(child);
 			}
 		}
 	}

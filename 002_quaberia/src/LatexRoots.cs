@@ -6,7 +6,7 @@ namespace quaberia
 	/// <summary>
 	/// The NK class turns root commands in the LaTeX object tree into root elements.
 	/// </summary>
-	public class NK
+	public class LatexRoots
 	{
 		private static string rootCommand = "\\latexRoot";
 
@@ -16,7 +16,7 @@ namespace quaberia
 		/// Returns a string array.
 		/// </summary>
 		/// <returns> Is the string array. </returns>
-		public static string[] jM()
+		public static string[] getKeywords()
 		{
 			// The leading and trailing bars give empty first and last entries.
 			return rootNames.Split(new char[] {'|'});
@@ -26,7 +26,7 @@ namespace quaberia
 		/// Returns a string with the backslash "\latexRoot".
 		/// </summary>
 		/// <returns> Is the string with the backslash "\latexRoot". </returns>
-		public static string kM()
+		public static string getPrefix()
 		{
 			return rootCommand;
 		}
