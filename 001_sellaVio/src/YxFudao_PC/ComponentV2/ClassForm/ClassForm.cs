@@ -16,7 +16,7 @@ namespace YxFudao_PC.ComponentV2.ClassForm
         private FrmCustomerService frmCustomerServer;
         private object classData;
         private string rtcLogPath;
-        private int flag;
+        private int uiVersion;
 
         public ClassForm(object data, string rtcLogPath)
         {
@@ -40,7 +40,7 @@ namespace YxFudao_PC.ComponentV2.ClassForm
             var offlineRoomInfo = classData as object[];
             int version = (int)offlineRoomInfo[0];
             // uiVersion is read again by btn_uploadLog_MouseClick to pick the matching feedback form.
-            this.flag = version;
+            this.uiVersion = version;
             setTitle(version);
             if (version == 0 || version == 1)
             {
@@ -164,12 +164,12 @@ namespace YxFudao_PC.ComponentV2.ClassForm
                     ToastShowControl.ShowToast(ToastType.Success, "已触发日志上传！", btn_uploadLog);
                 }));
             });
-            if (flag == 0)
+            if (uiVersion == 0)
             {
                 YxFudao_PC.View.ClassRoom_new.FrmClassFeedback frm = new YxFudao_PC.View.ClassRoom_new.FrmClassFeedback();
                 frm.ShowDialog();
             }
-            else if (flag == 1)
+            else if (uiVersion == 1)
             {
                 YxFudao_PC.View.ClassRoom_new.FrmClassFeedback frm = new YxFudao_PC.View.ClassRoom_new.FrmClassFeedback();
                 frm.ShowDialog();
