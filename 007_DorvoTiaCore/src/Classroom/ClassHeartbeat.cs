@@ -71,10 +71,10 @@ namespace FenvaTix.Core.Classroom
         {
             // The timer callback only queues the work, so a slow request does not hold up the
             // timer thread.
-            Task.Run(dn);
+            Task.Run(postHeartbeat);
         }
 
-        private void dn()
+        private void postHeartbeat()
         {
             // A tick already queued when Stop ran exits here.
             if (!isStared)
