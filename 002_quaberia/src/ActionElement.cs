@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Node that carries two strings. Its hv only passes through to the base.
+	/// Node that carries two strings. Its ApplyContext only passes through to the base.
 	/// </summary>
 	public class ActionElement : MathMLElement
 	{

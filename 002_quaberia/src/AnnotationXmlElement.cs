@@ -24,7 +24,7 @@ namespace quaberia
 
 		public override void Build()
 		{
-			// When xE() holds, the content becomes a CJ node. Otherwise a single QI child's node
+			// When xE() holds, the content becomes a OpenMathVariable node. Otherwise a single PresentationLeafElement child's node
 			// is passed through and the standalone flag is cleared.
 			if (HasLabels())
 			{

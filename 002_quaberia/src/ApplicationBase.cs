@@ -4,8 +4,8 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Base for sum, product and matrix items. fF sorts the children into bound variables (LH),
-	/// range parts (RI), an optional WH and a body (the last child).
+	/// Base for sum, product and matrix items. fF sorts the children into bound variables (BoundVariableElement),
+	/// range parts (QualifierElement), an optional DegreeElement and a body (the last child).
 	/// </summary>
 	public class ApplicationBase : ContentElement
 	{
@@ -53,7 +53,7 @@ namespace quaberia
 
 
 		/// <summary>
-		/// Only the child at position w6 decides the form: if it is an LH or RI, the item is
+		/// Only the child at position w6 decides the form: if it is an BoundVariableElement or QualifierElement, the item is
 		/// treated as non-simple. Once cleared, simpleForm is never set back to true.
 		/// </summary>
 		public virtual void fF(int w6)
@@ -70,7 +70,7 @@ namespace quaberia
 			{
 				int i;
 				ContentElement child;
-				// LH children are collected in their original order. This order becomes the order
+				// BoundVariableElement children are collected in their original order. This order becomes the order
 				// of the lambda's bound variables in iF.
 				for (i = 0; i < us().size(); i++)
 				{
@@ -83,7 +83,7 @@ namespace quaberia
 				}
 				int j;
 				ContentElement item;
-				// Only the first WH child is kept.
+				// Only the first DegreeElement child is kept.
 				for (j = 0; j < us().size(); j++)
 				{
 					item = (ContentElement) us().get(j);
@@ -130,7 +130,7 @@ namespace quaberia
 
 
 		/// <summary>
-		/// Builds a map over the range. When a DI and a CI both appear in the RI list, the last of
+		/// Builds a map over the range. When a DomainOfApplicationElement and a ConditionElement both appear in the QualifierElement list, the last of
 		/// each is used.
 		/// </summary>
 		public virtual void gF(string x6)
@@ -224,7 +224,7 @@ namespace quaberia
 
 		/// <summary>
 		/// Builds the sum or product in a fixed order of preference: both limits, then an interval,
-		/// a condition, a domain, only bound variables, and last a bare symbol. Where several RI
+		/// a condition, a domain, only bound variables, and last a bare symbol. Where several QualifierElement
 		/// items share a type, the last one wins.
 		/// </summary>
 		public virtual void hF(string cd, string tag)
@@ -396,8 +396,8 @@ namespace quaberia
 			}
 		}
 		/// <summary>
-		/// Adds the bound variables to the lambda ahead of the body: the LH items in order, then
-		/// the WH item if there is one.
+		/// Adds the bound variables to the lambda ahead of the body: the BoundVariableElement items in order, then
+		/// the DegreeElement item if there is one.
 		/// </summary>
 		private void iF(OpenMathApplication y6)
 		{

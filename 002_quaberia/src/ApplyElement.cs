@@ -13,14 +13,14 @@ namespace quaberia {
             this.fF(1);
             OpenMathApplication aj = new OpenMathApplication(this.zD());
             ContentElement uh = (ContentElement) this.us().@get(0);
-            // A nested HI is first given this node's context and evaluated, so that its output can
+            // A nested ContentOperator is first given this node's context and evaluated, so that its output can
             // act as the head.
             if (uh is ContentOperator ) {
                 ContentOperator hi = (ContentOperator) uh;
                 hi.aF(this.bF(), this.dF(), this.kF(), this.tD());
                 hi.Build();
                 OpenMathNode fj = hi.GetNode();
-                // Only a GJ result can be a head; any other result replaces this node's output
+                // Only a OpenMathSymbol result can be a head; any other result replaces this node's output
                 // outright and drops the remaining children.
                 if (fj is OpenMathSymbol ) {
                     OpenMathSymbol gj = (OpenMathSymbol) fj;

@@ -6,7 +6,7 @@ namespace quaberia
 
 		/// <summary>
 		/// Joins any number of children with ≃, which appears only between two of them. One child
-		/// gives no operator; no children give an empty body passed to aE.
+		/// gives no operator; no children give an empty body passed to wrapInRow.
 		/// </summary>
 		public override string toMathML(TJ indent)
 		{

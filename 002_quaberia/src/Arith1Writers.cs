@@ -6,7 +6,7 @@ namespace quaberia {
 public class Arith1Writers  {
 	
 	/// <summary>
-	/// Maps arith1 symbol names to renderer nodes; an unmatched name falls back to a plain LC
+	/// Maps arith1 symbol names to renderer nodes; an unmatched name falls back to a plain OpenMathWriter
 	/// rather than null.
 	/// </summary>
 	public static  OpenMathWriter ForName(string key){

@@ -2,7 +2,7 @@ namespace quaberia
 {
 
 	/// <summary>
-	/// Adds nothing of its own; all behaviour comes from KL.
+	/// Adds nothing of its own; all behaviour comes from ElementWriter.
 	/// </summary>
 	public class BM : ElementWriter
 	{

@@ -4,7 +4,7 @@ using quaberia;
 namespace quaberia
 {
 	/// <summary>
-	/// The YE class expresses a number with its base in MathML.
+	/// The BasedNumberWriter class expresses a number with its base in MathML.
 	/// </summary>
 	public class BasedNumberWriter : OpenMathWriter
 	{

@@ -5,7 +5,7 @@ namespace quaberia
     public class BoundVariableWriter : OpenMathWriter
     {
         /// <summary>
-        /// Returns xD() of the first ME child, or null when there is none.
+        /// Returns getText() of the first ME child, or null when there is none.
         /// </summary>
         public virtual String getDegree()
         {

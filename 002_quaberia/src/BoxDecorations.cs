@@ -8,7 +8,7 @@ namespace quaberia
 	public class BoxDecorations
 	{
 		/// <summary>
-		/// Applies the decorations of lS, then, for XN items whose flag is set, adds a red vertical
+		/// Applies the decorations of lS, then, for MathBox items whose flag is set, adds a red vertical
 		/// guide at the computed x position.
 		/// </summary>
 		public static void kS(LayoutBox V9)
@@ -35,7 +35,7 @@ namespace quaberia
 		}
 
 		/// <summary>
-		/// Rebuilds the frame, guide and background items of V9 and recurses into every child; AP
+		/// Rebuilds the frame, guide and background items of V9 and recurses into every child; LabeledTableBox
 		/// items keep their own items but their children are still processed.
 		/// </summary>
 		public static void lS(LayoutBox V9)
@@ -76,7 +76,7 @@ namespace quaberia
 				// The list is cleared first, so running this again does not duplicate decorations.
 				V9.Decorations().clear();
 				items = V9.Decorations();
-				// Guides are drawn only when their offset is above KP.tda.
+				// Guides are drawn only when their offset is above BoxFactory.Unset.
 				if (element.Tw().lB() && V9.IT() > BoxFactory.Unset)
 				{
 					firstGuide = new LineDrawable();

@@ -115,7 +115,7 @@ namespace quaberia
                 }
                 else
                 {
-                    // When xC is true, the cell box goes inside an AP wrapper whose parent is the
+                    // When xC is true, the cell box goes inside an LabeledTableBox wrapper whose parent is the
                     // given parent. The wrapper is returned before the shared fT call; the inner
                     // box already had fT and the wrapper had JV.
                     LabeledTableBox wrapper = new LabeledTableBox(element, parent);

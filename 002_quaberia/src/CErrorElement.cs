@@ -3,7 +3,7 @@ namespace quaberia
 	/// <summary>
 	/// The content-MathML cerror element: an error application whose first
 	/// argument, the symbol naming the error, is shown as its text, followed by the other
-	/// arguments (JE writes it as merror).
+	/// arguments (ArithErrorWriter writes it as merror).
 	/// </summary>
 	public class CErrorElement : ContentElement
 	{

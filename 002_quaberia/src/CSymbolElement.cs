@@ -8,7 +8,7 @@ namespace quaberia
 		private string symbolName;
 
 		/// <summary>
-		/// Default dictionary base, used until SetCdBase replaces it; qE never reads it, so
+		/// Default dictionary base, used until SetCdBase replaces it; Build never reads it, so
 		/// changing it does not alter the emitted symbol.
 		/// </summary>
 		private string cdBase = "http://www.openmath.org/cd";

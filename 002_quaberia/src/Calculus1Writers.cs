@@ -6,7 +6,7 @@ namespace quaberia
 
 		/// <summary>
 		/// Maps a key to a renderer by exact, case-sensitive match; an unknown key, including an
-		/// empty one, falls back to a plain LC.
+		/// empty one, falls back to a plain OpenMathWriter.
 		/// </summary>
 		public static OpenMathWriter ForName(string key)
 		{

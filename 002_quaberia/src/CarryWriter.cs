@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// HM adds nothing to DM except a constructor with no parameters.
+	/// CarryWriter adds nothing to RowWriter except a constructor with no parameters.
 	/// </summary>
 	public class CarryWriter : RowWriter
 	{

@@ -10,7 +10,7 @@ namespace quaberia
 
 		/// <summary>
 		/// Maps a complex-function name to its output class. The match is exact and case-sensitive,
-		/// "arg" is an alias of "argument", and an unknown name gives a plain LC. A null key
+		/// "arg" is an alias of "argument", and an unknown name gives a plain OpenMathWriter. A null key
 		/// throws.
 		/// </summary>
 		public static OpenMathWriter ForName(string key)

@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Joins children with the composition operator U+2218 and lets aE wrap the sequence.
+	/// Joins children with the composition operator U+2218 and lets wrapInRow wrap the sequence.
 	/// </summary>
 	public class ComposeWriter : OpenMathWriter
 	{

@@ -7,7 +7,7 @@ namespace quaberia
         }
 
         /// <summary>
-        /// This assumes at least one child and that the first child is a UH; otherwise get or the
+        /// This assumes at least one child and that the first child is a ContentElement; otherwise get or the
         /// cast fails.
         /// </summary>
         public override void Build()

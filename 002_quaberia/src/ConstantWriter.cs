@@ -6,7 +6,7 @@ namespace quaberia
 		public override string toMathML(TJ context)
 		{
 		OpenMathWriter operand = (OpenMathWriter) getArguments().@get(0);
-		// Only the first child is used; its xD() value becomes the mi content.
+		// Only the first child is used; its getText() value becomes the mi content.
 		return WJ.rL(context) + "<mi>" + operand.getText() + "</mi" + WJ.sL(">", context);
 		}
 

@@ -7,7 +7,7 @@ public class ContentDictionaries  {
 	
 	/// <summary>
 	/// Dispatches on the content dictionary name with exact, case-sensitive comparison. Any unknown
-	/// dictionary yields a plain LC, so callers never receive null from this method. Both
+	/// dictionary yields a plain OpenMathWriter, so callers never receive null from this method. Both
 	/// statistics dictionaries share one handler.
 	/// </summary>
 	public static  OpenMathWriter WriterFor(string dictionary, string name){

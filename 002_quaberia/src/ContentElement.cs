@@ -7,8 +7,8 @@ using Xml = System.Xml;
 namespace quaberia
 {
 	/// <summary>
-	/// Output tree node. It pairs the FJ node built for this item with its child items and optional
-	/// labels, and all items share one QJ settings object.
+	/// Output tree node. It pairs the OpenMathNode node built for this item with its child items and optional
+	/// labels, and all items share one FormulaSettings settings object.
 	/// </summary>
 	public class ContentElement
 	{

@@ -22,7 +22,7 @@ namespace quaberia
             numberType = value.ToLower();
         }
         /// <summary>
-        /// When xE() holds, a CJ carries yE(0) and the number type. Otherwise a single QI child's
+        /// When xE() holds, a OpenMathVariable carries yE(0) and the number type. Otherwise a single PresentationLeafElement child's
         /// uv() is passed on. In every other case nothing is passed to wE.
         /// </summary>
         public override void Build()

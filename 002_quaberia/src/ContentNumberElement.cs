@@ -16,7 +16,7 @@ namespace quaberia
 
         public virtual void iE(string type)
         {
-            // The type is stored in lowercase so that the comparisons in qE ignore case. A null
+            // The type is stored in lowercase so that the comparisons in Build ignore case. A null
             // type throws.
             numberType = type.ToLower();
         }

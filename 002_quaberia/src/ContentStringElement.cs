@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Builds an EJ node from yE(0) and hands it to wE.
+	/// Builds an OpenMathString node from yE(0) and hands it to wE.
 	/// </summary>
 	public class ContentStringElement : ContentElement
 	{

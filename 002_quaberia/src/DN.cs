@@ -24,7 +24,7 @@ namespace quaberia
 		}
 
 		/// <summary>
-		/// The copy gets its own IL instance, filled through aO.
+		/// The copy gets its own DisplayAttributes instance, filled through aO.
 		/// </summary>
 		public DN Ry()
 		{

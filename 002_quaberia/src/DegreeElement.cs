@@ -8,7 +8,7 @@ namespace quaberia
 		}
 		
 		/// <summary>
-		/// Wraps every child in one AJ, after a GJ that has "no" and "degree" set on it.
+		/// Wraps every child in one OpenMathApplication, after a OpenMathSymbol that has "no" and "degree" set on it.
 		/// </summary>
 		public override void  Build()
 		{

@@ -2,7 +2,7 @@ namespace quaberia
 {
 	/// <summary>
 	/// The base of the drawables that the layout boxes put in their content
-	/// (text runs VP, lines RP, rectangles UP, ellipses LP, paths TP, images QP). A drawable has
+	/// (text runs TextRun, lines LineDrawable, rectangles UP, ellipses EllipseDrawable, paths PathDrawable, images ImageDrawable). A drawable has
 	/// a position in the content of its box, a size (the extent the box must make room for) and
 	/// whether it is drawn with anti-aliasing. QuabeRiaCanvas draws them.
 	/// </summary>

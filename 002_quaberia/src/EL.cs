@@ -2,7 +2,7 @@
 namespace quaberia {
 public class EL : LatexBlock {
 		/// <summary>
-		/// Adds nothing to RK beyond the constructor.
+		/// Adds nothing to LatexBlock beyond the constructor.
 		/// </summary>
 		public  EL( string text) : base( text) {}
 }

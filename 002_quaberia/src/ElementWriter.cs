@@ -2,7 +2,7 @@ namespace quaberia
 {
 	/// <summary>
 	/// The base of the element writers that turn the MathML tree back into
-	/// LaTeX (jP, dispatched by EN) and into Office math markup (parseMath, dispatched by AN).
+	/// LaTeX (jP, dispatched by LatexDispatcher) and into Office math markup (parseMath, dispatched by AN).
 	/// A writer that does not handle its element writes the element's children; the helpers give
 	/// the indent, the markup of a text run, the settings for nested parts and the colour of an
 	/// element in LaTeX.

@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Plain holder of an enabled flag, a number, two UJ items and two further numbers; no
+	/// Plain holder of an enabled flag, a number, two RgbColor items and two further numbers; no
 	/// validation is applied.
 	/// </summary>
 	public class EllipseDrawable : Drawable

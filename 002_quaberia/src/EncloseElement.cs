@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace quaberia {
 	/// <summary>
-	/// Holds four text values and does nothing else with them; the base MA does any work.
+	/// Holds four text values and does nothing else with them; the base RowElement does any work.
 	/// </summary>
 	public class EncloseElement : RowElement {
 

@@ -20,7 +20,7 @@ namespace quaberia
 			  OpenMathWriter child = (OpenMathWriter)getArguments().@get(index);
 			  result.append(child.toMathML(HX.qK(1, false)));
 			}
-			// Unlike the product element, the mrow wrapping is left to aE.
+			// Unlike the product element, the mrow wrapping is left to wrapInRow.
 			return wrapInRow(result.ex(), HX);
 		}
 	}

@@ -2,7 +2,7 @@ namespace quaberia
 {
 	/// <summary>
 	/// The merror element: an inferred row, shown in the error colour that A
-	/// sets on it (SN lays it out).
+	/// sets on it (MErrorBox lays it out).
 	/// </summary>
 	public class ErrorElement : RowElement
 	{

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace quaberia {
 	/// <summary>
-	/// Adds nothing to DM.
+	/// Adds nothing to RowWriter.
 	/// </summary>
 	public class ErrorWriter : RowWriter {
 

@@ -7,7 +7,7 @@ namespace quaberia
 	{
 
 		/// <summary>
-		/// Renders U+2203, the "there exists" sign, through JF.jE together with the children.
+		/// Renders U+2203, the "there exists" sign, through ForAllWriter.writeQuantifier together with the children.
 		/// </summary>
 		public override string toMathML(TJ HX)
 		{

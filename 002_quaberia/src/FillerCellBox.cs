@@ -30,7 +30,7 @@ namespace quaberia
 		}
 
 		/// <summary>
-		/// Only two sides get KP.tda padding; the other hooks zero or leave padding unchanged.
+		/// Only two sides get BoxFactory.Unset padding; the other hooks zero or leave padding unchanged.
 		/// </summary>
 		public override void FindAxis()
 		{

@@ -15,7 +15,7 @@ namespace quaberia
 		/// <returns> pD 生成されたクラス </returns>
 		public static OpenMathWriter ForName(string key)
 		{
-			// Falls through to a plain LC for any unknown name, so callers never receive null; a
+			// Falls through to a plain OpenMathWriter for any unknown name, so callers never receive null; a
 			// null key throws.
 			if (key.Equals("inverse") || key.Equals("left_inverse"))
 			{

@@ -3,7 +3,7 @@ using System;
 namespace quaberia
 {
 	/// <summary>
-	/// The exception GN throws when a font configuration file cannot be
+	/// The exception FontLoader throws when a font configuration file cannot be
 	/// read; it carries the original exception.
 	/// </summary>
 	public class FontConfigurationException : Exception

@@ -84,7 +84,7 @@ namespace quaberia
 			{
 				return font;
 			}
-			// Falls back through RJ.fK until the style reaches "normal". The loop only ends if
+			// Falls back through StyleContext.fK until the style reaches "normal". The loop only ends if
 			// that chain actually arrives at "normal".
 			while (!"normal".Equals(style))
 			{

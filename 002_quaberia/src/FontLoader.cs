@@ -26,7 +26,7 @@ public class FontLoader  {
 		public static PrivateFontCollection naa=new PrivateFontCollection();
 	
 	/// <summary>
-	/// Font configuration loads only on the first call, and the MN.GR() font is registered before
+	/// Font configuration loads only on the first call, and the FontFamilies.GR() font is registered before
 	/// any node is processed. Synchronized, so threads that draw their first formulas at the same
 	/// time do not load the configuration twice.
 	/// </summary>

@@ -12,7 +12,7 @@ namespace quaberia
 		}
 
 		/// <summary>
-		/// The last child is the body; earlier NC children are bound variables and any other child
+		/// The last child is the body; earlier BoundVariableWriter children are bound variables and any other child
 		/// is the condition, the last one winning.
 		/// </summary>
 		public static string writeQuantifier(TJ HX, XP tZ, string tag)
@@ -65,7 +65,7 @@ namespace quaberia
 			}
 			else
 			{
-				// A TG condition becomes "(x ∈ set)" per variable joined to the body by logical
+				// A SetNameWriter condition becomes "(x ∈ set)" per variable joined to the body by logical
 				// and; other conditions become condition ⇒ body.
 				if (condition is SetNameWriter)
 				{

@@ -2,7 +2,7 @@ namespace quaberia
 {
 
 	/// <summary>
-	/// The OL class expresses fractions in LaTeX and OOXML.
+	/// The FractionWriter class expresses fractions in LaTeX and OOXML.
 	/// </summary>
 	public class FractionWriter : ElementWriter
 	{

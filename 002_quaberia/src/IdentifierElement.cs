@@ -11,7 +11,7 @@ namespace quaberia
 		}
 		
 		/// <summary>
-		/// A single one-character FB child gets the mathvariant from Tw when none is set.
+		/// A single one-character TextNode child gets the mathvariant from Tw when none is set.
 		/// </summary>
 		override public void  ApplyContext(StyleContext dZ)
 		{

@@ -2,7 +2,7 @@ namespace quaberia
 {
 
 	/// <summary>
-	/// Registers the "int" entry under "calculus1" in qE.
+	/// Registers the "int" entry under "calculus1" in Build.
 	/// </summary>
 	public class IntegralOperator : ContentOperator
 	{

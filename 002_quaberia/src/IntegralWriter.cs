@@ -12,7 +12,7 @@ namespace quaberia
 		}
 		
 		/// <summary>
-		/// A single VC with one child gives the bare sign; with two it gives the sign, the lower
+		/// A single LambdaWriter with one child gives the bare sign; with two it gives the sign, the lower
 		/// limit, then "d" and the variable.
 		/// </summary>
 		public static System.String writeIntegral(XP kd, TJ hx0, System.String tag)
@@ -56,8 +56,8 @@ namespace quaberia
 			else
 			{
 				OpenMathWriter InteExpression = (OpenMathWriter) kd.get(1);
-				// With CD limits it needs at least two limits and a VC second child, or writes
-				// nothing; with two VC children the integrand comes before the "d" and the
+				// With IntervalWriter limits it needs at least two limits and a LambdaWriter second child, or writes
+				// nothing; with two LambdaWriter children the integrand comes before the "d" and the
 				// variable.
 				if (apply1 is IntervalWriter)
 				{

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace quaberia {
 	/// <summary>
-	/// With exactly two children, the second a VC, this writes a big intersection; otherwise the
+	/// With exactly two children, the second a LambdaWriter, this writes a big intersection; otherwise the
 	/// children are joined with ∩.
 	/// </summary>
 	public class IntersectWriter : OpenMathWriter {

@@ -23,7 +23,7 @@ namespace quaberia {
 			}else if (key.Equals("interval_co")) {
 				return new IntervalWriter( "[", ")" );
 			}
-			// An unknown key gets a plain LC rather than null.
+			// An unknown key gets a plain OpenMathWriter rather than null.
 			return new OpenMathWriter();
 		}
 	}

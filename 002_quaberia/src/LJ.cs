@@ -5,14 +5,14 @@ namespace quaberia
 {
 	/// <summary>
 	/// Settings for the alternative sum and product notation. Only the script size and the
-	/// sub/superscript ratios differ; every other setting is inherited from QJ.
+	/// sub/superscript ratios differ; every other setting is inherited from FormulaSettings.
 	/// </summary>
 	public class LJ : FormulaSettings
 	{
 
 		/// <summary>
 		/// These fields shadow the base ones, so a value set through the overridden setters never
-		/// reaches the QJ fields.
+		/// reaches the FormulaSettings fields.
 		/// </summary>
 		private double scriptSizeMultiplier = 0.583;
 

@@ -100,7 +100,7 @@ namespace quaberia
 		}
 		
 		/// <summary>
-		/// An "id" placement copies from the node with that id, otherwise from an EO first in the
+		/// An "id" placement copies from the node with that id, otherwise from an MOBox first in the
 		/// previous sibling; with no source, one side is zeroed, depending on direction.
 		/// </summary>
 		private static void  setSpace(LineBox space, LineBox prev)
@@ -206,7 +206,7 @@ namespace quaberia
 		/// <summary> Set the form to the specified "val" on each child in the non-REZ node.</summary>
 		private static void  set(LayoutBox disMML, System.String val)
 		{
-			// An explicit form attribute on an EO wins over the requested one; EP nodes stop the
+			// An explicit form attribute on an MOBox wins over the requested one; TokenBox nodes stop the
 			// descent.
 			MathLayoutManager base_noder = disMML.GetLayout();
 			

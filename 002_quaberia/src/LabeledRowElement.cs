@@ -12,7 +12,7 @@ namespace quaberia
 		public override void ApplyContext(StyleContext context)
 		{
 		base.ApplyContext(context);
-		// The first child is taken out of the list into firstChild; each hv call removes one more.
+		// The first child is taken out of the list into firstChild; each ApplyContext call removes one more.
 		if (us() != null && us().size() > 0)
 		{
 			firstChild = (TableCellElement) us().@get(0);

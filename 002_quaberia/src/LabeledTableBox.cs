@@ -7,14 +7,14 @@ namespace quaberia
 	public class LabeledTableBox : LayoutBox
 	{
 		/// <summary>
-		/// Held as the CB that uv() returns; its spacing, row alignment and alignment attribute
-		/// drive the layout in TT().
+		/// Held as the TableElement that uv() returns; its spacing, row alignment and alignment attribute
+		/// drive the layout in PlaceChildren().
 		/// </summary>
 		private TableElement root;
 		private int minwid;
 
 		/// <summary>
-		/// Constructs an AP object.
+		/// Constructs an LabeledTableBox object.
 		/// </summary>
 		/// <param name="E1">   a SubExpression object to be possessed. </param>
 		/// <param name="raa">  a parent view or null. </param>
@@ -45,7 +45,7 @@ namespace quaberia
 
 				XP v = firstRow.GetLayout().zT();
 
-				// Widest child view inside the first row's GP entries; every entry is aligned
+				// Widest child view inside the first row's MLabeledTrBox entries; every entry is aligned
 				// against this width.
 				int maxWidth = 0;
 				for (int i = 0; i < v.size(); i++)
@@ -106,7 +106,7 @@ namespace quaberia
 						if (bU == null || bU.Equals("baseline"))
 						{
 							int v3 = ((MTrBox)lV).EU();
-							// KP.tda marks an unset baseline, so either adjustment is skipped when
+							// BoxFactory.Unset marks an unset baseline, so either adjustment is skipped when
 							// its baseline is unknown.
 							if (((MTrBox)lV).IT() != BoxFactory.Unset)
 							{
@@ -162,7 +162,7 @@ namespace quaberia
 		{
 			MathLayoutManager e = GetLayout();
 
-			// Only with exactly one element: the first row's GP child views are appended to the
+			// Only with exactly one element: the first row's MLabeledTrBox child views are appended to the
 			// element list, so the row itself stays at index 0.
 			if (e.zT().size() == 1)
 			{

@@ -2,8 +2,8 @@ namespace quaberia
 {
 	/// <summary>
 	/// Writer of lambda (fns1): the bound variables followed by the body
-	/// as its last argument. Alone it is written as "variables ↦ body"; when map (UD) gives it a
-	/// domain (dE) or a condition (eE) it is written in set-builder form "body | variables ∈
+	/// as its last argument. Alone it is written as "variables ↦ body"; when map (ListMapWriter) gives it a
+	/// domain (dE) or a condition (setCondition) it is written in set-builder form "body | variables ∈
 	/// domain" or "body | condition", inside the fences set by fE. A lambda with only a body
 	/// writes the body.
 	/// </summary>

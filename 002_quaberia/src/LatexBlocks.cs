@@ -5,7 +5,7 @@ namespace quaberia
 	{
 
 		/// <summary>
-		/// Re-parses the text of each YK child into block children, clearing the text first so it
+		/// Re-parses the text of each LatexMathMode child into block children, clearing the text first so it
 		/// is not kept twice.
 		/// </summary>
 		public static void wL(LatexNode xX)
@@ -156,7 +156,7 @@ namespace quaberia
 
 		/// <summary>
 		/// Passes the text through WJ.eL, drops children left empty, and splits text at its first
-		/// space into a new "block" right after the child. GL children are skipped here but are
+		/// space into a new "block" right after the child. LatexText children are skipped here but are
 		/// still recursed into.
 		/// </summary>
 		public static void bM(LatexNode xX)

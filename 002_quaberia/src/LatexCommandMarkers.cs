@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace quaberia {
 	/// <summary>
-	/// Replaces each backslash command listed in r8 with a braced, prefixed form, only in YK
+	/// Replaces each backslash command listed in r8 with a braced, prefixed form, only in LatexMathMode
 	/// children; empty keys are skipped.
 	/// </summary>
 	public class LatexCommandMarkers {

@@ -11,7 +11,7 @@ public LatexConverter()
 		}
 		
 		/// <summary>
-		/// Passes straight through to AK.uL.
+		/// Passes straight through to LatexTranslator.uL.
 		/// </summary>
 		public static System.String convert(System.String c8)
 		{

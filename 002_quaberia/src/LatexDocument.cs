@@ -125,7 +125,7 @@ namespace quaberia
 					LatexMathMode yk = (LatexMathMode) line;
 					if (yk.gO())
 					{
-						// Labels are taken in document order. Any tagged line switches kN to the
+						// Labels are taken in document order. Any tagged line switches ToMathML to the
 						// table layout.
 						hasTags = true;
 						yk.lD(tagSource.bP());

@@ -13,7 +13,7 @@ namespace quaberia
 		}
 
 		/// <summary>
-		/// Both delimiters go through CK.eM before the base pass runs.
+		/// Both delimiters go through LatexCharacters.eM before the base pass runs.
 		/// </summary>
 		public override void wN()
 		{

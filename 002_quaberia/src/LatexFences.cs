@@ -59,7 +59,7 @@ public class LatexFences  {
 
 
 	/// <summary>
-	/// Replaces each marker, its content and the following closing marker with one TK, then
+	/// Replaces each marker, its content and the following closing marker with one LatexFenced, then
 	/// recurses. A marker is taken only when at least two siblings follow it.
 	/// </summary>
 	public static  void hM( LatexNode node){
@@ -91,7 +91,7 @@ public class LatexFences  {
 					children.@add(i, fenced);
 				}
 			}
-			// Re-read after splicing, so recursion enters the new TK.
+			// Re-read after splicing, so recursion enters the new LatexFenced.
 			child=(LatexNode) children.get(i);
 			hM(child);
 		}

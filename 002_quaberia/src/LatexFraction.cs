@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// The LaTeX fraction element that FK builds from \frac, \binom, \sfrac
+	/// The LaTeX fraction element that LatexFractions builds from \frac, \binom, \sfrac
 	/// and \cfrac with their two arguments (kept, wrapped in blocks, as the two children): an
 	/// mfrac; \binom has no bar and parentheses around, \sfrac is written bevelled, and \cfrac
 	/// keeps its parts in display style.

@@ -17,7 +17,7 @@ namespace quaberia
 		}
 		
 		/// <summary>
-		/// Replaces each "\latexFrac&lt;name&gt;" command and its next two siblings with one UK
+		/// Replaces each "\latexFrac&lt;name&gt;" command and its next two siblings with one LatexFraction
 		/// node, then recurses into every child. The command must have two siblings after it.
 		/// </summary>
 		public static void mM(LatexNode node)

@@ -24,7 +24,7 @@ namespace quaberia
 			for (int index = 0; index < children.size(); index++)
 			{
 				LatexNode child = (LatexNode)children.get(index);
-				// Only RK children with at least one sibling after them are examined, so index
+				// Only LatexBlock children with at least one sibling after them are examined, so index
 				// + 1 always exists.
 				if (index < children.size() - 1 && child is LatexBlock)
 				{

@@ -41,7 +41,7 @@ namespace quaberia
 			result.append(attributes);
 			if (Tw().gP() != null)
 			{
-				// displaystyle='false' is added only when gP() is set, the same case in which kN
+				// displaystyle='false' is added only when gP() is set, the same case in which ToMathML
 				// leaves out the spacing.
 				result.append(" displaystyle='false'");
 			}

@@ -86,7 +86,7 @@ namespace quaberia
 
         /// <summary>
         /// Shares the other node's child list rather than copying it, and merges its style through
-        /// IL.aO.
+        /// DisplayAttributes.aO.
         /// </summary>
         public virtual void aO(LatexNode other)
         {

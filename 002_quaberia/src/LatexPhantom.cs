@@ -20,7 +20,7 @@ namespace quaberia
 		if (en.size() == 1)
 		{
 			LatexNode child = (LatexNode) en.@get(0);
-			// A lone block without kq is absorbed through aO, then removed from the list.
+			// A lone block without getValue is absorbed through aO, then removed from the list.
 			if (child is LatexBlock && child.kq() == null && "block".Equals(child.oF()))
 			{
 				aO(child);

@@ -3,9 +3,9 @@ using System;
 namespace quaberia
 {
 	/// <summary>
-	/// The LaTeX pass for \phantom: LK turns each \phantom into a marker
+	/// The LaTeX pass for \phantom: LatexCommandMarkers turns each \phantom into a marker
 	/// group, and aN replaces each marker and the argument after it with an mphantom element
-	/// (BL), so the argument takes its room but is not drawn.
+	/// (LatexPhantom), so the argument takes its room but is not drawn.
 	/// </summary>
 	public class LatexPhantoms
 	{

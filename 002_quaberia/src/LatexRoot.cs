@@ -7,7 +7,7 @@ namespace quaberia
 		private bool hasIndex;
 
 		/// <summary>
-		/// The radicand is always child 0 and the optional index is child 1, and kN reads them in
+		/// The radicand is always child 0 and the optional index is child 1, and ToMathML reads them in
 		/// that order.
 		/// </summary>
 		public LatexRoot(LatexNode P5, string W8) : base("mroot")

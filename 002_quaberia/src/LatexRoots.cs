@@ -4,7 +4,7 @@ namespace quaberia
 {
 
 	/// <summary>
-	/// The NK class turns root commands in the LaTeX object tree into root elements.
+	/// The LatexRoots class turns root commands in the LaTeX object tree into root elements.
 	/// </summary>
 	public class LatexRoots
 	{

@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// The LaTeX script element that PK builds from a base and its _ and ^
+	/// The LaTeX script element that LatexSubSuperscripts builds from a base and its _ and ^
 	/// arguments (and \prescript). Each part is kept, wrapped in a block, in the children in the
 	/// order base, subscript, superscript, presubscript, presuperscript, so the later passes reach
 	/// them. It is written as msub/msup/msubsup, as munder/mover/munderover with \limits (or for a

@@ -7,7 +7,7 @@ namespace quaberia
 
         /// <summary>
         /// The list starts and ends with '|', so splitting it gives an empty first and last entry;
-        /// callers of jM get those blanks too.
+        /// callers of getKeywords get those blanks too.
         /// </summary>
         private static string styleNames = "|mathnormal|mathrm|mathit|mathbfup|mathbf|mathbi|mathsfbi|mathsfb|mathsfi|mathsf|mathtt|mathfrakb|mathfrak|mathcalb|mathcal|mathbbbi|mathbbb|mathbbi|mathbb|mathscrb|mathscr|textcolor|emph|";
 

@@ -83,7 +83,7 @@ namespace quaberia
 		}
 
 		/// <summary>
-		/// Folds previous, operator and next into an FL. An existing FL is reused, so x_a^b builds
+		/// Folds previous, operator and next into an LatexScripts. An existing LatexScripts is reused, so x_a^b builds
 		/// a single node. A preceding limits prefix token is consumed and its suffix becomes the
 		/// limits value. The operator must have a neighbour on both sides.
 		/// </summary>

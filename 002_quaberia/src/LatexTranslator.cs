@@ -3,7 +3,7 @@ namespace quaberia
 	public class LatexTranslator
 	{
 		/// <summary>
-		/// Three text passes run before parsing; the parsed SK then goes through rule passes in a
+		/// Three text passes run before parsing; the parsed LatexDocument then goes through rule passes in a
 		/// fixed order and is written from level 0.
 		/// </summary>
 		public static string translate(string text)
@@ -41,7 +41,7 @@ namespace quaberia
 		LatexSubSuperscripts.buildSubSups(rl);
 		LatexSubSuperscripts.buildPrescriptsAndBars(rl);
 		LatexBlocks.bM(rl);
-		// BK.xL runs twice, before and after BK.bM.
+		// LatexBlocks.xL runs twice, before and after LatexBlocks.bM.
 		LatexBlocks.xL(rl);
 		LatexBlocks.zL(rl);
 		rl.oN();

@@ -3,17 +3,17 @@ using System;
 namespace quaberia
 {
 	/// <summary>
-	/// The base of the layout boxes (KP.wW makes one per element; MO, EP, DP,
-	/// UN and the others lay out their own kind). A box has a position inside its parent's
-	/// content (CU/EU), its content laid out by a QN (GU: children boxes, drawables, content width
+	/// The base of the layout boxes (BoxFactory.CreateBox makes one per element; MRowBox, TokenBox, TextContentBox,
+	/// MFracBox and the others lay out their own kind). A box has a position inside its parent's
+	/// content (CU/EU), its content laid out by a MathLayoutManager (GetLayout: children boxes, drawables, content width
 	/// and height, baseline IT, axis GT and superscript line KT, all relative to the content),
-	/// four insets set by the layouts (left JU/KU, right LU/MU, top NU/OU, bottom PU/QU) that
+	/// four insets set by the layouts (left InsetLeft/SetInsetLeft, right LU/MU, top NU/SetInsetTop, bottom PU/SetInsetBottom) that
 	/// widen the content, the margin, border and padding of the element's style (C) around the
-	/// content, and a list of decorations (IU: borders, background, guides) drawn from the box's
+	/// content, and a list of decorations (Decorations: borders, background, guides) drawn from the box's
 	/// own corner.
-	/// oU lays the box out: it lays out the children (UT), places them (TT), takes the width and
-	/// height (OT, PT), the baseline, axis and superscript line (RT, QT, ST), then lets stretchy
-	/// parts stretch (cU, dU, eU) and redoes the placing if a step asked for it (nU), and ends
+	/// LayOut lays the box out: it lays out the children (UT), places them (PlaceChildren), takes the width and
+	/// height (OT, PT), the baseline, axis and superscript line (FindBaseline, QT, ST), then lets stretchy
+	/// parts stretch (cU, StretchVertically, eU) and redoes the placing if a step asked for it (nU), and ends
 	/// with VT and WT.
 	/// </summary>
 	public class LayoutBox
@@ -115,7 +115,7 @@ namespace quaberia
 		}
 
 		/// <summary>
-		/// Baseline from the top of the box, or KP.tda when the box has none.
+		/// Baseline from the top of the box, or BoxFactory.Unset when the box has none.
 		/// </summary>
 		public virtual int IT()
 		{
@@ -123,7 +123,7 @@ namespace quaberia
 		}
 
 		/// <summary>
-		/// Axis (centre line) from the top of the box, or KP.tda.
+		/// Axis (centre line) from the top of the box, or BoxFactory.Unset.
 		/// </summary>
 		public virtual int GT()
 		{
@@ -131,7 +131,7 @@ namespace quaberia
 		}
 
 		/// <summary>
-		/// Superscript line from the top of the box, or KP.tda.
+		/// Superscript line from the top of the box, or BoxFactory.Unset.
 		/// </summary>
 		public virtual int KT()
 		{
@@ -477,7 +477,7 @@ namespace quaberia
 		}
 
 		/// <summary>
-		/// Stretch hooks: record the natural size (cU), stretch vertically (dU) and horizontally
+		/// Stretch hooks: record the natural size (cU), stretch vertically (StretchVertically) and horizontally
 		/// (eU). A plain box does not stretch.
 		/// </summary>
 		public virtual void RecordNaturalSize()
@@ -675,7 +675,7 @@ namespace quaberia
 		}
 
 		/// <summary>
-		/// Like UU, with every entry turned into pixels for the font size.
+		/// Like SplitAttributeList, with every entry turned into pixels for the font size.
 		/// </summary>
 		public virtual int[] AttributeListToPixels(string list, int count, double size)
 		{

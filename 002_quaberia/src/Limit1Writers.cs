@@ -23,7 +23,7 @@ namespace quaberia
 			{
 				return new LimitBelowWriter();
 			}
-			// Unrecognised keys give a plain LC.
+			// Unrecognised keys give a plain OpenMathWriter.
 			return new OpenMathWriter();
 		}
 	}

@@ -5,8 +5,8 @@ namespace quaberia
     public class Linalg1Writers
     {
         /// <summary>
-        /// Keys must match exactly, including case. Both selector kinds map to LD(true) and plain
-        /// "selector" to LD(false). An unknown key gives a plain LC; a null key throws.
+        /// Keys must match exactly, including case. Both selector kinds map to SelectorWriter(true) and plain
+        /// "selector" to SelectorWriter(false). An unknown key gives a plain OpenMathWriter; a null key throws.
         /// </summary>
         public static OpenMathWriter ForName(String key)
         {

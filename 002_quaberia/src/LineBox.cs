@@ -73,7 +73,7 @@ namespace quaberia
 			box.JT(BoxFactory.Unset);
 			LineElement node = (LineElement)GetElement();
 			string valign = node.qs().kz();
-			// With these alignments JT is left at KP.tda.
+			// With these alignments JT is left at BoxFactory.Unset.
 			if("top".Equals(valign) || "center".Equals(valign) || "axis".Equals(valign) || "bottom".Equals(valign))
 			{
 				return;
@@ -92,7 +92,7 @@ namespace quaberia
 		{
 			MathLayoutManager box = GetLayout();
 			box.LT(BoxFactory.Unset);
-			// LT stays at KP.tda when IT is KP.tda or any child's KT is KP.tda.
+			// LT stays at BoxFactory.Unset when IT is BoxFactory.Unset or any child's KT is BoxFactory.Unset.
 			if(box.IT() == BoxFactory.Unset)
 			{
 				return;
@@ -122,7 +122,7 @@ namespace quaberia
 
 		public override void StretchVertically()
 		{
-			// Stretching runs at most once for each instance, even if dU is called again.
+			// Stretching runs at most once for each instance, even if StretchVertically is called again.
 			if(stretchDone)
 			{
 				return;
@@ -171,7 +171,7 @@ namespace quaberia
 					}
 				}
 				// When every child passes wU(), stretching still goes ahead if some stretchy
-				// child's size is below the largest xU().
+				// child's size is below the largest LargestFontSize().
 				hasStretchy = false;
 				for(int i = 0; i < box.zT().size(); i++)
 				{
@@ -285,7 +285,7 @@ namespace quaberia
 		{
 			MathLayoutManager box = GetLayout();
 			int current = box.CT();
-			// The row only grows, and only when a child passes Qy().
+			// The row only grows, and only when a child passes StretchesHorizontally().
 			if(bba < current)
 			{
 				return;

@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Wraps an MA source element and holds three free string values with plain getters and
+	/// Wraps an RowElement source element and holds three free string values with plain getters and
 	/// setters.
 	/// </summary>
 	public class LineElement : MathMLElement
@@ -20,7 +20,7 @@ namespace quaberia
 		}
 		public override void AddChild(IMathMLNode child)
 		{
-			// A TA child carrying a linebreak attribute is dropped while this node has no children
+			// A SpaceElement child carrying a linebreak attribute is dropped while this node has no children
 			// yet, so a line break never comes first.
 			if (child is SpaceElement && child.GetAttribute("linebreak") != null)
 			{

@@ -2,7 +2,7 @@ namespace quaberia
 {
 	/// <summary>
 	/// The writer factory of the OpenMath dictionary list1: map, suchthat
-	/// and list; an unknown name gives a plain LC.
+	/// and list; an unknown name gives a plain OpenMathWriter.
 	/// </summary>
 	public class List1Writers
 	{

@@ -3,7 +3,7 @@ namespace quaberia
 {
 	/// <summary>
 	/// Maps a content-markup operator name to the node that renders it; the comparison is exact and
-	/// case-sensitive, and any unmatched name gets a plain LC, never null.
+	/// case-sensitive, and any unmatched name gets a plain OpenMathWriter, never null.
 	/// </summary>
 	public class Logic1Writers
 	{

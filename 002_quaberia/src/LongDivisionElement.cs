@@ -61,7 +61,7 @@ namespace quaberia
 		
 		public override void ApplyContext(StyleContext dZ)
 		{
-			// The paired symbols must be added before base.hv so that they are laid out with the
+			// The paired symbols must be added before base.ApplyContext so that they are laid out with the
 			// other children; the style match is exact and case-sensitive.
 			if ("left/\\right".Equals(longDivStyle))
 			{
@@ -83,7 +83,7 @@ namespace quaberia
 		
 		private void addSymbol(System.String symbol)
 		{
-			// Each symbol becomes an operator with ax(true) set. It bypasses the overridden sv so
+			// Each symbol becomes an operator with ax(true) set. It bypasses the overridden AddChild so
 			// it is never taken as the divisor or the result.
 			TextNode op = MathMLTranslator.mr(this,symbol);
 			op.SetGenerated(true);

@@ -1,7 +1,7 @@
 namespace quaberia
 {
     /// <summary>
-    /// Adds nothing over EP and only passes both constructor arguments on.
+    /// Adds nothing over TokenBox and only passes both constructor arguments on.
     /// </summary>
     public class MIBox : TokenBox
     {

@@ -12,7 +12,7 @@ namespace quaberia
         }
 
         /// <summary>
-        /// Places the child boxes and draws the rules for the notation. Child 0 must be a WO stack
+        /// Places the child boxes and draws the rules for the notation. Child 0 must be a MStackBox stack
         /// and child 1 must exist. Children 2 to 4 are null when absent, and the branches that use
         /// them need them there.
         /// </summary>

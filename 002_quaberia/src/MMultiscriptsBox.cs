@@ -3,7 +3,7 @@ namespace quaberia
 {
 	/// <summary>
 	/// Lays out a base with prescripts and postscripts. Scripts come in sub/sup pairs after the
-	/// base, and a JO child switches from post to pre pairs.
+	/// base, and a MPrescriptsBox child switches from post to pre pairs.
 	/// </summary>
 	public class MMultiscriptsBox:LayoutBox
 	{
@@ -43,7 +43,7 @@ namespace quaberia
 			for (int i = 1; i < children.size(); i++)
 			{
 				LayoutBox child = (LayoutBox) children.@get(i);
-				// A JO child only marks the switch to prescripts and is not placed itself.
+				// A MPrescriptsBox child only marks the switch to prescripts and is not placed itself.
 				if (child is MPrescriptsBox)
 				{
 					postScripts = false;
@@ -127,7 +127,7 @@ namespace quaberia
 			{
 				LayoutBox sub = (LayoutBox) leftSubs.@get(j);
 				int shift = (int) M.dv(subShift, sub.GetElement().Tw().rI());
-				// When the base has a tda descent value, its height is used as the sub baseline
+				// When the base has a Unset descent value, its height is used as the sub baseline
 				// instead.
 				if (baseBox.IT() != BoxFactory.Unset)
 				{

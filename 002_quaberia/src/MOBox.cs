@@ -4,7 +4,7 @@ namespace quaberia
 
 	/// <summary>
 	/// Operator box that adds space on both sides and stretches its glyph between the minimum and
-	/// maximum sizes of its GA element.
+	/// maximum sizes of its OperatorElement element.
 	/// </summary>
 	public class MOBox : TokenBox
 	{
@@ -225,7 +225,7 @@ namespace quaberia
 		private void mirrorGlyph()
 		{
 		MathLayoutManager pn = GetLayout();
-		// Mirroring applies only to a single child holding a single VP.
+		// Mirroring applies only to a single child holding a single TextRun.
 		if (pn.zT().size() == 1)
 		{
 			LayoutBox ho = (LayoutBox) pn.zT().@get(0);
@@ -312,7 +312,7 @@ namespace quaberia
 			double d2;
 			// An already stretched glyph keeps its height; otherwise d3 moves from baseWidth
 			// toward size by horizontalStretchRatio (default 0, so growing keeps baseWidth) and
-			// L.Pu turns it into the height.
+			// OperatorTables.Pu turns it into the height.
 			if (stretched)
 			{
 				d2 = pn.ET();

@@ -50,7 +50,7 @@ namespace quaberia
             LayoutBox baseBox = (LayoutBox)node.zT().get(0);
             if (baseBox.IT() != BoxFactory.Unset)
             {
-                // This is skipped when the base reports KP.tda, so the node keeps its own value.
+                // This is skipped when the base reports BoxFactory.Unset, so the node keeps its own value.
                 node.JT(baseBox.EU() + baseBox.IT());
             }
         }

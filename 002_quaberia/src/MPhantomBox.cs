@@ -4,7 +4,7 @@ namespace quaberia{
 //
 public class MPhantomBox : MRowBox{
     /// <summary>
-    /// Adds nothing to MO; arguments pass straight to its constructor.
+    /// Adds nothing to MRowBox; arguments pass straight to its constructor.
     /// </summary>
     public MPhantomBox(MathMLElement E1, LayoutBox raa) : base(E1, raa){
     }

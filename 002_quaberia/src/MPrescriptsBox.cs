@@ -4,7 +4,7 @@ namespace quaberia {
 	public class MPrescriptsBox : LayoutBox{
 
 		/// <summary>
-		/// Passes owner and parent unchanged; HO's constructor does all setup.
+		/// Passes owner and parent unchanged; LayoutBox's constructor does all setup.
 		/// </summary>
 		public MPrescriptsBox(MathMLElement owner, LayoutBox parent) : base(owner, parent) {}
 	}

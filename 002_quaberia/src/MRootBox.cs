@@ -34,7 +34,7 @@ namespace quaberia
 			int symbolSize = MSqrtBox.zV(baseHeight, attributes.gz());
 			// With symbolSize 20, scriptOffset is (int)14.0 = 14; the cast truncates toward zero.
 			int scriptOffset = (int) (symbolSize * 0.7);
-			// With baseHeight 20 and UO.DV returning 0.5, this gives (int)((20 + 10) * 0.35) = 10.
+			// With baseHeight 20 and MSqrtBox.DV returning 0.5, this gives (int)((20 + 10) * 0.35) = 10.
 			int scriptShift = (int) ((baseHeight + baseHeight * MSqrtBox.DV(attributes.gz())) * 0.35);
 			
 			DoublePoint symbol = null;

@@ -131,7 +131,7 @@ namespace quaberia
 		}
 
 		/// <summary>
-		/// Adds the CU and tU of each ancestor below the first one whose qv() equals this group's.
+		/// Adds the CU and ContentLeft of each ancestor below the first one whose qv() equals this group's.
 		/// Without a match, the sum runs to the root.
 		/// </summary>
 		private int OffsetWithinGroup(LayoutBox box)
@@ -279,7 +279,7 @@ namespace quaberia
 			bool broken = false;
 			MathLayoutManager layout = this.GetLayout();
 			XP rows = layout.zT();
-			// Rows.Eba() is read on each pass, so a row inserted at i + 1 is visited next and can
+			// Rows.size() is read on each pass, so a row inserted at i + 1 is visited next and can
 			// be split again.
 			for (int i = 0; i < rows.size(); i++)
 			{
@@ -297,7 +297,7 @@ namespace quaberia
 					{
 						LineElement newElement = group.jz(null);
 						newElement.SetParent(group);
-						// "newlinezero" makes TT place this row at 0.
+						// "newlinezero" makes PlaceChildren place this row at 0.
 						newElement.uw("newlinezero");
 						broken = true;
 						LineBox newRow = (LineBox)BoxFactory.CreateBox(newElement, this);

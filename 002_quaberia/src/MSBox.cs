@@ -7,7 +7,7 @@ namespace quaberia
 		}
 
 		/// <summary>
-		/// The break test for this row kind is EP.ZV.
+		/// The break test for this row kind is TokenBox.ZV.
 		/// </summary>
 		public override bool CanBreak(int bba, int cba)
 		{

@@ -142,7 +142,7 @@ namespace quaberia
 			}
 
 
-			// KP.tda marks an unset IT(), so Pu() is used instead.
+			// BoxFactory.Unset marks an unset IT(), so Pu() is used instead.
 			if (upper.IT() != BoxFactory.Unset)
 			{
 				sub.FU(upper.EU() + upper.IT() - sub.GT() + myY);

@@ -58,7 +58,7 @@ namespace quaberia
                     subBox.DU(subBox.CU() - (int)(baseBox.Pu() * 0.25));
                 }
             }
-            // For bases where vU holds, one script moves a further 0.15 of Pu: the superscript
+            // For bases where IsItalic holds, one script moves a further 0.15 of Pu: the superscript
             // forward in rtl, the subscript back otherwise.
             if (IsItalic(baseBox.GetElement()))
             {

@@ -6,8 +6,8 @@ using System;
 namespace quaberia
 {
 	/// <summary>
-	/// Table layout box: TT sizes and places rows, QT and RT choose the reference point from the
-	/// align attribute, WT emits cell and separator shapes. TT must run before WT, which reads
+	/// Table layout box: PlaceChildren sizes and places rows, QT and FindBaseline choose the reference point from the
+	/// align attribute, WT emits cell and separator shapes. PlaceChildren must run before WT, which reads
 	/// columnWidths, rowHeights and rowSpacing.
 	/// </summary>
 	public class MTableBox : LayoutBox
@@ -103,7 +103,7 @@ namespace quaberia
 					widthRow = (MTrBox)box.zT().@get(j);
 					widthRow.jW(columnWidths);
 				}
-				// Set before the mU() check so a second call to TT skips straight to the height
+				// Set before the mU() check so a second call to PlaceChildren skips straight to the height
 				// pass.
 				widthsApplied = true;
 
@@ -222,7 +222,7 @@ namespace quaberia
 				{
 					//行指定
 					MTrBox row = (MTrBox)box.zT().@get(alignRow - 1);
-					// A row whose IT() equals KP.tda sets no Y position, and the method still
+					// A row whose IT() equals BoxFactory.Unset sets no Y position, and the method still
 					// returns without a fallback.
 					if (row.IT() != BoxFactory.Unset)
 					{
@@ -580,8 +580,8 @@ namespace quaberia
 						{
 							// Column-spanned cells get colSpan-1 placeholders inserted right after
 							// them, so later index positions line up with real columns; the loop
-							// counter then visits those placeholders, which the RN check skips
-							// only if TO is an RN.
+							// counter then visits those placeholders, which the FillerCellBox check skips
+							// only if TO is an FillerCellBox.
 							cells.@add(column + 1, new SpannedCellBox(row, cell, true));
 						}
 
@@ -621,7 +621,7 @@ namespace quaberia
 			for (fillIndex = 0; fillIndex < box.zT().size(); fillIndex++)
 			{
 				MTrBox fillRow = (MTrBox)box.zT().@get(fillIndex);
-				// Every row is padded with RN cells to the widest row's count, and all cells are
+				// Every row is padded with FillerCellBox cells to the widest row's count, and all cells are
 				// then numbered by row and column, so each row holds exactly maxColumns cells
 				// afterwards.
 				int missing = maxColumns - fillRow.NQ();

@@ -238,7 +238,7 @@ namespace quaberia
 					cell.FU(0);
 				}
 			}
-			// Only the first child whose IT() differs from KP.tda sets JT; later children are not
+			// Only the first child whose IT() differs from BoxFactory.Unset sets JT; later children are not
 			// consulted.
 			for (int index = 0; index < box.zT().size(); index++)
 			{

@@ -2,7 +2,7 @@ using System;
 
 namespace quaberia{
 //
-// **** JP ****
+// **** MUnderBox ****
 //
 public class MUnderBox : LayoutBox{
     /// <summary>
@@ -35,7 +35,7 @@ public class MUnderBox : LayoutBox{
             width = baseBox.Ou();
         }
 
-        // This path hands layout to YO.kU and returns before laidOut is set.
+        // This path hands layout to MSubBox.kU and returns before laidOut is set.
         if (!node.Tw().oI() && node.HasMovableLimits()) {
             MSubBox.kU(baseBox, sub, "0", "0");
              return;

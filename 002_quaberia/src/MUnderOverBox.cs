@@ -42,7 +42,7 @@ namespace quaberia
             }
             else
             {
-                // FO and JP get the widest of the three children and whether an earlier pass
+                // MOverBox and MUnderBox get the widest of the three children and whether an earlier pass
                 // through here already ran.
                 MOverBox.kU(baseBox, overBox, overFlag, commonValue, overValue, maxWidth, this.Direction(), this.positioned);
                 MUnderBox.kU(baseBox, underBox, underFlag, commonValue, underValue, maxWidth, this.Direction(), this.positioned);

@@ -4,7 +4,7 @@ namespace quaberia
 	/// The box of the math element, the root of a layout. After the layout
 	/// it breaks the lines that are wider than the maxwidth attribute (unless overflow says
 	/// otherwise) and lays the rows out again, then adds the frames, backgrounds and guides of
-	/// all boxes (KN).
+	/// all boxes (BoxDecorations).
 	/// </summary>
 	public class MathBox : MRowBox
 	{

@@ -132,7 +132,7 @@ namespace quaberia
 		/// </summary>
 		public virtual void lT()
 		{
-			// Starting from -KP.tda, the smallest top of non-operator elements is found; if it
+			// Starting from -BoxFactory.Unset, the smallest top of non-operator elements is found; if it
 			// stays at the start value no such element exists and nothing moves.
 			int min_upper = -BoxFactory.Unset;
 			for (int i = 0; i < zT().size(); i++)
@@ -172,7 +172,7 @@ namespace quaberia
 				LayoutBox ev = (LayoutBox) zT().@get(i);
 				if (ev.IT() != BoxFactory.Unset)
 				{
-					// An element flagged by Gu() decides the baseline at once; otherwise the one
+					// An element flagged by HasBaselineAttribute() decides the baseline at once; otherwise the one
 					// with the largest baseline value wins.
 					if (ev.HasBaselineAttribute())
 					{
@@ -543,7 +543,7 @@ namespace quaberia
 		/// </summary>
 		public virtual int MT()
 		{
-			// Elements for which Py() is true are ignored; with no element left, -KP.tda is
+			// Elements for which StretchesVertically() is true are ignored; with no element left, -BoxFactory.Unset is
 			// returned.
 			int min_upper = -BoxFactory.Unset;
 			for (int i = 0; i < zT().size(); i++)

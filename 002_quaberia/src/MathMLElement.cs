@@ -4,10 +4,10 @@ namespace quaberia
 {
 	/// <summary>
 	/// The base of every MathML element of the internal tree (A builds it,
-	/// KP turns it into layout boxes, B writes it back). An element keeps its parent, its
+	/// BoxFactory turns it into layout boxes, B writes it back). An element keeps its parent, its
 	/// children (null until the first one is added), its attributes by name, its id, xref and
 	/// href, the inherited style values (YA, shared with the parent), its border/padding style
-	/// (C) and its own font context (RJ). hv fills the font context from the parent's one and
+	/// (C) and its own font context (StyleContext). ApplyContext fills the font context from the parent's one and
 	/// from the element's own attributes, then does the same for every child.
 	/// </summary>
 	public class MathMLElement : IMathMLNode
@@ -38,14 +38,14 @@ namespace quaberia
 		private int levelShift;
 
 		/// <summary>
-		/// Displaystyle set on this element (mstyle), applied in hv.
+		/// Displaystyle set on this element (mstyle), applied in ApplyContext.
 		/// </summary>
 		private bool displaySet;
 
 		private bool display;
 
 		/// <summary>
-		/// Scriptlevel of the context this element inherited, so hv can tell how far the size
+		/// Scriptlevel of the context this element inherited, so ApplyContext can tell how far the size
 		/// must change.
 		/// </summary>
 		private int inheritedLevel;
@@ -54,7 +54,7 @@ namespace quaberia
 
 		/// <summary>
 		/// Whether the scriptlevel and the attributes have been applied to the context inherited
-		/// last, so a second hv does not apply them twice.
+		/// last, so a second ApplyContext does not apply them twice.
 		/// </summary>
 		private bool applied;
 
@@ -306,7 +306,7 @@ namespace quaberia
 
 		/// <summary>
 		/// Builds the element for the context of the builder: the element's font context and that
-		/// of its children, as hv does.
+		/// of its children, as ApplyContext does.
 		/// </summary>
 		public virtual void createNodes(StyleContext builder)
 		{

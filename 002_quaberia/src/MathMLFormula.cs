@@ -20,7 +20,7 @@ namespace quaberia
 		/// <param name="mathML">MathML String</param>
 		public QuabeRiaCanvas drawFormula(string mathML)
 		{
-			// Parsing, preparation, layout and oU must run in this order before the canvas
+			// Parsing, preparation, layout and LayOut must run in this order before the canvas
 			// receives the layout.
 			MathMLElement root = MathMLTranslator.Parse(mathML, settings, options);
 			FontLoader.UR(root);
@@ -40,7 +40,7 @@ namespace quaberia
 		}
 		public void setLatexSettings()
 		{
-			// Each preset replaces the settings object, so changes made through zD() to the
+			// Each preset replaces the settings object, so changes made through getSettings() to the
 			// previous one are lost.
 			settings = new LatexSettings();
 			options.nJ(settings);

@@ -19,7 +19,7 @@ namespace quaberia
 		public MathMLWriter(string encoding)
 		{
 			this.encoding = encoding;
-			// A null encoding falls back to PJ.m7, so the encoding field is never null after
+			// A null encoding falls back to CharacterModes.Entities, so the encoding field is never null after
 			// construction.
 			if (this.encoding == null)
 			{
@@ -37,8 +37,8 @@ namespace quaberia
 		/// <returns> The converted text. </returns>
 		public static string Write(MathMLElement root, string encoding, bool flag)
 		{
-			// Converts the tree and then re-encodes the text. The I.bu or I.hu step runs only when
-			// the encoding is one of the two known PJ values, and any other value leaves the text
+			// Converts the tree and then re-encodes the text. The CharacterEntities.bu or CharacterEntities.hu step runs only when
+			// the encoding is one of the two known CharacterModes values, and any other value leaves the text
 			// as built.
 			FormulaSettings settings = new FormulaSettings();
 			MathMLWriter converter = new MathMLWriter(encoding);
@@ -230,7 +230,7 @@ namespace quaberia
 			{
 				return ConvertMstyle(node, indent, settings);
 			}
-			// MA is tested last. The row-like types above are passed to GetRowAttributes as MA, so
+			// RowElement is tested last. The row-like types above are passed to GetRowAttributes as RowElement, so
 			// they probably derive from it, and moving this test up would send them to
 			// ConvertMrow.
 			if (node is RowElement)
@@ -1034,7 +1034,7 @@ namespace quaberia
 			string keyVal = "";
 
 			// For this case the mathvariant attribute is rewritten before the common attributes
-			// are read: "italic" is removed, and any other value is passed through RJ.dK. The flag
+			// are read: "italic" is removed, and any other value is passed through StyleContext.dK. The flag
 			// on Tw() is turned off for that time and then set back to true.
 			if (mi.pw() && mi.Tw().zJ())
 			{

@@ -38,7 +38,7 @@ namespace quaberia
 					matrixNode.AddChild(row.sE());
 				}
 				ConditionElement condition = null;
-				// Only the first CI child is used; any later ones are ignored.
+				// Only the first ConditionElement child is used; any later ones are ignored.
 				for (int j = 0; j < us().size(); j++)
 				{
 					item = (ContentElement) us().get(j);

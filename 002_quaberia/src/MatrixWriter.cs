@@ -1,8 +1,8 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Builds MathML for this node: a parenthesised table when the first child is a PD, or a
-	/// bracketed "m_{...} | m_{...} = last ; second-to-last" form when it is an NC.
+	/// Builds MathML for this node: a parenthesised table when the first child is a MatrixRowWriter, or a
+	/// bracketed "m_{...} | m_{...} = last ; second-to-last" form when it is an BoundVariableWriter.
 	/// </summary>
 	public class MatrixWriter : OpenMathWriter
 	{
@@ -33,7 +33,7 @@ namespace quaberia
 			{
 				
 				
-				// The NC branch reads the last two children, so it needs at least two; with one
+				// The BoundVariableWriter branch reads the last two children, so it needs at least two; with one
 				// child the index last - 1 is -1.
 				int last = getArguments().size() - 1;
 				result.append(WJ.rL(format.pK(1)) + "<mo>[</mo" + WJ.sL(">", format));
@@ -46,8 +46,8 @@ namespace quaberia
 				for (int i = 0; i < getArguments().size(); i++)
 				{
 					OpenMathWriter child = (OpenMathWriter)getArguments().@get(i);
-					// Only NC children enter the subscript; the last two children are emitted
-					// separately below even if they are also NC.
+					// Only BoundVariableWriter children enter the subscript; the last two children are emitted
+					// separately below even if they are also BoundVariableWriter.
 					if (child is BoundVariableWriter)
 					{
 						if (i > 0)

@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// The ZF class expresses the median element in MathML.
+	/// The MedianWriter class expresses the median element in MathML.
 	/// </summary>
 	public class MedianWriter : OpenMathWriter
 	{

@@ -22,7 +22,7 @@ namespace quaberia
 		{
 			int lastIndex = getArguments().size() - 1;
 			OpenMathWriter last = (OpenMathWriter) getArguments().get(lastIndex); //最後の要素が "ベクトル型output" でないか
-			// A VC in last place is accepted only as a two-child set-builder with a QC first. Any
+			// A LambdaWriter in last place is accepted only as a two-child set-builder with a ConditionWriter first. Any
 			// other shape returns "".
 			if (last is LambdaWriter)
 			{

@@ -16,7 +16,7 @@ namespace quaberia
 		/// <returns> pD インスタンス生成されたクラス </returns>
 		public static OpenMathWriter ForName(string key)
 		{
-			// Only min and max give a GE; any other key gives a plain LC, and a null key throws.
+			// Only min and max give a MinMaxWriter; any other key gives a plain OpenMathWriter, and a null key throws.
 			if (key.Equals("min") || key.Equals("max"))
 			{
 				return new MinMaxWriter(key);

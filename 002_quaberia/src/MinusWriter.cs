@@ -6,7 +6,7 @@ namespace quaberia
 	public class MinusWriter:OpenMathWriter
 	{
 		/// <summary>
-		/// One child renders as unary minus and two as binary; any other count writes only what aE
+		/// One child renders as unary minus and two as binary; any other count writes only what wrapInRow
 		/// adds around an empty string.
 		/// </summary>
 		public override System.String toMathML(TJ hx0)

@@ -15,7 +15,7 @@ namespace quaberia
 		private string thickness;
 
 		/// <summary>
-		/// Copies the element-level crossout settings once at construction time; rows of type OO
+		/// Copies the element-level crossout settings once at construction time; rows of type MsCarryBox
 		/// can override them later.
 		/// </summary>
 		public MsCarriesBox(MathMLElement node, LayoutBox parent) : base(node, parent)
@@ -48,7 +48,7 @@ namespace quaberia
 				string notation = crossout;
 				string lineThickness = thickness;
 				MsCarryBox carry;
-				// A non-null crossout or thickness on an OO row replaces the element-level value
+				// A non-null crossout or thickness on an MsCarryBox row replaces the element-level value
 				// for that row only.
 				if (row is MsCarryBox)
 				{

@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Row box; children may be nested PO rows, VO cells, QO or NO, and most methods recurse
+	/// Row box; children may be nested MsGroupBox rows, MsRowBox cells, MsLineBox or NO, and most methods recurse
 	/// through nested rows.
 	/// </summary>
 	public class MsGroupBox : LayoutBox
@@ -73,15 +73,15 @@ namespace quaberia
 			}
 			else if (ho is MsRowBox)
 			{
-				// Cells are collected depth-first in order; QO and NO are skipped.
+				// Cells are collected depth-first in order; MsLineBox and NO are skipped.
 				cells.@add(ho);
 			}
 		}
 		}
 
 		/// <summary>
-		/// index counts VO cells across nested rows; null when out of range. E.g. children [PO with
-		/// 2 cells, VO], index 2: the nested row returns null, index drops to 0, the VO is
+		/// index counts MsRowBox cells across nested rows; null when out of range. E.g. children [MsGroupBox with
+		/// 2 cells, MsRowBox], index 2: the nested row returns null, index drops to 0, the MsRowBox is
 		/// returned.
 		/// </summary>
 		public virtual MsRowBox iV(int index)
@@ -287,7 +287,7 @@ namespace quaberia
 
 		private int minColumn()
 		{
-		// -KP.tda is both the start value and the "none found" marker; no column yields 0.
+		// -BoxFactory.Unset is both the start value and the "none found" marker; no column yields 0.
 		int i = -BoxFactory.Unset;
 
 		for (int j = 0; j < box.zT().size(); j++)
@@ -361,7 +361,7 @@ namespace quaberia
 			else if (ho is MsRowBox)
 			{
 				MsRowBox vo = (MsRowBox) ho;
-				// Moves the cell so its EV() lands on column; QO cells are set to column itself.
+				// Moves the cell so its EV() lands on column; MsLineBox cells are set to column itself.
 				int j = column - vo.EV();
 				vo.Fz(vo.Ez() + j);
 			}

@@ -6,7 +6,7 @@ namespace quaberia
 	/// The box of msline in an mstack or mlongdiv: a horizontal rule over
 	/// length columns (all of the stack when 0), starting at the column given by the position
 	/// attribute, lengthened by the overhangs and as thick as mslinethickness. Its column offset
-	/// (Ez) moves like that of a row (VO); PO places it with fV.
+	/// (Ez) moves like that of a row (MsRowBox); MsGroupBox places it with fV.
 	/// </summary>
 	public class MsLineBox : LayoutBox
 	{

@@ -1,6 +1,6 @@
 namespace quaberia{
 /// <summary>
-/// Holds a base followed by subscript/superscript pairs; pairs after a KA child go into the pre
+/// Holds a base followed by subscript/superscript pairs; pairs after a PrescriptsElement child go into the pre
 /// lists, pairs before it into the post lists.
 /// </summary>
 public class MultiscriptsElement : MathMLElement{
@@ -26,7 +26,7 @@ public override void ApplyContext(StyleContext context){
   if(children==null || children.size()==0)return;
   baseElement =( MathMLElement)children.get(0);
   bool isPost=true;
-  // Index 0 is the base, so scanning starts at 1; each non-KA child consumes two children,
+  // Index 0 is the base, so scanning starts at 1; each non-PrescriptsElement child consumes two children,
   // subscript then superscript, so an odd pair count would overrun the list.
   for(int index=1;index<children.size();index++){
     MathMLElement child=( MathMLElement)children.get(index);
@@ -45,7 +45,7 @@ public override void ApplyContext(StyleContext context){
       }
     }
   }
-  // Every child after the base, including the KA marker, gets Pw(1).
+  // Every child after the base, including the PrescriptsElement marker, gets SetScriptLevelShift(1).
   for(int scriptIndex=1;scriptIndex<children.size();scriptIndex++){
       MathMLElement script=( MathMLElement)children.get(scriptIndex);
       script.SetScriptLevelShift(1);

@@ -109,9 +109,9 @@ namespace quaberia
 		}
 
 		/// <summary>
-		/// Gets a SubExpression object possessed by DA object.
+		/// Gets a SubExpression object possessed by NaryElement object.
 		/// </summary>
-		/// <returns> a SubExpression object possessed by DA object. </returns>
+		/// <returns> a SubExpression object possessed by NaryElement object. </returns>
 		public virtual IMathMLNode Qx()
 		{
 			// Sub, sup and base are only stored here; they stay null until their setters are
@@ -120,7 +120,7 @@ namespace quaberia
 		}
 
 		/// <summary>
-		/// Sets a SubExpression object possessed by DA object.
+		/// Sets a SubExpression object possessed by NaryElement object.
 		/// </summary>
 		/// <param name="l2">  a SubExpression object possessed by this object. </param>
 		public virtual void Rx(IMathMLNode l2)

@@ -1,7 +1,7 @@
 namespace quaberia
 {
     /// <summary>
-    /// Adds nothing to KL; all behaviour is inherited.
+    /// Adds nothing to ElementWriter; all behaviour is inherited.
     /// </summary>
     public class NoneWriter : ElementWriter
     {

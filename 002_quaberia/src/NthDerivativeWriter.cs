@@ -6,7 +6,7 @@ namespace quaberia
 		{
 			XP children = getArguments();
 			AQ builder = new AQ("");
-			// Output is written only for two children whose second child is a VC that itself has
+			// Output is written only for two children whose second child is a LambdaWriter that itself has
 			// two children; any other shape yields an empty string.
 			if (children.size() == 2)
 			{

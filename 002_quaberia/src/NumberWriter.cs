@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// The writer of mn: in LaTeX its digits (as the other tokens, WM), in
+	/// The writer of mn: in LaTeX its digits (as the other tokens, TokenWriter), in
 	/// Office math a text run.
 	/// </summary>
 	public class NumberWriter : TokenWriter

@@ -8,7 +8,7 @@ namespace quaberia
 	public class Nums1Writers
 	{
 		/// <summary>
-		/// Maps a number or constant kind to its output class; unknown keys fall back to plain LC.
+		/// Maps a number or constant kind to its output class; unknown keys fall back to plain OpenMathWriter.
 		/// Key comparison is case-sensitive and throws on null.
 		/// </summary>
 		public static OpenMathWriter ForName(string key)

@@ -2,7 +2,7 @@ namespace quaberia
 {
 
 	/// <summary>
-	/// Its qE hook does nothing.
+	/// Its Build hook does nothing.
 	/// </summary>
 	public class OI : ContentElement
 	{

@@ -13,7 +13,7 @@ namespace quaberia
 		public static bool main;
 
 		/// <summary>
-		/// Resets the two HN flags before each conversion, so state left by an earlier call never
+		/// Resets the two XmlTreeNode flags before each conversion, so state left by an earlier call never
 		/// leaks in. Any exception becomes the literal "$ Error $" rather than propagating.
 		/// </summary>
 		public static string convert(string text)
@@ -52,8 +52,8 @@ namespace quaberia
 
 
 		/// <summary>
-		/// Dispatches on node type. The order matters where one type derives from another: MA is
-		/// tested before T, so a T that is also an MA goes to DM. Unknown nodes yield an empty
+		/// Dispatches on node type. The order matters where one type derives from another: RowElement is
+		/// tested before T, so a T that is also an RowElement goes to RowWriter. Unknown nodes yield an empty
 		/// string.
 		/// </summary>
 		public static string ToOfficeMath(MathMLElement node, int nest, CN wmlmathns)
@@ -254,7 +254,7 @@ namespace quaberia
 
 
 		/// <summary>
-		/// Merges each pair of adjacent override nodes inside an MA into one operator built from
+		/// Merges each pair of adjacent override nodes inside an RowElement into one operator built from
 		/// their concatenated symbol strings. It then restarts from the same node, so runs of three
 		/// or more collapse pairwise until no adjacent pair remains. T is excluded.
 		/// </summary>
@@ -292,7 +292,7 @@ namespace quaberia
 		}
 
 		/// <summary>
-		/// Only GB symbols contribute text; any other node adds an empty string to the merged
+		/// Only TokenElement symbols contribute text; any other node adds an empty string to the merged
 		/// operator.
 		/// </summary>
 		private static string getString(MathMLElement node)

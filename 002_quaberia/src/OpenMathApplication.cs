@@ -21,7 +21,7 @@ namespace quaberia
 
 		/// <summary>
 		/// Children are evaluated before their values go into the source value. If the source value
-		/// is null, the children are skipped and the value stays null. yG must be called first.
+		/// is null, the children are skipped and the value stays null. SetSymbol must be called first.
 		/// </summary>
 		public override void Build()
 		{

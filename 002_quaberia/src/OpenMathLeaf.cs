@@ -2,7 +2,7 @@ namespace quaberia
 {
 	/// <summary>
 	/// The base of the leaf nodes of the OpenMath tree (texts, numbers,
-	/// strings: CJ, DJ, EJ). A leaf has no arguments; its zG makes the writer of its value.
+	/// strings: OpenMathVariable, OpenMathNumber, OpenMathString). A leaf has no arguments; its zG makes the writer of its value.
 	/// </summary>
 	public class OpenMathLeaf : OpenMathNode
 	{

@@ -1,7 +1,7 @@
 namespace quaberia
 {
     /// <summary>
-    /// Holds a raw string that zG wraps in an OE node.
+    /// Holds a raw string that zG wraps in an OpenMathNumberWriter node.
     /// </summary>
     public class OpenMathNumber : OpenMathLeaf
     {
@@ -23,7 +23,7 @@ namespace quaberia
         }
 
         /// <summary>
-        /// If eH was never called, the OE node gets a null text.
+        /// If eH was never called, the OpenMathNumberWriter node gets a null text.
         /// </summary>
         public override void Build()
         {

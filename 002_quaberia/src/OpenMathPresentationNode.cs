@@ -21,7 +21,7 @@ namespace quaberia
 		}
 		
 		/// <summary>
-		/// Writes the children first and gathers their results into one PE, skipping null entries.
+		/// Writes the children first and gathers their results into one PresentationWriter, skipping null entries.
 		/// </summary>
 		public override void  Build()
 		{

@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Holds text and turns it into a QE node in zG.
+	/// Holds text and turns it into a OpenMathStringWriter node in zG.
 	/// </summary>
 	public class OpenMathString:OpenMathLeaf
 	{

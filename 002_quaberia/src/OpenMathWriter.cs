@@ -1,11 +1,11 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Base of the content-MathML (OpenMath) writers. MC and the
-	/// dictionary factories make one per symbol, AJ and HJ add the arguments (uD) and close it
-	/// (vD), and ZI writes the whole tree as presentation MathML through qD. A writer keeps its
+	/// Base of the content-MathML (OpenMath) writers. ContentDictionaries and the
+	/// dictionary factories make one per symbol, OpenMathApplication and OpenMathPresentationNode add the arguments (addArgument) and close it
+	/// (vD), and ContentMathConverter writes the whole tree as presentation MathML through toMathML. A writer keeps its
 	/// arguments and the settings of the conversion.
-	/// The TJ handed to qD gives the indent; its primary flag (TJ.qK(n, true)) tells a writer that
+	/// The TJ handed to toMathML gives the indent; its primary flag (TJ.qK(n, true)) tells a writer that
 	/// it stands as the operand of another one, so a compound result is put in parentheses.
 	/// </summary>
 	public class OpenMathWriter
@@ -127,7 +127,7 @@ namespace quaberia
 		/// <summary>
 		/// Writes a big operator (sum, product, union ...) over a function: the operator with the
 		/// bound variables and the domain (the first argument) below it, then the body of the
-		/// function (the last argument, a lambda VC, whose last child is the body).
+		/// function (the last argument, a lambda LambdaWriter, whose last child is the body).
 		/// </summary>
 		public virtual string writeBigOperator(TJ format, XP args, string op)
 		{

@@ -64,8 +64,8 @@ namespace quaberia
 		}
 
 		/// <summary>
-		/// Looks the entry up once, by the text of a single FB child. Any other shape, empty text
-		/// or a failed lookup gets the default entry from L.Iu, so entry is never null afterwards.
+		/// Looks the entry up once, by the text of a single TextNode child. Any other shape, empty text
+		/// or a failed lookup gets the default entry from OperatorTables.Iu, so entry is never null afterwards.
 		/// </summary>
 		private void ensureEntry()
 		{
@@ -165,7 +165,7 @@ namespace quaberia
 
 		/// <summary>
 		/// An explicit space is resolved against the current size. Otherwise the table size is
-		/// scaled by L.Hu, and both results are truncated to int.
+		/// scaled by OperatorTables.Hu, and both results are truncated to int.
 		/// </summary>
 		public virtual int my()
 		{
@@ -355,7 +355,7 @@ namespace quaberia
 		}
 
 		/// <summary>
-		/// Py and Qy apply the same rules and differ only in calling L.Ru or L.Qu. A stretch level
+		/// StretchesVertically and StretchesHorizontally apply the same rules and differ only in calling OperatorTables.Ru or OperatorTables.Qu. A stretch level
 		/// of 1, or one that does not parse, turns stretching off before anything else is checked.
 		/// </summary>
 		public virtual bool Py()
@@ -370,7 +370,7 @@ namespace quaberia
 				return FN.SR(stretchy, false);
 			}
 			if (entry.mH()) {
-				// Assumes the first child is an FB. The text is normalised first: "|||" becomes
+				// Assumes the first child is an TextNode. The text is normalised first: "|||" becomes
 				// U+2980 and "||" becomes U+2016, so the table is queried with the single
 				// character.
 				TextNode operatorNode = (TextNode)us().@get(0);
@@ -435,7 +435,7 @@ namespace quaberia
 
 		public virtual void Sy()
 		{
-			// Replaces the text of a single FB child with invisibleTimes, but only when that text
+			// Replaces the text of a single TextNode child with invisibleTimes, but only when that text
 			// is exactly the one character U+2062.
 			if (invisibleTimes != null && us() != null) {
 				XP children = us();

@@ -2,14 +2,14 @@ namespace quaberia
 {
 	/// <summary>
 	/// The operator tables.
-	/// The operator dictionary gives, for an operator text, the KJ entry that GA reads: two hex
+	/// The operator dictionary gives, for an operator text, the OperatorEntry entry that OperatorElement reads: two hex
 	/// digits of flags (1 fence, 2 large operator, 4 movable limits, 8 separator, 16 symmetric)
-	/// followed by one six-character record per form (JJ: form p/i/o, left and right space in
+	/// followed by one six-character record per form (OperatorForm: form p/i/o, left and right space in
 	/// eighteenths of an em, two-digit priority, and a digit with 1 for an accent and 2 for a
 	/// stretchy operator). The first record is the form used when nothing chooses another.
-	/// The glyph table gives the outlines MP draws for stretched operators: the character, how it
-	/// stretches (SV vertically, SH horizontally, or symV/symH: the mirror image of the glyph
-	/// named next), the view box "width/height" (y upwards) and closed paths P{x/y,L:x/y,C:cx/cy/x/y}.
+	/// The glyph table gives the outlines StretchyGlyphs draws for stretched operators: the character, how it
+	/// stretches (SV vertically, ContentIdentifierElement horizontally, or symV/symH: the mirror image of the glyph
+	/// named next), the view box "width/height" (y upwards) and closed paths P{x/y,L:x/y,C:IsTextStyleLargeOperator/cy/x/y}.
 	/// A stretched glyph keeps its proportions and grows in its middle: the parts beyond the middle
 	/// of the view box move out by the extra length.
 	/// </summary>

@@ -28,7 +28,7 @@ namespace quaberia
         }
 
         /// <summary>
-        /// The string is taken from kq, not from the base jP, so padding is not applied here.
+        /// The string is taken from getValue, not from the base jP, so padding is not applied here.
         /// </summary>
         public override string parseMath(MathMLElement element, int size, CN options)
         {

@@ -7,7 +7,7 @@ namespace quaberia
 	{
 		public override System.String toMathML(TJ hx0)
 		{
-			// With two children and a VC second, this is written as a large n-ary or over a bound
+			// With two children and a LambdaWriter second, this is written as a large n-ary or over a bound
 			// variable.
 			if (getArguments().size() == 2)
 			{

@@ -21,7 +21,7 @@ namespace quaberia
 		public override void ApplyContext(StyleContext context)
 		{
 		loadChildren();
-		// Unless Xw() is true, the exponent gets Pw(1) before the base pass.
+		// Unless IsAccent() is true, the exponent gets SetScriptLevelShift(1) before the base pass.
 		if (!IsAccent())
 		{
 			exp.SetScriptLevelShift(1);
@@ -55,7 +55,7 @@ namespace quaberia
 		public override bool IsAccent()
 		{
 		loadChildren();
-		// A set styleFlag overrides the exponent's own Xw().
+		// A set styleFlag overrides the exponent's own IsAccent().
 		if (styleFlag != null)
 		{
 			return FN.SR(styleFlag, false);

@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// YL adds nothing to KL except a constructor with no parameters.
+	/// OverWriter adds nothing to ElementWriter except a constructor with no parameters.
 	/// </summary>
 	public class OverWriter:ElementWriter
 	{

@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Adds nothing to DM; it exists as a distinct type.
+	/// Adds nothing to RowWriter; it exists as a distinct type.
 	/// </summary>
 	public class PaddedWriter : RowWriter
 	{

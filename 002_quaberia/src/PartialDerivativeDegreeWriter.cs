@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace quaberia {
 	/// <summary>
 	/// Partial derivative as a fraction; it renders only with at least three children, the first a
-	/// TD and the third a VC, and otherwise returns empty text.
+	/// ListWriter and the third a LambdaWriter, and otherwise returns empty text.
 	/// </summary>
 	public class PartialDerivativeDegreeWriter : OpenMathWriter {
 
@@ -19,7 +19,7 @@ namespace quaberia {
 					ListWriter td = (ListWriter) lc;
 					LambdaWriter vq = (LambdaWriter) lc3;
 					int vCount = vq.getArguments().size();
-					// The last entry of the VC is taken as the function being differentiated, and
+					// The last entry of the LambdaWriter is taken as the function being differentiated, and
 					// the entries before it as the variables.
 					OpenMathWriter lc2_2 = (OpenMathWriter) vq.getArguments().@get(vCount - 1);
 					aq.append(WJ.rL(HX) + "<mfrac" + WJ.sL(">", HX));
@@ -34,7 +34,7 @@ namespace quaberia {
 					aq.append(WJ.rL(HX.pK(1)) + "<mrow" + WJ.sL(">", HX));
 					for (int i = 0; i < vCount - 1; ++i) {
 						OpenMathWriter lc4 = (OpenMathWriter) vq.getArguments().@get(i);
-						// The TD must hold at least vCount-1 entries, one degree per variable, or
+						// The ListWriter must hold at least vCount-1 entries, one degree per variable, or
 						// this throws.
 						OpenMathWriter lc5 = (OpenMathWriter) td.getArguments().@get(i);
 						aq.append(WJ.rL(HX.pK(3)) + "<mo>&#x2202;</mo" + WJ.sL(">", HX));
@@ -51,7 +51,7 @@ namespace quaberia {
 		}
 
 		/// <summary>
-		/// Counts the TD entries whose text parses to value; text that does not parse reads as -1.
+		/// Counts the ListWriter entries whose text parses to value; text that does not parse reads as -1.
 		/// </summary>
 		private int countMatches( int value, ListWriter node ) {
 			int j = 0;

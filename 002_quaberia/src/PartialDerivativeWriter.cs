@@ -3,7 +3,7 @@ namespace quaberia
 {
 	/// <summary>
 	/// Renders a derivative, either as a partial fraction or as a D with a subscript list,
-	/// depending on whether the first argument is a TD or a VC.
+	/// depending on whether the first argument is a ListWriter or a LambdaWriter.
 	/// </summary>
 	public class PartialDerivativeWriter:OpenMathWriter
 	{
@@ -12,7 +12,7 @@ namespace quaberia
 		{
 			XP args = getArguments();
 			AQ buf = new AQ("");
-			// With no arguments, or a first argument that is neither TD nor VC, the result is an
+			// With no arguments, or a first argument that is neither ListWriter nor LambdaWriter, the result is an
 			// empty string.
 			if (args.size() > 0)
 			{
@@ -75,7 +75,7 @@ namespace quaberia
 						}
 						else
 						{
-							// A non-VC expression is written as D with the comma-separated items
+							// A non-LambdaWriter expression is written as D with the comma-separated items
 							// of fset in the subscript, followed by the expression.
 							buf.append(WJ.rL(HX) + "<mrow" + WJ.sL(">", HX));
 							buf.append(WJ.rL(HX.pK(1)) + "<msub" + WJ.sL(">", HX));
@@ -102,7 +102,7 @@ namespace quaberia
 					LambdaWriter fset = (LambdaWriter) arg0;
 					int n = fset.getArguments().size();
 					XP indices = new JavaArrayList();
-					// Only NC children with a non-null tD() value add to the list of indices used
+					// Only BoundVariableWriter children with a non-null tD() value add to the list of indices used
 					// to build the total order.
 					for (int i = 0; i < n - 1; i++)
 					{
@@ -124,7 +124,7 @@ namespace quaberia
 					{
 						name = "<mi>" + (n - 1) + "</mi";
 					}
-					// An ME among the variables replaces every computed order with its own xD()
+					// An ME among the variables replaces every computed order with its own getText()
 					// text; the first one found wins.
 					for (int i = 0; i < n - 1; i++)
 					{
@@ -222,7 +222,7 @@ namespace quaberia
 		}
 		
 		/// <summary>
-		/// Counts the children of CY whose xD() parses to tY; text that fails to parse becomes -1
+		/// Counts the children of CY whose getText() parses to tY; text that fails to parse becomes -1
 		/// and so never matches a position of 1 or more.
 		/// </summary>
 		public static int countOccurrences(int tY, ListWriter CY)

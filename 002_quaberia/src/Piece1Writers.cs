@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace quaberia {
 	/// <summary>
-	/// Maps a piecewise key to its renderer; an unknown key gets a plain LC.
+	/// Maps a piecewise key to its renderer; an unknown key gets a plain OpenMathWriter.
 	/// </summary>
 	public class Piece1Writers {
 

@@ -115,7 +115,7 @@ namespace quaberia
 
 		public override void Build()
 		{
-			// hj.zG runs only after hj is registered through wE and vE has run.
+			// hj.zG runs only after hj is registered through wE and AppendChildNodes has run.
 			OpenMathPresentationNode hj = new OpenMathPresentationNode(this.zD());
 			hj.gE(this);
 			this.SetNode(hj);

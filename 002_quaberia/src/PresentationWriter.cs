@@ -5,7 +5,7 @@ namespace quaberia
     public class PresentationWriter : OpenMathWriter
     {
         /// <summary>
-        /// Must be set through gE before qD runs; qD reads it directly.
+        /// Must be set through gE before toMathML runs; toMathML reads it directly.
         /// </summary>
         private PresentationLeafElement element;
         public virtual void setElement(PresentationLeafElement value)
@@ -16,7 +16,7 @@ namespace quaberia
         {
             AQ result = new AQ("");
 
-            // An element that fails xE() gets an open tag, its children via wD, and a close tag.
+            // An element that fails xE() gets an open tag, its children via writeArguments, and a close tag.
             // Otherwise yE(0) goes between the tags on one line.
             if (!element.HasLabels())
             {

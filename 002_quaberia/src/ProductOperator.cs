@@ -4,7 +4,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Product operator: inherits from HI but builds arith1 "product".
+	/// Product operator: inherits from ContentOperator but builds arith1 "product".
 	/// </summary>
 	public class ProductOperator : ContentOperator
 	{

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace quaberia {
 	/// <summary>
-	/// Product rendering works only for exactly two children with the second a VC; every other
+	/// Product rendering works only for exactly two children with the second a LambdaWriter; every other
 	/// shape yields empty text.
 	/// </summary>
 	public class ProductWriter : OpenMathWriter {

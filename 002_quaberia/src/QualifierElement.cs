@@ -2,7 +2,7 @@ namespace quaberia
 {
 	/// <summary>
 	/// The base of the content-MathML qualifiers (domain, interval, limits,
-	/// condition, the standard sets): the elements that BI sets apart from the bound variables and
+	/// condition, the standard sets): the elements that ApplicationBase sets apart from the bound variables and
 	/// the arguments when it builds a sum, product or integral over a range.
 	/// </summary>
 	public class QualifierElement : ContentElement

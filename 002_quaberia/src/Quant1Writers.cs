@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Returns a specific type for forall and exists, and a plain LC for any other name. A null
+	/// Returns a specific type for forall and exists, and a plain OpenMathWriter for any other name. A null
 	/// name throws.
 	/// </summary>
 	public class Quant1Writers

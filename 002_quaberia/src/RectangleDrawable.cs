@@ -2,7 +2,7 @@ namespace quaberia
 {
 
 	/// <summary>
-	/// Plain data carrier for an index, a count, a selection flag and two UJ parts; no consistency
+	/// Plain data carrier for an index, a count, a selection flag and two RgbColor parts; no consistency
 	/// between them is enforced.
 	/// </summary>
 	public class RectangleDrawable : Drawable

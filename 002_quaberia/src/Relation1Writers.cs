@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Maps relation keys to their node types. Unknown keys get a plain LC.
+	/// Maps relation keys to their node types. Unknown keys get a plain OpenMathWriter.
 	/// </summary>
 	public class Relation1Writers
 	{

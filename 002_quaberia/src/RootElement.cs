@@ -14,7 +14,7 @@ namespace quaberia
         {
         }
         /// <summary>
-        /// Needs at least two children. Pw(2) is set on the second before base.hv runs, so the base
+        /// Needs at least two children. SetScriptLevelShift(2) is set on the second before base.ApplyContext runs, so the base
         /// step already sees it.
         /// </summary>
         public override void ApplyContext(StyleContext context)

@@ -7,7 +7,7 @@ namespace quaberia
 		public override string ToLatex(MathMLElement element, DN options)
 		{
 		RootElement vl = (RootElement) element;
-		// bz() is the root degree and Bx() the radicand, as in the deg and e elements below.
+		// GetIndex() is the root degree and GetBase() the radicand, as in the deg and e elements below.
 		string s = LatexDispatcher.ToLatex(vl.GetIndex(), options);
 		s = WJ.eL(s);
 		string s1 = LatexDispatcher.ToLatex(vl.GetBase(), options);

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace quaberia {
 	/// <summary>
-	/// Maps a rounding key to its renderer; an unknown key gets a plain LC.
+	/// Maps a rounding key to its renderer; an unknown key gets a plain OpenMathWriter.
 	/// </summary>
 	public class Rounding1Writers {
 

@@ -3,8 +3,8 @@ namespace quaberia
 	/// <summary>
 	/// The mrow element, also the base of every element whose content is an
 	/// inferred row (math, mstyle, msqrt, mtd, mfenced, menclose, mpadded, merror, mphantom ...).
-	/// Its children are lines (NA): sv puts each child into the last line, and a forced line
-	/// break (linebreak="newline" on an mo or mspace) starts a new line. MO lays the lines out
+	/// Its children are lines (LineElement): AddChild puts each child into the last line, and a forced line
+	/// break (linebreak="newline" on an mo or mspace) starts a new line. MRowBox lays the lines out
 	/// one under the other.
 	/// </summary>
 	public class RowElement : MathMLElement

@@ -4,7 +4,7 @@ namespace quaberia
 	public class SE
 	{
 		/// <summary>
-		/// Maps key strings to node types; an unknown key falls back to a plain LC.
+		/// Maps key strings to node types; an unknown key falls back to a plain OpenMathWriter.
 		/// </summary>
 		public static OpenMathWriter pD(string key)
 		{

@@ -19,7 +19,7 @@ namespace quaberia
 				string sup = ToBlock(node.GetSuperscript(), v9);
 				string cpt = ToBlock(node.GetSubscript(), v9);
 
-				// \nolimits is written only when Z.cx is false and Z.bx is true for the base.
+				// \nolimits is written only when MathMLElement.IsTextStyleLargeOperator is false and MathMLElement.IsLargeOperator is true for the base.
 				if (! MathMLElement.IsTextStyleLargeOperator(node.GetBase()) && MathMLElement.IsLargeOperator(node.GetBase()))
 				{
 					return " " + sub + "\\nolimits_" + cpt + "^" + sup + " ";
@@ -65,7 +65,7 @@ namespace quaberia
 				string sub = ToBlock(node.GetBase(), v9);
 				string cpt = ToBlock(node.GetUnderscript(), v9);
 
-				// Z.cx on the base is tested first, so such a base keeps \limits even under a
+				// MathMLElement.IsTextStyleLargeOperator on the base is tested first, so such a base keeps \limits even under a
 				// brace character.
 				if (MathMLElement.IsTextStyleLargeOperator(node.GetBase()))
 				{
@@ -240,7 +240,7 @@ namespace quaberia
 
 			MathMLElement sup = (MathMLElement) e.zx().get(0);
 			sb.append(rL(Q7 + 1) + "<" + w9.mR()+ "sup>\n");
-			// The sup part is written with qP, the others with rP.
+			// The sup part is written with ScriptSettings, the others with NestedSettings.
 			sb.append(OfficeMathConverter.ToOfficeMath(sup, Q7 + 2, ScriptSettings(w9)));
 			sb.append(rL(Q7 + 1) + "</" + w9.mR()+ "sup>\n");
 

@@ -4,7 +4,7 @@ public class SemanticsElement : ContentElement {
 	public SemanticsElement( FormulaSettings parent) : base( parent) {}
 
 	/// <summary>
-	/// Preference order: first child whose jq() holds, else first QI child, else child 0. With no
+	/// Preference order: first child whose jq() holds, else first PresentationLeafElement child, else child 0. With no
 	/// children, get(0) is reached.
 	/// </summary>
 	public override void Build(){

@@ -69,7 +69,7 @@ namespace quaberia
             {
                 return new SetSuchThatWriter();
             }
-            // Any unknown key returns a plain LC.
+            // Any unknown key returns a plain OpenMathWriter.
             return new OpenMathWriter();
         }
     }

@@ -4,7 +4,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Fraction output. When the first operand is a VC, the second is attached to it before
+	/// Fraction output. When the first operand is a LambdaWriter, the second is attached to it before
 	/// rendering.
 	/// </summary>
 	public class SetMapWriter : OpenMathWriter
@@ -19,7 +19,7 @@ namespace quaberia
 				LambdaWriter vector = (LambdaWriter) first;
 				if (second is SetSuchThatWriter)
 				{
-					// For a QG, only its second child is attached, not the QG itself.
+					// For a SetSuchThatWriter, only its second child is attached, not the SetSuchThatWriter itself.
 					OpenMathWriter operand = (OpenMathWriter) second.getArguments().get(1);
 					vector.setCondition(operand);
 				}

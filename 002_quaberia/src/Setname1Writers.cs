@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Every key gives a TG that keeps the key; no key is rejected.
+	/// Every key gives a SetNameWriter that keeps the key; no key is rejected.
 	/// </summary>
 	public class Setname1Writers
 	{

@@ -2,7 +2,7 @@ namespace quaberia
 {
 	/// <summary>
 	/// The mspace element: width, height and depth as attribute texts (null
-	/// when not set) plus the line-breaking attributes of X. RO lays it out.
+	/// when not set) plus the line-breaking attributes of X. MSpaceBox lays it out.
 	/// </summary>
 	public class SpaceElement : BreakableTokenElement
 	{

@@ -2,7 +2,7 @@ namespace quaberia
 {
 
 	/// <summary>
-	/// Adds a label node to the RA behaviour.
+	/// Adds a label node to the StackGroupElement behaviour.
 	/// </summary>
 	public class StackElement : StackGroupElement
 	{

@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Whenever the target is not already a VA, RA or SA, a VA wrapper carrying this node's style
+	/// Whenever the target is not already a StackRowElement, StackGroupElement or StackLineElement, a StackRowElement wrapper carrying this node's style
 	/// is created. The wrapper is built first and then passed to the base implementation instead of
 	/// the raw target.
 	/// </summary>

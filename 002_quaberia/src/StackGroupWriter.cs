@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Adds nothing to KL; it exists as a distinct type.
+	/// Adds nothing to ElementWriter; it exists as a distinct type.
 	/// </summary>
 	public class StackGroupWriter : ElementWriter
 	{

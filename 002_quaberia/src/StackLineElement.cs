@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace quaberia {
 	/// <summary>
-	/// Holds a number and four text values; hv adds nothing beyond base processing.
+	/// Holds a number and four text values; ApplyContext adds nothing beyond base processing.
 	/// </summary>
 	public class StackLineElement : MathMLElement {
 

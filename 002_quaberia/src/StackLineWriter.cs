@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Adds nothing to KL.
+	/// Adds nothing to ElementWriter.
 	/// </summary>
 	public class StackLineWriter : ElementWriter
 	{

@@ -66,7 +66,7 @@ namespace quaberia
 				if (rZ is OperatorElement)
 				{
 					OperatorElement child = (OperatorElement)rZ;
-					// Nested GA children get both values set to "0" when added here.
+					// Nested OperatorElement children get both values set to "0" when added here.
 					child.ny("0");
 					child.qy("0");
 				}

@@ -2,7 +2,7 @@ using System.Windows.Forms;
 
 namespace quaberia {
 	/// <summary>
-	/// Adds nothing to KL.
+	/// Adds nothing to ElementWriter.
 	/// </summary>
 	public class StackRowWriter : ElementWriter {
 	}

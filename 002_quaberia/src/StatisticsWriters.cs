@@ -4,7 +4,7 @@ namespace quaberia
 	public class StatisticsWriters
 	{
 		/// <summary>
-		/// Maps statistics keys to their node types; an unknown key yields a plain LC.
+		/// Maps statistics keys to their node types; an unknown key yields a plain OpenMathWriter.
 		/// </summary>
 		public static OpenMathWriter ForName(string key)
 		{

@@ -28,7 +28,7 @@ namespace quaberia
 			{
 				TextNode fence = MathMLTranslator.mr(this, open);
 				// The open fence goes in at index 0 and the close fence at the end, both before
-				// base.hv runs.
+				// base.ApplyContext runs.
 				InsertChild(fence, 0);
 			}
 			if (close.Length > 0)

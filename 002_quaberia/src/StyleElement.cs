@@ -7,7 +7,7 @@ namespace quaberia
 		}
 
         /// <summary>
-        /// A leading '+' or '-' makes the value an offset passed to Pw, negated for '-'; any other
+        /// A leading '+' or '-' makes the value an offset passed to SetScriptLevelShift, negated for '-'; any other
         /// value is set directly through Tz.
         /// </summary>
         public override void ApplyContext(StyleContext context)

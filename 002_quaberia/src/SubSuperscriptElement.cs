@@ -21,8 +21,8 @@ namespace quaberia
 		}
 
 		/// <summary>
-		/// Expects three children in the order base, subscript, superscript. Pw(1) is applied to
-		/// the subscript always, and to the superscript only when Xw() is false, before the base
+		/// Expects three children in the order base, subscript, superscript. SetScriptLevelShift(1) is applied to
+		/// the subscript always, and to the superscript only when IsAccent() is false, before the base
 		/// layout runs.
 		/// </summary>
 		public override void ApplyContext(StyleContext context)

@@ -18,10 +18,10 @@ namespace quaberia
 		public override void ApplyContext(StyleContext context)
 		{
 		// At least two children are needed: base first, subscript second; they are re-read on
-		// every hv.
+		// every ApplyContext.
 		baseElement = (MathMLElement) us().@get(0);
 		sub = (MathMLElement) us().@get(1);
-		// The subscript gets Pw(1) before base processing.
+		// The subscript gets SetScriptLevelShift(1) before base processing.
 		sub.SetScriptLevelShift(1);
 		base.ApplyContext(context);
 		}

@@ -21,7 +21,7 @@ namespace quaberia {
 		public override void ApplyContext( StyleContext dZ ) {
 			this.baseNode = (MathMLElement) this.us().@get(0);
 			this.exp = (MathMLElement) this.us().@get(1);
-			// An exponent not yet flagged by Xw is given value 1 through Pw before base processing
+			// An exponent not yet flagged by IsAccent is given value 1 through SetScriptLevelShift before base processing
 			// runs.
 			if (!(this.exp.IsAccent())) {
 				this. exp.SetScriptLevelShift(1);

@@ -31,12 +31,12 @@ namespace quaberia
 		public override void ApplyContext(StyleContext dZ)
 		{
 			XP v = us();
-			// An mfrac with no children gets one FA child before the base handling, so later code
+			// An mfrac with no children gets one NoneElement child before the base handling, so later code
 			// always has a child to work with.
 			if (v == null) // eg <mfrac bevelled="true"/>
 			{
 				NoneElement h = new NoneElement(this);
-				// The flag set on this FA is what marks the child as generated for an empty
+				// The flag set on this NoneElement is what marks the child as generated for an empty
 				// fraction.
 				h.SetGenerated(true);
 

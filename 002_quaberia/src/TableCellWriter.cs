@@ -2,7 +2,7 @@ namespace quaberia
 {
 
 	/// <summary>
-	/// Adds nothing to DM; EN.zG sends EB elements here.
+	/// Adds nothing to RowWriter; LatexDispatcher.zG sends TableCellElement elements here.
 	/// </summary>
 	public class TableCellWriter : RowWriter
 	{

@@ -3,7 +3,7 @@ namespace quaberia
 {
 	/// <summary>
 	/// Holds table layout attributes as raw strings, and carries the frame, lines and colour
-	/// defaults into the box style when hv runs.
+	/// defaults into the box style when ApplyContext runs.
 	/// </summary>
 	public class TableElement:MathMLElement
 	{
@@ -66,7 +66,7 @@ namespace quaberia
 		
 		public override void ApplyContext(StyleContext dZ)
 		{
-			// containsRows must be set before base.hv, which may read xC() while laying out the
+			// containsRows must be set before base.ApplyContext, which may read xC() while laying out the
 			// table.
 			XP vsubList = us();
 			if (vsubList != null)
@@ -99,7 +99,7 @@ namespace quaberia
 				}
 				Vw().Ss(widthStyles);
 			}
-			// Missing frame, row-line and column-line colours take Tw().Lt(), so after hv these
+			// Missing frame, row-line and column-line colours take Tw().Lt(), so after ApplyContext these
 			// three getters return that value rather than null.
 			if (pC() == null)
 			{

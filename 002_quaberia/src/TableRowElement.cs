@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Node with three string values whose children must all be EB.
+	/// Node with three string values whose children must all be TableCellElement.
 	/// </summary>
 	public class TableRowElement : MathMLElement
 	{
@@ -15,7 +15,7 @@ namespace quaberia
 
 		public override void ApplyContext(StyleContext context)
 		{
-			// Wrapping comes before the base pass, so layout only ever sees EB children.
+			// Wrapping comes before the base pass, so layout only ever sees TableCellElement children.
 			wrapChildren();
 			base.ApplyContext(context);
 		}

@@ -4,7 +4,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// Power part; it only passes yZ on to GB.
+	/// Power part; it only passes yZ on to TokenElement.
 	/// </summary>
 	public class TextElement : TokenElement
 	{

@@ -29,7 +29,7 @@ namespace quaberia
 		public override void FindBaseline()
 		{
 			MathLayoutManager layout = this.GetLayout();
-			// Children whose IT() equals KP.tda are skipped.
+			// Children whose IT() equals BoxFactory.Unset are skipped.
 			for (int i = 0; i < layout.zT().size(); i++)
 			{
 				LayoutBox child = (LayoutBox)layout.zT().@get(i);
@@ -43,7 +43,7 @@ namespace quaberia
 		public override void FindSuperscriptLine()
 		{
 			MathLayoutManager layout = this.GetLayout();
-			// Starts at KP.tda, so LT receives KP.tda when no child qualifies.
+			// Starts at BoxFactory.Unset, so LT receives BoxFactory.Unset when no child qualifies.
 			int maxValue = BoxFactory.Unset;
 			for (int i = 0; i < layout.zT().size(); i++)
 			{
@@ -57,7 +57,7 @@ namespace quaberia
 		}
 
 		/// <summary>
-		/// True only when every child is a DP, and also true for a row with no children.
+		/// True only when every child is a TextContentBox, and also true for a row with no children.
 		/// </summary>
 		public override bool IsTextOnly()
 		{
@@ -104,7 +104,7 @@ namespace quaberia
 		}
 
 		/// <summary>
-		/// A VN never breaks, a DP decides through UV, and any other box counts as breakable.
+		/// A MGlyphBox never breaks, a TextContentBox decides through UV, and any other box counts as breakable.
 		/// </summary>
 		private bool CanBreakInside(LayoutBox child, int width)
 		{
@@ -145,7 +145,7 @@ namespace quaberia
 					else if (child is TextContentBox)
 					{
 						TextContentBox breakable = (TextContentBox)child;
-						// A breakable DP stays here, and only the remainder from XV moves.
+						// A breakable TextContentBox stays here, and only the remainder from XV moves.
 						TextContentBox remainder = breakable.XV(bba - child.CU());
 						if (remainder != null)
 						{
@@ -193,7 +193,7 @@ namespace quaberia
 		}
 
 		/// <summary>
-		/// Only OA and DB elements are handled. Other types give null.
+		/// Only StringLiteralElement and TextElement elements are handled. Other types give null.
 		/// </summary>
 		private TokenBox CreateRow(TokenElement element, LayoutBox parent)
 		{

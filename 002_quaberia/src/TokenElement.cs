@@ -2,7 +2,7 @@ namespace quaberia
 {
 	/// <summary>
 	/// The base of the MathML token elements (mi, mn, mtext, ms, and through
-	/// X also mo and mspace). Its children are the text nodes (FB) read from the source.
+	/// X also mo and mspace). Its children are the text nodes (TextNode) read from the source.
 	/// </summary>
 	public class TokenElement : MathMLElement
 	{

@@ -3,7 +3,7 @@ namespace quaberia
 	/// <summary>
 	/// The writer factory of the OpenMath dictionary transc1: log, exp and
 	/// logbase have writers of their own, every other function (ln, sin, arccos, sinh ...) is a
-	/// named function application (YG).
+	/// named function application (NamedFunctionWriter).
 	/// </summary>
 	public class Transc1Writers
 	{

@@ -34,7 +34,7 @@ namespace quaberia
 		{
 			ResolveChildren();
 
-			// When the size is not fixed, the script gets Pw(1) before the base handling runs.
+			// When the size is not fixed, the script gets SetScriptLevelShift(1) before the base handling runs.
 			if (! this.mD())
 			{
 				sub.SetScriptLevelShift(1);
@@ -58,7 +58,7 @@ namespace quaberia
 		/// </summary>
 		public virtual bool mD()
 		{
-			// An explicit fixedSize takes precedence over the script's own Xw.
+			// An explicit fixedSize takes precedence over the script's own IsAccent.
 			if (fixedSize != null)
 			{
 				return FN.SR(fixedSize, false);

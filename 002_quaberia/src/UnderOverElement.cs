@@ -3,8 +3,8 @@ namespace quaberia
 	/// <summary>
 	/// The munderover element: base, underscript and overscript (children
 	/// 0, 1 and 2) with the accent, accentunder, align, overspace and underspace attributes. The
-	/// scripts go one scriptlevel up unless they are accents, as in munder (JB) and mover (HA).
-	/// IP lays it out.
+	/// scripts go one scriptlevel up unless they are accents, as in munder (UnderElement) and mover (OverElement).
+	/// MUnderOverBox lays it out.
 	/// </summary>
 	public class UnderOverElement : MathMLElement
 	{

@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// ZM adds nothing to KL except a constructor with no parameters.
+	/// UnderOverWriter adds nothing to ElementWriter except a constructor with no parameters.
 	/// </summary>
 	public class UnderOverWriter:ElementWriter
 	{

@@ -1,7 +1,7 @@
 namespace quaberia
 {
     /// <summary>
-    /// Adds no members to KL.
+    /// Adds no members to ElementWriter.
     /// </summary>
     public class UnderWriter : ElementWriter
     {

@@ -6,7 +6,7 @@ namespace quaberia
     {
         public override String toMathML(TJ format)
         {
-            // Exactly two children with a VC second child take the bE path with its own operator.
+            // Exactly two children with a LambdaWriter second child take the bE path with its own operator.
             // All other cases join the children with an mo operator.
             if (getArguments().size() == 2)
             {

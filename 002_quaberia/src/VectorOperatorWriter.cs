@@ -3,7 +3,7 @@ namespace quaberia {
 public class VectorOperatorWriter : OpenMathWriter {
 
 	/// <summary>
-	/// One child is rendered alone. Otherwise the last child is the body: an RD body gives a table
+	/// One child is rendered alone. Otherwise the last child is the body: an VectorWriter body gives a table
 	/// with rows of variable, maps-to arrow, value; any other body gives the variables, maps-to
 	/// arrow, body.
 	/// </summary>

@@ -1,7 +1,7 @@
 namespace quaberia
 {
     /// <summary>
-    /// Adds nothing over MO and only passes both constructor arguments on.
+    /// Adds nothing over MRowBox and only passes both constructor arguments on.
     /// </summary>
     public class XO : MRowBox
     {

@@ -1,7 +1,7 @@
 namespace quaberia
 {
 	/// <summary>
-	/// The XML node that JN builds from System.Xml and that A, ZI, BN and VJ
+	/// The XML node that XmlTreeReader builds from System.Xml and that A, ContentMathConverter, OmmlConverter and VJ
 	/// read and edit. An element has a name, attributes and children; a text node has a text and
 	/// no name. Attributes that are not set read as "".
 	/// </summary>

@@ -5,7 +5,7 @@ namespace quaberia
 	public class XmlTreeReader
 	{
 		/// <summary>
-		/// Parses an XML string into an HN tree whose root has no parent.
+		/// Parses an XML string into an XmlTreeNode tree whose root has no parent.
 		/// </summary>
 		public static XmlTreeNode Parse(string xmlFile)
 		{

@@ -11,7 +11,7 @@ namespace quaberia
 		public static bool e8 = false;
 
 		/// <summary>
-		/// Parses the input and writes it back out through LL; any exception during parsing or
+		/// Parses the input and writes it back out through LatexWriter; any exception during parsing or
 		/// writing yields the fixed text "$ Error $" instead of propagating.
 		/// </summary>
 		public static string vL(string input)
