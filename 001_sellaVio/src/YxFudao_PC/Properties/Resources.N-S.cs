@@ -1,5 +1,5 @@
-// The slice of the generated Resources class that falls between Resources.2.Designer.cs
-// (..nav_icon_veido_unseleted_2x) and Resources.3.Designer.cs (shangke_icon_shengyin_default..).
+// The slice of the generated Resources class that falls between Resources.I-N.cs
+// (..nav_icon_veido_unseleted_2x) and Resources.S-习.cs (shangke_icon_shengyin_default..).
 // It was missing; it holds the image resources the code reads from that range.
 namespace YxFudao_PC.Properties {
     public partial class Resources {
