@@ -1,76 +1,64 @@
-using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Timers;
 
 namespace YxFudao_PC.View.ClassRoom_new
 {
-    public partial class FrmEraserArea : Form
+    partial class FrmEraserArea
     {
+        /// <summary>
+        /// 必须的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
 
-        private const int visibleInterval = 2000;
-        private System.Timers.Timer visibleTimer;
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
 
-        #region 变量
-        private int eraserWidth = 15;
-        public bool isVisible = false;
+        #region Windows 窗体设计器生成的代码
+
+        /// <summary>
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.Pnl_Eraser = new System.Windows.Forms.Panel();
+            this.SuspendLayout();
+            // 
+            // Pnl_Eraser
+            // 
+            this.Pnl_Eraser.Location = new System.Drawing.Point(35, 37);
+            this.Pnl_Eraser.Name = "Pnl_Eraser";
+            this.Pnl_Eraser.Size = new System.Drawing.Size(100, 100);
+            this.Pnl_Eraser.TabIndex = 0;
+            this.Pnl_Eraser.Paint += new System.Windows.Forms.PaintEventHandler(this.Pnl_Eraser_Paint);
+            // 
+            // FrmEraserArea
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.White;
+            this.ClientSize = new System.Drawing.Size(268, 222);
+            this.Controls.Add(this.Pnl_Eraser);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.Name = "EraserArea";
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
+            this.TransparencyKey = System.Drawing.Color.White;
+            this.ResumeLayout(false);
+        }
+
+        private System.Windows.Forms.Panel Pnl_Eraser;
         #endregion
-
-        public FrmEraserArea()
-        {
-            InitializeComponent();
-            this.visibleTimer = new System.Timers.Timer();
-
-            this.visibleTimer.AutoReset = true;
-            this.visibleTimer.Interval = visibleInterval;
-            this.visibleTimer.Elapsed += new System.Timers.ElapsedEventHandler(doOnVisibleChange);
-        }
-
-        public void setFormProperty(Point formLocation, int formWidth, int formHeight)
-        {
-            this.Location = formLocation;
-            this.Size = new System.Drawing.Size(formWidth, formHeight);
-        }
-        public void setEraserWidth(int width)
-        {
-            this.visibleTimer.Start();
-            this.isVisible = true;
-            this.Visible = true;
-
-            if (width == this.eraserWidth) return;
-            this.eraserWidth = width;
-            this.Pnl_Eraser.Invalidate();
-
-        }
-
-        public void setEraserLocation(int x, int y)
-        {
-            this.Pnl_Eraser.Location = new Point(x - this.Pnl_Eraser.Width / 2, y - this.Pnl_Eraser.Height / 2);
-        }
-
-        private void Pnl_Eraser_Paint(object sender, PaintEventArgs e)
-        {
-            this.Pnl_Eraser.Size = new Size(this.eraserWidth, this.eraserWidth);
-            e.Graphics.DrawEllipse(Pens.DarkGray, new Rectangle(0, 0, this.eraserWidth - 1, this.eraserWidth - 1));
-        }
-
-        private void doOnVisibleChange(Object sender, ElapsedEventArgs e)
-        {
-            if (this.InvokeRequired)
-            {
-                this.Invoke((MethodInvoker)(() =>
-                {
-                    this.isVisible = false;
-                    this.Visible = false;
-                    this.visibleTimer.Stop();
-                }));
-            }
-            else
-            {
-                this.isVisible = false;
-                this.Visible = false;
-                this.visibleTimer.Stop();
-            }
-        }
     }
 }
