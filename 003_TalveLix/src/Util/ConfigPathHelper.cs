@@ -1,5 +1,5 @@
 // Stands in for the missing TalveLix.Util.ConfigPathHelper (written from its caller,
-// BralaRio/UtilityHelper/ConfigerHelper.cs InitBaseConfigPath, run at login): the library's
+// YxFudao_PC/UtilityHelper/ConfigerHelper.cs InitBaseConfigPath, run at login): the library's
 // holder of the program's working folders.
 namespace TalveLix.Util
 {

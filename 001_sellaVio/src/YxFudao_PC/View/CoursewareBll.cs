@@ -1,5 +1,5 @@
 // Stands in for the missing CoursewareBll of YxFudao_PC.View (written from its callers:
-// CoursewarePresenter2 and BralaRio ResourceItem load an online courseware as page structures,
+// CoursewarePresenter2 and View.ResourceItem load an online courseware as page structures,
 // then as LessonImgMeta pages).
 using System.Collections.Generic;
 using YxFudao_PC.SynerelApi;

@@ -1,8 +1,8 @@
 // Stands in for the missing TalveLix.Process.IM.ImProcessManager (written from its callers: the
-// main window's message tab, 001 BralaRio ComponentV2/IM/ucImMain.cs, ucImUserList.cs,
+// main window's message tab, 001 YxFudao_PC ComponentV2/IM/ucImMain.cs, ucImUserList.cs,
 // ucImContact.cs; the class-table "contact" buttons (Student/TeacherClassTableItem.cs); the old
-// classroom's chat window (ClassRoom_old/DrawBoardMainForm.cs); and ProcessManager, which starts
-// and stops it with the main window).
+// classroom's chat window (ClassRoom_new/DrawBoardMainForm.PenAndEraser.cs); and ProcessManager,
+// which starts and stops it with the main window).
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -1,5 +1,5 @@
 // Stands in for the missing BaseForm of ComponentV2.Common (written from its callers: MainForm,
-// ClassForm, FrmImageView, the BralaRio/TalveLix alert and update forms). The subclasses draw their
+// ClassForm, FrmImageView, the YxFudao_PC/TalveLix alert and update forms). The subclasses draw their
 // own title bar and buttons, set EnabledShadow in their designers and subscribe to UI messages
 // with AppendEvent.
 using System;
