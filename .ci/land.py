@@ -73,8 +73,8 @@ def main():
                    capture_output=True)
     todo = sys.argv[1:] or ['002', 'app']
     if '002' in todo:
-        write('002_quaberia', fixpoint('002_quaberia/quaberia.csproj'))
-        subprocess.run(['dotnet', 'build', '002_quaberia/quaberia.csproj', '-v:q', '-nologo'], check=True)
+        write('quaberia', fixpoint('quaberia/quaberia.csproj'))
+        subprocess.run(['dotnet', 'build', 'quaberia/quaberia.csproj', '-v:q', '-nologo'], check=True)
     if 'app' in todo:
         landed = fixpoint('001_sellaVio/YxFudao_PC.csproj')
         for part in PARTS:

@@ -28,10 +28,10 @@ ROOT = os.path.dirname(os.path.dirname(os.path.abspath(__file__)))
 os.chdir(ROOT)
 
 APP = '001_sellaVio/YxFudao_PC.csproj'
-LIB = '002_quaberia/quaberia.csproj'
-PARTS = ['001_sellaVio/src', '002_quaberia', '003_TalveLix', '004_CaldeTix', '005_FenvaTixCore',
+LIB = 'quaberia/quaberia.csproj'
+PARTS = ['001_sellaVio/src', 'quaberia', '003_TalveLix', '004_CaldeTix', '005_FenvaTixCore',
          '006_MelveZoCore', '007_DorvoTiaCore']
-PART_PROPS = ['001_sellaVio/src/YxFudao_PC/part.props', '001_sellaVio/src/part.props', '002_quaberia/part.props',
+PART_PROPS = ['001_sellaVio/src/YxFudao_PC/part.props', '001_sellaVio/src/part.props', 'quaberia/part.props',
               '003_TalveLix/part.props', '004_CaldeTix/part.props', '005_FenvaTixCore/part.props',
               '006_MelveZoCore/part.props', '007_DorvoTiaCore/part.props']
 BLANK_DIR = '001_sellaVio/Resources'
@@ -305,7 +305,7 @@ def main():
     table = []
 
     def project_of(path):
-        return LIB if path.startswith('002_quaberia/') else APP
+        return LIB if path.startswith('quaberia/') else APP
 
     for manifest in sorted(props):
         e = props[manifest]
