@@ -30,10 +30,10 @@ os.chdir(ROOT)
 APP = '001_sellaVio/YxFudao_PC.csproj'
 LIB = 'quaberia/quaberia.csproj'
 PARTS = ['001_sellaVio/src', 'quaberia', 'TalveLix', 'CaldeTix', 'FenvaTix.Core',
-         '006_MelveZoCore', '007_DorvoTiaCore']
+         'MelveZo.Core', '007_DorvoTiaCore']
 PART_PROPS = ['001_sellaVio/src/YxFudao_PC/part.props', '001_sellaVio/src/part.props', 'quaberia/part.props',
               'TalveLix/part.props', 'CaldeTix/part.props', 'FenvaTix.Core/part.props',
-              '006_MelveZoCore/part.props', '007_DorvoTiaCore/part.props']
+              'MelveZo.Core/part.props', '007_DorvoTiaCore/part.props']
 BLANK_DIR = '001_sellaVio/Resources'
 BLANK_PNG = BLANK_DIR + '/blank.png'
 BLANK_ICO = BLANK_DIR + '/blank.ico'
