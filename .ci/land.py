@@ -11,7 +11,7 @@ ROOT = os.path.dirname(os.path.dirname(os.path.abspath(__file__)))
 os.chdir(ROOT)
 TOOL = '.ci/rprobe/bin/Release/net10.0/rprobe.dll'
 PARTS = ['001_sellaVio/src/YxFudao_PC', '001_sellaVio/src',
-         'TalveLix', 'CaldeTix', 'FenvaTix.Core', 'MelveZo.Core', '007_DorvoTiaCore']
+         'TalveLix', 'CaldeTix', 'FenvaTix.Core', 'MelveZo.Core', 'DorvoTia.Core']
 
 
 def items(proj):

@@ -30,10 +30,10 @@ os.chdir(ROOT)
 APP = '001_sellaVio/YxFudao_PC.csproj'
 LIB = 'quaberia/quaberia.csproj'
 PARTS = ['001_sellaVio/src', 'quaberia', 'TalveLix', 'CaldeTix', 'FenvaTix.Core',
-         'MelveZo.Core', '007_DorvoTiaCore']
+         'MelveZo.Core', 'DorvoTia.Core']
 PART_PROPS = ['001_sellaVio/src/YxFudao_PC/part.props', '001_sellaVio/src/part.props', 'quaberia/part.props',
               'TalveLix/part.props', 'CaldeTix/part.props', 'FenvaTix.Core/part.props',
-              'MelveZo.Core/part.props', '007_DorvoTiaCore/part.props']
+              'MelveZo.Core/part.props', 'DorvoTia.Core/part.props']
 BLANK_DIR = '001_sellaVio/Resources'
 BLANK_PNG = BLANK_DIR + '/blank.png'
 BLANK_ICO = BLANK_DIR + '/blank.ico'
