@@ -10,8 +10,7 @@ import json, os, re, subprocess, sys
 ROOT = os.path.dirname(os.path.dirname(os.path.abspath(__file__)))
 os.chdir(ROOT)
 TOOL = '.ci/rprobe/bin/Release/net10.0/rprobe.dll'
-PARTS = ['001_sellaVio/src/YxFudao_PC', '001_sellaVio/src',
-         'TalveLix', 'CaldeTix', 'FenvaTix.Core', 'MelveZo.Core', 'DorvoTia.Core']
+PARTS = ['YxFudao_PC', 'TalveLix', 'CaldeTix', 'FenvaTix.Core', 'MelveZo.Core', 'DorvoTia.Core']
 
 
 def items(proj):
@@ -63,7 +62,7 @@ def write(part, files):
     lines = ''.join(f'    <Compile Include="$(MSBuildThisFileDirectory){os.path.relpath(f, part)}" />\n'
                     for f in sorted(files))
     entry = ''
-    if part == '001_sellaVio/src/YxFudao_PC' and '001_sellaVio/src/YxFudao_PC/Program.cs' in files:
+    if part == 'YxFudao_PC' and 'YxFudao_PC/Program.cs' in files:
         entry = '  <PropertyGroup>\n    <AppEntry>true</AppEntry>\n  </PropertyGroup>\n'
     open(path, 'w', encoding='utf-8').write(head + sep + '  <ItemGroup>\n' + lines + '  </ItemGroup>\n' + entry + '</Project>\n')
 
@@ -76,7 +75,7 @@ def main():
         write('quaberia', fixpoint('quaberia/quaberia.csproj'))
         subprocess.run(['dotnet', 'build', 'quaberia/quaberia.csproj', '-v:q', '-nologo'], check=True)
     if 'app' in todo:
-        landed = fixpoint('001_sellaVio/YxFudao_PC.csproj')
+        landed = fixpoint('YxFudao_PC/YxFudao_PC.csproj')
         for part in PARTS:
             write(part, {f for f in landed if owner(f, PARTS) == part})
 

@@ -10,7 +10,7 @@ The first commit has no .resx and no image. The code reads them in two ways:
 For each Properties.Resources class this writes <Properties folder>/Resources.resx (manifest name taken from the
 class's `new ResourceManager("...")`), and for each designer class a <Class's .cs base name>.resx next to the
 class's .cs file (manifest name = the class's full name). Images and icons are one shared blank PNG / ICO
-(001_sellaVio/Resources/blank.png, blank.ico) referenced by ResXFileRef with relative paths; strings get the
+(YxFudao_PC/Resources/blank.png, blank.ico) referenced by ResXFileRef with relative paths; strings get the
 values in STRINGS below. AxHost.State keys (the media player's OcxState) are left out: GetObject then returns
 null, which AxHost accepts. The project items are written between the "resx.py" marker comments, each with
 ManifestResourceName = the name the code asks for (net48 SDK projects don't use the DependentUpon convention, and a
@@ -27,14 +27,13 @@ from xml.sax.saxutils import escape, quoteattr
 ROOT = os.path.dirname(os.path.dirname(os.path.abspath(__file__)))
 os.chdir(ROOT)
 
-APP = '001_sellaVio/YxFudao_PC.csproj'
+APP = 'YxFudao_PC/YxFudao_PC.csproj'
 LIB = 'quaberia/quaberia.csproj'
-PARTS = ['001_sellaVio/src', 'quaberia', 'TalveLix', 'CaldeTix', 'FenvaTix.Core',
+PARTS = ['YxFudao_PC', 'quaberia', 'TalveLix', 'CaldeTix', 'FenvaTix.Core',
          'MelveZo.Core', 'DorvoTia.Core']
-PART_PROPS = ['001_sellaVio/src/YxFudao_PC/part.props', '001_sellaVio/src/part.props', 'quaberia/part.props',
-              'TalveLix/part.props', 'CaldeTix/part.props', 'FenvaTix.Core/part.props',
-              'MelveZo.Core/part.props', 'DorvoTia.Core/part.props']
-BLANK_DIR = '001_sellaVio/Resources'
+PART_PROPS = ['YxFudao_PC/part.props', 'quaberia/part.props', 'TalveLix/part.props', 'CaldeTix/part.props',
+              'FenvaTix.Core/part.props', 'MelveZo.Core/part.props', 'DorvoTia.Core/part.props']
+BLANK_DIR = 'YxFudao_PC/Resources'
 BLANK_PNG = BLANK_DIR + '/blank.png'
 BLANK_ICO = BLANK_DIR + '/blank.ico'
 

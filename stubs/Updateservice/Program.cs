@@ -11,7 +11,7 @@ namespace Updateservice
 {
     internal static class Program
     {
-        /// <summary>The program's exe (AssemblyName of 001_sellaVio/YxFudao_PC.csproj).</summary>
+        /// <summary>The program's exe (AssemblyName of YxFudao_PC/YxFudao_PC.csproj).</summary>
         private const string ProgramExe = "YxFudao_PC.exe";
 
         private static int Main()
