@@ -192,11 +192,10 @@ namespace YxFudao_PC.Model
         {
             this.sender = sender;
             this.receiver = to;
-            // Content is set while msgType is still null, so it is parsed as text. MsgType is then
-            // set to type without re-parsing the content.
+            // MsgType is set first, so the Content setter parses the content as that type.
+            this.MsgType = type;
             this.Content = content;
             this.msgTime = time;
-            this.MsgType = type;
         }
 
     }

@@ -208,9 +208,9 @@ namespace YxFudao_PC.View.ChatRefactor
         {
             this.sender = sender;
             this.receiver = to;
+            this.MsgType = type;
             this.Content = content;
             this.msgTime = time;
-            this.MsgType = type;
         }
         public string ToJson()
         {
