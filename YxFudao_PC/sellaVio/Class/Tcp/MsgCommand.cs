@@ -175,7 +175,7 @@ namespace sellaVio.Class.Tcp
         /// <returns></returns>
         public static bool MsgSMSGRES(Command cmd,ref int scount,ref int mid)
         {
-            if (IsTargetCommand(cmd, MSGCommandType.SyncConnAck) == false)
+            if (IsTargetCommand(cmd, MSGCommandType.SMSGRES) == false)
             {
                 return false;
             }
