@@ -1,11 +1,11 @@
 namespace sellaVio.Class.TeacherFlat
 {
     /// <summary>
-    /// Favourite flag for one item. Note that id is a single char.
+    /// Favourite flag for one item.
     /// </summary>
     public class FavorateStatus
     {
-        public char id;
+        public string id;
         public bool isFavorite;
 
     }
