@@ -301,16 +301,25 @@ namespace LocalBackend
             Map("GET", "/v1/authentication/section-status", Auth.Session, r => Ok(J.Clone(r.S.User["sectionStatus"]) ?? new JsonObject()));
             Map("GET", "/v1/courses/id", Auth.Session, r => Ok(new JsonObject { ["courseId"] = "c-" + r.S.UserId + "-" + r.Q["studentId"] }));
             Map("GET", "/v1/courses/{id}/knowledge-progresses/list", Auth.Session, r => Ok(J.Clone(Store.Obj("knowledge")[r.P[0]]) ?? new JsonArray()));
+            Map("GET", "/v1/courses/{id}/knowledge-progresses/{key}", Auth.Session, r =>
+            {
+                JsonArray list = Store.Obj("knowledge")[r.P[0]] as JsonArray;
+                JsonNode item = list == null ? null : list.FirstOrDefault(n => J.S(n, "key") == r.P[1]);
+                return item == null ? Err(1006, "not found") : Ok(J.Clone(item));
+            });
             Map("POST", "/v1/courses/{id}/knowledge-progress", Auth.Session, r =>
             {
+                string key;
                 lock (Store.Lock)
                 {
                     JsonArray list = Store.Obj("knowledge")[r.P[0]] as JsonArray;
                     if (list == null) { list = new JsonArray(); Store.Obj("knowledge")[r.P[0]] = list; }
-                    list.Add(J.Clone(r.Json));
+                    JsonNode item = J.Clone(r.Json);
+                    item["key"] = key = "kp" + (list.Count + 1);
+                    list.Add(item);
                 }
                 Store.Save();
-                return Ok(new JsonObject());
+                return Ok(new JsonObject { ["key"] = key });
             });
             Map("DELETE", "/v1/courses/{id}/knowledge-progresses/{key}", Auth.Session, r =>
             {
