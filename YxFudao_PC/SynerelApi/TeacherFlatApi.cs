@@ -1225,7 +1225,7 @@ namespace YxFudao_PC.SynerelApi
 
         public static HttpResponseResult GetKnowledgeChange(KnowledgeChange knowledgeChange)
         {
-            string cmdtype = string.Format("{0/v1/courses/{courseId}/knowledge-progresses/{key}", GetTeacherFlatUrl());
+            string cmdtype = string.Format("{0}/v1/courses/{1}/knowledge-progresses/{2}", GetTeacherFlatUrl(), knowledgeChange.courseId, knowledgeChange.key);
             string postData = "";
             HttpResponseResult oHttpResult = TeacherFlatSyncHttpRequest(cmdtype, postData, HttpRequestType.Get);
             if (oHttpResult.CurrentErrorType == ErrorCode.SUCCESS && !string.IsNullOrEmpty(oHttpResult.data.ToString()))

@@ -1411,7 +1411,7 @@ namespace sellaVio.Class.TeacherFlat
         /// <returns></returns>
         public static HttpResponseResult GetKnowledgeChange(KnowledgeChange knowledgeChange)
         {
-            string url = string.Format("{0/v1/courses/{courseId}/knowledge-progresses/{key}",GetTeacherFlatUrl());
+            string url = string.Format("{0}/v1/courses/{1}/knowledge-progresses/{2}",GetTeacherFlatUrl(), knowledgeChange.courseId, knowledgeChange.key);
             string args="";
             HttpResponseResult hresult = TeacherFlatSyncHttpRequest(url, args, HttpRequestType.Get);
             if (hresult.CurrentErrorType == ErrorCode.NoError && !string.IsNullOrEmpty(hresult.data.ToString()))
