@@ -810,9 +810,6 @@ namespace sellaVio.Class.TeacherFlat
             {
                 string resultResponse = "";
 
-                // HttpRequestType.Patch has no case, so PatchCollectPicInfo sends nothing.
-                // resultResponse stays "", and the loop repeats all 5 times on whatever
-                // GetHttpResonseResultFromJson returns for an empty string.
                 switch (functype)
                 {
                     case HttpRequestType.Get:
@@ -823,6 +820,9 @@ namespace sellaVio.Class.TeacherFlat
                         break;
                     case HttpRequestType.Post:
                         resultResponse = BaseHttp.SyncPost(url, data, "", null);
+                        break;
+                    case HttpRequestType.Patch:
+                        resultResponse = BaseHttp.syncPatch(url, data, "application/json;charset=UTF-8");
                         break;
                 }
 
