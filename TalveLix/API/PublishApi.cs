@@ -185,11 +185,10 @@ namespace TalveLix.API
                 //请求并返回数据
                 ResponseData resp = baseHttper.HttpGetInJson<ResponseData>(postUrl, strParam, null, cookies, 1);
 
-                // Success here only sets the code. The response data is not attached to the
-                // result.
                 if (resp.code == 0)
                 {
                     result.Code = TalveLix.Http.ResultCode.Sucess;
+                    result.AttachData = TalveLix.Util.JsonHelper.DeserializeJsonObj<ReleasePackageInfo>(resp.data.ToString());
                 }
                 else
                 {
