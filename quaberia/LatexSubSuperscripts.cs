@@ -158,12 +158,12 @@ namespace quaberia
 			for (int i = 0; i < contents.size(); i++)
 			{
 				LatexNode token = (LatexNode) contents.get(i);
-				if (i < contents.size() - 3 && token is LatexBlock)
+				if (i < contents.size() - 1 && token is LatexBlock)
 				{
 					string text = token.kq();
 					if (text != null)
 					{
-						if (text.Equals(latexSubSupPrefix + "prescript"))
+						if (text.Equals(latexSubSupPrefix + "prescript") && i < contents.size() - 3)
 						{
 							LatexBlock preSuperscript = (LatexBlock) contents.get(i + 1);
 							LatexBlock preSubscript = (LatexBlock) contents.get(i + 2);

@@ -1,0 +1,21 @@
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace YxFudao.Tests
+{
+    // The LaTeX to MathML passes of the formula renderer
+    public class LatexConversionTests
+    {
+        [Fact]
+        public void BarForm_OnTheLastToken_PutsTheOverlineOverIt()
+        {
+            // a bar marker followed by its base and nothing more: the bar needs only the one token after it
+            var root = new quaberia.LatexBlock(null);
+            var bar = new quaberia.LatexBlock(null); bar.cD("\\latexSubSupbar");
+            var x = new quaberia.LatexBlock(null); x.cD("x");
+            root.us().@add(bar); root.us().@add(x);
+            quaberia.LatexSubSuperscripts.buildPrescriptsAndBars(root);
+            Assert.Equal("<mrow><mover><mrow><mi>x</mi></mrow><mrow><mo>\u203E</mo></mrow></mover></mrow>", Regex.Replace(root.ToMathML(0), @"\s+", "")); // not the marker as text before x
+        }
+    }
+}
