@@ -105,6 +105,8 @@ namespace quaberia
 								restText.cD(rest);
 								children.@add(i + 2, restText);
 							}
+							// The remaining names are searched for in the text left before the match.
+							text = child.kq();
 						}
 					}
 				}

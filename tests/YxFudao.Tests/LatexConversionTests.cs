@@ -7,6 +7,14 @@ namespace YxFudao.Tests
     public class LatexConversionTests
     {
         [Fact]
+        public void Spaces_TwoKindsInOneText_EachTextPartAppearsOnce()
+        {
+            // the thin space is found first, then the thick space in the text before it
+            Assert.Equal("<math><mtext>a</mtext><mspace width='0.2778em'></mspace><mtext>b</mtext><mspace width='0.1667em'></mspace><mtext>c</mtext></math>",
+                Regex.Replace(new quaberia.MathMLFormula().convertLatexToMathML("a\\;b\\,c"), @">\s+<", "><").Trim());
+        }
+
+        [Fact]
         public void BarForm_OnTheLastToken_PutsTheOverlineOverIt()
         {
             // a bar marker followed by its base and nothing more: the bar needs only the one token after it
