@@ -334,13 +334,13 @@ namespace YxFudao_PC.View
                 vulomevalue = slider_volume.Value;//保存之前的音量值
                 axWindowsMediaPlayer.settings.volume = 0;//静音
                 slider_volume.Value = 0;//滑动条调整值
-                btn_volume.BackgroundImage = Resources.videoVolume;
+                btn_volume.BackgroundImage = Resources.videoVolumeMute;
                 vulomezero = true;
             }
             else
             {
                 slider_volume.Value = vulomevalue;
-                btn_volume.BackgroundImage = Resources.videoVolumeMute;
+                btn_volume.BackgroundImage = Resources.videoVolume;
                 vulomezero = false;
             }
         }
