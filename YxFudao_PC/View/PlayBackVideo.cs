@@ -868,12 +868,12 @@ namespace YxFudao_PC.View
                 DownLoadSaveId = saveId;
                 try
                 {
-                    HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(DownLoadUrl);
+                    HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(url);
 
                     HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
 
                     Stream httpStream = httpWebResponse.GetResponseStream();
-                    Stream fileStream = new FileStream(DownLoadSavePath, FileMode.Create);
+                    Stream fileStream = new FileStream(localPath, FileMode.Create);
 
                     // Copies in 1 KB blocks until Read returns 0 at the end of the stream.
                     byte[] buffer = new byte[1024];
@@ -891,7 +891,7 @@ namespace YxFudao_PC.View
                 }
                 catch (Exception e)
                 {
-                    TalveLix.Log.LogManager.WriteError($"回放视频下载失败，课程号为:{DownLoadSaveId}"
+                    TalveLix.Log.LogManager.WriteError($"回放视频下载失败，课程号为:{saveId}"
                         + e.Message, e);
                 }
             };
