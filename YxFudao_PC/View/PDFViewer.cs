@@ -508,11 +508,11 @@ namespace YxFudao_PC.View
         {
             if (e.Delta > 0)
             {
-                this.pic_ZoomOut_Click(null, null);
+                this.pic_ZoomOut_Click(sender, e);
             }
             else
             {
-                pic_ZoomIn_Click(null, null);
+                pic_ZoomIn_Click(sender, e);
             }
         }
 
