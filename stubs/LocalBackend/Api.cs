@@ -315,7 +315,7 @@ namespace LocalBackend
                     JsonArray list = Store.Obj("knowledge")[r.P[0]] as JsonArray;
                     if (list == null) { list = new JsonArray(); Store.Obj("knowledge")[r.P[0]] = list; }
                     JsonNode item = J.Clone(r.Json);
-                    item["key"] = key = "kp" + (list.Count + 1);
+                    item["key"] = key = "kp" + Guid.NewGuid().ToString("N");
                     list.Add(item);
                 }
                 Store.Save();
