@@ -873,7 +873,7 @@ namespace YxFudao_PC.View
                     HttpWebResponse httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
 
                     Stream httpStream = httpWebResponse.GetResponseStream();
-                    Stream fileStream = new FileStream(localPath, FileMode.Create);
+                    Stream fileStream = new FileStream(localPath + ".part", FileMode.Create);
 
                     // Copies in 1 KB blocks until Read returns 0 at the end of the stream.
                     byte[] buffer = new byte[1024];
@@ -885,6 +885,8 @@ namespace YxFudao_PC.View
                         readSize = httpStream.Read(buffer, 0, buffer.Length);
                     }
                     fileStream.Close();
+                    // Only a whole video takes the cache path that is played locally next time.
+                    File.Move(localPath + ".part", localPath);
                     httpStream.Close();
                     httpWebResponse.Close();
                     httpWebRequest.Abort();

@@ -113,6 +113,45 @@ namespace YxFudao.Tests
             }
         }
 
+        [Fact]
+        public void Playback_CacheDownloadUnderWay_LeavesNoCutOffVideoWhereTheNextVisitPlaysFrom()
+        {
+            var server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            string path = Path.Combine(Backend.Temp, Guid.NewGuid() + ".mp4");
+            var firstPart = new ManualResetEvent(false);
+            var checkedPath = new ManualResetEvent(false);
+            new Thread(() =>
+            {
+                using (TcpClient a = server.AcceptTcpClient())
+                {
+                    ReadRequest(a);
+                    byte[] bytes = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 100000\r\nConnection: close\r\n\r\nthe first part");
+                    a.GetStream().Write(bytes, 0, bytes.Length);
+                    firstPart.Set();
+                    checkedPath.WaitOne(10000);
+                }
+            }) { IsBackground = true }.Start();
+
+            Session.InitCore();
+            Control ui = Session.Core;
+            var view = (PlayBackVideo)ui.Invoke(new Func<PlayBackVideo>(() => new PlayBackVideo(new Control(), new List<PlayBackResultData>(), 0, DateTime.Now)));
+            try
+            {
+                typeof(PlayBackVideo).GetMethod("downLoadVideoFromUrl", Flags).Invoke(view, new object[] { "http://127.0.0.1:" + ((IPEndPoint)server.LocalEndpoint).Port + "/5003.mp4", path, "5003" });
+                Assert.True(firstPart.WaitOne(10000));
+                Thread.Sleep(1000);
+                // the user closes the program now: the next visit would play a half video found at the cache path
+                Assert.False(File.Exists(path));
+            }
+            finally
+            {
+                checkedPath.Set();
+                server.Stop();
+                ui.Invoke(new Action(view.Dispose));
+            }
+        }
+
         private static void ReadRequest(TcpClient client)
         {
             var request = new StringBuilder();
