@@ -204,28 +204,20 @@ namespace YxFudao_PC.UtilityHelper
             return result;
         }
 
+        // Protected for the current user (DPAPI): only this user's account can decrypt; the key is
+        // the additional entropy.
         public static string Encrypt(string str)
         {//加密方法
-            DESCryptoServiceProvider dsp = new DESCryptoServiceProvider();
             byte[] key = Encoding.Unicode.GetBytes(encryptKey);
             byte[] data = Encoding.Unicode.GetBytes(str);
-            MemoryStream ms = new MemoryStream();
-            CryptoStream cs = new CryptoStream(ms, dsp.CreateEncryptor(key, key), CryptoStreamMode.Write);
-            cs.Write(data, 0, data.Length);
-            cs.FlushFinalBlock();
-            return Convert.ToBase64String(ms.ToArray());
+            return Convert.ToBase64String(ProtectedData.Protect(data, key, DataProtectionScope.CurrentUser));
         }
 
         public static string Decrypt(string str)
         {//解密方法
-            DESCryptoServiceProvider dsp = new DESCryptoServiceProvider();
             byte[] key1 = Encoding.Unicode.GetBytes(encryptKey);
             byte[] data1 = Convert.FromBase64String(str);
-            MemoryStream ms1 = new MemoryStream();
-            CryptoStream cs1 = new CryptoStream(ms1, dsp.CreateDecryptor(key1, key1), CryptoStreamMode.Write);
-            cs1.Write(data1, 0, data1.Length);
-            cs1.FlushFinalBlock();
-            return Encoding.Unicode.GetString(ms1.ToArray());
+            return Encoding.Unicode.GetString(ProtectedData.Unprotect(data1, key1, DataProtectionScope.CurrentUser));
         }
 
         public static string MD5Encrypt(string strToEncrypt)

@@ -354,30 +354,22 @@ namespace sellaVio
 
         private static String encryptKey = "XXXX";
 
+        // Protected for the current user (DPAPI): only this user's account can decrypt; the key is
+        // the additional entropy.
         public static string Encrypt(string str)
         {
-            var des = new DESCryptoServiceProvider();
             byte[] key = Encoding.Unicode.GetBytes(encryptKey);
             byte[] data = Encoding.Unicode.GetBytes(str);
 
-            MemoryStream MStream = new MemoryStream();
-            CryptoStream CStream = new CryptoStream(MStream, des.CreateEncryptor(key, key), CryptoStreamMode.Write);
-            CStream.Write(data, 0, data.Length);
-            CStream.FlushFinalBlock();
-            return Convert.ToBase64String(MStream.ToArray());
+            return Convert.ToBase64String(ProtectedData.Protect(data, key, DataProtectionScope.CurrentUser));
         }
 
         public static string Decrypt(string str)
         {
-            var des = new DESCryptoServiceProvider();
             byte[] key = Encoding.Unicode.GetBytes(encryptKey);
             byte[] data = Convert.FromBase64String(str);
 
-            MemoryStream MStream = new MemoryStream();
-            CryptoStream CStream = new CryptoStream(MStream, des.CreateDecryptor(key, key), CryptoStreamMode.Write);
-            CStream.Write(data, 0, data.Length);
-            CStream.FlushFinalBlock();
-            return Encoding.Unicode.GetString(MStream.ToArray());
+            return Encoding.Unicode.GetString(ProtectedData.Unprotect(data, key, DataProtectionScope.CurrentUser));
         }
 
         public static string MD5Encrypt(string strToEncrypt)
