@@ -42,34 +42,20 @@ namespace FenvaTix.Core.CoreApi
             return netstatus;
         }
 
+        // Protected for the current user (DPAPI): only this user's account can decrypt; the key is
+        // the additional entropy.
         public static string Encrypt(string str)
         {
-            DESCryptoServiceProvider provider = new DESCryptoServiceProvider();
             byte[] bytes = UnicodeEncoding.Unicode.GetBytes(encryptKey);
             byte[] buffer = UnicodeEncoding.Unicode.GetBytes(str);
-            MemoryStream stream = new MemoryStream()
-            {
-                Position = 0L
-            };
-            CryptoStream stream2 = new CryptoStream(stream, provider.CreateEncryptor(bytes, bytes), CryptoStreamMode.Write);
-            stream2.Write(buffer, 0, buffer.Length);
-            stream2.FlushFinalBlock();
-            return Convert.ToBase64String(stream.ToArray());
+            return Convert.ToBase64String(ProtectedData.Protect(buffer, bytes, DataProtectionScope.CurrentUser));
         }
 
         public static string Decrypt(string str)
         {
-            DESCryptoServiceProvider provider = new DESCryptoServiceProvider();
             byte[] bytes = UnicodeEncoding.Unicode.GetBytes(encryptKey);
             byte[] buffer = Convert.FromBase64String(str);
-            MemoryStream stream = new MemoryStream()
-            {
-                Position = 0L
-            };
-            CryptoStream stream2 = new CryptoStream(stream, provider.CreateDecryptor(bytes, bytes), CryptoStreamMode.Write);
-            stream2.Write(buffer, 0, buffer.Length);
-            stream2.FlushFinalBlock();
-            return UnicodeEncoding.Unicode.GetString(stream.ToArray());
+            return UnicodeEncoding.Unicode.GetString(ProtectedData.Unprotect(buffer, bytes, DataProtectionScope.CurrentUser));
         }
 
         public static bool IsValidJson(string strInput)
