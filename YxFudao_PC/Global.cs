@@ -721,14 +721,14 @@ namespace YxFudao_PC
                 {
                     b_autoLogin = true;
                     b_remPwd = true;
-                    g_loginPwd = YxFudao_PC.UtilityHelper.Utility.ReadIniData("User", "password", "0", userfile);
+                    g_loginPwd = ReadRememberedPassword(userfile);
                 }
                 // Checked separately from Auto, so REM=1 alone still restores the password. When
                 // both are "1", the password is read twice with the same result.
                 if (YxFudao_PC.UtilityHelper.Utility.ReadIniData("Login", "REM", "0", userfile) == "1")
                 {
                     b_remPwd = true;
-                    g_loginPwd = YxFudao_PC.UtilityHelper.Utility.ReadIniData("User", "password", "0", userfile);
+                    g_loginPwd = ReadRememberedPassword(userfile);
                 }
                 // Codes 1/2/3 map to teacher/student/parent. Any other value, including a missing
                 // key, falls back to teacher. SaveUserDataWhenExit writes the same codes.
@@ -751,6 +751,24 @@ namespace YxFudao_PC
 
             }
 
+        }
+
+        /// <summary>
+        /// The password is kept protected for the current user (Utility.Encrypt). An entry that an
+        /// earlier version wrote in plain text does not decrypt and is taken as it stands; the next
+        /// save protects it.
+        /// </summary>
+        private static string ReadRememberedPassword(string userfile)
+        {
+            string saved = YxFudao_PC.UtilityHelper.Utility.ReadIniData("User", "password", "0", userfile);
+            try
+            {
+                return YxFudao_PC.UtilityHelper.Utility.Decrypt(saved);
+            }
+            catch (Exception)
+            {
+                return saved;
+            }
         }
 
         /// <summary>
@@ -786,7 +804,7 @@ namespace YxFudao_PC
             }
             lock (lockObj)
             {
-                YxFudao_PC.UtilityHelper.Utility.WriteIniData("User", "password", (b_remPwd || b_autoLogin) ? Global.g_loginPwd : "", path);
+                YxFudao_PC.UtilityHelper.Utility.WriteIniData("User", "password", (b_remPwd || b_autoLogin) ? YxFudao_PC.UtilityHelper.Utility.Encrypt(Global.g_loginPwd ?? "") : "", path);
             }
             lock (lockObj)
             {

@@ -296,13 +296,13 @@ namespace sellaVio
                     b_autoLogin = true;
                     b_remPwd = true;
                     g_loginName = Utility.ReadIniData("User", "userName", "0", filepath);
-                    g_loginPwd = Utility.ReadIniData("User", "password", "0", filepath);
+                    g_loginPwd = ReadRememberedPassword(filepath);
                 }
                 if (Utility.ReadIniData("Login", "REM", "0", filepath) == "1")
                 {
                     b_remPwd = true;
                     g_loginName = Utility.ReadIniData("User", "userName", "0", filepath);
-                    g_loginPwd = Utility.ReadIniData("User", "password", "0", filepath);
+                    g_loginPwd = ReadRememberedPassword(filepath);
                 }
                 //读取学生是否持续弹幕学分及答对加豆状态
                 if (Utility.ReadIniData("ShowCredit", "showAagain", "0", filepath) == "1")
@@ -321,6 +321,20 @@ namespace sellaVio
                 {
                     utype = UserType.parent;
                 }
+            }
+        }
+
+        //记住的密码按当前用户加密保存（Utility.Encrypt）；旧版本写下的明文解不开，按原样读出，下次保存时加密
+        private static string ReadRememberedPassword(string filepath)
+        {
+            string saved = Utility.ReadIniData("User", "password", "0", filepath);
+            try
+            {
+                return Utility.Decrypt(saved);
+            }
+            catch (Exception)
+            {
+                return saved;
             }
         }
 
@@ -344,7 +358,7 @@ namespace sellaVio
             }
             lock (new object())
             {
-                Utility.WriteIniData("User", "password", (b_remPwd || b_autoLogin) ? g_loginPwd : "", filepath);
+                Utility.WriteIniData("User", "password", (b_remPwd || b_autoLogin) ? Utility.Encrypt(g_loginPwd ?? "") : "", filepath);
             }
             lock (new object())
             {
