@@ -88,7 +88,7 @@ namespace YxFudao.Tests
             {
                 Global.b_remPwd = true; Global.b_autoLogin = false; Global.g_loginPwd = "student123"; // 记住密码
                 Global.SaveUserDataWhenExit();
-                Assert.Equal("student123", YxFudao_PC.UtilityHelper.Utility.ReadIniData("User", "password", "0", file));
+                Assert.Equal("student123", YxFudao_PC.UtilityHelper.Utility.Decrypt(YxFudao_PC.UtilityHelper.Utility.ReadIniData("User", "password", "0", file)));
                 Global.b_remPwd = false;
                 Global.SaveUserDataWhenExit();
                 Assert.Equal("", YxFudao_PC.UtilityHelper.Utility.ReadIniData("User", "password", "0", file));
