@@ -354,7 +354,7 @@ namespace YxFudao_PC
         /// <param name="e"></param>
         void  loginWorker_Completed(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (e.Cancelled)
+            if (e.Cancelled || Global.g_oLoginSessionData == null)
             {
                 ShowWrongPwdHint("");
             }
@@ -615,7 +615,8 @@ namespace YxFudao_PC
 
             // CancelAsync only raises CancellationPending. A cancel that arrives after the check
             // at the top of Login_DoWork does not stop the request, and the completion handler
-            // still runs with Cancelled false.
+            // still runs with Cancelled false; it ends as a cancel, as bt_login_Click has cleared
+            // the session data.
             if(LoginWorker.WorkerSupportsCancellation == true)
             {
                 LoginWorker.CancelAsync();
