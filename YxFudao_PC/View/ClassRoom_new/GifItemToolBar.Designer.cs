@@ -150,7 +150,7 @@ namespace YxFudao_PC.View.ClassRoom_new
                         default: gifitem.gifimage = YxFudao_PC.Properties.Resources.老师送花ICON; break;
                     }
                     gifitem.discription = YxFudao_PC.UtilityHelper.EnumHelper.GetDescription(style, true);
-                    gifitem.sendFrom = WhiteBoardDll.RewardSendRole.tearch;
+                    gifitem.sendFrom = WhiteBoardDll.RewardSendRole.student;
                     gifitem.type = (int)style;
                     gifitemlist_student.Add(gifitem);
                 }

@@ -223,7 +223,7 @@ namespace sellaVio.View.DrawBoard.PraiseThanks
                     }
 
                     zanitem.discription = UtilityHelper.EnumHelper.GetDescription(thanksStyle, true);
-                    zanitem.sendFrom = RewardSendRole.Teacher;
+                    zanitem.sendFrom = RewardSendRole.Student;
                     zanitem.type = (int)thanksStyle;
                     thanksItemList.Add(zanitem);
                 }
