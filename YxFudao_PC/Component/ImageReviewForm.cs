@@ -404,7 +404,7 @@ namespace YxFudao_PC.Component
                         // positions stay aligned with imgMetaList.
                         image = Properties.Resources.pictureDefault;
                     }
-                    this.imglist_thumb.Images.Add((i + 1).ToString(), new Bitmap(image, this.imglist_thumb.ImageSize));//用索引（第几个位置）作为匹配图片的键
+                    this.Invoke((MethodInvoker)delegate { this.imglist_thumb.Images.Add((i + 1).ToString(), new Bitmap(image, this.imglist_thumb.ImageSize)); });//用索引（第几个位置）作为匹配图片的键
                     // An inserted picture's srcImg is returned as is and stays owned by its meta.
                     var insertMeta = this.curItem.imgMetaList[i].insertImgMeta;
                     if (insertMeta == null || image != insertMeta.srcImg)

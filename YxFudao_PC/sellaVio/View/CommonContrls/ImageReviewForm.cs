@@ -348,7 +348,7 @@ namespace sellaVio.View.CommonContrls
                         }
                         // Image keys are 1-based strings, while item Names below hold the 0-based
                         // index that the selection handler reads back.
-                        this.imglist_thumb.Images.Add((i + 1).ToString(), new Bitmap(image, this.imglist_thumb.ImageSize));
+                        base.Invoke((MethodInvoker)delegate { this.imglist_thumb.Images.Add((i + 1).ToString(), new Bitmap(image, this.imglist_thumb.ImageSize)); });
                         // An inserted picture's srcImg is returned as is and stays owned by its meta.
                         var insertMeta = this.curItem.imgMetaList[i].insertImgMeta;
                         if (insertMeta == null || image != insertMeta.srcImg)
