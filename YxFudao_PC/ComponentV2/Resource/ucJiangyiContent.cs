@@ -138,6 +138,8 @@ namespace YxFudao_PC.ComponentV2.Resource
 			{
 				components.Dispose();
 			}
+			if (disposing)
+				UIMessageDisptcher.Instance.UnRegisterMessageHandler(this);
 			base.Dispose(disposing);
 		}
 

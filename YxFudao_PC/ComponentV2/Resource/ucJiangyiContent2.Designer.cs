@@ -17,6 +17,8 @@ namespace YxFudao_PC.ComponentV2.Resource
             {
                 components.Dispose();
             }
+            if (disposing)
+                TalveLix.Component.UIMessageDisptcher.Instance.UnRegisterMessageHandler(this);
             base.Dispose(disposing);
         }
 
