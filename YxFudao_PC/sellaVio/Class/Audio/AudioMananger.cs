@@ -92,9 +92,10 @@ namespace sellaVio.Class.Audio
                 }
 
                 Console.WriteLine(string.Format("旧版音频启动错误码：{0}",errcode));
+                return false;
             }
-            // Reached on both success and failure, so callers must check errcode rather than the
-            // return value. errcode is left untouched on the new path.
+            // Reached after the new path, whose start result is not checked. errcode is left
+            // untouched on the new path.
             return true;
         }
 
