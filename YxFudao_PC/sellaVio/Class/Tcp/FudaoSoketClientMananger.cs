@@ -140,6 +140,7 @@ namespace sellaVio.Class.Tcp
         private bool _isFudaoServerRunning = false;
         /// <summary>
         /// 整个连接过程中的消息队列，方便调试
+        /// Only the last 100 entries are kept, so a long session does not grow it without bound.
         /// </summary>
         List<string> _ErrorMsgList = new List<string>();
 
@@ -249,6 +250,7 @@ namespace sellaVio.Class.Tcp
                 _socketMananger.OnDisConnect();
                 _socketMananger = null;
             }
+            if (_ErrorMsgList.Count >= 100) { _ErrorMsgList.RemoveRange(0, _ErrorMsgList.Count - 99); }
             _ErrorMsgList.Add(string.Format("start connet {0},{1}", ip, port));
             _socketMananger = new SocketClientManager(ip, port);
             _socketMananger.OnConnectedEvent += _socketMananger_OnConnectedEvent;
@@ -330,6 +332,7 @@ namespace sellaVio.Class.Tcp
         /// </summary>
         void _socketMananger_OnReceiveCompletedEvent(MessageFormat msgFormat)
         {
+            if (_ErrorMsgList.Count >= 100) { _ErrorMsgList.RemoveRange(0, _ErrorMsgList.Count - 99); }
             _ErrorMsgList.Add("Receive :msg = " + msgFormat.msgStr);
             if (msgFormat.tag == MsgType.Receive)
             {
@@ -579,6 +582,7 @@ namespace sellaVio.Class.Tcp
             {
                 sendres = _socketMananger.SendMsgDirectly(cmdstr, ref errormsg);
             }
+            if (_ErrorMsgList.Count >= 100) { _ErrorMsgList.RemoveRange(0, _ErrorMsgList.Count - 99); }
             if (sendres == false)
             {
                 _ErrorMsgList.Add("Send Error :msg = " + errormsg);
