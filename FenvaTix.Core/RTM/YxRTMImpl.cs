@@ -339,6 +339,12 @@ namespace FenvaTix.Core.RTM
             {
                 FenvaTixStaticLog.Log(string.Format("rtm leave channel fail,reason={0}", code));
             }
+
+            OnRTMLeaveChannelListener listener = this.onRTMLeaveChannelListeners.LastOrDefault();
+            if (listener != null)
+            {
+                listener.OnRTMLeaveChannel((int)code);
+            }
         }
 
         /// <summary>
