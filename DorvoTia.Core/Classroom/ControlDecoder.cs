@@ -63,9 +63,8 @@ namespace DorvoTia.Core.Classroom
         public int DecodeNotifyJoinRtc(Packet packet)
         {
             Liveroom.NotifyJoinRTC notify = ProtobufHelper.bytesToObject<Liveroom.NotifyJoinRTC>(packet.body);
-            // No null check here, unlike the other decoders, so a failed decode is not turned into
-            // a default value.
-            return notify.rtcUid;
+            // Zero is returned when the body does not decode, as in DecodeServerQos.
+            return notify != null ? notify.rtcUid : 0;
         }
 
         /// <summary>

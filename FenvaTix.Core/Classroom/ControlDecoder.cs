@@ -46,10 +46,9 @@ namespace FenvaTix.Core.Classroom
         public int DecodeNotifyJoinRtc(Packet packet)
         {
              
-            // Unlike the others, this throws NullReferenceException when the body cannot be
-            // parsed.
+            // Returns 0 when the body cannot be parsed, as DecodeServerQos does.
             Liveroom.NotifyJoinRTC notify = ProtobufHelper.bytesToObject<Liveroom.NotifyJoinRTC>(packet.body);
-            return notify.rtcUid;
+            return notify != null ? notify.rtcUid : 0;
         }
 
         public McUpSuccess DecodeSellerUpMicSucess(Packet packet)
