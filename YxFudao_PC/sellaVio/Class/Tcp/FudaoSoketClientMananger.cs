@@ -250,7 +250,6 @@ namespace sellaVio.Class.Tcp
                 _socketMananger.OnDisConnect();
                 _socketMananger = null;
             }
-            if (_ErrorMsgList.Count >= 100) { _ErrorMsgList.RemoveRange(0, _ErrorMsgList.Count - 99); }
             _ErrorMsgList.Add(string.Format("start connet {0},{1}", ip, port));
             _socketMananger = new SocketClientManager(ip, port);
             _socketMananger.OnConnectedEvent += _socketMananger_OnConnectedEvent;
