@@ -792,6 +792,8 @@ namespace YxFudao_PC.View
 
             bw.RunWorkerCompleted += delegate (object s, RunWorkerCompletedEventArgs r)
             {
+                // An answer that comes after another session was chosen is dropped.
+                if (videoData != curVideoData) return;
                 PlayBackVideoDownLoadData ds = (PlayBackVideoDownLoadData)r.Result;
                 string url = ds.videoUrl;
                 // Playback needs a generated status, a URL and a positive size. Otherwise the user
