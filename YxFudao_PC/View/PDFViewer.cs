@@ -522,11 +522,11 @@ namespace YxFudao_PC.View
             {
                 return;
             }
-            if (_resMain.CurOpResourceFormType == ResourceMain.OpResourceForm.Preview)
+            if (_resMain != null && _resMain.CurOpResourceFormType == ResourceMain.OpResourceForm.Preview)
             {
                 StaticsBll.Instance.AddNewStaticsMeta(StaticsMetaType.Event, StaticsEvent.kf_wdzy_padwjyl_Bfd.ToString());
             }
-            else if (_resMain.CurOpResourceFormType == ResourceMain.OpResourceForm.DrawBoard)
+            else if (_resMain == null || _resMain.CurOpResourceFormType == ResourceMain.OpResourceForm.DrawBoard)
             {
                 StaticsBll.Instance.AddNewStaticsMeta(StaticsMetaType.Event, StaticsEvent.course_skjm_pdfwjyl_Bfd.ToString());
             }
@@ -549,11 +549,11 @@ namespace YxFudao_PC.View
             {
                 return;
             }
-            if (_resMain.CurOpResourceFormType == ResourceMain.OpResourceForm.Preview)
+            if (_resMain != null && _resMain.CurOpResourceFormType == ResourceMain.OpResourceForm.Preview)
             {
                 StaticsBll.Instance.AddNewStaticsMeta(StaticsMetaType.Event, StaticsEvent.kf_wdzy_padwjyl_Bsx.ToString());
             }
-            else if (_resMain.CurOpResourceFormType == ResourceMain.OpResourceForm.DrawBoard)
+            else if (_resMain == null || _resMain.CurOpResourceFormType == ResourceMain.OpResourceForm.DrawBoard)
             {
                 StaticsBll.Instance.AddNewStaticsMeta(StaticsMetaType.Event, StaticsEvent.course_skjm_pdfwjyl_Bsx.ToString());
             }
@@ -578,7 +578,7 @@ namespace YxFudao_PC.View
                 DownloadWorker.CancelAsync();
             }
             // Each thumbnail drops its image before the control is disposed.
-            foreach (ImgPreviewItemCtrl item in flp_ImgMataList.Controls)
+            foreach (ImgPreviewItemCtrl item in flp_ImgMataList.Controls.Cast<ImgPreviewItemCtrl>().ToList())
             {
                 item.ShowImgOrHide(false);
                 item.Dispose();
