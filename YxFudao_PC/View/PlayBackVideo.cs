@@ -857,7 +857,7 @@ namespace YxFudao_PC.View
             panel_VideoButton.Visible = true;
         }
         /// <summary>
-        /// FileMode.Create replaces any file already at localPath. Failures are only logged under
+        /// FileMode.Create replaces any file left at localPath + ".part". Failures are only logged under
         /// the session id.
         /// </summary>
         private void downLoadVideoFromUrl(string url, string localPath, string saveId)
