@@ -187,6 +187,8 @@ namespace CaldeTix.Component.Resource
             {
                 components.Dispose();
             }
+            if (disposing)
+                UIMessageDisptcher.Instance.UnRegisterMessageHandler(this);
             base.Dispose(disposing);
         }
 
