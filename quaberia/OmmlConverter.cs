@@ -599,11 +599,14 @@ namespace quaberia
             StyleContext styleCopy = baseStyle.Rz();
             bool top = true;
             XmlTreeNode barProps = OmmlConverter.FindChild(node, "barPr");
-            XmlTreeNode pos = OmmlConverter.FindChild(barProps, "pos");
-            if (pos != null)
+            if (barProps != null)
             {
-                string value = pos.JX("val");
-                top = "top".Equals(value);
+                XmlTreeNode pos = OmmlConverter.FindChild(barProps, "pos");
+                if (pos != null)
+                {
+                    string value = pos.JX("val");
+                    top = "top".Equals(value);
+                }
             }
             XmlTreeNode element = OmmlConverter.FindChild(node, "e");
             if (top)
@@ -631,33 +634,36 @@ namespace quaberia
             bool subHidden = false;
             bool supHidden = false;
             XmlTreeNode naryProps = OmmlConverter.FindChild(node, "naryPr");
-            XmlTreeNode chr = OmmlConverter.FindChild(naryProps, "chr");
             string character = "&int;";
-            if (chr != null)
+            if (naryProps != null)
             {
-                character = chr.JX("val");
-            }
-            XmlTreeNode limLoc = OmmlConverter.FindChild(naryProps, "limLoc");
-            if (limLoc != null)
-            {
-                subSup = limLoc.JX("val").Equals("subSup");
-            }
-            XmlTreeNode supHide = OmmlConverter.FindChild(naryProps, "supHide");
-            if (supHide != null)
-            {
-                string supHideValue = supHide.JX("val");
-                if (supHideValue != null)
+                XmlTreeNode chr = OmmlConverter.FindChild(naryProps, "chr");
+                if (chr != null)
                 {
-                    supHidden = supHideValue.Equals("on");
+                    character = chr.JX("val");
                 }
-            }
-            XmlTreeNode subHide = OmmlConverter.FindChild(naryProps, "subHide");
-            if (subHide != null)
-            {
-                string subHideValue = subHide.JX("val");
-                if (subHideValue != null)
+                XmlTreeNode limLoc = OmmlConverter.FindChild(naryProps, "limLoc");
+                if (limLoc != null)
                 {
-                    subHidden = subHideValue.Equals("on");
+                    subSup = limLoc.JX("val").Equals("subSup");
+                }
+                XmlTreeNode supHide = OmmlConverter.FindChild(naryProps, "supHide");
+                if (supHide != null)
+                {
+                    string supHideValue = supHide.JX("val");
+                    if (supHideValue != null)
+                    {
+                        supHidden = supHideValue.Equals("on");
+                    }
+                }
+                XmlTreeNode subHide = OmmlConverter.FindChild(naryProps, "subHide");
+                if (subHide != null)
+                {
+                    string subHideValue = subHide.JX("val");
+                    if (subHideValue != null)
+                    {
+                        subHidden = subHideValue.Equals("on");
+                    }
                 }
             }
             XmlTreeNode element = OmmlConverter.FindChild(node, "e");
