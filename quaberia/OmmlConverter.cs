@@ -599,14 +599,11 @@ namespace quaberia
             StyleContext styleCopy = baseStyle.Rz();
             bool top = true;
             XmlTreeNode barProps = OmmlConverter.FindChild(node, "barPr");
-            if (barProps != null)
+            XmlTreeNode pos = barProps != null ? OmmlConverter.FindChild(barProps, "pos") : null;
+            if (pos != null)
             {
-                XmlTreeNode pos = OmmlConverter.FindChild(barProps, "pos");
-                if (pos != null)
-                {
-                    string value = pos.JX("val");
-                    top = "top".Equals(value);
-                }
+                string value = pos.JX("val");
+                top = "top".Equals(value);
             }
             XmlTreeNode element = OmmlConverter.FindChild(node, "e");
             if (top)
@@ -634,36 +631,33 @@ namespace quaberia
             bool subHidden = false;
             bool supHidden = false;
             XmlTreeNode naryProps = OmmlConverter.FindChild(node, "naryPr");
+            XmlTreeNode chr = naryProps != null ? OmmlConverter.FindChild(naryProps, "chr") : null;
             string character = "&int;";
-            if (naryProps != null)
+            if (chr != null)
             {
-                XmlTreeNode chr = OmmlConverter.FindChild(naryProps, "chr");
-                if (chr != null)
+                character = chr.JX("val");
+            }
+            XmlTreeNode limLoc = naryProps != null ? OmmlConverter.FindChild(naryProps, "limLoc") : null;
+            if (limLoc != null)
+            {
+                subSup = limLoc.JX("val").Equals("subSup");
+            }
+            XmlTreeNode supHide = naryProps != null ? OmmlConverter.FindChild(naryProps, "supHide") : null;
+            if (supHide != null)
+            {
+                string supHideValue = supHide.JX("val");
+                if (supHideValue != null)
                 {
-                    character = chr.JX("val");
+                    supHidden = supHideValue.Equals("on");
                 }
-                XmlTreeNode limLoc = OmmlConverter.FindChild(naryProps, "limLoc");
-                if (limLoc != null)
+            }
+            XmlTreeNode subHide = naryProps != null ? OmmlConverter.FindChild(naryProps, "subHide") : null;
+            if (subHide != null)
+            {
+                string subHideValue = subHide.JX("val");
+                if (subHideValue != null)
                 {
-                    subSup = limLoc.JX("val").Equals("subSup");
-                }
-                XmlTreeNode supHide = OmmlConverter.FindChild(naryProps, "supHide");
-                if (supHide != null)
-                {
-                    string supHideValue = supHide.JX("val");
-                    if (supHideValue != null)
-                    {
-                        supHidden = supHideValue.Equals("on");
-                    }
-                }
-                XmlTreeNode subHide = OmmlConverter.FindChild(naryProps, "subHide");
-                if (subHide != null)
-                {
-                    string subHideValue = subHide.JX("val");
-                    if (subHideValue != null)
-                    {
-                        subHidden = subHideValue.Equals("on");
-                    }
+                    subHidden = subHideValue.Equals("on");
                 }
             }
             XmlTreeNode element = OmmlConverter.FindChild(node, "e");
