@@ -388,11 +388,11 @@ namespace YxFudao_PC
                             ShowVertificationFrm();
                         }
                     }
-                    // Only the picture-check success callback in this class sets DialogResult, and
-                    // it sets OK: the login is then sent again with the captcha answer, and that
-                    // run's result is handled instead. Processing of the result stops here only
-                    // when the form's DialogResult is No; every other value falls through to the
-                    // code checks below.
+                    // Only the picture check sets DialogResult: its success callback sets OK, and
+                    // the login is then sent again with the captcha answer, and that run's result
+                    // is handled instead; a check closed without success sets No, and processing
+                    // stops here (ShowVertificationFrm has already cancelled the login). Both are
+                    // reset to None. Every other value falls through to the code checks below.
                     if(DialogResult == DialogResult.OK) //验证通过，继续登录
                     {
                         DialogResult = DialogResult.None;
@@ -403,6 +403,7 @@ namespace YxFudao_PC
                     }
                     if(DialogResult == DialogResult.No) //取消验证
                     {
+                        DialogResult = DialogResult.None;
                         return;
                     }	
 
@@ -702,8 +703,9 @@ namespace YxFudao_PC
 
             };
             // ShowDialog blocks until the check window closes; the shadow is closed only after
-            // that.
+            // that. A check closed without success (its close button) is a cancel.
             vertification.ShowDialog();
+            if (DialogResult != DialogResult.OK) DialogResult = DialogResult.No;
 
 
             if (vertification.Visible == false)
