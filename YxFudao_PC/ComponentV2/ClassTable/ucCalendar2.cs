@@ -841,7 +841,6 @@ namespace YxFudao_PC.ComponentV2.ClassTable
 
         private void btnPreMonth_Click(object sender, EventArgs e)
         {
-            RefreshData(true);
             if (fold)
             {
                 DateTime afterweek = new DateTime(temfoldrows[0].Year, temfoldrows[0].Month, temfoldrows[0].Day).AddDays(-7);
@@ -859,11 +858,12 @@ namespace YxFudao_PC.ComponentV2.ClassTable
             {
                 premonth();
             }
+            // The lessons are loaded once the month and its grid have changed.
+            RefreshData(true);
             this.Invalidate();
         }
         private void btnNextMonth_Click(object sender, EventArgs e)
         {
-            RefreshData(true);
             if (fold)
             {
                 DateTime afterweek = new DateTime(temfoldrows[0].Year, temfoldrows[0].Month, temfoldrows[0].Day).AddDays(7);
@@ -879,7 +879,7 @@ namespace YxFudao_PC.ComponentV2.ClassTable
             {
                 nextmonth();
             }
-            
+            RefreshData(true);
             this.Invalidate();
         }
         private void nextmonth()
