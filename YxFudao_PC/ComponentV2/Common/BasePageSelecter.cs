@@ -102,8 +102,9 @@ namespace YxFudao_PC.ComponentV2.Common
                     pageButtonRects.Add(tbtn);
                 }
             }
-            // Needs at least one page slot, because the right arrow is placed after the last one.
-            rigthArrowButton.Rect = new Rectangle(pageButtonRects[pageButtonRects.Count - 1].Rect.Right + spacing, 0, itemsize, itemsize);
+            // The right arrow is placed after the last page slot, or after the left arrow when
+            // there is none (TotalCount 0).
+            rigthArrowButton.Rect = new Rectangle((pageButtonRects.Count > 0 ? pageButtonRects[pageButtonRects.Count - 1].Rect : leftArrowButton.Rect).Right + spacing, 0, itemsize, itemsize);
             this.Width = rigthArrowButton.Rect.Right + 10;
             this.Height = itemsize + 10; ;
             this.Invalidate();
