@@ -1035,12 +1035,20 @@ namespace YxFudao_PC.View
                         SubscribeHint.ShowDialog(this);
 
                         // The refetch runs in the background while the grid is redrawn straight
-                        // away from the data already held.
+                        // away from the data already held; once it is in, the shown date's lists
+                        // are taken from it and the grid is redrawn again on the UI thread.
                         Task.Run(() =>
                         {
                             getStuTableTimeDictionary();                        //重新获取学生的课程表
                             getTeaTableTimeDictionary(curSelectTeaID);          //重新获取老师的课程表
                             getTeaFreeTimeDictionary(curSelectTeaID);           //重新获取老师的空闲时间表
+                            Invoke(new System.Windows.Forms.MethodInvoker(() =>
+                            {
+                                getCurDatetStuTableTime(curSelectDate);
+                                getCurDateTeaTableTime(curSelectDate);
+                                getCurDateTeaFreeTime(curSelectDate);
+                                RefreshTimeTable();
+                            }));
                         });
 
                         // The choices are cleared before redrawing, so the submitted slots are no
