@@ -238,14 +238,15 @@ namespace YxFudao_PC.Model
     }
 
     /// <summary>
-    /// Two messages in the same second count as equal whatever their content, so Distinct keeps
-    /// only one of them.
+    /// Two copies of one message (the local one, whose id is the client's, and the server's) have
+    /// the same second, sender and content, so Distinct keeps one of them. Two different messages
+    /// of the same second both stay.
     /// </summary>
     public class MsgListEquality : IEqualityComparer<Model.MsgItem>
     {
         public bool Equals(MsgItem x, MsgItem y)
         {
-            return x.SecondTimeStamp == y.SecondTimeStamp;
+            return x.SecondTimeStamp == y.SecondTimeStamp && x.sender == y.sender && x.content == y.content;
         }
         public int GetHashCode(MsgItem obj)
         {

@@ -280,8 +280,9 @@ namespace YxFudao_PC.View.ChatRefactor
     {
         public bool Equals(MsgItem x, MsgItem y)
         {
-            // Two messages in the same second count as the same message.
-            return x.SecondTimeStamp == y.SecondTimeStamp;
+            // Copies of one message have the same second, sender and content; two different
+            // messages of the same second both stay.
+            return x.SecondTimeStamp == y.SecondTimeStamp && x.sender == y.sender && x.content == y.content;
         }
 
         public int GetHashCode(MsgItem obj)
