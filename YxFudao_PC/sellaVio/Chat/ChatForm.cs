@@ -257,7 +257,12 @@ namespace sellaVio.Chat
 
                     if (bNewMsg)
                     {
-                        m_ChatControlDic[chatingwith].ChatingUserData.displayname = mi.name;
+                        // The wire item names no sender, so mi.name is empty and the name taken
+                        // from the contact list or the lookup stays.
+                        if (!string.IsNullOrEmpty(mi.name))
+                        {
+                            m_ChatControlDic[chatingwith].ChatingUserData.displayname = mi.name;
+                        }
                         // Unread rule: an incoming message counts as unread only when its contact
                         // is not the selected one. Receiving while selected, or sending to the
                         // contact, resets the count to 0.
@@ -329,9 +334,11 @@ namespace sellaVio.Chat
                             Console.WriteLine(string.Format("自己发送给 {0}的消息...", chatingwith));
                         }
 
+                        // A self-to-self or other-to-other item is skipped; the rest of the batch
+                        // is still handled.
                         if (String.IsNullOrEmpty(chatingwith))
                         {
-                            return;
+                            continue;
                         }
 
                         RemoveNoMsgHint();
@@ -401,7 +408,10 @@ namespace sellaVio.Chat
 
                         if (bNewMsg)
                         {
-                            m_ChatControlDic[chatingwith].ChatingUserData.displayname = mi.name;
+                            if (!string.IsNullOrEmpty(mi.name))
+                            {
+                                m_ChatControlDic[chatingwith].ChatingUserData.displayname = mi.name;
+                            }
                             if (chatShow.SelectSubItem == null || chatShow.SelectSubItem.NicName != chatingwith)
                             {
                                 m_ChatControlDic[chatingwith].ChatingUserData.msgnotreadnum++;
@@ -531,7 +541,8 @@ namespace sellaVio.Chat
         /// <summary>
         /// Converts old histories. Each *.txt file in the user's message folder holds one
         /// UserChatRecordsRPC. Its records are grouped by the date string from GetDateFromTimeStr
-        /// and written as one "&lt;date&gt;.msg" file per day, one record per line. For example,
+        /// and written as one "&lt;date&gt;.msg" file per day in the contact's folder, one JSON
+        /// record per line (as ChatMsgBox reads them). For example,
         /// records from two different days give two .msg files. Each converted file adds one
         /// contact entry and is then deleted.
         /// </summary>
@@ -557,9 +568,11 @@ namespace sellaVio.Chat
                         dict[datestr].Add(rec);
                     }
 
-                    // Path.Combine with a single argument returns it unchanged, so the .msg files
-                    // go into the same folder the .txt files came from.
-                    string parentdir = Path.Combine(Global.g_CurrentUserMessageDic);
+                    // The .msg files go into the folder of the account the contact entry below
+                    // gets (the sender of the last record of the latest date), where ChatMsgBox
+                    // and HistoryChatListShow read a contact's history, so two contacts' files of
+                    // the same day stay apart.
+                    string parentdir = Path.Combine(Global.g_CurrentUserMessageDic, dict.Count > 0 ? dict[dict.Keys.Max()].Last().sender : "");
                     FileHelper.CreateDir(parentdir);
 
                     // Sorting by date key means the record last assigned to cc comes from the
@@ -573,7 +586,7 @@ namespace sellaVio.Chat
                         List<string> day_recs = new List<string>();
                         foreach (var rec in dict[key])
                         {
-                            day_recs.Add(rec.ToString());
+                            day_recs.Add(JsonHelper.SerializeObject(rec));
                             cc = rec;
                             rec.content = cc.content;
                         }
