@@ -22,6 +22,7 @@ namespace YxFudao_PC.View.ChatRefactor
         private string username;
         private string curPeerUsername;
         private Component.OpaqueCommand contactLoadingPage;
+        private bool isContactListLoaded = false;
         private System.Windows.Forms.Panel panel_Body;
         private CCWin.SkinControl.SkinSplitContainer ssc_main;
         private System.Windows.Forms.Panel panel_contactList;
@@ -45,6 +46,9 @@ namespace YxFudao_PC.View.ChatRefactor
             //注册回调
             contactList.SetClickCallBack(new ContectClickHandler(ContectClickCallback));
             
+            // The handle is made here, on the UI thread, so a load that completes before the
+            // control is shown sees InvokeRequired and comes back to this thread.
+            IntPtr handle = this.Handle;
             //开始加载联系人
             IMManager.StartLoadContactList(username);
         }//构造函数
@@ -64,6 +68,7 @@ namespace YxFudao_PC.View.ChatRefactor
             else
             {
                 //处理UI更新
+                isContactListLoaded = true;
                 if(contactLoadingPage != null)
                 {
                     contactLoadingPage.HideOpaqueLayer();
@@ -163,7 +168,11 @@ namespace YxFudao_PC.View.ChatRefactor
 
         private void IMForm_Load(object sender, EventArgs e)
         {
-            // Hidden again in onLoadContactListCompleted.
+            // Hidden again in onLoadContactListCompleted; not shown when the list came first.
+            if (isContactListLoaded)
+            {
+                return;
+            }
             contactLoadingPage = new Component.OpaqueCommand();
             contactLoadingPage.ShowOpaqueLayer(this, 250, true, "正在加载联系人...");
         }
