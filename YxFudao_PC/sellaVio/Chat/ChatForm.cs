@@ -600,6 +600,9 @@ namespace sellaVio.Chat
                     userdata.msgnotreadnum = 0;
                     userdata.account = cc.sender;
                     userdata.displayname = cc.sender;
+                    // The list sorts and shows contacts by their last message, so the entry gets
+                    // the latest record as one.
+                    userdata.lastMsg = new MsgItem { msgId = cc.msgId, sender = cc.sender, receiver = cc.receiver, msgType = cc.msgType, msgTime = cc.msgTime, Content = cc.content };
                     alldata.Add(userdata);
 
                     // Deleted only after all its day files are written. A file whose conversion
