@@ -257,8 +257,8 @@ namespace sellaVio.Chat
 
                     if (bNewMsg)
                     {
-                        // The wire item names no sender, so mi.name is empty and the name taken
-                        // from the contact list or the lookup stays.
+                        // The wire item carries no display name, so mi.name stays empty and the
+                        // name taken from the contact list or the lookup is kept.
                         if (!string.IsNullOrEmpty(mi.name))
                         {
                             m_ChatControlDic[chatingwith].ChatingUserData.displayname = mi.name;
