@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using Xunit.Sdk;
 using YxFudao_PC;
 using YxFudao_PC.SynerelApi;
 using YxFudao_PC.UtilityHelper;
@@ -15,6 +16,7 @@ using TalveLix.Process.IM;
 using FenvaTix.Core;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: YxFudao.Tests.UiFirst]
 
 namespace YxFudao.Tests
 {
@@ -67,7 +69,8 @@ namespace YxFudao.Tests
             // Stops the statistics upload timer, as the program does when it exits: a post from it during the domain unload hung Mono.
             StaticLogInfoBll.Instance.ForceUploadLog(true, false);
             if (student != null) student.Run(_ => { StaticLogInfoBll.Instance.ForceUploadLog(true, false); return null; });
-            if (student != null) student.Dispose();
+            // the peer unloads its own domain: the call can come back as the domain is already gone
+            try { if (student != null) student.Dispose(); } catch (AppDomainUnloadedException) { }
             try { if (!process.HasExited) process.Kill(); process.WaitForExit(5000); } catch (Exception) { }
             try { Directory.Delete(Temp, true); } catch (Exception) { }
         }
@@ -95,14 +98,31 @@ namespace YxFudao.Tests
         public void Dispose() { try { AppDomain.Unload(domain); } catch (Exception) { } }
     }
 
+    // Mono posts every worker's completion to the thread that made the domain's first control (its one
+    // WindowsFormsSynchronizationContext control): the UI thread is made before any test makes a control on its own.
+    [AttributeUsage(AttributeTargets.Assembly)]
+    public class UiFirstAttribute : BeforeAfterTestAttribute
+    {
+        public override void Before(MethodInfo test) { GC.KeepAlive(Ui.First); }
+    }
+
     public static class Ui
     {
+        private static Control first;
+        // The domain's one UI thread, as the program's (the core's): another message loop would take the X events a
+        // scroll on this thread waits for.
+        public static Control First { get { lock (typeof(Ui)) return first ?? (first = Start()); } }
+
         // A control whose handle lives on a thread with a message loop: the core and the managers raise their callbacks on it.
-        public static Control Start()
+        private static Control Start()
         {
             Control control = null;
             var ready = new ManualResetEvent(false);
-            var t = new Thread(() => { control = new Control(); control.CreateControl(); var h = control.Handle; ready.Set(); Application.Run(); });
+            var t = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                control = new Control(); control.CreateControl(); var h = control.Handle; ready.Set(); Application.Run();
+            });
             t.IsBackground = true;
             t.SetApartmentState(ApartmentState.STA);
             t.Start();
@@ -178,7 +198,7 @@ namespace YxFudao.Tests
         public static void InitCore()
         {
             if (core != null) return;
-            core = Ui.Start();
+            core = Ui.First;
             string dir = Path.Combine(Backend.Temp, "core-" + AppDomain.CurrentDomain.Id);
             LorroRo.SetLogProxy(new YxLogImpl());
             LorroRo.Init(core, new FudaoUserInfoImpl(), new FudaoConfig(dir, dir) { isCurrentTestEnv = Global.IsTestEnv() }, new IFileUploaderImpl());

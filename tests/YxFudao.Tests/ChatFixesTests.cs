@@ -132,7 +132,7 @@ namespace YxFudao.Tests
         {
             string user = Global.g_userName;
             Global.g_userName = null; // the page's own load stops at the contact cache: only the list below completes
-            Control ui = Ui.Start();
+            Control ui = Ui.First;
             try
             {
                 var list = new List<ChatUserData> { new ChatUserData { account = "student9", displayname = "李明", lastMsg = new MsgItem() } };
@@ -163,7 +163,6 @@ namespace YxFudao.Tests
             finally
             {
                 Global.g_userName = user;
-                ui.Invoke((MethodInvoker)Application.ExitThread);
             }
         }
     }

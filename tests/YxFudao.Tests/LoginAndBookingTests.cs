@@ -113,7 +113,7 @@ namespace YxFudao.Tests
         {
             Session.Login("student1", "student123", UserType.student);
             DateTime begin = DateTime.Today.AddDays(4).AddHours(16); // teacher1 is free from 8:00 (9:00 at weekends)
-            Control ui = Ui.Start();
+            Control ui = Ui.First;
             Func<Func<object>, object> onUi = f => ui.Invoke(f);
             var host = (Form)onUi(() =>
             {
