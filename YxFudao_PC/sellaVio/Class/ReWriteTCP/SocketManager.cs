@@ -434,16 +434,17 @@ namespace sellaVio.Class.ReWriteTCP
             }
         }
         /// <summary>
-        /// 读头+内容队列
+        /// 读头+内容队列；OnDisConnect之后不再等待，返回null
         /// </summary>
         private List<byte> ReceiveDequeue(int num)
         {
             List<byte> bts = new List<byte>();
             while (true)
             {
-                if (_receivedwaitHandle == null)
+                AutoResetEvent receivedHandle = _receivedwaitHandle;
+                if (!_receivedEnabled || receivedHandle == null)
                 {
-                    _receivedwaitHandle = new AutoResetEvent(false);
+                    return null;
                 }
                 if (ReceivedQCount >= num)
                 {
@@ -451,7 +452,7 @@ namespace sellaVio.Class.ReWriteTCP
                 }
                 else
                 {
-                    _receivedwaitHandle.WaitOne();                  
+                    receivedHandle.WaitOne();                  
                 }
             }
             for (int i = 0; i < num; i++)
@@ -518,8 +519,17 @@ namespace sellaVio.Class.ReWriteTCP
                     try
                     {                        
                         listBytes = ReceiveDequeue(8);
+                        if (listBytes == null)
+                        {
+                            break;
+                        }
                         bodyLen = (uint)(listBytes[4] << 24) + (uint)(listBytes[5] << 16) + (uint)(listBytes[6] << 8) + (listBytes[7]);
-                        cmdBytes = listBytes.Concat(ReceiveDequeue((int)bodyLen)).ToArray();
+                        List<byte> bodyBytes = ReceiveDequeue((int)bodyLen);
+                        if (bodyBytes == null)
+                        {
+                            break;
+                        }
+                        cmdBytes = listBytes.Concat(bodyBytes).ToArray();
                         listBytes.Clear();
                         listBytes = null;
                         ReWriteMsgFormat respMsg = new ReWriteMsgFormat();
