@@ -250,18 +250,15 @@ namespace sellaVio.Class.ReWriteTCP
                 }
                 catch (Exception e)
                 {
-                    var splitbytes = copyTcpHeader(cmdbytes, 8);
-                    msg = string.Format("指令：{0} {1} {2} {3} {4} {5} {6} {7} 发送失败! 异常消息：{8}", splitbytes[0], splitbytes[1],
-                       splitbytes[2], splitbytes[3], splitbytes[4], splitbytes[5]
-                       , splitbytes[6], splitbytes[7], e.Message);
+                    //不足8字节的指令没有完整的头，显示其全部字节
+                    var splitbytes = copyTcpHeader(cmdbytes, 8) ?? cmdbytes;
+                    msg = string.Format("指令：{0} 发送失败! 异常消息：{1}", string.Join(" ", splitbytes), e.Message);
                 }
             }
             else
             {
-                var splitbytes = copyTcpHeader(cmdbytes, 8);
-                msg = string.Format("指令：{0} {1} {2} {3} {4} {5} {6} {7} 发送失败! 异常消息：socket为空或离线", splitbytes[0], splitbytes[1],
-                    splitbytes[2], splitbytes[3], splitbytes[4], splitbytes[5]
-                    , splitbytes[6], splitbytes[7]);
+                var splitbytes = copyTcpHeader(cmdbytes, 8) ?? cmdbytes;
+                msg = string.Format("指令：{0} 发送失败! 异常消息：socket为空或离线", string.Join(" ", splitbytes));
             }
            
 
