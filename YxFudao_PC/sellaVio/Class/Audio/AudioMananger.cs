@@ -50,7 +50,12 @@ namespace sellaVio.Class.Audio
                     FudaoAudioBll.StopAudioOld();
                     FudaoAudioBll.pelrozo_shut_downOld();
                 }
-                FudaoAudioBll.StartAudio(server, port, local_port, audio_sid, usertype);
+                AudioErrorCode = FudaoAudioBll.StartAudio(server, port, local_port, audio_sid, usertype);
+                if (AudioErrorCode != 0)
+                {
+                    errcode = AudioErrorCode;
+                    return false;
+                }
                 FudaoAudioBll.setraiseVolume(true);
                 this.AudioRunningStatus = AudioStatus.Working;
                 Console.WriteLine("新版本音频NewModule启动...");
@@ -94,8 +99,8 @@ namespace sellaVio.Class.Audio
                 Console.WriteLine(string.Format("旧版音频启动错误码：{0}",errcode));
                 return false;
             }
-            // Reached after the new path, whose start result is not checked. errcode is left
-            // untouched on the new path.
+            // Reached after a successful new-path start (StartAudio returned 0, as the old
+            // library's pelrozo_start_sevice does on success); errcode is left untouched then.
             return true;
         }
 
