@@ -14,6 +14,8 @@ namespace sellaVio.Class.Audio
     {
         private static AudioMananger _intance = null;
         private int AudioErrorCode;
+        // Counts the starts that set Working, so a shutdown's worker can tell a later start.
+        private volatile int workingCount;
         /// <summary>
         /// Lazy creation is not locked, so two threads reading this at the same time could build
         /// two instances.
@@ -57,6 +59,7 @@ namespace sellaVio.Class.Audio
                     return false;
                 }
                 FudaoAudioBll.setraiseVolume(true);
+                this.workingCount++;
                 this.AudioRunningStatus = AudioStatus.Working;
                 Console.WriteLine("新版本音频NewModule启动...");
             }
@@ -79,6 +82,7 @@ namespace sellaVio.Class.Audio
                     AudioErrorCode = FudaoAudioBll.pelrozo_start_sevice();
                     if (AudioErrorCode == 0)
                     {
+                        this.workingCount++;
                         this.AudioRunningStatus = AudioStatus.Working;
                         LogManager.WriteInfo("FudaoAudioBll.pelrozo_start_sevice启动音频成功");
                         return true;
@@ -111,10 +115,12 @@ namespace sellaVio.Class.Audio
         public void ShutDownAudio()
         {
             // Stopping runs on a background thread, so AudioRunningStatus stays Working until the
-            // worker finishes. A start issued straight after a shutdown can still see Working.
+            // worker finishes. A start issued straight after a shutdown can still see Working; the
+            // worker then leaves the newly started channel and its Working status alone.
+            int shutDownWorkingCount = this.workingCount;
             BackgroundWorker worker = new BackgroundWorker();
             worker.DoWork += (s, r) => {
-                if (this.AudioRunningStatus == AudioStatus.Working)
+                if (this.AudioRunningStatus == AudioStatus.Working && shutDownWorkingCount == this.workingCount)
                 {
                     if (Global.AudioLibModule == AudioMode.NewModule)
                     {
@@ -128,8 +134,12 @@ namespace sellaVio.Class.Audio
                         Console.WriteLine("旧版本音频OldModule停止");
                     }
                 }
-                // Set to Available even when nothing was running, so the state always ends idle.
-                this.AudioRunningStatus = AudioStatus.Available;
+                // Set to Available even when nothing was running, so the state ends idle unless a
+                // start has succeeded since this shutdown.
+                if (shutDownWorkingCount == this.workingCount)
+                {
+                    this.AudioRunningStatus = AudioStatus.Available;
+                }
             };
             worker.RunWorkerAsync();
         }
