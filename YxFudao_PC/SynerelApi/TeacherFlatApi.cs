@@ -1292,9 +1292,9 @@ namespace YxFudao_PC.SynerelApi
 
         public static HttpResponseResult EditKnowledgeProgress(string courseid,string lessonid,string key)
         {
-            string cmdtype = string.Format("{0}/{1}/lessons/{2}/knowledge-progresses/{3}", GetTeacherFlatUrl(), courseid,lessonid,key);
+            string cmdtype = string.Format("{0}/v1/courses/{1}/lessons/{2}/knowledge-progresses/{3}", GetTeacherFlatUrl(), courseid,lessonid,key);
             string postData = "";
-            HttpResponseResult oHttpResult = TeacherFlatSyncHttpRequest(cmdtype, postData, HttpRequestType.Delete);
+            HttpResponseResult oHttpResult = TeacherFlatSyncHttpRequest(cmdtype, postData, HttpRequestType.Put);
 
             return oHttpResult;
         }

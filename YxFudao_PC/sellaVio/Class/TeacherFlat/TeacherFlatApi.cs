@@ -1504,9 +1504,9 @@ namespace sellaVio.Class.TeacherFlat
         /// <returns></returns>
         public static HttpResponseResult EditKnowledgeProgress(string courseid,string lessonid,string key)
         {
-            string url = string.Format("{0}/{1}/lessons/{2}/knowledge-progresses/{3}",GetTeacherFlatUrl(),courseid,lessonid,key);
+            string url = string.Format("{0}/v1/courses/{1}/lessons/{2}/knowledge-progresses/{3}",GetTeacherFlatUrl(),courseid,lessonid,key);
             string args = "";
-            HttpResponseResult hresult = TeacherFlatSyncHttpRequest(url, args, HttpRequestType.Delete);
+            HttpResponseResult hresult = TeacherFlatSyncHttpRequest(url, args, HttpRequestType.Put);
             return hresult;
         }
 
