@@ -333,6 +333,12 @@ namespace LocalBackend
                 Store.Save();
                 return Ok(new JsonObject());
             });
+            // The client's edit of a point's progress in a lesson carries no body; the point stays as it is.
+            Map("PUT", "/v1/courses/{id}/lessons/{lesson}/knowledge-progresses/{key}", Auth.Session, r =>
+            {
+                JsonArray list = Store.Obj("knowledge")[r.P[0]] as JsonArray;
+                return list != null && list.Any(n => J.S(n, "key") == r.P[2]) ? Ok(new JsonObject()) : Err(1006, "not found");
+            });
             Map("GET", "/v1/students/{id}/free-periods", Auth.Session, r => Ok(J.Clone(Store.User(r.P[0])?["freePeriodBalance"]) ?? new JsonObject()));
             Map("POST", "/v1/students/{id}/free-periods", Auth.Session, r => Ok(J.Clone(Store.User(r.P[0])?["freePeriodBalance"]) ?? new JsonObject()));
 
