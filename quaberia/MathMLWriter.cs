@@ -893,6 +893,18 @@ namespace quaberia
 			return source;
 		}
 
+		/// <summary>
+		/// Attribute values are written in double quotes, so '"' is escaped as well as '&lt;' and
+		/// '&gt;'. '&amp;' passes through as in text, since the reader keeps entity references
+		/// literal.
+		/// </summary>
+		private static string EscapeAttribute(string source)
+		{
+			source = WJ.fL(source, "<", "&lt;");
+			source = WJ.fL(source, ">", "&gt;");
+			return WJ.fL(source, "\"", "&quot;");
+		}
+
 		private string ConvertMtext(IMathMLNode node, TJ indent, FormulaSettings settings)
 		{
 			TextElement mtext = (TextElement)node;
@@ -932,7 +944,7 @@ namespace quaberia
 		{
 			if (value != null && !value.Equals(default1) && !value.Equals(default2))
 			{
-				attributes = attributes + name + "=\"" + value + "\" ";
+				attributes = attributes + name + "=\"" + EscapeAttribute(value) + "\" ";
 			}
 			return attributes;
 		}
@@ -941,7 +953,7 @@ namespace quaberia
 		{
 			if (value != null)
 			{
-				attributes = attributes + name + "=\"" + value + "\" ";
+				attributes = attributes + name + "=\"" + EscapeAttribute(value) + "\" ";
 			}
 			return attributes;
 		}
@@ -950,7 +962,7 @@ namespace quaberia
 		{
 			if (value != null && !value.Equals(defaultValue))
 			{
-				attributes = attributes + name + "=\"" + value + "\" ";
+				attributes = attributes + name + "=\"" + EscapeAttribute(value) + "\" ";
 			}
 			return attributes;
 		}
@@ -981,7 +993,7 @@ namespace quaberia
 		{
 			if (value != null && !value.Equals(default1) && !value.Equals(default2))
 			{
-				attributes = attributes + name + "=\"" + value + "\" ";
+				attributes = attributes + name + "=\"" + EscapeAttribute(value) + "\" ";
 			}
 			return attributes;
 		}
@@ -1005,7 +1017,7 @@ namespace quaberia
 				}
 				else if (!style.Equals(defaultStyle))
 				{
-					keyVal += "linebreakstyle=\"" + style + "\" ";
+					keyVal += "linebreakstyle=\"" + EscapeAttribute(style) + "\" ";
 				}
 			}
 			keyVal = AppendIfNotDefault(keyVal, "indentalign", node.tw(), node.Rw().tw());
@@ -1146,7 +1158,7 @@ namespace quaberia
 			string keyVal = GetFontAttributes(node, settings);
 			if (node.GetAttribute("id") != null)
 			{
-				keyVal += "id=\"" + node.GetAttribute("id") + "\" ";
+				keyVal += "id=\"" + EscapeAttribute(node.GetAttribute("id")) + "\" ";
 			}
 			keyVal = AppendAttribute(keyVal, "xref", node.GetXref());
 			keyVal = AppendAttribute(keyVal, "href", node.GetHref());
@@ -1216,7 +1228,7 @@ namespace quaberia
 			string value = node.GetAttribute("style");
 			if (value != null && value.Length > 0)
 			{
-				keyVal += "style=\"" + value + "\" ";
+				keyVal += "style=\"" + EscapeAttribute(value) + "\" ";
 			}
 			return keyVal;
 		}
