@@ -299,6 +299,17 @@ namespace YxFudao.Tests
             Assert.Equal(new[] { 30, 40, 1, 2 }, new[] { box.InsetLeft(), box.InsetRight(), box.InsetTop(), box.InsetBottom() });
         }
 
+        [Fact]
+        public void Formula_WrittenBackAsMathML_ABracketInAnAttributeStaysInsideIt()
+        {
+            // a style holding '>' and angle fences read from "&lt;" and "&gt;" are escaped, so the written markup parses again
+            var settings = new quaberia.FormulaSettings();
+            string mathml = quaberia.MathMLWriter.Write(quaberia.MathMLTranslator.Parse("<math><mfenced open=\"&lt;\" close=\"&gt;\"><mi style='content:\"x>y\"'>x</mi></mfenced></math>", settings), null, false);
+            Assert.Contains("style=\"content:&quot;x&gt;y&quot;\"", mathml);
+            Assert.Contains("open=\"&lt;\" close=\"&gt;\"", mathml);
+            Assert.NotNull(quaberia.MathMLTranslator.Parse(mathml, settings));
+        }
+
         // ---- 003: the resource library's marks, pins and deletes
 
         [Fact]
