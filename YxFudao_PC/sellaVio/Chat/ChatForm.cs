@@ -569,14 +569,16 @@ namespace sellaVio.Chat
                     }
 
                     // The .msg files go into the folder of the account the contact entry below
-                    // gets (the sender of the last record of the latest date), where ChatMsgBox
-                    // and HistoryChatListShow read a contact's history, so two contacts' files of
-                    // the same day stay apart.
-                    string parentdir = Path.Combine(Global.g_CurrentUserMessageDic, dict.Count > 0 ? dict[dict.Keys.Max()].Last().sender : "");
+                    // gets (the other side of the last record of the latest date: its receiver
+                    // when the user sent it, else its sender), where ChatMsgBox and
+                    // HistoryChatListShow read a contact's history, so two contacts' files of the
+                    // same day stay apart.
+                    ChatRecordsRPC latest = dict.Count > 0 ? dict[dict.Keys.Max()].Last() : new ChatRecordsRPC();
+                    string parentdir = Path.Combine(Global.g_CurrentUserMessageDic, (latest.sender == Global.g_userName ? latest.receiver : latest.sender) ?? "");
                     FileHelper.CreateDir(parentdir);
 
                     // Sorting by date key means the record last assigned to cc comes from the
-                    // latest date. That record names the contact entry below.
+                    // latest date. Its other side names the contact entry below.
                     dict = dict.OrderBy(p => p.Key).ToDictionary(k => k.Key, v => v.Value);
 
                     ChatRecordsRPC cc = new ChatRecordsRPC();
@@ -598,8 +600,8 @@ namespace sellaVio.Chat
                     // The account doubles as the display name until a later name lookup replaces
                     // it.
                     userdata.msgnotreadnum = 0;
-                    userdata.account = cc.sender;
-                    userdata.displayname = cc.sender;
+                    userdata.account = cc.sender == Global.g_userName ? cc.receiver : cc.sender;
+                    userdata.displayname = userdata.account;
                     // The list sorts and shows contacts by their last message, so the entry gets
                     // the latest record as one.
                     userdata.lastMsg = new MsgItem { msgId = cc.msgId, sender = cc.sender, receiver = cc.receiver, msgType = cc.msgType, msgTime = cc.msgTime, Content = cc.content };
