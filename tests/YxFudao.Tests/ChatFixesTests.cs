@@ -121,6 +121,21 @@ namespace YxFudao.Tests
             });
         }
 
+        [Fact]
+        public void OldChatPanel_OldHistoryLastSentByTheUser_IsFiledUnderThePartner()
+        {
+            AsOldPanelUser(dir =>
+            {
+                File.WriteAllText(Path.Combine(dir, "a.txt"), "{\"total\":2,\"records\":[{\"msgId\":\"m1\",\"sender\":\"student8\",\"receiver\":\"" + Me + "\",\"content\":\"老师好\",\"msgType\":\"text\",\"msgTime\":\"1700000000\",\"isRead\":\"true\"},{\"msgId\":\"m2\",\"sender\":\"" + Me + "\",\"receiver\":\"student8\",\"content\":\"你好\",\"msgType\":\"text\",\"msgTime\":\"1700000060\",\"isRead\":\"true\"}]}");
+                using (var form = new ChatForm()) // converts it at start
+                {
+                    var contacts = (List<ChatUserData>)typeof(ChatForm).GetMethod("GetAllChatUserData", Private).Invoke(form, null);
+                    Assert.Equal("student8", Assert.Single(contacts).account);
+                }
+                Assert.True(File.Exists(Path.Combine(dir, "student8", Utility.ConvertStringToDateTime("1700000060", "yyyy-MM-dd") + ".msg")));
+            });
+        }
+
         private static bool Listed(IMForm form, string account)
         {
             var list = (ChatListBox)typeof(IMForm).GetField("contactList", Private).GetValue(form);
