@@ -8,9 +8,10 @@ using YxFudao_PC.UtilityHelper;
 namespace YxFudao_PC.Model
 {
     /// <summary>
-    /// Stores chat history on disk. Each message is its own .msg file, named by send time as
-    /// yyyyMMddHHmmss, in one folder per peer under Global.g_CurrentUserMessageDic. Writes go
-    /// through three queues, each drained by its own BackgroundWorker.
+    /// Stores chat history on disk. Each second of a conversation is its own .msg file, named by
+    /// send time as yyyyMMddHHmmss and holding that second's messages one a line, in one folder
+    /// per peer under Global.g_CurrentUserMessageDic. Writes go through three queues, each drained
+    /// by its own BackgroundWorker.
     /// </summary>
     internal class MessageCacheImpl : MessageCache
     {
@@ -105,7 +106,7 @@ namespace YxFudao_PC.Model
         }
 
         /// <summary>
-        /// Deletes the local file of a message that failed to send. This runs on a background
+        /// Deletes the local copy of a message that failed to send. This runs on a background
         /// thread so the caller does not wait on disk. The surrounding try only covers creating and
         /// starting that thread.
         /// </summary>
@@ -127,7 +128,24 @@ namespace YxFudao_PC.Model
                     if (System.IO.Directory.Exists(fileDir))
                     {
                         string filePath = System.IO.Path.Combine(fileDir, fileName);
-                        FileHelper.DeleteFile(filePath);
+                        // Only the failed message's line goes; another message of that second
+                        // stays, and the file goes when none is left.
+                        try
+                        {
+                            List<string> rest = OtherMessageLines(filePath, msg);
+                            if (rest.Count == 0)
+                            {
+                                FileHelper.DeleteFile(filePath);
+                            }
+                            else
+                            {
+                                File.WriteAllText(filePath, string.Join("\r\n", rest) + "\r\n");
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            System.Console.WriteLine("删除发送错误消息失败：{0}", ex.Message);
+                        }
                     }
                 });
                 t1.IsBackground = true;
@@ -169,8 +187,8 @@ namespace YxFudao_PC.Model
             }
 
 
-            // Each file is read from its end and only the last valid JSON line is taken. Lines
-            // that are not valid JSON are skipped.
+            // Each file is read from its end and every valid JSON line is taken, one message of
+            // that second each. Lines that are not valid JSON are skipped.
             for (int i = files.Count - 1; i >= 0; --i)
             {
                 string filePath = files[i].FullName;
@@ -185,8 +203,6 @@ namespace YxFudao_PC.Model
                         {
                             messageList.Add(msgItem);
                         }
-
-                        break;
                     }
                 }
             }
@@ -253,8 +269,6 @@ namespace YxFudao_PC.Model
                         {
                             messageList.Add(msgItem);
                         }
-
-                        break;
                     }
                 }
             }
@@ -263,10 +277,10 @@ namespace YxFudao_PC.Model
         }
         #region 文件线程操作
         /// <summary>
-        /// Writes each queued message to its own file with WriteAllText, which replaces any file of
-        /// the same name. Names have one-second resolution, so two messages with the same peer in
-        /// the same second share one file. Exceptions are swallowed per item so the loop carries
-        /// on.
+        /// Writes each queued message into the file of its second. Names have one-second
+        /// resolution, so two messages with the same peer in the same second share one file, a
+        /// line each; a copy of a message already there (same second, sender and content) takes
+        /// its line. Exceptions are swallowed per item so the loop carries on.
         /// </summary>
         void saveMsgWorker_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -284,7 +298,9 @@ namespace YxFudao_PC.Model
                     // GetSaveFilePath throws for a rejected peer name, and the catch drops that
                     // item.
                     string filePath = GetSaveFilePath(item);
-                    File.WriteAllText(filePath, item.ToJson() + "\r\n");
+                    List<string> lines = OtherMessageLines(filePath, item);
+                    lines.Add(item.ToJson());
+                    File.WriteAllText(filePath, string.Join("\r\n", lines) + "\r\n");
                 }
                 catch
                 {
@@ -403,6 +419,20 @@ namespace YxFudao_PC.Model
             string filePath = System.IO.Path.Combine(fileDir, fileName);
 
             return filePath;
+        }
+
+        /// <summary>
+        /// The valid JSON lines of a message file that hold other messages than item; a copy of
+        /// item (same second, sender and content, as MsgListEquality counts copies) is none. No
+        /// file gives none.
+        /// </summary>
+        private static List<string> OtherMessageLines(string filePath, MsgItem item)
+        {
+            if (!File.Exists(filePath))
+            {
+                return new List<string>();
+            }
+            return File.ReadAllLines(filePath).Where(l => Utility.IsValidJson(l) && !new MsgListEquality().Equals(JsonHelper.DeserializeJsonToObject<MsgItem>(l), item)).ToList();
         }
 
         private static bool IsValidPeerDirName(string name)

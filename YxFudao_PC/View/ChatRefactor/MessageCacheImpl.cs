@@ -11,9 +11,9 @@ using YxFudao_PC.GaldaNo;
 namespace YxFudao_PC.View.ChatRefactor
 {
     /// <summary>
-    /// Keeps each conversation on disk as one .msg file per message, in a folder named after the
-    /// peer. Message saves, picture downloads and document downloads each have their own queue,
-    /// drained by their own BackgroundWorker.
+    /// Keeps each conversation on disk as one .msg file per second, holding that second's messages
+    /// one a line, in a folder named after the peer. Message saves, picture downloads and document
+    /// downloads each have their own queue, drained by their own BackgroundWorker.
     /// </summary>
     class MessageCacheImpl : MessageCache
     {
@@ -135,7 +135,24 @@ namespace YxFudao_PC.View.ChatRefactor
                     {
                         string filePath = Path.Combine(path, fileName);
 
-                        FileHelper.DeleteFile(filePath);
+                        // Only the failed message's line goes; another message of that second
+                        // stays, and the file goes when none is left.
+                        try
+                        {
+                            List<string> rest = OtherMessageLines(filePath, msg);
+                            if (rest.Count == 0)
+                            {
+                                FileHelper.DeleteFile(filePath);
+                            }
+                            else
+                            {
+                                File.WriteAllText(filePath, string.Join("\r\n", rest) + "\r\n");
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+                            Console.WriteLine("删除发送错误消息失败：{0}", ex.Message);
+                        }
                     }
                 });
                 thread.IsBackground = true;
@@ -148,7 +165,7 @@ namespace YxFudao_PC.View.ChatRefactor
         }
 
         /// <summary>
-        /// Returns the newest loadNum messages with the peer, oldest first. Returns null for a
+        /// Returns the messages of the newest loadNum seconds with the peer, oldest first. Returns null for a
         /// rejected peer name or an empty folder, and an empty list when no file holds valid JSON.
         /// </summary>
         public List<MsgItem> GetMessageListFormLocal(string peerUsername, int loadNum = 30)
@@ -176,8 +193,8 @@ namespace YxFudao_PC.View.ChatRefactor
             {
                 string filePath = list[i].FullName;
                 string[] fileLines = File.ReadAllLines(filePath);
-                // Scans from the bottom and takes only the last valid JSON line in each file,
-                // since every file stands for one message.
+                // Scans from the bottom and takes every valid JSON line in each file, one
+                // message of that second each.
                 for (int j = fileLines.Length - 1; j >= 0; j--)
                 {
                     string line = fileLines[j];
@@ -188,7 +205,6 @@ namespace YxFudao_PC.View.ChatRefactor
                         {
                             msgList.Add(msg);
                         }
-                        break;
                     }
                 }
             }
@@ -250,7 +266,6 @@ namespace YxFudao_PC.View.ChatRefactor
                         {
                             msgList.Add(msg);
                         }
-                        break;
                     }
                 }
             }
@@ -287,10 +302,12 @@ namespace YxFudao_PC.View.ChatRefactor
                     }
                     MsgItem msg = cacheMsg as MsgItem;
                     string fileName = GetSaveFilePath(msg);
-                    // WriteAllText replaces the file. Since the name comes from msgTime at
-                    // one-second resolution, a later save in the same second of the same
-                    // conversation takes its place.
-                    File.WriteAllText(fileName, msg.ToJson() + "\r\n");
+                    // The name comes from msgTime at one-second resolution, so the file holds
+                    // the messages of that second of the conversation, a line each; a copy of
+                    // one of them (same second, sender and content) takes its line.
+                    List<string> lines = OtherMessageLines(fileName, msg);
+                    lines.Add(msg.ToJson());
+                    File.WriteAllText(fileName, string.Join("\r\n", lines) + "\r\n");
                 }
                 catch
                 {
@@ -403,6 +420,20 @@ namespace YxFudao_PC.View.ChatRefactor
             }
             string filePath = Path.Combine(dicPath, fileName);
             return filePath;
+        }
+
+        /// <summary>
+        /// The valid JSON lines of a message file that hold other messages than item; a copy of
+        /// item (same second, sender and content, as MsgListEquality counts copies) is none. No
+        /// file gives none.
+        /// </summary>
+        private static List<string> OtherMessageLines(string filePath, MsgItem item)
+        {
+            if (!File.Exists(filePath))
+            {
+                return new List<string>();
+            }
+            return File.ReadAllLines(filePath).Where(l => Utility.IsValidJson(l) && !new MsgListEquality().Equals(JsonHelper.DeserializeJsonToObject<MsgItem>(l), item)).ToList();
         }
 
         private static bool IsValidPeerDirName(string peerUsername)
