@@ -40,6 +40,43 @@ namespace YxFudao.Tests
             Assert.Equal(2, local.Distinct(new MsgListEquality()).Count());
         }
 
+        [Fact]
+        public void MessageCache_TwoMessagesOfOneSecond_BothStay_ACopyOrAFailedSendOfThatSecondRemovesNeither()
+        {
+            AsOldPanelUser(dir =>
+            {
+                var cache = new MessageCacheImpl();
+                // The cache writes the peer's folder as Me + "\\student9": one name beside Me's folder under Mono
+                // without MONO_IOMAP (the program runs with it, .ci/start), Me/student9 with it. The reader is
+                // pointed at it as a user folder of that name, with no peer.
+                string folder = Path.Combine(Path.GetDirectoryName(dir), Me + "\\student9");
+                Func<List<string>> read = () =>
+                {
+                    Global.g_userName = Me + "\\student9";
+                    try { return cache.GetMessageListFormLocal("").Select(m => m.content).OrderBy(c => c, StringComparer.Ordinal).ToList(); }
+                    finally { Global.g_userName = Me; }
+                };
+                try
+                {
+                    cache.SaveMessageToLocal(new MsgItem("student9", "", Me, "第一题", "1700000000", MsgType.text) { msgId = "m1" });
+                    cache.SaveMessageToLocal(new MsgItem("student9", "", Me, "第二题", "1700000000", MsgType.text) { msgId = "m2" });
+                    // the server's copy of the first one: its own id, the time in milliseconds
+                    cache.SaveMessageToLocal(new MsgItem("student9", "", Me, "第一题", "1700000000400", MsgType.text) { msgId = "m7" });
+                    var worker = (System.ComponentModel.BackgroundWorker)typeof(MessageCacheImpl).GetField("saveMsgWorker", Private).GetValue(cache);
+                    Assert.True(Ui.Until(() => !worker.IsBusy, 5000));
+                    Assert.Equal(new[] { "第一题", "第二题" }, read());
+                    // a reply of that second whose send failed
+                    cache.DeleteSendErrorMessageInLocal(new MsgItem(Me, "", "student9", "好的", "1700000000", MsgType.text) { msgId = "m3" });
+                    Assert.False(Ui.Until(() => !Directory.EnumerateFiles(folder, "*.msg").Any(), 1000), "the second's file went");
+                    Assert.Equal(new[] { "第一题", "第二题" }, read());
+                }
+                finally
+                {
+                    try { Directory.Delete(folder, true); } catch (Exception) { }
+                }
+            });
+        }
+
         // Runs f with the old chat panel's user set to a fresh message folder, and puts the shared state back after.
         private static void AsOldPanelUser(Action<string> f)
         {
