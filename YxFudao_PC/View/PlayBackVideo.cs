@@ -227,8 +227,9 @@ namespace YxFudao_PC.View
             stuJudgement = curVideoDataList[(int)curSelectButton.Tag].studentJudgementComment;
             teaJudgement = curVideoDataList[(int)curSelectButton.Tag].teacherJudgementComment;
 
-            updateTeaJudegement();
-            updateStuJudegement();
+            // The comments are drawn by the panels' own paint.
+            panelTea.Invalidate();
+            panelStu.Invalidate();
         }
         /// <summary>
         /// 课次按钮点击
@@ -1076,7 +1077,7 @@ namespace YxFudao_PC.View
         /// <summary>
         /// 更新老师评价
         /// </summary>
-        private void updateTeaJudegement()
+        private void updateTeaJudegement(System.Drawing.Graphics g)
         {
             System.Drawing.Brush curBrush = System.Drawing.Brushes.White;
             // An empty comment is replaced by the gray default text before painting.
@@ -1090,17 +1091,13 @@ namespace YxFudao_PC.View
                 curBrush = brushJudegement;
             }
 
-            //创建Graphics并开始绘制
-            System.Drawing.Graphics g = panelTea.CreateGraphics();
-            // The previous playback's comment is cleared first: a session switch draws over it.
-            g.Clear(panelTea.BackColor);
+            //在面板的绘制中绘制
             paintJudegment(teaJudgement, g, curBrush);
-            g.Dispose();
         }
         /// <summary>
         /// 更新学生评价
         /// </summary>
-        private void updateStuJudegement()
+        private void updateStuJudegement(System.Drawing.Graphics g)
         {
             System.Drawing.Brush curBrush = System.Drawing.Brushes.White;
             if (stuJudgement == "" || stuJudgement == stuJudgementDefault)
@@ -1113,22 +1110,19 @@ namespace YxFudao_PC.View
                 curBrush = brushJudegement;
             }
 
-            //创建Graphics并开始绘制
-            System.Drawing.Graphics g = panelStu.CreateGraphics();
-            g.Clear(panelStu.BackColor);
+            //在面板的绘制中绘制
             paintJudegment(stuJudgement, g, curBrush);
-            g.Dispose();
         }
 
         private void panelTea_Paint(object sender, PaintEventArgs e)
         {
-            // The panel's own paint clears what was drawn before it was shown; the comment is drawn again.
-            updateTeaJudegement();
+            // The comment is drawn on the panel's own paint, after its background, so every repaint shows it.
+            updateTeaJudegement(e.Graphics);
         }
 
         private void panelStu_Paint(object sender, PaintEventArgs e)
         {
-            updateStuJudegement();
+            updateStuJudegement(e.Graphics);
         }
         /// <summary>
         /// 绘制备注/评价文字
@@ -1184,7 +1178,6 @@ namespace YxFudao_PC.View
                 curPaintIndex += lineCap;
                 textSize = oriText.Length - ((i + 1) * lineCap);
             }
-            g.Dispose();
         }
         #endregion
         #endregion

@@ -465,7 +465,7 @@ namespace sellaVio.View.PlayBack
         private void panelTea_Paint(object sender, PaintEventArgs e)
         {
             Brush teaBursh = brushJudegement;
-            Graphics g = panelTea.CreateGraphics();
+            Graphics g = e.Graphics;
             // An empty comment is replaced in the field itself by the placeholder and drawn with
             // the grey brush.
             if (teaJudgement == "")
@@ -479,7 +479,7 @@ namespace sellaVio.View.PlayBack
         private void panelStu_Paint(object sender, PaintEventArgs e)
         {
             Brush stuBrush = brushJudegement;
-            Graphics g = panelStu.CreateGraphics();
+            Graphics g = e.Graphics;
             if (stuJudgement == "")
             {
                 stuJudgement = stuJudgementDefault;
