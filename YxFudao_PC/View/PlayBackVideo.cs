@@ -324,8 +324,9 @@ namespace YxFudao_PC.View
                     break;
                 case 8:
                     resetPlayer();
-                    // This is set after resetPlayer because resetPlayer clears NomalFristPlayer.
-                    NomalFristPlayer = true;
+                    // resetPlayer clears the source: the video is loaded again as at the start, and its
+                    // first Playing state pauses it and lets the play button start it.
+                    doPlay(videoPlayerDtata.videoUrl);
                     break;
             }
         }
