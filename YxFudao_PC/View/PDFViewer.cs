@@ -271,6 +271,13 @@ namespace YxFudao_PC.View
         void DownloadCwWorker_RunWorkCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             flp_ImgMataList.ResumeLayout();
+            // A failed download or open (the worker threw, or no document was opened) takes the
+            // overlay down and is told to the user.
+            if (e.Error != null || this._curPdf == null)
+            {
+                this.opcmd.HideOpaqueLayer(null);
+                new FrmAlert(AlertType.Toast, "获取文档失败", "文档加载失败，请稍后重试!").ShowDialog();
+            }
         }
         void DownloadCwWorker_DoWork(object sender, DoWorkEventArgs e)
         {
