@@ -745,14 +745,18 @@ namespace YxFudao_PC.View
             var frm = new FrmImgSelector(ImgSelectorMode.Cut);
             frm.StartPosition = FormStartPosition.CenterScreen; //解决高DPI下的撑大问题
 
-            // Cutting works on the cached full page image of the selected thumbnail.
+            // Cutting works on the cached full page image of the selected thumbnail; without it there
+            // is nothing to cut.
             var ms = FileHelper.ReadTargetFileToStream(curSelectedImgPreviewCtrl.curMeta.m_sLocalSaveFullPath);
+            if (ms == null)
+            {
+                return;
+            }
             try
             {
                 frm.OrignalImg = new Bitmap(ms);
             }
             catch { }
-            ms.Dispose();
             // The crop and its scale are forwarded unchanged to ImgSendCallBack.
             frm.selectDelegate = SelectDone;
             if (frm.ShowDialog() == DialogResult.OK)
@@ -770,6 +774,8 @@ namespace YxFudao_PC.View
                     StaticsBll.Instance.AddNewStaticsMeta(StaticsMetaType.Event, StaticsEvent.course_skjm_pdfwjyl_Bqx.ToString());
                 }
             }
+            // The dialog's image reads from the stream while it is shown (the dialog disposes the image on closing).
+            ms.Dispose();
         }
         void SelectDone(System.Drawing.Image selectImg, double scalex)
         {
